@@ -1,0 +1,14 @@
+/*
+ * Reads pick-list entries for a property, either one by index or the whole list, optionally with
+ * an empty entry added.
+ */
+using System.Collections.Generic;
+
+namespace Valnovex.Spel.WPF.Infrastructure
+{
+    public interface ISelectListReader
+    {
+        SelectListEntry GetEntry(string propertyName, int index);
+        IEnumerable<SelectListEntry> GetSelectList(string propertyName, bool addEmptyEntry);
+    }
+}

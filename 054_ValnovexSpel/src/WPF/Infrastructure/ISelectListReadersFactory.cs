@@ -1,0 +1,10 @@
+/*
+ * Hands out a select-list reader for a given item type name.
+ */
+namespace Valnovex.Spel.WPF.Infrastructure
+{
+    public interface ISelectListReadersFactory
+    {
+        ISelectListReader GetReader(string itemTypeName);
+    }
+}

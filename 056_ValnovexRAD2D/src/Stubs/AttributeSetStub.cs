@@ -1,0 +1,7 @@
+/*
+ * Declares only an empty internal class in the Stubs namespace.
+ */
+namespace Valnovex.RAD2D.Stubs
+{
+    internal class AttributeSetStub {}
+}

@@ -1,0 +1,12 @@
+/*
+ * Declares BalloonsStub, an empty class with only a parameterless constructor.
+ */
+namespace Valnovex.RAD2D.Stubs
+{
+    class BalloonsStub
+    {
+        public BalloonsStub()
+        {
+        }
+    }
+}

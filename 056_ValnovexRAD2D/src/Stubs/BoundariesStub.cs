@@ -1,0 +1,15 @@
+/*
+ * Declares an empty internal class holding only a parameterless constructor.
+ */
+using Interop = Valnovex.RAD2D.Interop.RAD2D;
+
+
+namespace Valnovex.RAD2D.Stubs
+{
+    class BoundariesStub
+    {
+        public BoundariesStub()
+        {
+        }
+    }
+}

@@ -1,0 +1,17 @@
+/*
+ * Empty internal placeholder type with only a parameterless constructor and no behavior.
+ */
+#region
+
+
+#endregion
+
+namespace Valnovex.RAD2D.Stubs
+{
+    internal class Circle2dStub
+    {
+        public Circle2dStub()
+        {
+        }
+    }
+}

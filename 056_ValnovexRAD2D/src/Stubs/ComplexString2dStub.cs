@@ -1,0 +1,15 @@
+/*
+ * Declares ComplexString2dStub, an internal class in the Stubs namespace with no members.
+ */
+using System;
+using System.Diagnostics.CodeAnalysis;
+using Utility = Valnovex.RAD2D.Utilities.Utility;
+using LogOp = Valnovex.RAD2D.RADNetLogger.LogOperations;
+using SerializableAttribute = System.SerializableAttribute;
+
+namespace Valnovex.RAD2D.Stubs
+{
+    class ComplexString2dStub
+    {
+    }
+}

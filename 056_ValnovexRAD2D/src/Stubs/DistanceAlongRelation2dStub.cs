@@ -1,0 +1,9 @@
+/*
+ * Declares an empty internal placeholder class with no members or behaviour.
+ */
+namespace Valnovex.RAD2D.Stubs
+{
+    class DistanceAlongRelation2dStub
+    {
+    }
+}

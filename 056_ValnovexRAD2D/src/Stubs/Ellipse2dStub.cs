@@ -1,0 +1,12 @@
+/*
+ * Empty internal placeholder class with no state and only a default constructor.
+ */
+namespace Valnovex.RAD2D.Stubs
+{
+    internal class Ellipse2dStub
+    {
+        public Ellipse2dStub()
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Valnovex.RAD2D.Stubs
+{
+    class EllipticalArc2dStub
+    {
+    }
+}

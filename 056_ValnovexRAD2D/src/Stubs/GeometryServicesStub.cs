@@ -1,0 +1,16 @@
+/*
+ * Empty class with only a parameterless constructor and no state.
+ */
+using Valnovex.RAD2D;
+
+namespace Valnovex.RAD2D.Stubs
+{
+    class GeometryServicesStub
+    {
+        public GeometryServicesStub()
+        { 
+            
+        }
+        
+    }
+}

@@ -1,0 +1,12 @@
+/*
+ * Empty internal placeholder class with a public parameterless constructor and no members.
+ */
+namespace Valnovex.RAD2D.Stubs
+{
+    internal class LinearStyleStub
+    {
+        public LinearStyleStub()
+        {
+        }
+    }
+}

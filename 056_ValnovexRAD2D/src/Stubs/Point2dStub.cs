@@ -1,0 +1,7 @@
+/*
+ * Declares an internal class with no members or behavior in the Stubs namespace.
+ */
+namespace Valnovex.RAD2D.Stubs {
+    internal class Point2dStub {
+    }
+}

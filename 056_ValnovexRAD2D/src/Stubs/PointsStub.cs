@@ -1,0 +1,9 @@
+/*
+ * Declares an empty, internal points stub class with no members.
+ */
+namespace Valnovex.RAD2D.Stubs
+{
+    class PointsStub
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Valnovex.RAD2D.Stubs;
+
+namespace Valnovex.RAD2D.Stubs
+{
+    class PrinterStub
+    {
+    }
+}

@@ -1,0 +1,12 @@
+/*
+ * Declares an empty placeholder class with only a parameterless constructor.
+ */
+namespace Valnovex.RAD2D.Stubs
+{
+    class Symbol2dParametersStub
+    {
+        public Symbol2dParametersStub()
+        {
+        }
+    }
+}

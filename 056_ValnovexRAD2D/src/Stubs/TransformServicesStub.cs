@@ -1,0 +1,12 @@
+/*
+ * Declares an empty internal class with only a parameterless constructor.
+ */
+namespace Valnovex.RAD2D.Stubs
+{
+    class TransformServicesStub
+    {
+        public TransformServicesStub()
+        {
+        }      
+    }
+}

@@ -1,0 +1,10 @@
+/*
+ * Holds an empty placeholder class with only a parameterless constructor.
+ */
+namespace Valnovex.RAD2D.Stubs
+{
+    class TransformStub
+    {
+        public TransformStub() { }        
+    }
+}

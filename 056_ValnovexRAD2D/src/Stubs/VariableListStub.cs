@@ -1,0 +1,11 @@
+/*
+ * Declares an empty internal class with only a parameterless constructor.
+ */
+namespace Valnovex.RAD2D.Stubs
+{
+    class VariableListStub
+    {
+        public VariableListStub()
+        { }
+    }
+}

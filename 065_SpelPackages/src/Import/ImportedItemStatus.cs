@@ -1,0 +1,15 @@
+/*
+ * Records whether an imported item was imported; zero means not imported.
+ */
+namespace SpelPackages.Import
+{
+    /// <summary>
+    /// Different status that might be assigned
+    /// to the Item that was imported
+    /// </summary>
+    public enum ImportedItemStatus: short
+    {
+        NotImported = 0,
+        Imported    = 1,
+    }
+}

@@ -1,0 +1,37 @@
+/*
+ * Wraps the native button as a creatable COM control for managed macros. Creating the class
+ * creates the native control, each method has no managed body and is forwarded by the runtime to
+ * the native object by its dispatch id, and events arrive through the _AlraraButtonEvents source
+ * interface.
+ */
+namespace Valnovex.RAD2D.Interop.MacroControls.JControls {
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+
+    [ComImport()]
+    [Guid("0F3D1D4D-B8E9-11D6-814A-0050DAC52F62")]
+    [ClassInterface(ClassInterfaceType.None)]
+    [TypeLibType(((short)(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)))]
+    [ComSourceInterfaces("Valnovex.RAD2D.Interop.MacroControls.JControls._AlraraButtonEvents\0\0")]
+    public class igrButtonClass : _AlraraButton, igrButton, _AlraraButtonEvents_Event {
+        
+        // The class igrButtonClass implicitly implements interface igrButton.
+        // The class igrButtonClass implicitly implements interface _AlraraButtonEvents_Event.
+
+        [DispId(5)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [PreserveSig()]
+        public virtual extern void SizeToContent();
+
+        /// <summary>
+        /// -552 is the standard OLE dispatch id for a control's about box, so this id must stay as
+        /// it is.
+        /// </summary>
+        [DispId(-552)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [PreserveSig()]
+        public virtual extern void AboutBox();
+    }
+}

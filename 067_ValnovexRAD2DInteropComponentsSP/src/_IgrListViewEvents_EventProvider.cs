@@ -1,0 +1,1158 @@
+/*
+ * Connects .NET delegates to a COM object's outgoing list-view event interface through the
+ * standard COM connection-point mechanism. The constructor only keeps a weak reference to the
+ * object's IConnectionPointContainer. The first add_ call runs Init, which asks the container for
+ * the connection point and creates the list of sink helpers. Every add_ call creates a new
+ * _IgrListViewEvents_SinkHelper, advises it on the connection point, stores the returned cookie
+ * and the delegate in that event's field, then keeps the helper in the shared list. Each remove_
+ * call finds the first helper holding an equal delegate for its event and unadvises it by cookie.
+ * When that helper was the last one, remove_ releases the connection point and drops the list, so
+ * a later add_ starts over with Init; all add_ and remove_ calls serialize on a lock on the
+ * instance.
+ */
+namespace Valnovex.RAD2D.Interop.Components.SPTools {
+    #pragma warning disable 612, 618
+    internal sealed partial class _IgrListViewEvents_EventProvider : _IgrListViewEvents_Event, global::System.IDisposable 
+    {
+        /// <summary>
+        /// Weak, so this provider does not keep the COM object alive. Init reads Target, which
+        /// becomes null once the object has been collected, so Init depends on the container still
+        /// being reachable elsewhere whenever a first handler is added.
+        /// </summary>
+        private global::System.WeakReference m_wkConnectionPointContainer;
+        /// <summary>
+        /// One sink helper per added handler, in the order added. It is null before the first add_
+        /// and again after the last handler is removed. Init creates it and remove_ nulls it
+        /// together with m_ConnectionPoint, so the two are set and cleared as a pair.
+        /// </summary>
+        private global::System.Collections.ArrayList m_aEventSinkHelpers;
+        /// <summary>
+        /// Connection point for the list-view event interface. Null means no subscription is active
+        /// and the next add_ must call Init. Every Advise and Unadvise goes through it, and the
+        /// remove_ that takes out the last helper releases it.
+        /// </summary>
+        private global::System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+        
+        /// <summary>
+        /// Runs under the instance lock and is called only when m_ConnectionPoint is null. Asks the
+        /// container held in m_wkConnectionPointContainer for the connection point of the event
+        /// interface, then starts a fresh, empty helper list. If FindConnectionPoint fails, interop
+        /// raises the failure as an exception before either field changes, and the calling add_
+        /// leaves the provider unsubscribed.
+        /// </summary>
+        private void Init() 
+        {
+            global::System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
+            // Interface ID of the outgoing event interface whose connection point is requested.
+            // FindConnectionPoint takes it by ref, as the IConnectionPointContainer signature
+            // requires.
+            global::System.Guid riid = new global::System.Guid(new byte[] {137, 96, 219, 152, 18, 196, 208, 77, 179, 55, 192, 106, 241, 26, 197, 93});
+            ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref riid, out pConnectionPoint);
+            // Stored only after FindConnectionPoint has returned, so a failed lookup leaves
+            // m_ConnectionPoint null and the next add_ call tries Init again.
+            this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            // A new list is created on every Init, because the remove_ that takes out the last
+            // handler discards the old list.
+            this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
+        }
+        
+        /// <summary>
+        /// Subscribes A_1 to AfterLabelEdit by giving it a sink helper of its own with its own
+        /// Advise cookie. The helper's fields for the other events stay null. Adding the same
+        /// delegate twice creates two helpers and two separate advises.
+        /// </summary>
+        public void add_AfterLabelEdit(_IgrListViewEvents_AfterLabelEditEventHandler A_1) 
+        {
+            _IgrListViewEvents_SinkHelper SinkHelper;
+            int tmp;
+            // Monitor.Enter sets this only once the lock is actually held, so the finally block
+            // releases only a lock that was really taken, even if Enter itself is interrupted.
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                // This is either the first handler or the first one after every handler was
+                // removed, so the connection point and the helper list must be created first.
+                if ((this.m_ConnectionPoint == null)) 
+                {
+                    this.Init();
+                }
+                SinkHelper = new _IgrListViewEvents_SinkHelper();
+                tmp = 0;
+                // Advise registers the helper as a sink with the COM object and returns a cookie
+                // identifying this one registration. Unadvise in remove_AfterLabelEdit needs
+                // exactly that cookie.
+                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
+                SinkHelper.m_dwCookie = tmp;
+                // The AfterLabelEdit field is the one that remove_AfterLabelEdit later compares
+                // against A_1.
+                SinkHelper.m_AfterLabelEditDelegate = A_1;
+                // The helper is listed only after Advise has returned. If Advise throws, nothing
+                // is added and only a possible Init has changed the provider.
+                this.m_aEventSinkHelpers.Add(SinkHelper);
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Unsubscribes the first helper whose AfterLabelEdit delegate equals A_1. Nothing happens
+        /// if no handler was ever added, so the list is null, or if no helper matches.
+        /// </summary>
+        public void remove_AfterLabelEdit(_IgrListViewEvents_AfterLabelEditEventHandler A_1) 
+        {
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_aEventSinkHelpers != null)) 
+                {
+                    int count;
+                    // Count is read before any removal, and the loop stops at the first match, so
+                    // the shrinking list never shifts the indexes still to be visited. Because
+                    // count is the size before removal, count <= 1 below means the list has just
+                    // become empty.
+                    count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; (index < count); index = (index + 1)) 
+                    {
+                        _IgrListViewEvents_SinkHelper helper;
+                        helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        // Delegate.Equals compares target and method, and for multicast delegates
+                        // the invocation list. A new delegate built from the same method and
+                        // object therefore matches too.
+                        if (((helper.m_AfterLabelEditDelegate != null) 
+                                    && helper.m_AfterLabelEditDelegate.Equals(A_1))) 
+                        {
+                            // The helper leaves the list before Unadvise is called, so it is
+                            // already out of the list if Unadvise throws.
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            // Worked example: with two handlers, the first removal reads count 2
+                            // and keeps the connection. The second reads count 1, so the
+                            // connection point is released and both fields return to null. The
+                            // next add_ then runs Init again.
+                            if ((count <= 1)) 
+                            {
+                                // ReleaseComObject drops this wrapper's reference to the
+                                // connection point. The field is cleared right after, because the
+                                // released wrapper must not be used again.
+                                global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            // Only one helper is removed per call, so a delegate that was added
+                            // twice needs two remove_ calls.
+                            break;
+                        }
+                    }
+                }
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Follows the same steps as add_AfterLabelEdit, but stores A_1 in the BeforeLabelEdit
+        /// field. Helpers of all events share one list and one connection point, so this handler
+        /// also keeps the connection open for handlers of other events.
+        /// </summary>
+        public void add_BeforeLabelEdit(_IgrListViewEvents_BeforeLabelEditEventHandler A_1) 
+        {
+            _IgrListViewEvents_SinkHelper SinkHelper;
+            int tmp;
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_ConnectionPoint == null)) 
+                {
+                    this.Init();
+                }
+                SinkHelper = new _IgrListViewEvents_SinkHelper();
+                tmp = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
+                SinkHelper.m_dwCookie = tmp;
+                SinkHelper.m_BeforeLabelEditDelegate = A_1;
+                this.m_aEventSinkHelpers.Add(SinkHelper);
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// The count &lt;= 1 test counts helpers of every event, not just BeforeLabelEdit. The
+        /// connection point is released only when no handler of any event remains. For example, one
+        /// BeforeLabelEdit and one KeyDown handler give count 2 here, and the connection stays.
+        /// </summary>
+        public void remove_BeforeLabelEdit(_IgrListViewEvents_BeforeLabelEditEventHandler A_1) 
+        {
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_aEventSinkHelpers != null)) 
+                {
+                    int count;
+                    count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; (index < count); index = (index + 1)) 
+                    {
+                        _IgrListViewEvents_SinkHelper helper;
+                        helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        if (((helper.m_BeforeLabelEditDelegate != null) 
+                                    && helper.m_BeforeLabelEditDelegate.Equals(A_1))) 
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if ((count <= 1)) 
+                            {
+                                global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Subscribes A_1 to DblClick. A null A_1 is still advised and listed. No remove_DblClick
+        /// call can find it afterwards, because a match requires a non-null field.
+        /// </summary>
+        public void add_DblClick(_IgrListViewEvents_DblClickEventHandler A_1) 
+        {
+            _IgrListViewEvents_SinkHelper SinkHelper;
+            int tmp;
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_ConnectionPoint == null)) 
+                {
+                    this.Init();
+                }
+                SinkHelper = new _IgrListViewEvents_SinkHelper();
+                tmp = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
+                SinkHelper.m_dwCookie = tmp;
+                SinkHelper.m_DblClickDelegate = A_1;
+                this.m_aEventSinkHelpers.Add(SinkHelper);
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Helpers are scanned from index 0 in the order they were added. When the same DblClick
+        /// delegate has been added twice, the earlier registration is the one unadvised.
+        /// </summary>
+        public void remove_DblClick(_IgrListViewEvents_DblClickEventHandler A_1) 
+        {
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_aEventSinkHelpers != null)) 
+                {
+                    int count;
+                    count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; (index < count); index = (index + 1)) 
+                    {
+                        _IgrListViewEvents_SinkHelper helper;
+                        helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        if (((helper.m_DblClickDelegate != null) 
+                                    && helper.m_DblClickDelegate.Equals(A_1))) 
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if ((count <= 1)) 
+                            {
+                                global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Registers A_1 for HeaderResize under the shared instance lock. Because every remove_
+        /// takes the same lock, an add and a remove on different threads never interleave their
+        /// list and connection-point updates.
+        /// </summary>
+        public void add_HeaderResize(_IgrListViewEvents_HeaderResizeEventHandler A_1) 
+        {
+            _IgrListViewEvents_SinkHelper SinkHelper;
+            int tmp;
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_ConnectionPoint == null)) 
+                {
+                    this.Init();
+                }
+                SinkHelper = new _IgrListViewEvents_SinkHelper();
+                tmp = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
+                SinkHelper.m_dwCookie = tmp;
+                SinkHelper.m_HeaderResizeDelegate = A_1;
+                this.m_aEventSinkHelpers.Add(SinkHelper);
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Only helpers whose HeaderResize field is set can match. A helper created by any other
+        /// add_ method has null in this field and is skipped by the null test before Equals is
+        /// called.
+        /// </summary>
+        public void remove_HeaderResize(_IgrListViewEvents_HeaderResizeEventHandler A_1) 
+        {
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_aEventSinkHelpers != null)) 
+                {
+                    int count;
+                    count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; (index < count); index = (index + 1)) 
+                    {
+                        _IgrListViewEvents_SinkHelper helper;
+                        helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        if (((helper.m_HeaderResizeDelegate != null) 
+                                    && helper.m_HeaderResizeDelegate.Equals(A_1))) 
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if ((count <= 1)) 
+                            {
+                                global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Registers A_1 for KeyDown. When m_ConnectionPoint is already set it is reused, so the
+        /// handlers of all events share one connection point and differ only in their cookies.
+        /// </summary>
+        public void add_KeyDown(_IgrListViewEvents_KeyDownEventHandler A_1) 
+        {
+            _IgrListViewEvents_SinkHelper SinkHelper;
+            int tmp;
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_ConnectionPoint == null)) 
+                {
+                    this.Init();
+                }
+                SinkHelper = new _IgrListViewEvents_SinkHelper();
+                tmp = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
+                SinkHelper.m_dwCookie = tmp;
+                SinkHelper.m_KeyDownDelegate = A_1;
+                this.m_aEventSinkHelpers.Add(SinkHelper);
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Unadvises exactly the cookie recorded when this KeyDown handler was added, leaving the
+        /// other sinks on the connection point registered.
+        /// </summary>
+        public void remove_KeyDown(_IgrListViewEvents_KeyDownEventHandler A_1) 
+        {
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_aEventSinkHelpers != null)) 
+                {
+                    int count;
+                    count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; (index < count); index = (index + 1)) 
+                    {
+                        _IgrListViewEvents_SinkHelper helper;
+                        helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        if (((helper.m_KeyDownDelegate != null) 
+                                    && helper.m_KeyDownDelegate.Equals(A_1))) 
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if ((count <= 1)) 
+                            {
+                                global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Registers A_1 for MouseUp. Each call makes one Advise call on the COM object, and the
+        /// returned cookie stays on the helper for the whole life of the subscription.
+        /// </summary>
+        public void add_MouseUp(_IgrListViewEvents_MouseUpEventHandler A_1) 
+        {
+            _IgrListViewEvents_SinkHelper SinkHelper;
+            int tmp;
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_ConnectionPoint == null)) 
+                {
+                    this.Init();
+                }
+                SinkHelper = new _IgrListViewEvents_SinkHelper();
+                tmp = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
+                SinkHelper.m_dwCookie = tmp;
+                SinkHelper.m_MouseUpDelegate = A_1;
+                this.m_aEventSinkHelpers.Add(SinkHelper);
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// A delegate that was never added, or was already removed, makes the loop scan the whole
+        /// list and return without touching the connection point.
+        /// </summary>
+        public void remove_MouseUp(_IgrListViewEvents_MouseUpEventHandler A_1) 
+        {
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_aEventSinkHelpers != null)) 
+                {
+                    int count;
+                    count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; (index < count); index = (index + 1)) 
+                    {
+                        _IgrListViewEvents_SinkHelper helper;
+                        helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        if (((helper.m_MouseUpDelegate != null) 
+                                    && helper.m_MouseUpDelegate.Equals(A_1))) 
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if ((count <= 1)) 
+                            {
+                                global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Registers A_1 for OLEStartDrag. An exception from Init or Advise propagates to the
+        /// caller after the finally block has released the lock, and no helper is recorded.
+        /// </summary>
+        public void add_OLEStartDrag(_IgrListViewEvents_OLEStartDragEventHandler A_1) 
+        {
+            _IgrListViewEvents_SinkHelper SinkHelper;
+            int tmp;
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_ConnectionPoint == null)) 
+                {
+                    this.Init();
+                }
+                SinkHelper = new _IgrListViewEvents_SinkHelper();
+                tmp = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
+                SinkHelper.m_dwCookie = tmp;
+                SinkHelper.m_OLEStartDragDelegate = A_1;
+                this.m_aEventSinkHelpers.Add(SinkHelper);
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// When the list is null, as before the first add_ and after the last handler is removed,
+        /// the method returns at once without using the connection point.
+        /// </summary>
+        public void remove_OLEStartDrag(_IgrListViewEvents_OLEStartDragEventHandler A_1) 
+        {
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_aEventSinkHelpers != null)) 
+                {
+                    int count;
+                    count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; (index < count); index = (index + 1)) 
+                    {
+                        _IgrListViewEvents_SinkHelper helper;
+                        helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        if (((helper.m_OLEStartDragDelegate != null) 
+                                    && helper.m_OLEStartDragDelegate.Equals(A_1))) 
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if ((count <= 1)) 
+                            {
+                                global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Registers A_1 for OLEGiveFeedback. The helper list is an untyped ArrayList, and every
+        /// element is an _IgrListViewEvents_SinkHelper; the remove_ methods rely on that when they
+        /// cast each entry.
+        /// </summary>
+        public void add_OLEGiveFeedback(_IgrListViewEvents_OLEGiveFeedbackEventHandler A_1) 
+        {
+            _IgrListViewEvents_SinkHelper SinkHelper;
+            int tmp;
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_ConnectionPoint == null)) 
+                {
+                    this.Init();
+                }
+                SinkHelper = new _IgrListViewEvents_SinkHelper();
+                tmp = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
+                SinkHelper.m_dwCookie = tmp;
+                SinkHelper.m_OLEGiveFeedbackDelegate = A_1;
+                this.m_aEventSinkHelpers.Add(SinkHelper);
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Worked example: the helpers are [A, B, C] and B holds this delegate. Count is 3, B is
+        /// found at index 1, then removed and unadvised. The list becomes [A, C], and the
+        /// connection point stays because 3 &gt; 1.
+        /// </summary>
+        public void remove_OLEGiveFeedback(_IgrListViewEvents_OLEGiveFeedbackEventHandler A_1) 
+        {
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_aEventSinkHelpers != null)) 
+                {
+                    int count;
+                    count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; (index < count); index = (index + 1)) 
+                    {
+                        _IgrListViewEvents_SinkHelper helper;
+                        helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        if (((helper.m_OLEGiveFeedbackDelegate != null) 
+                                    && helper.m_OLEGiveFeedbackDelegate.Equals(A_1))) 
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if ((count <= 1)) 
+                            {
+                                global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Registers A_1 for OLEDragDrop. After a full teardown by the last remove_, this call
+        /// finds m_ConnectionPoint null and asks the container again, which needs the weakly held
+        /// container to still be alive.
+        /// </summary>
+        public void add_OLEDragDrop(_IgrListViewEvents_OLEDragDropEventHandler A_1) 
+        {
+            _IgrListViewEvents_SinkHelper SinkHelper;
+            int tmp;
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_ConnectionPoint == null)) 
+                {
+                    this.Init();
+                }
+                SinkHelper = new _IgrListViewEvents_SinkHelper();
+                tmp = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
+                SinkHelper.m_dwCookie = tmp;
+                SinkHelper.m_OLEDragDropDelegate = A_1;
+                this.m_aEventSinkHelpers.Add(SinkHelper);
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// When the last handler goes, the release and both null assignments happen inside the
+        /// lock. An add_ waiting on the lock then sees the null fields and runs Init.
+        /// </summary>
+        public void remove_OLEDragDrop(_IgrListViewEvents_OLEDragDropEventHandler A_1) 
+        {
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_aEventSinkHelpers != null)) 
+                {
+                    int count;
+                    count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; (index < count); index = (index + 1)) 
+                    {
+                        _IgrListViewEvents_SinkHelper helper;
+                        helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        if (((helper.m_OLEDragDropDelegate != null) 
+                                    && helper.m_OLEDragDropDelegate.Equals(A_1))) 
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if ((count <= 1)) 
+                            {
+                                global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Registers A_1 for OLEDragOver. The cookie is written into the helper before the helper
+        /// is listed, so every listed helper carries the cookie needed to unadvise it.
+        /// </summary>
+        public void add_OLEDragOver(_IgrListViewEvents_OLEDragOverEventHandler A_1) 
+        {
+            _IgrListViewEvents_SinkHelper SinkHelper;
+            int tmp;
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_ConnectionPoint == null)) 
+                {
+                    this.Init();
+                }
+                SinkHelper = new _IgrListViewEvents_SinkHelper();
+                tmp = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
+                SinkHelper.m_dwCookie = tmp;
+                SinkHelper.m_OLEDragOverDelegate = A_1;
+                this.m_aEventSinkHelpers.Add(SinkHelper);
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Matching calls Equals on the stored delegate with A_1 as the argument. A null A_1
+        /// therefore never matches a stored delegate, and the call removes nothing.
+        /// </summary>
+        public void remove_OLEDragOver(_IgrListViewEvents_OLEDragOverEventHandler A_1) 
+        {
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_aEventSinkHelpers != null)) 
+                {
+                    int count;
+                    count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; (index < count); index = (index + 1)) 
+                    {
+                        _IgrListViewEvents_SinkHelper helper;
+                        helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        if (((helper.m_OLEDragOverDelegate != null) 
+                                    && helper.m_OLEDragOverDelegate.Equals(A_1))) 
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if ((count <= 1)) 
+                            {
+                                global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Registers A_1 for OLECompleteDrag. The 0 given to tmp is overwritten, because Advise
+        /// writes the cookie through its out parameter.
+        /// </summary>
+        public void add_OLECompleteDrag(_IgrListViewEvents_OLECompleteDragEventHandler A_1) 
+        {
+            _IgrListViewEvents_SinkHelper SinkHelper;
+            int tmp;
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_ConnectionPoint == null)) 
+                {
+                    this.Init();
+                }
+                SinkHelper = new _IgrListViewEvents_SinkHelper();
+                tmp = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
+                SinkHelper.m_dwCookie = tmp;
+                SinkHelper.m_OLECompleteDragDelegate = A_1;
+                this.m_aEventSinkHelpers.Add(SinkHelper);
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// At most one Unadvise happens per call. The break after the first match leaves any other
+        /// helper holding the same OLECompleteDrag delegate registered.
+        /// </summary>
+        public void remove_OLECompleteDrag(_IgrListViewEvents_OLECompleteDragEventHandler A_1) 
+        {
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_aEventSinkHelpers != null)) 
+                {
+                    int count;
+                    count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; (index < count); index = (index + 1)) 
+                    {
+                        _IgrListViewEvents_SinkHelper helper;
+                        helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        if (((helper.m_OLECompleteDragDelegate != null) 
+                                    && helper.m_OLECompleteDragDelegate.Equals(A_1))) 
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if ((count <= 1)) 
+                            {
+                                global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Registers A_1 for MouseDown. The lock object is the provider instance itself, so any
+        /// other code that locks this same object also blocks these subscriptions while it holds
+        /// the lock.
+        /// </summary>
+        public void add_MouseDown(_IgrListViewEvents_MouseDownEventHandler A_1) 
+        {
+            _IgrListViewEvents_SinkHelper SinkHelper;
+            int tmp;
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_ConnectionPoint == null)) 
+                {
+                    this.Init();
+                }
+                SinkHelper = new _IgrListViewEvents_SinkHelper();
+                tmp = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
+                SinkHelper.m_dwCookie = tmp;
+                SinkHelper.m_MouseDownDelegate = A_1;
+                this.m_aEventSinkHelpers.Add(SinkHelper);
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Unadvises a MouseDown handler. The lock is held from the scan to the release decision,
+        /// so no add_ can insert a new helper between the RemoveAt and the count check.
+        /// </summary>
+        public void remove_MouseDown(_IgrListViewEvents_MouseDownEventHandler A_1) 
+        {
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_aEventSinkHelpers != null)) 
+                {
+                    int count;
+                    count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; (index < count); index = (index + 1)) 
+                    {
+                        _IgrListViewEvents_SinkHelper helper;
+                        helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        if (((helper.m_MouseDownDelegate != null) 
+                                    && helper.m_MouseDownDelegate.Equals(A_1))) 
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if ((count <= 1)) 
+                            {
+                                global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Registers A_1 for ContentsChanged. Like every add_, it never checks for an existing
+        /// equal handler, so registrations accumulate one helper per call.
+        /// </summary>
+        public void add_ContentsChanged(_IgrListViewEvents_ContentsChangedEventHandler A_1) 
+        {
+            _IgrListViewEvents_SinkHelper SinkHelper;
+            int tmp;
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_ConnectionPoint == null)) 
+                {
+                    this.Init();
+                }
+                // Each subscription gets a new helper instead of sharing one. That way one
+                // delegate can be unadvised by its own cookie without affecting any other handler.
+                SinkHelper = new _IgrListViewEvents_SinkHelper();
+                tmp = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
+                SinkHelper.m_dwCookie = tmp;
+                SinkHelper.m_ContentsChangedDelegate = A_1;
+                this.m_aEventSinkHelpers.Add(SinkHelper);
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Unsubscribes the first ContentsChanged helper equal to A_1. Once no helpers remain, the
+        /// released connection point is set to null so that no later call uses it.
+        /// </summary>
+        public void remove_ContentsChanged(_IgrListViewEvents_ContentsChangedEventHandler A_1) 
+        {
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_aEventSinkHelpers != null)) 
+                {
+                    int count;
+                    count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; (index < count); index = (index + 1)) 
+                    {
+                        _IgrListViewEvents_SinkHelper helper;
+                        helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        if (((helper.m_ContentsChangedDelegate != null) 
+                                    && helper.m_ContentsChangedDelegate.Equals(A_1))) 
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if ((count <= 1)) 
+                            {
+                                global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Registers A_1 for MouseWheelEvent. The first handler of any kind triggers Init; later
+        /// ones, for this or any other event, only add an Advise.
+        /// </summary>
+        public void add_MouseWheelEvent(_IgrListViewEvents_MouseWheelEventEventHandler A_1) 
+        {
+            _IgrListViewEvents_SinkHelper SinkHelper;
+            int tmp;
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_ConnectionPoint == null)) 
+                {
+                    this.Init();
+                }
+                SinkHelper = new _IgrListViewEvents_SinkHelper();
+                tmp = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
+                SinkHelper.m_dwCookie = tmp;
+                SinkHelper.m_MouseWheelEventDelegate = A_1;
+                this.m_aEventSinkHelpers.Add(SinkHelper);
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Removes one MouseWheelEvent registration. The count captured before RemoveAt decides the
+        /// teardown, so a list holding only this helper reads 1 and releases the connection point.
+        /// </summary>
+        public void remove_MouseWheelEvent(_IgrListViewEvents_MouseWheelEventEventHandler A_1) 
+        {
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_aEventSinkHelpers != null)) 
+                {
+                    int count;
+                    count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; (index < count); index = (index + 1)) 
+                    {
+                        _IgrListViewEvents_SinkHelper helper;
+                        helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        if (((helper.m_MouseWheelEventDelegate != null) 
+                                    && helper.m_MouseWheelEventDelegate.Equals(A_1))) 
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if ((count <= 1)) 
+                            {
+                                global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Registers A_1 for KeyUp and keeps its helper in the shared list until a matching
+        /// remove_KeyUp call unadvises it.
+        /// </summary>
+        public void add_KeyUp(_IgrListViewEvents_KeyUpEventHandler A_1) 
+        {
+            _IgrListViewEvents_SinkHelper SinkHelper;
+            int tmp;
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_ConnectionPoint == null)) 
+                {
+                    this.Init();
+                }
+                SinkHelper = new _IgrListViewEvents_SinkHelper();
+                tmp = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
+                SinkHelper.m_dwCookie = tmp;
+                SinkHelper.m_KeyUpDelegate = A_1;
+                this.m_aEventSinkHelpers.Add(SinkHelper);
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Unsubscribes the first KeyUp helper equal to A_1. As in every remove_, the helper is
+        /// taken out of the list first, then its cookie is unadvised, then the connection is
+        /// released if the list is now empty.
+        /// </summary>
+        public void remove_KeyUp(_IgrListViewEvents_KeyUpEventHandler A_1) 
+        {
+            bool __lockTaken = false;
+            try 
+            {
+                global::System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if ((this.m_aEventSinkHelpers != null)) 
+                {
+                    int count;
+                    count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; (index < count); index = (index + 1)) 
+                    {
+                        _IgrListViewEvents_SinkHelper helper;
+                        helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        if (((helper.m_KeyUpDelegate != null) 
+                                    && helper.m_KeyUpDelegate.Equals(A_1))) 
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if ((count <= 1)) 
+                            {
+                                global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally 
+            {
+                if (__lockTaken) global::System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Takes the COM object that raises the events. The cast throws InvalidCastException if the
+        /// object does not implement IConnectionPointContainer. Nothing is subscribed here, because
+        /// the connection point is looked up by the first add_ call.
+        /// </summary>
+        public _IgrListViewEvents_EventProvider(object A_1) 
+        {
+            // false asks for a short weak reference, which does not track the object after
+            // finalization.
+            this.m_wkConnectionPointContainer = new global::System.WeakReference(((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(A_1)), false);
+        }
+        
+        /// <summary>
+        /// Calls Finalize on this instance directly, then SuppressFinalize so that the garbage
+        /// collector does not call it a second time for this instance.
+        /// </summary>
+        public void Dispose() 
+        {
+            this.Finalize();
+            global::System.GC.SuppressFinalize(this);
+        }
+    }
+    #pragma warning restore 612, 618
+}

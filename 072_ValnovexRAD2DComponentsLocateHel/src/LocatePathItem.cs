@@ -1,0 +1,11 @@
+/*
+ * Holds one step of a path: the element, typed only as object, and its index.
+ */
+namespace Valnovex.RAD2D.Components.LocateHelper
+{
+    class LocatePathItem
+    {
+        internal object objElem;
+        internal int iIndex;
+    }
+}

@@ -1,0 +1,13 @@
+/*
+ * Declares an empty class whose only member is a parameterless constructor.
+ */
+namespace Valnovex.RAD2D.Stubs
+{
+    class CSmartTextFieldStub
+    {
+        public CSmartTextFieldStub() 
+        {
+            
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace Valnovex.Rad2d.Interop {
+    /// <summary>
+    /// Values cross to the application as integers, so never renumber them.
+    /// </summary>
+    public enum DimBalloonDirTypeConstants {
+        
+        igDimBalloonDirectionLeft = 1,
+        
+        igDimBalloonDirectionRight = 2,
+        
+        igDimBalloonDirectionTop = 3,
+        
+        igDimBalloonDirectionBottom = 4,
+    }
+}

@@ -1,0 +1,13 @@
+namespace Valnovex.Rad2d.Interop {
+    /// <summary>
+    /// Values run from 1 to 3, so zero names no delimiter.
+    /// </summary>
+    public enum DimDelimiterTypeConstants {
+        
+        igDimStyleDelimiterDot = 1,
+        
+        igDimStyleDelimiterComma = 2,
+        
+        igDimStyleDelimiterSpace = 3,
+    }
+}

@@ -1,0 +1,15 @@
+namespace RAD2D {
+    
+    
+    /// <summary>
+    /// Values cross COM as plain ints and must keep these numbers.
+    /// </summary>
+    public enum SymbolParameterType : int {
+        
+        igParameterTypeString = 0,
+        
+        igParameterTypeUomValue = 1,
+        
+        igParameterTypeInvalid = 2,
+    }
+}

@@ -1,0 +1,10 @@
+/*
+ * Handler type taking the sender and an _IgrListViewEvents_OLEStartDragEvent argument object.
+ */
+using Valnovex.RAD2D.Components.SPTools;
+using Valnovex.RAD2D.Interop.Components.SPTools;
+
+namespace AxValnovex.RAD2D.Interop.Components.SPTools
+{
+	public delegate void _IgrListViewEvents_OLEStartDragEventHandler(object sender, _IgrListViewEvents_OLEStartDragEvent e);
+}

@@ -1,0 +1,18 @@
+/*
+ * Copies the current selection by passing the request to CgfActions on the manager from
+ * CgfManager.Manager.
+ */
+namespace CompositeDocumentCommands
+{
+    using Valnovex.Spel.Commands;
+    using SpelCgfAdapter;
+
+    public class Copy : BaseCommand
+    {
+        public override void Run()
+        {
+            CgfManager cgfManager = CgfManager.Manager;
+            cgfManager.CgfActions.CopyAction();
+        }
+    }
+}

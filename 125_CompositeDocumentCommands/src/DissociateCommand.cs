@@ -1,0 +1,18 @@
+/*
+ * Dissociates the selected items by handing the request to the CgfActions of the manager from
+ * CgfManager.Manager.
+ */
+namespace CompositeDocumentCommands
+{
+    using Valnovex.Spel.Commands;
+    using SpelCgfAdapter;
+
+    public class DissociateCommand : BaseCommand
+    {
+        public override void Run()
+        {
+            CgfManager cgfManager = CgfManager.Manager;
+            cgfManager.CgfActions.DissociateSelectedItems();
+        }
+    }
+}

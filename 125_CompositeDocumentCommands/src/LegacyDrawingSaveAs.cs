@@ -1,0 +1,18 @@
+/*
+ * Runs the legacy document save-as action through the CgfActions of the manager returned by
+ * CgfManager.Manager.
+ */
+namespace CompositeDocumentCommands
+{
+    using Valnovex.Spel.Commands;
+    using SpelCgfAdapter;
+
+    public class LegacyDrawingSaveAs : BaseCommand
+    {
+        public override void Run()
+        {
+            CgfManager cgfManager = CgfManager.Manager;
+            cgfManager.CgfActions.LegacyDocumentSaveAsAction();
+        }
+    }
+}

@@ -1,0 +1,3 @@
+namespace Valnovex.RAD2D.Components.Connector
+{
+}
