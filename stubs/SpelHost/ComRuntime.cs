@@ -1,0 +1,59 @@
+/*
+ * SpelHost's side of the COM runtime stand-in (stubs/native/ole32.c): the factory that
+ * CoCreateInstance asks for a CLSID. It creates the managed class whose [Guid] is that CLSID (a
+ * stand-in in stubs/ or a part's own COM-visible class, never a [ComImport] declaration) and hands
+ * back its COM interface, so the given code's `new XClass()` on a [ComImport] coclass runs here.
+ */
+using System;
+using System.Linq;
+using System.Runtime.InteropServices;
+
+namespace SpelHost
+{
+    public static class ComRuntime
+    {
+        private const int REGDB_E_CLASSNOTREG = unchecked((int)0x80040154);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        private delegate int Factory(ref Guid clsid, ref Guid iid, out IntPtr ppv);
+
+        [DllImport("ole32.dll", CallingConvention = CallingConvention.Cdecl)]
+        private static extern void SpelHost_SetFactory(Factory factory);
+
+        private static Factory s_factory;
+
+        /// <summary>Registers the factory with the COM runtime stand-in; once is enough.</summary>
+        public static void Register()
+        {
+            if (s_factory != null) return;
+            s_factory = Create;
+            SpelHost_SetFactory(s_factory);
+        }
+
+        /// <summary>The managed class standing for a CLSID, or null.</summary>
+        public static Type FindClass(Guid clsid)
+        {
+            return AppDomain.CurrentDomain.GetAssemblies()
+                .SelectMany(a => { try { return a.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
+                .FirstOrDefault(t => t.IsClass && !t.IsAbstract && !t.IsImport && t.GUID == clsid
+                    && t.GetCustomAttributes(typeof(GuidAttribute), false).Length > 0);
+        }
+
+        private static int Create(ref Guid clsid, ref Guid iid, out IntPtr ppv)
+        {
+            ppv = IntPtr.Zero;
+            try
+            {
+                Type type = FindClass(clsid);
+                if (type == null) return REGDB_E_CLASSNOTREG;
+                IntPtr unknown = Marshal.GetIUnknownForObject(Activator.CreateInstance(type));
+                try { return Marshal.QueryInterface(unknown, ref iid, out ppv); }
+                finally { Marshal.Release(unknown); }
+            }
+            catch (Exception e)
+            {
+                return Marshal.GetHRForException(e);
+            }
+        }
+    }
+}

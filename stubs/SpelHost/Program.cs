@@ -1,0 +1,125 @@
+/*
+ * SpelHost: the start program, standing in for the native host application. It creates the class
+ * named on its command line as the host's CreateObject would (by [ProgId], else by full name),
+ * calls each member named after it on that one object (a static class's on the class), with its
+ * arguments converted to the parameter types, and prints what each call returns.
+ * Usage: mono SpelHost.exe <ProgId-or-class> [Member[=arg,arg...]]...
+ */
+using System;
+using System.Collections;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+
+namespace SpelHost
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            if (args.Length == 0)
+            {
+                Console.Error.WriteLine("usage: SpelHost.exe <ProgId-or-class> [Member[=arg,arg...]]...");
+                return 2;
+            }
+            ComRuntime.Register();
+            try
+            {
+                Run(args[0], args.Skip(1).ToArray(), Console.Out);
+                return 0;
+            }
+            catch (Exception e)
+            {
+                Exception shown = e is TargetInvocationException && e.InnerException != null ? e.InnerException : e;
+                Console.Error.WriteLine(shown.GetType().FullName + ": " + shown.Message);
+                return 1;
+            }
+        }
+
+        /// <summary>Creates the class and calls the members in order; returns the object.</summary>
+        public static object Run(string className, string[] calls, System.IO.TextWriter output)
+        {
+            Type type = FindType(className);
+            object target = null;
+            if (type == null)
+                target = Microsoft.VisualBasic.Interaction.CreateObject(className);
+            else if (!(type.IsAbstract && type.IsSealed))
+                target = Activator.CreateInstance(type);
+            if (target != null) type = target.GetType();
+            foreach (string call in calls)
+            {
+                int equals = call.IndexOf('=');
+                string name = equals < 0 ? call : call.Substring(0, equals);
+                string[] arguments = equals < 0 ? new string[0] : call.Substring(equals + 1).Split(',');
+                object result = Call(type, target, name, arguments);
+                output.WriteLine(name + " -> " + Show(result));
+            }
+            return target;
+        }
+
+        /// <summary>A class of the program by [ProgId] or full name, as CreateObject finds it.</summary>
+        public static Type FindType(string name)
+        {
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string file in System.IO.Directory.GetFiles(folder, "*.dll"))
+            {
+                try { Assembly.LoadFrom(file); }
+                catch (BadImageFormatException) { }
+            }
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type[] types;
+                try { types = assembly.GetTypes(); }
+                catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+                Type found = types.FirstOrDefault(t => t.GetCustomAttributes(typeof(System.Runtime.InteropServices.ProgIdAttribute), false)
+                    .Cast<System.Runtime.InteropServices.ProgIdAttribute>().Any(p => string.Equals(p.Value, name, StringComparison.OrdinalIgnoreCase)))
+                    ?? types.FirstOrDefault(t => t.FullName == name);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        private static object Call(Type type, object target, string name, string[] arguments)
+        {
+            BindingFlags flags = BindingFlags.Public | BindingFlags.IgnoreCase | (target == null ? BindingFlags.Static : BindingFlags.Instance | BindingFlags.Static);
+            PropertyInfo property = type.GetProperties(flags).FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase) && p.GetIndexParameters().Length == 0);
+            if (property != null)
+            {
+                if (arguments.Length == 0) return property.GetValue(target, null);
+                property.SetValue(target, Convert(arguments[0], property.PropertyType), null);
+                return property.GetValue(target, null);
+            }
+            MethodInfo method = type.GetMethods(flags)
+                .Where(m => m.Name.Equals(name, StringComparison.OrdinalIgnoreCase) && m.GetParameters().Length >= arguments.Length
+                    && m.GetParameters().Skip(arguments.Length).All(p => p.IsOptional || p.IsOut))
+                .OrderBy(m => m.GetParameters().Length).FirstOrDefault();
+            if (method == null) throw new MissingMemberException(type.FullName, name);
+            ParameterInfo[] parameters = method.GetParameters();
+            object[] values = new object[parameters.Length];
+            for (int i = 0; i < parameters.Length; i++)
+            {
+                Type parameterType = parameters[i].ParameterType.IsByRef ? parameters[i].ParameterType.GetElementType() : parameters[i].ParameterType;
+                values[i] = i < arguments.Length ? Convert(arguments[i], parameterType)
+                    : parameters[i].IsOptional && parameters[i].DefaultValue != DBNull.Value ? parameters[i].DefaultValue : null;
+            }
+            object result = method.Invoke(target, values);
+            string byRef = string.Join(", ", parameters.Where(p => p.ParameterType.IsByRef).Select(p => p.Name + "=" + Show(values[p.Position])));
+            return byRef.Length == 0 ? result : Show(result) + " (" + byRef + ")";
+        }
+
+        private static object Convert(string text, Type type)
+        {
+            if (type == typeof(string) || type == typeof(object)) return text;
+            if (type.IsEnum) return Enum.Parse(type, text, true);
+            return System.Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+        }
+
+        private static string Show(object value)
+        {
+            if (value == null) return "(nothing)";
+            if (value is string) return (string)value;
+            if (value is IEnumerable) return "[" + string.Join(", ", ((IEnumerable)value).Cast<object>().Select(Show)) + "]";
+            return System.Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+    }
+}
