@@ -21,7 +21,7 @@ using SpelUtilities.Collections.Generic;
 using Valnovex.Spel.Tasks;
 
 using TES = System.Threading;
-using SPELComMediators;
+using SpelComMediators;
 
 using ApplicationManager = Valnovex.Spel.ApplicationManager;
 using TASKS = Valnovex.Spel.Tasks;

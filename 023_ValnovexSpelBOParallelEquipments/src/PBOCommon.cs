@@ -24,7 +24,7 @@ namespace Valnovex.Spel.BO.ParallelEquipments
     using SPELExceptionsNET = SPELExceptionsNET;
 
     using SpelUtilities;
-    using SPELComMediators;
+    using SpelComMediators;
     using SpelUtilities.Collections;
     using SpelUtilities.Collections.Generic;
 
