@@ -167,9 +167,9 @@ namespace Valnovex.BELTEVIK.Shared.Collections
             // The result comes only from the dictionary; false means there was no such key.
             bool result = m_Col.Remove(p_key);
 
-            // ArrayList.Remove deletes the first matching entry and shifts later keys down one
+            // The stored key matching p_key ignoring case goes, and later keys shift down one
             // position.
-            m_KeyIndex.Remove(p_key);
+            m_KeyIndex.Remove(m_KeyIndex.Cast<string>().FirstOrDefault(k => StringComparer.OrdinalIgnoreCase.Equals(k, p_key)));
 
             return result;
         }

@@ -1,15 +1,27 @@
 /*
  * Stand-in for the VBA type library (VBA.Collection and the enums the interop code names). The
  * collection keeps VB's rules: 1-based positions, optional keys compared without case, Before/After
- * by position or key, and errors for a missing item or a repeated key.
+ * by position or key, and errors for a missing item or a repeated key. Collection is the interface
+ * the callers declare and implement (as in the type library); `new Collection()` makes a
+ * CollectionClass.
  */
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 
 namespace VBA
 {
-    public class Collection : IEnumerable
+    [ComImport, Guid("5E9C2F0B-3D41-4C7A-9B8E-1A6F0D2C7B43"), CoClass(typeof(CollectionClass))]
+    public interface Collection : IEnumerable
+    {
+        int Count();
+        object Item(ref object Index);
+        void Add(ref object Item, ref object Key, ref object Before, ref object After);
+        void Remove(ref object Index);
+    }
+
+    public class CollectionClass : Collection
     {
         private readonly List<object> m_items = new List<object>();
         private readonly List<string> m_keys = new List<string>();
