@@ -64,7 +64,7 @@ namespace SpelHost
             foreach (string file in System.IO.Directory.GetFiles(folder, "*.dll"))
             {
                 try { Assembly.LoadFrom(file); }
-                catch (BadImageFormatException) { }
+                catch (Exception) { }
             }
             foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
             {
@@ -91,7 +91,7 @@ namespace SpelHost
             }
             MethodInfo method = type.GetMethods(flags)
                 .Where(m => m.Name.Equals(name, StringComparison.OrdinalIgnoreCase) && m.GetParameters().Length >= arguments.Length
-                    && m.GetParameters().Skip(arguments.Length).All(p => p.IsOptional || p.IsOut))
+                    && m.GetParameters().Skip(arguments.Length).All(p => p.IsOptional || p.ParameterType.IsByRef))
                 .OrderBy(m => m.GetParameters().Length).FirstOrDefault();
             if (method == null) throw new MissingMemberException(type.FullName, name);
             ParameterInfo[] parameters = method.GetParameters();
@@ -100,7 +100,8 @@ namespace SpelHost
             {
                 Type parameterType = parameters[i].ParameterType.IsByRef ? parameters[i].ParameterType.GetElementType() : parameters[i].ParameterType;
                 values[i] = i < arguments.Length ? Convert(arguments[i], parameterType)
-                    : parameters[i].IsOptional && parameters[i].DefaultValue != DBNull.Value ? parameters[i].DefaultValue : null;
+                    : parameters[i].IsOptional && parameters[i].DefaultValue != DBNull.Value ? parameters[i].DefaultValue
+                    : parameterType.IsValueType ? Activator.CreateInstance(parameterType) : null;
             }
             object result = method.Invoke(target, values);
             string byRef = string.Join(", ", parameters.Where(p => p.ParameterType.IsByRef).Select(p => p.Name + "=" + Show(values[p.Position])));
