@@ -1,6 +1,6 @@
 namespace ElviLio
 {
-    using AliasPOD;
+    using CalraTix;
     using System;
     using System.Runtime.InteropServices;
 

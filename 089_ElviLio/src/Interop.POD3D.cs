@@ -77,6 +77,11 @@ namespace ElviLio
         [MethodImpl(MethodImplOptions.InternalCall), DispId(2011)]
         public virtual extern void SetEnd([In] double X, [In] double Y, [In] double Z);
 
+        [MethodImpl(MethodImplOptions.InternalCall)] extern XYZValue ICone.get_Start();
+        [MethodImpl(MethodImplOptions.InternalCall)] extern void ICone.set_Start([In] ref XYZValue pVal);
+        [MethodImpl(MethodImplOptions.InternalCall)] extern XYZValue ICone.get_End();
+        [MethodImpl(MethodImplOptions.InternalCall)] extern void ICone.set_End([In] ref XYZValue pVal);
+
         /// <summary>
         /// This is an explicit interface implementation with no setter. Type can only be read, and
         /// only through an IPrimitive reference.
@@ -144,6 +149,11 @@ namespace ElviLio
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(2016)]
         public virtual extern void SetDirection([In] double X, [In] double Y, [In] double Z);
+
+        [MethodImpl(MethodImplOptions.InternalCall)] extern XYZValue ICircle.get_Centre();
+        [MethodImpl(MethodImplOptions.InternalCall)] extern void ICircle.set_Centre([In] ref XYZValue pVal);
+        [MethodImpl(MethodImplOptions.InternalCall)] extern XYZValue ICircle.get_Direction();
+        [MethodImpl(MethodImplOptions.InternalCall)] extern void ICircle.set_Direction([In] ref XYZValue pVal);
 
         extern PrimitiveType IPrimitive.Type
         {
@@ -219,6 +229,13 @@ namespace ElviLio
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(2015)]
         public virtual extern void SetCentre([In] double X, [In] double Y, [In] double Z);
+
+        [MethodImpl(MethodImplOptions.InternalCall)] extern XYZValue ICurvedCone.get_Start();
+        [MethodImpl(MethodImplOptions.InternalCall)] extern void ICurvedCone.set_Start([In] ref XYZValue pVal);
+        [MethodImpl(MethodImplOptions.InternalCall)] extern XYZValue ICurvedCone.get_End();
+        [MethodImpl(MethodImplOptions.InternalCall)] extern void ICurvedCone.set_End([In] ref XYZValue pVal);
+        [MethodImpl(MethodImplOptions.InternalCall)] extern XYZValue ICurvedCone.get_Centre();
+        [MethodImpl(MethodImplOptions.InternalCall)] extern void ICurvedCone.set_Centre([In] ref XYZValue pVal);
 
         extern PrimitiveType IPrimitive.Type
         {

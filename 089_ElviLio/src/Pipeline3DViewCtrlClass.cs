@@ -79,5 +79,9 @@ namespace ElviLio {
         public virtual extern void CopyViewSettings([In(), MarshalAs(UnmanagedType.Interface)] Pipeline3DViewCtrl Source);
         [DispId(32), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnselectAll();
+        public virtual extern event _IPipeline3DViewCtrlEvents_SelectionChangedEventHandler SelectionChanged;
+        public virtual extern event _IPipeline3DViewCtrlEvents_DropFileEventHandler DropFile;
+        public virtual extern event _IPipeline3DViewCtrlEvents_PopupMenuEventHandler PopupMenu;
+        public virtual extern event _IPipeline3DViewCtrlEvents_ViewChangedEventHandler ViewChanged;
     }
 }
