@@ -32,7 +32,7 @@ namespace SpelUtilities
         {
             // ASC maps to "A"; any other value maps to "D".
             string strOrder;
-            if (ord == OrderType.ASC)
+            if (ord == OrderType.eAsc)
             { strOrder = "A"; }
             else
             { strOrder = "D"; }
@@ -43,7 +43,7 @@ namespace SpelUtilities
         {
             // Numeric maps to "Numeric"; any other value maps to "AlfaNum".
             string strSort;
-            if (sort == SortType.Numeric)
+            if (sort == SortType.eNum)
             { strSort = "Numeric"; }
             else
             { strSort = "AlfaNum"; }
@@ -119,6 +119,14 @@ namespace SpelUtilities
         {
             // A null layout array skips the layout step.
             return (BuildSimpleXMLNavigation(sItemType, sAtts, sOperators, sValues, eConjunction, null));
+        }
+
+        /// <summary>
+        /// Jak wyżej, z warunkami łączonymi koniunkcją AND.
+        /// </summary>
+        public static XmlDocument BuildSimpleXMLNavigation(string sItemType, string[] sAtts, string[] sOperators, string[] sValues)
+        {
+            return (BuildSimpleXMLNavigation(sItemType, sAtts, sOperators, sValues, NavigationConjunctions.eAnd));
         }
 
         /// <summary>

@@ -79,6 +79,29 @@ namespace SpelUtilities
         /// </summary>
         SpelSwitchCaseRes = 60,
         SpelSelectCaseReportsRes = 61,
-        SpelDrawingConverterRes = 62
+        SpelDrawingConverterRes = 62,
+        COA = 63,
+        CablesSpel = 64,
+        CommonResources = 65,
+        CopySpelRegString = 66,
+        DLLSPDocMgr = 67,
+        ETAPNET = 68,
+        ETAP_RetrieveEtap = 69,
+        MAINAPP_RESOURCE = 70,
+        ParallelEquipmentsManager = 71,
+        ParallelUI = 72,
+        ProgressBar = 73,
+        RetrieveEtap = 74,
+        SPELTCBDCIRCUITS = 75,
+        SPELTasks = 76,
+        SPELTypicalCBDutil = 77,
+        SpelBaseCommandResources = 78,
+        SpelBo = 79,
+        SpelDrawingConv = 80,
+        SpelOperatingCaseResources = 81,
+        SpelPlantItemOperCase = 82,
+        g_strComponentName = 83,
+        spelNetPlantItemOperCase = 84,
+        spelPropertyManager = 85
     }
 }

@@ -12,8 +12,8 @@ namespace SpelUtilities.Collections.Generic
 {
     public interface IOrderedDictionary<TKey, TValue> : IEnumerable<TValue>
     {
-        ReadOnlyCollection<TValue> OrderedValues { get; } 
-        ReadOnlyCollection<TKey> OrderedKeys{ get;}
+        System.Collections.ObjectModel.ReadOnlyCollection<TValue> OrderedValues { get; } 
+        System.Collections.ObjectModel.ReadOnlyCollection<TKey> OrderedKeys{ get;}
         void Remove(int index);
         void Remove(TValue value);
         bool Remove(TKey key);

@@ -194,12 +194,12 @@ namespace SpelUtilities.Collections.Generic
             // between ContainsKey and base.Add.
             lock (_Locker)
             {
-                // With ThrowsException the lookup is skipped, and base.Add throws
+                // With RaiseException the lookup is skipped, and base.Add throws
                 // ArgumentException for a duplicate key. With ReplaceValue the old entry is
                 // removed, raising eRemove, and the new one is appended, so a replaced item moves
                 // to the end: keys [a, b, c] after Add(a, x) become [b, c, a]. With DoNothing the
                 // call returns without changing anything or raising an event.
-                if (DuplicateKeyBehaviour != DuplicateKeyBehaviour.ThrowsException)
+                if (DuplicateKeyBehaviour != DuplicateKeyBehaviour.RaiseException)
                 {
                     bool bContains = ContainsKey(key);
                     if (bContains)
@@ -283,7 +283,7 @@ namespace SpelUtilities.Collections.Generic
                     // default(TValue), null or zero, instead of throwing. Every other setting
                     // falls through to the base indexer, which throws KeyNotFoundException for a
                     // missing key.
-                    if (KeyNotFoundBehaviour != KeyNotFoundBehaviour.ThrowsException)
+                    if (KeyNotFoundBehaviour != KeyNotFoundBehaviour.RaiseException)
                     {
                         bool bContainsKey = ContainsKey(Key);
                         if (!bContainsKey && KeyNotFoundBehaviour == KeyNotFoundBehaviour.ReturnDefaultValue)
