@@ -446,9 +446,9 @@ namespace Valnovex.RAD2D.Interop.MacroControls.I2DMsCtl {
         //
         // Returns:
         //     MslLocateWindow:TRUE if successful. MslLocateWindow:FALSE on failure.
-        [IndexerNameAttribute("LastArcBy3PointsData")]
+        [MethodImpl(MethodImplOptions.PreserveSig)]
         [DispId(64)]
-        bool this[ref double StartX, ref double StartY, ref double EndX, ref double EndY, ref double PointOnX, ref double PointOnY] { [MethodImpl(MethodImplOptions.PreserveSig)] [DispId(64)]get; }
+        bool get_LastArcBy3PointsData(ref double StartX, ref double StartY, ref double EndX, ref double EndY, ref double PointOnX, ref double PointOnY);
         //
         // Summary:
         //     Returns arc data defined by its center and start/end locations.

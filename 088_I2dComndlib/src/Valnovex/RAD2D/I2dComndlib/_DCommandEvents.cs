@@ -35,53 +35,6 @@ namespace Valnovex.RAD2D.I2dComndlib
     using System.Runtime.CompilerServices;
     using System;
     /// <summary>
-    /// This is the source interface the control calls out on, and _DCommandEvents_SinkHelper
-    /// implements it. Because it is an IDispatch interface, the control invokes each method by
-    /// DispId, so changing an ID stops that event from reaching its handler.
-    /// </summary>
-    [global::System.Runtime.InteropServices.ComImportAttribute]
-    [global::System.Runtime.InteropServices.GuidAttribute("2FE1FD42-76FD-11D1-9F64-080036944303")]
-    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
-    [global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    public interface _DCommandEvents
-    {
-        // Methods:
-
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(1)]
-        void Activate();
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(2)]
-        void Deactivate();
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(3)]
-        void Terminate();
-        /// <summary>
-        /// The negative IDs on the key events are the stock OLE key-event DispIds. KeyCode is
-        /// passed by reference so that the sink can return a changed code.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(-602)]
-        void KeyDown(ref short KeyCode, short Shift);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(-603)]
-        void KeyPress(ref short KeyAscii);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(-604)]
-        void KeyUp(ref short KeyCode, short Shift);
-        /// <summary>
-        /// More is a by-reference VARIANT_BOOL, so the value a handler sets is written back to the
-        /// control.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(4)]
-        void Idle(Int Count, ref bool More);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(5)]
-        void Initialize();
-    }
-
-    /// <summary>
     /// These delegates are hidden from COM and exist only for managed subscribers. Each must keep
     /// the same parameters as its interface method, including ref, because the sink passes its
     /// arguments straight through.

@@ -1,5 +1,6 @@
 namespace Valnovex.RAD2D.I2dComndlib
 {
+using Valnovex.RAD2D.Interop.MacroControls.I2dcmctl;
 /// <summary>
 /// This class helps to maintain the sink for the _DCommandEvents_Event interface events.
 /// </summary>

@@ -34,6 +34,7 @@ namespace Valnovex.RAD2D.I2dComndlib
     using System.Runtime.InteropServices;
     using System.Runtime.CompilerServices;
     using System;
+    using Valnovex.RAD2D.Interop.MacroControls.I2dcmctl;
 
     /// <summary>
     /// The sub class of igCommand abstract coclass.
@@ -67,5 +68,39 @@ namespace Valnovex.RAD2D.I2dComndlib
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(-552)]
 		public virtual extern void AboutBox();
+
+        // The _DCommand properties and the _DCommandEvents_Event events, by the same DispIds and names.
+        [global::System.Runtime.InteropServices.DispId(1)]
+        public virtual extern object Application { [return: MarshalAs(UnmanagedType.IDispatch)] get; [param: MarshalAs(UnmanagedType.IDispatch)] set; }
+
+        [global::System.Runtime.InteropServices.DispId(2)]
+        public virtual extern object Command { [return: MarshalAs(UnmanagedType.IDispatch)] get; [param: MarshalAs(UnmanagedType.IDispatch)] set; }
+
+        [global::System.Runtime.InteropServices.DispId(3)]
+        public virtual extern bool Done { get; set; }
+
+        [global::System.Runtime.InteropServices.DispId(4)]
+        public virtual extern int hWndForm { get; set; }
+
+        [global::System.Runtime.InteropServices.DispId(5)]
+        public virtual extern CommandConstants OnEditOwnerChange { get; set; }
+
+        [global::System.Runtime.InteropServices.DispId(6)]
+        public virtual extern CommandConstants OnEnvironmentChange { get; set; }
+
+        [global::System.Runtime.InteropServices.DispId(7)]
+        public virtual extern string CmdLineArgs { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [global::System.Runtime.InteropServices.DispId(10)]
+        public virtual extern bool CommandControlsUndo { get; set; }
+
+        public virtual extern event _DCommandEvents_ActivateEventHandler Activate;
+        public virtual extern event _DCommandEvents_DeactivateEventHandler Deactivate;
+        public virtual extern event _DCommandEvents_TerminateEventHandler Terminate;
+        public virtual extern event _DCommandEvents_KeyDownEventHandler KeyDown;
+        public virtual extern event _DCommandEvents_KeyPressEventHandler KeyPress;
+        public virtual extern event _DCommandEvents_KeyUpEventHandler KeyUp;
+        public virtual extern event _DCommandEvents_IdleEventHandler Idle;
+        public virtual extern event _DCommandEvents_InitializeEventHandler Initialize;
     }
 }
