@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using I2DMsCtl = Valnovex.RAD2D.Interop.MacroControls.I2DMsCtl;
 
 namespace Valnovex.RAD2D.MacroControls.MouseCtrl
 {
@@ -13,11 +14,11 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         {
             get
             {
-                return base.DynamicsMode;
+                return (DynamicsModeConstants)base.DynamicsMode;
             }
             set
             {
-                base.DynamicsMode = value;
+                base.DynamicsMode = (I2DMsCtl.DynamicsModeConstants)value;
             }
         }
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), EditorBrowsable(EditorBrowsableState.Never)]
@@ -25,11 +26,11 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         {
             get
             {
-                return base.DynamicsLineStyle;
+                return (DynamicsLineStyleConstants)base.DynamicsLineStyle;
             }
             set
             {
-                base.DynamicsLineStyle = value;
+                base.DynamicsLineStyle = (I2DMsCtl.DynamicsLineStyleConstants)value;
             }
         }
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), EditorBrowsable(EditorBrowsableState.Never)]
@@ -37,11 +38,11 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         {
             get
             {
-                return base.DynamicsSecondaryLineStyle;
+                return (DynamicsLineStyleConstants)base.DynamicsSecondaryLineStyle;
             }
             set
             {
-                base.DynamicsSecondaryLineStyle = value;
+                base.DynamicsSecondaryLineStyle = (I2DMsCtl.DynamicsLineStyleConstants)value;
             }
         }
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), EditorBrowsable(EditorBrowsableState.Never)]
@@ -49,11 +50,11 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         {
             get
             {
-                return base.DynamicsSecondaryLineWeight;
+                return (DynamicsLineWeightConstants)base.DynamicsSecondaryLineWeight;
             }
             set
             {
-                base.DynamicsSecondaryLineWeight = value;
+                base.DynamicsSecondaryLineWeight = (I2DMsCtl.DynamicsLineWeightConstants)value;
             }
         }
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), EditorBrowsable(EditorBrowsableState.Never)]
@@ -61,11 +62,11 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         {
             get
             {
-                return base.DynamicsLineWeight;
+                return (DynamicsLineWeightConstants)base.DynamicsLineWeight;
             }
             set
             {
-                base.DynamicsLineWeight = value;
+                base.DynamicsLineWeight = (I2DMsCtl.DynamicsLineWeightConstants)value;
             }
         }
         [DispId(34), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -73,11 +74,11 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         {
             get
             {
-                return base.FenceLocateMode;
+                return (LocateFenceModeConstants)base.FenceLocateMode;
             }
             set
             {
-                base.FenceLocateMode = value;
+                base.FenceLocateMode = (I2DMsCtl.LocateFenceModeConstants)value;
             }
         }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), Browsable(false)]
@@ -101,7 +102,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         {
             get
             {
-                return base.LastEventType;
+                return (EventTypeConstants)base.LastEventType;
             }
         }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), Browsable(false)]
@@ -141,11 +142,11 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         {
             get
             {
-                return base.LocateGraphicOnMouseMove;
+                return (EnableDisableConstants)base.LocateGraphicOnMouseMove;
             }
             set
             {
-                base.LocateGraphicOnMouseMove = value;
+                base.LocateGraphicOnMouseMove = (I2DMsCtl.EnableDisableConstants)value;
             }
         }
         [DispId(33), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -153,11 +154,11 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         {
             get
             {
-                return base.LocateMethod;
+                return (LocateMethodConstants)base.LocateMethod;
             }
             set
             {
-                base.LocateMethod = value;
+                base.LocateMethod = (I2DMsCtl.LocateMethodConstants)value;
             }
         }
         [DispId(33), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -165,11 +166,11 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         {
             get
             {
-                return base.LocateMode;
+                return (LocateModeConstants)base.LocateMode;
             }
             set
             {
-                base.LocateMode = value;
+                base.LocateMode = (I2DMsCtl.LocateModeConstants)value;
             }
         }
         [DispId(51), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -177,11 +178,11 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         {
             get
             {
-                return base.ModifyCommandEvents;
+                return (EnableDisableConstants)base.ModifyCommandEvents;
             }
             set
             {
-                base.ModifyCommandEvents = value;
+                base.ModifyCommandEvents = (I2DMsCtl.EnableDisableConstants)value;
             }
         }
         [DispId(53), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -189,11 +190,11 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         {
             get
             {
-                return base.MousePan;
+                return (EnableDisableConstants)base.MousePan;
             }
             set
             {
-                base.MousePan = value;
+                base.MousePan = (I2DMsCtl.EnableDisableConstants)value;
             }
         }
         [DispId(37), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -201,11 +202,11 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         {
             get
             {
-                return base.MousePointer;
+                return (MousePointerConstants)base.MousePointer;
             }
             set
             {
-                base.MousePointer = value;
+                base.MousePointer = (I2DMsCtl.MousePointerConstants)value;
             }
         }
         [DispId(50), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -213,11 +214,11 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         {
             get
             {
-                return base.MouseWheelEvents;
+                return (EnableDisableConstants)base.MouseWheelEvents;
             }
             set
             {
-                base.MouseWheelEvents = value;
+                base.MouseWheelEvents = (I2DMsCtl.EnableDisableConstants)value;
             }
         }
         [DispId(48), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -225,11 +226,11 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         {
             get
             {
-                return base.MoveLocateValidationEvents;
+                return (EnableDisableConstants)base.MoveLocateValidationEvents;
             }
             set
             {
-                base.MoveLocateValidationEvents = value;
+                base.MoveLocateValidationEvents = (I2DMsCtl.EnableDisableConstants)value;
             }
         }
         [DispId(49), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -237,11 +238,11 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         {
             get
             {
-                return base.PauseLocateValidationEvents;
+                return (EnableDisableConstants)base.PauseLocateValidationEvents;
             }
             set
             {
-                base.PauseLocateValidationEvents = value;
+                base.PauseLocateValidationEvents = (I2DMsCtl.EnableDisableConstants)value;
             }
         }
         [DispId(1), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -249,11 +250,11 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         {
             get
             {
-                return base.ScaleMode;
+                return (ScaleModeConstants)base.ScaleMode;
             }
             set
             {
-                base.ScaleMode = value;
+                base.ScaleMode = (I2DMsCtl.ScaleModeConstants)value;
             }
         }
         [DispId(27), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -261,11 +262,11 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         {
             get
             {
-                return base.WindowTypes;
+                return (WindowTypesConstants)base.WindowTypes;
             }
             set
             {
-                base.WindowTypes = value;
+                base.WindowTypes = (I2DMsCtl.WindowTypesConstants)value;
             }
         }
         public void AddToLocateFilter(LocateFilterConstants filter)
