@@ -43,6 +43,9 @@ namespace SpelHost
             object target = null;
             if (type == null)
                 target = Microsoft.VisualBasic.Interaction.CreateObject(className);
+            else if (type.IsImport && ComRuntime.FindClass(type.GUID) == null)
+                // Mono aborts when CoCreateInstance fails under reflection: report it as COM would.
+                throw new System.Runtime.InteropServices.COMException("Class not registered: " + className, unchecked((int)0x80040154));
             else if (!(type.IsAbstract && type.IsSealed))
                 target = Activator.CreateInstance(type);
             if (target != null) type = target.GetType();
