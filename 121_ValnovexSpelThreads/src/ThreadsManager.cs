@@ -331,7 +331,7 @@ namespace Valnovex.Spel.Threads
                     //
                     // Start additional threads if needed
                     //
-                    TryToStart();
+                    if (this.AliveWorkersThreads.Count < MaxThreads) ForceStart();
                 }
 
                 if (iTimeOut > 0)
