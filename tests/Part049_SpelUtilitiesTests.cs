@@ -116,6 +116,19 @@ namespace Spel.Tests
             Assert.Equal(0, col["missing"]);
         }
 
+        [Fact]
+        public void ToVB6CollectionKeepsOrderAndKeys()
+        {
+            SpelHost.ComRuntime.Register();
+            var col = new Collection<string>();
+            col.Add("b", "second");
+            col.Add("a", "first");
+            var vb6 = col.ToVB6Collection();
+            Assert.Equal(new[] { "second", "first" }, vb6.ToList());
+            Assert.Equal("first", vb6["A"]);
+            Assert.Equal(new[] { "b", "a" }, vb6.Keys);
+        }
+
         private class Cables : OnDemandDictionary<int, Tuple<int, string>>
         {
             public int Loads;
