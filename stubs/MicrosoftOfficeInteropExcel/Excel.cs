@@ -73,13 +73,13 @@ namespace Microsoft.Office.Interop.Excel
     public class WorkbooksClass : Workbooks
     {
         private readonly List<WorkbookClass> m_books = new List<WorkbookClass>();
-        private static int s_count;
+        private int m_count;
 
         internal WorkbookClass Active { get; private set; }
 
         public Workbook Add(object Template)
         {
-            Active = new WorkbookClass("Book" + (++s_count));
+            Active = new WorkbookClass("Book" + (++m_count));
             m_books.Add(Active);
             return Active;
         }
