@@ -31,7 +31,7 @@ namespace Spel.Tests
         {
             Registry.LocalMachine.CreateSubKey(Applications + "Part143Trace.Application").Close();
             string folder = NewFolder();
-            using (new LogReportUtilityDialog(new[] { "-a", "Part143Trace", "-r", "Trace", "-p", folder, "-s" })) { }
+            using (new LogReportUtilityDialog(new[] { "-a", "Part143Trace", "-r", "Trace", "-p", folder, "-m", "-s" })) { }
 
             var log = new RADAutomationLog { ApplicationName = "Part143Trace.Application" };
             Assert.True(log.IsLogging());
@@ -41,7 +41,7 @@ namespace Spel.Tests
             log.LogFunctionEnd("Layers.Add");
 
             string[] lines = File.ReadAllLines(Path.Combine(folder, "Part143Trace.Application.log"));
-            Assert.StartsWith("In : Layers.Add", lines[0]);
+            Assert.Equal("In : Layers.Add", lines[0]);
             Assert.Equal("\tIn : System.String Layer 2", lines[1]);
             Assert.Equal("\tIn : System.Double[] 1.5, 2", lines[2]);
             Assert.Equal("\tOut : Layers.Add", lines[3]);

@@ -60,7 +60,7 @@ namespace Valnovex.RAD2D.Logging
         /// </summary>
         public void LogFunctionStart(string functionName, object obj = null, object nParams = null)
         {
-            Write(Trace, "In : " + functionName + (m_bReportMemory ? "\tMemory : " + System.Environment.WorkingSet : ""));
+            Write(Trace, "In : " + functionName + (m_bReportMemory ? "\tMemory : " + System.Diagnostics.Process.GetCurrentProcess().WorkingSet64 : ""));
         }
 
         public void LogFunctionEnd(string functionName)
