@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace RAD2D
+namespace Valnovex.RAD2D.Interop.RAD2D
 {
     /// <summary>
     /// The interface is dispatch-only, so every call is routed by its DispId through IDispatch.

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace RAD2D
+namespace Valnovex.RAD2D.Interop.RAD2D
 {
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
@@ -231,7 +231,7 @@ namespace RAD2D
 		/// placeholder values.
 		/// </summary>
 		[MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispIdAttribute(5)]
-		void AddImage(double x, double y, [MarshalAs(UnmanagedType.Interface)] StdType.StdPicture Image, BitmapJustificationConstants Justification, 
+		void AddImage(double x, double y, [MarshalAs(UnmanagedType.Interface)] stdole.StdPicture Image, BitmapJustificationConstants Justification, 
 			[Optional] [MarshalAs(UnmanagedType.Struct)] object ImageMask,
 			[Optional] [MarshalAs(UnmanagedType.Struct)] object TransparentColor,
 			[Optional] [MarshalAs(UnmanagedType.Struct)] object ForeColor,

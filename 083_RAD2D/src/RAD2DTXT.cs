@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-namespace RAD2D
+namespace Valnovex.RAD2D.Interop.RAD2D
 {
 /// <summary>
 /// Values cross COM as integers; renumbering breaks existing callers.

@@ -1,4 +1,4 @@
-namespace RAD2D
+namespace Valnovex.RAD2D.Interop.RAD2D
 {
     using System;
     using System.Runtime.CompilerServices;

@@ -1,4 +1,4 @@
-namespace RAD2D
+namespace Valnovex.RAD2D.Interop.RAD2D
 {
     /// <summary>
     /// Values are passed straight through to the application, so each number must stay exactly as

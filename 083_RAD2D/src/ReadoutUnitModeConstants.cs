@@ -1,4 +1,4 @@
-namespace RAD2D
+namespace Valnovex.RAD2D.Interop.RAD2D
 {
     /// <summary>
     /// Chooses how readout numbers are formatted: 0 for decimal, 1 for fractional.

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace RAD2D
+namespace Valnovex.RAD2D.Interop.RAD2D
 {
     // Description: _IHBalloonAutomation Interface
     [TypeLibType((short) 16)]

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace RAD2D
+namespace Valnovex.RAD2D.Interop.RAD2D
 {
     /// <summary>
     /// Because this interface derives from IUnknown, calls bind by slot position, not by DispId.

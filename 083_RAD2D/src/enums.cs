@@ -1,33 +1,7 @@
 using System.Runtime.InteropServices;
 
-namespace RAD2D
+namespace Valnovex.RAD2D.Interop.RAD2D
 {
-    /// <summary>
-    /// Values start at 1, so the default 0 matches no member and must be replaced by an explicit
-    /// value.
-    /// </summary>
-    public enum DimDecimalRoundOffTypeConstants
-    {
-        igDimStyleDecimal10 = 1,
-        igDimStyleDecimal1 = 2,
-        igDimStyleDecimal_1 = 3,
-        igDimStyleDecimal_2 = 4,
-        igDimStyleDecimal_3 = 5,
-        igDimStyleDecimal_4 = 6,
-        igDimStyleDecimal_5 = 7,
-        igDimStyleDecimal_6 = 8,
-        igDimStyleDecimal_7 = 9
-    }
-
-
-    public enum DimDelimiterTypeConstants
-    {
-        igDimStyleDelimiterDot = 1,
-        igDimStyleDelimiterComma = 2,
-        igDimStyleDelimiterSpace = 3
-    }
-
-
     public enum DimDispTypeConstants
     {
         igDimDisplayTypeNominal = 1,

@@ -1,4 +1,4 @@
-namespace Valnovex.Rad2d.Interop
+namespace Valnovex.RAD2D.Interop.RAD2D
 {
     /// <summary>
     /// A COM coclass wrapper, not a managed class. The Guid is the class ID. With ComImport and
@@ -15,7 +15,7 @@ namespace Valnovex.Rad2d.Interop
     [System.Runtime.InteropServices.GuidAttribute("219162CE-F151-11D0-9E3E-08003655F302")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Valnovex.Rad2d.Interop.DIApplicationEventsEvents\0\0")]
+    [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Valnovex.RAD2D.Interop.RAD2D.DIApplicationEventsEvents\0\0")]
     public class ApplicationEventsClass : IApplicationEvents, ApplicationEvents, DIApplicationEventsEvents_Event
     {
         /// <summary>
@@ -84,7 +84,7 @@ namespace Valnovex.Rad2d.Interop
         
         [System.Runtime.InteropServices.DispIdAttribute(10)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        public virtual extern void _DocumentOpened([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object Document, Valnovex.Rad2d.Interop.DocumentOpenActionConstants DocumentType, Valnovex.Rad2d.Interop.DocumentTypeConstants NativeDocument);
+        public virtual extern void _DocumentOpened([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object Document, Valnovex.RAD2D.Interop.RAD2D.DocumentOpenActionConstants DocumentType, Valnovex.RAD2D.Interop.RAD2D.DocumentTypeConstants NativeDocument);
         
         /// <summary>
         /// No status arguments. _DocumentSavedExtended (DispId 31) reports the same save with an
@@ -125,7 +125,7 @@ namespace Valnovex.Rad2d.Interop
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(17)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        public virtual extern void _DragDrop(Valnovex.Rad2d.Interop.DragDropEventConstants DragDropEvent, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object DataObject, double PointX, double PointY, Valnovex.Rad2d.Interop.KeyStateConstants Keystate, ref int Cancel);
+        public virtual extern void _DragDrop(Valnovex.RAD2D.Interop.RAD2D.DragDropEventConstants DragDropEvent, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object DataObject, double PointX, double PointY, Valnovex.RAD2D.Interop.RAD2D.KeyStateConstants Keystate, ref int Cancel);
         
         [System.Runtime.InteropServices.DispIdAttribute(18)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=System.Runtime.CompilerServices.MethodCodeType.Runtime)]
@@ -133,7 +133,7 @@ namespace Valnovex.Rad2d.Interop
         
         [System.Runtime.InteropServices.DispIdAttribute(19)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        public virtual extern void _ValidateLocatedObject(Valnovex.Rad2d.Interop.ValidateLocatedObjectConstants vloConstant, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object DrawingObject, ref int Cancel);
+        public virtual extern void _ValidateLocatedObject(Valnovex.RAD2D.Interop.RAD2D.ValidateLocatedObjectConstants vloConstant, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object DrawingObject, ref int Cancel);
         
         [System.Runtime.InteropServices.DispIdAttribute(20)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=System.Runtime.CompilerServices.MethodCodeType.Runtime)]
@@ -189,7 +189,7 @@ namespace Valnovex.Rad2d.Interop
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(30)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        public virtual extern void _SolverErrorEvent(Valnovex.Rad2d.Interop.ErrorStatusConstants Error_Status, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string Logfile);
+        public virtual extern void _SolverErrorEvent(Valnovex.RAD2D.Interop.RAD2D.ErrorStatusConstants Error_Status, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string Logfile);
         
         /// <summary>
         /// HrResult follows the HRESULT convention: the top bit marks failure, so as a signed int
@@ -283,7 +283,7 @@ namespace Valnovex.Rad2d.Interop
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(45)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        public virtual extern void _IsDropDenied([System.Runtime.InteropServices.InAttribute()] Valnovex.Rad2d.Interop.DragDropEventConstants DragDrop, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] Valnovex.Rad2d.Interop.RADDataObjectFiles DataObject, [System.Runtime.InteropServices.InAttribute()] double PointX, [System.Runtime.InteropServices.InAttribute()] double PointY, [System.Runtime.InteropServices.InAttribute()] Valnovex.Rad2d.Interop.KeyStateConstants Keystate, out bool DropDenied);
+        public virtual extern void _IsDropDenied([System.Runtime.InteropServices.InAttribute()] Valnovex.RAD2D.Interop.RAD2D.DragDropEventConstants DragDrop, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] Valnovex.RAD2D.Interop.RAD2D.RADDataObjectFiles DataObject, [System.Runtime.InteropServices.InAttribute()] double PointX, [System.Runtime.InteropServices.InAttribute()] double PointY, [System.Runtime.InteropServices.InAttribute()] Valnovex.RAD2D.Interop.RAD2D.KeyStateConstants Keystate, out bool DropDenied);
         
         [System.Runtime.InteropServices.DispIdAttribute(46)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=System.Runtime.CompilerServices.MethodCodeType.Runtime)]

@@ -1,4 +1,4 @@
-namespace Valnovex.Rad2d.Interop {
+namespace Valnovex.RAD2D.Interop.RAD2D {
     /// <summary>
     /// Dispatch-only interface: every member is reached through IDispatch by its DispId. Each
     /// DispId must match the application's type library, and renaming a member here does not change
@@ -35,7 +35,7 @@ namespace Valnovex.Rad2d.Interop {
         }
         
         [System.Runtime.InteropServices.DispId(2)]
-        Valnovex.Rad2d.Interop.DialogBar Parent {
+        Valnovex.RAD2D.Interop.RAD2D.DialogBar Parent {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [System.Runtime.InteropServices.DispId(2)]
             get;
@@ -60,7 +60,7 @@ namespace Valnovex.Rad2d.Interop {
         /// </summary>
         [System.Runtime.CompilerServices.IndexerName("_Item")]
         [System.Runtime.InteropServices.DispId(0)]
-        Valnovex.Rad2d.Interop.DialogbarControl this[int index] {
+        Valnovex.RAD2D.Interop.RAD2D.DialogbarControl this[int index] {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [System.Runtime.InteropServices.DispId(0)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]

@@ -1,4 +1,4 @@
-namespace Valnovex.Rad2d.Interop {
+namespace Valnovex.RAD2D.Interop.RAD2D {
     /// <summary>
     /// Values start at 1, so a zero-initialized field names no unit.
     /// </summary>

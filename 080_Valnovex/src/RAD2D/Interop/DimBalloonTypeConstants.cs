@@ -1,4 +1,4 @@
-namespace Valnovex.Rad2d.Interop {
+namespace Valnovex.RAD2D.Interop.RAD2D {
     /// <summary>
     /// The visible shapes run from 1 to 12. The last two are hidden members at 141 and 142.
     /// </summary>

@@ -1,4 +1,4 @@
-namespace Valnovex.Rad2d.Interop {
+namespace Valnovex.RAD2D.Interop.RAD2D {
     /// <summary>
     /// Numbering starts at 6, not 1, so keep these exact values.
     /// </summary>

@@ -1,4 +1,4 @@
-namespace Valnovex.Rad2d.Interop {
+namespace Valnovex.RAD2D.Interop.RAD2D {
     /// <summary>
     /// The value is an ordinal from 1 to 6, not the step; igDimStyleAngular1Degree is 2.
     /// </summary>

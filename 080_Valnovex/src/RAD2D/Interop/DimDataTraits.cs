@@ -1,4 +1,4 @@
-namespace Valnovex.Rad2d.Interop {
+namespace Valnovex.RAD2D.Interop.RAD2D {
     /// <summary>
     /// Hidden dispatch interface: flags 4112 add the hidden bit to the dispatchable bit. Members
     /// are called by DispId through IDispatch, so the ids must match the type library.
@@ -10,7 +10,7 @@ namespace Valnovex.Rad2d.Interop {
     public interface DimDataTraits {
         
         [System.Runtime.InteropServices.DispId(1)]
-        Valnovex.Rad2d.Interop.ObjectType Type {
+        Valnovex.RAD2D.Interop.RAD2D.ObjectType Type {
             [System.Runtime.InteropServices.DispId(1)]
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             get;

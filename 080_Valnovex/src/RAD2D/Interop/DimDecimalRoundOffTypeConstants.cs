@@ -1,4 +1,4 @@
-namespace Valnovex.Rad2d.Interop {
+namespace Valnovex.RAD2D.Interop.RAD2D {
     /// <summary>
     /// The value is an ordinal from 1 to 9, not a digit count; for example, igDimStyleDecimal_3 is
     /// 5.

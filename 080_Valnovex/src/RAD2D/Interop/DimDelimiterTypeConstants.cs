@@ -1,4 +1,4 @@
-namespace Valnovex.Rad2d.Interop {
+namespace Valnovex.RAD2D.Interop.RAD2D {
     /// <summary>
     /// Values run from 1 to 3, so zero names no delimiter.
     /// </summary>

@@ -1,4 +1,4 @@
-namespace Valnovex.Rad2d.Interop {
+namespace Valnovex.RAD2D.Interop.RAD2D {
     /// <summary>
     /// Dispatch-only view of a drawing dimension. InterfaceType 2 is InterfaceIsIDispatch, so every
     /// call goes through IDispatch::Invoke using the DispId on the member. Member order and C#

@@ -1,4 +1,4 @@
-namespace Valnovex.Rad2d.Interop {
+namespace Valnovex.RAD2D.Interop.RAD2D {
     /// <summary>
     /// This declares an interface the native program already exposes; nothing here is implemented
     /// in managed code. ComImport and the MethodImpl(InternalCall) markers send every call through
@@ -17,7 +17,7 @@ namespace Valnovex.Rad2d.Interop {
         /// and holds a COM reference until it is released or collected.
         /// </summary>
         [System.Runtime.InteropServices.DispId(4)]
-        Valnovex.Rad2d.Interop.SmartFrame2d Frame {
+        Valnovex.RAD2D.Interop.RAD2D.SmartFrame2d Frame {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [System.Runtime.InteropServices.TypeLibFunc((short)(64))]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
@@ -29,7 +29,7 @@ namespace Valnovex.Rad2d.Interop {
         /// gets a reference to the given style object.
         /// </summary>
         [System.Runtime.InteropServices.DispId(5)]
-        Valnovex.Rad2d.Interop.SmartFrame2dStyle Style {
+        Valnovex.RAD2D.Interop.RAD2D.SmartFrame2dStyle Style {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
@@ -107,7 +107,7 @@ namespace Valnovex.Rad2d.Interop {
         /// is through the vtable, so C# callers can still use them.
         /// </summary>
         [System.Runtime.InteropServices.DispId(12)]
-        Valnovex.Rad2d.Interop.DisplayTypeConstants DisplayType {
+        Valnovex.RAD2D.Interop.RAD2D.DisplayTypeConstants DisplayType {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [System.Runtime.InteropServices.TypeLibFunc((short)(1))]
             get;
@@ -360,10 +360,10 @@ namespace Valnovex.Rad2d.Interop {
         /// through an out parameter.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void SetClippingBoundary([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] Valnovex.Rad2d.Interop.Boundary2d Boundary);
+        void SetClippingBoundary([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] Valnovex.RAD2D.Interop.RAD2D.Boundary2d Boundary);
         
         [System.Runtime.InteropServices.DispId(125)]
-        Valnovex.Rad2d.Interop.DrawingObjects DrawingObjects {
+        Valnovex.RAD2D.Interop.RAD2D.DrawingObjects DrawingObjects {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
@@ -434,7 +434,7 @@ namespace Valnovex.Rad2d.Interop {
         /// then holds a COM reference through.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void GetClippingBoundary([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out Valnovex.Rad2d.Interop.Boundary2d Boundary);
+        void GetClippingBoundary([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out Valnovex.RAD2D.Interop.RAD2D.Boundary2d Boundary);
         
         /// <summary>
         /// The out BSTR is copied into a managed string and the native BSTR is freed by the

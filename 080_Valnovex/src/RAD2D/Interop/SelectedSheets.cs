@@ -1,11 +1,10 @@
 using System;
-using Valnovex.Rad2d;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.Expando;
 using System.Collections;
 
-namespace Valnovex.Rad2d.Interop
+namespace Valnovex.RAD2D.Interop.RAD2D
 {
 	[ComImport]
 	[TypeLibType(TypeLibTypeFlags.FDispatchable)]

@@ -1,4 +1,4 @@
-namespace Valnovex.Rad2d.Interop
+namespace Valnovex.RAD2D.Interop.RAD2D
 {
     using System;
     using System.Reflection;

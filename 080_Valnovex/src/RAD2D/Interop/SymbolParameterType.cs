@@ -1,4 +1,4 @@
-namespace Valnovex.Rad2d.Interop
+namespace Valnovex.RAD2D.Interop.RAD2D
 {
     /// <summary>
     /// Values must match the engine's integers. default(SymbolParameterType) is
