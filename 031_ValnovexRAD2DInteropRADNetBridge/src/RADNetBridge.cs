@@ -29,7 +29,7 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
     {
         
         /// <summary>
-        /// Each add_* method sets exactly one of these five delegates. The constructor nulls all of
+        /// Each add accessor sets exactly one of these five delegates. The constructor nulls all of
         /// them, so a given helper carries one non-null delegate and ignores the other four
         /// callbacks.
         /// </summary>
@@ -44,7 +44,7 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
         public _IBridgeNetPrivateEvents_SheetDeleteEventHandler m_SheetDeleteDelegate;
         
         /// <summary>
-        /// Cookie returned by IConnectionPoint.Advise for this helper. The remove_* methods pass it
+        /// Cookie returned by IConnectionPoint.Advise for this helper. The remove accessors pass it
         /// to Unadvise to cut exactly this helper's connection.
         /// </summary>
         public int m_dwCookie;
@@ -142,7 +142,7 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
         private System.Collections.ArrayList m_aEventSinkHelpers;
         
         /// <summary>
-        /// A null value here means no connection currently exists. The add_* methods use it as the
+        /// A null value here means no connection currently exists. The add accessors use it as the
         /// signal to run Init.
         /// </summary>
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
@@ -150,7 +150,7 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
         /// <summary>
         /// Fetches the connection point for the outgoing interface identified by the fixed
         /// interface ID and starts an empty helper list. It runs only under the provider's lock,
-        /// called from the add_* methods.
+        /// called from the add accessors.
         /// </summary>
         private void Init()
         {
@@ -168,192 +168,194 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
         /// two cookies, so the handler then runs twice per callback, and two removals are needed to
         /// detach it fully.
         /// </summary>
-        public void add_ExitInstance(_IBridgeNetPrivateEvents_ExitInstanceEventHandler A_1)
+        public event _IBridgeNetPrivateEvents_ExitInstanceEventHandler ExitInstance
         {
-            _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
-            int cookie;
-            bool lockTaken = false;
+            add
+            {
+                _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
+                int cookie;
+                bool lockTaken = false;
             
-            try
-            {
-                // Passing lockTaken by ref lets the finally block know whether the lock was really
-                // acquired, so Exit is never called on a lock this thread does not hold.
-                System.Threading.Monitor.Enter(this, ref lockTaken);
-                if ((this.m_ConnectionPoint == null))
+                try
                 {
-                    this.Init();
-                }
-                sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
-                cookie = 0;
-                // Advise runs before the helper is stored. If Advise throws, the helper is never
-                // added to the list and the list is unchanged.
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
-                sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_ExitInstanceDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
-            }
-            finally
-            {
-                if ((lockTaken == true))
-                {
-                    System.Threading.Monitor.Exit(this);
-                }
-            }
-        }
-        
-        /// <summary>
-        /// Unsubscribes the first helper whose ExitInstance delegate equals A_1. If no helper
-        /// matches, or nothing is subscribed, the call does nothing.
-        /// </summary>
-        public void remove_ExitInstance(_IBridgeNetPrivateEvents_ExitInstanceEventHandler A_1)
-        {
-            int count;
-            int index;
-            _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
-            bool lockTaken = false;
-            
-            try
-            {
-                System.Threading.Monitor.Enter(this, ref lockTaken);
-                // A null list means nothing is subscribed, either because no add ever ran or
-                // because the last subscription was removed.
-                if ((this.m_aEventSinkHelpers != null))
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if ((0 < count))
+                    // Passing lockTaken by ref lets the finally block know whether the lock was really
+                    // acquired, so Exit is never called on a lock this thread does not hold.
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
+                    if ((this.m_ConnectionPoint == null))
                     {
-                        do
-                        {
-                            sinkHelper = ((_IBridgeNetPrivateEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                            // Delegate equality compares the target and the method, so an
-                            // equivalent delegate built separately from the same instance method
-                            // still matches.
-                            if (((sinkHelper.m_ExitInstanceDelegate != null) 
-                                        && sinkHelper.m_ExitInstanceDelegate.Equals(A_1)))
-                            {
-                                // The helper leaves the list before it is unadvised. Leaving the
-                                // loop right after the removal keeps the shifted indices from
-                                // being read.
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                // count was taken before RemoveAt, so a value of 1 or less means
-                                // the list is now empty. For example, with two subscribers the
-                                // first removal sees count 2 and stays connected. The second
-                                // removal sees count 1, releases the connection point and nulls
-                                // both fields, so the next add calls Init again.
-                                if ((count <= 1))
-                                {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                // Only the first match is removed. Duplicate subscriptions of the
-                                // same delegate stay connected.
-                                break;
-                            }
-                            index = (index + 1);
-                        }
-                        while ((index < count));
+                        this.Init();
+                    }
+                    sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
+                    cookie = 0;
+                    // Advise runs before the helper is stored. If Advise throws, the helper is never
+                    // added to the list and the list is unchanged.
+                    this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_ExitInstanceDelegate = value;
+                    this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                }
+                finally
+                {
+                    if ((lockTaken == true))
+                    {
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
-            finally
+
+            // Unsubscribes the first helper whose ExitInstance delegate equals value. If no helper
+            // matches, or nothing is subscribed, the call does nothing.
+            remove
             {
-                if ((lockTaken == true))
+                int count;
+                int index;
+                _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
+                bool lockTaken = false;
+            
+                try
                 {
-                    System.Threading.Monitor.Exit(this);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
+                    // A null list means nothing is subscribed, either because no add ever ran or
+                    // because the last subscription was removed.
+                    if ((this.m_aEventSinkHelpers != null))
+                    {
+                        count = this.m_aEventSinkHelpers.Count;
+                        index = 0;
+                        if ((0 < count))
+                        {
+                            do
+                            {
+                                sinkHelper = ((_IBridgeNetPrivateEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                                // Delegate equality compares the target and the method, so an
+                                // equivalent delegate built separately from the same instance method
+                                // still matches.
+                                if (((sinkHelper.m_ExitInstanceDelegate != null) 
+                                            && sinkHelper.m_ExitInstanceDelegate.Equals(value)))
+                                {
+                                    // The helper leaves the list before it is unadvised. Leaving the
+                                    // loop right after the removal keeps the shifted indices from
+                                    // being read.
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
+                                    this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                    // count was taken before RemoveAt, so a value of 1 or less means
+                                    // the list is now empty. For example, with two subscribers the
+                                    // first removal sees count 2 and stays connected. The second
+                                    // removal sees count 1, releases the connection point and nulls
+                                    // both fields, so the next add calls Init again.
+                                    if ((count <= 1))
+                                    {
+                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
+                                        this.m_ConnectionPoint = null;
+                                        this.m_aEventSinkHelpers = null;
+                                    }
+                                    // Only the first match is removed. Duplicate subscriptions of the
+                                    // same delegate stay connected.
+                                    break;
+                                }
+                                index = (index + 1);
+                            }
+                            while ((index < count));
+                        }
+                    }
+                }
+                finally
+                {
+                    if ((lockTaken == true))
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
                 }
             }
         }
         
         /// <summary>
-        /// Follows the same pattern as add_ExitInstance but fills only m_DocumentCloseDelegate. The
+        /// Follows the same pattern as the ExitInstance add accessor but fills only m_DocumentCloseDelegate. The
         /// new helper still receives every other callback and ignores them.
         /// </summary>
-        public void add_DocumentClose(_IBridgeNetPrivateEvents_DocumentCloseEventHandler A_1)
+        public event _IBridgeNetPrivateEvents_DocumentCloseEventHandler DocumentClose
         {
-            _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
-            int cookie;
-            bool lockTaken = false;
+            add
+            {
+                _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
+                int cookie;
+                bool lockTaken = false;
             
-            try
-            {
-                System.Threading.Monitor.Enter(this, ref lockTaken);
-                if ((this.m_ConnectionPoint == null))
+                try
                 {
-                    this.Init();
-                }
-                sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
-                cookie = 0;
-                // Each subscription gets its own cookie, so Unadvise can later remove exactly one
-                // helper.
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
-                sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_DocumentCloseDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
-            }
-            finally
-            {
-                if ((lockTaken == true))
-                {
-                    System.Threading.Monitor.Exit(this);
-                }
-            }
-        }
-        
-        /// <summary>
-        /// Matches only on m_DocumentCloseDelegate. Helpers subscribed for other events never match
-        /// here, even while they share the list.
-        /// </summary>
-        public void remove_DocumentClose(_IBridgeNetPrivateEvents_DocumentCloseEventHandler A_1)
-        {
-            int count;
-            int index;
-            _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
-            bool lockTaken = false;
-            
-            try
-            {
-                System.Threading.Monitor.Enter(this, ref lockTaken);
-                if ((this.m_aEventSinkHelpers != null))
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if ((0 < count))
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
+                    if ((this.m_ConnectionPoint == null))
                     {
-                        do
-                        {
-                            sinkHelper = ((_IBridgeNetPrivateEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                            if (((sinkHelper.m_DocumentCloseDelegate != null) 
-                                        && sinkHelper.m_DocumentCloseDelegate.Equals(A_1)))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                // Uses the cookie saved when this helper was advised.
-                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                // The list is shared by all five events. The connection point is
-                                // released here only if this DocumentClose handler was the last
-                                // subscription of any kind, not merely the last DocumentClose
-                                // handler.
-                                if ((count <= 1))
-                                {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index = (index + 1);
-                        }
-                        while ((index < count));
+                        this.Init();
+                    }
+                    sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
+                    cookie = 0;
+                    // Each subscription gets its own cookie, so Unadvise can later remove exactly one
+                    // helper.
+                    this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_DocumentCloseDelegate = value;
+                    this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                }
+                finally
+                {
+                    if ((lockTaken == true))
+                    {
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
-            finally
+
+            // Matches only on m_DocumentCloseDelegate. Helpers subscribed for other events never match
+            // here, even while they share the list.
+            remove
             {
-                if ((lockTaken == true))
+                int count;
+                int index;
+                _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
+                bool lockTaken = false;
+            
+                try
                 {
-                    System.Threading.Monitor.Exit(this);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
+                    if ((this.m_aEventSinkHelpers != null))
+                    {
+                        count = this.m_aEventSinkHelpers.Count;
+                        index = 0;
+                        if ((0 < count))
+                        {
+                            do
+                            {
+                                sinkHelper = ((_IBridgeNetPrivateEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                                if (((sinkHelper.m_DocumentCloseDelegate != null) 
+                                            && sinkHelper.m_DocumentCloseDelegate.Equals(value)))
+                                {
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
+                                    // Uses the cookie saved when this helper was advised.
+                                    this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                    // The list is shared by all five events. The connection point is
+                                    // released here only if this DocumentClose handler was the last
+                                    // subscription of any kind, not merely the last DocumentClose
+                                    // handler.
+                                    if ((count <= 1))
+                                    {
+                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
+                                        this.m_ConnectionPoint = null;
+                                        this.m_aEventSinkHelpers = null;
+                                    }
+                                    break;
+                                }
+                                index = (index + 1);
+                            }
+                            while ((index < count));
+                        }
+                    }
+                }
+                finally
+                {
+                    if ((lockTaken == true))
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
                 }
             }
         }
@@ -362,87 +364,88 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
         /// Stores the handler in a fresh helper's m_DocumentSaveAsDelegate and advises it on the
         /// shared connection point, initializing that connection first if it is null.
         /// </summary>
-        public void add_DocumentSaveAs(_IBridgeNetPrivateEvents_DocumentSaveAsEventHandler A_1)
+        public event _IBridgeNetPrivateEvents_DocumentSaveAsEventHandler DocumentSaveAs
         {
-            _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
-            int cookie;
-            bool lockTaken = false;
+            add
+            {
+                _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
+                int cookie;
+                bool lockTaken = false;
             
-            try
-            {
-                System.Threading.Monitor.Enter(this, ref lockTaken);
-                if ((this.m_ConnectionPoint == null))
+                try
                 {
-                    this.Init();
-                }
-                sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
-                cookie = 0;
-                // If Init has just run, this is the first Advise on the new connection point.
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
-                sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_DocumentSaveAsDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
-            }
-            finally
-            {
-                if ((lockTaken == true))
-                {
-                    System.Threading.Monitor.Exit(this);
-                }
-            }
-        }
-        
-        /// <summary>
-        /// Finds the first helper whose DocumentSaveAs delegate equals A_1, then removes and
-        /// unadvises it. It disconnects fully only when that helper was the last in the shared
-        /// list.
-        /// </summary>
-        public void remove_DocumentSaveAs(_IBridgeNetPrivateEvents_DocumentSaveAsEventHandler A_1)
-        {
-            int count;
-            int index;
-            _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
-            bool lockTaken = false;
-            
-            try
-            {
-                System.Threading.Monitor.Enter(this, ref lockTaken);
-                if ((this.m_aEventSinkHelpers != null))
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if ((0 < count))
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
+                    if ((this.m_ConnectionPoint == null))
                     {
-                        do
-                        {
-                            sinkHelper = ((_IBridgeNetPrivateEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                            if (((sinkHelper.m_DocumentSaveAsDelegate != null) 
-                                        && sinkHelper.m_DocumentSaveAsDelegate.Equals(A_1)))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                // For example, one DocumentSaveAs handler and one SheetDelete
-                                // handler give a count of 2, so removing the save handler leaves
-                                // the connection open for the sheet handler.
-                                if ((count <= 1))
-                                {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index = (index + 1);
-                        }
-                        while ((index < count));
+                        this.Init();
+                    }
+                    sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
+                    cookie = 0;
+                    // If Init has just run, this is the first Advise on the new connection point.
+                    this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_DocumentSaveAsDelegate = value;
+                    this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                }
+                finally
+                {
+                    if ((lockTaken == true))
+                    {
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
-            finally
+
+            // Finds the first helper whose DocumentSaveAs delegate equals value, then removes and
+            // unadvises it. It disconnects fully only when that helper was the last in the shared
+            // list.
+            remove
             {
-                if ((lockTaken == true))
+                int count;
+                int index;
+                _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
+                bool lockTaken = false;
+            
+                try
                 {
-                    System.Threading.Monitor.Exit(this);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
+                    if ((this.m_aEventSinkHelpers != null))
+                    {
+                        count = this.m_aEventSinkHelpers.Count;
+                        index = 0;
+                        if ((0 < count))
+                        {
+                            do
+                            {
+                                sinkHelper = ((_IBridgeNetPrivateEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                                if (((sinkHelper.m_DocumentSaveAsDelegate != null) 
+                                            && sinkHelper.m_DocumentSaveAsDelegate.Equals(value)))
+                                {
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
+                                    this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                    // For example, one DocumentSaveAs handler and one SheetDelete
+                                    // handler give a count of 2, so removing the save handler leaves
+                                    // the connection open for the sheet handler.
+                                    if ((count <= 1))
+                                    {
+                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
+                                        this.m_ConnectionPoint = null;
+                                        this.m_aEventSinkHelpers = null;
+                                    }
+                                    break;
+                                }
+                                index = (index + 1);
+                            }
+                            while ((index < count));
+                        }
+                    }
+                }
+                finally
+                {
+                    if ((lockTaken == true))
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
                 }
             }
         }
@@ -451,174 +454,176 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
         /// Subscribes a RADNotifyDelete handler. Because the helper forwards the VARIANT by ref,
         /// the handler can read it and reassign it.
         /// </summary>
-        public void add_RADNotifyDelete(_IBridgeNetPrivateEvents_RADNotifyDeleteEventHandler A_1)
+        public event _IBridgeNetPrivateEvents_RADNotifyDeleteEventHandler RADNotifyDelete
         {
-            _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
-            int cookie;
-            bool lockTaken = false;
+            add
+            {
+                _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
+                int cookie;
+                bool lockTaken = false;
             
-            try
-            {
-                System.Threading.Monitor.Enter(this, ref lockTaken);
-                if ((this.m_ConnectionPoint == null))
+                try
                 {
-                    this.Init();
-                }
-                sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
-                cookie = 0;
-                // Advise can throw if the source refuses the sink. The lock is still released by
-                // the finally block.
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
-                sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_RADNotifyDeleteDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
-            }
-            finally
-            {
-                if ((lockTaken == true))
-                {
-                    System.Threading.Monitor.Exit(this);
-                }
-            }
-        }
-        
-        /// <summary>
-        /// Removes one RADNotifyDelete subscription, matched by delegate equality. The caller must
-        /// pass a delegate equal to the one it added.
-        /// </summary>
-        public void remove_RADNotifyDelete(_IBridgeNetPrivateEvents_RADNotifyDeleteEventHandler A_1)
-        {
-            int count;
-            int index;
-            _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
-            bool lockTaken = false;
-            
-            try
-            {
-                System.Threading.Monitor.Enter(this, ref lockTaken);
-                if ((this.m_aEventSinkHelpers != null))
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if ((0 < count))
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
+                    if ((this.m_ConnectionPoint == null))
                     {
-                        do
-                        {
-                            sinkHelper = ((_IBridgeNetPrivateEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                            if (((sinkHelper.m_RADNotifyDeleteDelegate != null) 
-                                        && sinkHelper.m_RADNotifyDeleteDelegate.Equals(A_1)))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                if ((count <= 1))
-                                {
-                                    // ReleaseComObject drops this wrapper's reference to the
-                                    // connection point. The field is then nulled so it is never
-                                    // used after release.
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index = (index + 1);
-                        }
-                        while ((index < count));
+                        this.Init();
+                    }
+                    sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
+                    cookie = 0;
+                    // Advise can throw if the source refuses the sink. The lock is still released by
+                    // the finally block.
+                    this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_RADNotifyDeleteDelegate = value;
+                    this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                }
+                finally
+                {
+                    if ((lockTaken == true))
+                    {
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
-            finally
+
+            // Removes one RADNotifyDelete subscription, matched by delegate equality. The caller must
+            // pass a delegate equal to the one it added.
+            remove
             {
-                if ((lockTaken == true))
+                int count;
+                int index;
+                _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
+                bool lockTaken = false;
+            
+                try
                 {
-                    System.Threading.Monitor.Exit(this);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
+                    if ((this.m_aEventSinkHelpers != null))
+                    {
+                        count = this.m_aEventSinkHelpers.Count;
+                        index = 0;
+                        if ((0 < count))
+                        {
+                            do
+                            {
+                                sinkHelper = ((_IBridgeNetPrivateEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                                if (((sinkHelper.m_RADNotifyDeleteDelegate != null) 
+                                            && sinkHelper.m_RADNotifyDeleteDelegate.Equals(value)))
+                                {
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
+                                    this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                    if ((count <= 1))
+                                    {
+                                        // ReleaseComObject drops this wrapper's reference to the
+                                        // connection point. The field is then nulled so it is never
+                                        // used after release.
+                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
+                                        this.m_ConnectionPoint = null;
+                                        this.m_aEventSinkHelpers = null;
+                                    }
+                                    break;
+                                }
+                                index = (index + 1);
+                            }
+                            while ((index < count));
+                        }
+                    }
+                }
+                finally
+                {
+                    if ((lockTaken == true))
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
                 }
             }
         }
         
         /// <summary>
         /// Subscribes a SheetDelete handler using the same lazy connect, advise and record sequence
-        /// as the other add_* methods.
+        /// as the other add accessors.
         /// </summary>
-        public void add_SheetDelete(_IBridgeNetPrivateEvents_SheetDeleteEventHandler A_1)
+        public event _IBridgeNetPrivateEvents_SheetDeleteEventHandler SheetDelete
         {
-            _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
-            int cookie;
-            bool lockTaken = false;
+            add
+            {
+                _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
+                int cookie;
+                bool lockTaken = false;
             
-            try
-            {
-                System.Threading.Monitor.Enter(this, ref lockTaken);
-                if ((this.m_ConnectionPoint == null))
+                try
                 {
-                    this.Init();
-                }
-                sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
-                cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
-                sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_SheetDeleteDelegate = A_1;
-                // The helper is recorded so that a later remove can find its cookie.
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
-            }
-            finally
-            {
-                if ((lockTaken == true))
-                {
-                    System.Threading.Monitor.Exit(this);
-                }
-            }
-        }
-        
-        /// <summary>
-        /// Removes the first SheetDelete helper equal to A_1 and, if it was the last subscription
-        /// overall, tears down the connection.
-        /// </summary>
-        public void remove_SheetDelete(_IBridgeNetPrivateEvents_SheetDeleteEventHandler A_1)
-        {
-            int count;
-            int index;
-            _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
-            bool lockTaken = false;
-            
-            try
-            {
-                System.Threading.Monitor.Enter(this, ref lockTaken);
-                if ((this.m_aEventSinkHelpers != null))
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if ((0 < count))
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
+                    if ((this.m_ConnectionPoint == null))
                     {
-                        do
-                        {
-                            sinkHelper = ((_IBridgeNetPrivateEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                            if (((sinkHelper.m_SheetDeleteDelegate != null) 
-                                        && sinkHelper.m_SheetDeleteDelegate.Equals(A_1)))
-                            {
-                                // Removal happens under the same lock as the add_* methods, so the
-                                // list and the connection point stay consistent across threads.
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                if ((count <= 1))
-                                {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index = (index + 1);
-                        }
-                        while ((index < count));
+                        this.Init();
+                    }
+                    sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
+                    cookie = 0;
+                    this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_SheetDeleteDelegate = value;
+                    // The helper is recorded so that a later remove can find its cookie.
+                    this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                }
+                finally
+                {
+                    if ((lockTaken == true))
+                    {
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
-            finally
+
+            // Removes the first SheetDelete helper equal to value and, if it was the last subscription
+            // overall, tears down the connection.
+            remove
             {
-                if ((lockTaken == true))
+                int count;
+                int index;
+                _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
+                bool lockTaken = false;
+            
+                try
                 {
-                    System.Threading.Monitor.Exit(this);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
+                    if ((this.m_aEventSinkHelpers != null))
+                    {
+                        count = this.m_aEventSinkHelpers.Count;
+                        index = 0;
+                        if ((0 < count))
+                        {
+                            do
+                            {
+                                sinkHelper = ((_IBridgeNetPrivateEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                                if (((sinkHelper.m_SheetDeleteDelegate != null) 
+                                            && sinkHelper.m_SheetDeleteDelegate.Equals(value)))
+                                {
+                                    // Removal happens under the same lock as the add accessors, so the
+                                    // list and the connection point stay consistent across threads.
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
+                                    this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                    if ((count <= 1))
+                                    {
+                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
+                                        this.m_ConnectionPoint = null;
+                                        this.m_aEventSinkHelpers = null;
+                                    }
+                                    break;
+                                }
+                                index = (index + 1);
+                            }
+                            while ((index < count));
+                        }
+                    }
+                }
+                finally
+                {
+                    if ((lockTaken == true))
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
                 }
             }
         }
@@ -638,7 +643,7 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            this.ReleaseConnection();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -924,5 +929,18 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
         [DispId(15)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void GetAttributeUniqueKey([In()] [MarshalAs(UnmanagedType.IDispatch)] object RADObject, [MarshalAs(UnmanagedType.BStr)] out string UniqueKey, [MarshalAs(UnmanagedType.BStr)] out string parentUniqueKey, out int DocumentStorage, [MarshalAs(UnmanagedType.IDispatch)] out object RADDocument, out int RadType);
+
+        /// <summary>
+        /// The events of _IBridgeNetPrivateEvents_Event, also forwarded to the COM object.
+        /// </summary>
+        public virtual extern event _IBridgeNetPrivateEvents_ExitInstanceEventHandler ExitInstance;
+
+        public virtual extern event _IBridgeNetPrivateEvents_DocumentCloseEventHandler DocumentClose;
+
+        public virtual extern event _IBridgeNetPrivateEvents_DocumentSaveAsEventHandler DocumentSaveAs;
+
+        public virtual extern event _IBridgeNetPrivateEvents_RADNotifyDeleteEventHandler RADNotifyDelete;
+
+        public virtual extern event _IBridgeNetPrivateEvents_SheetDeleteEventHandler SheetDelete;
     }
 }

@@ -1,0 +1,25 @@
+/*
+ * The .NET event interface of the outgoing _IBridgeNetPrivateEvents: one event per callback, with
+ * the handler types of this namespace. Subscribing on the COM object goes through
+ * _IBridgeNetPrivateEvents_EventProvider, which advises a sink helper on the connection point.
+ */
+using System.Runtime.InteropServices;
+
+namespace Valnovex.RAD2D.Interop.RADNetBridge
+{
+    [ComEventInterface(typeof(_IBridgeNetPrivateEvents), typeof(_IBridgeNetPrivateEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _IBridgeNetPrivateEvents_Event
+    {
+        event _IBridgeNetPrivateEvents_ExitInstanceEventHandler ExitInstance;
+
+        event _IBridgeNetPrivateEvents_DocumentCloseEventHandler DocumentClose;
+
+        event _IBridgeNetPrivateEvents_DocumentSaveAsEventHandler DocumentSaveAs;
+
+        event _IBridgeNetPrivateEvents_RADNotifyDeleteEventHandler RADNotifyDelete;
+
+        event _IBridgeNetPrivateEvents_SheetDeleteEventHandler SheetDelete;
+    }
+}
