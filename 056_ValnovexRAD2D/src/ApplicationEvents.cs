@@ -10,7 +10,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Valnovex.RAD2D.Internal;
-using VALNOVEX.RADNetLogger;
 
 namespace Valnovex.RAD2D
 {

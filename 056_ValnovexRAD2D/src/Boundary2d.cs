@@ -12,7 +12,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Runtime.InteropServices;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
-using Interop = Valnovex.RAD2D.Interop.RAD2D;
+using RadInterop = Valnovex.RAD2D.Interop.RAD2D;
 
 namespace Valnovex.RAD2D
 {
@@ -24,7 +24,7 @@ namespace Valnovex.RAD2D
     {
         private bool m_bDisposed = false; // To detect redundant calls
 
-        internal Boundary2d(Interop.Boundary2d line2d,Interop.ObjectType radObjectType,string oidRoadmap, bool readOnlyFlag) : base(line2d, radObjectType, oidRoadmap,readOnlyFlag)
+        internal Boundary2d(RadInterop.Boundary2d line2d,RadInterop.ObjectType radObjectType,string oidRoadmap, bool readOnlyFlag) : base(line2d, radObjectType, oidRoadmap,readOnlyFlag)
         {
 
         }
@@ -44,11 +44,11 @@ namespace Valnovex.RAD2D
         /// has been released and is reported as Rad2dStalePointerException, while an object of
         /// another COM type makes the cast throw instead.
         /// </summary>
-        internal Interop.Boundary2d ComRadBoundary2d
+        internal RadInterop.Boundary2d ComRadBoundary2d
         {
             get
             {
-                Interop.Boundary2d comRadObject = (Interop.Boundary2d)ComRadObject;
+                RadInterop.Boundary2d comRadObject = (RadInterop.Boundary2d)ComRadObject;
                 if (comRadObject == null)
                 {
                     throw new Rad2dStalePointerException("Boundary is invalid/stale.", m_log);
@@ -138,7 +138,7 @@ namespace Valnovex.RAD2D
                     // A new AttributeSets is built on every read from the roadmap id, persist key
                     // and document, tagged with the same igPkgBoundaryStyle2d type that Style
                     // uses. A ComPersistKey failure lands in the catch below.
-                    oReturn = new AttributeSets(OIDRoadmap, ComPersistKey, this.Document, Interop.ObjectType.igPkgBoundaryStyle2d);
+                    oReturn = new AttributeSets(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igPkgBoundaryStyle2d);
                     if (oReturn == null)
                         throw new RAD2dNullReturned("oAttributeSets failed", m_log);
                 }
@@ -200,7 +200,7 @@ namespace Valnovex.RAD2D
             {
                 // An empty typed array is boxed and passed by ref; COM replaces it with its own
                 // array and sets geomCount alongside.
-                Interop.LineStringGeometry2d[] oTempInteropCollection = new Interop.LineStringGeometry2d[0];
+                RadInterop.LineStringGeometry2d[] oTempInteropCollection = new RadInterop.LineStringGeometry2d[0];
                 object oInstanceCollection = oTempInteropCollection;
 
                 ComRadBoundary2d.GetBoundaryGeoms2d(ref geomCount, ref oInstanceCollection);
@@ -211,7 +211,7 @@ namespace Valnovex.RAD2D
                     throw new RAD2dNullReturned("Boundary2d.GetBoundaryGeoms2d failed", m_log);
                 }
 
-                oTempInteropCollection = (Interop.LineStringGeometry2d[])oInstanceCollection;
+                oTempInteropCollection = (RadInterop.LineStringGeometry2d[])oInstanceCollection;
                 ObjectCollection = new Collection<LineStringGeometry2d>();
                 if (ObjectCollection == null)
                 {
@@ -219,7 +219,7 @@ namespace Valnovex.RAD2D
                 }
                 // Each interop line string is wrapped in a new LineStringGeometry2d, keeping the
                 // order COM returned them in.
-                foreach (Interop.LineStringGeometry2d lineGeom in oTempInteropCollection)
+                foreach (RadInterop.LineStringGeometry2d lineGeom in oTempInteropCollection)
                 {
                     LineStringGeometry2d oInstance = new LineStringGeometry2d(lineGeom);
                     ObjectCollection.Add(oInstance);
@@ -321,8 +321,8 @@ namespace Valnovex.RAD2D
             {
                 // The enums are read into interop-typed locals because ref arguments must match
                 // the COM signature's types exactly; they are then copied into the out parameters.
-                Interop.KeyPointType tempKeyPointType = default(Interop.KeyPointType);
-                Interop.HandleType tempHandleType = default(Interop.HandleType);
+                RadInterop.KeyPointType tempKeyPointType = default(RadInterop.KeyPointType);
+                RadInterop.HandleType tempHandleType = default(RadInterop.HandleType);
                 ComRadBoundary2d.GetKeyPoint(index, ref x, ref y, ref z, ref tempKeyPointType, ref tempHandleType);
                 KeyPointType = tempKeyPointType;
                 HandleType = tempHandleType;
@@ -551,7 +551,7 @@ namespace Valnovex.RAD2D
                 BoundaryStyle2d oReturn = null;
                 try
                 {
-                    Interop.ObjectType oType = Interop.ObjectType.igPkgBoundaryStyle2d;
+                    RadInterop.ObjectType oType = RadInterop.ObjectType.igPkgBoundaryStyle2d;
                     // A new BoundaryStyle2d is built on every read from the same roadmap id,
                     // persist key and document as AttributeSets, so two reads give two separate
                     // wrapper instances.
@@ -587,7 +587,7 @@ namespace Valnovex.RAD2D
                 ObjectType returnValue = ObjectType.igUnknownType;
                 try
                 {
-                    Interop.ObjectType instanceReturn = ComRadBoundary2d.Type;
+                    RadInterop.ObjectType instanceReturn = ComRadBoundary2d.Type;
 
                     returnValue = instanceReturn;
                 }

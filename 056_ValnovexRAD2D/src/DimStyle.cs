@@ -23,7 +23,7 @@ using System.Windows.Forms;
 using Valnovex.RAD2D.Exceptions;
 using Valnovex.RAD2D.Interop.RAD2D;
 using System.Drawing;
-using Valnovex.RAD2D.WrapperCacheManager;
+using Valnovex.RAD2D.Internal;
 
 namespace Valnovex.RAD2D
 {

@@ -10,7 +10,6 @@
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
-using Geometry = Valnovex.SP3D.Geometry;
 using Valnovex.RAD2D.Interop.RAD2D;
 using Valnovex.RAD2D.Exceptions;
 using Valnovex.RAD2D.Internal;

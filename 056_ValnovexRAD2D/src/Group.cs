@@ -15,7 +15,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Valnovex.RAD2D.Exceptions;
-using Interop = Valnovex.RAD2D.Interop.RAD2D;
+using RadInterop = Valnovex.RAD2D.Interop.RAD2D;
 
 namespace Valnovex.RAD2D
 {
@@ -36,7 +36,7 @@ namespace Valnovex.RAD2D
         /// Passes the COM group, its object type, the roadmap OID and the read-only flag unchanged
         /// to the base; the group adds no state of its own here.
         /// </summary>
-        internal Group(Interop.Group line2d, Interop.ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
+        internal Group(RadInterop.Group line2d, RadInterop.ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
             : base(line2d, radObjectType, oidRoadmap, readOnlyFlag) { }
 
         /// <summary>
@@ -54,11 +54,11 @@ namespace Valnovex.RAD2D
         /// the stale-pointer exception, and since callers read it inside their try blocks, a stale
         /// wrapper reaches HandleRADError like any other COM failure.
         /// </summary>
-        internal Interop.Group ComRadGroup
+        internal RadInterop.Group ComRadGroup
         {
             get
             {
-                Interop.Group ComRadGroupObject = (Interop.Group)ComRadObject;
+                RadInterop.Group ComRadGroupObject = (RadInterop.Group)ComRadObject;
 
                 if (null == ComRadGroupObject)
                 {
@@ -216,7 +216,7 @@ namespace Valnovex.RAD2D
                     // Builds a new AttributeSets on every read, keyed by roadmap OID and persist
                     // key rather than the COM pointer. A persist-key failure throws here, inside
                     // the try.
-                    result = new AttributeSets(OIDRoadmap, ComPersistKey, Document, Interop.ObjectType.igGroup);
+                    result = new AttributeSets(OIDRoadmap, ComPersistKey, Document, RadInterop.ObjectType.igGroup);
 
                     if (result == null)
                     {
@@ -328,8 +328,8 @@ namespace Valnovex.RAD2D
 
             // Separate locals are needed because a managed-enum out parameter cannot be passed
             // where the COM method expects a ref to the interop enum type.
-            Interop.KeyPointType ambientKeyPointType = default(Interop.KeyPointType);
-            Interop.HandleType ambientHandleType = default(Interop.HandleType);
+            RadInterop.KeyPointType ambientKeyPointType = default(RadInterop.KeyPointType);
+            RadInterop.HandleType ambientHandleType = default(RadInterop.HandleType);
 
             if (m_bIsLogging)
             {
@@ -707,7 +707,7 @@ namespace Valnovex.RAD2D
 
                 try
                 {
-                    Interop.ObjectType objectType = Interop.ObjectType.igGroup;
+                    RadInterop.ObjectType objectType = RadInterop.ObjectType.igGroup;
                     // Like AttributeSets, builds a new style object on every read from roadmap
                     // OID, persist key and document, with the group object type.
                     result = new GroupStyle(OIDRoadmap, ComPersistKey, Document, objectType, 0);
@@ -748,7 +748,7 @@ namespace Valnovex.RAD2D
 
                 try
                 {
-                    Interop.ObjectType tmpResult = ComRadGroup.Type;
+                    RadInterop.ObjectType tmpResult = ComRadGroup.Type;
                     // Casts by numeric value from the interop enum to the managed ObjectType, so
                     // the two enums must share their numeric values.
                     result = (ObjectType)tmpResult;

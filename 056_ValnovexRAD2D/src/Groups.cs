@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using System.Runtime.InteropServices;
-using RADNetLogger;
 using System.Collections.ObjectModel;
 
 namespace Valnovex.RAD2D

@@ -13,7 +13,7 @@ using System.Collections.Generic;
 using Valnovex.RAD2D.Exceptions;
 using Valnovex.RAD2D.Internal;
 using Valnovex.RAD2D.Interop;
-using RADNetBridge;
+using Valnovex.RAD2D.Interop.RADNetBridge;
 
 namespace Valnovex.RAD2D
 {

@@ -15,7 +15,6 @@ namespace Valnovex.RAD2D
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using Valnovex.RAD2D.Interop.RAD2D;
-    using Valnovex.RAD2D.Geometry;
     using Valnovex.RAD2D.Exceptions;
 
     /// <summary>

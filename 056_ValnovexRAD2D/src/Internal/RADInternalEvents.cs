@@ -1,5 +1,4 @@
 using System;
-using RadNetLogger;
 
 namespace Valnovex.RAD2D.Internal
 {

@@ -3,7 +3,6 @@
  */
 using Valnovex.RAD2D.Exceptions;
 using Valnovex.RAD2D.Internal;
-using RadNetLogger;
 
 namespace Valnovex.RAD2D.Stubs
 {
