@@ -13,6 +13,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
+using Valnovex.RAD2D.Exceptions;
 namespace Valnovex.RAD2D
 {
     /// <summary>

@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Runtime.InteropServices;
 using System.Collections.ObjectModel;
+using Valnovex.RAD2D.Exceptions;
 
 namespace Valnovex.RAD2D
 {

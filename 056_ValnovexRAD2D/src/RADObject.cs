@@ -31,7 +31,7 @@ namespace Valnovex.RAD2D
         /// when the constructor calls IsLogging.
         /// </summary>
         [System.CLSCompliant(false)]
-        protected RADAutomationLog m_log = ErrorLogger.Logger.m_log;
+        protected RADAutomationLog m_log = Components.ErrorLogger.Logger.m_log;
 
         protected long LnUniqueId = 0;
         #endregion data members
@@ -78,7 +78,7 @@ namespace Valnovex.RAD2D
         {
             // Every derived wrapper's catch block ends up here, so all error handling goes through
             // the single shared ErrorLogger.Logger.
-            ErrorLogger.Logger.HandleRADError(e, msgString);
+            Components.ErrorLogger.Logger.HandleRADError(e, msgString);
         }
 
         #region accessors

@@ -15,6 +15,7 @@ using System.Linq;
 
 using Valnovex.RAD2D.Interop.RAD2D;
 using Valnovex.RAD2D.Internal;
+using Valnovex.RAD2D.Exceptions;
 
 
 namespace Valnovex.RAD2D

@@ -11,6 +11,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using Valnovex.RAD2D.Exceptions;
 
 namespace Valnovex.RAD2D
 {

@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
+using Valnovex.RAD2D.Exceptions;
 
 namespace Valnovex.RAD2D.Internal
 {

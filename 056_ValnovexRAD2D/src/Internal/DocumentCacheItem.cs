@@ -180,7 +180,7 @@ namespace Valnovex.RAD2D.Internal
                     }
                     else if (radObjectType == ObjectType.rad2d_Section)
                     {
-                        Valnovex.RAD2D.Internal.Section oSection = new Valnovex.RAD2D.Internal.Section((Valnovex.RAD2D.Interop.RAD2D.Section)comRadObject);
+                        Valnovex.RAD2D.Section oSection = new Valnovex.RAD2D.Section((Valnovex.RAD2D.Interop.RAD2D.Section)comRadObject);
                         sheetCacheItem = new CacheItem(sSheetRoadMap, true, oSection);
 
                     }
@@ -189,7 +189,7 @@ namespace Valnovex.RAD2D.Internal
                         // Unlike the other sheet-level wrappers, a Variable receives its type and
                         // full roadmap, and its read-only flag is always false rather than the
                         // readOnly argument.
-                        Valnovex.RAD2D.Internal.Variable oVariable = new Valnovex.RAD2D.Internal.Variable(
+                        Valnovex.RAD2D.Variable oVariable = new Valnovex.RAD2D.Variable(
                             (Valnovex.RAD2D.Interop.RAD2D.Variable)comRadObject,
                             radObjectType,
                             oidRoadmap,

@@ -1,4 +1,5 @@
 using System;
+using Valnovex.RAD2D.Exceptions;
 
 namespace Valnovex.RAD2D.Internal
 {

@@ -47,7 +47,7 @@ namespace Valnovex.RAD2D.Internal
                 // Most drawing-object wrappers take the same four arguments: native object, type,
                 // roadmap and read-only flag. Adding a type means adding one more branch of this
                 // shape before the final else.
-                oRetVal = new Valnovex.RAD2D.Internal.Arc2d(
+                oRetVal = new Valnovex.RAD2D.Arc2d(
                     (Valnovex.RAD2D.Interop.RAD2D.Arc2d)comRadObject,
                     radObjectType,
                     oidRoadmap,
@@ -55,7 +55,7 @@ namespace Valnovex.RAD2D.Internal
             }
             else if (radObjectType == ObjectType.rad2d_Balloon)
             {
-                oRetVal = new Valnovex.RAD2D.Internal.Balloon(
+                oRetVal = new Valnovex.RAD2D.Balloon(
                     (Valnovex.RAD2D.Interop.RAD2D.Balloon)comRadObject,
                     radObjectType,
                     oidRoadmap,
@@ -63,7 +63,7 @@ namespace Valnovex.RAD2D.Internal
             }
             else if (radObjectType == ObjectType.rad2d_Circle2d)
             {
-                oRetVal = new Valnovex.RAD2D.Internal.Circle2d(
+                oRetVal = new Valnovex.RAD2D.Circle2d(
                     (Valnovex.RAD2D.Interop.RAD2D.Circle2d)comRadObject,
                     radObjectType,
                     oidRoadmap,
@@ -71,7 +71,7 @@ namespace Valnovex.RAD2D.Internal
             }
             else if (radObjectType == ObjectType.rad2d_ComplexString2d)
             {
-                oRetVal = new Valnovex.RAD2D.Internal.ComplexString2d(
+                oRetVal = new Valnovex.RAD2D.ComplexString2d(
                     (Valnovex.RAD2D.Interop.RAD2D.ComplexString2d)comRadObject,
                     radObjectType,
                     oidRoadmap,
@@ -79,7 +79,7 @@ namespace Valnovex.RAD2D.Internal
             }
             else if (radObjectType == ObjectType.rad2d_Dimension)
             {
-                oRetVal = new Valnovex.RAD2D.Internal.Dimension(
+                oRetVal = new Valnovex.RAD2D.Dimension(
                     (Valnovex.RAD2D.Interop.RAD2D.Dimension)comRadObject,
                     radObjectType,
                     oidRoadmap,
@@ -89,7 +89,7 @@ namespace Valnovex.RAD2D.Internal
             {
                 // For Group2d and LayerGroup2d, the engine type name differs from the wrapper and
                 // interop names, which are Group and LayerGroup.
-                oRetVal = new Valnovex.RAD2D.Internal.Group(
+                oRetVal = new Valnovex.RAD2D.Group(
                     (Valnovex.RAD2D.Interop.RAD2D.Group)comRadObject,
                     radObjectType,
                     oidRoadmap,
@@ -97,7 +97,7 @@ namespace Valnovex.RAD2D.Internal
             }
             else if (radObjectType == ObjectType.rad2d_LayerGroup2d)
             {
-                oRetVal = new Valnovex.RAD2D.Internal.LayerGroup(
+                oRetVal = new Valnovex.RAD2D.LayerGroup(
                     (Valnovex.RAD2D.Interop.RAD2D.LayerGroup)comRadObject,
                     radObjectType,
                     oidRoadmap,
@@ -105,7 +105,7 @@ namespace Valnovex.RAD2D.Internal
             }
             else if (radObjectType == ObjectType.rad2d_Layer2d)
             {
-                oRetVal = new Valnovex.RAD2D.Internal.Layer(
+                oRetVal = new Valnovex.RAD2D.Layer(
                     (Valnovex.RAD2D.Interop.RAD2D.Layer)comRadObject,
                     radObjectType,
                     oidRoadmap,
@@ -113,7 +113,7 @@ namespace Valnovex.RAD2D.Internal
             }
             else if (radObjectType == ObjectType.rad2d_Leader)
             {
-                oRetVal = new Valnovex.RAD2D.Internal.Leader(
+                oRetVal = new Valnovex.RAD2D.Leader(
                     (Valnovex.RAD2D.Interop.RAD2D.Leader)comRadObject,
                     radObjectType,
                     oidRoadmap,
@@ -121,7 +121,7 @@ namespace Valnovex.RAD2D.Internal
             }
             else if (radObjectType == ObjectType.rad2d_Line2d)
             {
-                oRetVal = new Valnovex.RAD2D.Internal.Line2d(
+                oRetVal = new Valnovex.RAD2D.Line2d(
                     (Valnovex.RAD2D.Interop.RAD2D.Line2d)comRadObject,
                     radObjectType,
                     oidRoadmap,
@@ -129,7 +129,7 @@ namespace Valnovex.RAD2D.Internal
             }
             else if (radObjectType == ObjectType.rad2d_Point2d)
             {
-                oRetVal = new Valnovex.RAD2D.Internal.Point2d(
+                oRetVal = new Valnovex.RAD2D.Point2d(
                     (Valnovex.RAD2D.Interop.RAD2D.Point2d)comRadObject,
                     radObjectType,
                     oidRoadmap,
@@ -137,7 +137,7 @@ namespace Valnovex.RAD2D.Internal
             }
             else if (radObjectType == ObjectType.rad2d_Rectangle2d)
             {
-                oRetVal = new Valnovex.RAD2D.Internal.Rectangle2d(
+                oRetVal = new Valnovex.RAD2D.Rectangle2d(
                     (Valnovex.RAD2D.Interop.RAD2D.Rectangle2d)comRadObject,
                     radObjectType,
                     oidRoadmap,
@@ -145,7 +145,7 @@ namespace Valnovex.RAD2D.Internal
             }
             else if (radObjectType == ObjectType.rad2d_Symbol2d)
             {
-                oRetVal = new Valnovex.RAD2D.Internal.Symbol2d(
+                oRetVal = new Valnovex.RAD2D.Symbol2d(
                     (Valnovex.RAD2D.Interop.RAD2D.Symbol2d)comRadObject,
                     radObjectType,
                     oidRoadmap,
@@ -289,7 +289,7 @@ namespace Valnovex.RAD2D.Internal
             }
             else if (radObjectType == ObjectType.rad2d_SmartFrame2d)
             {
-                oRetVal = new Valnovex.RAD2D.Internal.SmartFrame2d(
+                oRetVal = new Valnovex.RAD2D.SmartFrame2d(
                 (Valnovex.RAD2D.Interop.RAD2D.SmartFrame2d)comRadObject,
                 radObjectType,
                 oidRoadmap,
@@ -306,11 +306,11 @@ namespace Valnovex.RAD2D.Internal
             {
                 // Text-edit and synch-table wrappers are also built from the native object alone.
                 // The synch-table type is wrapped as DependencyObjects.
-                oRetVal = new Valnovex.RAD2D.Internal.TextEdit((Valnovex.RAD2D.Interop.RAD2D.TextEdit)comRadObject);
+                oRetVal = new Valnovex.RAD2D.TextEdit((Valnovex.RAD2D.Interop.RAD2D.TextEdit)comRadObject);
             }
             else if (radObjectType == ObjectType.rad2d_BsplineSynchTable)
             {
-                oRetVal = new Valnovex.RAD2D.Internal.DependencyObjects(
+                oRetVal = new Valnovex.RAD2D.DependencyObjects(
                     (Valnovex.RAD2D.Interop.RAD2D.DependencyObjects)comRadObject);
             }
             else
@@ -318,7 +318,7 @@ namespace Valnovex.RAD2D.Internal
                 // Any type not matched above still gets a wrapper: a generic DependencyObject
                 // tagged rad2d_DependencyObject instead of its real type and never read-only.
                 // Because of this branch the method never returns null.
-                oRetVal = new Valnovex.RAD2D.Internal.DependencyObject(comRadObject, ObjectType.rad2d_DependencyObject, oidRoadmap, false);
+                oRetVal = new Valnovex.RAD2D.DependencyObject(comRadObject, ObjectType.rad2d_DependencyObject, oidRoadmap, false);
             }
             return oRetVal;
         }
@@ -468,7 +468,7 @@ namespace Valnovex.RAD2D.Internal
                 // absent.
                 DrawingObjectBase oDrawingObj = oItem.WrapperObject as DrawingObjectBase;
                 RADObject oRadObj = oItem.WrapperObject as RADObject;
-                Internal.TextEdit oTextEdit = oItem.WrapperObject as Internal.TextEdit;
+                Valnovex.RAD2D.TextEdit oTextEdit = oItem.WrapperObject as Valnovex.RAD2D.TextEdit;
                 bRetVal = m_oSheetOwnedObjectsCache.Remove(oidRoadmap);
 
                 if (oDrawingObj != null)

@@ -13,6 +13,7 @@ using System.Diagnostics;
 using System.Collections.Generic;
 using System.Reflection;
 using RAD = Valnovex.RAD2D.Interop.RAD2D;
+using Valnovex.RAD2D.Exceptions;
 
 namespace Valnovex.RAD2D.Internal
 {
