@@ -11,7 +11,6 @@
 using System;
 using System.Linq;
 using Rad2d = Valnovex.RAD2D.Interop.RAD2D;
-using RadNetLogger;
 using System.Drawing;
 
 namespace Valnovex.RAD2D

@@ -10,8 +10,6 @@
  */
 using Valnovex.RAD2D.Exceptions;
 using Valnovex.RAD2D.Interop.RAD2D;
-using Valnovex.RAD2D.ManagedWrapperTempMethods;
-using RadNetLogger;
 using System;
 using System.Linq;
 

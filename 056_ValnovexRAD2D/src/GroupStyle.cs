@@ -17,7 +17,6 @@ using System.Runtime.InteropServices;
 using Valnovex.RAD2D;
 using Valnovex.RAD2D.Interop.RAD2D;
 using Valnovex.RAD2D.Exceptions;
-using Valnovex.RAD2D.Enums;
 
 namespace Valnovex.RAD2D
 {
@@ -700,13 +699,13 @@ namespace Valnovex.RAD2D
             }
         }
             
-        public Valnovex.RAD2D.Enums.StyleUnitsConstants Units
+        public Valnovex.RAD2D.StyleUnitsConstants Units
         {
             get
             {
                 // igWorldStyleUnits is returned when acquiring or reading fails and HandleRADError
                 // returns.
-                Valnovex.RAD2D.Enums.StyleUnitsConstants oRetVal = Valnovex.RAD2D.Enums.StyleUnitsConstants.igWorldStyleUnits;
+                Valnovex.RAD2D.StyleUnitsConstants oRetVal = Valnovex.RAD2D.StyleUnitsConstants.igWorldStyleUnits;
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("GroupStyle.Units", this, eLogCommentType.eSource);

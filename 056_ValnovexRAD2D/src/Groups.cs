@@ -11,8 +11,8 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using System.Runtime.InteropServices;
-using RADNetLogger;
 using System.Collections.ObjectModel;
+using Valnovex.RAD2D.Exceptions;
 
 namespace Valnovex.RAD2D
 {

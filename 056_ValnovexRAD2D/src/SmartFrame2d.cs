@@ -10,7 +10,6 @@
  * disposes.
  */
 using Valnovex.RAD2D.Exceptions;
-using Valnovex.RAD2D.RadNetLogger.Utils;
 using System;
 using System.Collections.ObjectModel;
 using System.Drawing;

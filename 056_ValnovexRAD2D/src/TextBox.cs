@@ -14,8 +14,6 @@ using System.Windows.Forms;
 
 
 using Valnovex.RAD2D.Exceptions;
-using RadNetLogger;
-using Valnovex.RADBridge;
 using Valnovex.RAD2D.Interop.RADNetBridge;
 using System.Runtime.InteropServices;
 using System.Drawing;

@@ -9,7 +9,6 @@
  */
 using System;
 using System.Runtime.InteropServices;
-using Valnovex.RAD2D.ApplicationThreadFramework;
 
 
 namespace Valnovex.RAD2D

@@ -1,5 +1,5 @@
 using System;
-using RadNetLogger;
+using Valnovex.RAD2D.Exceptions;
 
 namespace Valnovex.RAD2D.Internal
 {

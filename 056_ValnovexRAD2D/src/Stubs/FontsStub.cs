@@ -1,5 +1,4 @@
 using Valnovex.RAD2D.Interop.RAD2D;
-using Valnovex.RAD2D.RadNetLogger;
 
 namespace Valnovex.RAD2D.Stubs
 {

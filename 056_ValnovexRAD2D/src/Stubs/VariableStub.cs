@@ -1,7 +1,6 @@
 /*
  * Empty placeholder class whose only member is an empty parameterless constructor.
  */
-using Valnovex.RAD2D.Interfaces;
 using Valnovex.RAD2D.Exceptions;
 using Valnovex.RAD2D.Stubs;
 
