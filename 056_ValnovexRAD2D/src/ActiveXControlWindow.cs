@@ -10,7 +10,6 @@ using System.Runtime.InteropServices;
 
 using Valnovex.RAD2D.Logging;
 using Valnovex.RAD2D.Exceptions;
-using Valnovex.RAD2D.Containment;
 using Valnovex.RAD2D.Internal;
 using Valnovex.RAD2D.Components;
 

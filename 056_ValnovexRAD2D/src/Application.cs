@@ -13,7 +13,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Valnovex.RAD2D.RADInterfaces;
 using Valnovex.RAD2D.Exceptions;
 using Valnovex.RAD2D.Internal;
 using Valnovex.RAD2D.Helper;

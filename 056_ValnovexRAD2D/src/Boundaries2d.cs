@@ -15,7 +15,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Runtime.InteropServices;
 using System.Linq;
-using Interop = Valnovex.RAD2D.Interop.RAD2D;
+using RadInterop = Valnovex.RAD2D.Interop.RAD2D;
 
 namespace Valnovex.RAD2D
 {
@@ -29,7 +29,7 @@ namespace Valnovex.RAD2D
         /// The COM collection this wrapper owns. The constructor sets it once, and Dispose nulls it
         /// after FinalReleaseComObject, which is what makes ComRadObject report a stale pointer.
         /// </summary>
-        private Interop.Boundaries2d m_oComRadBoundaries = null;
+        private RadInterop.Boundaries2d m_oComRadBoundaries = null;
         private bool m_bDisposed = false; // To detect redundant calls 
 
         #region Public Properties
@@ -65,7 +65,7 @@ namespace Valnovex.RAD2D
                 object oIndex = i;
                 try
                 {
-                    Interop.Boundary2d oComObject = ComRadObject[oIndex];
+                    RadInterop.Boundary2d oComObject = ComRadObject[oIndex];
                     if (null != oComObject)
                     {
                         oInstance = GetBoundary(oComObject);
@@ -109,7 +109,7 @@ namespace Valnovex.RAD2D
                 object oIndex = index;
                 try
                 {
-                    Interop.Boundary2d oComObject = ComRadObject[oIndex];
+                    RadInterop.Boundary2d oComObject = ComRadObject[oIndex];
                     if (null != oComObject)
                     {
                         oInstance = GetBoundary(oComObject);
@@ -158,7 +158,7 @@ namespace Valnovex.RAD2D
             Boundary2d oInstance = null;
             try
             {
-                Interop.Boundary2d oComObject = ComRadObject.AddByObjects(boundaryCollection.Count, oCollection, xFlood, yFlood);
+                RadInterop.Boundary2d oComObject = ComRadObject.AddByObjects(boundaryCollection.Count, oCollection, xFlood, yFlood);
 
                 if (oComObject != null)
                 {
@@ -200,7 +200,7 @@ namespace Valnovex.RAD2D
             Boundary2d oInstance = null;
             try
             {
-                Interop.Boundary2d oComObject = null;
+                RadInterop.Boundary2d oComObject = null;
                 oComObject = ComRadObject.AddByObjectsEx(boundaryCollection.Count, oCollection, xFlood, yFlood, tolerance);
                 oInstance = GetBoundary(oComObject);
                 if (oInstance == null)
@@ -234,7 +234,7 @@ namespace Valnovex.RAD2D
             Boundary2d oInstance = null;
             try
             {
-                Interop.Boundary2d oComObject = null;
+                RadInterop.Boundary2d oComObject = null;
                 oComObject = ComRadObject.AddByPoints(PointCount, ref Points);
                 oInstance = GetBoundary(oComObject);
                 if (oInstance == null)
@@ -324,7 +324,7 @@ namespace Valnovex.RAD2D
                 Sheet oReturn = null;
                 try
                 {
-                    Interop.Sheet oInstance = ComRadObject.Parent;
+                    RadInterop.Sheet oInstance = ComRadObject.Parent;
                     oReturn = (Sheet)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oInstance);
                     if (oReturn == null)
                         throw new RAD2dNullReturned("Boundaries2d.Parent", m_log);
@@ -418,7 +418,7 @@ namespace Valnovex.RAD2D
         /// Takes ownership of the COM collection without checking it; passing null leaves every
         /// COM-backed member throwing Rad2dStalePointerException.
         /// </summary>
-        internal Boundaries2d(Interop.Boundaries2d oComRadBoundaries)
+        internal Boundaries2d(RadInterop.Boundaries2d oComRadBoundaries)
         {
             m_oComRadBoundaries = oComRadBoundaries;
         }
@@ -427,7 +427,7 @@ namespace Valnovex.RAD2D
         /// The single gate to the COM collection. Every member reads it here, so after Dispose they
         /// fail with a stale-pointer exception instead of touching a released object.
         /// </summary>
-        private Interop.Boundaries2d ComRadObject
+        private RadInterop.Boundaries2d ComRadObject
         {
             get
             {
@@ -453,7 +453,7 @@ namespace Valnovex.RAD2D
         /// through for the caller to handle, while a cached object of another type makes the cast
         /// throw InvalidCastException.
         /// </summary>
-        internal Boundary2d GetBoundary(Interop.Boundary2d oComRadBoundary2d)
+        internal Boundary2d GetBoundary(RadInterop.Boundary2d oComRadBoundary2d)
         {
             Boundary2d oInstance = null;
             oInstance = (Boundary2d)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oComRadBoundary2d);

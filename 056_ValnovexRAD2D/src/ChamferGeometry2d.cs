@@ -10,7 +10,6 @@
 using System;
 using Valnovex.RAD2D.Interop.RAD2D;
 using System.Windows.Forms;
-using Valnovex.RAD2D.Helpers;
 using Valnovex.RAD2D.Exceptions;
 
 namespace Valnovex.RAD2D

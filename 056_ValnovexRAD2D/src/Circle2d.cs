@@ -15,7 +15,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using Valnovex.RAD2D.Exceptions;
 using Valnovex.RAD2D.Interop.RAD2D;
-using RadNet;
 using Rad2DInterop = Valnovex.RAD2D.Interop.RAD2D;
 using ESRIObjectType = Valnovex.RAD2D.Interop.RAD2D.ObjectType;
 using System.Diagnostics.CodeAnalysis;

@@ -12,7 +12,6 @@ using System;
 using Valnovex.RAD2D.Exceptions;
 using Valnovex.RAD2D.Interop.RAD2D;
 using System.Runtime.InteropServices;
-using Valnovex.RAD2D.EventDelegates;
 
 namespace Valnovex.RAD2D
 {

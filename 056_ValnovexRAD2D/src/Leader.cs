@@ -11,7 +11,7 @@
 using System;
 using System.Linq;
 
-using Interop = Valnovex.RAD2D.Interop.RAD2D;
+using RadInterop = Valnovex.RAD2D.Interop.RAD2D;
 using CCI = System.Runtime.InteropServices.Marshal;
 using Valnovex.RAD2D.Exceptions;
 
@@ -40,7 +40,7 @@ namespace Valnovex.RAD2D
         /// straight to the base class; the leader keeps no reference of its own and later reaches
         /// the COM object only through the base ComRadObject.
         /// </summary>
-        internal Leader(Interop.Leader leader, Interop.ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
+        internal Leader(RadInterop.Leader leader, RadInterop.ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
             : base(leader, radObjectType, oidRoadmap, readOnlyFlag)
         {
 
@@ -63,14 +63,14 @@ namespace Valnovex.RAD2D
         /// ComRadObject instead of holding a reference, and a pointer released after construction
         /// is detected on the next use.
         /// </summary>
-        internal Interop.Leader ComRadLeader
+        internal RadInterop.Leader ComRadLeader
         {
             get
             {
                 // An explicit cast of null yields null, which the check below turns into a
                 // stale-pointer error; a non-null object of another COM type makes the cast itself
                 // throw InvalidCastException instead.
-                Interop.Leader comRadLeader = (Interop.Leader)ComRadObject;
+                RadInterop.Leader comRadLeader = (RadInterop.Leader)ComRadObject;
                 if (comRadLeader == null)
                 {
                     // Thrown from the getter, so when a member reads ComRadLeader inside its own
@@ -795,8 +795,8 @@ namespace Valnovex.RAD2D
 
             // Separate interop-typed locals are needed because the engine's ref parameters use the
             // interop enums, not the wrapper enums exposed to callers.
-            Interop.KeyPointType tmpKeyPointType = default(Interop.KeyPointType);
-            Interop.HandleType tmpHandleType = default(Interop.HandleType);
+            RadInterop.KeyPointType tmpKeyPointType = default(RadInterop.KeyPointType);
+            RadInterop.HandleType tmpHandleType = default(RadInterop.HandleType);
 
             if (m_bIsLogging)
             {
@@ -2772,7 +2772,7 @@ namespace Valnovex.RAD2D
             {
                 // Remains null when construction fails and the handler returns.
                 DimStyle retVal = null;
-                Interop.ObjectType newType;
+                RadInterop.ObjectType newType;
 
                 if (m_bIsLogging)
                 {
@@ -2783,7 +2783,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     // The wrapper is created with the interop igDimStyle object type.
-                    newType = Interop.ObjectType.igDimStyle;
+                    newType = RadInterop.ObjectType.igDimStyle;
 
                     // Each read builds a new DimStyle wrapper from this leader's roadmap, its
                     // cached persist key and its document, with the literal 0 passed as it stands.
@@ -2825,7 +2825,7 @@ namespace Valnovex.RAD2D
             {
                 // igUnknownType is returned when the engine read fails and the handler returns.
                 ObjectType retVal = ObjectType.igUnknownType;
-                Interop.ObjectType comReturnType;
+                RadInterop.ObjectType comReturnType;
 
                 if (m_bIsLogging)
                 {

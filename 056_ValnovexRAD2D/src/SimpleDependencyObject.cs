@@ -16,10 +16,8 @@ using System.Collections.ObjectModel;
 using System;
 
 using Valnovex.RAD2D.Exceptions;
-using Valnovex.RAD2D.Interfaces;
 using Valnovex.RAD2D.Interop.RAD2D;
 using Valnovex.RAD2D.Stubs;
-using Valnovex.RAD2D.Utilities;
 
 namespace Valnovex.RAD2D
 {

@@ -12,7 +12,6 @@ using System;
 using System.Linq;
 using Valnovex.RAD2D;
 using Valnovex.RAD2D.Exceptions;
-using Valnovex.RAD2D.DevLog;
 
 namespace Valnovex.RAD2D
 {

@@ -3,7 +3,6 @@
  */
 using Valnovex.RAD2D;
 using Valnovex.RAD2D.Interop.RAD2D;
-using TouchCommon;
 using Valnovex.RAD2D.Exceptions;
 using Valnovex.RAD2D.Internal;
 

@@ -2,9 +2,7 @@
  * Empty internal placeholder class with a parameterless constructor; it holds no state and does
  * nothing.
  */
-using Valnovex.RAD2D.Interfaces;
 using Valnovex.RAD2D.Interop.RAD2D;
-using Valnovex.RAD2D.Utilities;
 using Valnovex.RAD2D.Exceptions;
 
 
