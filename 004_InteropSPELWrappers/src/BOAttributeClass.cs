@@ -238,5 +238,10 @@ namespace InteropSPELWrappers
             [param: In, MarshalAs(UnmanagedType.Struct)]
             set;
         }
+        extern string Valnovex.BELTEVIK.ISPAttribute.AttName { get; set; }
+        extern Valnovex.BELTEVIK.ISPAttribution Valnovex.BELTEVIK.ISPAttribute.Attribution { get; set; }
+        extern int Valnovex.BELTEVIK.ISPAttribute.Index { get; set; }
+        extern double Valnovex.BELTEVIK.ISPAttribute.SIValue { get; }
+        extern object Valnovex.BELTEVIK.ISPAttribute.Value { get;set;}
     }
 }

@@ -11,7 +11,7 @@ namespace InteropSPELWrappers
     using System.Security;
 
     [ComImport, Guid("0C883A7D-C658-432C-ABEE-48825C0CA74F"), TypeLibType(TypeLibTypeFlags.FHidden)]
-    public interface BufferedItem___v0
+    public interface BufferedItem
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030002)]
         int SetTheItem([In, MarshalAs(UnmanagedType.Interface)] Valnovex.BELTEVIK.ISPItem objItem);

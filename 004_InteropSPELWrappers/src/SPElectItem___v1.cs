@@ -18,7 +18,7 @@ namespace InteropSPELWrappers
   [Guid("ADD1EE2C-1EEE-11D6-B4DE-00D0B74E2A70")]
   [ComImport]
   [TypeLibType(TypeLibTypeFlags.FHidden)]
-  public interface SPElectItem___v1
+  public interface SPElectItem
   {
     /// <summary>
     /// Reserves a run of vtable slots so that WrappedSPItem lands on its COM position; removing or

@@ -362,12 +362,10 @@ namespace InteropSPELWrappers {
 
 
         /// <summary>
-        /// Runs Finalize directly, then SuppressFinalize keeps the garbage collector from calling
-        /// the finalizer again later.
+        /// No finalizer here: SuppressFinalize only keeps the runtime from looking for one.
         /// </summary>
         public void Dispose()
         {
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

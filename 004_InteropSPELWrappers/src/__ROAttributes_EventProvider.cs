@@ -119,12 +119,10 @@ namespace InteropSPELWrappers {
 
 
         /// <summary>
-        /// Runs Finalize directly, then stops the garbage collector from running the finalizer
-        /// again.
+        /// No finalizer here: SuppressFinalize only keeps the runtime from looking for one.
         /// </summary>
         public void Dispose()
         {
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

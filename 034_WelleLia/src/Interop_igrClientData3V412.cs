@@ -60,7 +60,7 @@ namespace WelleLia
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(1610809354)]
-		public virtual extern bool ISPReports_GetReports([In, Out, Optional, MarshalAs(UnmanagedType.BStr)] ref string ReportName, [Optional, In, Out, DefaultParameterValue(2)] ref Valnovex.BELTEVIK.ReportRequestTypes Request);
+		public virtual extern bool ISPReports_GetReports([In, Out, Optional, MarshalAs(UnmanagedType.BStr)] ref string ReportName, [Optional, In, Out, DefaultParameterValue((Valnovex.BELTEVIK.ReportRequestTypes)2)] ref Valnovex.BELTEVIK.ReportRequestTypes Request);
 
 		/// <summary>
 		/// These SpecialName accessors make up the LastErrorMessage property; the setter lets the
@@ -117,7 +117,7 @@ namespace WelleLia
 		public virtual extern VBA.Collection GetReportNames([In, Out] ref Valnovex.BELTEVIK.ReportRequestTypes Request, [In, Optional, MarshalAs(UnmanagedType.Interface)] VBA.Collection cItemTypes);
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern bool GetReports([In, Out, Optional, MarshalAs(UnmanagedType.BStr)] ref string ReportName, [Optional, DefaultParameterValue(2), In, Out] ref Valnovex.BELTEVIK.ReportRequestTypes Request);
+		public virtual extern bool GetReports([In, Out, Optional, MarshalAs(UnmanagedType.BStr)] ref string ReportName, [Optional, DefaultParameterValue((Valnovex.BELTEVIK.ReportRequestTypes)2), In, Out] ref Valnovex.BELTEVIK.ReportRequestTypes Request);
 
 		/// <summary>
 		/// Dispose is a forwarded COM call, not managed cleanup, so the component decides what it

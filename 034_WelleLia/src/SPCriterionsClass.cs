@@ -64,5 +64,7 @@ namespace WelleLia {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern  void Dispose();
+        extern int Valnovex.BELTEVIK.ISPCriterions.Count { get; }
+        extern Valnovex.BELTEVIK.ISPCriterion Valnovex.BELTEVIK.ISPCriterions.this[object vntIndexKey] { get;}
     }
 }

@@ -1182,5 +1182,20 @@ public class SPDataPileClass : _SPDataPile, SPDataPile, ISPDataPile, ISPCollect,
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     extern void Valnovex.BELTEVIK.ISPBufferedData.Dispose();
+    extern Valnovex.BELTEVIK.ISPItem Valnovex.BELTEVIK.ISPDataPile.ActiveProject { get; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.ApplicationName { get; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.CodelistVersion { get; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.DataDictionaryName { get; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.DataDictionaryVersion { get; }
+    extern Valnovex.BELTEVIK.ISPDatabaseType Valnovex.BELTEVIK.ISPDataPile.DatabaseType { get; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.DatabaseVersion { get; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.FormatVersion { get; }
+    extern Valnovex.BELTEVIK.ISPEnumAttLists Valnovex.BELTEVIK.ISPDataPile.ISPEnumAttLists { get; }
+    extern Valnovex.BELTEVIK.ISPItemTypes Valnovex.BELTEVIK.ISPDataPile.ISPItemTypes { get; }
+    extern Valnovex.BELTEVIK.ISPTPViews Valnovex.BELTEVIK.ISPDataPile.ISPTPViews { get; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.LastErrorMessage { get; set; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.Name { get; set; }
+    extern Valnovex.BELTEVIK.ISPItemRelationships Valnovex.BELTEVIK.ISPDataPile.Relationships { get; }
+    extern Valnovex.BELTEVIK.ISPItem Valnovex.BELTEVIK.ISPDataPile.ThePlant { get; }
 }
 }

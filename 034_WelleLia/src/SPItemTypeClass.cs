@@ -470,5 +470,8 @@ namespace WelleLia {
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
     extern void Valnovex.BELTEVIK.ISPItemTypeNET.Dispose();
+      extern Valnovex.BELTEVIK.ISPAttributions Valnovex.BELTEVIK.ISPItemType.Attributions { get; }
+      extern VBA.Collection Valnovex.BELTEVIK.ISPItemType.InheritsFrom { get; set; }
+      extern string Valnovex.BELTEVIK.ISPItemType.Name { get; set; }
   }
 }

@@ -104,5 +104,7 @@ namespace WelleLia
 		/// reached only through an ISPItems reference.
 		/// </summary>
 		extern void Valnovex.BELTEVIK.ISPItems.Dispose();
+		extern int InteropISPPropertyInf.ISPPropertiedItems.Count { get;}
+		extern InteropISPPropertyInf.ISPPropertiedItem InteropISPPropertyInf.ISPPropertiedItems.this[[In][MarshalAs(UnmanagedType.Struct)] object vntIndexKey] { get;}
 	}
 }
