@@ -43,6 +43,9 @@ namespace SpelHost
             object target = null;
             if (type == null)
                 target = Microsoft.VisualBasic.Interaction.CreateObject(className);
+            else if (type.IsImport && ComRuntime.FindClass(type.GUID) == null)
+                // Mono aborts when CoCreateInstance fails under reflection: report it as COM would.
+                throw new System.Runtime.InteropServices.COMException("Class not registered: " + className, unchecked((int)0x80040154));
             else if (!(type.IsAbstract && type.IsSealed))
                 target = Activator.CreateInstance(type);
             if (target != null) type = target.GetType();
@@ -64,7 +67,7 @@ namespace SpelHost
             foreach (string file in System.IO.Directory.GetFiles(folder, "*.dll"))
             {
                 try { Assembly.LoadFrom(file); }
-                catch (BadImageFormatException) { }
+                catch (Exception) { }
             }
             foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
             {
@@ -91,7 +94,7 @@ namespace SpelHost
             }
             MethodInfo method = type.GetMethods(flags)
                 .Where(m => m.Name.Equals(name, StringComparison.OrdinalIgnoreCase) && m.GetParameters().Length >= arguments.Length
-                    && m.GetParameters().Skip(arguments.Length).All(p => p.IsOptional || p.IsOut))
+                    && m.GetParameters().Skip(arguments.Length).All(p => p.IsOptional || p.ParameterType.IsByRef))
                 .OrderBy(m => m.GetParameters().Length).FirstOrDefault();
             if (method == null) throw new MissingMemberException(type.FullName, name);
             ParameterInfo[] parameters = method.GetParameters();
@@ -100,7 +103,8 @@ namespace SpelHost
             {
                 Type parameterType = parameters[i].ParameterType.IsByRef ? parameters[i].ParameterType.GetElementType() : parameters[i].ParameterType;
                 values[i] = i < arguments.Length ? Convert(arguments[i], parameterType)
-                    : parameters[i].IsOptional && parameters[i].DefaultValue != DBNull.Value ? parameters[i].DefaultValue : null;
+                    : parameters[i].IsOptional && parameters[i].DefaultValue != DBNull.Value ? parameters[i].DefaultValue
+                    : parameterType.IsValueType ? Activator.CreateInstance(parameterType) : null;
             }
             object result = method.Invoke(target, values);
             string byRef = string.Join(", ", parameters.Where(p => p.ParameterType.IsByRef).Select(p => p.Name + "=" + Show(values[p.Position])));
