@@ -238,10 +238,10 @@ namespace InteropSPELWrappers
             [param: In, MarshalAs(UnmanagedType.Struct)]
             set;
         }
-        extern string Valnovex.BELTEVIK.ISPAttribute.AttName { get; set; }
-        extern Valnovex.BELTEVIK.ISPAttribution Valnovex.BELTEVIK.ISPAttribute.Attribution { get; set; }
-        extern int Valnovex.BELTEVIK.ISPAttribute.Index { get; set; }
-        extern double Valnovex.BELTEVIK.ISPAttribute.SIValue { get; }
-        extern object Valnovex.BELTEVIK.ISPAttribute.Value { get;set;}
+        extern string Valnovex.BELTEVIK.ISPAttribute.AttName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern Valnovex.BELTEVIK.ISPAttribution Valnovex.BELTEVIK.ISPAttribute.Attribution { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern int Valnovex.BELTEVIK.ISPAttribute.Index { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern double Valnovex.BELTEVIK.ISPAttribute.SIValue { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern object Valnovex.BELTEVIK.ISPAttribute.Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

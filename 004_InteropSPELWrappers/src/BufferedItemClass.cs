@@ -23,8 +23,8 @@ namespace InteropSPELWrappers
         public virtual extern void MarkDeleted();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030006)]
         public virtual extern void ClearOriginalItem();
-        extern Valnovex.BELTEVIK.ISPItem BufferedItem.TheItem { get; }
-        extern bool BufferedItem.IsDeleted { get; }
-        extern bool BufferedItem.IsDirty { get; set; }
+        extern Valnovex.BELTEVIK.ISPItem BufferedItem.TheItem { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern bool BufferedItem.IsDeleted { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern bool BufferedItem.IsDirty { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -149,12 +149,12 @@ namespace InteropSPELWrappers
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void InteropISPPropertyInf.ISPPropertiedItem.Dispose();
-        extern int Valnovex.BELTEVIK.ISPItem.AccessMask { get; set; }
-        extern Valnovex.BELTEVIK.ISPAttributes Valnovex.BELTEVIK.ISPItem.Attributes { get; }
-        extern bool Valnovex.BELTEVIK.ISPItem.ExpandAttributes { get; set; }
-        extern string Valnovex.BELTEVIK.ISPItem.ID { get; set; }
-        extern object Valnovex.BELTEVIK.ISPItem.ISPDataPile { get; set; }
-        extern Valnovex.BELTEVIK.ISPItemType Valnovex.BELTEVIK.ISPItem.ItemType { get; set; }
+        extern int Valnovex.BELTEVIK.ISPItem.AccessMask { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern Valnovex.BELTEVIK.ISPAttributes Valnovex.BELTEVIK.ISPItem.Attributes { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern bool Valnovex.BELTEVIK.ISPItem.ExpandAttributes { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern string Valnovex.BELTEVIK.ISPItem.ID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern object Valnovex.BELTEVIK.ISPItem.ISPDataPile { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern Valnovex.BELTEVIK.ISPItemType Valnovex.BELTEVIK.ISPItem.ItemType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     /// <summary>
@@ -277,13 +277,13 @@ namespace InteropSPELWrappers
         public virtual extern VBA.Collection get_InheritsFrom();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Dispose();
-        extern Valnovex.BELTEVIK.ISPAttributions Valnovex.BELTEVIK.ISPItemType.Attributions { get; }
-        extern int Valnovex.BELTEVIK.ISPItemType.DBUniqueID { get;}
-        extern int Valnovex.BELTEVIK.ISPItemType.ID { get;}
-        extern VBA.Collection Valnovex.BELTEVIK.ISPItemType.InheritsFrom { get; set; }
-        extern string Valnovex.BELTEVIK.ISPItemType.Name { get; set; }
-        extern Valnovex.BELTEVIK.ISPAttributions Valnovex.BELTEVIK.ISPItemType.NamedAttributions { get;}
-        extern int Valnovex.BELTEVIK.ISPItemType.SourceTable { get;}
+        extern Valnovex.BELTEVIK.ISPAttributions Valnovex.BELTEVIK.ISPItemType.Attributions { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern int Valnovex.BELTEVIK.ISPItemType.DBUniqueID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern int Valnovex.BELTEVIK.ISPItemType.ID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern VBA.Collection Valnovex.BELTEVIK.ISPItemType.InheritsFrom { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern string Valnovex.BELTEVIK.ISPItemType.Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern Valnovex.BELTEVIK.ISPAttributions Valnovex.BELTEVIK.ISPItemType.NamedAttributions { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern int Valnovex.BELTEVIK.ISPItemType.SourceTable { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     /// <summary>
@@ -357,7 +357,7 @@ namespace InteropSPELWrappers
         public virtual extern int ExpandAttributes();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Dispose();
-        extern int Valnovex.BELTEVIK.ISPItems.Count { get;}
-        extern Valnovex.BELTEVIK.ISPItem Valnovex.BELTEVIK.ISPItems.this[[In, MarshalAs(UnmanagedType.Struct)] object vntIndexKey] { get;}
+        extern int Valnovex.BELTEVIK.ISPItems.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern Valnovex.BELTEVIK.ISPItem Valnovex.BELTEVIK.ISPItems.this[[In, MarshalAs(UnmanagedType.Struct)] object vntIndexKey] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -244,10 +244,10 @@ namespace InteropSPELWrappers
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public virtual extern void Copy([In, MarshalAs(UnmanagedType.Interface)] Valnovex.BELTEVIK.ISPAttribute SourceAttribute);
-		extern string Valnovex.BELTEVIK.ISPAttribute.AttName { get; set; }
-		extern Valnovex.BELTEVIK.ISPAttribution Valnovex.BELTEVIK.ISPAttribute.Attribution { get; set; }
-		extern int Valnovex.BELTEVIK.ISPAttribute.Index { get; set; }
-		extern double Valnovex.BELTEVIK.ISPAttribute.SIValue { get; }
-		extern object InteropISPPropertyInf.ISPProperty.Value { get;set;}
+		extern string Valnovex.BELTEVIK.ISPAttribute.AttName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		extern Valnovex.BELTEVIK.ISPAttribution Valnovex.BELTEVIK.ISPAttribute.Attribution { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		extern int Valnovex.BELTEVIK.ISPAttribute.Index { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		extern double Valnovex.BELTEVIK.ISPAttribute.SIValue { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern object InteropISPPropertyInf.ISPProperty.Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 }

@@ -335,13 +335,13 @@ namespace InteropSPELWrappers {
         public virtual extern void set_Index(int value);
 
         #endregion
-        extern object Valnovex.BELTEVIK.ISPAttribution.Description { get; set; }
-        extern string Valnovex.BELTEVIK.ISPAttribution.DisplayName { get; set; }
-        extern Valnovex.BELTEVIK.ISPEnumeratedAttributes Valnovex.BELTEVIK.ISPAttribution.ISPEnumAtts { get; set; }
-        extern int Valnovex.BELTEVIK.ISPAttribution.Index { get; set; }
-        extern Valnovex.BELTEVIK.SPEnumAttributionType Valnovex.BELTEVIK.ISPAttribution.ItemType { get; set; }
-        extern string Valnovex.BELTEVIK.ISPAttribution.ItemTypeName { get; set; }
-        extern object Valnovex.BELTEVIK.ISPAttribution.Name { get; set; }
-        extern int Valnovex.BELTEVIK.ISPAttribution.ReadOnlyMask { get; set; }
+        extern object Valnovex.BELTEVIK.ISPAttribution.Description { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern string Valnovex.BELTEVIK.ISPAttribution.DisplayName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern Valnovex.BELTEVIK.ISPEnumeratedAttributes Valnovex.BELTEVIK.ISPAttribution.ISPEnumAtts { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern int Valnovex.BELTEVIK.ISPAttribution.Index { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern Valnovex.BELTEVIK.SPEnumAttributionType Valnovex.BELTEVIK.ISPAttribution.ItemType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern string Valnovex.BELTEVIK.ISPAttribution.ItemTypeName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern object Valnovex.BELTEVIK.ISPAttribution.Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern int Valnovex.BELTEVIK.ISPAttribution.ReadOnlyMask { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

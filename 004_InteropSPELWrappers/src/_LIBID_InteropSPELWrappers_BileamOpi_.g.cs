@@ -278,10 +278,10 @@ namespace InteropSPELWrappers
 
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern void SetSPItemPtr([In] [MarshalAs(UnmanagedType.IDispatch)] object ptr);
-        extern string Valnovex.BELTEVIK.ISPAttribute.AttName { get; set; }
-        extern Valnovex.BELTEVIK.ISPAttribution Valnovex.BELTEVIK.ISPAttribute.Attribution { get; set; }
-        extern int Valnovex.BELTEVIK.ISPAttribute.Index { get; set; }
-        extern double Valnovex.BELTEVIK.ISPAttribute.SIValue { get; }
-        extern object Valnovex.BELTEVIK.ISPAttribute.Value { get;set;}
+        extern string Valnovex.BELTEVIK.ISPAttribute.AttName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern Valnovex.BELTEVIK.ISPAttribution Valnovex.BELTEVIK.ISPAttribute.Attribution { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern int Valnovex.BELTEVIK.ISPAttribute.Index { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern double Valnovex.BELTEVIK.ISPAttribute.SIValue { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern object Valnovex.BELTEVIK.ISPAttribute.Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -64,7 +64,7 @@ namespace WelleLia {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern  void Dispose();
-        extern int Valnovex.BELTEVIK.ISPCriterions.Count { get; }
-        extern Valnovex.BELTEVIK.ISPCriterion Valnovex.BELTEVIK.ISPCriterions.this[object vntIndexKey] { get;}
+        extern int Valnovex.BELTEVIK.ISPCriterions.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern Valnovex.BELTEVIK.ISPCriterion Valnovex.BELTEVIK.ISPCriterions.this[object vntIndexKey] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

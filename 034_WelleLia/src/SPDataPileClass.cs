@@ -1182,20 +1182,20 @@ public class SPDataPileClass : _SPDataPile, SPDataPile, ISPDataPile, ISPCollect,
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     extern void Valnovex.BELTEVIK.ISPBufferedData.Dispose();
-    extern Valnovex.BELTEVIK.ISPItem Valnovex.BELTEVIK.ISPDataPile.ActiveProject { get; }
-    extern string Valnovex.BELTEVIK.ISPDataPile.ApplicationName { get; }
-    extern string Valnovex.BELTEVIK.ISPDataPile.CodelistVersion { get; }
-    extern string Valnovex.BELTEVIK.ISPDataPile.DataDictionaryName { get; }
-    extern string Valnovex.BELTEVIK.ISPDataPile.DataDictionaryVersion { get; }
-    extern Valnovex.BELTEVIK.ISPDatabaseType Valnovex.BELTEVIK.ISPDataPile.DatabaseType { get; }
-    extern string Valnovex.BELTEVIK.ISPDataPile.DatabaseVersion { get; }
-    extern string Valnovex.BELTEVIK.ISPDataPile.FormatVersion { get; }
-    extern Valnovex.BELTEVIK.ISPEnumAttLists Valnovex.BELTEVIK.ISPDataPile.ISPEnumAttLists { get; }
-    extern Valnovex.BELTEVIK.ISPItemTypes Valnovex.BELTEVIK.ISPDataPile.ISPItemTypes { get; }
-    extern Valnovex.BELTEVIK.ISPTPViews Valnovex.BELTEVIK.ISPDataPile.ISPTPViews { get; }
-    extern string Valnovex.BELTEVIK.ISPDataPile.LastErrorMessage { get; set; }
-    extern string Valnovex.BELTEVIK.ISPDataPile.Name { get; set; }
-    extern Valnovex.BELTEVIK.ISPItemRelationships Valnovex.BELTEVIK.ISPDataPile.Relationships { get; }
-    extern Valnovex.BELTEVIK.ISPItem Valnovex.BELTEVIK.ISPDataPile.ThePlant { get; }
+    extern Valnovex.BELTEVIK.ISPItem Valnovex.BELTEVIK.ISPDataPile.ActiveProject { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.ApplicationName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.CodelistVersion { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.DataDictionaryName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.DataDictionaryVersion { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern Valnovex.BELTEVIK.ISPDatabaseType Valnovex.BELTEVIK.ISPDataPile.DatabaseType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.DatabaseVersion { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.FormatVersion { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern Valnovex.BELTEVIK.ISPEnumAttLists Valnovex.BELTEVIK.ISPDataPile.ISPEnumAttLists { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern Valnovex.BELTEVIK.ISPItemTypes Valnovex.BELTEVIK.ISPDataPile.ISPItemTypes { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern Valnovex.BELTEVIK.ISPTPViews Valnovex.BELTEVIK.ISPDataPile.ISPTPViews { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.LastErrorMessage { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+    extern Valnovex.BELTEVIK.ISPItemRelationships Valnovex.BELTEVIK.ISPDataPile.Relationships { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern Valnovex.BELTEVIK.ISPItem Valnovex.BELTEVIK.ISPDataPile.ThePlant { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 }
 }

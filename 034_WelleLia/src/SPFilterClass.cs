@@ -276,18 +276,18 @@ namespace WelleLia
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void ISPFilterNET.Dispose();
-        extern bool Valnovex.BELTEVIK.ISPFilter.Changed { get;}
-        extern Valnovex.BELTEVIK.ISPFilters Valnovex.BELTEVIK.ISPFilter.ChildFilters { get;set;}
-        extern object Valnovex.BELTEVIK.ISPFilter.Conjunctive { get;set;}
-        extern Valnovex.BELTEVIK.ISPFilterCursor Valnovex.BELTEVIK.ISPFilter.Cursor { get;}
-        extern bool Valnovex.BELTEVIK.ISPFilter.Deleted { get;set;}
-        extern string Valnovex.BELTEVIK.ISPFilter.Description { get;set;}
-        extern Valnovex.BELTEVIK.ISPFilterType Valnovex.BELTEVIK.ISPFilter.FilterType { get;set;}
-        extern int Valnovex.BELTEVIK.ISPFilter.Index { get;set;}
-        extern object Valnovex.BELTEVIK.ISPFilter.ItemType { get;set;}
-        extern object Valnovex.BELTEVIK.ISPFilter.Name { get;set;}
-        extern bool Valnovex.BELTEVIK.ISPFilter.Relinked { get;set;}
-        extern int Valnovex.BELTEVIK.ISPFilter.UniqueID { get;set;}
-        extern Valnovex.BELTEVIK.SPClientUsage Valnovex.BELTEVIK.ISPFilter.Usage { get;set;}
+        extern bool Valnovex.BELTEVIK.ISPFilter.Changed { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern Valnovex.BELTEVIK.ISPFilters Valnovex.BELTEVIK.ISPFilter.ChildFilters { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern object Valnovex.BELTEVIK.ISPFilter.Conjunctive { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern Valnovex.BELTEVIK.ISPFilterCursor Valnovex.BELTEVIK.ISPFilter.Cursor { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern bool Valnovex.BELTEVIK.ISPFilter.Deleted { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern string Valnovex.BELTEVIK.ISPFilter.Description { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern Valnovex.BELTEVIK.ISPFilterType Valnovex.BELTEVIK.ISPFilter.FilterType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern int Valnovex.BELTEVIK.ISPFilter.Index { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern object Valnovex.BELTEVIK.ISPFilter.ItemType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern object Valnovex.BELTEVIK.ISPFilter.Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern bool Valnovex.BELTEVIK.ISPFilter.Relinked { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern int Valnovex.BELTEVIK.ISPFilter.UniqueID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern Valnovex.BELTEVIK.SPClientUsage Valnovex.BELTEVIK.ISPFilter.Usage { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -470,8 +470,8 @@ namespace WelleLia {
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
     extern void Valnovex.BELTEVIK.ISPItemTypeNET.Dispose();
-      extern Valnovex.BELTEVIK.ISPAttributions Valnovex.BELTEVIK.ISPItemType.Attributions { get; }
-      extern VBA.Collection Valnovex.BELTEVIK.ISPItemType.InheritsFrom { get; set; }
-      extern string Valnovex.BELTEVIK.ISPItemType.Name { get; set; }
+      extern Valnovex.BELTEVIK.ISPAttributions Valnovex.BELTEVIK.ISPItemType.Attributions { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+      extern VBA.Collection Valnovex.BELTEVIK.ISPItemType.InheritsFrom { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+      extern string Valnovex.BELTEVIK.ISPItemType.Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
   }
 }

@@ -104,7 +104,7 @@ namespace WelleLia
 		/// reached only through an ISPItems reference.
 		/// </summary>
 		extern void Valnovex.BELTEVIK.ISPItems.Dispose();
-		extern int InteropISPPropertyInf.ISPPropertiedItems.Count { get;}
-		extern InteropISPPropertyInf.ISPPropertiedItem InteropISPPropertyInf.ISPPropertiedItems.this[[In][MarshalAs(UnmanagedType.Struct)] object vntIndexKey] { get;}
+		extern int InteropISPPropertyInf.ISPPropertiedItems.Count { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		extern InteropISPPropertyInf.ISPPropertiedItem InteropISPPropertyInf.ISPPropertiedItems.this[[In][MarshalAs(UnmanagedType.Struct)] object vntIndexKey] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 	}
 }

@@ -204,11 +204,11 @@ namespace WelleLia
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern void Valnovex.BELTEVIK.ISPNavigationNET.Dispose();
-        extern Valnovex.BELTEVIK.ISPFilter Valnovex.BELTEVIK.ISPNavigation.Filter { get; set; }
-        extern Valnovex.BELTEVIK.ISPTPLayout Valnovex.BELTEVIK.ISPNavigation.Layout { get; set; }
-        extern object Valnovex.BELTEVIK.ISPNavigation.ParentItemID { get; set; }
-        extern object Valnovex.BELTEVIK.ISPNavigation.ParentItemType { get; set; }
-        extern Valnovex.BELTEVIK.ISPItemRelationship Valnovex.BELTEVIK.ISPNavigation.Relationship { get; set; }
-        extern Valnovex.BELTEVIK.ISPTPView Valnovex.BELTEVIK.ISPNavigation.View { get; set; }
+        extern Valnovex.BELTEVIK.ISPFilter Valnovex.BELTEVIK.ISPNavigation.Filter { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern Valnovex.BELTEVIK.ISPTPLayout Valnovex.BELTEVIK.ISPNavigation.Layout { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern object Valnovex.BELTEVIK.ISPNavigation.ParentItemID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern object Valnovex.BELTEVIK.ISPNavigation.ParentItemType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern Valnovex.BELTEVIK.ISPItemRelationship Valnovex.BELTEVIK.ISPNavigation.Relationship { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern Valnovex.BELTEVIK.ISPTPView Valnovex.BELTEVIK.ISPNavigation.View { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

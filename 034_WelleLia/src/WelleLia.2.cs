@@ -336,12 +336,12 @@ namespace WelleLia
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void Valnovex.BELTEVIK.ISPItemNET.Dispose();
-        extern int Valnovex.BELTEVIK.ISPItem.AccessMask { get; set; }
-        extern Valnovex.BELTEVIK.ISPAttributes Valnovex.BELTEVIK.ISPItem.Attributes { get; }
-        extern bool Valnovex.BELTEVIK.ISPItem.ExpandAttributes { get; set; }
-        extern string Valnovex.BELTEVIK.ISPItem.ID { get; set; }
-        extern object Valnovex.BELTEVIK.ISPItem.ISPDataPile { get; set; }
-        extern Valnovex.BELTEVIK.ISPItemType Valnovex.BELTEVIK.ISPItem.ItemType { get; set; }
+        extern int Valnovex.BELTEVIK.ISPItem.AccessMask { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern Valnovex.BELTEVIK.ISPAttributes Valnovex.BELTEVIK.ISPItem.Attributes { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern bool Valnovex.BELTEVIK.ISPItem.ExpandAttributes { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern string Valnovex.BELTEVIK.ISPItem.ID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern object Valnovex.BELTEVIK.ISPItem.ISPDataPile { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern Valnovex.BELTEVIK.ISPItemType Valnovex.BELTEVIK.ISPItem.ItemType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     /// <summary>

@@ -3,7 +3,8 @@
  * named on its command line as the host's CreateObject would (by [ProgId], else by full name),
  * calls each member named after it on that one object (a static class's on the class), with its
  * arguments converted to the parameter types, and prints what each call returns.
- * Usage: mono SpelHost.exe <ProgId-or-class> [Member[=arg,arg...]]...
+ * --plant FILE first opens that plant file as the data pile the host hands to what asks for one.
+ * Usage: mono SpelHost.exe [--plant FILE] <ProgId-or-class> [Member[=arg,arg...]]...
  */
 using System;
 using System.Collections;
@@ -17,9 +18,14 @@ namespace SpelHost
     {
         public static int Main(string[] args)
         {
+            if (args.Length > 1 && args[0] == "--plant")
+            {
+                Valnovex.BELTEVIK.Plant.Open(args[1]);
+                args = args.Skip(2).ToArray();
+            }
             if (args.Length == 0)
             {
-                Console.Error.WriteLine("usage: SpelHost.exe <ProgId-or-class> [Member[=arg,arg...]]...");
+                Console.Error.WriteLine("usage: SpelHost.exe [--plant FILE] <ProgId-or-class> [Member[=arg,arg...]]...");
                 return 2;
             }
             ComRuntime.Register();

@@ -1,0 +1,210 @@
+/*
+ * Stand-in for the data layer's data pile (the native SPDataPile coclass, answering under its CLSID):
+ * a plain managed data pile that keeps a plant in a SQLite database. Plant.Open reads a plant file
+ * (SQL text: each table with an SP_ID column is an item type, its columns the attributes, its rows
+ * the items) into that database, and makes the data pile current for the host to hand on. The
+ * DBConnect stand-in (SPConnect420) runs SQL on the same database, so both see the same data.
+ */
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.InteropServices;
+using Mono.Data.Sqlite;
+
+namespace Valnovex.BELTEVIK
+{
+    /// <summary>The plant of this run: its database and the data pile over it.</summary>
+    public static class Plant
+    {
+        public const string IdColumn = "SP_ID";
+
+        /// <summary>The open plant's database, shared by the data pile and DBConnect.</summary>
+        public static SqliteConnection Connection { get; private set; }
+
+        /// <summary>The data pile the host hands to what asks for one.</summary>
+        public static PlantDataPile DataPile { get; private set; }
+
+        /// <summary>Opens the plant file into a new database and makes its data pile current.</summary>
+        public static PlantDataPile Open(string plantFile)
+        {
+            string script = File.ReadAllText(plantFile);
+            var connection = new SqliteConnection("Data Source=:memory:");
+            connection.Open();
+            using (var command = new SqliteCommand(script, connection))
+                command.ExecuteNonQuery();
+            Connection?.Dispose();
+            Connection = connection;
+            DataPile = new PlantDataPile(Path.GetFileNameWithoutExtension(plantFile));
+            return DataPile;
+        }
+
+        internal static SqliteConnection Open()
+        {
+            if (Connection == null) throw new InvalidOperationException("No plant is open: start with --plant FILE.");
+            return Connection;
+        }
+
+        internal static SqliteCommand Command(string sql, params object[] values)
+        {
+            var command = new SqliteCommand(sql, Open());
+            for (int i = 0; i < values.Length; i++)
+                command.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+            return command;
+        }
+
+        internal static string Quote(string name) => "\"" + name.Replace("\"", "\"\"") + "\"";
+
+        /// <summary>The item types: the tables that have an SP_ID column.</summary>
+        internal static List<string> ItemTypeNames()
+        {
+            var names = new List<string>();
+            using (var reader = Command("SELECT name FROM sqlite_master WHERE type = 'table' ORDER BY name").ExecuteReader())
+                while (reader.Read()) names.Add(reader.GetString(0));
+            return names.FindAll(n => Columns(n).Contains(IdColumn));
+        }
+
+        internal static List<string> Columns(string table)
+        {
+            var columns = new List<string>();
+            using (var reader = Command("PRAGMA table_info(" + Quote(table) + ")").ExecuteReader())
+                while (reader.Read()) columns.Add(reader.GetString(1));
+            return columns;
+        }
+    }
+
+    [ComVisible(true), Guid("5D8AB739-7379-4C4B-AE94-F58F33DCC3D6"), ClassInterface(ClassInterfaceType.None)]
+    public class PlantDataPile : ISPDataPile
+    {
+        private SqliteTransaction m_transaction;
+
+        public PlantDataPile() : this(null) { }
+
+        public PlantDataPile(string name) { Name = name; }
+
+        public string Name { get; set; }
+        public string LastErrorMessage { get; set; }
+        public string ApplicationName { get; private set; }
+        public string Schema => Name;
+        public bool TransactionInProgress => m_transaction != null;
+        public string DatabaseVersion => Plant.Open().ServerVersion;
+        public string DataDictionaryName => throw new NotSupportedException();
+        public string DataDictionaryVersion => throw new NotSupportedException();
+        public string CodelistVersion => throw new NotSupportedException();
+        public string FormatVersion => throw new NotSupportedException();
+        public ISPDatabaseType DatabaseType => throw new NotSupportedException();
+        public ISPItem ActiveProject => throw new NotSupportedException();
+        public ISPItem ThePlant => throw new NotSupportedException();
+        public ISPEnumAttLists ISPEnumAttLists => throw new NotSupportedException();
+        public ISPTPViews ISPTPViews => throw new NotSupportedException();
+        public ISPItemRelationships Relationships => throw new NotSupportedException();
+        public ISPItemTypes ISPItemTypes => throw new NotSupportedException();
+
+        /// <summary>Opens the project named: 0 when it is the open plant, 1 with LastErrorMessage otherwise.</summary>
+        public int OpenConnection(string sProjectNo, int lLocaleId, ref string sApplicationName, ref bool bEditMetaData, ref string sFormatFileName)
+        {
+            if (Plant.DataPile == null || !string.Equals(sProjectNo, Plant.DataPile.Name, StringComparison.OrdinalIgnoreCase))
+                return Fail("Plant " + sProjectNo + " is not open.");
+            Name = Plant.DataPile.Name;
+            ApplicationName = sApplicationName;
+            return 0;
+        }
+
+        public int OpenConnection3(string sProjectNo, int lLocaleId, string sSiteServer, ref string sApplicationName, ref bool bEditMetaData, ref string sFormatFileName)
+        {
+            return OpenConnection(sProjectNo, lLocaleId, ref sApplicationName, ref bEditMetaData, ref sFormatFileName);
+        }
+
+        public void CloseConnection() { ApplicationName = null; }
+
+        public void BeginTrans()
+        {
+            if (m_transaction == null) m_transaction = Plant.Open().BeginTransaction();
+        }
+
+        public void CommitTrans()
+        {
+            m_transaction?.Commit();
+            m_transaction = null;
+        }
+
+        public void RollbackTrans()
+        {
+            m_transaction?.Rollback();
+            m_transaction = null;
+        }
+
+        /// <summary>Makes a new item of the type named, with a new SP_ID; bPersist writes it at once.</summary>
+        public int ItemFactory(ref bool bPersist, ref string iItemType, ref ISPItem oISPItem, ref ISPItem iISPItem, ref ISPAttributes iISPAttributes)
+        {
+            if (!Plant.ItemTypeNames().Contains(iItemType))
+                return Fail("Item type " + iItemType + " is not in the plant.");
+            var item = new PlantItem(new PlantItemType(iItemType), Guid.NewGuid().ToString("N").ToUpperInvariant(), null) { ISPDataPile = this };
+            if (bPersist && item.Commit() != 0) return Fail(item.LastErrorMessage);
+            oISPItem = item;
+            return 0;
+        }
+
+        /// <summary>
+        /// Fills a collection with the items of the navigation's item type (its filter's, else its
+        /// parent item type) that pass the filter's criteria and the additional where clause.
+        /// </summary>
+        public int CreateCollection(ref ISPNavigation NavigationObject, ref ISPItems rCollectionObject, ref string sAdditionalWhere, ref bool bParentIDs)
+        {
+            ISPFilter filter = NavigationObject.Filter;
+            string typeName = Convert.ToString(filter != null ? filter.ItemType : NavigationObject.ParentItemType);
+            if (!Plant.ItemTypeNames().Contains(typeName))
+                return Fail("Item type " + typeName + " is not in the plant.");
+            var type = new PlantItemType(typeName);
+            var where = new List<string>();
+            var values = new List<object>();
+            if (NavigationObject.ParentItemID != null && filter == null)
+            {
+                where.Add(Plant.Quote(Plant.IdColumn) + " = @p" + values.Count);
+                values.Add(Convert.ToString(NavigationObject.ParentItemID));
+            }
+            if (filter != null && filter.get_Criteria() != null)
+                foreach (ISPCriterion criterion in filter.get_Criteria())
+                {
+                    string op = Convert.ToString(criterion.Operator);
+                    if (Array.IndexOf(new[] { "=", "<>", "<", ">", "<=", ">=", "LIKE" }, op.ToUpperInvariant()) < 0)
+                        return Fail("Operator " + op + " is not known.");
+                    where.Add(Plant.Quote(criterion.SourceAttributeName) + " " + op + " @p" + values.Count);
+                    values.Add(criterion.get_ValueAttribute());
+                }
+            if (!string.IsNullOrEmpty(sAdditionalWhere)) where.Add("(" + sAdditionalWhere + ")");
+            string sql = "SELECT * FROM " + Plant.Quote(typeName) + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "");
+            var items = rCollectionObject as PlantItems ?? new PlantItems();
+            try
+            {
+                using (var reader = Plant.Command(sql, values.ToArray()).ExecuteReader())
+                    while (reader.Read())
+                    {
+                        var row = new Dictionary<string, object>();
+                        for (int i = 0; i < reader.FieldCount; i++) row[reader.GetName(i)] = reader.GetValue(i);
+                        ISPItem item = new PlantItem(type, Convert.ToString(row[Plant.IdColumn]), row) { ISPDataPile = this };
+                        string key = item.ID;
+                        items.Add(ref item, ref key);
+                    }
+            }
+            catch (SqliteException e)
+            {
+                return Fail(e.Message);
+            }
+            rCollectionObject = items;
+            return 0;
+        }
+
+        public int CreateVariantArray(ref ISPNavigation NavigationObject, ref object vData, ref object vNames, ref string sAdditionalWhere, ref bool bGroupByLayout, ref bool bParentIDs) => throw new NotSupportedException();
+        public int RelateISPItems(ref ISPItem LeftItem, ref ISPItem RightItem, ref ISPItemRelationship Relationship) => throw new NotSupportedException();
+        public int CopyFileToBLOB(ref string strFileName, ref ISPItem objISPItem, ref string strBLOBName) => throw new NotSupportedException();
+        public int CopyBLOBToFile(ref string strFileName, ref ISPItem objISPItem, ref string strBLOBName) => throw new NotSupportedException();
+
+        public void Dispose() { RollbackTrans(); }
+
+        private int Fail(string message)
+        {
+            LastErrorMessage = message;
+            return 1;
+        }
+    }
+}

@@ -1,0 +1,129 @@
+/*
+ * Stand-in for the data layer's navigation, filter and criteria (the native SPNavigation, SPFilter
+ * and SPCriterions coclasses, answering under their CLSIDs): what the data pile's CreateCollection
+ * reads to pick the item type and the criteria items must meet (see DataPile.cs).
+ */
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace Valnovex.BELTEVIK
+{
+    [ComVisible(true), Guid("B5109831-0835-4738-98AF-152637B9FAF6"), ClassInterface(ClassInterfaceType.None)]
+    public class PlantNavigation : ISPNavigation
+    {
+        public ISPTPView View { get; set; }
+        public ISPTPLayout Layout { get; set; }
+        public ISPFilter Filter { get; set; }
+        public object ParentItemType { get; set; }
+        public object ParentItemID { get; set; }
+        public ISPItemRelationship Relationship { get; set; }
+    }
+
+    [ComVisible(true), Guid("D9C51F0F-2B11-44A7-95FE-D9B955B799F0"), ClassInterface(ClassInterfaceType.None)]
+    public class PlantFilter : ISPFilter
+    {
+        private ISPCriterions m_criteria = new PlantCriterions();
+        private ISPDataPile m_dataPile;
+
+        public object Name { get; set; }
+        public object ItemType { get; set; }
+        public string Description { get; set; }
+        public object Conjunctive { get; set; }
+        public bool Deleted { get; set; }
+        public bool Relinked { get; set; }
+        public int UniqueID { get; set; }
+        public int Index { get; set; }
+        public ISPFilterType FilterType { get; set; }
+        public SPClientUsage Usage { get; set; }
+        public ISPFilters ChildFilters { get; set; }
+        public bool Changed => throw new NotSupportedException();
+        public ISPFilterCursor Cursor => throw new NotSupportedException();
+
+        public ISPCriterions get_Criteria() => m_criteria;
+        public void set_Criteria(object p_Value) => m_criteria = (ISPCriterions)p_Value;
+        public ISPDataPile get_DataPile() => m_dataPile;
+        public void set_DataPile(object p_Value) => m_dataPile = (ISPDataPile)p_Value;
+        public void let_ItemType(object p_Value) => ItemType = p_Value;
+        public void let_Name(object p_Value) => Name = p_Value;
+
+        public bool FilterItem(ref ISPItem inISPItem) => throw new NotSupportedException();
+        public int FilterItems(ref ISPItems inISPItems, ref ISPItems outISPItems) => throw new NotSupportedException();
+    }
+
+    [ComVisible(true), Guid("95DD6467-609C-435B-BC94-9D6F0C535620"), ClassInterface(ClassInterfaceType.None)]
+    public class PlantCriterions : ISPCriterions
+    {
+        private readonly List<ISPCriterion> m_criteria = new List<ISPCriterion>();
+        private readonly List<string> m_keys = new List<string>();
+
+        public ISPCriterion this[object vntIndexKey] => m_criteria[Position(vntIndexKey)];
+
+        public int Count => m_criteria.Count;
+
+        public IEnumerator GetEnumerator() => m_criteria.GetEnumerator();
+
+        public bool Add(ref ISPCriterion NewObject)
+        {
+            m_criteria.Add(NewObject);
+            m_keys.Add(null);
+            return true;
+        }
+
+        /// <summary>Adds a new criterion under the key given.</summary>
+        public ISPCriterion AddNew(ref object vntIndexKey)
+        {
+            var criterion = new PlantCriterion();
+            m_criteria.Add(criterion);
+            m_keys.Add(vntIndexKey as string);
+            return criterion;
+        }
+
+        public void Remove(ref object vntIndexKey)
+        {
+            int at = Position(vntIndexKey);
+            m_criteria.RemoveAt(at);
+            m_keys.RemoveAt(at);
+        }
+
+        public void Dispose() => m_criteria.Clear();
+
+        private int Position(object indexKey)
+        {
+            int at = indexKey is string key ? m_keys.IndexOf(key) : Convert.ToInt32(indexKey) - 1;
+            if (at < 0 || at >= m_criteria.Count) throw new ArgumentOutOfRangeException(nameof(indexKey), indexKey, "No such criterion.");
+            return at;
+        }
+    }
+
+    /// <summary>One criterion: SourceAttributeName Operator value.</summary>
+    public class PlantCriterion : ISPCriterion
+    {
+        private readonly string m_value;
+
+        public PlantCriterion() { }
+
+        public PlantCriterion(string attributeName, string op, string value)
+        {
+            SourceAttributeName = attributeName;
+            Operator = op;
+            m_value = value;
+        }
+
+        public string SourceAttributeName { get; set; }
+        public string SourceAttributeInternalName { get; set; }
+        public int SourceAttributeID { get; set; }
+        public object Operator { get; set; } = "=";
+        public object Conjunctive { get; set; }
+        public string DataType { get; set; }
+        public string Description { get; set; }
+        public string Format { get; set; }
+        public bool Deleted { get; set; }
+        public bool Bind => true;
+
+        public string get_ValueAttribute() => m_value;
+        public string get_ValueDisplayString() => m_value;
+        public void let_Conjunctive(object p_Value) => Conjunctive = p_Value;
+    }
+}

@@ -1,0 +1,152 @@
+using System;
+using System.IO;
+using InteropSPELWrappers;
+using Valnovex.BELTEVIK;
+using Valnovex.BELTEVIK.SPConnect420;
+using Xunit;
+
+namespace Spel.Tests
+{
+    public class Part034_DataPileTests
+    {
+        private static readonly string PlantFile = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/plants/Plant1.sql"));
+
+        public Part034_DataPileTests()
+        {
+            SpelHost.ComRuntime.Register();
+            Plant.Open(PlantFile);
+        }
+
+        private static ISPItems Motors(ISPDataPile pile, string attribute, string value, string where = "")
+        {
+            var filter = (ISPFilter)new WelleLia.SPFilterClass();
+            filter.ItemType = "Motor";
+            ISPCriterion criterion = new PlantCriterion(attribute, "=", value);
+            filter.get_Criteria().Add(ref criterion);
+            var navigation = (ISPNavigation)new WelleLia.SPNavigationClass();
+            navigation.Filter = filter;
+            var items = (ISPItems)new WelleLia.SPItemsClass();
+            bool parentIds = true;
+            Assert.Equal(0, pile.CreateCollection(ref navigation, ref items, ref where, ref parentIds));
+            return items;
+        }
+
+        [Fact]
+        public void DataPileAnswersTheCoclassesNavigationFilterAndItemsWithThePlantsItems()
+        {
+            var pile = (ISPDataPile)new WelleLia.SPDataPileClass();
+            string application = "SPEL", format = "";
+            bool editMetaData = false;
+            Assert.Equal(0, pile.OpenConnection("Plant1", 1033, ref application, ref editMetaData, ref format));
+
+            ISPItems motors = Motors(Plant.DataPile, "RatedVoltage", "400");
+
+            Assert.Equal(2, motors.Count);
+            Assert.Equal("M-101", motors[1].Attributes["ItemTag"].Value);
+            Assert.Equal("Cooling fan motor", motors["M0002"].Attributes["Description"].Value);
+            Assert.Equal("Motor", motors[2].ItemType.Name);
+        }
+
+        [Fact]
+        public void ElectItemWrapsAnItemReadsItsRightsAndTellsChangedAttributes()
+        {
+            ISPItem motor = Motors(Plant.DataPile, "SP_ID", "M0002")[1];
+            var electItem = new SPElectItemClass { WrappedSPItem = motor };
+
+            motor.Attributes["RatedVoltage"].Value = 690L;
+            object original = null;
+            int index = 0;
+
+            Assert.Equal(SPUserRightsValue.spUserRightReadOnly, electItem.UserRightValue);
+            Assert.True(electItem.IsAttributeChanged("RatedVoltage", ref original, ref index));
+            Assert.Equal(400L, original);
+            Assert.False(electItem.IsAttributeChanged("ItemTag", ref original, ref index));
+            electItem.RestoreOriginalValues();
+            Assert.False(electItem.IsAttributeChanged("RatedVoltage", ref original, ref index));
+        }
+
+        [Fact]
+        public void PlantOpenedBySpelHostIsSeenThroughTheDataPileAndThroughDBConnect()
+        {
+            Assert.Equal(0, SpelHost.Program.Main(new[] { "--plant", PlantFile, "Valnovex.BELTEVIK.SPConnect420.DBConnect", "Connect" }));
+            ISPItem motor = Motors(Plant.DataPile, "ItemTag", "M-201")[1];
+            motor.Attributes["Description"].Value = "Mixer motor";
+            Assert.Equal(0, motor.Commit());
+
+            var connection = new DBConnect { Database = "Plant1" };
+            Assert.Equal(0, connection.Connect());
+            int columns = 0, rows = 0;
+            Assert.Equal(0, connection.GetResults("SELECT Description FROM Motor WHERE SP_ID = 'M0003'", ref columns, ref rows));
+            object row = null;
+            Assert.Equal(0, connection.GetNextRow(ref row));
+            Assert.Equal(new object[] { "Mixer motor" }, row);
+            Assert.Equal(1, connection.GetNextRow(ref row));
+
+            Assert.Equal(0, connection.ExecuteCommand("UPDATE Motor SET RatedVoltage = 400 WHERE SP_ID = 'M0003'"));
+            Assert.Equal(3, Motors(Plant.DataPile, "RatedVoltage", "400").Count);
+        }
+
+        [Fact]
+        public void NewItemFromTheFactoryIsStoredAndDeleted()
+        {
+            ISPDataPile pile = Plant.DataPile;
+            bool persist = false;
+            string type = "Cable";
+            ISPItem cable = null, parent = null;
+            ISPAttributes attributes = null;
+            Assert.Equal(0, pile.ItemFactory(ref persist, ref type, ref cable, ref parent, ref attributes));
+            cable.Attributes["ItemTag"].Value = "C-103";
+            Assert.Equal(0, cable.Commit());
+            var connection = new DBConnect();
+            connection.Connect();
+            int columns = 0, rows = 0;
+            connection.GetResults("SELECT ItemTag FROM Cable", ref columns, ref rows);
+            Assert.Equal(3, rows);
+
+            bool permanent = true;
+            cable.Delete(ref permanent);
+            connection.GetResults("SELECT ItemTag FROM Cable", ref columns, ref rows);
+            Assert.Equal(2, rows);
+        }
+
+        [Fact]
+        public void FailuresReturnOneWithTheirMessage()
+        {
+            var pile = new PlantDataPile();
+            string application = "", format = "", where = "";
+            bool editMetaData = false, persist = true, parentIds = true;
+            Assert.Equal(1, pile.OpenConnection("Plant9", 1033, ref application, ref editMetaData, ref format));
+            Assert.Contains("Plant9", pile.LastErrorMessage);
+
+            string type = "Pump";
+            ISPItem item = null, parent = null;
+            ISPAttributes attributes = null;
+            Assert.Equal(1, pile.ItemFactory(ref persist, ref type, ref item, ref parent, ref attributes));
+            ISPNavigation navigation = new PlantNavigation { ParentItemType = "Pump" };
+            ISPItems items = new PlantItems();
+            Assert.Equal(1, pile.CreateCollection(ref navigation, ref items, ref where, ref parentIds));
+            Assert.Contains("Pump", pile.LastErrorMessage);
+
+            var connection = new DBConnect { Database = "Plant9" };
+            Assert.Equal(1, connection.Connect());
+            connection.Database = "Plant1";
+            connection.Connect();
+            Assert.Equal(1, connection.ExecuteCommand("UPDATE Pump SET ItemTag = 'P'"));
+            Assert.Contains("Pump", connection.LastErrorMessage);
+        }
+
+        [Fact]
+        public void TransactionRolledBackLeavesThePlantAsItWas()
+        {
+            ISPDataPile pile = Plant.DataPile;
+            pile.BeginTrans();
+            ISPItem motor = Motors(pile, "SP_ID", "M0001")[1];
+            motor.Attributes["RatedPower"].Value = 90.0;
+            motor.Commit();
+            Assert.True(pile.TransactionInProgress);
+            pile.RollbackTrans();
+
+            Assert.Equal(75.0, Convert.ToDouble(Motors(pile, "SP_ID", "M0001")[1].Attributes["RatedPower"].Value));
+        }
+    }
+}
