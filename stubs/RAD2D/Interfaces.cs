@@ -4,38 +4,38 @@
 // into the build.
 namespace Valnovex.RAD2D.Interop.RAD2D
 {
-    public interface Actions { }
-    public interface AssociativeSegmentedStyles { }
-    public interface AttributeSet { }
-    public interface AttributeSets { }
-    public interface Boundary2d { }
-    public interface DependencyObjects { }
-    public interface DialogBar { }
-    public interface DialogbarControl { }
-    public interface DimReferences { }
-    public interface DimReferencesSet { }
-    public interface DimStyle { }
-    public interface DimensionStyle { }
-    public interface Document { }
-    public interface Group { }
-    public interface Line2d { }
-    public interface LineGeometry2d { }
-    public interface LinearStyle { }
-    public interface Sheet { }
-    public interface SheetWindow { }
-    public interface SimpleDependencyObject { }
-    public interface SmartFrame2d { }
-    public interface SmartFrame2dStyle { }
-    public interface SurfaceFinishSymbol { }
-    public interface SurfaceFinishSymbolDataSet { }
-    public interface SymbolProperties { }
-    public interface ToolBar { }
-    public interface Vector { }
+    public partial interface Actions { }
+    public partial interface AssociativeSegmentedStyles { }
+    public partial interface AttributeSet { }
+    public partial interface AttributeSets { }
+    public partial interface Boundary2d { }
+    public partial interface DependencyObjects { }
+    public partial interface DialogBar { }
+    public partial interface DialogbarControl { }
+    public partial interface DimReferences { }
+    public partial interface DimReferencesSet { }
+    public partial interface DimStyle { }
+    public partial interface DimensionStyle { }
+    public partial interface Document { }
+    public partial interface Group { }
+    public partial interface Line2d { }
+    public partial interface LineGeometry2d { }
+    public partial interface LinearStyle { }
+    public partial interface Sheet { }
+    public partial interface SheetWindow { }
+    public partial interface SimpleDependencyObject { }
+    public partial interface SmartFrame2d { }
+    public partial interface SmartFrame2dStyle { }
+    public partial interface SurfaceFinishSymbol { }
+    public partial interface SurfaceFinishSymbolDataSet { }
+    public partial interface SymbolProperties { }
+    public partial interface ToolBar { }
+    public partial interface Vector { }
 
     // The engine's application events object: its default interface, the event interface of the
     // outgoing DIApplicationEventsEvents, and the interface that joins them (080's
     // ApplicationEventsClass implements all three).
-    public interface IApplicationEvents { }
-    public interface DIApplicationEventsEvents_Event { }
-    public interface ApplicationEvents : IApplicationEvents, DIApplicationEventsEvents_Event { }
+    public partial interface IApplicationEvents { }
+    public partial interface DIApplicationEventsEvents_Event { }
+    public partial interface ApplicationEvents : IApplicationEvents, DIApplicationEventsEvents_Event { }
 }
