@@ -10,7 +10,6 @@ using InteropSpelPlantSettings;
 using System;
 using System.Runtime.InteropServices;
 using Valnovex.Spel.ApplicationManager;
-using Valnovex.Spel.ApplicationManager.Interface;
 namespace Valnovex.Spel.PlantSettings
 {
     public class PlantSetting
@@ -153,5 +152,19 @@ namespace Valnovex.Spel.PlantSettings
         NameOfTemplateFileForCompositeDrawings = 1568,
         NullTextValue = 1569,
         ExternalAnalyzingToolProjectIdentifier = 1571,
+        // Options the callers (001, 006, 030, 078, 093) read and write, after the codes above.
+        RetrieveEtapProjectGUID = 1572,
+        RetrieveEtapStorageFolder = 1573,
+        RetrieveEtapProjectName = 1574,
+        RetrieveEtapMapXmlFile = 1575,
+        OPTS_Plant2DProjectAsBuiltFolderLock = 1576,
+        NoValue = 1577,
+        ItemTagSeparator = 1578,
+        EnableTempId = 1579,
+        MSILocation = 1580,
+        SPELLocation = 1581,
+        RQInlineText = 1582,
+        QFFlagChecked = 1583,
+        LayoutTemplatesFolder = 1584,
     }
 }
