@@ -47,15 +47,11 @@ namespace InteropSPELLog
         public void WriteToLog(string PropertyFailed, string Reason, string LayoutName, int ErrorID,
             object Arg5, object Arg6, object Arg7, object Arg8, object Arg9)
         {
-            if (m_writer == null)
-                throw new InvalidOperationException("The log is not open");
             m_writer.WriteLine(string.Join("\t", ItemTag, ItemTypeName, PropertyFailed, Reason, LayoutName, ErrorID));
         }
 
         public void CloseLog(ref SPELLogType LogType)
         {
-            if (m_writer == null)
-                throw new InvalidOperationException("The log is not open");
             m_writer.WriteLine("closed {0:s}", DateTime.Now);
             m_writer.Dispose();
             m_writer = null;
