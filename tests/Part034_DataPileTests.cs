@@ -73,8 +73,9 @@ namespace Spel.Tests
             motor.Attributes["Description"].Value = "Mixer motor";
             Assert.Equal(0, motor.Commit());
 
-            var connection = new DBConnect { Database = "Plant1" };
-            Assert.Equal(0, connection.Connect());
+            var connections = (VBA.Collection)((WelleLia.SPDataPile)Plant.DataPile).m_SPConnections;
+            object schema = Plant.DataPile.Schema;
+            var connection = (DBConnect)connections.Item(ref schema);
             int columns = 0, rows = 0;
             Assert.Equal(0, connection.GetResults("SELECT Description FROM Motor WHERE SP_ID = 'M0003'", ref columns, ref rows));
             object row = null;

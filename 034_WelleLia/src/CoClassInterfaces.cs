@@ -29,8 +29,9 @@ namespace WelleLia
     }
 
     [ComImport, Guid("55656B2B-3F24-4EE2-B19E-79D0CC39C29D"), CoClass(typeof(SPDataPileClass))]
-    public interface SPDataPile : _SPDataPile
+    public interface SPDataPile : _SPDataPile, Valnovex.BELTEVIK.ISPDataPile
     {
+        object m_SPConnections { get; }
     }
 
     [ComImport, Guid("E73D8229-99DF-52BC-A36F-F01185C4C845"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual)]

@@ -1182,6 +1182,7 @@ public class SPDataPileClass : _SPDataPile, SPDataPile, ISPDataPile, ISPCollect,
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     extern void Valnovex.BELTEVIK.ISPBufferedData.Dispose();
+    extern object SPDataPile.m_SPConnections { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     extern Valnovex.BELTEVIK.ISPItem Valnovex.BELTEVIK.ISPDataPile.ActiveProject { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     extern string Valnovex.BELTEVIK.ISPDataPile.ApplicationName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     extern string Valnovex.BELTEVIK.ISPDataPile.CodelistVersion { [MethodImpl(MethodImplOptions.InternalCall)] get; }

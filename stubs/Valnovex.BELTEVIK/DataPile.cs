@@ -73,9 +73,10 @@ namespace Valnovex.BELTEVIK
     }
 
     [ComVisible(true), Guid("5D8AB739-7379-4C4B-AE94-F58F33DCC3D6"), ClassInterface(ClassInterfaceType.None)]
-    public class PlantDataPile : ISPDataPile
+    public class PlantDataPile : WelleLia.SPDataPile
     {
         private SqliteTransaction m_transaction;
+        private VBA.Collection m_connections;
 
         public PlantDataPile() : this(null) { }
 
@@ -84,7 +85,8 @@ namespace Valnovex.BELTEVIK
         public string Name { get; set; }
         public string LastErrorMessage { get; set; }
         public string ApplicationName { get; private set; }
-        public string Schema => Name;
+        /// <summary>The application's schema: the key callers read its connection under ("SPEL").</summary>
+        public string Schema => "SPEL";
         public bool TransactionInProgress => m_transaction != null;
         public string DatabaseVersion => Plant.Open().ServerVersion;
         public string DataDictionaryName => throw new NotSupportedException();
@@ -200,6 +202,62 @@ namespace Valnovex.BELTEVIK
         public int CopyBLOBToFile(ref string strFileName, ref ISPItem objISPItem, ref string strBLOBName) => throw new NotSupportedException();
 
         public void Dispose() { RollbackTrans(); }
+
+        /// <summary>The data pile's connections by schema: a DBConnect on the plant, under Schema.</summary>
+        public object m_SPConnections
+        {
+            get
+            {
+                if (m_connections == null)
+                {
+                    var connection = new SPConnect420.DBConnect { Database = Plant.DataPile?.Name };
+                    if (connection.Connect() != 0) throw new InvalidOperationException(connection.LastErrorMessage);
+                    object item = connection, key = Schema, missing = Type.Missing;
+                    m_connections = new VBA.CollectionClass();
+                    m_connections.Add(ref item, ref key, ref missing, ref missing);
+                }
+                return m_connections;
+            }
+        }
+
+        object WelleLia._SPDataPile.get_vCriteria() => throw new NotSupportedException();
+        void WelleLia._SPDataPile.let_vCriteria(ref object vCriteria) => throw new NotSupportedException();
+        void WelleLia._SPDataPile.set_vCriteria(ref object vCriteria) => throw new NotSupportedException();
+        object WelleLia._SPDataPile.get_m_SPConnections() => m_SPConnections;
+        void WelleLia._SPDataPile.let_m_SPConnections(ref object m_SPConnections) => throw new NotSupportedException();
+        void WelleLia._SPDataPile.set_m_SPConnections(ref object m_SPConnections) => throw new NotSupportedException();
+        WelleLia.NameValuePairs WelleLia._SPDataPile.get_SchemaNames() => throw new NotSupportedException();
+        void WelleLia._SPDataPile.set_SchemaNames(ref WelleLia.NameValuePairs p0) => throw new NotSupportedException();
+        WelleLia.ItemTypeNames WelleLia._SPDataPile.get_ItemTypeNames() => throw new NotSupportedException();
+        void WelleLia._SPDataPile.set_ItemTypeNames(ref WelleLia.ItemTypeNames p0) => throw new NotSupportedException();
+        WelleLia.RDBRelations WelleLia._SPDataPile.get_RDBRelations() => throw new NotSupportedException();
+        void WelleLia._SPDataPile.set_RDBRelations(ref WelleLia.RDBRelations p0) => throw new NotSupportedException();
+        WelleLia.FilteredRels WelleLia._SPDataPile.get_FilteredRels() => throw new NotSupportedException();
+        void WelleLia._SPDataPile.set_FilteredRels(ref WelleLia.FilteredRels p0) => throw new NotSupportedException();
+        WelleLia.Entities WelleLia._SPDataPile.get_Entities() => throw new NotSupportedException();
+        void WelleLia._SPDataPile.set_Entities(ref WelleLia.Entities p0) => throw new NotSupportedException();
+        ISPItemTypes WelleLia._SPDataPile.get_SPItemTypes() => throw new NotSupportedException();
+        void WelleLia._SPDataPile.set_SPItemTypes(ref ISPItemTypes p0) => throw new NotSupportedException();
+        ISPAttributions WelleLia._SPDataPile.get_ISPDataPile_ISPAttributions() => throw new NotSupportedException();
+        void WelleLia._SPDataPile.set_ISPDataPile_ISPAttributions(ref ISPAttributions p0) => throw new NotSupportedException();
+        ISPEnumAttLists WelleLia._SPDataPile.get_ISPDataPile_ISPEnumAttLists() => throw new NotSupportedException();
+        void WelleLia._SPDataPile.set_ISPDataPile_ISPEnumAttLists(ref ISPEnumAttLists p0) => throw new NotSupportedException();
+        ISPTPViews WelleLia._SPDataPile.get_ISPDataPile_ISPTPViews() => throw new NotSupportedException();
+        void WelleLia._SPDataPile.set_ISPDataPile_ISPTPViews(ref ISPTPViews p0) => throw new NotSupportedException();
+        int WelleLia._SPDataPile.ISPDataPile_OpenConnection(string ProjectNo, int lLocaleId, ref string sApplicationName, ref bool bEditMetaData, ref string sFormatFileName) => throw new NotSupportedException();
+        void WelleLia._SPDataPile.ISPDataPile_CloseConnection() => throw new NotSupportedException();
+        int WelleLia._SPDataPile.ISPDataPile_ItemFactory(ref bool bPersist, ref string iItemType, ref ISPItem oISPItem, ref ISPItem IISPItem, ref ISPAttributes iISPAttributes) => throw new NotSupportedException();
+        int WelleLia._SPDataPile.ISPDataPile_CreateCollection(ref ISPNavigation NavigationObject, ref ISPItems rCollectionObject, ref string sAdditionalWhere, ref bool bParentIDs) => throw new NotSupportedException();
+        void WelleLia._SPDataPile.ISPDataPile_BeginTrans() => throw new NotSupportedException();
+        void WelleLia._SPDataPile.ISPDataPile_CommitTrans() => throw new NotSupportedException();
+        void WelleLia._SPDataPile.ISPDataPile_RollbackTrans() => throw new NotSupportedException();
+        int WelleLia._SPDataPile.FormQuery(ref ISPNavigation NavigationObject, ref string sqlout, ref WelleLia.AttMaps TCAtts, ref string sAdditionalWhere, ref bool bAlwaysGetID, ref bool bGroupByLayout, ref bool bParentIDs) => throw new NotSupportedException();
+        ISPItems WelleLia._SPDataPile.ExecuteQuery(ref ISPNavigation NavigationObject, ref string sql, ref WelleLia.AttMaps TCAtts, ref int status) => throw new NotSupportedException();
+        object WelleLia._SPDataPile.ExecuteVariantQuery(ref ISPNavigation NavigationObject, ref string sql, ref bool bGroupByLayout, ref bool bInClause, ref WelleLia.AttMaps TCAtts, ref object vData, ref object vNames) => throw new NotSupportedException();
+        int WelleLia._SPDataPile.GetDBValue(int lEntityNo, int lID, ref WelleLia.NameValuePairs AttsList, string strAttributeName) => throw new NotSupportedException();
+        void WelleLia._SPDataPile.InstantiateFilterCriteria(ref ISPFilter ISPFilter) => throw new NotSupportedException();
+        int WelleLia._SPDataPile.FormQuery3(ref ISPNavigation NavigationObject, ref int DrivingTable, ref string sqlout, ref WelleLia.AttMaps TCAtts, ref string sAdditionalWhere, ref bool bAlwaysGetID, ref bool bGroupByLayout, ref bool bParentIDs) => throw new NotSupportedException();
+        ISPItems WelleLia._SPDataPile.ExecuteISPItemCursorAbstract(ref ISPItemType itemtype, ref string CursorKey, ref object vBindValues, int IDColumn, ref WelleLia.AttMaps TCAtts) => throw new NotSupportedException();
 
         private int Fail(string message)
         {
