@@ -38,5 +38,9 @@ namespace QuareVo
 
         [DispId(24)]
         public virtual extern void EndBatch();
+
+        public virtual extern event _IPersonalIsogen2Events_PostIDFGENEventHandler PostIDFGEN;
+
+        public virtual extern event _IPersonalIsogen2Events_PostISOGENEventHandler PostISOGEN;
     }
 }

@@ -264,6 +264,12 @@ namespace QuareVo
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(30)]
         public virtual extern void TransferGeneralSettings(ref int pSettings);
+
+        public virtual extern event _IIDFTransEvents_HeaderEventHandler Header;
+
+        public virtual extern event _IIDFTransEvents_ComponentEventHandler Component;
+
+        public virtual extern event _IIDFTransEvents_TrailerEventHandler Trailer;
     }
 
     /// <summary>
@@ -359,7 +365,9 @@ namespace QuareVo
         /// Every call advises a new helper with its own cookie. Adding the same handler twice
         /// registers it twice, and it must then be removed twice.
         /// </summary>
-        public void add_Header(_IIDFTransEvents_HeaderEventHandler value)
+        public event _IIDFTransEvents_HeaderEventHandler Header
+        {
+        add
         {
             // Add and remove lock on this provider, so helper list changes and Advise/Unadvise
             // calls never interleave across threads.
@@ -389,7 +397,7 @@ namespace QuareVo
         /// Removing a handler that was never added, or removing before any add, is a no-op. Only
         /// the first helper whose delegate equals value is detached.
         /// </summary>
-        public void remove_Header(_IIDFTransEvents_HeaderEventHandler value)
+        remove
         {
             Monitor.Enter(this);
             try
@@ -430,7 +438,10 @@ namespace QuareVo
                 Monitor.Exit(this);
             }
         }
-        public void add_Component(_IIDFTransEvents_ComponentEventHandler value)
+        }
+        public event _IIDFTransEvents_ComponentEventHandler Component
+        {
+        add
         {
             Monitor.Enter(this);
             try
@@ -451,7 +462,7 @@ namespace QuareVo
                 Monitor.Exit(this);
             }
         }
-        public void remove_Component(_IIDFTransEvents_ComponentEventHandler value)
+        remove
         {
             Monitor.Enter(this);
             try
@@ -482,7 +493,10 @@ namespace QuareVo
                 Monitor.Exit(this);
             }
         }
-        public void add_Trailer(_IIDFTransEvents_TrailerEventHandler value)
+        }
+        public event _IIDFTransEvents_TrailerEventHandler Trailer
+        {
+        add
         {
             Monitor.Enter(this);
             try
@@ -503,7 +517,7 @@ namespace QuareVo
                 Monitor.Exit(this);
             }
         }
-        public void remove_Trailer(_IIDFTransEvents_TrailerEventHandler value)
+        remove
         {
             Monitor.Enter(this);
             try
@@ -534,6 +548,7 @@ namespace QuareVo
                 Monitor.Exit(this);
             }
         }
+        }
         /// <summary>
         /// The container must implement IConnectionPointContainer; otherwise this cast throws
         /// InvalidCastException before any subscription is attempted.
@@ -544,7 +559,6 @@ namespace QuareVo
         }
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -582,7 +596,9 @@ namespace QuareVo
             this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
-        public void add_PostIDFGEN(_IPersonalIsogen2Events_PostIDFGENEventHandler value)
+        public event _IPersonalIsogen2Events_PostIDFGENEventHandler PostIDFGEN
+        {
+        add
         {
             Monitor.Enter(this);
             try
@@ -607,7 +623,7 @@ namespace QuareVo
         /// The same rules as remove_Header apply: a missing or never-added handler is ignored, and
         /// removing the last helper releases the connection point so a later add re-runs Init.
         /// </summary>
-        public void remove_PostIDFGEN(_IPersonalIsogen2Events_PostIDFGENEventHandler value)
+        remove
         {
             Monitor.Enter(this);
             try
@@ -638,7 +654,10 @@ namespace QuareVo
                 Monitor.Exit(this);
             }
         }
-        public void add_PostISOGEN(_IPersonalIsogen2Events_PostISOGENEventHandler value)
+        }
+        public event _IPersonalIsogen2Events_PostISOGENEventHandler PostISOGEN
+        {
+        add
         {
             Monitor.Enter(this);
             try
@@ -659,7 +678,7 @@ namespace QuareVo
                 Monitor.Exit(this);
             }
         }
-        public void remove_PostISOGEN(_IPersonalIsogen2Events_PostISOGENEventHandler value)
+        remove
         {
             Monitor.Enter(this);
             try
@@ -690,13 +709,13 @@ namespace QuareVo
                 Monitor.Exit(this);
             }
         }
+        }
         public _IPersonalIsogen2Events_EventProvider(object container)
         {
             this.m_ConnectionPointContainer = (IConnectionPointContainer)container;
         }
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
     }

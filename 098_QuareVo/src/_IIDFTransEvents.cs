@@ -18,12 +18,12 @@ namespace QuareVo
         /// returns a result through pVal.
         /// </summary>
         [DispId(1)]
-        void Header(ref int ppprops, out int pVal);
+        void Header(ref int ppprops, ref int pVal);
 
         [DispId(2)]
-        void Component(ref int pcprops, ref int pnprops, out int pVal);
+        void Component(ref int pcprops, ref int pnprops, ref int pVal);
 
         [DispId(3)]
-        void Trailer(ref int pcprops, ref int pnprops, out int pVal);
+        void Trailer(ref int pcprops, ref int pnprops, ref int pVal);
     }
 }

@@ -15,9 +15,9 @@ namespace QuareVo {
         /// The handler must assign pVal, because out parameters are passed back to the COM caller.
         /// </summary>
         [System.Runtime.InteropServices.DispId(1)]
-        void PostIDFGEN(out int pVal);
+        void PostIDFGEN(ref int pVal);
         
         [System.Runtime.InteropServices.DispId(2)]
-        void PostISOGEN(out int pVal);
+        void PostISOGEN(ref int pVal);
     }
 }
