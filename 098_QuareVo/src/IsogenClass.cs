@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 namespace QuareVo
@@ -16,15 +17,19 @@ namespace QuareVo
         /// <summary>
         /// Call Load before Execute; Unload releases what Load acquired.
         /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1)]
         public virtual extern void Load();
 
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(2)]
         public virtual extern int Execute();
 
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(3)]
         public virtual extern void Unload();
 
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(6)]
         public virtual extern int GetHandshakeTime(ref int lDay, ref int lMonth, ref int lYear, ref int lHour, ref int lMinute);
     }
