@@ -92,4 +92,47 @@ namespace QuareVo
 
         event _IPersonalIsogen2Events_PostISOGENEventHandler PostISOGEN;
     }
+
+    internal sealed partial class _IIDFTransEvents_EventProvider
+    {
+        /// <summary>
+        /// The cleanup that Dispose runs: every sink still advised is unadvised and the connection
+        /// point released, so a later add starts over with Init.
+        /// </summary>
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (_IIDFTransEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+        }
+    }
+
+    internal sealed partial class _IPersonalIsogen2Events_EventProvider
+    {
+        /// <summary>
+        /// The same cleanup as _IIDFTransEvents_EventProvider's.
+        /// </summary>
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (_IPersonalIsogen2Events_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+        }
+    }
 }

@@ -559,6 +559,7 @@ namespace QuareVo
         }
         public void Dispose()
         {
+            this.Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -716,6 +717,7 @@ namespace QuareVo
         }
         public void Dispose()
         {
+            this.Finalize();
             GC.SuppressFinalize(this);
         }
     }
