@@ -10,6 +10,7 @@
 using InteropVBA = global::VBA;
 using InteropValnovex = global::Valnovex.BELTEVIK.SPConnect420;
 using System;
+using System.Reflection;
 using System.Runtime.InteropServices;
 
 namespace AlviNor

@@ -125,7 +125,9 @@ namespace AlviNor
         /// Each call advises a new sink, so adding the same delegate twice gives two COM
         /// subscriptions and two callbacks per event.
         /// </summary>
-        public void add_StatusUpdate(__SpWsSync_StatusUpdateEventHandler value)
+        public event __SpWsSync_StatusUpdateEventHandler StatusUpdate
+        {
+        add
         {
             bool lockTaken = false;
             try
@@ -159,7 +161,7 @@ namespace AlviNor
         /// Detaches only the first helper whose delegate matches; a handler added twice needs two
         /// removes.
         /// </summary>
-        public void remove_StatusUpdate(__SpWsSync_StatusUpdateEventHandler value)
+        remove
         {
             bool lockTaken = false;
             try
@@ -212,12 +214,15 @@ namespace AlviNor
                 }
             }
         }
+        }
 
         /// <summary>
         /// Same flow as add_StatusUpdate, but the helper carries the SyncStatus delegate and shares
         /// the same connection point and list.
         /// </summary>
-        public void add_SyncStatus(__SpWsSync_SyncStatusEventHandler value)
+        public event __SpWsSync_SyncStatusEventHandler SyncStatus
+        {
+        add
         {
             bool lockTaken = false;
             try
@@ -247,7 +252,7 @@ namespace AlviNor
         /// Only helpers whose SyncStatus delegate is set are checked; the shared count means
         /// StatusUpdate subscribers also keep the point alive.
         /// </summary>
-        public void remove_SyncStatus(__SpWsSync_SyncStatusEventHandler value)
+        remove
         {
             bool lockTaken = false;
             try
@@ -288,6 +293,7 @@ namespace AlviNor
                     Monitor.Exit(this);
                 }
             }
+        }
         }
 
         /// <summary>
@@ -488,7 +494,9 @@ namespace AlviNor
         /// A new sink per call; the lock keeps concurrent adds from both calling Init or corrupting
         /// the list.
         /// </summary>
-        public void add_StatusUpdate(__SpTemplateTblDefs_StatusUpdateEventHandler value)
+        public event __SpTemplateTblDefs_StatusUpdateEventHandler StatusUpdate
+        {
+        add
         {
             bool lockTaken = false;
             try
@@ -518,7 +526,7 @@ namespace AlviNor
         /// Removes the first matching helper; once the last one goes, the connection point is
         /// released and the next add reinitializes.
         /// </summary>
-        public void remove_StatusUpdate(__SpTemplateTblDefs_StatusUpdateEventHandler value)
+        remove
         {
             bool lockTaken = false;
             try
@@ -559,6 +567,7 @@ namespace AlviNor
                     Monitor.Exit(this);
                 }
             }
+        }
         }
 
         /// <summary>
@@ -629,5 +638,12 @@ namespace AlviNor
         /// </summary>
         [DispId(0x60030013), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int AddRow([In, Out, MarshalAs(UnmanagedType.BStr)] ref string InsertData, [MarshalAs(UnmanagedType.Struct), Out, In] ref object DataArray);
+
+        [MethodImpl(MethodImplOptions.InternalCall)] extern string _SpTemplateTblDef.get_PrimaryKey();
+        [MethodImpl(MethodImplOptions.InternalCall)] extern void _SpTemplateTblDef.set_PrimaryKey(ref string p0);
+        [MethodImpl(MethodImplOptions.InternalCall)] extern string _SpTemplateTblDef.get_ColumnsNames();
+        [MethodImpl(MethodImplOptions.InternalCall)] extern void _SpTemplateTblDef.set_ColumnsNames(ref string p0);
+        [MethodImpl(MethodImplOptions.InternalCall)] extern string _SpTemplateTblDef.get_TargetDDL();
+        [MethodImpl(MethodImplOptions.InternalCall)] extern void _SpTemplateTblDef.set_TargetDDL(ref string p0);
     }
 }

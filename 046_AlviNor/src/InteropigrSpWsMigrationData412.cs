@@ -131,6 +131,7 @@ namespace AlviNor
         [DispId(-4), TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern IEnumerator GetEnumerator();
 
+        public virtual extern event __SpTemplateTblDefs_StatusUpdateEventHandler StatusUpdate;
     }
 
     /// <summary>
@@ -244,6 +245,10 @@ namespace AlviNor
         /// </summary>
         [DispId(0x60030012), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetDebugOn([MarshalAs(UnmanagedType.BStr), In, Out] ref string sDebugFilePath, [In, Out, Optional, DefaultParameterValue(1)] ref int DebugLevel);
+
+        public virtual extern event __SpWsSync_StatusUpdateEventHandler StatusUpdate;
+
+        public virtual extern event __SpWsSync_SyncStatusEventHandler SyncStatus;
     }
 
     /// <summary>
