@@ -53,6 +53,8 @@ namespace Valnovex.RAD2D.I2dMnulib
 			}
 		}
 
+		event _DJPopUpMenuEvents_MenuSelectedEventHandler _DJPopUpMenuEvents_Event.MenuSelected { add { add_MenuSelected(value); } remove { remove_MenuSelected(value); } }
+
 		public void remove_MenuSelected(_DJPopUpMenuEvents_MenuSelectedEventHandler handler)
 		{
 			Monitor.Enter(this);
@@ -95,7 +97,7 @@ namespace Valnovex.RAD2D.I2dMnulib
 
 		public void Dispose()
 		{
-			this.Finalize();
+			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -1,5 +1,6 @@
 namespace Valnovex.RAD2D.I2dMnulib {
     using System.Runtime.InteropServices;
+    using Valnovex.RAD2D.Interop.MacroControls.I2Mnuctl;
     
     
     /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using Valnovex.RAD2D.Interop.MacroControls.I2Mnuctl;
 
 namespace Valnovex.RAD2D.I2dMnulib
 {
@@ -10,10 +11,19 @@ namespace Valnovex.RAD2D.I2dMnulib
 	[ComImport]
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("483153BC-14BC-11D1-A3F7-08003643A402")]
-	[ComSourceInterfacesAttribute("Valnovex.RAD2D.I2dMnulib._DJPopUpMenuEvents\0\0")]
+	[ComSourceInterfacesAttribute("Valnovex.RAD2D.Interop.MacroControls.I2Mnuctl._DJPopUpMenuEvents\0\0")]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
 	public class igPopUpMenuClass : _DJPopUpMenu, igPopUpMenu, _DJPopUpMenuEvents_Event
 	{
+		[DispId(1)]
+		public virtual extern string resourceFile { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] get; [param: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		[DispId(2)]
+		public virtual extern bool IsResourceAttached { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		[DispId(3)]
+		public virtual extern int SelectedMenuItemID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		[DispId(4)]
+		public virtual extern int ActiveMenu { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		public virtual extern event _DJPopUpMenuEvents_MenuSelectedEventHandler MenuSelected;
 		/// <summary>
 		/// Gets the number of items in the pop-up menu.
 		/// </summary>

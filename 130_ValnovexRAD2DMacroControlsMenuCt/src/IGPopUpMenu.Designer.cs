@@ -26,7 +26,22 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
         igHILITE = 128,
         igOWNERDRAW = 256,
         igBYPOSITION = 1024,
-        igSEPARATOR = 2048
+        igSEPARATOR = 2048,
+        // The same flags under the names the pop-up menu commands use; gscDRXFile stands where
+        // the other LoadMenu callers pass igMF_BYPOSITION (a position in a menu of the .drx file).
+        igMF_BYPOSITION = igBYPOSITION,
+        igMF_GRAYED = igGRAYED,
+        igMF_POPUP = igPOPUP,
+        igMF_UNCHECKED = igUNCHECKED,
+        igMFS_CHECKED = igCHECKED,
+        igMFS_DISABLED = igDISABLED,
+        igMFS_ENABLED = igENABLED,
+        igMFS_GRAYED = igGRAYED,
+        gscByPosition = igBYPOSITION,
+        gscChecked = igCHECKED,
+        gscUnChecked = igUNCHECKED,
+        gscGrayed = igGRAYED,
+        gscDRXFile = igBYPOSITION
     }
 
     public enum IgTrackMenuConstants
@@ -43,10 +58,11 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
         igBOTTOMALIGN = (int)0x20,
         igVERTICAL = (int)0x40,
         igNONOTIFY = (int)0x80,
-        igRETURNCMD = (int)0x100
+        igRETURNCMD = (int)0x100,
+        // The same flags under the names the pop-up menu commands use.
+        igTPM_RETURNCMD = igRETURNCMD,
+        gscRightButton = igRIGHTBUTTON
     }
-
-    public delegate void MenuSelectedEventHandler(object sender, MenuSelectedEventArgs e);
 
     #region PopUpMenu control class
 
@@ -219,7 +235,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
     /// 
     [ToolboxItem(true)]
     [ToolboxBitmap(typeof(IgPopUpMenu))]
-    public class IgPopUpMenu : AxI2Mnuctl.AxigPopUpMenu, ISupportInitialize
+    public class IgPopUpMenu : AxigPopUpMenu, ISupportInitialize
     {
 
         public IgPopUpMenu()
