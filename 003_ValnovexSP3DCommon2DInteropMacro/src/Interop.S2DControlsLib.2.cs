@@ -389,7 +389,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
         /// To clean up any resources being used
         /// </summary>
         public void Dispose() {
-            this.Finalize();
+            GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             // GC.SuppressFinalize afterwards keeps the runtime from queuing this object for
             // finalization.
             System.GC.SuppressFinalize(this);
@@ -790,7 +790,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
         /// To clean up any resources being used
         /// </summary>
         public void Dispose() {
-            this.Finalize();
+            GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
@@ -1035,7 +1035,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
         /// To clean up any resources being used
         /// </summary>
         public void Dispose() {
-            this.Finalize();
+            GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

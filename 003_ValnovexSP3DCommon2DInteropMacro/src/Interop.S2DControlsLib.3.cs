@@ -15,83 +15,6 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
     using stdole;
 
     /// <summary>
-    /// This interface is IDispatch-only, so each call goes through IDispatch::Invoke using the
-    /// DispId on the method. The DispIds must therefore match the control's type library, while the
-    /// declaration order does not matter. FHidden hides the interface from object browsers.
-    /// </summary>
-    [ComImport, Guid("5E6E00E0-62BD-448E-8F28-8F710E1807B3"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    public interface _Dsp3dUnitComboBox
-    {
-        /// <summary>
-        /// Values cross as doubles, and list entries are addressed by the int index. GetCount gives
-        /// the bound for a loop over GetValueFromCB or DeleteValue.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x10)]
-        int AddValue(double dValue);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x11)]
-        double GetValueFromCB(int nIndex);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x12)]
-        int GetCount();
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x13)]
-        int DeleteValue(int nIndex);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(20)]
-        void ResetContent();
-        /// <summary>
-        /// The command text is marshalled as a BSTR. The marshaller allocates it from the managed
-        /// string and frees it after the call returns.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x17)]
-        void AddCommand([MarshalAs(UnmanagedType.BStr)] string lpText);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x18)]
-        void ClearEditField();
-        /// <summary>
-        /// This member takes the same double and returns an int like AddValue, but it has its own
-        /// DispId. Renaming or swapping the two declarations without their DispIds would change
-        /// which native routine runs.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x1a)]
-        int AddValueInDBUnits(double dValue);
-        /// <summary>
-        /// Each Load...Defaults member returns the control's own bool result. The interop layer
-        /// neither checks it nor turns a false into an exception, so callers must test it
-        /// themselves.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x1c)]
-        bool LoadAngleDefaults();
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x1d)]
-        bool LoadDistanceDefaults();
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(30)]
-        bool LoadScalarDefaults();
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x21)]
-        void Refresh();
-        /// <summary>
-        /// DispId -552 is the standard ActiveX About box dispatch ID. That is why every control in
-        /// this namespace declares AboutBox with the same value.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(-552)]
-        void AboutBox();
-    }
-
-    /// <summary>
-    /// This is a source dispinterface: the native combo box calls these methods on a sink object. A
-    /// managed sink must expose exactly these DispIds and parameter types, or the native call will
-    /// not reach it.
-    /// </summary>
-    [ComImport, Guid("2B0F3CAD-C9E7-4768-A0EE-A45D3053F010"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
-    public interface _Dsp3dUnitComboBoxEvents
-    {
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1)]
-        void ValueChanged(double newValue);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(2)]
-        void ValueCleared();
-        /// <summary>
-        /// Command is the only event here that carries text, passed as a BSTR. ValueChanged carries
-        /// a double, and ValueCleared carries nothing.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(3)]
-        void Command([MarshalAs(UnmanagedType.BStr)] string newValue);
-    }
-    /// <summary>
     /// These delegate signatures mirror _Dsp3dUnitComboBoxEvents one for one, including the BStr
     /// marshalling of the string, so handlers receive exactly what the native event passes.
     /// ComVisible(false) keeps the delegates out of any exported type library.
@@ -105,30 +28,6 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
     [ComVisible(false)]
     public delegate void _Dsp3dUnitComboBoxEvents_ValueClearedEventHandler();
 
-    /// <summary>
-    /// AboutBox is the only callable member declared for the unit edit control. Value changes reach
-    /// managed code through _Dsp3dUnitEditEvents below.
-    /// </summary>
-    [ComImport, Guid("4316255F-182A-4799-B923-E6D19004FD3E"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
-    public interface _Dsp3dUnitEdit
-    {
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(-552)]
-        void AboutBox();
-    }
-
-    /// <summary>
-    /// ValueChanged and ValueCleared use the same DispIds, 1 and 2, as the combo box events, but
-    /// there is no Command event. A sink written for both controls can therefore share only these
-    /// two methods.
-    /// </summary>
-    [ComImport, Guid("D989D74A-81EE-4F21-9FB2-E4F47E66F5B3"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    public interface _Dsp3dUnitEditEvents
-    {
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1)]
-        void ValueChanged(double newValue);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(2)]
-        void ValueCleared();
-    }
     /// <summary>
     /// These delegate types are distinct from the combo box delegates even though their signatures
     /// are identical. A handler delegate of one type cannot be assigned to the other without
@@ -147,7 +46,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
     /// connection point.
     /// </summary>
     [ComImport, Guid("36B38D2F-2CD7-4F7F-BBA1-34257F6AB2F6"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib._Dsp3dButtonEvents\0\0")]
-    public class sp3dButtonClass : _Dsp3dButton, sp3dButton, _Dsp3dButtonEvents_Event
+    public partial class sp3dButtonClass : _Dsp3dButton, sp3dButton, _Dsp3dButtonEvents_Event
     {
         /// <summary>
         /// Each call is forwarded to the native object under this DispId. Overriding it in a
@@ -165,7 +64,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
     /// against that control's current contents.
     /// </summary>
     [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl), ComSourceInterfaces("Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib._Dsp3dButtonGalleryBtnEvents\0\0"), Guid("8EF3326B-45CF-4BBF-BD9C-1E72A908D43D")]
-    public class sp3dButtonGalleryBtnClass : _Dsp3dButtonGalleryBtn, sp3dButtonGalleryBtn, _Dsp3dButtonGalleryBtnEvents_Event
+    public partial class sp3dButtonGalleryBtnClass : _Dsp3dButtonGalleryBtn, sp3dButtonGalleryBtn, _Dsp3dButtonGalleryBtnEvents_Event
     {
         /// <summary>
         /// lpBitmap is marshalled as IDispatch, so the control expects a COM picture object such as
@@ -226,7 +125,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
     /// classes without renumbering them.
     /// </summary>
     [ComImport, Guid("90F2CA0B-1749-465F-B553-2E64F0938E16"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib._Dsp3dButtonGalleryEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
-    public class sp3dButtonGalleryClass : _Dsp3dButtonGallery, sp3dButtonGallery, _Dsp3dButtonGalleryEvents_Event
+    public partial class sp3dButtonGalleryClass : _Dsp3dButtonGallery, sp3dButtonGallery, _Dsp3dButtonGalleryEvents_Event
     {
         /// <summary>
         /// The per-index state queries and setters here have the same shape as those on the gallery
@@ -270,7 +169,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
     /// interface.
     /// </summary>
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("9C297880-D38D-4723-BA0E-ECF1D3191A31"), ComSourceInterfaces("Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib._Dsp3dColorPickerComboBoxEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
-    public class sp3dColorComboBoxClass : _Dsp3dColorComboBox, sp3dColorComboBox, _Dsp3dColorPickerComboBoxEvents_Event
+    public partial class sp3dColorComboBoxClass : _Dsp3dColorComboBox, sp3dColorComboBox, _Dsp3dColorPickerComboBoxEvents_Event
     {
         /// <summary>
         /// An OLE_COLOR with a zero high byte stores red in the low byte, green in the next byte
@@ -312,7 +211,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
     /// getters.
     /// </summary>
     [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl), Guid("7B7BE358-88A3-48AD-A385-95583E5AAC88"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib._Dsp3dColorPickerBtnEvents\0\0")]
-    public class sp3dColorPickerBtnClass : _Dsp3dColorPickerBtn, sp3dColorPickerBtn, _Dsp3dColorPickerBtnEvents_Event
+    public partial class sp3dColorPickerBtnClass : _Dsp3dColorPickerBtn, sp3dColorPickerBtn, _Dsp3dColorPickerBtnEvents_Event
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(10)]
         public virtual extern void SizeToContent();

@@ -294,7 +294,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
+			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 
@@ -702,7 +702,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
+			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 
@@ -944,7 +944,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
+			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 

@@ -20,7 +20,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
     [ComSourceInterfaces("Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib._Dsp3dStyleBtnEvents\0\0")]
     [ComImport]
     
-    public class sp3dStyleBtnClass : _Dsp3dStyleBtn, sp3dStyleBtn, _Dsp3dStyleBtnEvents_Event
+    public partial class sp3dStyleBtnClass : _Dsp3dStyleBtn, sp3dStyleBtn, _Dsp3dStyleBtnEvents_Event
     {
         /// <summary>
         /// The bitmap goes across as an IDispatch pointer and the name as a BSTR. The short result

@@ -15,7 +15,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
     [ComSourceInterfaces("Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib._Dsp3dStyleComboBoxEvents\0\0")]
     [ComImport]
     
-    public class sp3dStyleComboBoxClass : _Dsp3dStyleComboBox, sp3dStyleComboBox, _Dsp3dStyleComboBoxEvents_Event
+    public partial class sp3dStyleComboBoxClass : _Dsp3dStyleComboBox, sp3dStyleComboBox, _Dsp3dStyleComboBoxEvents_Event
     {
         /// <summary>
         /// Same signature as the style button's AddStyle, but under dispatch id 3. Any call made by

@@ -15,7 +15,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
     [ComSourceInterfaces("Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib._Dsp3dUnitButtonEvents\0\0")]
     [ComImport]
     
-    public class sp3dUnitButtonClass : _Dsp3dUnitButton, sp3dUnitButton, _Dsp3dUnitButtonEvents_Event
+    public partial class sp3dUnitButtonClass : _Dsp3dUnitButton, sp3dUnitButton, _Dsp3dUnitButtonEvents_Event
     {
         [DispId(22)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]

@@ -15,7 +15,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
     [ComSourceInterfaces("Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib._Dsp3dUnitComboBoxEvents\0\0")]
     [ComImport]
     
-    public class sp3dUnitComboBoxClass : _Dsp3dUnitComboBox, sp3dUnitComboBox, _Dsp3dUnitComboBoxEvents_Event
+    public partial class sp3dUnitComboBoxClass : _Dsp3dUnitComboBox, sp3dUnitComboBox, _Dsp3dUnitComboBoxEvents_Event
     {
         /// <summary>
         /// Has the same double-in, int-out signature as AddValueInDBUnits. Only the dispatch id, 16

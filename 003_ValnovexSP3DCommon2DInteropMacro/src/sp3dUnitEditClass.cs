@@ -14,7 +14,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
     [ComSourceInterfaces("Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib._Dsp3dUnitEditEvents\0\0")]
     [ComImport]
     
-    public class sp3dUnitEditClass : _Dsp3dUnitEdit, sp3dUnitEdit, _Dsp3dUnitEditEvents_Event
+    public partial class sp3dUnitEditClass : _Dsp3dUnitEdit, sp3dUnitEdit, _Dsp3dUnitEditEvents_Event
     {
         /// <summary>
         /// -552 is the standard ActiveX About-box dispatch id.

@@ -14,6 +14,8 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
     /// distinct types, so an instance of one cannot be assigned to an event of the other. The same
     /// method can still be wrapped by both.
     /// </summary>
+    public delegate void _Dsp3dButtonGalleryBtnEvents_ButtonChangedEventHandler(object sender, _Dsp3dButtonGalleryBtnEvents_ButtonChangedEvent e);
+    public delegate void _Dsp3dButtonGalleryBtnEvents_FocusChangedEventHandler(object sender, _Dsp3dButtonGalleryBtnEvents_FocusChangedEvent e);
     public delegate void _Dsp3dButtonGalleryBtnEvents_MouseEnterEventHandler(object sender, _Dsp3dButtonGalleryBtnEvents_MouseEnterEvent e);
     public delegate void _Dsp3dButtonGalleryBtnEvents_MouseLeaveEventHandler(object sender, _Dsp3dButtonGalleryBtnEvents_MouseLeaveEvent e);
     public delegate void _Dsp3dButtonGalleryEvents_ButtonClickedEventHandler(object sender, _Dsp3dButtonGalleryEvents_ButtonClickedEvent e);
@@ -27,8 +29,6 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
     public delegate void _Dsp3dColorPickerBtnEvents_CClickEventHandler(object sender, _Dsp3dColorPickerBtnEvents_CClickEvent e);
     public delegate void _Dsp3dColorPickerBtnEvents_ColorChangedEventHandler(object sender, _Dsp3dColorPickerBtnEvents_ColorChangedEvent e);
     public delegate void _Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler(object sender, _Dsp3dColorPickerBtnEvents_ColorNotFoundEvent e);
-    public delegate void _Dsp3dColorPickerComboBoxEvents_ColorChangedEventHandler(object sender, _Dsp3dColorPickerComboBoxEvents_ColorChangedEvent e);
-    public delegate void _Dsp3dColorPickerComboBoxEvents_ColorNotFoundEventHandler(object sender, _Dsp3dColorPickerComboBoxEvents_ColorNotFoundEvent e);
     public delegate void _Dsp3dStyleBtnEvents_CClickEventHandler(object sender, _Dsp3dStyleBtnEvents_CClickEvent e);
     public delegate void _Dsp3dStyleBtnEvents_StyleChangedEventHandler(object sender, _Dsp3dStyleBtnEvents_StyleChangedEvent e);
     public delegate void _Dsp3dStyleComboBoxEvents_StyleChangedEventHandler(object sender, _Dsp3dStyleComboBoxEvents_StyleChangedEvent e);
