@@ -2,7 +2,7 @@ using System.Runtime;
 using System.Runtime.CompilerServices;
 using stdole;
 
-namespace Valnovex.RAD2D.Interop.JControls
+namespace Valnovex.RAD2D.Interop.MacroControls.JControls
 {
 	/// <summary>
 	/// Only Distance is numbered explicitly. Every later member is implied by its position, so

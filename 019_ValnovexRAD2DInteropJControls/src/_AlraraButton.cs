@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using stdole;
 
-namespace Valnovex.RAD2D.Interop.JControls
+namespace Valnovex.RAD2D.Interop.MacroControls.JControls
 {
 	/// <summary>
 	/// This is a dispatch-only interface, so calls go through IDispatch by DispId. The GUID and
@@ -31,5 +31,18 @@ namespace Valnovex.RAD2D.Interop.JControls
 		[DispId(-552)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		void AboutBox();
+
+		// Properties, by the DispIds of the wrapper controls that call them.
+		bool IsToggle { [DispId(1)] get; [DispId(1)] set; }
+		bool IsDropdown { [DispId(2)] get; [DispId(2)] set; }
+		bool IsDown { [DispId(3)] get; [DispId(3)] set; }
+		bool IsEnabled { [DispId(4)] get; [DispId(4)] set; }
+		bool ShowDropDownButton { [DispId(6)] get; [DispId(6)] set; }
+		uint BackColor { [DispId(7)] get; [DispId(7)] set; }
+		uint TranColor { [DispId(8)] get; [DispId(8)] set; }
+		bool IsMouseActive { [DispId(9)] get; [DispId(9)] set; }
+		bool ClassicIcons { [DispId(10)] get; [DispId(10)] set; }
+		StdPicture Bitmap { [DispId(-523)] [return: MarshalAs(UnmanagedType.Interface)] get; [DispId(-523)] [param: MarshalAs(UnmanagedType.Interface)] set; }
+		AppearanceConstants Appearance { [DispId(-520)] get; [DispId(-520)] set; }
 	}
 }

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using stdole;
 
-namespace Valnovex.RAD2D.Interop.JControls
+namespace Valnovex.RAD2D.Interop.MacroControls.JControls
 {
 	/// <summary>
 	/// This is a dispatch-only interface bound by DispId. The gallery methods use 10 to 22, and the
@@ -99,5 +99,21 @@ namespace Valnovex.RAD2D.Interop.JControls
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(-552)]
 		void AboutBox();
+
+		// Properties, by the DispIds of the wrapper controls that call them.
+		bool AllowMultipleSelections { [DispId(1)] get; [DispId(1)] set; }
+		bool AllowNoneSelected { [DispId(2)] get; [DispId(2)] set; }
+		string ToolTipText { [DispId(3)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(3)] [param: MarshalAs(UnmanagedType.BStr)] set; }
+		bool ShowToolTip { [DispId(4)] get; [DispId(4)] set; }
+		int NumButtons { [DispId(5)] get; [DispId(5)] set; }
+		int NumColumns { [DispId(6)] get; [DispId(6)] set; }
+		int BitmapWidth { [DispId(7)] get; [DispId(7)] set; }
+		int BitmapHeight { [DispId(8)] get; [DispId(8)] set; }
+		int CurSel { [DispId(9)] get; [DispId(9)] set; }
+		bool IsMouseActive { [DispId(23)] get; [DispId(23)] set; }
+		uint BackColor { [DispId(24)] get; [DispId(24)] set; }
+		uint TranColor { [DispId(25)] get; [DispId(25)] set; }
+		bool ClassicIcons { [DispId(26)] get; [DispId(26)] set; }
+		AppearanceConstants Appearance { [DispId(-520)] get; [DispId(-520)] set; }
 	}
 }

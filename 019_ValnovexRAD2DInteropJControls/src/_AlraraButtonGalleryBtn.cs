@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using stdole;
 
-namespace Valnovex.RAD2D.Interop.JControls
+namespace Valnovex.RAD2D.Interop.MacroControls.JControls
 {
 	/// <summary>
 	/// Same operations as the gallery interface, but under different DispIds, 7 to 19. The two
@@ -95,5 +95,21 @@ namespace Valnovex.RAD2D.Interop.JControls
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(-552)]
 		void AboutBox();
+
+		// Properties, by the DispIds of the wrapper controls that call them.
+		bool ShowToolTip { [DispId(1)] get; [DispId(1)] set; }
+		int NumberOfButtons { [DispId(2)] get; [DispId(2)] set; }
+		int NumberOfColumns { [DispId(3)] get; [DispId(3)] set; }
+		int CurSel { [DispId(4)] get; [DispId(4)] set; }
+		int BitmapWidth { [DispId(5)] get; [DispId(5)] set; }
+		int BitmapHeight { [DispId(6)] get; [DispId(6)] set; }
+		bool IsMouseActive { [DispId(20)] get; [DispId(20)] set; }
+		bool ShowDropDownButton { [DispId(21)] get; [DispId(21)] set; }
+		uint BackColor { [DispId(23)] get; [DispId(23)] set; }
+		uint TranColor { [DispId(24)] get; [DispId(24)] set; }
+		bool Enabled { [DispId(25)] get; [DispId(25)] set; }
+		StdPicture NoSelectionBitmap { [DispId(26)] [return: MarshalAs(UnmanagedType.Interface)] get; [DispId(26)] [param: MarshalAs(UnmanagedType.Interface)] set; }
+		bool ClassicIcons { [DispId(27)] get; [DispId(27)] set; }
+		AppearanceConstants Appearance { [DispId(-520)] get; [DispId(-520)] set; }
 	}
 }

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using stdole;
 
-namespace Valnovex.RAD2D.Interop.JControls
+namespace Valnovex.RAD2D.Interop.MacroControls.JControls
 {
 	/// <summary>
 	/// This event interface uses DispIds 22 to 25 plus the stock click. The sink matches callbacks

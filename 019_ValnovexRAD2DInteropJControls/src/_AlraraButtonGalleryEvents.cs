@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using stdole;
 
-namespace Valnovex.RAD2D.Interop.JControls
+namespace Valnovex.RAD2D.Interop.MacroControls.JControls
 {
 	/// <summary>
 	/// Gallery events number from 1. These DispIds differ from the ones used by the gallery-button

@@ -463,7 +463,7 @@ namespace Valnovex.RAD2D.MacroControls.JControls
 
 		[DispId(-520)] // DISPID_APPEARANCE
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public virtual AppearanceConstants Appearance 
+		public virtual Valnovex.RAD2D.Interop.MacroControls.JControls.AppearanceConstants Appearance 
 		{
 			get 
 			{

@@ -480,7 +480,7 @@ namespace Valnovex.RAD2D.MacroControls.JControls
 		/// </summary>
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		[DispId(-520)]
-		public virtual AppearanceConstants Appearance
+		public virtual Valnovex.RAD2D.Interop.MacroControls.JControls.AppearanceConstants Appearance
 		{
 			/*
 			* Select the published ActiveX interface (_AlraraStyleBtn) to access it's DispId bindings

@@ -221,6 +221,12 @@ public abstract class AxigrUnitComboBox : System.Windows.Forms.AxHost
 		get { if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CtlText", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet); return ocx.Text; }
 		set { if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CtlText", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet); ocx.Text = value; }
 	}
+	/// <summary>
+	/// Str, which igrUnitComboBox overrides, is no member of the control's interface: the wrapper
+	/// keeps the value itself.
+	/// </summary>
+	[System.ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+	public virtual System.String Str { get; set; }
 	[System.Runtime.InteropServices.DispId(27), System.ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 	public virtual System.String AppProgID
 	{

@@ -15,8 +15,8 @@ using Valnovex.RAD2D.Interop.MacroControls.JControls;
 using Valnovex.RAD2D.Interop;
 namespace Valnovex.RAD2D.MacroControls.JControls
 {
-    [ToolboxBitmap(typeof(obbeliaStyleBtn), "obbeliaStyleBtn.ICO"), ToolboxItem(true)]
-public class obbeliaStyleBtn : AxigrStyleBtn
+    [ToolboxBitmap(typeof(igrStyleBtn), "obbeliaStyleBtn.ICO"), ToolboxItem(true)]
+public class igrStyleBtn : AxigrStyleBtn
     {
         public override void AboutBox()
         {

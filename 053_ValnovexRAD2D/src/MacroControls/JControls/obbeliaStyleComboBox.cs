@@ -12,8 +12,8 @@ using Valnovex.RAD2D.Interop.MacroControls.JControls;
 using Valnovex.RAD2D.Interop;
 namespace Valnovex.RAD2D.MacroControls.JControls
 {
-    [ToolboxBitmap(typeof(obbeliaStyleComboBox), "obbeliaStyleComboBox.ICO"), ToolboxItem(true)]
-    public class obbeliaStyleComboBox : AxigrStyleComboBox
+    [ToolboxBitmap(typeof(igrStyleComboBox), "obbeliaStyleComboBox.ICO"), ToolboxItem(true)]
+    public class igrStyleComboBox : AxigrStyleComboBox
     {
         public override void AboutBox()
         {

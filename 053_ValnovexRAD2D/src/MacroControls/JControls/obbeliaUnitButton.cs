@@ -21,8 +21,8 @@ namespace Valnovex.RAD2D.MacroControls.JControls
     /// The toolbox image is an embedded resource looked up by this name relative to the type, so
     /// renaming the resource or moving the class to another namespace changes which image is found.
     /// </summary>
-    [ToolboxBitmap(typeof(obbeliaUnitButton), "obbeliaUnitButton.ICO"), ToolboxItem(true)]
-public class obbeliaUnitButton : AxigrUnitButton
+    [ToolboxBitmap(typeof(igrUnitButton), "obbeliaUnitButton.ICO"), ToolboxItem(true)]
+public class igrUnitButton : AxigrUnitButton
     {
         public override void AboutBox()
         {

@@ -19,8 +19,8 @@ namespace Valnovex.RAD2D.MacroControls.JControls
     /// <summary>
     /// The toolbox image comes from the embedded resource of this name, found relative to the type.
     /// </summary>
-    [ToolboxBitmap(typeof(obbeliaUnitComboBox), "obbeliaUnitComboBox.ICO"), ToolboxItem(true)]
-    public class obbeliaUnitComboBox : AxigrUnitComboBox
+    [ToolboxBitmap(typeof(igrUnitComboBox), "obbeliaUnitComboBox.ICO"), ToolboxItem(true)]
+    public class igrUnitComboBox : AxigrUnitComboBox
     {
         public override void AboutBox()
         {
