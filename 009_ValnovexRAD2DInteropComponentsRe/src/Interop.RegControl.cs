@@ -80,6 +80,19 @@ namespace Valnovex.RAD2D.Interop.Components.RegControl
     [ComVisible(false)]
     public delegate void _DRegControl412Events_ReadyStateChangeEventHandler();
     [ComImport]
+    [Guid("63C4E20F-3517-40CA-AC1B-C3B24947565B")]
+    [CoClass(typeof(igrRegControlClass))]
+    public interface igrRegControl : _DRegControl412, _DRegControl412Events_Event
+    {
+    }
+    [ComVisible(false)]
+    [ComEventInterface(typeof(_DRegControl412Events), typeof(_DRegControl412Events_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface _DRegControl412Events_Event
+    {
+        event _DRegControl412Events_ReadyStateChangeEventHandler ReadyStateChange;
+    }
+    [ComImport]
     [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     [ComSourceInterfaces("Valnovex.RAD2D.Interop.Components.RegControl._DRegControl412Events\0\0")]
     [Guid("592D6719-AE24-4151-80D1-CFC971BA0B16")]
@@ -102,5 +115,6 @@ namespace Valnovex.RAD2D.Interop.Components.RegControl
         [DispId(-552)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public extern virtual void AboutBox();
+        public extern virtual event _DRegControl412Events_ReadyStateChangeEventHandler ReadyStateChange;
     }
 }

@@ -137,7 +137,6 @@ namespace Valnovex.RAD2D.Interop.Components.RegControl
         }
         public void Dispose()
         {
-            Finalize();
             GC.SuppressFinalize(this);
         }
         private WeakReference m_wkConnectionPointContainer;
