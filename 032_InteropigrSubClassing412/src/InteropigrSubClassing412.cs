@@ -168,11 +168,17 @@ namespace InteropigrSubClassing412
         {
             m_wkConnectionPointContainer = new global::System.WeakReference((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)connectionPointContainer, false);
         }
+        /// <summary>
+        /// The event of __IGRCTimer_Event, carried by add_ThatTime and remove_ThatTime.
+        /// </summary>
+        event global::InteropigrSubClassing412.__IGRCTimer_ThatTimeEventHandler global::InteropigrSubClassing412.__IGRCTimer_Event.ThatTime
+        {
+            add { add_ThatTime(value); }
+            remove { remove_ThatTime(value); }
+        }
         public void Dispose()
         {
-            // Calls the provider's Finalize logic directly. SuppressFinalize then stops the
-            // runtime from calling the finalizer a second time.
-            this.Finalize();
+            // No finalizer here: SuppressFinalize only keeps the runtime from looking for one.
             global::System.GC.SuppressFinalize((object)this);
         }
     }
@@ -244,6 +250,7 @@ namespace InteropigrSubClassing412
         [global::System.Runtime.InteropServices.DispId(1610809347)]
         [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         public extern virtual void PulseTimer();
+        public extern virtual event global::InteropigrSubClassing412.__IGRCTimer_ThatTimeEventHandler ThatTime;
     }
     /// <summary>
     /// FAppObject and FPreDeclId mark this class in the type library as an application object with
@@ -387,4 +394,29 @@ namespace InteropigrSubClassing412
     /// </summary>
     [global::System.Runtime.InteropServices.ComVisible(false)]
     public delegate void __IGRCTimer_ThatTimeEventHandler();
+    [global::System.Runtime.InteropServices.ComImport]
+    [global::System.Runtime.InteropServices.Guid("3B66761F-6E9C-4F36-8CA2-E34CFEDB789D")]
+    [global::System.Runtime.InteropServices.CoClass(typeof(global::InteropigrSubClassing412.IGRCTimerClass))]
+    public interface IGRCTimer : global::InteropigrSubClassing412._IGRCTimer, global::InteropigrSubClassing412.__IGRCTimer_Event
+    {
+    }
+    [global::System.Runtime.InteropServices.ComImport]
+    [global::System.Runtime.InteropServices.Guid("8B4FE7D4-EEDC-40CC-9414-04865AC4117C")]
+    [global::System.Runtime.InteropServices.CoClass(typeof(global::InteropigrSubClassing412.IGRGSubclassClass))]
+    public interface IGRGSubclass : global::InteropigrSubClassing412._IGRGSubclass
+    {
+    }
+    [global::System.Runtime.InteropServices.ComImport]
+    [global::System.Runtime.InteropServices.Guid("96E18CCD-71EC-447D-8808-70BE62FDBE36")]
+    [global::System.Runtime.InteropServices.CoClass(typeof(global::InteropigrSubClassing412.IGRISubclassClass))]
+    public interface IGRISubclass : global::InteropigrSubClassing412._IGRISubclass
+    {
+    }
+    [global::System.Runtime.InteropServices.ComVisible(false)]
+    [global::System.Runtime.InteropServices.ComEventInterface(typeof(global::InteropigrSubClassing412.__IGRCTimer), typeof(global::InteropigrSubClassing412.__IGRCTimer_EventProvider))]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public interface __IGRCTimer_Event
+    {
+        event global::InteropigrSubClassing412.__IGRCTimer_ThatTimeEventHandler ThatTime;
+    }
 }
