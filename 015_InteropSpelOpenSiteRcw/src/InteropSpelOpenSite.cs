@@ -76,12 +76,10 @@ namespace InteropSpelOpenSiteRcw
 			this.m_wkConnectionPointContainer = new WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)ConnectionPointContainer);
 		}
 		/// <summary>
-		/// Runs the type's Finalize logic directly, then suppresses the GC finalizer so that
-		/// cleanup does not run a second time.
+		/// There is no finalizer here; SuppressFinalize only keeps the runtime from looking for one.
 		/// </summary>
 		public void Dispose()
 		{
-			this.Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -140,7 +138,6 @@ namespace InteropSpelOpenSiteRcw
 		}
 		public void Dispose()
 		{
-			this.Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -49,6 +49,18 @@ namespace InteropSpelOpenSiteRcw
 			[In, Out, 
 			Optional]
 			ref bool showProjects);
+
+		/// <summary>
+		/// Read-only text of the last error.
+		/// </summary>
+		[DispId(1745027072)]
+		string LastErrorMessage
+		{
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[DispId(1745027072)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
 	}
 
 	[ComImport]
@@ -124,6 +136,15 @@ namespace InteropSpelOpenSiteRcw
 			ref string helpFile, 
 			[In, Out, Optional]
 			ref bool showProjects);
+
+		[DispId(1745027072)]
+		public virtual extern string LastErrorMessage
+		{
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[DispId(1745027072)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
 	}
 
 	[Guid("99655440-CD9B-43AD-A67C-4886A34E6493")]
@@ -286,5 +307,56 @@ namespace InteropSpelOpenSiteRcw
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
 		}
+	}
+
+	/// <summary>
+	/// The plant control's event source; it declares no events.
+	/// </summary>
+	[ComImport]
+	[Guid("3F663D11-B487-4470-89F4-21218FDC8ECA")]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+	public interface __ucOpenPlant
+	{
+	}
+
+	[ComVisible(false)]
+	[ComEventInterface(typeof(__ucOpenPlant), typeof(__ucOpenPlant_EventProvider))]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface __ucOpenPlant_Event
+	{
+	}
+
+	[ComImport]
+	[Guid("3FF17EC1-ABBD-4ABB-B491-EC4132BC1BDD")]
+	[CoClass(typeof(ucOpenPlantClass))]
+	public interface ucOpenPlant : _ucOpenPlant, __ucOpenPlant_Event
+	{
+	}
+
+	/// <summary>
+	/// The site control's event source; it declares no events.
+	/// </summary>
+	[ComImport]
+	[Guid("E1479153-BF17-40C3-B9D5-E822C78BA3A4")]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+	public interface __ucOpenSite
+	{
+	}
+
+	[ComVisible(false)]
+	[ComEventInterface(typeof(__ucOpenSite), typeof(__ucOpenSite_EventProvider))]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface __ucOpenSite_Event
+	{
+	}
+
+	[ComImport]
+	[ComConversionLoss]
+	[Guid("159836F2-CE52-4C62-A7FC-785A97B4B181")]
+	[CoClass(typeof(ucOpenSiteClass))]
+	public interface ucOpenSite : _ucOpenSite, __ucOpenSite_Event
+	{
 	}
 }

@@ -1,6 +1,6 @@
 /*
  * Wraps two ActiveX controls so Windows Forms can host them. AxucOpenSite forwards site and
- * settings-file calls to a _ucOpenSite interface, and AxucOpenPlant forwards plant selection to a
+ * settings-file calls to a ucOpenSite___v0 interface, and AxucOpenPlant forwards plant selection to a
  * _ucOpenPlant interface. AxHost creates each native control from the class ID given to the
  * constructor. It then calls AttachInterfaces, which casts the control into the ocx field, and
  * CreateSink, which hooks an event sink to it; DetachSink removes that hook at teardown. Every
@@ -30,7 +30,7 @@ namespace AxInteropSpelOpenSiteRcw
         /// Typed view of the hosted control. It is null until AttachInterfaces succeeds and stays
         /// null if the cast there fails, which makes every member below throw.
         /// </summary>
-        private _ucOpenSite     ocx;
+        private ucOpenSite___v0     ocx;
         /// <summary>
         /// Event sink created in CreateSink and registered through cookie.
         /// </summary>
@@ -265,7 +265,7 @@ namespace AxInteropSpelOpenSiteRcw
         {
             try 
             {
-                ocx = (_ucOpenSite)GetOcx();
+                ocx = (ucOpenSite___v0)GetOcx();
             }
             catch(Exception ) 
             {
