@@ -28,5 +28,19 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 		[DispId(5)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void Remove(short Index);
+
+		short Count
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		IgrColumnHeader412 this[short Index]
+		{
+			[DispId(0)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
 	}
 }

@@ -39,5 +39,19 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 		[DispId(5)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void Remove([In][MarshalAs(UnmanagedType.Struct)] object Index);
+
+		int Count
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		IgrListItem412 this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
+		{
+			[DispId(0)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
 	}
 }

@@ -17,6 +17,17 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 	[ComImport]
 	public interface IIgrListView
 	{
+		[DispId(2)]
+		obbeliaStyle Style
+		{
+			[DispId(2)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(2)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
 		[DispId(3)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void GetScrollData(ref short HRange, ref short HPage, ref short HPos, ref short HLineSize, ref short VRange, ref short VPage, ref short VPos, ref short VLineSize);
@@ -29,6 +40,34 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 		[DispId(5)]
 		void HScroll(short Pos);
 
+		[DispId(10)]
+		bool AllowLabelEditing
+		{
+			[DispId(10)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(10)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(12)]
+		IgrListItems412 ListItems
+		{
+			[DispId(12)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(13)]
+		IgrColumnHeaders412 ColumnHeaders
+		{
+			[DispId(13)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+
 		[DispId(14)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void Sort();
@@ -40,5 +79,24 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(16)]
 		void Refresh();
+
+		[DispId(17)]
+		bool DisableScrollBars
+		{
+			[DispId(17)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(17)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(18)]
+		bool WriteIconCacheToFile
+		{
+			[DispId(18)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
 	}
 }

@@ -16,6 +16,28 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 	[ComImport]
 	public interface IIgrMultiBar
 	{
+		[DispId(5)]
+		obbeliaOrientation Orientation
+		{
+			[DispId(5)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(5)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(6)]
+		bool ScrollBarEnabled
+		{
+			[DispId(6)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(6)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
 		/// <summary>
 		/// The four values follow the same order as one axis of the list view's GetScrollData:
 		/// range, page, position, line size.
@@ -35,6 +57,39 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(11)]
 		void DeleteAllTabs();
+
+		[DispId(12)]
+		float SplitterFactor
+		{
+			[DispId(12)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(12)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(13)]
+		bool TabsEnabled
+		{
+			[DispId(13)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(13)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(14)]
+		short MinimumTabLength
+		{
+			[DispId(14)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(14)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
 
 		[DispId(15)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -56,6 +111,14 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void SetTab([In] short Index, [Optional][MarshalAs(UnmanagedType.BStr)] [In] string Caption, [Optional] [In] bool Selected, [Optional][MarshalAs(UnmanagedType.BStr)] [In] string ToolTipText, [Optional] [In] int HelpId, [Optional][MarshalAs(UnmanagedType.IDispatch)] [In] object ApplObject);
 
+		[DispId(19)]
+		short TabCount
+		{
+			[DispId(19)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
 		[DispId(20)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		short FindTab([In][Optional][MarshalAs(UnmanagedType.BStr)] string Caption);
@@ -63,5 +126,38 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 		[DispId(22)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void SetSelected([In] short Index, [In] bool Selected);
+
+		[DispId(23)]
+		bool ActiveTabMode
+		{
+			[DispId(23)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(23)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(24)]
+		short ActiveTab
+		{
+			[DispId(24)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(24)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(25)]
+		bool TabDragEnabled
+		{
+			[DispId(25)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(25)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
 	}
 }

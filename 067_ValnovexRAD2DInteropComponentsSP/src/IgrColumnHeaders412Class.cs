@@ -29,5 +29,19 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(5)]
 		public virtual extern void Remove(short Index);
+
+		public virtual extern short Count
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		public virtual extern IgrColumnHeader412 this[short Index]
+		{
+			[DispId(0)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
 	}
 }

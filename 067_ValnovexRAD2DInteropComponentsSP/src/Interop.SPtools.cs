@@ -81,7 +81,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
     [Guid("553BBEB9-C8E3-4D38-8425-34ECB08A74FB")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
-    public class ObbeliaListItems412Class : IObbeliaListItems, ObbeliaListItems412, System.Collections.IEnumerable
+    public class ObbeliaListItems412Class : IIgrListItems, IgrListItems412, System.Collections.IEnumerable
     {
         
         /// <summary>
@@ -106,7 +106,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
         [DispId(3)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern ObbeliaListItem412 Add([In, Optional, MarshalAs(UnmanagedType.Struct)] object Index, [In, Optional, MarshalAs(UnmanagedType.BStr)] string Key, [In, Optional, MarshalAs(UnmanagedType.BStr)] string Text, [In, Optional, MarshalAs(UnmanagedType.IDispatch)] object ApplObject);
+        public virtual extern IgrListItem412 Add([In, Optional, MarshalAs(UnmanagedType.Struct)] object Index, [In, Optional, MarshalAs(UnmanagedType.BStr)] string Key, [In, Optional, MarshalAs(UnmanagedType.BStr)] string Text, [In, Optional, MarshalAs(UnmanagedType.IDispatch)] object ApplObject);
         
         /// <summary>
         /// Dispatches to member 4; the removal happens entirely in the native collection.
@@ -122,18 +122,32 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
         [DispId(5)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Remove([In, MarshalAs(UnmanagedType.Struct)] object Index);
+
+        public virtual extern int Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
+
+        public virtual extern IgrListItem412 this[[In, MarshalAs(UnmanagedType.Struct)] object Index]
+        {
+            [DispId(0)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
     }
 
     /// <summary>
     ///The ObbeliaDataObjectFiles412Class coclass exposes the following interfaces:
-    ///- IObbeliaDataObjectFiles
+    ///- IIgrDataObjectFiles
     ///- ObbeliaDataObjectFiles412
     ///</summary>
     [ComImport()]
     [Guid("8411DB17-534E-4CFF-B6CE-27DD36C1FFF9")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
-    public class ObbeliaDataObjectFiles412Class : IObbeliaDataObjectFiles, ObbeliaDataObjectFiles412, System.Collections.IEnumerable
+    public class ObbeliaDataObjectFiles412Class : IIgrDataObjectFiles, ObbeliaDataObjectFiles412, System.Collections.IEnumerable
     {
         
         /// <summary>
@@ -158,7 +172,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
     [Guid("4D9DD648-C43E-4E1E-9D6D-8C9A7048836A")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [TypeLibType(TypeLibTypeFlags.FDispatchable)]
-    public interface _ObbeliaMultiBarEvents
+    public interface _IgrMultiBarEvents
     {
         
         /// <summary>
@@ -188,34 +202,34 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
     }
 
     /// <summary>
-    /// The multi-bar class names _ObbeliaMultiBarEvents in its ComSourceInterfaces string, a
+    /// The multi-bar class names _IgrMultiBarEvents in its ComSourceInterfaces string, a
     /// null-separated list ended by a double null. Adding a handler of this type through the event
     /// interface connects a sink that forwards the native call to the delegate.
     /// </summary>
     [ComVisible(false)]
-    public delegate void _ObbeliaMultiBarEvents_RightButtonDownEventHandler([In] short TabIndex);
+    public delegate void _IgrMultiBarEvents_RightButtonDownEventHandler([In] short TabIndex);
 
     [ComVisible(false)]
-    public delegate void _ObbeliaMultiBarEvents_ScrollEventEventHandler([In] short ScrollPos);
+    public delegate void _IgrMultiBarEvents_ScrollEventEventHandler([In] short ScrollPos);
 
     /// <summary>
     /// The handler receives the same two values the sink method gets, including the Selected state
     /// reported with the click.
     /// </summary>
     [ComVisible(false)]
-    public delegate void _ObbeliaMultiBarEvents_TabClickEventHandler([In] short TabIndex, [In] bool Selected);
+    public delegate void _IgrMultiBarEvents_TabClickEventHandler([In] short TabIndex, [In] bool Selected);
 
     /// <summary>
     ///The ObbeliaMultiBar412Class coclass exposes the following interfaces:
-    ///- IObbeliaMultiBar
+    ///- IIgrMultiBar
     ///- ObbeliaMultiBar412
     ///</summary>
     [ComImport()]
     [Guid("E485D560-4325-48EB-A92C-375D70F4F22D")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
-    [ComSourceInterfaces("Valnovex.RAD2D.Interop.Components.SPTools._ObbeliaMultiBarEvents\0\0")]
-    public class ObbeliaMultiBar412Class : IObbeliaMultiBar, ObbeliaMultiBar412, _ObbeliaMultiBarEvents_Event
+    [ComSourceInterfaces("Valnovex.RAD2D.Interop.Components.SPTools._IgrMultiBarEvents\0\0")]
+    public class ObbeliaMultiBar412Class : IIgrMultiBar, ObbeliaMultiBar412, _IgrMultiBarEvents_Event
     {
         
         /// <summary>
@@ -283,6 +297,106 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
         [DispId(22)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void SetSelected([In] short Index, [In] bool Selected);
+
+        [DispId(5)]
+        public virtual extern obbeliaOrientation Orientation
+        {
+            [DispId(5)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [DispId(5)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(6)]
+        public virtual extern bool ScrollBarEnabled
+        {
+            [DispId(6)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [DispId(6)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(12)]
+        public virtual extern float SplitterFactor
+        {
+            [DispId(12)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [DispId(12)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(13)]
+        public virtual extern bool TabsEnabled
+        {
+            [DispId(13)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [DispId(13)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(14)]
+        public virtual extern short MinimumTabLength
+        {
+            [DispId(14)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [DispId(14)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(19)]
+        public virtual extern short TabCount
+        {
+            [DispId(19)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
+
+        [DispId(23)]
+        public virtual extern bool ActiveTabMode
+        {
+            [DispId(23)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [DispId(23)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(24)]
+        public virtual extern short ActiveTab
+        {
+            [DispId(24)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [DispId(24)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(25)]
+        public virtual extern bool TabDragEnabled
+        {
+            [DispId(25)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [DispId(25)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            set;
+        }
+
+        public virtual extern event _IgrMultiBarEvents_TabClickEventHandler TabClick;
+        public virtual extern event _IgrMultiBarEvents_ScrollEventEventHandler ScrollEvent;
+        public virtual extern event _IgrMultiBarEvents_RightButtonDownEventHandler RightButtonDown;
     }
     
     /// <summary>
@@ -293,7 +407,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
     [Guid("98DB6089-C412-4DD0-B337-C06AF11AC55D")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [TypeLibType(TypeLibTypeFlags.FDispatchable)]
-    public interface _ObbeliaListViewEvents
+    public interface _IgrListViewEvents
     {
         
         /// <summary>
@@ -343,7 +457,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
         [DispId(7)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [PreserveSig()]
-        void OLEStartDrag([MarshalAs(UnmanagedType.Interface)] ref ObbeliaDataObject412 Data, ref int AllowedEffects);
+        void OLEStartDrag([MarshalAs(UnmanagedType.Interface)] ref IgrDataObject412 Data, ref int AllowedEffects);
         
         /// <summary>
         /// Effect is input only, while DefaultCursors is by reference and can be changed by the
@@ -360,12 +474,12 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
         [DispId(9)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [PreserveSig()]
-        void OLEDragDrop([MarshalAs(UnmanagedType.Interface)] ref ObbeliaDataObject412 Data, ref int Effect, [In] short Shift);
+        void OLEDragDrop([MarshalAs(UnmanagedType.Interface)] ref IgrDataObject412 Data, ref int Effect, [In] short Shift);
         
         [DispId(10)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [PreserveSig()]
-        void OLEDragOver([MarshalAs(UnmanagedType.Interface)] ref ObbeliaDataObject412 Data, ref int Effect, [In] short Shift);
+        void OLEDragOver([MarshalAs(UnmanagedType.Interface)] ref IgrDataObject412 Data, ref int Effect, [In] short Shift);
         
         /// <summary>
         /// The final Effect is passed by reference like the other drag callbacks.
@@ -408,65 +522,65 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
     /// changes would not reach the native caller.
     /// </summary>
     [ComVisible(false)]
-    public delegate void _ObbeliaListViewEvents_AfterLabelEditEventHandler(ref short cancel, [MarshalAs(UnmanagedType.BStr)] ref string newstring);
+    public delegate void _IgrListViewEvents_AfterLabelEditEventHandler(ref short cancel, [MarshalAs(UnmanagedType.BStr)] ref string newstring);
 
     [ComVisible(false)]
-    public delegate void _ObbeliaListViewEvents_BeforeLabelEditEventHandler(ref short cancel);
+    public delegate void _IgrListViewEvents_BeforeLabelEditEventHandler(ref short cancel);
 
     [ComVisible(false)]
-    public delegate void _ObbeliaListViewEvents_ContentsChangedEventHandler();
+    public delegate void _IgrListViewEvents_ContentsChangedEventHandler();
 
     [ComVisible(false)]
-    public delegate void _ObbeliaListViewEvents_DblClickEventHandler();
+    public delegate void _IgrListViewEvents_DblClickEventHandler();
 
     [ComVisible(false)]
-    public delegate void _ObbeliaListViewEvents_HeaderResizeEventHandler();
+    public delegate void _IgrListViewEvents_HeaderResizeEventHandler();
 
     [ComVisible(false)]
-    public delegate void _ObbeliaListViewEvents_KeyDownEventHandler([In] short KeyCode, [In] short Shift);
+    public delegate void _IgrListViewEvents_KeyDownEventHandler([In] short KeyCode, [In] short Shift);
 
     [ComVisible(false)]
-    public delegate void _ObbeliaListViewEvents_KeyUpEventHandler([In] short KeyCode, [In] short Shift);
+    public delegate void _IgrListViewEvents_KeyUpEventHandler([In] short KeyCode, [In] short Shift);
 
     [ComVisible(false)]
-    public delegate void _ObbeliaListViewEvents_MouseDownEventHandler([In] short Button, [In] short Shift);
+    public delegate void _IgrListViewEvents_MouseDownEventHandler([In] short Button, [In] short Shift);
 
     [ComVisible(false)]
-    public delegate void _ObbeliaListViewEvents_MouseUpEventHandler([In] short Button, [In] short Shift);
+    public delegate void _IgrListViewEvents_MouseUpEventHandler([In] short Button, [In] short Shift);
 
     [ComVisible(false)]
-    public delegate void _ObbeliaListViewEvents_MouseWheelEventEventHandler([In] bool Up);
+    public delegate void _IgrListViewEvents_MouseWheelEventEventHandler([In] bool Up);
 
     [ComVisible(false)]
-    public delegate void _ObbeliaListViewEvents_OLECompleteDragEventHandler(ref int Effect);
+    public delegate void _IgrListViewEvents_OLECompleteDragEventHandler(ref int Effect);
 
     /// <summary>
-    /// Shares the drop callback's signature; Data is the same ObbeliaDataObject412 type used by
+    /// Shares the drop callback's signature; Data is the same IgrDataObject412 type used by
     /// the other drag events.
     /// </summary>
     [ComVisible(false)]
-    public delegate void _ObbeliaListViewEvents_OLEDragDropEventHandler([MarshalAs(UnmanagedType.Interface)] ref ObbeliaDataObject412 Data, ref int Effect, [In] short Shift);
+    public delegate void _IgrListViewEvents_OLEDragDropEventHandler([MarshalAs(UnmanagedType.Interface)] ref IgrDataObject412 Data, ref int Effect, [In] short Shift);
 
     [ComVisible(false)]
-    public delegate void _ObbeliaListViewEvents_OLEDragOverEventHandler([MarshalAs(UnmanagedType.Interface)] ref ObbeliaDataObject412 Data, ref int Effect, [In] short Shift);
+    public delegate void _IgrListViewEvents_OLEDragOverEventHandler([MarshalAs(UnmanagedType.Interface)] ref IgrDataObject412 Data, ref int Effect, [In] short Shift);
 
     [ComVisible(false)]
-    public delegate void _ObbeliaListViewEvents_OLEGiveFeedbackEventHandler([In] int Effect, ref bool DefaultCursors);
+    public delegate void _IgrListViewEvents_OLEGiveFeedbackEventHandler([In] int Effect, ref bool DefaultCursors);
 
     [ComVisible(false)]
-    public delegate void _ObbeliaListViewEvents_OLEStartDragEventHandler([MarshalAs(UnmanagedType.Interface)] ref ObbeliaDataObject412 Data, ref int AllowedEffects);
+    public delegate void _IgrListViewEvents_OLEStartDragEventHandler([MarshalAs(UnmanagedType.Interface)] ref IgrDataObject412 Data, ref int AllowedEffects);
 
     /// <summary>
     ///The ObbeliaListView412Class coclass exposes the following interfaces:
-    ///- IObbeliaListView
+    ///- IIgrListView
     ///- ObbeliaListView412
     ///</summary>
     [ComImport()]
     [Guid("216206CF-09AF-4ED8-B33C-012C13AC3B6E")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
-    [ComSourceInterfaces("Valnovex.RAD2D.Interop.Components.SPTools._ObbeliaListViewEvents\0\0")]
-    public class ObbeliaListView412Class : IObbeliaListView, ObbeliaListView412, _ObbeliaListViewEvents_Event
+    [ComSourceInterfaces("Valnovex.RAD2D.Interop.Components.SPTools._IgrListViewEvents\0\0")]
+    public class ObbeliaListView412Class : IIgrListView, ObbeliaListView412, _IgrListViewEvents_Event
     {
 
 		
@@ -510,18 +624,91 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 		[DispId(16)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void Refresh();
+
+		[DispId(2)]
+		public virtual extern obbeliaStyle Style
+		{
+		    [DispId(2)]
+		    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		    get;
+		    [DispId(2)]
+		    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		    set;
+		}
+
+		[DispId(10)]
+		public virtual extern bool AllowLabelEditing
+		{
+		    [DispId(10)]
+		    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		    get;
+		    [DispId(10)]
+		    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		    set;
+		}
+
+		[DispId(12)]
+		public virtual extern IgrListItems412 ListItems
+		{
+		    [DispId(12)]
+		    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		    get;
+		}
+
+		[DispId(13)]
+		public virtual extern IgrColumnHeaders412 ColumnHeaders
+		{
+		    [DispId(13)]
+		    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		    get;
+		}
+
+		[DispId(17)]
+		public virtual extern bool DisableScrollBars
+		{
+		    [DispId(17)]
+		    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		    get;
+		    [DispId(17)]
+		    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		    set;
+		}
+
+		[DispId(18)]
+		public virtual extern bool WriteIconCacheToFile
+		{
+		    [DispId(18)]
+		    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		    set;
+		}
+
+		public virtual extern event _IgrListViewEvents_AfterLabelEditEventHandler AfterLabelEdit;
+		public virtual extern event _IgrListViewEvents_BeforeLabelEditEventHandler BeforeLabelEdit;
+		public virtual extern event _IgrListViewEvents_DblClickEventHandler DblClick;
+		public virtual extern event _IgrListViewEvents_HeaderResizeEventHandler HeaderResize;
+		public virtual extern event _IgrListViewEvents_KeyDownEventHandler KeyDown;
+		public virtual extern event _IgrListViewEvents_MouseUpEventHandler MouseUp;
+		public virtual extern event _IgrListViewEvents_OLEStartDragEventHandler OLEStartDrag;
+		public virtual extern event _IgrListViewEvents_OLEGiveFeedbackEventHandler OLEGiveFeedback;
+		public virtual extern event _IgrListViewEvents_OLEDragDropEventHandler OLEDragDrop;
+		public virtual extern event _IgrListViewEvents_OLEDragOverEventHandler OLEDragOver;
+		public virtual extern event _IgrListViewEvents_OLECompleteDragEventHandler OLECompleteDrag;
+		public virtual extern event _IgrListViewEvents_MouseDownEventHandler MouseDown;
+		public virtual extern event _IgrListViewEvents_ContentsChangedEventHandler ContentsChanged;
+		public virtual extern event _IgrListViewEvents_MouseWheelEventEventHandler MouseWheelEvent;
+		public virtual extern event _IgrListViewEvents_KeyUpEventHandler KeyUp;
     }
 
     /// <summary>
     ///The ObbeliaImageList412Class coclass exposes the following interfaces:
-    ///- IObbeliaImageList
+    ///- IIgrImageList
     ///- ObbeliaImageList412
     ///</summary>
     [ComImport()]
     [Guid("1D0E26E5-45A4-455C-A00B-64AAA35CA626")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
-    public class ObbeliaImageList412Class : IObbeliaImageList, ObbeliaImageList412
+    public class ObbeliaImageList412Class : IIgrImageList, ObbeliaImageList412
     {
         
         /// <summary>
@@ -592,5 +779,123 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 		[DispId(10)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern int GetIconCache();
+    }
+
+    [ComImport()]
+    [Guid("16036150-A22E-48F2-A347-8F3B6E90066A")]
+    [CoClass(typeof(ObbeliaListView412Class))]
+    public interface ObbeliaListView412 : IIgrListView, _IgrListViewEvents_Event
+    {
+    }
+
+    [ComImport()]
+    [Guid("98A2D15B-9FF6-490F-B059-06CF27FD6272")]
+    [CoClass(typeof(ObbeliaListItems412Class))]
+    public interface IgrListItems412 : IIgrListItems
+    {
+    }
+
+    [ComImport()]
+    [Guid("4850929C-542F-4816-A380-CD3027945137")]
+    [CoClass(typeof(ObbeliaMultiBar412Class))]
+    public interface ObbeliaMultiBar412 : IIgrMultiBar, _IgrMultiBarEvents_Event
+    {
+    }
+
+    [ComImport()]
+    [Guid("0E929682-6963-46E0-959F-1AA2003004D6")]
+    [CoClass(typeof(ObbeliaImageList412Class))]
+    public interface ObbeliaImageList412 : IIgrImageList
+    {
+    }
+
+    [ComImport()]
+    [Guid("0C5BF882-C983-4E18-9BC4-B246AAFC984E")]
+    [CoClass(typeof(ObbeliaDataObjectFiles412Class))]
+    public interface ObbeliaDataObjectFiles412 : IIgrDataObjectFiles
+    {
+    }
+
+    [ComImport()]
+    [Guid("74AD925D-0418-4264-82F9-C22233769C99")]
+    [CoClass(typeof(IgrColumnHeaders412Class))]
+    public interface IgrColumnHeaders412 : IIgrColumnHeaders
+    {
+    }
+
+    [ComImport()]
+    [Guid("78D985EA-0DA2-436A-9ECD-E3257BCADC9C")]
+    [CoClass(typeof(IgrDataObject412Class))]
+    public interface IgrDataObject412 : IIgrDataObject
+    {
+    }
+
+    [ComVisible(false)]
+    [ComEventInterface(typeof(_IgrListViewEvents), typeof(_IgrListViewEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface _IgrListViewEvents_Event
+    {
+        event _IgrListViewEvents_AfterLabelEditEventHandler AfterLabelEdit;
+        event _IgrListViewEvents_BeforeLabelEditEventHandler BeforeLabelEdit;
+        event _IgrListViewEvents_DblClickEventHandler DblClick;
+        event _IgrListViewEvents_HeaderResizeEventHandler HeaderResize;
+        event _IgrListViewEvents_KeyDownEventHandler KeyDown;
+        event _IgrListViewEvents_MouseUpEventHandler MouseUp;
+        event _IgrListViewEvents_OLEStartDragEventHandler OLEStartDrag;
+        event _IgrListViewEvents_OLEGiveFeedbackEventHandler OLEGiveFeedback;
+        event _IgrListViewEvents_OLEDragDropEventHandler OLEDragDrop;
+        event _IgrListViewEvents_OLEDragOverEventHandler OLEDragOver;
+        event _IgrListViewEvents_OLECompleteDragEventHandler OLECompleteDrag;
+        event _IgrListViewEvents_MouseDownEventHandler MouseDown;
+        event _IgrListViewEvents_ContentsChangedEventHandler ContentsChanged;
+        event _IgrListViewEvents_MouseWheelEventEventHandler MouseWheelEvent;
+        event _IgrListViewEvents_KeyUpEventHandler KeyUp;
+    }
+
+    [ComVisible(false)]
+    [ComEventInterface(typeof(_IgrMultiBarEvents), typeof(_IgrMultiBarEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface _IgrMultiBarEvents_Event
+    {
+        event _IgrMultiBarEvents_TabClickEventHandler TabClick;
+        event _IgrMultiBarEvents_ScrollEventEventHandler ScrollEvent;
+        event _IgrMultiBarEvents_RightButtonDownEventHandler RightButtonDown;
+    }
+
+    /// <summary>
+    /// A column of the list view, as IIgrColumnHeaders.Add returns it. The given code holds no
+    /// interface id for it, so it is declared as a dispatch interface by its members alone.
+    /// </summary>
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IgrColumnHeader412
+    {
+        short Index { get; }
+
+        string Text { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        short Width { get; set; }
+    }
+
+    /// <summary>
+    /// An item of the list view, as IIgrListItems.Add returns it; declared like IgrColumnHeader412.
+    /// SubItems is an indexed property, so it is reached through its accessor methods.
+    /// </summary>
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IgrListItem412
+    {
+        object ApplObject { [return: MarshalAs(UnmanagedType.IDispatch)] get; [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
+
+        short Index { get; }
+
+        string Key { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        bool Selected { get; set; }
+
+        string Text { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_SubItems([In] short Index);
+
+        void set_SubItems([In] short Index, [In, MarshalAs(UnmanagedType.BStr)] string pVal);
     }
 }

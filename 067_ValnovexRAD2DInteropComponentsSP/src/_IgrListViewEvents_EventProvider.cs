@@ -1145,12 +1145,30 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         }
         
         /// <summary>
-        /// Calls Finalize on this instance directly, then SuppressFinalize so that the garbage
-        /// collector does not call it a second time for this instance.
+        /// The events of _IgrListViewEvents_Event, each carried by its add_ and remove_ method.
+        /// </summary>
+        event _IgrListViewEvents_AfterLabelEditEventHandler _IgrListViewEvents_Event.AfterLabelEdit { add { add_AfterLabelEdit(value); } remove { remove_AfterLabelEdit(value); } }
+        event _IgrListViewEvents_BeforeLabelEditEventHandler _IgrListViewEvents_Event.BeforeLabelEdit { add { add_BeforeLabelEdit(value); } remove { remove_BeforeLabelEdit(value); } }
+        event _IgrListViewEvents_DblClickEventHandler _IgrListViewEvents_Event.DblClick { add { add_DblClick(value); } remove { remove_DblClick(value); } }
+        event _IgrListViewEvents_HeaderResizeEventHandler _IgrListViewEvents_Event.HeaderResize { add { add_HeaderResize(value); } remove { remove_HeaderResize(value); } }
+        event _IgrListViewEvents_KeyDownEventHandler _IgrListViewEvents_Event.KeyDown { add { add_KeyDown(value); } remove { remove_KeyDown(value); } }
+        event _IgrListViewEvents_MouseUpEventHandler _IgrListViewEvents_Event.MouseUp { add { add_MouseUp(value); } remove { remove_MouseUp(value); } }
+        event _IgrListViewEvents_OLEStartDragEventHandler _IgrListViewEvents_Event.OLEStartDrag { add { add_OLEStartDrag(value); } remove { remove_OLEStartDrag(value); } }
+        event _IgrListViewEvents_OLEGiveFeedbackEventHandler _IgrListViewEvents_Event.OLEGiveFeedback { add { add_OLEGiveFeedback(value); } remove { remove_OLEGiveFeedback(value); } }
+        event _IgrListViewEvents_OLEDragDropEventHandler _IgrListViewEvents_Event.OLEDragDrop { add { add_OLEDragDrop(value); } remove { remove_OLEDragDrop(value); } }
+        event _IgrListViewEvents_OLEDragOverEventHandler _IgrListViewEvents_Event.OLEDragOver { add { add_OLEDragOver(value); } remove { remove_OLEDragOver(value); } }
+        event _IgrListViewEvents_OLECompleteDragEventHandler _IgrListViewEvents_Event.OLECompleteDrag { add { add_OLECompleteDrag(value); } remove { remove_OLECompleteDrag(value); } }
+        event _IgrListViewEvents_MouseDownEventHandler _IgrListViewEvents_Event.MouseDown { add { add_MouseDown(value); } remove { remove_MouseDown(value); } }
+        event _IgrListViewEvents_ContentsChangedEventHandler _IgrListViewEvents_Event.ContentsChanged { add { add_ContentsChanged(value); } remove { remove_ContentsChanged(value); } }
+        event _IgrListViewEvents_MouseWheelEventEventHandler _IgrListViewEvents_Event.MouseWheelEvent { add { add_MouseWheelEvent(value); } remove { remove_MouseWheelEvent(value); } }
+        event _IgrListViewEvents_KeyUpEventHandler _IgrListViewEvents_Event.KeyUp { add { add_KeyUp(value); } remove { remove_KeyUp(value); } }
+
+        /// <summary>
+        /// There is no finalizer here; SuppressFinalize only keeps the garbage collector from
+        /// looking for one.
         /// </summary>
         public void Dispose() 
         {
-            this.Finalize();
             global::System.GC.SuppressFinalize(this);
         }
     }

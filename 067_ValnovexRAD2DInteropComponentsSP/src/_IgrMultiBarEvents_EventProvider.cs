@@ -284,11 +284,16 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 			m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)A_1, false);
 		}
 
+		/// <summary>
+		/// The events of _IgrMultiBarEvents_Event, each carried by its add_ and remove_ method.
+		/// </summary>
+		event _IgrMultiBarEvents_TabClickEventHandler _IgrMultiBarEvents_Event.TabClick { add { add_TabClick(value); } remove { remove_TabClick(value); } }
+		event _IgrMultiBarEvents_ScrollEventEventHandler _IgrMultiBarEvents_Event.ScrollEvent { add { add_ScrollEvent(value); } remove { remove_ScrollEvent(value); } }
+		event _IgrMultiBarEvents_RightButtonDownEventHandler _IgrMultiBarEvents_Event.RightButtonDown { add { add_RightButtonDown(value); } remove { remove_RightButtonDown(value); } }
+
 		public void Dispose()
 		{
-			// Runs the type's finalization work at once and then stops the GC from running it a
-			// second time.
-			Finalize();
+			// There is no finalizer here; SuppressFinalize only keeps the GC from looking for one.
 			GC.SuppressFinalize(this);
 		}
 

@@ -14,32 +14,32 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
   /// </summary>
   [TypeLibType(TypeLibTypeFlags.FHidden)]
   [ClassInterface(ClassInterfaceType.None)]
-  public sealed class _ObbeliaListViewEvents_SinkHelper : _ObbeliaListViewEvents
+  public sealed class _IgrListViewEvents_SinkHelper : _IgrListViewEvents
   {
     /// <summary>
     /// Nothing in this class reads or changes this field after the constructor sets it to 0.
     /// </summary>
     public int m_dwCookie;
-    public _ObbeliaListViewEvents_AfterLabelEditEventHandler m_AfterLabelEditDelegate;
-    public _ObbeliaListViewEvents_BeforeLabelEditEventHandler m_BeforeLabelEditDelegate;
-    public _ObbeliaListViewEvents_DblClickEventHandler m_DblClickDelegate;
-    public _ObbeliaListViewEvents_HeaderResizeEventHandler m_HeaderResizeDelegate;
-    public _ObbeliaListViewEvents_KeyDownEventHandler m_KeyDownDelegate;
-    public _ObbeliaListViewEvents_MouseUpEventHandler m_MouseUpDelegate;
-    public _ObbeliaListViewEvents_OLEStartDragEventHandler m_OLEStartDragDelegate;
-    public _ObbeliaListViewEvents_OLEGiveFeedbackEventHandler m_OLEGiveFeedbackDelegate;
-    public _ObbeliaListViewEvents_OLEDragDropEventHandler m_OLEDragDropDelegate;
-    public _ObbeliaListViewEvents_OLEDragOverEventHandler m_OLEDragOverDelegate;
-    public _ObbeliaListViewEvents_OLECompleteDragEventHandler m_OLECompleteDragDelegate;
-    public _ObbeliaListViewEvents_MouseDownEventHandler m_MouseDownDelegate;
-    public _ObbeliaListViewEvents_ContentsChangedEventHandler m_ContentsChangedDelegate;
-    public _ObbeliaListViewEvents_MouseWheelEventEventHandler m_MouseWheelEventDelegate;
-    public _ObbeliaListViewEvents_KeyUpEventHandler m_KeyUpDelegate;
+    public _IgrListViewEvents_AfterLabelEditEventHandler m_AfterLabelEditDelegate;
+    public _IgrListViewEvents_BeforeLabelEditEventHandler m_BeforeLabelEditDelegate;
+    public _IgrListViewEvents_DblClickEventHandler m_DblClickDelegate;
+    public _IgrListViewEvents_HeaderResizeEventHandler m_HeaderResizeDelegate;
+    public _IgrListViewEvents_KeyDownEventHandler m_KeyDownDelegate;
+    public _IgrListViewEvents_MouseUpEventHandler m_MouseUpDelegate;
+    public _IgrListViewEvents_OLEStartDragEventHandler m_OLEStartDragDelegate;
+    public _IgrListViewEvents_OLEGiveFeedbackEventHandler m_OLEGiveFeedbackDelegate;
+    public _IgrListViewEvents_OLEDragDropEventHandler m_OLEDragDropDelegate;
+    public _IgrListViewEvents_OLEDragOverEventHandler m_OLEDragOverDelegate;
+    public _IgrListViewEvents_OLECompleteDragEventHandler m_OLECompleteDragDelegate;
+    public _IgrListViewEvents_MouseDownEventHandler m_MouseDownDelegate;
+    public _IgrListViewEvents_ContentsChangedEventHandler m_ContentsChangedDelegate;
+    public _IgrListViewEvents_MouseWheelEventEventHandler m_MouseWheelEventDelegate;
+    public _IgrListViewEvents_KeyUpEventHandler m_KeyUpDelegate;
     /// <summary>
     /// Being internal, only code in the same assembly can create a sink; these assignments repeat
     /// the defaults the fields already have.
     /// </summary>
-    internal _ObbeliaListViewEvents_SinkHelper()
+    internal _IgrListViewEvents_SinkHelper()
     {
       m_dwCookie = 0;
       m_AfterLabelEditDelegate = null;
@@ -112,7 +112,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
       }
     }
     public void OLEStartDrag(
-      ref ObbeliaDataObject412 A_1,
+      ref IgrDataObject412 A_1,
       ref int A_2)
     {
       // The data object is passed by reference, so a handler may replace the object itself and not
@@ -133,7 +133,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
       }
     }
     public void OLEDragDrop(
-      ref ObbeliaDataObject412 A_1,
+      ref IgrDataObject412 A_1,
       ref int A_2,
       short A_3)
     {
@@ -144,7 +144,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
       }
     }
     public void OLEDragOver(
-      ref ObbeliaDataObject412 A_1,
+      ref IgrDataObject412 A_1,
       ref int A_2,
       short A_3)
     {
