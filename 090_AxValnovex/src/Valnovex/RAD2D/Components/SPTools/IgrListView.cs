@@ -4,7 +4,7 @@
  * list items are exposed through managed wrappers that are created on first access and cached in
  * fields, so every later call returns the same object. Dispose disposes both wrappers before
  * disposing the base control. Style converts between the public igrStyle enum and the control's
- * IgrStyleConstants by numeric cast.
+ * obbeliaStyle by numeric cast.
  */
 using System;
 using System.Collections.Generic;
@@ -17,7 +17,7 @@ using RADLogger = Valnovex.RAD2D.Components.ErrorLogger.Logger;
 namespace Valnovex.RAD2D.Components.SPTools
 {
     /// <summary>
-    /// Style casts these values to and from IgrStyleConstants by number, so each one must equal the
+    /// Style casts these values to and from obbeliaStyle by number, so each one must equal the
     /// control's matching constant.
     /// </summary>
     public enum igrStyle
@@ -383,7 +383,7 @@ namespace Valnovex.RAD2D.Components.SPTools
                 {
                     // A C# enum cast does not validate, so a number outside the four members
                     // reaches the control unchanged, and any exception it raises is reported.
-                    base.Style = (IgrStyleConstants)(value);
+                    base.Style = (obbeliaStyle)(value);
                 }
                 catch (Exception e)
                 {

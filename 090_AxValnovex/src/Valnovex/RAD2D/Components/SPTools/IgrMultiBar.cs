@@ -1,6 +1,6 @@
 /*
  * Subclasses the tab-bar ActiveX wrapper to expose Orientation as the public igrOrientation enum,
- * casting by number to and from IgrOrientationConstants. Reads and writes are logged when logging
+ * casting by number to and from obbeliaOrientation. Reads and writes are logged when logging
  * was on at construction, and any exception goes to Logger.HandleRADError instead of the caller.
  */
 using System;
@@ -13,7 +13,7 @@ using RADLogger = Valnovex.RAD2D.Components.ErrorLogger.Logger;
 namespace Valnovex.RAD2D.Components.SPTools
 {
     /// <summary>
-    /// Cast by number against IgrOrientationConstants, so each value must match the control's
+    /// Cast by number against obbeliaOrientation, so each value must match the control's
     /// constant.
     /// </summary>
     public enum igrOrientation
@@ -91,7 +91,7 @@ namespace Valnovex.RAD2D.Components.SPTools
                 {
                     // The cast does not validate, so numbers outside the four members reach the
                     // control unchanged.
-                    base.Orientation = (IgrOrientationConstants)(value);
+                    base.Orientation = (obbeliaOrientation)(value);
                 }
                 catch (Exception e)
                 {

@@ -61,7 +61,7 @@ namespace AxValnovex.RAD2D.Interop.Components.SPTools
         /// </summary>
         [DispId(5)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public virtual igrOrientation Orientation
+        public virtual obbeliaOrientation Orientation
         {
             get
             {

@@ -15,6 +15,7 @@ namespace AxValnovex.RAD2D.Interop.Components.SPTools
     using System.Runtime.InteropServices.ComTypes;
     using System.Security.Permissions;
     using System.Windows.Forms;
+    using Valnovex.RAD2D.Interop.Components.SPTools;
 
     /// <summary>
     /// The class id here and the one passed to the base constructor name the same COM class. The
@@ -60,7 +61,7 @@ namespace AxValnovex.RAD2D.Interop.Components.SPTools
         /// control's dispatch id for it.
         /// </summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), DispId(2)]
-        public virtual Valnovex.RAD2D.Interop.Components.SPTools.igrStyle Style
+        public virtual Valnovex.RAD2D.Interop.Components.SPTools.obbeliaStyle Style
         {
             // Reading before the COM object is attached throws with PropertyGet, so the exception
             // reports both the property name and the kind of access that failed.
@@ -743,6 +744,189 @@ namespace AxValnovex.RAD2D.Interop.Components.SPTools
         public _IgrListViewEvents_MouseWheelEventEvent(bool up)
         {
             this.up = up;
+        }
+    }
+
+    public class _IgrListViewEvents_KeyUpEvent
+    {
+        public short keyCode;
+        public short shift;
+
+        public _IgrListViewEvents_KeyUpEvent(short keyCode, short shift)
+        {
+            this.keyCode = keyCode;
+            this.shift = shift;
+        }
+    }
+
+    /// <summary>
+    /// Implements the control's event interface. ClassInterface(None) makes COM see only
+    /// _IgrListViewEvents, not a generated class interface. The control calls these methods through
+    /// the connection set up in CreateSink.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    internal class AxIgrListView412EventMulticaster : _IgrListViewEvents
+    {
+        /// <summary>
+        /// The wrapper whose RaiseOn methods fire the events. It is set once in the constructor.
+        /// </summary>
+        private AxIgrListView412 parent;
+
+        public AxIgrListView412EventMulticaster(AxIgrListView412 parent)
+        {
+            this.parent = parent;
+        }
+
+        /// <summary>
+        /// Example: the control calls with cancel 0 and newstring "Report", and a handler sets
+        /// e.cancel to 1. After the raise, cancel holds 1 and newstring still holds "Report", and
+        /// both return through the ref parameters.
+        /// </summary>
+        public virtual void AfterLabelEdit(ref short cancel, ref string newstring)
+        {
+            _IgrListViewEvents_AfterLabelEditEvent e = new _IgrListViewEvents_AfterLabelEditEvent(cancel, newstring);
+            parent.RaiseOnAfterLabelEdit(parent, e);
+            cancel = e.cancel;
+            newstring = e.newstring;
+
+        }
+
+        /// <summary>
+        /// Only cancel flows back, so a handler can change it before the edit begins.
+        /// </summary>
+        public virtual void BeforeLabelEdit(ref short cancel)
+        {
+            _IgrListViewEvents_BeforeLabelEditEvent e = new _IgrListViewEvents_BeforeLabelEditEvent(cancel);
+            parent.RaiseOnBeforeLabelEdit(parent, e);
+            cancel = e.cancel;
+
+        }
+
+        /// <summary>
+        /// There are no arguments, so a new EventArgs is created for each call.
+        /// </summary>
+        public virtual void DblClick()
+        {
+            EventArgs e = new EventArgs();
+            parent.RaiseOnDblClick(parent, e);
+
+        }
+
+        public virtual void HeaderResize()
+        {
+            EventArgs e = new EventArgs();
+            parent.RaiseOnHeaderResize(parent, e);
+
+        }
+
+        /// <summary>
+        /// keyCode and shift come by value; nothing is returned to the control.
+        /// </summary>
+        public virtual void KeyDown(short keyCode, short shift)
+        {
+            _IgrListViewEvents_KeyDownEvent e = new _IgrListViewEvents_KeyDownEvent(keyCode, shift);
+            parent.RaiseOnKeyDownEvent(parent, e);
+
+        }
+
+        public virtual void MouseUp(short button, short shift)
+        {
+            _IgrListViewEvents_MouseUpEvent e = new _IgrListViewEvents_MouseUpEvent(button, shift);
+            parent.RaiseOnMouseUpEvent(parent, e);
+
+        }
+
+        /// <summary>
+        /// Copies data and allowedEffects back so the control sees any change a handler made.
+        /// </summary>
+        public virtual void OLEStartDrag(ref Valnovex.RAD2D.Interop.Components.SPTools.IgrDataObject412 data, ref int allowedEffects)
+        {
+            _IgrListViewEvents_OLEStartDragEvent e = new _IgrListViewEvents_OLEStartDragEvent(data, allowedEffects);
+            parent.RaiseOnOLEStartDrag(parent, e);
+            data = e.data;
+            allowedEffects = e.allowedEffects;
+
+        }
+
+        /// <summary>
+        /// Only defaultCursors is ref here, so only it is copied back.
+        /// </summary>
+        public virtual void OLEGiveFeedback(int effect, ref bool defaultCursors)
+        {
+            _IgrListViewEvents_OLEGiveFeedbackEvent e = new _IgrListViewEvents_OLEGiveFeedbackEvent(effect, defaultCursors);
+            parent.RaiseOnOLEGiveFeedback(parent, e);
+            defaultCursors = e.defaultCursors;
+
+        }
+
+        /// <summary>
+        /// shift is passed by value and is not copied back; data and effect are.
+        /// </summary>
+        public virtual void OLEDragDrop(ref Valnovex.RAD2D.Interop.Components.SPTools.IgrDataObject412 data, ref int effect, short shift)
+        {
+            _IgrListViewEvents_OLEDragDropEvent e = new _IgrListViewEvents_OLEDragDropEvent(data, effect, shift);
+            parent.RaiseOnOLEDragDrop(parent, e);
+            data = e.data;
+            effect = e.effect;
+
+        }
+
+        /// <summary>
+        /// Same copy-back rule as OLEDragDrop: data and effect return, shift does not.
+        /// </summary>
+        public virtual void OLEDragOver(ref Valnovex.RAD2D.Interop.Components.SPTools.IgrDataObject412 data, ref int effect, short shift)
+        {
+            _IgrListViewEvents_OLEDragOverEvent e = new _IgrListViewEvents_OLEDragOverEvent(data, effect, shift);
+            parent.RaiseOnOLEDragOver(parent, e);
+            data = e.data;
+            effect = e.effect;
+
+        }
+
+        /// <summary>
+        /// effect returns to the control through the ref parameter.
+        /// </summary>
+        public virtual void OLECompleteDrag(ref int effect)
+        {
+            _IgrListViewEvents_OLECompleteDragEvent e = new _IgrListViewEvents_OLECompleteDragEvent(effect);
+            parent.RaiseOnOLECompleteDrag(parent, e);
+            effect = e.effect;
+
+        }
+
+        public virtual void MouseDown(short button, short shift)
+        {
+            _IgrListViewEvents_MouseDownEvent e = new _IgrListViewEvents_MouseDownEvent(button, shift);
+            parent.RaiseOnMouseDownEvent(parent, e);
+
+        }
+
+        public virtual void ContentsChanged()
+        {
+            EventArgs e = new EventArgs();
+            parent.RaiseOnContentsChanged(parent, e);
+
+        }
+
+        /// <summary>
+        /// The COM method name matches the interface, while the public event it fires is
+        /// MouseWheelEvent.
+        /// </summary>
+        public virtual void MouseWheelEvent(bool up)
+        {
+            _IgrListViewEvents_MouseWheelEventEvent e = new _IgrListViewEvents_MouseWheelEventEvent(up);
+            parent.RaiseOnMouseWheelEvent(parent, e);
+
+        }
+
+        /// <summary>
+        /// Arguments come by value, as in KeyDown.
+        /// </summary>
+        public virtual void KeyUp(short keyCode, short shift)
+        {
+            _IgrListViewEvents_KeyUpEvent e = new _IgrListViewEvents_KeyUpEvent(keyCode, shift);
+            parent.RaiseOnKeyUpEvent(parent, e);
+
         }
     }
 }
