@@ -1,7 +1,7 @@
 /*
  * Declares the COM contracts through which .NET code drives six native list controls: two colour
  * lists, two style lists and two unit-value lists. It also declares the event interfaces those
- * controls call back into, plus delegates that mirror the event signatures. Every interface is an
+ * controls call back into, whose delegates are in Interop.JControls.Delegates.cs. Every interface is an
  * IDispatch interface, so each .NET call becomes an Invoke on the native object, chosen by the
  * member's DispId rather than by vtable slot or name. Control interfaces carry calls from .NET to
  * the control, and events interfaces run the other way. No state is held here; the lists
@@ -175,21 +175,6 @@ namespace Valnovex.RAD2D.Interop.MacroControls.JControls
         void ColorNotFound([ComAliasName("stdole.OLE_COLOR")] uint newColor);
     }
     /// <summary>
-    /// Each delegate copies the signature of its matching events-interface member, including ref on
-    /// bCancel. ComVisible(false) keeps these .NET-only types out of anything exported to COM.
-    /// </summary>
-    [ComVisible(false)]
-    public delegate void _AlraraColorPickerBtnEvents_CClickEventHandler(ref bool bCancel);
-
-    [ComVisible(false)]
-    public delegate void _AlraraColorPickerBtnEvents_ClickEventHandler();
-
-    [ComVisible(false)]
-    public delegate void _AlraraColorPickerBtnEvents_ColorChangedEventHandler([ComAliasName("stdole.OLE_COLOR")] uint newColor);
-
-    [ComVisible(false)]
-    public delegate void _AlraraColorPickerBtnEvents_ColorNotFoundEventHandler([ComAliasName("stdole.OLE_COLOR")] uint newColor);
-    /// <summary>
     /// Here ColorNotFound is DispId 2, while the button's events interface puts it at 3, so each
     /// listener must follow its own interface's numbering.
     /// </summary>
@@ -207,11 +192,6 @@ namespace Valnovex.RAD2D.Interop.MacroControls.JControls
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void ColorNotFound([ComAliasName("stdole.OLE_COLOR")] uint newColor);
     }
-    [ComVisible(false)]
-    public delegate void _AlraraColorPickerComboBoxEvents_ColorChangedEventHandler([ComAliasName("stdole.OLE_COLOR")] uint newColor);
-
-    [ComVisible(false)]
-    public delegate void _AlraraColorPickerComboBoxEvents_ColorNotFoundEventHandler([ComAliasName("stdole.OLE_COLOR")] uint newColor);
     /// <summary>
     /// Style positions and counts are short, so no position above 32767 can be addressed, while
     /// style ids stay 32-bit int.
@@ -302,14 +282,6 @@ namespace Valnovex.RAD2D.Interop.MacroControls.JControls
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void StyleChanged(int styleID);
     }
-    [ComVisible(false)]
-    public delegate void _AlraraStyleBtnEvents_CClickEventHandler(ref bool bCancel);
-
-    [ComVisible(false)]
-    public delegate void _AlraraStyleBtnEvents_ClickEventHandler();
-
-    [ComVisible(false)]
-    public delegate void _AlraraStyleBtnEvents_StyleChangedEventHandler(int styleID);
     /// <summary>
     /// Offers no SizeToContent and no name lookups, so entries are read only by position through
     /// GetStyleFromCB, with short positions as in the button.
@@ -365,8 +337,6 @@ namespace Valnovex.RAD2D.Interop.MacroControls.JControls
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void StyleChanged(int newValue);
     }
-    [ComVisible(false)]
-    public delegate void _AlraraStyleComboBoxEvents_StyleChangedEventHandler(int newValue);
     /// <summary>
     /// Values are doubles and positions are ints; the interface offers no lookup from value to
     /// position.
@@ -431,14 +401,6 @@ namespace Valnovex.RAD2D.Interop.MacroControls.JControls
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void ValueChanged(double newValue);
     }
-    [ComVisible(false)]
-    public delegate void _AlraraUnitButtonEvents_CClickEventHandler(ref bool bCancel);
-
-    [ComVisible(false)]
-    public delegate void _AlraraUnitButtonEvents_ClickEventHandler();
-
-    [ComVisible(false)]
-    public delegate void _AlraraUnitButtonEvents_ValueChangedEventHandler(double newValue);
     /// <summary>
     /// Shares AddValue, GetCount, DeleteValue and ResetContent with the unit button, but under
     /// other DispIds (16 to 20 instead of 24 to 27 and 23). It adds text commands, edit-field

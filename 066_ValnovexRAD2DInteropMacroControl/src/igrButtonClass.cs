@@ -33,5 +33,8 @@ namespace Valnovex.RAD2D.Interop.MacroControls.JControls {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [PreserveSig()]
         public virtual extern void AboutBox();
+
+        public virtual extern event _AlraraButtonEvents_DropdownPressedEventHandler DropdownPressed;
+        public virtual extern event _AlraraButtonEvents_ClickEventHandler Click;
     }
 }

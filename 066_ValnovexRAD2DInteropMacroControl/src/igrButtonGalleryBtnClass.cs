@@ -118,5 +118,11 @@ namespace Valnovex.RAD2D.Interop.MacroControls.JControls {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [PreserveSig()]
         public virtual extern void AboutBox();
+
+        public virtual extern event _AlraraButtonGalleryBtnEvents_ButtonChangedEventHandler ButtonChanged;
+        public virtual extern event _AlraraButtonGalleryBtnEvents_FocusChangedEventHandler FocusChanged;
+        public virtual extern event _AlraraButtonGalleryBtnEvents_MouseEnterEventHandler MouseEnter;
+        public virtual extern event _AlraraButtonGalleryBtnEvents_MouseLeaveEventHandler MouseLeave;
+        public virtual extern event _AlraraButtonGalleryBtnEvents_ClickEventHandler Click;
     }
 }

@@ -115,5 +115,10 @@ namespace Valnovex.RAD2D.Interop.MacroControls.JControls {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [PreserveSig()]
         public virtual extern void AboutBox();
+
+        public virtual extern event _AlraraButtonGalleryEvents_ButtonClickedEventHandler ButtonClicked;
+        public virtual extern event _AlraraButtonGalleryEvents_FocusChangedEventHandler FocusChanged;
+        public virtual extern event _AlraraButtonGalleryEvents_MouseEnterEventHandler MouseEnter;
+        public virtual extern event _AlraraButtonGalleryEvents_MouseLeaveEventHandler MouseLeave;
     }
 }

@@ -79,5 +79,68 @@ namespace Valnovex.RAD2D.Interop.MacroControls.JControls {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [PreserveSig()]
         public virtual extern void AboutBox();
+
+        public virtual extern string AppProgID
+        {
+            [DispId(13)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [DispId(13)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        public virtual extern bool AutomaticAdd
+        {
+            [DispId(12)]
+            get;
+            [DispId(12)]
+            set;
+        }
+
+        public virtual extern uint CurrentColor
+        {
+            [DispId(3)]
+            get;
+            [DispId(3)]
+            set;
+        }
+
+        public virtual extern stdole.StdFont Font
+        {
+            [DispId(-512)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+            [DispId(-512)]
+            [param: MarshalAs(UnmanagedType.Interface)]
+            set;
+        }
+
+        public virtual extern bool IsEnabled
+        {
+            [DispId(1)]
+            get;
+            [DispId(1)]
+            set;
+        }
+
+        public virtual extern bool NoneAllowed
+        {
+            [DispId(2)]
+            get;
+            [DispId(2)]
+            set;
+        }
+
+        public virtual extern short Type
+        {
+            [DispId(14)]
+            get;
+            [DispId(14)]
+            set;
+        }
+
+        public virtual extern event _AlraraColorPickerComboBoxEvents_ColorChangedEventHandler ColorChanged;
+        public virtual extern event _AlraraColorPickerComboBoxEvents_ColorNotFoundEventHandler ColorNotFound;
     }
 }

@@ -76,5 +76,202 @@ namespace Valnovex.RAD2D.Interop.MacroControls.JControls {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [PreserveSig()]
         public virtual extern void AboutBox();
+
+        public virtual extern int AdjustColumnBy
+        {
+            [DispId(24)]
+            get;
+            [DispId(24)]
+            set;
+        }
+
+        public virtual extern int AdjustOnNthRow
+        {
+            [DispId(23)]
+            get;
+            [DispId(23)]
+            set;
+        }
+
+        public virtual extern string AppProgID
+        {
+            [DispId(18)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [DispId(18)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        public virtual extern AppearanceConstants Appearance
+        {
+            [DispId(-520)]
+            get;
+            [DispId(-520)]
+            set;
+        }
+
+        public virtual extern bool AutoAdjustRows
+        {
+            [DispId(22)]
+            get;
+            [DispId(22)]
+            set;
+        }
+
+        public virtual extern bool AutoGrowPalette
+        {
+            [DispId(25)]
+            get;
+            [DispId(25)]
+            set;
+        }
+
+        public virtual extern bool AutomaticAdd
+        {
+            [DispId(17)]
+            get;
+            [DispId(17)]
+            set;
+        }
+
+        public virtual extern stdole.StdPicture Bitmap
+        {
+            [DispId(4)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+            [DispId(4)]
+            [param: MarshalAs(UnmanagedType.Interface)]
+            set;
+        }
+
+        public virtual extern bool BlankAllowed
+        {
+            [DispId(13)]
+            get;
+            [DispId(13)]
+            set;
+        }
+
+        public virtual extern bool ClassicIcons
+        {
+            [DispId(29)]
+            get;
+            [DispId(29)]
+            set;
+        }
+
+        public virtual extern bool ColorIcons
+        {
+            [DispId(30)]
+            get;
+            [DispId(30)]
+            set;
+        }
+
+        public virtual extern int ColorWells
+        {
+            [DispId(20)]
+            get;
+            [DispId(20)]
+            set;
+        }
+
+        public virtual extern int Columns
+        {
+            [DispId(21)]
+            get;
+            [DispId(21)]
+            set;
+        }
+
+        public virtual extern uint CurrentColor
+        {
+            [DispId(3)]
+            get;
+            [DispId(3)]
+            set;
+        }
+
+        public virtual extern string CurrentColorString
+        {
+            [DispId(8)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [DispId(8)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        public virtual extern bool IsEnabled
+        {
+            [DispId(9)]
+            get;
+            [DispId(9)]
+            set;
+        }
+
+        public virtual extern bool IsMouseActive
+        {
+            [DispId(19)]
+            get;
+            [DispId(19)]
+            set;
+        }
+
+        public virtual extern stdole.StdPicture Mask
+        {
+            [DispId(5)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+            [DispId(5)]
+            [param: MarshalAs(UnmanagedType.Interface)]
+            set;
+        }
+
+        public virtual extern bool MoreAllowed
+        {
+            [DispId(1)]
+            get;
+            [DispId(1)]
+            set;
+        }
+
+        public virtual extern bool NoneAllowed
+        {
+            [DispId(2)]
+            get;
+            [DispId(2)]
+            set;
+        }
+
+        public virtual extern short Size
+        {
+            [DispId(7)]
+            get;
+            [DispId(7)]
+            set;
+        }
+
+        public virtual extern short Type
+        {
+            [DispId(6)]
+            get;
+            [DispId(6)]
+            set;
+        }
+
+        public virtual extern int hPal
+        {
+            [DispId(12)]
+            get;
+            [DispId(12)]
+            set;
+        }
+
+        public virtual extern event _AlraraColorPickerBtnEvents_ClickEventHandler Click;
+        public virtual extern event _AlraraColorPickerBtnEvents_CClickEventHandler CClick;
+        public virtual extern event _AlraraColorPickerBtnEvents_ColorChangedEventHandler ColorChanged;
+        public virtual extern event _AlraraColorPickerBtnEvents_ColorNotFoundEventHandler ColorNotFound;
     }
 }

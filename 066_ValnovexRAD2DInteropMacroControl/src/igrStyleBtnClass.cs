@@ -85,5 +85,75 @@ namespace Valnovex.RAD2D.Interop.MacroControls.JControls {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [PreserveSig()]
         public virtual extern void AboutBox();
+
+        public virtual extern AppearanceConstants Appearance
+        {
+            [DispId(-520)]
+            get;
+            [DispId(-520)]
+            set;
+        }
+
+        public virtual extern stdole.StdPicture Bitmap
+        {
+            [DispId(2)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+            [DispId(2)]
+            [param: MarshalAs(UnmanagedType.Interface)]
+            set;
+        }
+
+        public virtual extern bool ClassicIcons
+        {
+            [DispId(15)]
+            get;
+            [DispId(15)]
+            set;
+        }
+
+        public virtual extern bool ColorIcons
+        {
+            [DispId(16)]
+            get;
+            [DispId(16)]
+            set;
+        }
+
+        public virtual extern short CurrentStyle
+        {
+            [DispId(1)]
+            get;
+            [DispId(1)]
+            set;
+        }
+
+        public virtual extern bool IsEnabled
+        {
+            [DispId(3)]
+            get;
+            [DispId(3)]
+            set;
+        }
+
+        public virtual extern bool IsMouseActive
+        {
+            [DispId(14)]
+            get;
+            [DispId(14)]
+            set;
+        }
+
+        public virtual extern short Size
+        {
+            [DispId(4)]
+            get;
+            [DispId(4)]
+            set;
+        }
+
+        public virtual extern event _AlraraStyleBtnEvents_ClickEventHandler Click;
+        public virtual extern event _AlraraStyleBtnEvents_CClickEventHandler CClick;
+        public virtual extern event _AlraraStyleBtnEvents_StyleChangedEventHandler StyleChanged;
     }
 }

@@ -48,4 +48,30 @@ public class igrStyleComboBoxClass : _AlraraStyleComboBox, igrStyleComboBox, _Al
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 	[DispId(-552)]
 	public virtual extern void AboutBox();
+
+	public virtual extern AppearanceConstants Appearance
+	{
+		[DispId(-520)]
+		get;
+		[DispId(-520)]
+		set;
+	}
+
+	public virtual extern int CurrentStyle
+	{
+		[DispId(1)]
+		get;
+		[DispId(1)]
+		set;
+	}
+
+	public virtual extern bool IsEnabled
+	{
+		[DispId(2)]
+		get;
+		[DispId(2)]
+		set;
+	}
+
+	public virtual extern event _AlraraStyleComboBoxEvents_StyleChangedEventHandler StyleChanged;
 }
