@@ -9,7 +9,6 @@
  */
 using System;
 using System.Runtime.InteropServices;
-using RadNetLogger;
 using Valnovex.RAD2D;
 using Valnovex.RAD2D.Exceptions;
 namespace Valnovex.RAD2D

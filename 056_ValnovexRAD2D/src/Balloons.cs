@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;   // for Marshal class
 using Valnovex.RAD2D.Exceptions;
 using Valnovex.RAD2D.Stubs;
-using RadNetLogger;
 
 using SystemNullReferenceException = System.NullReferenceException;
 

@@ -17,10 +17,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices;
 using Valnovex.RAD2D.Interop.RAD2D;
 using Valnovex.RAD2D.Exceptions;
-using Valnovex.RAD2D.Utilities;
-using Utility = Valnovex.RAD2D.Utilities.Utility;
-using LogOp = Valnovex.RAD2D.RADNetLogger.LogOperations;
-using Valnovex.RAD2D.RADNetLogger;
 
 namespace Valnovex.RAD2D
 {

@@ -14,7 +14,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Valnovex.RAD2D.Interop.RAD2D;
 using System.Runtime.InteropServices;
-using Valnovex.RAD2D.EventDelegates;
 
 namespace Valnovex.RAD2D
 {

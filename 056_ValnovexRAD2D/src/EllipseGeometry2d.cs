@@ -12,7 +12,6 @@ using System.Linq;
 using Valnovex;
 using Valnovex.RAD2D;
 using Valnovex.RAD2D.Interop.RAD2D;
-using TouchCommon;
 using Valnovex.RAD2D.Exceptions;
 using Valnovex.RAD2D.Internal;
 

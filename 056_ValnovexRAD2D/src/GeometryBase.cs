@@ -6,7 +6,6 @@
  * through the ComRadObject guard that throws once the reference has been released. Release is done
  * by the virtual Dispose(bool), which frees the engine reference only once.
  */
-using Valnovex.RAD2D.Common;
 using Valnovex.RAD2D.Exceptions;
 using Valnovex.RAD2D.Interop.RAD2D;
 using System;

@@ -11,7 +11,6 @@
 using System;
 using System.Linq;
 using Valnovex.RAD2D.Exceptions;
-using Valnovex.RAD2D.CsLogger;
 
 namespace Valnovex.RAD2D
 {

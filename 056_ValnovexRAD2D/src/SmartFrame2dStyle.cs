@@ -14,7 +14,6 @@ using System.Runtime.InteropServices;
 
 using ValnovexPDS = Valnovex.RAD2D.Interop.RAD2D;
 using Valnovex.RAD2D.Exceptions;
-using RADNetLogger;
 
 namespace Valnovex.RAD2D
 {

@@ -10,7 +10,6 @@
 using System;
 using InteropRAD2D = Valnovex.RAD2D.Interop.RAD2D;
 using Valnovex.RAD2D.Exceptions;
-using Valnovex.Frameworks.Automation;
 
 namespace Valnovex.RAD2D
 {

@@ -9,7 +9,6 @@
  * errors go to HandleRADError.
  */
 using Valnovex.RAD2D.Exceptions;
-using RadNetLogger;
 using System;
 using System.Linq;
 

@@ -13,7 +13,7 @@ using System.Runtime.InteropServices;
 using Valnovex.RAD2D.Exceptions;
 using System.Collections;
 using System.Collections.Generic;
-using Valnovex.RAD2D.Internals;
+using Valnovex.RAD2D.Internal;
 
 using ComRad = Valnovex.RAD2D.Interop.RAD2D;
 

@@ -8,7 +8,6 @@
  * runs this class's guard once and then hands off to the base class.
  */
 using System;
-using Valnovex.RAD2D.Interfaces;
 using Valnovex.RAD2D.Exceptions;
 using Valnovex.RAD2D.Interop.RAD2D;
 

@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Valnovex.RAD2D.Interop.RAD2D;
 using Valnovex.RAD2D.Exceptions;
-using RadNetLogger;
 
 namespace Valnovex.RAD2D
 {
