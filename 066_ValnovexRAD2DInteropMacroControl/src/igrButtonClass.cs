@@ -34,6 +34,28 @@ namespace Valnovex.RAD2D.Interop.MacroControls.JControls {
         [PreserveSig()]
         public virtual extern void AboutBox();
 
+        public virtual extern AppearanceConstants Appearance { [DispId(-520)] get; [DispId(-520)] set; }
+
+        public virtual extern uint BackColor { [DispId(7)] get; [DispId(7)] set; }
+
+        public virtual extern stdole.StdPicture Bitmap { [DispId(-523)] [return: MarshalAs(UnmanagedType.Interface)] get; [DispId(-523)] [param: MarshalAs(UnmanagedType.Interface)] set; }
+
+        public virtual extern bool ClassicIcons { [DispId(10)] get; [DispId(10)] set; }
+
+        public virtual extern bool IsDown { [DispId(3)] get; [DispId(3)] set; }
+
+        public virtual extern bool IsDropdown { [DispId(2)] get; [DispId(2)] set; }
+
+        public virtual extern bool IsEnabled { [DispId(4)] get; [DispId(4)] set; }
+
+        public virtual extern bool IsMouseActive { [DispId(9)] get; [DispId(9)] set; }
+
+        public virtual extern bool IsToggle { [DispId(1)] get; [DispId(1)] set; }
+
+        public virtual extern bool ShowDropDownButton { [DispId(6)] get; [DispId(6)] set; }
+
+        public virtual extern uint TranColor { [DispId(8)] get; [DispId(8)] set; }
+
         public virtual extern event _AlraraButtonEvents_DropdownPressedEventHandler DropdownPressed;
         public virtual extern event _AlraraButtonEvents_ClickEventHandler Click;
     }

@@ -119,6 +119,34 @@ namespace Valnovex.RAD2D.Interop.MacroControls.JControls {
         [PreserveSig()]
         public virtual extern void AboutBox();
 
+        public virtual extern AppearanceConstants Appearance { [DispId(-520)] get; [DispId(-520)] set; }
+
+        public virtual extern uint BackColor { [DispId(23)] get; [DispId(23)] set; }
+
+        public virtual extern int BitmapHeight { [DispId(6)] get; [DispId(6)] set; }
+
+        public virtual extern int BitmapWidth { [DispId(5)] get; [DispId(5)] set; }
+
+        public virtual extern bool ClassicIcons { [DispId(27)] get; [DispId(27)] set; }
+
+        public virtual extern int CurSel { [DispId(4)] get; [DispId(4)] set; }
+
+        public virtual extern bool Enabled { [DispId(25)] get; [DispId(25)] set; }
+
+        public virtual extern bool IsMouseActive { [DispId(20)] get; [DispId(20)] set; }
+
+        public virtual extern stdole.StdPicture NoSelectionBitmap { [DispId(26)] [return: MarshalAs(UnmanagedType.Interface)] get; [DispId(26)] [param: MarshalAs(UnmanagedType.Interface)] set; }
+
+        public virtual extern int NumberOfButtons { [DispId(2)] get; [DispId(2)] set; }
+
+        public virtual extern int NumberOfColumns { [DispId(3)] get; [DispId(3)] set; }
+
+        public virtual extern bool ShowDropDownButton { [DispId(21)] get; [DispId(21)] set; }
+
+        public virtual extern bool ShowToolTip { [DispId(1)] get; [DispId(1)] set; }
+
+        public virtual extern uint TranColor { [DispId(24)] get; [DispId(24)] set; }
+
         public virtual extern event _AlraraButtonGalleryBtnEvents_ButtonChangedEventHandler ButtonChanged;
         public virtual extern event _AlraraButtonGalleryBtnEvents_FocusChangedEventHandler FocusChanged;
         public virtual extern event _AlraraButtonGalleryBtnEvents_MouseEnterEventHandler MouseEnter;

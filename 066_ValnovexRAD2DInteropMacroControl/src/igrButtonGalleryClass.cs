@@ -116,6 +116,34 @@ namespace Valnovex.RAD2D.Interop.MacroControls.JControls {
         [PreserveSig()]
         public virtual extern void AboutBox();
 
+        public virtual extern bool AllowMultipleSelections { [DispId(1)] get; [DispId(1)] set; }
+
+        public virtual extern bool AllowNoneSelected { [DispId(2)] get; [DispId(2)] set; }
+
+        public virtual extern AppearanceConstants Appearance { [DispId(-520)] get; [DispId(-520)] set; }
+
+        public virtual extern uint BackColor { [DispId(24)] get; [DispId(24)] set; }
+
+        public virtual extern int BitmapHeight { [DispId(8)] get; [DispId(8)] set; }
+
+        public virtual extern int BitmapWidth { [DispId(7)] get; [DispId(7)] set; }
+
+        public virtual extern bool ClassicIcons { [DispId(26)] get; [DispId(26)] set; }
+
+        public virtual extern int CurSel { [DispId(9)] get; [DispId(9)] set; }
+
+        public virtual extern bool IsMouseActive { [DispId(23)] get; [DispId(23)] set; }
+
+        public virtual extern int NumButtons { [DispId(5)] get; [DispId(5)] set; }
+
+        public virtual extern int NumColumns { [DispId(6)] get; [DispId(6)] set; }
+
+        public virtual extern bool ShowToolTip { [DispId(4)] get; [DispId(4)] set; }
+
+        public virtual extern string ToolTipText { [DispId(3)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(3)] [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        public virtual extern uint TranColor { [DispId(25)] get; [DispId(25)] set; }
+
         public virtual extern event _AlraraButtonGalleryEvents_ButtonClickedEventHandler ButtonClicked;
         public virtual extern event _AlraraButtonGalleryEvents_FocusChangedEventHandler FocusChanged;
         public virtual extern event _AlraraButtonGalleryEvents_MouseEnterEventHandler MouseEnter;
