@@ -100,7 +100,8 @@ namespace SpelHost
             }
             MethodInfo method = type.GetMethods(flags)
                 .Where(m => m.Name.Equals(name, StringComparison.OrdinalIgnoreCase) && m.GetParameters().Length >= arguments.Length
-                    && m.GetParameters().Skip(arguments.Length).All(p => p.IsOptional || p.ParameterType.IsByRef))
+                    && m.GetParameters().Skip(arguments.Length).All(p => p.IsOptional || p.ParameterType.IsByRef)
+                    && m.GetParameters().Take(arguments.Length).All(p => Convertible(p.ParameterType)))
                 .OrderBy(m => m.GetParameters().Length).FirstOrDefault();
             if (method == null) throw new MissingMemberException(type.FullName, name);
             ParameterInfo[] parameters = method.GetParameters();
@@ -115,6 +116,13 @@ namespace SpelHost
             object result = method.Invoke(target, values);
             string byRef = string.Join(", ", parameters.Where(p => p.ParameterType.IsByRef).Select(p => p.Name + "=" + Show(values[p.Position])));
             return byRef.Length == 0 ? result : Show(result) + " (" + byRef + ")";
+        }
+
+        /// <summary>Whether a command-line text can become a value of the type.</summary>
+        private static bool Convertible(Type type)
+        {
+            if (type.IsByRef) type = type.GetElementType();
+            return type == typeof(string) || type == typeof(object) || type.IsEnum || typeof(IConvertible).IsAssignableFrom(type);
         }
 
         private static object Convert(string text, Type type)
