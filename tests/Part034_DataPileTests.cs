@@ -45,6 +45,9 @@ namespace Spel.Tests
             Assert.Equal("M-101", motors[1].Attributes["ItemTag"].Value);
             Assert.Equal("Cooling fan motor", motors["M0002"].Attributes["Description"].Value);
             Assert.Equal("Motor", motors[2].ItemType.Name);
+            var typeNames = new System.Collections.Generic.List<string>();
+            foreach (ISPItemType type in Plant.DataPile.ISPItemTypes) typeNames.Add(type.Name);
+            Assert.Equal(new[] { "Cable", "Motor" }, typeNames);
         }
 
         [Fact]

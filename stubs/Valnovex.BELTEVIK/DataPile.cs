@@ -99,7 +99,7 @@ namespace Valnovex.BELTEVIK
         public ISPEnumAttLists ISPEnumAttLists => throw new NotSupportedException();
         public ISPTPViews ISPTPViews => throw new NotSupportedException();
         public ISPItemRelationships Relationships => throw new NotSupportedException();
-        public ISPItemTypes ISPItemTypes => throw new NotSupportedException();
+        public ISPItemTypes ISPItemTypes => new PlantItemTypes();
 
         /// <summary>Opens the project named: 0 when it is the open plant, 1 with LastErrorMessage otherwise.</summary>
         public int OpenConnection(string sProjectNo, int lLocaleId, ref string sApplicationName, ref bool bEditMetaData, ref string sFormatFileName)

@@ -149,6 +149,12 @@ namespace Valnovex.BELTEVIK
         public void Dispose() { }
     }
 
+    /// <summary>The plant's item types: the tables that have an SP_ID column.</summary>
+    public class PlantItemTypes : ISPItemTypes
+    {
+        public IEnumerator GetEnumerator() => Plant.ItemTypeNames().Select(n => (ISPItemType)new PlantItemType(n)).GetEnumerator();
+    }
+
     public class PlantAttributions : ISPAttributions
     {
         private readonly List<ISPAttribution> m_attributions;
@@ -203,6 +209,7 @@ namespace Valnovex.BELTEVIK
         internal void Stored() => m_stored = Value;
     }
 
+    [ComVisible(true), Guid("0DC63F63-1BF0-4AF0-B920-64A2B4D50B97"), ClassInterface(ClassInterfaceType.None)]
     public class PlantAttributes : ISPAttributes, IEnumerable
     {
         private readonly List<ISPAttribute> m_attributes = new List<ISPAttribute>();

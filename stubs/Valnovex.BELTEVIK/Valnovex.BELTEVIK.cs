@@ -54,7 +54,7 @@ namespace Valnovex.BELTEVIK
         ISPEnumeratedAttributes ISPEnumAtts { get; set; }
         int ReadOnlyMask { get; set; }
         int Index { get; set; }
-        [MethodImpl(MethodImplOptions.InternalCall)] bool CheckReadOnlyMask( [In, Out, MarshalAs(UnmanagedType.I4)] ref SPApplicationType ApplicationType);
+        bool CheckReadOnlyMask([In, Out, MarshalAs(UnmanagedType.I4)] ref SPApplicationType ApplicationType);
     }
 
     [ComImport, Guid("6805557F-F81F-5F2E-869E-7E6E7C479C33"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
