@@ -10,7 +10,6 @@
  */
 using Valnovex.RAD2D.Exceptions;
 using Valnovex.RAD2D.Internal;
-using RadNetLogger;
 using System;
 using System.Linq;
 

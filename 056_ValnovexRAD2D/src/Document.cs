@@ -11,7 +11,6 @@
  * throws Rad2dStalePointerException.
  */
 using Valnovex.RAD2D.Exceptions;
-using Valnovex.RAD2D.Extensions;
 using Valnovex.RAD2D.Helper;
 using Valnovex.RAD2D.Interop.RAD2D;
 using Valnovex.RAD2D.Internal;

@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 using Comob2D = Valnovex.RAD2D.Interop.RAD2D;
-using RadNetCoreShared;
 using System.Collections;
 
 namespace Valnovex.RAD2D

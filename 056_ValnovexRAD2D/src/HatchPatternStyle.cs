@@ -13,7 +13,6 @@ using System.Linq;
 
 using Valnovex.RAD2D.Interop.RAD2D;
 using Valnovex.RAD2D.Exceptions;
-using Valnovex.SP3D.Logger;
 using System.Runtime.InteropServices;
 
 namespace Valnovex.RAD2D

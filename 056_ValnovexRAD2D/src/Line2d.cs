@@ -11,7 +11,6 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
-using Valnovex.SP3D.RAD.Modeler;
 using RADInterop = Valnovex.RAD2D.Interop.RAD2D;
 using Valnovex.RAD2D.Exceptions;
 

@@ -10,7 +10,6 @@
  */
 using System;
 using System.Collections.Generic;
-using Valnovex.RAD2D.WrapperTools;
 using Valnovex.RAD2D.Exceptions;
 
 namespace Valnovex.RAD2D
@@ -337,7 +336,7 @@ namespace Valnovex.RAD2D
                     // WrapperCacheManager rather than wrapped anew here.
                     Object oComApplication = objComRadLinearStyles.Application;
                     //
-                    oWrapperApplication = (WrapperApplication)WrapperTools.ApplicationStarter.WrapperCacheManager.GetWrappedObject(oComApplication);
+                    oWrapperApplication = (WrapperApplication)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oComApplication);
                 }
                 catch (Exception ex) { HandleRADError(ex, "Error in getting LinearStyles.Application"); }
                 finally

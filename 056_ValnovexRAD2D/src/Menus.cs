@@ -11,7 +11,6 @@
 using Valnovex.RAD2D.Stubs;
 using Valnovex.RAD2D.Exceptions;
 
-using RADNetLogger;
 
 namespace Valnovex.RAD2D
 {

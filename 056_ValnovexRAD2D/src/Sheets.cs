@@ -14,10 +14,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Valnovex.RAD2D;
 using Valnovex.RAD2D.Interop.RAD2D;
-using Valnovex.RAD2D.Wrappers;
 using Valnovex.RAD2D.Exceptions;
 using System.Runtime;
-using Valnovex.RAD2D.Common;
 using Valnovex.RAD2D.Stubs;
 
 namespace Valnovex.RAD2D

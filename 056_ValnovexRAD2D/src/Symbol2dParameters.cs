@@ -13,7 +13,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Valnovex.RAD2D.Exceptions;
 using InteropRAD2D = Valnovex.RAD2D.Interop.RAD2D;
-using Valnovex.Frameworks.Automation;
 using System.Runtime.Remoting;
 
 namespace Valnovex.RAD2D

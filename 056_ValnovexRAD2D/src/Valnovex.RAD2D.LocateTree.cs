@@ -10,7 +10,7 @@
 using System;
 using Valnovex.RAD2D.Exceptions;
 using Valnovex.RAD2D.Internal;
-using RADNetBridge;
+using Valnovex.RAD2D.Interop.RADNetBridge;
 
 namespace Valnovex.RAD2D
 {

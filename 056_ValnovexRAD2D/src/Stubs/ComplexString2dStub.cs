@@ -3,8 +3,6 @@
  */
 using System;
 using System.Diagnostics.CodeAnalysis;
-using Utility = Valnovex.RAD2D.Utilities.Utility;
-using LogOp = Valnovex.RAD2D.RADNetLogger.LogOperations;
 using SerializableAttribute = System.SerializableAttribute;
 
 namespace Valnovex.RAD2D.Stubs

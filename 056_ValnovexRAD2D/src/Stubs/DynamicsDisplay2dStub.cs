@@ -3,7 +3,6 @@
  * other members.
  */
 using Valnovex.RAD2D.Interop.RAD2D;
-using Valnovex.RAD2D.RadNetLogger;
 
 namespace Valnovex.RAD2D.Stubs
 {

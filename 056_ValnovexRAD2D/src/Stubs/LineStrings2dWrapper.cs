@@ -13,7 +13,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Valnovex.RAD2D.Exceptions;
-using Valnovex.RAD2D.Types;
 using Valnovex.RAD2D.Interop.RAD2D;
 
 namespace Valnovex.RAD2D.Stubs

@@ -4,7 +4,6 @@
 using System;
 using System.Collections;
 
-using RADNetLogger;
 
 namespace Valnovex.RAD2D.Stubs
 {
