@@ -3,6 +3,7 @@ using System.IO;
 using InteropSPELWrappers;
 using Valnovex.BELTEVIK;
 using Valnovex.BELTEVIK.SPConnect420;
+using Valnovex.BELTEVIK.StandIn;
 using Xunit;
 
 namespace Spel.Tests

@@ -20,7 +20,7 @@ namespace SpelHost
         {
             if (args.Length > 1 && args[0] == "--plant")
             {
-                Valnovex.BELTEVIK.Plant.Open(args[1]);
+                Valnovex.BELTEVIK.StandIn.Plant.Open(args[1]);
                 args = args.Skip(2).ToArray();
             }
             if (args.Length == 0)

@@ -7,6 +7,7 @@
 using System;
 using System.Collections.Generic;
 using Mono.Data.Sqlite;
+using Valnovex.BELTEVIK.StandIn;
 
 namespace Valnovex.BELTEVIK.SPConnect420
 {

@@ -11,7 +11,7 @@ using System.IO;
 using System.Runtime.InteropServices;
 using Mono.Data.Sqlite;
 
-namespace Valnovex.BELTEVIK
+namespace Valnovex.BELTEVIK.StandIn
 {
     /// <summary>The plant of this run: its database and the data pile over it.</summary>
     public static class Plant

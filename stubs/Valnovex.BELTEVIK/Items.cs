@@ -10,7 +10,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 
-namespace Valnovex.BELTEVIK
+namespace Valnovex.BELTEVIK.StandIn
 {
     [ComVisible(true), Guid("8A7BB38B-8086-4F76-86A5-F6870374B8F0"), ClassInterface(ClassInterfaceType.None)]
     public class PlantItem : ISPItem, ISPItemNET

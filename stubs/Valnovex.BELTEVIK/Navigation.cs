@@ -8,7 +8,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
-namespace Valnovex.BELTEVIK
+namespace Valnovex.BELTEVIK.StandIn
 {
     [ComVisible(true), Guid("B5109831-0835-4738-98AF-152637B9FAF6"), ClassInterface(ClassInterfaceType.None)]
     public class PlantNavigation : ISPNavigation
