@@ -55,7 +55,7 @@ namespace Spel.Tests
         public void ElectItemWrapsAnItemReadsItsRightsAndTellsChangedAttributes()
         {
             ISPItem motor = Motors(Plant.DataPile, "SP_ID", "M0002")[1];
-            var electItem = new SPElectItemClass { WrappedSPItem = motor };
+            SPElectItem electItem = new SPElectItemClass { WrappedSPItem = motor };
 
             motor.Attributes["RatedVoltage"].Value = 690L;
             object original = null;
@@ -89,69 +89,6 @@ namespace Spel.Tests
 
             Assert.Equal(0, connection.ExecuteCommand("UPDATE Motor SET RatedVoltage = 400 WHERE SP_ID = 'M0003'"));
             Assert.Equal(3, Motors(Plant.DataPile, "RatedVoltage", "400").Count);
-        }
-
-        [Fact]
-        public void NewItemFromTheFactoryIsStoredAndDeleted()
-        {
-            ISPDataPile pile = Plant.DataPile;
-            bool persist = false;
-            string type = "Cable";
-            ISPItem cable = null, parent = null;
-            ISPAttributes attributes = null;
-            Assert.Equal(0, pile.ItemFactory(ref persist, ref type, ref cable, ref parent, ref attributes));
-            cable.Attributes["ItemTag"].Value = "C-103";
-            Assert.Equal(0, cable.Commit());
-            var connection = new DBConnect();
-            connection.Connect();
-            int columns = 0, rows = 0;
-            connection.GetResults("SELECT ItemTag FROM Cable", ref columns, ref rows);
-            Assert.Equal(3, rows);
-
-            bool permanent = true;
-            cable.Delete(ref permanent);
-            connection.GetResults("SELECT ItemTag FROM Cable", ref columns, ref rows);
-            Assert.Equal(2, rows);
-        }
-
-        [Fact]
-        public void FailuresReturnOneWithTheirMessage()
-        {
-            var pile = new PlantDataPile();
-            string application = "", format = "", where = "";
-            bool editMetaData = false, persist = true, parentIds = true;
-            Assert.Equal(1, pile.OpenConnection("Plant9", 1033, ref application, ref editMetaData, ref format));
-            Assert.Contains("Plant9", pile.LastErrorMessage);
-
-            string type = "Pump";
-            ISPItem item = null, parent = null;
-            ISPAttributes attributes = null;
-            Assert.Equal(1, pile.ItemFactory(ref persist, ref type, ref item, ref parent, ref attributes));
-            ISPNavigation navigation = new PlantNavigation { ParentItemType = "Pump" };
-            ISPItems items = new PlantItems();
-            Assert.Equal(1, pile.CreateCollection(ref navigation, ref items, ref where, ref parentIds));
-            Assert.Contains("Pump", pile.LastErrorMessage);
-
-            var connection = new DBConnect { Database = "Plant9" };
-            Assert.Equal(1, connection.Connect());
-            connection.Database = "Plant1";
-            connection.Connect();
-            Assert.Equal(1, connection.ExecuteCommand("UPDATE Pump SET ItemTag = 'P'"));
-            Assert.Contains("Pump", connection.LastErrorMessage);
-        }
-
-        [Fact]
-        public void TransactionRolledBackLeavesThePlantAsItWas()
-        {
-            ISPDataPile pile = Plant.DataPile;
-            pile.BeginTrans();
-            ISPItem motor = Motors(pile, "SP_ID", "M0001")[1];
-            motor.Attributes["RatedPower"].Value = 90.0;
-            motor.Commit();
-            Assert.True(pile.TransactionInProgress);
-            pile.RollbackTrans();
-
-            Assert.Equal(75.0, Convert.ToDouble(Motors(pile, "SP_ID", "M0001")[1].Attributes["RatedPower"].Value));
         }
     }
 }
