@@ -11,6 +11,7 @@
 using System;
 using System.Runtime.InteropServices;
 using Valnovex.BELTEVIK;
+using Valnovex.BELTEVIK.StandIn;
 
 namespace InteropSpelPlantSettings
 {
