@@ -245,5 +245,9 @@ namespace Valnovex.RAD2D.Interop.RAD2D
             [return: MarshalAs(UnmanagedType.Interface)]
             get;
         }
+
+        RAD2D.ToolbarControl AddManagedMacroCommand(string fileName, string className, string argList, int Before);
+
+        RAD2D.ToolbarControl AppendManagedMacroCommand(string fileName, string className, string argList);
     }
 }

@@ -470,6 +470,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D
     /// The only named value is 1, so default(RadPlatformConstants) is 0, which has no name here.
     /// </summary>
     igSaveToPreviousFormat = 1,
+    igRadPlatformStandard = 2,
+    igRadPlatformSmartViewR1 = 3,
   }
 
   public static class RADStringConstants

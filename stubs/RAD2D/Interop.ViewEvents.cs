@@ -1,0 +1,9 @@
+// Stand-in for the native 2D engine's automation type library (Valnovex.RAD2D.Interop.RAD2D):
+// ViewEvents, with the members that part 056's wrappers call, as they call them.
+// Declarations only; the engine itself is not here.
+namespace Valnovex.RAD2D.Interop.RAD2D
+{
+    public partial interface ViewEvents
+    {
+    }
+}
