@@ -218,6 +218,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
 		/// change which call the application sees.
 		/// </summary>
 		[DispId(8)] ObjectType Type { [MethodImplAttribute(MethodImplOptions.InternalCall), DispId(8)] get; [MethodImplAttribute(MethodImplOptions.InternalCall), DispId(8)] set; }
+		int Priority { get; }
 		[MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispIdAttribute(1)]
 		void SetWindow([MarshalAs(UnmanagedType.Interface)] SheetWindow Window);
 		[MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispIdAttribute(2)]

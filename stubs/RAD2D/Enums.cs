@@ -15,7 +15,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
     public enum DimTypeConstants { }
     public enum ErrorStatusConstants { }
     public enum HandleStyleConstants { }
-    public enum HandleType { igHandleNone = 0 }
+    public enum HandleType { igHandleNone = 0, igHandleConnectedToNone = 0 }
     public enum HorizontalBreakLineDirectionConstants { }
     public enum IsometricViewConstants { }
     public enum KeyPointType { igKeyPointStart = 1 }

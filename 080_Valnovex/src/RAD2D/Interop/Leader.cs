@@ -336,6 +336,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(404)]
         void GetVertices(out int VertexCount, out double[] Vertices);
+
+        void GetVerticesEX(ref int VertexCount, ref double[] Vertices);
         
         /// <summary>
         /// C# requires a variable for the ref argument. The In attribute limits marshalling to the
