@@ -11,6 +11,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D
     public partial interface Fonts
     {
         int Count { get; }
-        object Item { get; }
+        Font this[object index] { get; }
     }
 }
