@@ -32,7 +32,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
 
     public partial interface LinearPatterns
     {
-        LinearPattern Add(string strNewStyleName, string strBaseStyleName);
+        LinearPattern Add(string strNewStyleName, object strBaseStyleName);
         object Application { get; }
         int Count { get; }
         LinearPattern Import(string sName, object bOverride);
