@@ -21,6 +21,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         double Height { get; set; }
         string Layer { get; set; }
         LinearStyle LinearStyle { get; }
+        Geom2dOrientationConstants Orientation { get; set; }
         double Perimeter { get; }
         void Range(ref double xMinimum, ref double yMinimum, ref double xMaximum, ref double yMaximum);
         void ScaleObject(double factor);
@@ -41,6 +42,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
     {
         Rectangle2d AddBy2Points(double x1, double y1, double x2, double y2);
         Rectangle2d AddByGeometry(RectangleGeometry2d oComRadRectangleGeometry2d);
+        Rectangle2d AddByWidthHeightAngle(double x1, double y1, double width, double height, double angle, Geom2dOrientationConstants orientation);
         object Application { get; }
         int Count { get; }
         Sheet Parent { get; }

@@ -19,7 +19,9 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         Relation2d AddChamfer(Line2d v1, int obj1KeypointIndex, Line2d v2, int lineKeypointIndex, Line2d v3, int obj2KeypointIndex, bool guaranteed_ok);
         Relation2d AddColinear(Line2d v1, Line2d v2, bool guaranteed_ok);
         Relation2d AddConcentric(object input1, object input2, bool guaranteed_ok);
+        DistanceAlongRelation2d AddDistanceAlong(BSplineCurve2d input1, int index, object input2, DistanceAlongIndexConstants indexConstant, double distance, bool guaranteed_ok);
         Relation2d AddEqual(object input1, object input2, bool guaranteed_ok);
+        Relation2d AddFillet(object v1, int obj1KeypointIndex, Arc2d v3, int arcKeypointIndex, object v2, int obj2KeypointIndex, bool guaranteed_ok);
         Relation2d AddFix(object input1, bool guaranteed_ok);
         Relation2d AddFixOnKeypoint(object input1, int keypointIndex, bool guaranteed_ok);
         Relation2d AddHorizontal(Line2d v1, bool guaranteed_ok);

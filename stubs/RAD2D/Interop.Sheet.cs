@@ -9,20 +9,35 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         void AddDocumentObjects(Document oNativeDocument, int count, object[] oObjectsArray, ref int outCount, ref object oOutputObjectsDO);
         DependencyObjects AllDependencyObjects { get; }
         object Application { get; }
+        Arcs2d Arcs2d { get; }
         AttributeSets AttributeSets { get; }
         Sheet Background { get; set; }
         bool BackgroundVisible { get; set; }
+        Balloons Balloons { get; }
+        Boundaries2d Boundaries2d { get; }
+        BSplineCurves2d BSplineCurves2d { get; }
+        Circles2d Circles2d { get; }
+        ComplexStrings2d ComplexStrings2d { get; }
         void CreateSymbolDefinition(int arg1, object[] objectsArrayDrawingObject, double dblxOrigin, double dblyOrigin, string strSymbolPath, bool blnHandleSymbolLayer);
         void CreateViewFilterSet(object arg1, ref ViewFilterSet oComViewFilterSet);
+        Curves2d Curves2d { get; }
         void Delete();
+        Dimensions Dimensions { get; }
         Document Document { get; }
         DrawingObjects DrawingObjects { get; }
+        Ellipses2d Ellipses2d { get; }
+        EllipticalArcs2d EllipticalArcs2d { get; }
         void FenceLocate(double x1, double y1, double x2, double y2, bool insideOnly, LocateFilter comRadObject, ref LocateTree o2dLocateTree);
         void FenceLocateEx(int numPoints, ref double[] pointArray, bool insideOnly, LocateFilter comRadObject, ref LocateTree o2dLocateTree);
         bool get_IsAttributeSetPresent(string sAttributeSet);
+        Groups Groups { get; }
         int index { get; }
         string Key { get; }
+        LayerGroups LayerGroups { get; }
+        Layers Layers { get; }
+        Leaders Leaders { get; }
         Lines2d Lines2d { get; }
+        LineStrings2d LineStrings2d { get; }
         void Locate(double dblx, double dbly, double dblRadius, LocateFilter comRadObject, ref LocateTree o2dLocateTree);
         string Name { get; set; }
         object Parent { get; }

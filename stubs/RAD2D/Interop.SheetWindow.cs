@@ -11,11 +11,13 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         Section ActiveSection { get; set; }
         Sheet ActiveSheet { get; set; }
         object Application { get; }
+        Backdrop Backdrop { get; }
         string Caption { get; set; }
         void Close(bool saveDocumentFlag, string fileName, object unused);
         bool ColorAbsolute { get; set; }
         void DeselectSheet(Sheet objCircle);
         void DeviceToModel(int deviceX, int deviceY, out double modelX, out double modelY);
+        DialogBars DialogBars { get; }
         bool DisplayAsPrinted { get; set; }
         bool DisplayHScroll { get; set; }
         bool DisplaySectionTabs { get; set; }

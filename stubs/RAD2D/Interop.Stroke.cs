@@ -8,6 +8,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         object Application { get; }
         int index { get; }
         double Length { get; set; }
+        LinearPattern Parent { get; }
         PointStyle PointStyle { get; set; }
         double PointStyleAngle { get; set; }
         PointStyleOrientationConstants PointStyleOrientation { get; set; }
@@ -24,6 +25,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         object Application { get; }
         int Count { get; }
         Stroke get__Item(int arg1);
+        LinearPattern Parent { get; }
         void Remove(int arg1);
     }
 }

@@ -80,6 +80,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
 
     public partial interface SymbolProperties
     {
+        AdditionalActions AdditionalActions { get; }
         bool AllowRotationByConstraints { get; set; }
         object Application { get; }
         AttributeSets AttributeSets { get; }
@@ -88,6 +89,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         void GenerateIconFromBitmap(string s16x16Bitmap, string s32x32Bitmap);
         bool get_IsAttributeSetPresent(string name);
         string get_RepresentationName(int arg1);
+        Action GetEventAction(EventType eventType);
         void GetOrigin(ref double x, ref double y, ref object layerInfo);
         void GetRepresentation(string strName, ref int intID, ref object comObject);
         bool HandlesSymbolLayers { get; set; }
@@ -96,6 +98,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         object Parent { get; }
         void RemoveRepresentation(string strName);
         int RepresentationCount { get; }
+        void SetEventAction(EventType eventType, ActionType actionType, string actionID, string codeBase);
         void SetOrigin(double x, double y, object layerInfo);
         SymbolDefinitionParameters SymbolDefinitionParameters { get; }
         bool UsePhotographicStyleScale { get; set; }

@@ -47,6 +47,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         int LangID { get; set; }
         string Name { get; }
         void SetTextSize(double textSize, TextSizeTypeConstants sizeType);
+        CharacterStyleConstants Style { get; set; }
         double TextSize { get; set; }
         ObjectType Type { get; }
         StyleUnitsConstants Units { get; set; }
