@@ -652,7 +652,7 @@ namespace Valnovex.RAD2D
         /// <summary>
         /// Type of this object.
         /// </summary>
-        public override RAD2D.ObjectType Type
+        public override ObjectType Type
         {
             get
             {

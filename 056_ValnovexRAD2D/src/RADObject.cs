@@ -74,7 +74,7 @@ namespace Valnovex.RAD2D
             return null;
         }
 
-        protected void HandleRADError(Exception e, string msgString)
+        protected void HandleRADError(Exception e, string msgString = null)
         {
             // Every derived wrapper's catch block ends up here, so all error handling goes through
             // the single shared ErrorLogger.Logger.

@@ -256,7 +256,7 @@ namespace Valnovex.RAD2D.Internal
             return oRetVal;
         }
 
-        object IWrapperCache.GetWrappedObject(object comRadObject, ObjectType radObjectType)
+        object IWrapperCache.GetWrappedObject(object comRadObject, Interop.RAD2D.ObjectType radObjectType)
         {
 
             object oRetVal = null;
@@ -270,7 +270,7 @@ namespace Valnovex.RAD2D.Internal
             // wrapper.
             ApplicationStarter.GetUniqueKey(comRadObject, out oidRoadmap, out bReadOnly, out comRadDocObject, out comRadDocStoragePtrValue);
 
-            oRetVal = GetWrappedObject(comRadObject, radObjectType, oidRoadmap, bReadOnly, comRadDocObject, comRadDocStoragePtrValue);
+            oRetVal = GetWrappedObject(comRadObject, (ObjectType)radObjectType, oidRoadmap, bReadOnly, comRadDocObject, comRadDocStoragePtrValue);
 
             return oRetVal;
         }

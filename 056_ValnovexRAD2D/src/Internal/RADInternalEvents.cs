@@ -5,6 +5,22 @@ namespace Valnovex.RAD2D.Internal
 {
     class RADInternalEvents
     {
+        #region InitializeMethods
+        /// <summary>
+        /// Subscribes the handlers below to the bridge's private events, so the engine's
+        /// notifications reach the wrapper cache.
+        /// </summary>
+        internal static void InitializeMethods()
+        {
+            Interop.RADNetBridge._IBridgeNetPrivateEvents_Event bridgeEvents = ApplicationStarter.m_IBridgeNetPrivateEvent;
+            bridgeEvents.SheetDelete += SheetDelete;
+            bridgeEvents.RADNotifyDelete += RADNotifyDelete;
+            bridgeEvents.DocumentSaveAs += DocumentSaveAs;
+            bridgeEvents.DocumentClose += CleanupDocumentCache;
+            bridgeEvents.ExitInstance += ExitInstance;
+        }
+        #endregion
+
         #region SheetDelete
         /// <summary>
         /// Handle SheetDelte Notification from server. This removes the Sheet wrapper object from the cache, which was created for the document.

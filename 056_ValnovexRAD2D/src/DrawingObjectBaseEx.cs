@@ -1,0 +1,115 @@
+/*
+ * Base of the 2D elements that have key points and a place in the drawing order (lines, arcs,
+ * text boxes, symbols, groups...). It adds to DrawingObjectBase the element's Index, its key point
+ * count and the writing of one key point, each read from or passed to the COM element late bound,
+ * in the same pattern as the base: optional log, one COM call in a try block, HandleRADError, log,
+ * result. Index is the engine's value as it comes; subclasses that want it zero-based subtract one.
+ * Key point indices are handed to the engine unchanged, as the subclasses' GetKeyPoint does.
+ */
+using System;
+
+namespace Valnovex.RAD2D
+{
+    /// <summary>
+    /// Base object for the 2D drawing elements that have key points.
+    /// </summary>
+    public abstract class DrawingObjectBaseEx : DrawingObjectBase
+    {
+        /// <summary>
+        /// Holds the COM element, its object type, its roadmap and the read-only flag in the base.
+        /// </summary>
+        internal DrawingObjectBaseEx(Object comRadObject, ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
+            : base(comRadObject, radObjectType, oidRoadmap, readOnlyFlag)
+        {
+        }
+
+        /// <summary>
+        /// The element's position in its collection as the engine reports it.
+        /// </summary>
+        public virtual int Index
+        {
+            get
+            {
+                int iIndex = 0;
+                if (m_bIsLogging == true)
+                {
+                    m_log.LogFunctionStart("DrawingObjectBaseEx.Index", this, 1);
+                }
+                try
+                {
+                    iIndex = ((dynamic)ComRadObject).Index;
+                }
+                catch (Exception e)
+                {
+                    HandleRADError(e, "Error in DrawingObjectBaseEx.Index wrapper method");
+                }
+                if (m_bIsLogging == true)
+                {
+                    m_log.LogParameter("Return", "System.Int32", iIndex.ToString());
+                    m_log.LogFunctionEnd("DrawingObjectBaseEx.Index");
+                }
+                return iIndex;
+            }
+        }
+
+        /// <summary>
+        /// The number of key points of the element.
+        /// </summary>
+        public virtual int KeyPointCount
+        {
+            get
+            {
+                int iCount = 0;
+                if (m_bIsLogging == true)
+                {
+                    m_log.LogFunctionStart("DrawingObjectBaseEx.KeyPointCount", this, 1);
+                }
+                try
+                {
+                    iCount = ((dynamic)ComRadObject).KeyPointCount;
+                }
+                catch (Exception e)
+                {
+                    HandleRADError(e, "Error in DrawingObjectBaseEx.KeyPointCount wrapper method");
+                }
+                if (m_bIsLogging == true)
+                {
+                    m_log.LogParameter("Return", "System.Int32", iCount.ToString());
+                    m_log.LogFunctionEnd("DrawingObjectBaseEx.KeyPointCount");
+                }
+                return iCount;
+            }
+        }
+
+        /// <summary>
+        /// Moves the key point at index to (x, y, z). Does nothing on a read-only wrapper.
+        /// </summary>
+        public virtual void SetKeyPoint(int index, double x, double y, double z)
+        {
+            if (ReadOnly == true)
+            {
+                return;
+            }
+            if (m_bIsLogging == true)
+            {
+                m_log.LogFunctionStart("DrawingObjectBaseEx.SetKeyPoint", this, 4);
+                m_log.LogParameter("In", "System.Int32", index.ToString());
+                m_log.LogParameter("In", "System.Double", x.ToString());
+                m_log.LogParameter("In", "System.Double", y.ToString());
+                m_log.LogParameter("In", "System.Double", z.ToString());
+            }
+            try
+            {
+                ((dynamic)ComRadObject).SetKeyPoint(index, x, y, z);
+            }
+            catch (Exception e)
+            {
+                HandleRADError(e, "Error in DrawingObjectBaseEx.SetKeyPoint wrapper method");
+            }
+            if (m_bIsLogging == true)
+            {
+                m_log.LogFunctionEnd("DrawingObjectBaseEx.SetKeyPoint");
+            }
+        }
+    }
+}
