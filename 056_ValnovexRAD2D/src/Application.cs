@@ -308,7 +308,7 @@ namespace Valnovex.RAD2D
                     {
                         // Looked up in the shared cache manager and tagged as a window object, the
                         // same route ActiveDocument uses for documents.
-                        returnObject =(SheetWindow)ApplicationStarter.WrapperCacheManager.GetWrappedObject(internalObject, Valnovex.RAD2D.Interop.RAD2D.ObjectType.igWindow);
+                        returnObject =(SheetWindow)ApplicationStarter.WrapperCacheManager.GetWrappedObject(internalObject, Valnovex.RAD2D.Interop.RAD2D.ObjectType.igSheetWindow);
                     }
                 }
                 catch (Exception ex)

@@ -171,7 +171,7 @@ namespace Valnovex.RAD2D
             }
 
             Application cApplication = (Application)WrapperCacheManager.GetWrappedObject(cApplicationCom,
-                Interop.RAD2D.ObjectType.ApplicationObject);
+                Interop.RAD2D.ObjectType.igApplication);
 
             return cApplication;
         }
@@ -226,7 +226,7 @@ namespace Valnovex.RAD2D
                 throw new Exception("Failed to get top level sheet.");
             }
 
-            oSheet = (Sheet)m_oWrapperCacheManager.GetWrappedObject(sheet, Valnovex.RAD2D.Interop.RAD2D.ObjectType.SheetObject);
+            oSheet = (Sheet)m_oWrapperCacheManager.GetWrappedObject(sheet, Valnovex.RAD2D.Interop.RAD2D.ObjectType.igSheet);
 
             return oSheet;
         }

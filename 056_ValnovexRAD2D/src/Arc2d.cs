@@ -267,7 +267,7 @@ namespace Valnovex.RAD2D
                     // key, the document and igArcGeom2d as the parent type, rather than by a COM
                     // collection taken from the arc. Reading ComPersistKey can itself throw, and
                     // that failure takes the same catch path.
-                    attrSets = new AttributeSets(OIDRoadmap, ComPersistKey, this.Document, ObjectType.igArcGeom2d);
+                    attrSets = new AttributeSets(OIDRoadmap, ComPersistKey, this.Document, ObjectType.igArcGeometry2d);
                     if (attrSets == null) throw new RAD2dNullReturned("Attributesets returned null object", m_log);
                 }
 
@@ -814,7 +814,7 @@ namespace Valnovex.RAD2D
                 // caller receives.
                 int tempVal = System.Runtime.InteropServices.Marshal.ReleaseComObject(radLinearStyle);
 
-                Valnovex.RAD2D.Interop.RAD2D.ObjectType parentType = Valnovex.RAD2D.Interop.RAD2D.ObjectType.igArcGeom2d;
+                Valnovex.RAD2D.Interop.RAD2D.ObjectType parentType = Valnovex.RAD2D.Interop.RAD2D.ObjectType.igArcGeometry2d;
 
                 if (parentType.ToString() == "")
                 {
@@ -890,7 +890,7 @@ namespace Valnovex.RAD2D
 
                 int tempVal = System.Runtime.InteropServices.Marshal.ReleaseComObject(straightLinearStyle);
 
-                Valnovex.RAD2D.Interop.RAD2D.ObjectType parentType = Valnovex.RAD2D.Interop.RAD2D.ObjectType.igArcGeom2d;
+                Valnovex.RAD2D.Interop.RAD2D.ObjectType parentType = Valnovex.RAD2D.Interop.RAD2D.ObjectType.igArcGeometry2d;
 
                 if (parentType.ToString() == "")
                 {
@@ -1248,7 +1248,7 @@ namespace Valnovex.RAD2D
                     // The whole-arc style is addressed the same way as segmented styles, through
                     // igArcGeom2d as the parent type. The getter never reads a COM LinearStyle
                     // property.
-                    Valnovex.RAD2D.Interop.RAD2D.ObjectType parentType = Valnovex.RAD2D.Interop.RAD2D.ObjectType.igArcGeom2d;
+                    Valnovex.RAD2D.Interop.RAD2D.ObjectType parentType = Valnovex.RAD2D.Interop.RAD2D.ObjectType.igArcGeometry2d;
 
                     if (parentType.ToString() == "")
                     {
@@ -1530,7 +1530,7 @@ namespace Valnovex.RAD2D
                     // finally logging runs even when HandleRADError throws.
                     try
                     {
-                        Valnovex.RAD2D.Interop.RAD2D.ObjectType parentType = Valnovex.RAD2D.Interop.RAD2D.ObjectType.igArcGeom2d;
+                        Valnovex.RAD2D.Interop.RAD2D.ObjectType parentType = Valnovex.RAD2D.Interop.RAD2D.ObjectType.igArcGeometry2d;
 
                         if (parentType.ToString() == "")
                         {

@@ -111,7 +111,7 @@ namespace Valnovex.RAD2D
                     Interop.RAD2D.ComplexString2d oComCompStr = (Interop.RAD2D.ComplexString2d)oComParent;
                     oComAttributeSets = oComCompStr.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igDesignDocument)
+                else if (ParentType == Interop.RAD2D.ObjectType.igDocument)
                 {
                     Interop.RAD2D.Document oComDoc = (Interop.RAD2D.Document)oComParent;
                     oComAttributeSets = oComDoc.AttributeSets;
@@ -183,7 +183,7 @@ namespace Valnovex.RAD2D
                     Interop.RAD2D.SimpleDependencyObject oComSimpDep = (Interop.RAD2D.SimpleDependencyObject)oComParent;
                     oComAttributeSets = oComSimpDep.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igGraphicsBag)
+                else if (ParentType == Interop.RAD2D.ObjectType.igSimpleGraphicsBag)
                 {                 
                     Interop.RAD2D.SimpleGraphicsBag oComSimpBag = (Interop.RAD2D.SimpleGraphicsBag)oComParent;
                     oComAttributeSets = oComSimpBag.AttributeSets;
@@ -198,7 +198,7 @@ namespace Valnovex.RAD2D
                     Interop.RAD2D.Sheet oComSheet = (Interop.RAD2D.Sheet)oComParent;
                     oComAttributeSets = oComSheet.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igSmartFrame)
+                else if (ParentType == Interop.RAD2D.ObjectType.igSmartFrame2d)
                 {
                     Interop.RAD2D.SmartFrame2d oComSmtFrm = (Interop.RAD2D.SmartFrame2d)oComParent;
                     oComAttributeSets = oComSmtFrm.AttributeSets;
@@ -346,7 +346,7 @@ namespace Valnovex.RAD2D
                         object oComParent = null;
                         // ParentType also chooses the wrapper cast here, so it must match the kind
                         // of object stored as the parent.
-                        if (ParentType == Interop.RAD2D.ObjectType.igDesignDocument)
+                        if (ParentType == Interop.RAD2D.ObjectType.igDocument)
                         {
                             Document oParentDoc = (Document)oParent;
                             oComParent = oParentDoc.GetInternalComDocument();

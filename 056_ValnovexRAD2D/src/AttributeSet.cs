@@ -108,7 +108,7 @@ namespace Valnovex.RAD2D
             {
                 //PersistKey is not available.  If the app died, grab the new object and get
                 //the COM Attribute using the name of the Attribue from a unique COM instance.
-                if (ParentType == RAD2D.ObjectType.igArcType)
+                if (ParentType == RAD2D.ObjectType.igArc2d)
                 {
                     // A ParentType that does not match the real COM object makes this cast throw
                     // InvalidCastException, which falls to the outer catch.
@@ -117,140 +117,140 @@ namespace Valnovex.RAD2D
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igCircleType)
+                else if (ParentType == RAD2D.ObjectType.igCircle2d)
                 {
                     RAD2D.Circle2d parentObj = (RAD2D.Circle2d)oComParent;
                     attrSets = parentObj.AttributeSets;
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igComplexStringType)
+                else if (ParentType == RAD2D.ObjectType.igComplexString2d)
                 {
                     RAD2D.ComplexString2d parentObj = (RAD2D.ComplexString2d)oComParent;
                     attrSets = parentObj.AttributeSets;
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igDocumentType)
+                else if (ParentType == RAD2D.ObjectType.igDocument)
                 {
                     RAD2D.Document parentObj = (RAD2D.Document)oComParent;
                     attrSets = parentObj.AttributeSets;
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igEllipseType)
+                else if (ParentType == RAD2D.ObjectType.igEllipse2d)
                 {
                     RAD2D.Ellipse2d parentObj = (RAD2D.Ellipse2d)oComParent;
                     attrSets = parentObj.AttributeSets;
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igEllipticalArcType)
+                else if (ParentType == RAD2D.ObjectType.igEllipticalArc2d)
                 {
                     RAD2D.EllipticalArc2d parentObj = (RAD2D.EllipticalArc2d)oComParent;
                     attrSets = parentObj.AttributeSets;
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igLineType)
+                else if (ParentType == RAD2D.ObjectType.igLine2d)
                 {
                     RAD2D.Line2d parentObj = (RAD2D.Line2d)oComParent;
                     attrSets = parentObj.AttributeSets;
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igSymbolType)
+                else if (ParentType == RAD2D.ObjectType.igSymbol2d)
                 {
                     RAD2D.Symbol2d parentObj = (RAD2D.Symbol2d)oComParent;
                     attrSets = parentObj.AttributeSets;
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igPointType)
+                else if (ParentType == RAD2D.ObjectType.igPoint2d)
                 {
                     RAD2D.Point2d parentObj = (RAD2D.Point2d)oComParent;
                     attrSets = parentObj.AttributeSets;
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igRectangleType)
+                else if (ParentType == RAD2D.ObjectType.igRectangle2d)
                 {
                     RAD2D.Rectangle2d parentObj = (RAD2D.Rectangle2d)oComParent;
                     attrSets = parentObj.AttributeSets;
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igLineStringType)
+                else if (ParentType == RAD2D.ObjectType.igLineString2d)
                 {
                     RAD2D.LineString2d parentObj = (RAD2D.LineString2d)oComParent;
                     attrSets = parentObj.AttributeSets;
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igBsplineCurveType)
+                else if (ParentType == RAD2D.ObjectType.igBsplineCurve2d)
                 {
                     RAD2D.BSplineCurve2d parentObj = (RAD2D.BSplineCurve2d)oComParent;
                     attrSets = parentObj.AttributeSets;
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igDimensionType)
+                else if (ParentType == RAD2D.ObjectType.igDimension)
                 {
                     RAD2D.Dimension parentObj = (RAD2D.Dimension)oComParent;
                     attrSets = parentObj.AttributeSets;
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igTextBoxType)
+                else if (ParentType == RAD2D.ObjectType.igTextBox)
                 {
                     RAD2D.TextBox parentObj = (RAD2D.TextBox)oComParent;
                     attrSets = parentObj.AttributeSets;
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igBoundaryType)
+                else if (ParentType == RAD2D.ObjectType.igBoundary2d)
                 {
                     RAD2D.Boundary2d parentObj = (RAD2D.Boundary2d)oComParent;
                     attrSets = parentObj.AttributeSets;
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igSimpleDependencyObjectType)
+                else if (ParentType == RAD2D.ObjectType.igSimpleDependencyObject)
                 {
                     RAD2D.SimpleDependencyObject parentObj = (RAD2D.SimpleDependencyObject)oComParent;
                     attrSets = parentObj.AttributeSets;
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igSimpleGraphicsBagType)
+                else if (ParentType == RAD2D.ObjectType.igSimpleGraphicsBag)
                 {
                     RAD2D.SimpleGraphicsBag parentObj = (RAD2D.SimpleGraphicsBag)oComParent;
                     attrSets = parentObj.AttributeSets;
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igGroupType)
+                else if (ParentType == RAD2D.ObjectType.igGroup)
                 {
                     RAD2D.Group parentObj = (RAD2D.Group)oComParent;
                     attrSets = parentObj.AttributeSets;
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igSheetType)
+                else if (ParentType == RAD2D.ObjectType.igSheet)
                 {
                     RAD2D.Sheet parentObj = (RAD2D.Sheet)oComParent;
                     attrSets = parentObj.AttributeSets;
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igSmartFrameType)
+                else if (ParentType == RAD2D.ObjectType.igSmartFrame2d)
                 {
                     RAD2D.SmartFrame2d parentObj = (RAD2D.SmartFrame2d)oComParent;
                     attrSets = parentObj.AttributeSets;
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igAttributeSetsType)
+                else if (ParentType == RAD2D.ObjectType.igAttributeSets)
                 {
                     // Here the parent already is the AttributeSets collection, so it is used
                     // directly; because attrSets now refers to it, the finally block releases the
@@ -258,21 +258,21 @@ namespace Valnovex.RAD2D
                     attrSets = (RAD2D.AttributeSets)oComParent;
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igOffsetRelation)
+                else if (ParentType == RAD2D.ObjectType.igOffsetRelation2d)
                 {
                     RAD2D.OffsetRelation2d parentObj = (RAD2D.OffsetRelation2d)oComParent;
                     attrSets = parentObj.AttributeSets;
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igOffsetWithHintRelationType)
+                else if (ParentType == RAD2D.ObjectType.igOffsetWithHintRelation2d)
                 {
                     RAD2D.OffsetWithHintRelation2d parentObj = (RAD2D.OffsetWithHintRelation2d)oComParent;
                     attrSets = parentObj.AttributeSets;
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igDistanceAlongRelationType)
+                else if (ParentType == RAD2D.ObjectType.igDistanceAlongRelation2d)
                 {
                     RAD2D.DistanceAlongRelation2d parentObj = (RAD2D.DistanceAlongRelation2d)oComParent;
                     attrSets = parentObj.AttributeSets;
@@ -284,9 +284,9 @@ namespace Valnovex.RAD2D
                     ParentType == RAD2D.ObjectType.igLocatedRelationType ||
                     ParentType == RAD2D.ObjectType.igIndependentXRelationType || 
                     ParentType == RAD2D.ObjectType.igDependentXRelationType || 
-                    ParentType == RAD2D.ObjectType.igParallelRelationType || 
+                    ParentType == RAD2D.ObjectType.igParallelRelation2d || 
                     ParentType == RAD2D.ObjectType.igConstLengthRelationType || 
-                    ParentType == RAD2D.ObjectType.igEqLengthRelationType || 
+                    ParentType == RAD2D.ObjectType.igEqualRelation2d || 
                     ParentType == RAD2D.ObjectType.igAbsAngleRelationType || 
                     ParentType == RAD2D.ObjectType.igRelAngleRelationType || 
                     ParentType == RAD2D.ObjectType.igAnchorRelationType || 
@@ -297,7 +297,7 @@ namespace Valnovex.RAD2D
                     ParentType == RAD2D.ObjectType.igRelTangentRelationType ||
                     ParentType == RAD2D.ObjectType.igRelativeAngleRelationType ||
                     ParentType == RAD2D.ObjectType.igConnectRelationType ||
-                    ParentType == RAD2D.ObjectType.igKeypointRelationType)
+                    ParentType == RAD2D.ObjectType.igKeyPointRelation2d)
                 {
                     // All relation kinds listed in the condition share the Relation2d interface,
                     // so one cast covers them.
@@ -397,17 +397,17 @@ namespace Valnovex.RAD2D
                         object ComParentObj = null;
                         // Each parent kind exposes its COM object through a different accessor, so
                         // ParentType picks the cast and call.
-                        if (ParentType == RAD2D.ObjectType.igDocumentType)
+                        if (ParentType == RAD2D.ObjectType.igDocument)
                         {
                             Document oDoc = (Document)comDocument;
                             ComParentObj = oDoc.GetInternalComDocument();   // case2, case 3
                         }
-                        else if (ParentType == RAD2D.ObjectType.igSheetType)
+                        else if (ParentType == RAD2D.ObjectType.igSheet)
                         {
                             Sheet oSheet = (Sheet)comDocument;
                             ComParentObj = oSheet.GetComSheet();    // case2, case3
                         }
-                        else if (ParentType == RAD2D.ObjectType.igAttributeSetsType)
+                        else if (ParentType == RAD2D.ObjectType.igAttributeSets)
                         {
                             // For a symbol-properties set the parent object is the raw COM
                             // document, so the set is found under its
@@ -504,7 +504,7 @@ namespace Valnovex.RAD2D
                 // uses the document's cache key and persist key 0, a transient parent uses its own
                 // cache key with 0, a symbol-properties parent uses the COM document with
                 // igSymbolPropertiesType, and any other parent uses both of its keys.
-                if (ParentType == RAD2D.ObjectType.igDocumentType)
+                if (ParentType == RAD2D.ObjectType.igDocument)
                 {
                     retObj = new Attribute(ParentDocument.DocumentCacheKey, 0, ParentDocument, ParentType, m_sAttributeSetName, name);
                 }
@@ -512,10 +512,10 @@ namespace Valnovex.RAD2D
                 {
                     retObj = new Attribute(ParentCacheKey, 0, ParentDocument, ParentType, m_sAttributeSetName, name);
                 }
-                else if (ParentType == RAD2D.ObjectType.igAttributeSetsType)
+                else if (ParentType == RAD2D.ObjectType.igAttributeSets)
                 {
                     object ComDocument = ParentDocument.GetInternalComDocument();
-                    retObj = new Attribute(ComDocument, RAD2D.ObjectType.igSymbolPropertiesType, m_sAttributeSetName, name);
+                    retObj = new Attribute(ComDocument, RAD2D.ObjectType.igSymbolProperties, m_sAttributeSetName, name);
                 }
                 else
                 {
@@ -725,7 +725,7 @@ namespace Valnovex.RAD2D
                         // The parent kinds map to wrapper arguments exactly as in Add, so
                         // attributes reached by index and those created by Add refer to their
                         // parent in the same way.
-                        if (ParentType == RAD2D.ObjectType.igDocumentType)
+                        if (ParentType == RAD2D.ObjectType.igDocument)
                         {
                             retAttribute = new Attribute(ParentDocument.DocumentCacheKey, 0, ParentDocument, ParentType, m_sAttributeSetName, par.Name);
                         }
@@ -733,10 +733,10 @@ namespace Valnovex.RAD2D
                         {
                             retAttribute = new Attribute(ParentCacheKey, 0, ParentDocument, ParentType, m_sAttributeSetName, par.Name);
                         }
-                        else if (ParentType == RAD2D.ObjectType.igAttributeSetsType)
+                        else if (ParentType == RAD2D.ObjectType.igAttributeSets)
                         {
                             object ComDocument = ParentDocument.GetInternalComDocument();
-                            retAttribute = new Attribute(ComDocument, RAD2D.ObjectType.igSymbolPropertiesType, m_sAttributeSetName, par.Name);
+                            retAttribute = new Attribute(ComDocument, RAD2D.ObjectType.igSymbolProperties, m_sAttributeSetName, par.Name);
                         }
                         else
                         {
@@ -810,12 +810,12 @@ namespace Valnovex.RAD2D
                         // Same parent-kind mapping as the integer indexer, only checked in another
                         // order; the branches are exclusive, so the order does not change the
                         // result.
-                        if (ParentType == RAD2D.ObjectType.igAttributeSetsType)
+                        if (ParentType == RAD2D.ObjectType.igAttributeSets)
                         {
                             object ComDocument = ParentDocument.GetInternalComDocument();
-                            retAttribute = new Attribute(ComDocument, RAD2D.ObjectType.igSymbolPropertiesType, m_sAttributeSetName, par.Name);
+                            retAttribute = new Attribute(ComDocument, RAD2D.ObjectType.igSymbolProperties, m_sAttributeSetName, par.Name);
                         }
-                        else if (ParentType == RAD2D.ObjectType.igDocumentType)
+                        else if (ParentType == RAD2D.ObjectType.igDocument)
                         {
                             retAttribute = new Attribute(ParentDocument.DocumentCacheKey, 0, ParentDocument, ParentType, m_sAttributeSetName, par.Name);
                         }

@@ -104,102 +104,102 @@ namespace Valnovex.RAD2D
             {
                 // Each branch compares ParentType with one engine object type, and the branches
                 // are exclusive, so the first match alone decides the interop interface.
-                if (this.ParentType == Interop.RAD2D.ObjectType.igRadArc2dType)
+                if (this.ParentType == Interop.RAD2D.ObjectType.igArc2d)
                 {
                     Interop.RAD2D.Arc2d e = (Interop.RAD2D.Arc2d)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadCircle2dType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igCircle2d)
                 {
                     Interop.RAD2D.Circle2d e = (Interop.RAD2D.Circle2d)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadEllipse2dType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igEllipse2d)
                 {
                     Interop.RAD2D.Ellipse2d e = (Interop.RAD2D.Ellipse2d)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadEllipticalArc2dType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igEllipticalArc2d)
                 {
                     Interop.RAD2D.EllipticalArc2d e = (Interop.RAD2D.EllipticalArc2d)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadLine2dType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igLine2d)
                 {
                     Interop.RAD2D.Line2d e = (Interop.RAD2D.Line2d)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadSymbol2dType) 
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igSymbol2d) 
                 {
                     Interop.RAD2D.Symbol2d e = (Interop.RAD2D.Symbol2d)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadPoint2dType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igPoint2d)
                 {
                     Interop.RAD2D.Point2d e = (Interop.RAD2D.Point2d)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadRectangle2dType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igRectangle2d)
                 {
                     Interop.RAD2D.Rectangle2d e = (Interop.RAD2D.Rectangle2d)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadDimensionType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igDimension)
                 {
                     Interop.RAD2D.Dimension e = (Interop.RAD2D.Dimension)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadLineString2dType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igLineString2d)
                 {
                     Interop.RAD2D.LineString2d e = (Interop.RAD2D.LineString2d)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadBSplineCurve2dType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igBsplineCurve2d)
                 {
                     Interop.RAD2D.BSplineCurve2d e = (Interop.RAD2D.BSplineCurve2d)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadTextBoxType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igTextBox)
                 {
                     Interop.RAD2D.TextBox e = (Interop.RAD2D.TextBox)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadBoundary2dType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igBoundary2d)
                 {
                     Interop.RAD2D.Boundary2d e = (Interop.RAD2D.Boundary2d)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadGroupType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igGroup)
                 {
                     Interop.RAD2D.Group e = (Interop.RAD2D.Group)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadSimpleDependencyObjectType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igSimpleDependencyObject)
                 {
                     Interop.RAD2D.SimpleDependencyObject e = (Interop.RAD2D.SimpleDependencyObject)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadSimpleGraphicsBag)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igSimpleGraphicsBag)
                 {
                     Interop.RAD2D.SimpleGraphicsBag e = (Interop.RAD2D.SimpleGraphicsBag)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadComplexString2dType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igComplexString2d)
                 {
                     Interop.RAD2D.ComplexString2d e = (Interop.RAD2D.ComplexString2d)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadDocumentType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igDocument)
                 {
                     Interop.RAD2D.Document e = (Interop.RAD2D.Document)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadSheetType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igSheet)
                 {
                     Interop.RAD2D.Sheet e = (Interop.RAD2D.Sheet)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadSmartFrame2dType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igSmartFrame2d)
                 {
                     Interop.RAD2D.SmartFrame2d e = (Interop.RAD2D.SmartFrame2d)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
@@ -244,7 +244,7 @@ namespace Valnovex.RAD2D
                     Interop.RAD2D.DistanceAlongRelation2d e = (Interop.RAD2D.DistanceAlongRelation2d)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadSymbolPropertiesType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igSymbolProperties)
                 {
                     Interop.RAD2D.SymbolProperties e = (Interop.RAD2D.SymbolProperties)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
@@ -316,17 +316,17 @@ namespace Valnovex.RAD2D
                         Object oComParent = null;
                         // Documents and sheets hand out their COM objects through their own
                         // accessors rather than through ComRadObject.
-                        if (this.ParentType == Interop.RAD2D.ObjectType.igRadDocumentType)
+                        if (this.ParentType == Interop.RAD2D.ObjectType.igDocument)
                         {
                             Document oDoc = (Document)oParent;
                             oComParent = oDoc.GetInternalComDocument();
                         }
-                        else if (this.ParentType == Interop.RAD2D.ObjectType.igRadSheetType)
+                        else if (this.ParentType == Interop.RAD2D.ObjectType.igSheet)
                         {
                             Sheet oSheet = (Sheet)oParent;
                             oComParent = oSheet.GetComSheet();
                         }
-                        else if (this.ParentType == Interop.RAD2D.ObjectType.igRadSymbolPropertiesType)
+                        else if (this.ParentType == Interop.RAD2D.ObjectType.igSymbolProperties)
                         {
                             Interop.RAD2D.SymbolProperties oSymbProp = ((Interop.RAD2D.Document)oParent).SymbolProperties;
                             oComParent = oSymbProp;
@@ -473,7 +473,7 @@ namespace Valnovex.RAD2D
                     // finally block.
                     if (null != m_oComAttributeSets) 
                     {
-                        if (ParentType == Interop.RAD2D.ObjectType.igRadDocumentType)
+                        if (ParentType == Interop.RAD2D.ObjectType.igDocument)
                         {
                             // Document parents are keyed by the document cache key alone.
                             oAttributeSet = new AttributeSet(ParentDocument.DocumentCacheKey, ParentDocument, oComAttributeSet.SetName);
@@ -483,7 +483,7 @@ namespace Valnovex.RAD2D
                             // Property parents pass 0 as the persist key.
                             oAttributeSet = new AttributeSet(ParentCacheKey, 0, ParentDocument, ParentType, oComAttributeSet.SetName);
                         }
-                        else if(ParentType == Interop.RAD2D.ObjectType.igRadSymbolPropertiesType)
+                        else if(ParentType == Interop.RAD2D.ObjectType.igSymbolProperties)
                         {
                             // hack - due to Interop bug - see TR-162577
                             object oParentDoc = ParentDocument.GetInternalComDocument();
@@ -562,7 +562,7 @@ namespace Valnovex.RAD2D
                     oComAttributeSet = objCOMAttributeSets[index];
                     if (null != m_oComAttributeSets) 
                     {
-                        if (ParentType == Interop.RAD2D.ObjectType.igRadDocumentType)
+                        if (ParentType == Interop.RAD2D.ObjectType.igDocument)
                         {
                             oAttributeSet = new AttributeSet(ParentDocument.DocumentCacheKey, ParentDocument, oComAttributeSet.SetName);
                         }
@@ -570,7 +570,7 @@ namespace Valnovex.RAD2D
                         {
                             oAttributeSet = new AttributeSet(ParentCacheKey, 0, ParentDocument, ParentType, oComAttributeSet.SetName);
                         }
-                        else if (ParentType == Interop.RAD2D.ObjectType.igRadSymbolPropertiesType)
+                        else if (ParentType == Interop.RAD2D.ObjectType.igSymbolProperties)
                         {
                             // hack - due to Interop bug - see TR-162577
                             object oParentDoc = ParentDocument.GetInternalComDocument();
@@ -638,7 +638,7 @@ namespace Valnovex.RAD2D
                 // attributeSetName, not from the returned COM item, which is only released.
                 oComAttributeSet = objCOMAttributeSets.Add(attributeSetName);
 
-                if (ParentType == Interop.RAD2D.ObjectType.igRadDocumentType)
+                if (ParentType == Interop.RAD2D.ObjectType.igDocument)
                 {
                     oAttributeSet = new AttributeSet(ParentDocument.DocumentCacheKey, ParentDocument, attributeSetName);
                 }
@@ -646,7 +646,7 @@ namespace Valnovex.RAD2D
                 {
                     oAttributeSet = new AttributeSet(ParentCacheKey, 0, ParentDocument, ParentType, attributeSetName);
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igRadSymbolPropertiesType)
+                else if (ParentType == Interop.RAD2D.ObjectType.igSymbolProperties)
                 {
                     // hack - due to Interop bug - see TR-162577
                     object oParentDoc = ParentDocument.GetInternalComDocument();

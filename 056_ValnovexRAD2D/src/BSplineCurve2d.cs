@@ -264,7 +264,7 @@ namespace Valnovex.RAD2D
                     // A new wrapper is made on every read from the roadmap, persist key, document
                     // and curve type, so two reads give two distinct objects. Reading
                     // ComPersistKey here may call the engine and can throw.
-                    oAttributeSets = new AttributeSets(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBSplineCurve2d);
+                    oAttributeSets = new AttributeSets(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBsplineCurve2d);
                     if (oAttributeSets == null)
                     {
                         throw new RAD2dNullReturned("oAttributeSets failed", m_log);
@@ -1044,7 +1044,7 @@ namespace Valnovex.RAD2D
                 // The wrapper is rebuilt from the roadmap, persist key, document, curve type and
                 // this index. It names the segmented style by index rather than holding a COM
                 // reference.
-                linearStyle = new LinearStyle(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBSplineCurve2d, index);
+                linearStyle = new LinearStyle(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBsplineCurve2d, index);
                 if (linearStyle == null)
                 {
                     throw new RAD2dNullReturned("BSplineCurve2d GetSegmentedStyle failed", m_log);
@@ -1091,7 +1091,7 @@ namespace Valnovex.RAD2D
                 Marshal.ReleaseComObject(oComStyle);
                 // Built with the same arguments as in GetSegmentedStyle, so both methods describe
                 // the style at a given index the same way.
-                linearStyle = new LinearStyle(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBSplineCurve2d, index);
+                linearStyle = new LinearStyle(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBsplineCurve2d, index);
                 if (linearStyle == null)
                 {
                     throw new Rad2dException("BSplineCurve2d.GetSegmentedStyleByParameter failed", m_log);
@@ -1128,7 +1128,7 @@ namespace Valnovex.RAD2D
                 {
                     // Passes 0 in the slot where the segmented-style getters pass a style index.
                     // Like those getters, it builds a new wrapper on every read.
-                    oLinearStyle = new LinearStyle(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBSplineCurve2d, 0);
+                    oLinearStyle = new LinearStyle(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBsplineCurve2d, 0);
                     if (oLinearStyle == null)
                     {
                         throw new Rad2dException("BSplineCurve2d.LinearStyle failed", m_log);
@@ -1296,7 +1296,7 @@ namespace Valnovex.RAD2D
                 {
                     // Built like AttributeSets, as a new wrapper from the roadmap, persist key,
                     // document and curve type on every read.
-                    oRelationships = new Relationships2d(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBSplineCurve2d);
+                    oRelationships = new Relationships2d(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBsplineCurve2d);
                     if (oRelationships == null)
                     {
                         throw new RAD2dNullReturned("Line2d.Relationships failed", m_log);

@@ -93,7 +93,7 @@ namespace Valnovex.RAD2D
         internal Category GetCategory(Interop.RAD2D.Category oComRadCategory)
         {
             Category oCategory = (Category)ApplicationStarter.WrapperCacheManager.GetWrappedObject(
-                oComRadCategory, ObjectType.objTbarCategoryImpl);
+                oComRadCategory, ObjectType.igCategory);
 
             return oCategory;
         }

@@ -92,7 +92,7 @@ namespace Valnovex.RAD2D
                         (ApplicationStarter.WrapperCacheManager.
                         GetWrappedObject(
                          oComRadCircle2d,
-                         Valnovex.RAD2D.Interop.RAD2D.ObjectType.OBJECT_TYPE_CIRCLE2D));
+                         Valnovex.RAD2D.Interop.RAD2D.ObjectType.igCircle2d));
 
             return oCircle2d;
 

@@ -91,7 +91,7 @@ namespace Valnovex.RAD2D
         /// </summary>
         internal DialogBar GetDialogBar(Interop.RAD2D.DialogBar oComRadDialogBar)
         {
-            object wrappedObject = ApplicationStarter.WrapperCacheManager.GetWrappedObject(oComRadDialogBar, Interop.RAD2D.ObjectType.igrDialogBar);
+            object wrappedObject = ApplicationStarter.WrapperCacheManager.GetWrappedObject(oComRadDialogBar, Interop.RAD2D.ObjectType.igDialogBar);
             // A null from the manager stays null. Any result that is not a DialogBar makes this
             // cast throw InvalidCastException.
             return (Valnovex.RAD2D.DialogBar)wrappedObject;

@@ -79,7 +79,7 @@ namespace Valnovex.RAD2D
             // tagged as igDialogBarControl. A null result passes through the cast as null, which
             // Add, AddManaged and the indexer each turn into RAD2dNullReturned. An object of
             // another type makes the cast throw InvalidCastException.
-            DialogbarControl oDialogbarControlclass = (DialogbarControl)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oComRadDialogbarControl, Interop.RAD2D.ObjectType.igDialogBarControl);
+            DialogbarControl oDialogbarControlclass = (DialogbarControl)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oComRadDialogbarControl, Interop.RAD2D.ObjectType.igDialogbarControl);
             return oDialogbarControlclass;
         }
 

@@ -137,7 +137,7 @@ namespace Valnovex.RAD2D
                 // Only Dimension, Balloon and Leader parents are handled. For any other ParentType
                 // no branch runs, the field stays null, and the null check after the branches
                 // throws Rad2dInvalidComStyle.
-                if (ParentType == Interop.RAD2D.ObjectType.igRADDimension)
+                if (ParentType == Interop.RAD2D.ObjectType.igDimension)
                 {
                     // A direct cast, so an owner whose runtime type does not match ParentType
                     // raises InvalidCastException rather than one of the wrapper's own exceptions.
@@ -148,7 +148,7 @@ namespace Valnovex.RAD2D
                     Interop.RAD2D.Dimension oComRadDim = oRadDimension.ComRadDimension;
                     m_oComDimStyle = oComRadDim.Style;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igRADBalloon)
+                else if (ParentType == Interop.RAD2D.ObjectType.igBalloon)
                 {
                     // Balloon parents follow the Dimension pattern: cast the owner, take its COM
                     // balloon, and read its Style property into the field.
@@ -156,7 +156,7 @@ namespace Valnovex.RAD2D
                     Interop.RAD2D.Balloon oComRadBalloon = oRadBalloon.ComRadBalloon;
                     m_oComDimStyle = oComRadBalloon.Style;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igRADLeader)
+                else if (ParentType == Interop.RAD2D.ObjectType.igLeader)
                 {
                     // Leader parents follow the same pattern, going through ComRadLeader and
                     // storing the leader's Style in the field.

@@ -975,7 +975,7 @@ namespace Valnovex.RAD2D
 				try
 				{
                     //automation call to get value
-					ComRadDimension.GetJogPoint1Distance(ref dPoint1Distance);
+					ComRadDimension.GetJogPoint1Distance(out dPoint1Distance);
 				}
 				catch (Exception exc)
 				{
@@ -1051,7 +1051,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     //automation call to get value
-                    ComRadDimension.GetJogPoint2(ref oCoord2d.x, ref oCoord2d.y);
+                    ComRadDimension.GetJogPoint2(out oCoord2d.x, out oCoord2d.y);
                 }
                 catch (Exception exc)
                 {
@@ -1123,7 +1123,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     //automation call to get value
-                    ComRadDimension.GetJogPoint3Distance(ref dPoint3Distance);
+                    ComRadDimension.GetJogPoint3Distance(out dPoint3Distance);
                 }
                 catch (Exception exc)
                 {
@@ -1213,7 +1213,7 @@ namespace Valnovex.RAD2D
             {
                 // x, y and z are passed straight through by ref, while the two enums go through
                 // the COM-typed locals and are converted afterwards.
-                ComRadDimension.GetKeyPoint(index, ref x, ref y, ref z, ref rad_KeyPointType, ref rad_HandleType);
+                ComRadDimension.GetKeyPoint(index, out x, out y, out z, out rad_KeyPointType, out rad_HandleType);
                 // tie to Enum values that should be in parity with the com values
                 keyPointType = (KeyPointType)rad_KeyPointType;
                 // Casting between the two enum types keeps the number. For example, a COM value of
@@ -1272,7 +1272,7 @@ namespace Valnovex.RAD2D
                 // Unlike GetRelatedObject, this passes the index to COM without adjustment. COM
                 // returns the related object as a plain object, and its point and key-point flag
                 // are written straight into the struct's fields.
-                ComRadDimension.GetRelated2d(index, ref oObject, ref graphicObject.point.x, ref graphicObject.point.y, ref graphicObject.keyPoint);
+                ComRadDimension.GetRelated2d(index, out oObject, out graphicObject.point.x, out graphicObject.point.y, out graphicObject.keyPoint);
                 // The raw COM object is turned into its managed wrapper through the shared cache.
                 // The cast assumes the wrapper is a DrawingObjectBase; any other type throws
                 // InvalidCastException, which goes to HandleRADError.
@@ -1318,7 +1318,7 @@ namespace Valnovex.RAD2D
             {
                 // COM fills the count through ref. GetRelated2d uses the same kind of related
                 // entries as this count.
-                ComRadDimension.GetRelatedCount(ref count);
+                ComRadDimension.GetRelatedCount(out count);
             }
             catch (Exception exc)
             {
@@ -1361,7 +1361,7 @@ namespace Valnovex.RAD2D
                 // Adds one to the caller's index before the COM call. Index 0 asks COM for entry
                 // 1, and index 2 asks for entry 3.
                 index++;
-                ComRadDimension.GetRelatedObject(index, ref oObject, ref keypoint_Index);
+                ComRadDimension.GetRelatedObject(index, out oObject, out keypoint_Index);
                 // The wrapper is returned exactly as GetWrappedObject gives it, with no null
                 // check.
                 graphicObject = (DrawingObjectBase)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oObject);
@@ -1402,7 +1402,7 @@ namespace Valnovex.RAD2D
             try
             {
                 // Counts related graphic objects, the entries that GetRelatedObject reads.
-                ComRadDimension.GetRelatedObjectCount(ref count);
+                ComRadDimension.GetRelatedObjectCount(out count);
             }
             catch (Exception exc)
             {
@@ -1437,7 +1437,7 @@ namespace Valnovex.RAD2D
             try
             {
                 // The read-side partner of SetTextOffsets. Both values come from one COM call.
-                ComRadDimension.GetTextOffsets(ref x, ref y);
+                ComRadDimension.GetTextOffsets(out x, out y);
             }
             catch (Exception exc)
             {
@@ -1753,7 +1753,7 @@ namespace Valnovex.RAD2D
             {
                 // One COM call supplies the starting point and both projection values, so all four
                 // come from the same state of the dimension.
-                ComRadDimension.LabelPosition(ref x, ref y, ref pVx, ref pVy);
+                ComRadDimension.LabelPosition(out x, out y, out pVx, out pVy);
             }
             catch (Exception exc)
             {
@@ -2877,7 +2877,7 @@ namespace Valnovex.RAD2D
 			try
 			{
                 //automation call to get value
-                ComRadDimension.Range(ref rangeMin.x, ref rangeMin.y, ref rangeMax.x, ref rangeMax.y);
+                ComRadDimension.Range(out rangeMin.x, out rangeMin.y, out rangeMax.x, out rangeMax.y);
             }
             catch (Exception exc)
 			{
@@ -2922,7 +2922,7 @@ namespace Valnovex.RAD2D
             try
             {
                 //automation call to get value
-                ComRadDimension.Range(ref xMinimum, ref yMinimum, ref xMaximum, ref yMaximum);
+                ComRadDimension.Range(out xMinimum, out yMinimum, out xMaximum, out yMaximum);
             }
             catch (Exception exc)
             {

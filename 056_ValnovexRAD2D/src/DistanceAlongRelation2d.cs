@@ -129,7 +129,7 @@ namespace Valnovex.RAD2D
                     // A new AttributeSets is built on every get from the OID roadmap, the cached
                     // persist key and the document; reading ComPersistKey here can throw, and that
                     // is routed to HandleRADError.
-                    attributeSets = new AttributeSets(this.OIDRoadmap, this.ComPersistKey, Document, StubComRad.ObjectType.igCmDistanceAlongRelation2d);
+                    attributeSets = new AttributeSets(this.OIDRoadmap, this.ComPersistKey, Document, StubComRad.ObjectType.igDistanceAlongRelation2d);
                     if (null == attributeSets)
                     {
                         throw new RAD2dNullReturned("Could not return a valid AttributeSets object.", m_log); 

@@ -2901,7 +2901,7 @@ namespace Valnovex.RAD2D
                     // inside the try.
                     oPrinterConfig = ComRadObject.Printer;
                     if (null != oPrinterConfig)
-                        pPrinterConfig = (Printer)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oPrinterConfig, ObjectType.igPrinterConfig);
+                        pPrinterConfig = (Printer)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oPrinterConfig, ObjectType.igPrinter);
                 }
                 catch (Exception e)
                 {

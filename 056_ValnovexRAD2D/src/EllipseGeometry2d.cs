@@ -984,15 +984,15 @@ namespace Valnovex.RAD2D
                     // The type is read from the COM object so that the matching wrapper class is
                     // chosen: ellipse, line or B-spline.
                     objecttype = ApplicationStarter.GetRADObjectType(obj);
-                    if(objecttype == Valnovex.RAD2D.Interop.RAD2D.ObjectType.igEllipseGeometry2dType)
+                    if(objecttype == Valnovex.RAD2D.Interop.RAD2D.ObjectType.igEllipseGeometry2d)
                     {
                         newObject = new EllipseGeometry2d((Valnovex.RAD2D.Interop.RAD2D.EllipseGeometry2d)obj);
                     }
-                    else if(objecttype == Valnovex.RAD2D.Interop.RAD2D.ObjectType.igLineGeometry2dType)
+                    else if(objecttype == Valnovex.RAD2D.Interop.RAD2D.ObjectType.igLineGeometry2d)
                     {
                         newObject = new LineGeometry2d((Valnovex.RAD2D.Interop.RAD2D.LineGeometry2d)obj);
                     }
-                    else if(objecttype == Valnovex.RAD2D.Interop.RAD2D.ObjectType.igBSplineCurveGeometry2dType)
+                    else if(objecttype == Valnovex.RAD2D.Interop.RAD2D.ObjectType.igBSplineCurveGeometry2d)
                     {
                         newObject = new BSplineCurveGeometry2d((Valnovex.RAD2D.Interop.RAD2D.BSplineCurveGeometry2d)obj);
                     }

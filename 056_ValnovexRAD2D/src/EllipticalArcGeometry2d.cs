@@ -824,7 +824,7 @@ namespace Valnovex.RAD2D
                     {
                         newObject = new LineGeometry2d((Interop.RAD2D.LineGeometry2d)comoutObj);
                     }
-                    else if (comTypeCheck == Interop.RAD2D.ObjectType.igBSplineCurve2d)
+                    else if (comTypeCheck == Interop.RAD2D.ObjectType.igBsplineCurve2d)
                     {
                         newObject = new BSplineCurveGeometry2d((Interop.RAD2D.BSplineCurveGeometry2d)comoutObj);
                     }

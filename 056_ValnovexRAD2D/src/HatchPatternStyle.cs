@@ -98,7 +98,7 @@ namespace Valnovex.RAD2D
                 }
                 // Only a document parent leads to a lookup. For any other parent type the field
                 // stays null, and the null check below throws.
-                if (this.ParentType == Valnovex.RAD2D.Interop.RAD2D.ObjectType.igRADDocument)
+                if (this.ParentType == Valnovex.RAD2D.Interop.RAD2D.ObjectType.igDocument)
                 {
                     // The cast relies on the parent-type check above. A document-type parent is
                     // expected to be the wrapper's Document class.

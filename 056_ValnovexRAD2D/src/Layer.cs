@@ -28,7 +28,7 @@ namespace Valnovex.RAD2D
         /// </summary>
         /// <param name = "line2d">COM Layer instance.</param>
         internal Layer(RAD2D.Interop.RAD2D.Layer line2d, ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
-            : base((IObject) line2d, radObjectType, oidRoadmap, readOnlyFlag)
+            : base((Object) line2d, radObjectType, oidRoadmap, readOnlyFlag)
         { }
 
         /// <summary>

@@ -580,7 +580,7 @@ namespace Valnovex.RAD2D
             {
                 // The engine fills the object, the three coordinates and the keypoint flag through
                 // ref parameters, writing straight into the caller's out variables.
-                ComRadLeader.GetConnect(ref tempObj, ref x, ref y, ref z, ref bKeypoint);
+                ComRadLeader.GetConnect(out tempObj, out x, out y, out z, out bKeypoint);
 
                 // The cache manager maps the COM object to its managed wrapper; the as cast yields
                 // null both when no wrapper comes back and when the wrapper is not a
@@ -645,7 +645,7 @@ namespace Valnovex.RAD2D
             {
                 // The engine writes the object, both coordinates and the keypoint flag through ref
                 // parameters.
-                ComRadLeader.GetConnectObject(ref tempObj, ref x, ref y, ref bKeypoint);
+                ComRadLeader.GetConnectObject(out tempObj, out x, out y, out bKeypoint);
 
                 // A null result means either no wrapper was found or it is not a
                 // DrawingObjectBase; both cases raise the exception below.
@@ -705,7 +705,7 @@ namespace Valnovex.RAD2D
             {
                 // The engine fills the start object, its x and y and the keypoint flag in one call
                 // through ref parameters.
-                ComRadLeader.GetStartObject(ref tempObj, ref x, ref y, ref bKeypoint);
+                ComRadLeader.GetStartObject(out tempObj, out x, out y, out bKeypoint);
 
                 // Same wrapping step as GetConnect: the shared WrapperCacheManager maps the COM
                 // object, and the as cast rejects wrappers of other types.
@@ -756,7 +756,7 @@ namespace Valnovex.RAD2D
             {
                 // The engine writes the free-space point directly into the caller's out variables
                 // through ref parameters.
-                ComRadLeader.GetFreeSpacePoint(ref x, ref y, ref z);
+                ComRadLeader.GetFreeSpacePoint(out x, out y, out z);
 
             }
             catch (System.Exception ex)
@@ -808,7 +808,7 @@ namespace Valnovex.RAD2D
             {
                 // index is passed as given; per the summary it is 1-based, and any range check
                 // happens in the engine, whose refusal goes to HandleRADError.
-                ComRadLeader.GetKeyPoint(index, ref x, ref y, ref z, ref tmpKeyPointType, ref tmpHandleType);
+                ComRadLeader.GetKeyPoint(index, out x, out y, out z, out tmpKeyPointType, out tmpHandleType);
                 // Casts convert between the interop and wrapper enums by numeric value, so each
                 // wrapper enum must keep the same member values as its interop counterpart for the
                 // result to mean the same thing.
@@ -860,7 +860,7 @@ namespace Valnovex.RAD2D
             {
                 // x and y are passed by ref directly, while the third coordinate goes through dZ;
                 // index is 1-based per the summary and is checked only by the engine.
-                ComRadLeader.GetVertex(index, ref x, ref y, ref dZ);
+                ComRadLeader.GetVertex(index, out x, out y, ref dZ);
                 // Reached only when the engine call returned normally.
                 z = dZ;
             }
@@ -1036,7 +1036,7 @@ namespace Valnovex.RAD2D
             {
                 // The engine writes the graphic-connection end point into the caller's out
                 // variables through ref parameters.
-                ComRadLeader.GraphicConnectionGetPoint(ref x, ref y);
+                ComRadLeader.GraphicConnectionGetPoint(out x, out y);
 
             }
             catch (System.Exception ex)
@@ -1227,7 +1227,7 @@ namespace Valnovex.RAD2D
 
                 // One engine call returns both the connected object and the common parent group
                 // through ref parameters.
-                ComRadLeader.GraphicConnectionObjectEX(ref pConnectObject, ref pConnectGroup);
+                ComRadLeader.GraphicConnectionObjectEX(out pConnectObject, out pConnectGroup);
 
                 // The connected object is required: a null or wrongly typed wrapper throws below.
                 oConnectObject = ApplicationStarter.WrapperCacheManager.GetWrappedObject(pConnectObject) as DrawingObjectBase;
@@ -1392,7 +1392,7 @@ namespace Valnovex.RAD2D
             {
                 // The engine writes the connect point into the caller's out variables through ref
                 // parameters.
-                ComRadLeader.GetConnectPoint(ref x, ref y, ref z);
+                ComRadLeader.GetConnectPoint(out x, out y, out z);
 
             }
             catch (System.Exception ex)
@@ -1838,7 +1838,7 @@ namespace Valnovex.RAD2D
             try
             {
                 // The engine writes the notation end point into the caller's out variables.
-                ComRadLeader.NotationConnectionGetPoint(ref x, ref y);
+                ComRadLeader.NotationConnectionGetPoint(out x, out y);
 
             }
             catch (System.Exception ex)
@@ -2159,7 +2159,7 @@ namespace Valnovex.RAD2D
             {
                 // The engine writes the four bounds into the caller's out variables through ref
                 // parameters, in minimum-x, minimum-y, maximum-x, maximum-y order.
-                ComRadLeader.Range(ref xMinimum, ref yMinimum, ref xMaximum, ref yMaximum);
+                ComRadLeader.Range(out xMinimum, out yMinimum, out xMaximum, out yMaximum);
 
             }
             catch (System.Exception ex)
@@ -2362,7 +2362,7 @@ namespace Valnovex.RAD2D
             {
                 // The engine writes the start point into the caller's out variables through ref
                 // parameters.
-                ComRadLeader.GetStartPoint(ref x, ref y);
+                ComRadLeader.GetStartPoint(out x, out y);
 
             }
             catch (System.Exception ex)
@@ -2487,7 +2487,7 @@ namespace Valnovex.RAD2D
             {
                 // The engine fills the terminator object, its point and the keypoint flag through
                 // ref parameters.
-                ComRadLeader.GetTerminator(ref tempObj, ref x, ref y, ref z, ref bKeypoint);
+                ComRadLeader.GetTerminator(out tempObj, out x, out y, out z, out bKeypoint);
 
                 // Mapped to its cached wrapper; a null or non-DrawingObjectBase result throws
                 // below.

@@ -166,7 +166,7 @@ namespace Valnovex.RAD2D
                 // ParentType selects the interop interface to cast the parent to. A parent type
                 // not listed in this chain leaves the field null, which ComRadObject treats as a
                 // failed lookup.
-                if (ParentType == Interop.RAD2D.ObjectType.igLine)
+                if (ParentType == Interop.RAD2D.ObjectType.igLine2d)
                 {
                     // The cast throws InvalidCastException if the object does not implement
                     // Line2d; the outer catch logs that.
@@ -189,7 +189,7 @@ namespace Valnovex.RAD2D
                         obj2dLine.GetSegmentedStyle(m_iIndex, ref wt, ref wl, ref wi, ref wr, ref m_oComLinearStyle);
                     }
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igLineString)
+                else if (ParentType == Interop.RAD2D.ObjectType.igLineString2d)
                 {
                     // Line strings follow the same pattern as lines: the whole-element style for
                     // index zero, otherwise the style of the indexed segment.
@@ -208,7 +208,7 @@ namespace Valnovex.RAD2D
                         obj2dLineString.GetSegmentedStyle(m_iIndex, ref wt, ref wl, ref wi, ref wr, ref m_oComLinearStyle);
                     }
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igBSplineCurve)
+                else if (ParentType == Interop.RAD2D.ObjectType.igBsplineCurve2d)
                 {
                     // B-spline curves follow the same whole-element or segment rule as lines.
                     obj2dBSplineCurve = (Interop.RAD2D.BSplineCurve2d)oComParent;
@@ -226,7 +226,7 @@ namespace Valnovex.RAD2D
                         obj2dBSplineCurve.GetSegmentedStyle(m_iIndex, ref wt, ref wl, ref wi, ref wr, ref m_oComLinearStyle);
                     }
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igComplexString)
+                else if (ParentType == Interop.RAD2D.ObjectType.igComplexString2d)
                 {
                     // Complex strings can carry per-segment styles, fetched through the same
                     // GetSegmentedStyle call shape.
@@ -246,7 +246,7 @@ namespace Valnovex.RAD2D
                                                             ref m_oComLinearStyle);
                     }
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igArc)
+                else if (ParentType == Interop.RAD2D.ObjectType.igArc2d)
                 {
                     // Arcs are handled the same way, with index zero meaning the whole arc.
                     obj2dArc = (Interop.RAD2D.Arc2d)oComParent;
@@ -264,7 +264,7 @@ namespace Valnovex.RAD2D
                         obj2dArc.GetSegmentedStyle(m_iIndex, ref wt, ref wl, ref wi, ref wr, ref m_oComLinearStyle);
                     }
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igLineString)
+                else if (ParentType == Interop.RAD2D.ObjectType.igLineString2d)
                 {
                     obj2dLineString = (Interop.RAD2D.LineString2d)oComParent;
                     /**
@@ -282,7 +282,7 @@ namespace Valnovex.RAD2D
                                                             ref m_oComLinearStyle);
                     }
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igCircle)
+                else if (ParentType == Interop.RAD2D.ObjectType.igCircle2d)
                 {
                     // Circles follow the same rule; a nonzero index goes to GetSegmentedStyle.
                     obj2dCircle = (Interop.RAD2D.Circle2d)oComParent;
@@ -301,7 +301,7 @@ namespace Valnovex.RAD2D
                                                             ref m_oComLinearStyle);
                     }
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igEllipse)
+                else if (ParentType == Interop.RAD2D.ObjectType.igEllipse2d)
                 {
                     // Ellipses follow the same rule as circles.
                     obj2dEllipse = (Interop.RAD2D.Ellipse2d)oComParent;
@@ -320,7 +320,7 @@ namespace Valnovex.RAD2D
                                                             ref m_oComLinearStyle);
                     }
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igEllipticalArc)
+                else if (ParentType == Interop.RAD2D.ObjectType.igEllipticalArc2d)
                 {
                     // Elliptical arcs follow the same rule as arcs.
                     obj2dEllipticalArc = (Interop.RAD2D.EllipticalArc2d)oComParent;
@@ -339,7 +339,7 @@ namespace Valnovex.RAD2D
                                                             ref m_oComLinearStyle);
                     }
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igRectangle)
+                else if (ParentType == Interop.RAD2D.ObjectType.igRectangle2d)
                 {
                     // Rectangles also accept a segment index and resolve it through
                     // GetSegmentedStyle.
@@ -359,7 +359,7 @@ namespace Valnovex.RAD2D
                                                             ref m_oComLinearStyle);
                     }
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igSymbol)
+                else if (ParentType == Interop.RAD2D.ObjectType.igSymbol2d)
                 {
                     // Symbols have no segmented branch: with a nonzero m_iIndex nothing is
                     // assigned, so ComRadObject throws Rad2dInvalidComObject for such an instance.
@@ -373,7 +373,7 @@ namespace Valnovex.RAD2D
                         m_oComLinearStyle = obj2dSymbol.LinearStyle;
                     }
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igPoint)
+                else if (ParentType == Interop.RAD2D.ObjectType.igPoint2d)
                 {
                     // Points accept a segment index in the same way as the other element types.
                     obj2dPoint = (Interop.RAD2D.Point2d)oComParent;
@@ -414,7 +414,7 @@ namespace Valnovex.RAD2D
                     // from it stays held in m_oComLinearStyle.
                     int oSuc = System.Runtime.InteropServices.Marshal.ReleaseComObject(objTextStyles);
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igText)
+                else if (ParentType == Interop.RAD2D.ObjectType.igTextBox)
                 {
                     try
                     {

@@ -81,7 +81,7 @@ namespace Valnovex.RAD2D
         /// </summary>
         internal Line2d GetLine2d(Interop.RAD2D.Line2d oComRadLine2d)
         {
-            Line2d oLine2d = (Line2d)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oComRadLine2d, Interop.RAD2D.ObjectType.rxRAD2DObjLine);
+            Line2d oLine2d = (Line2d)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oComRadLine2d, Interop.RAD2D.ObjectType.igLine2d);
             return oLine2d;
         }
 

@@ -256,7 +256,7 @@ namespace Valnovex.RAD2D
             // taken from the shared wrapper cache with the MenuControlClassInt type rather than
             // constructed directly. A null result is turned into RAD2dNullReturned by each caller.
             MenuControl item = (MenuControl)ApplicationStarter.WrapperCacheManager.GetWrappedObject(
-                oComRadMenuControl, Interop.RAD2D.ObjectType.MenuControlClassInt);
+                oComRadMenuControl, Interop.RAD2D.ObjectType.igMenuControl);
             return item;
         }
         #endregion // Collection Methods

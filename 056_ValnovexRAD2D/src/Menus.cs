@@ -91,7 +91,7 @@ namespace Valnovex.RAD2D
         internal Menu GetMenu(Interop.RAD2D.Menu oComRadMenu)
         {
             Menu pAssoc = (Menu)ApplicationStarter.WrapperCacheManager.GetWrappedObject(
-                 oComRadMenu, Interop.RAD2D.ObjectType.roMenu);
+                 oComRadMenu, Interop.RAD2D.ObjectType.igMenu);
             return pAssoc;
         }
         #endregion

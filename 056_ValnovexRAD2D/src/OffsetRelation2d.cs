@@ -216,7 +216,7 @@ namespace Valnovex.RAD2D
                 comDistance = ComRadOffsetRelation2d;
                 // The engine fills both ref arguments, and Keypoint_Index is the caller's own out
                 // parameter, so it can keep the engine's value even if the wrapping below fails.
-                comDistance.GetRelatedObject(index, ref comGraphicObject, ref Keypoint_Index);
+                comDistance.GetRelatedObject(index, out comGraphicObject, out Keypoint_Index);
                 // Maps the raw COM object to its wrapper through the shared cache manager, so
                 // callers receive wrapper types rather than interop objects.
                 GraphicObject = ApplicationStarter.WrapperCacheManager.GetWrappedObject(comGraphicObject);
@@ -253,7 +253,7 @@ namespace Valnovex.RAD2D
             try
             {
                 comDistance = ComRadOffsetRelation2d;
-                comDistance.GetRelatedObjectCount(ref Count);
+                comDistance.GetRelatedObjectCount(out Count);
             }
             catch (Exception ex) 
             {

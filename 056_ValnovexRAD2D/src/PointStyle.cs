@@ -762,7 +762,7 @@ namespace Valnovex.RAD2D
 
                
 
-                    case ObjectType.igComplexString:
+                    case ObjectType.igComplexString2d:
 
                        wrapperObject = new ComplexString2d((Interop.RAD2D.ComplexString2d)comRadObject, radObjectType, s, ownCom);
 
@@ -770,7 +770,7 @@ namespace Valnovex.RAD2D
 
                
 
-                    case ObjectType.igBSplineCurve2d:
+                    case ObjectType.igBsplineCurve2d:
 
                        wrapperObject = new BSplineCurve2d((Interop.RAD2D.BSplineCurve2d)comRadObject, radObjectType, s, ownCom);
 
@@ -826,7 +826,7 @@ namespace Valnovex.RAD2D
 
                
 
-                    case ObjectType.igBoundary: 
+                    case ObjectType.igBoundary2d: 
 
                        wrapperObject = new Boundary2d((Interop.RAD2D.Boundary2d)comRadObject, radObjectType, s, ownCom);
 
@@ -834,7 +834,7 @@ namespace Valnovex.RAD2D
 
                
 
-                    case ObjectType.igSymbol:
+                    case ObjectType.igSymbol2d:
 
                        wrapperObject = new Symbol2d((Interop.RAD2D.Symbol2d)comRadObject, radObjectType, s, ownCom);
 
@@ -1077,7 +1077,7 @@ namespace Valnovex.RAD2D
 
                             }
 
-                            else if ((int)objType == (int)Interop.RAD2D.ObjectType.igSymbol) //1906059870)
+                            else if ((int)objType == (int)Interop.RAD2D.ObjectType.igSymbol2d) //1906059870)
 
                             {
 
@@ -1089,7 +1089,7 @@ namespace Valnovex.RAD2D
 
                             }
 
-                            else if ((int)objType == (int)Interop.RAD2D.ObjectType.igComplexString) //928044128)
+                            else if ((int)objType == (int)Interop.RAD2D.ObjectType.igComplexString2d) //928044128)
 
                             {
 
@@ -1187,7 +1187,7 @@ namespace Valnovex.RAD2D
 
                 // Boundaries are recognised but produce no geometry. Only log entries are written,
                 // and null is returned.
-                case Interop.RAD2D.ObjectType.igBoundary:
+                case Interop.RAD2D.ObjectType.igBoundary2d:
 
                     {
 
@@ -1255,7 +1255,7 @@ namespace Valnovex.RAD2D
 
 
 
-                case Interop.RAD2D.ObjectType.igBSplineCurve2d: //-1803336960:
+                case Interop.RAD2D.ObjectType.igBsplineCurve2d: //-1803336960:
 
                     {
 

@@ -89,42 +89,42 @@ namespace Valnovex.RAD2D
         {
             try
             {
-                if (ParentType == RAD2D.Interop.RAD2D.ObjectType.kScLine2dWrapper)
+                if (ParentType == RAD2D.Interop.RAD2D.ObjectType.igLine2d)
                 {
                     Interop.RAD2D.Line2d comLine = (Interop.RAD2D.Line2d)oComParent;
                     m_oComRelationships2d = comLine.Relationships;
                 }
-                else if (ParentType == RAD2D.Interop.RAD2D.ObjectType.kScCircle2dWrapper)
+                else if (ParentType == RAD2D.Interop.RAD2D.ObjectType.igCircle2d)
                 {
                     Interop.RAD2D.Circle2d comCircle = (Interop.RAD2D.Circle2d)oComParent;
                     m_oComRelationships2d = comCircle.Relationships;
                 }
-                else if (ParentType == RAD2D.Interop.RAD2D.ObjectType.kScEllipse2dWrapper)
+                else if (ParentType == RAD2D.Interop.RAD2D.ObjectType.igEllipse2d)
                 {
                     Interop.RAD2D.Ellipse2d comEllipse = (Interop.RAD2D.Ellipse2d)oComParent;
                     m_oComRelationships2d = comEllipse.Relationships;
                 }
-                else if (ParentType == RAD2D.Interop.RAD2D.ObjectType.kScArc2dWrapper)
+                else if (ParentType == RAD2D.Interop.RAD2D.ObjectType.igArc2d)
                 {
                     Interop.RAD2D.Arc2d comArc = (Interop.RAD2D.Arc2d)oComParent;
                     m_oComRelationships2d = comArc.Relationships;
                 }
-                else if (ParentType == RAD2D.Interop.RAD2D.ObjectType.kScBSplineCurve2dWrapper)
+                else if (ParentType == RAD2D.Interop.RAD2D.ObjectType.igBsplineCurve2d)
                 {
                     Interop.RAD2D.BSplineCurve2d combsCurve = (Interop.RAD2D.BSplineCurve2d)oComParent;
                     m_oComRelationships2d = combsCurve.Relationships;
                 }
-                else if (ParentType == RAD2D.Interop.RAD2D.ObjectType.kScSymbol2dWrapper)
+                else if (ParentType == RAD2D.Interop.RAD2D.ObjectType.igSymbol2d)
                 {
                     Interop.RAD2D.Symbol2d comSymbol = (Interop.RAD2D.Symbol2d)oComParent;
                     m_oComRelationships2d = comSymbol.Relationships;
                 }
-                else if (ParentType == RAD2D.Interop.RAD2D.ObjectType.kScEllipticalArc2dWrapper)
+                else if (ParentType == RAD2D.Interop.RAD2D.ObjectType.igEllipticalArc2d)
                 {
                     Interop.RAD2D.EllipticalArc2d comArc = (Interop.RAD2D.EllipticalArc2d)oComParent;
                     m_oComRelationships2d = comArc.Relationships;
                 }
-                else if (ParentType == RAD2D.Interop.RAD2D.ObjectType.kScPoint2dWrapper)
+                else if (ParentType == RAD2D.Interop.RAD2D.ObjectType.igPoint2d)
                 {
                     Interop.RAD2D.Point2d comPoint = (Interop.RAD2D.Point2d)oComParent;
                     m_oComRelationships2d = comPoint.Relationships;

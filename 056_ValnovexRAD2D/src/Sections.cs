@@ -84,7 +84,7 @@ namespace Valnovex.RAD2D
             // Asks the shared wrapper cache for the wrapper of this COM section, naming
             // RAD_SECTION as the object type; the cast throws InvalidCastException if the cache
             // hands back a different wrapper type.
-            Valnovex.RAD2D.Section oSection = (Valnovex.RAD2D.Section)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oComRadSection, Valnovex.RAD2D.Interop.RAD2D.ObjectType.RAD_SECTION);
+            Valnovex.RAD2D.Section oSection = (Valnovex.RAD2D.Section)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oComRadSection, Valnovex.RAD2D.Interop.RAD2D.ObjectType.igSection);
             return oSection;
         }
 

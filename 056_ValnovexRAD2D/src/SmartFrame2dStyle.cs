@@ -154,7 +154,7 @@ namespace Valnovex.RAD2D
                     Object oParent = ParentObject;
 
                     // Check for Document
-                    if (ParentType == ValnovexPDS.ObjectType.igDocumentObject)
+                    if (ParentType == ValnovexPDS.ObjectType.igDocument)
                     {                        
                         // Casts the parent object to the wrapper Document. A null parent stays
                         // null through the cast and is caught by the test just below.

@@ -1053,7 +1053,7 @@ namespace Valnovex.RAD2D
           {
             radObject = new ArcGeometry2d((Valnovex.RAD2D.Interop.RAD2D.ArcGeometry2d)oDO);
           }
-          else if (eGeometryType == ObjectType.igBSplineCurve2d)
+          else if (eGeometryType == ObjectType.igBsplineCurve2d)
           {
             radObject = new BSplineCurveGeometry2d((Valnovex.RAD2D.Interop.RAD2D.BSplineCurveGeometry2d)oDO);
           }

@@ -153,7 +153,7 @@ namespace Valnovex.RAD2D
 			{
 				// The COM call fills the object and the keypoint index through ref arguments. Use
 				// GetRelatedObjectCount to learn how many related objects there are.
-				ComRadObject.GetRelatedObject(index, ref oComRadValue, ref keypoint_Index);
+				ComRadObject.GetRelatedObject(index, out oComRadValue, out keypoint_Index);
 				// The returned COM object is looked up in the wrapper cache and then cast to
 				// DrawingObjectBase. A cached wrapper of another type would raise
 				// InvalidCastException, which is also routed to HandleRADError.
@@ -193,7 +193,7 @@ namespace Valnovex.RAD2D
 			{
 				// count was set to 0 first, so it holds a defined value even if this COM call
 				// fails.
-				ComRadObject.GetRelatedObjectCount(ref count); 
+				ComRadObject.GetRelatedObjectCount(out count); 
 			} 
 			catch(Exception ex) 
 			{

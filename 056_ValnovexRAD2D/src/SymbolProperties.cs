@@ -235,7 +235,7 @@ namespace Valnovex.RAD2D
 					// Document, the cast throws and the error goes to HandleRADError.
 					ComBase.Document parentDoc = (ComBase.Document)ComRadObject.Parent;
 
-					retAttributeSets = new AttributeSets(parentDoc, ComBase.ObjectType.attributeSet);
+					retAttributeSets = new AttributeSets(parentDoc, ComBase.ObjectType.igAttributeSet);
 
 					if (retAttributeSets == null)
 						throw new Exceptions.RAD2dNullReturned("Could not return a valid AttributeSets object", m_log);
@@ -521,13 +521,13 @@ namespace Valnovex.RAD2D
 				// type hint. Any other type leaves objGroup null, while the ID is still returned.
 				comObjType = ApplicationStarter.GetRADObjectType(comObject);
 
-				if (comObjType == ComBase.ObjectType.graphicGroup)
+				if (comObjType == ComBase.ObjectType.igGroup)
 				{
 					objGroup = (Group)ApplicationStarter.WrapperCacheManager.GetWrappedObject(comObject);
 				}
-				else if (comObjType == ComBase.ObjectType.sheet)
+				else if (comObjType == ComBase.ObjectType.igSheet)
 				{
-					objGroup = (Sheet)ApplicationStarter.WrapperCacheManager.GetWrappedObject(comObject, ComBase.ObjectType.sheet);
+					objGroup = (Sheet)ApplicationStarter.WrapperCacheManager.GetWrappedObject(comObject, ComBase.ObjectType.igSheet);
 				}
 			}
 			catch (Exception ex)

@@ -158,7 +158,7 @@ namespace Valnovex.RAD2D
                 {
                     // The object type passed to the wrapper is igRADAttributeSets, which is the
                     // same type Style later passes when it builds its TextStyle.
-                    Valnovex.RAD2D.Interop.RAD2D.ObjectType radObjType = Interop.RAD2D.ObjectType.igRADAttributeSets;
+                    Valnovex.RAD2D.Interop.RAD2D.ObjectType radObjType = Interop.RAD2D.ObjectType.igAttributeSets;
                     oAttributeSets = new AttributeSets(this.OIDRoadmap, this.ComPersistKey, this.Document, radObjType);
                     if (null == oAttributeSets)
                     {
@@ -1950,7 +1950,7 @@ namespace Valnovex.RAD2D
                 }
                 try
                 {
-                    Interop.RAD2D.ObjectType radObjectType = Interop.RAD2D.ObjectType.igRADAttributeSets;
+                    Interop.RAD2D.ObjectType radObjectType = Interop.RAD2D.ObjectType.igAttributeSets;
                     // The object type given is igRADAttributeSets, the same one AttributeSets
                     // uses, and the final argument is 0. A persist key failure from ComPersistKey
                     // surfaces here and goes to HandleRADError.
@@ -2652,7 +2652,7 @@ namespace Valnovex.RAD2D
                         // The cache is asked for a wrapper of type igRADTextEdit under that key,
                         // with false, null and 0 for its remaining arguments. Its result is cast
                         // to TextEdit, so an object of another type raises InvalidCastException.
-                        oTxtEdit = (TextEdit)(sheetCache.GetWrappedObject(textEdit_com, Interop.RAD2D.ObjectType.igRADTextEdit,
+                        oTxtEdit = (TextEdit)(sheetCache.GetWrappedObject(textEdit_com, Interop.RAD2D.ObjectType.igTextEdit,
                             sGUIID, false, null, 0));
                         if (null == oTxtEdit)
                         {

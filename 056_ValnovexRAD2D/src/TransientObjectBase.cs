@@ -66,7 +66,7 @@ namespace Valnovex.RAD2D
         {
             // The parent type is fixed to RAD_DOCUMENT and the persist key to 0, so ParentObject
             // returns the Document wrapper and ParentPersistKey always throws for such objects.
-            m_parentType = Interop.RAD2D.ObjectType.RAD_DOCUMENT;
+            m_parentType = Interop.RAD2D.ObjectType.igDocument;
             m_sKeyToCheckInCache = sKeyToCheckInCache;
             m_oDocument = oDocument;
             m_iParentPersistKey = 0;
@@ -130,7 +130,7 @@ namespace Valnovex.RAD2D
                 // Enum values are compared as integers; the document's internal COM object is
                 // returned only when the parent is the application, the documents collection, a
                 // document window or the document windows, and a document is set.
-                if ((((int)ParentType == (int)Interop.RAD2D.ObjectType.RAD_APPLICATION)
+                if ((((int)ParentType == (int)Interop.RAD2D.ObjectType.igApplication)
                     ||
                     ((int)ParentType == (int)Interop.RAD2D.ObjectType.RAD_DOCUMENTS)
                     ||
@@ -141,7 +141,7 @@ namespace Valnovex.RAD2D
                 {
                     retVal = m_oDocument.GetInternalComDocument();
                 }
-                else if ((int)ParentType == (int)Interop.RAD2D.ObjectType.RAD_DOCUMENT)
+                else if ((int)ParentType == (int)Interop.RAD2D.ObjectType.igDocument)
                 {
                     // For a document parent, the Document wrapper is returned, not its COM object.
                     retVal = ParentDocument;

@@ -3,7 +3,7 @@
  * DocumentWindows collection depending on the constructor used. Exactly one of the two COM fields
  * is set, and every member checks the first and otherwise uses the second. Properties fetch from
  * COM, map results through the wrapper cache and pass errors to HandleRADError. The indexer is
- * zero-based on the .NET side and wraps each element as a SheetWindow or DrawingWindow according
+ * zero-based on the .NET side and wraps each element as a SheetWindow or ActiveXControlWindow according
  * to its reported object type. Enumeration goes through a nested remotable enumerator that walks
  * the indexer from 0 to Count minus one.
  */
@@ -210,13 +210,13 @@ namespace Valnovex.RAD2D
 					// cache, since this collection yields both sheet and drawing windows.
 					eObjectType = ApplicationStarter.GetRADObjectType(objIndex);
 
-					if (eObjectType == Interop.RAD2D.ObjectType.otSheetWindow)
+					if (eObjectType == Interop.RAD2D.ObjectType.igSheetWindow)
 					{
-                        oIndexedElement = (SheetWindow)ApplicationStarter.WrapperCacheManager.GetWrappedObject(objIndex, Valnovex.RAD2D.Interop.RAD2D.ObjectType.otSheetWindow);
+                        oIndexedElement = (SheetWindow)ApplicationStarter.WrapperCacheManager.GetWrappedObject(objIndex, Valnovex.RAD2D.Interop.RAD2D.ObjectType.igSheetWindow);
                     }
-					else if (eObjectType == Interop.RAD2D.ObjectType.otDrawingWindow)
+					else if (eObjectType == Interop.RAD2D.ObjectType.igActiveXControlWindow)
 					{
-                        oIndexedElement = (DrawingWindow)ApplicationStarter.WrapperCacheManager.GetWrappedObject(objIndex, Valnovex.RAD2D.Interop.RAD2D.ObjectType.otDrawingWindow);
+                        oIndexedElement = (ActiveXControlWindow)ApplicationStarter.WrapperCacheManager.GetWrappedObject(objIndex, Valnovex.RAD2D.Interop.RAD2D.ObjectType.igActiveXControlWindow);
 					}
 					else
 					{

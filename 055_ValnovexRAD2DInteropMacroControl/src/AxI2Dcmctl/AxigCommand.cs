@@ -180,7 +180,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Dcmctl
         /// </summary>
         [DispId(5)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public virtual CommandConstants OnEditOwnerChange
+        public virtual I2dcmctl.CommandConstants OnEditOwnerChange
         {
             get
             {
@@ -206,7 +206,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Dcmctl
         /// </summary>
         [DispId(6)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public virtual CommandConstants OnEnvironmentChange
+        public virtual I2dcmctl.CommandConstants OnEnvironmentChange
         {
             get
             {

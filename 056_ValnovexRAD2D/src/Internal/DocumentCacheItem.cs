@@ -121,23 +121,23 @@ namespace Valnovex.RAD2D.Internal
 
             //If the oidRoadMarp is owned by sheet (upper level), we should look in the sheet's cache.
 
-            if (radObjectType == ObjectType.rad2d_Sheet)
+            if (radObjectType == ObjectType.igSheet)
             {
                 sSheetRoadMap = oidRoadmap;
             }
-            else if (radObjectType == ObjectType.rad2d_ActiveXControlWindow)
+            else if (radObjectType == ObjectType.igActiveXControlWindow)
             {
                 sSheetRoadMap = oidRoadmap;
             }
-            else if (radObjectType == ObjectType.rad2d_SheetWindow)
+            else if (radObjectType == ObjectType.igSheetWindow)
             {
                 sSheetRoadMap = oidRoadmap;
             }
-            else if (radObjectType == ObjectType.rad2d_Section)
+            else if (radObjectType == ObjectType.igSection)
             {
                 sSheetRoadMap = oidRoadmap;
             }
-            else if (radObjectType == ObjectType.rad2d_Variable)
+            else if (radObjectType == ObjectType.igVariable)
             {
                 sSheetRoadMap = oidRoadmap;
             }
@@ -161,30 +161,30 @@ namespace Valnovex.RAD2D.Internal
                 {
                     //At this point we have decided to use a CacheItem and to create  new wrapper
 
-                    if (radObjectType == ObjectType.rad2d_Sheet)
+                    if (radObjectType == ObjectType.igSheet)
                     {
                         // Only a Sheet gets a SheetCacheItem, so that it can hold the wrappers of
                         // the objects it owns.
                         Sheet oSheet = new Sheet((Valnovex.RAD2D.Interop.RAD2D.Sheet)comRadObject, sSheetRoadMap);
                         sheetCacheItem = new SheetCacheItem(sSheetRoadMap, true, oSheet);
                     }
-                    else if (radObjectType == ObjectType.rad2d_ActiveXControlWindow)
+                    else if (radObjectType == ObjectType.igActiveXControlWindow)
                     {
                         ActiveXControlWindow oControl = new ActiveXControlWindow((Valnovex.RAD2D.Interop.RAD2D.ActiveXControlWindow)comRadObject);
                         sheetCacheItem = new CacheItem(sSheetRoadMap, true, oControl);
                     }
-                    else if (radObjectType == ObjectType.rad2d_SheetWindow)
+                    else if (radObjectType == ObjectType.igSheetWindow)
                     {
                         SheetWindow oWindow = new SheetWindow((Valnovex.RAD2D.Interop.RAD2D.SheetWindow)comRadObject);
                         sheetCacheItem = new CacheItem(sSheetRoadMap, true, oWindow);
                     }
-                    else if (radObjectType == ObjectType.rad2d_Section)
+                    else if (radObjectType == ObjectType.igSection)
                     {
                         Valnovex.RAD2D.Section oSection = new Valnovex.RAD2D.Section((Valnovex.RAD2D.Interop.RAD2D.Section)comRadObject);
                         sheetCacheItem = new CacheItem(sSheetRoadMap, true, oSection);
 
                     }
-                    else if (radObjectType == ObjectType.rad2d_Variable)
+                    else if (radObjectType == ObjectType.igVariable)
                     {
                         // Unlike the other sheet-level wrappers, a Variable receives its type and
                         // full roadmap, and its read-only flag is always false rather than the

@@ -42,7 +42,7 @@ namespace Valnovex.RAD2D.Internal
             // interface does not match radObjectType makes the cast throw InvalidCastException.
             object oRetVal = null;
 
-            if (radObjectType == ObjectType.rad2d_Arc2d)
+            if (radObjectType == ObjectType.igArc2d)
             {
                 // Most drawing-object wrappers take the same four arguments: native object, type,
                 // roadmap and read-only flag. Adding a type means adding one more branch of this
@@ -53,7 +53,7 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_Balloon)
+            else if (radObjectType == ObjectType.igBalloon)
             {
                 oRetVal = new Valnovex.RAD2D.Balloon(
                     (Valnovex.RAD2D.Interop.RAD2D.Balloon)comRadObject,
@@ -61,7 +61,7 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_Circle2d)
+            else if (radObjectType == ObjectType.igCircle2d)
             {
                 oRetVal = new Valnovex.RAD2D.Circle2d(
                     (Valnovex.RAD2D.Interop.RAD2D.Circle2d)comRadObject,
@@ -69,7 +69,7 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_ComplexString2d)
+            else if (radObjectType == ObjectType.igComplexString2d)
             {
                 oRetVal = new Valnovex.RAD2D.ComplexString2d(
                     (Valnovex.RAD2D.Interop.RAD2D.ComplexString2d)comRadObject,
@@ -77,7 +77,7 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_Dimension)
+            else if (radObjectType == ObjectType.igDimension)
             {
                 oRetVal = new Valnovex.RAD2D.Dimension(
                     (Valnovex.RAD2D.Interop.RAD2D.Dimension)comRadObject,
@@ -85,7 +85,7 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_Group2d)
+            else if (radObjectType == ObjectType.igGroup)
             {
                 // For Group2d and LayerGroup2d, the engine type name differs from the wrapper and
                 // interop names, which are Group and LayerGroup.
@@ -95,7 +95,7 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_LayerGroup2d)
+            else if (radObjectType == ObjectType.igLayerGroup)
             {
                 oRetVal = new Valnovex.RAD2D.LayerGroup(
                     (Valnovex.RAD2D.Interop.RAD2D.LayerGroup)comRadObject,
@@ -103,7 +103,7 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_Layer2d)
+            else if (radObjectType == ObjectType.igLayer)
             {
                 oRetVal = new Valnovex.RAD2D.Layer(
                     (Valnovex.RAD2D.Interop.RAD2D.Layer)comRadObject,
@@ -111,7 +111,7 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_Leader)
+            else if (radObjectType == ObjectType.igLeader)
             {
                 oRetVal = new Valnovex.RAD2D.Leader(
                     (Valnovex.RAD2D.Interop.RAD2D.Leader)comRadObject,
@@ -119,7 +119,7 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_Line2d)
+            else if (radObjectType == ObjectType.igLine2d)
             {
                 oRetVal = new Valnovex.RAD2D.Line2d(
                     (Valnovex.RAD2D.Interop.RAD2D.Line2d)comRadObject,
@@ -127,7 +127,7 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_Point2d)
+            else if (radObjectType == ObjectType.igPoint2d)
             {
                 oRetVal = new Valnovex.RAD2D.Point2d(
                     (Valnovex.RAD2D.Interop.RAD2D.Point2d)comRadObject,
@@ -135,7 +135,7 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_Rectangle2d)
+            else if (radObjectType == ObjectType.igRectangle2d)
             {
                 oRetVal = new Valnovex.RAD2D.Rectangle2d(
                     (Valnovex.RAD2D.Interop.RAD2D.Rectangle2d)comRadObject,
@@ -143,7 +143,7 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_Symbol2d)
+            else if (radObjectType == ObjectType.igSymbol2d)
             {
                 oRetVal = new Valnovex.RAD2D.Symbol2d(
                     (Valnovex.RAD2D.Interop.RAD2D.Symbol2d)comRadObject,
@@ -151,7 +151,7 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_TextBox)
+            else if (radObjectType == ObjectType.igTextBox)
             {
                 oRetVal = new TextBox(
                     (Valnovex.RAD2D.Interop.RAD2D.TextBox)comRadObject,
@@ -159,7 +159,7 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_BSplineCurve2d)
+            else if (radObjectType == ObjectType.igBsplineCurve2d)
             {
                 oRetVal = new BSplineCurve2d(
                     (Valnovex.RAD2D.Interop.RAD2D.BSplineCurve2d)comRadObject,
@@ -167,7 +167,7 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_Ellipse2d)
+            else if (radObjectType == ObjectType.igEllipse2d)
             {
                 oRetVal = new Ellipse2d(
                     (Valnovex.RAD2D.Interop.RAD2D.Ellipse2d)comRadObject,
@@ -175,7 +175,7 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_EllipticalArc2d)
+            else if (radObjectType == ObjectType.igEllipticalArc2d)
             {
                 oRetVal = new EllipticalArc2d(
                     (Valnovex.RAD2D.Interop.RAD2D.EllipticalArc2d)comRadObject,
@@ -183,7 +183,7 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_LineString2d)
+            else if (radObjectType == ObjectType.igLineString2d)
             {
                 oRetVal = new LineString2d(
                     (Valnovex.RAD2D.Interop.RAD2D.LineString2d)comRadObject,
@@ -191,7 +191,7 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_Boundary2d)
+            else if (radObjectType == ObjectType.igBoundary2d)
             {
                 oRetVal = new Boundary2d((Valnovex.RAD2D.Interop.RAD2D.Boundary2d)comRadObject,
                     radObjectType,
@@ -201,22 +201,22 @@ namespace Valnovex.RAD2D.Internal
             else if ( //Start of Relations...
                     radObjectType == ObjectType.rad2d_CenterRelation ||
                     radObjectType == ObjectType.rad2d_ConnectRelation2d ||
-                    radObjectType == ObjectType.rad2d_EqualLengthRelation2d ||
-                    radObjectType == ObjectType.rad2d_HorizontalRelation2d ||
+                    radObjectType == ObjectType.igEqualRelation2d ||
+                    radObjectType == ObjectType.igHorizontalRelation2d ||
                     radObjectType == (ObjectType)-367594016 ||  // rad2d_Element2dRelation
                     radObjectType == ObjectType.rad2d_Dimension2dRelation ||
                     radObjectType == ObjectType.rad2d_Relation2d ||
-                    radObjectType == ObjectType.rad2d_VerticalRelation2d ||
-                    radObjectType == ObjectType.rad2d_ParallelRelation2d ||
-                    radObjectType == ObjectType.rad2d_PerpendicularRelation2d ||
-                    radObjectType == ObjectType.rad2d_TangentRelation2d ||
-                    radObjectType == ObjectType.rad2d_ConcentricRelation2d ||
-                    radObjectType == ObjectType.rad2d_CollinearRelation2d ||
-                    radObjectType == ObjectType.rad2d_SymmetricRelation2d ||
-                    radObjectType == ObjectType.rad2d_RigidSetRelation2d ||
-                    radObjectType == ObjectType.rad2d_PointOnRelation2d ||
+                    radObjectType == ObjectType.igVerticalRelation2d ||
+                    radObjectType == ObjectType.igParallelRelation2d ||
+                    radObjectType == ObjectType.igPerpendicularRelation2d ||
+                    radObjectType == ObjectType.igTangentRelation2d ||
+                    radObjectType == ObjectType.igConcentricRelation2d ||
+                    radObjectType == ObjectType.igColinearRelation2d ||
+                    radObjectType == ObjectType.igSymmetricRelation2d ||
+                    radObjectType == ObjectType.igSetRelation2d ||
+                    radObjectType == ObjectType.igPointOnRelation2d ||
                     radObjectType == ObjectType.rad2d_AngularRelation2d ||
-                    radObjectType == ObjectType.rad2d_KeypointRelation2d ||
+                    radObjectType == ObjectType.igKeyPointRelation2d ||
                     radObjectType == ObjectType.rad2d_Generic2d
                     ) //End of Relations...
             {
@@ -230,7 +230,7 @@ namespace Valnovex.RAD2D.Internal
                     readOnly);
             }
             else if (
-                    radObjectType == ObjectType.rad2d_OffsetWithHintRelation2d
+                    radObjectType == ObjectType.igOffsetWithHintRelation2d
                     )
             {
                 // Offset-with-hint, offset and distance-along relations are kept out of the shared
@@ -242,7 +242,7 @@ namespace Valnovex.RAD2D.Internal
                     readOnly);
             }
             else if (
-                radObjectType == ObjectType.rad2d_OffsetRelation2d
+                radObjectType == ObjectType.igOffsetRelation2d
                 )
             {
                 oRetVal = new OffsetRelation2d(
@@ -251,7 +251,7 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_DistanceAlongRelation2d)
+            else if (radObjectType == ObjectType.igDistanceAlongRelation2d)
             {
                 oRetVal = new DistanceAlongRelation2d(
                     (Valnovex.RAD2D.Interop.RAD2D.DistanceAlongRelation2d)comRadObject,
@@ -259,7 +259,7 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_SimpleDependencyObject)
+            else if (radObjectType == ObjectType.igSimpleDependencyObject)
             {
                 // Dependency and graphics-bag objects use the same four-argument form as the
                 // drawing objects.
@@ -269,7 +269,7 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_SimpleGraphicsBag)
+            else if (radObjectType == ObjectType.igSimpleGraphicsBag)
             {
                 oRetVal = new SimpleGraphicsBag(
                     (Valnovex.RAD2D.Interop.RAD2D.SimpleGraphicsBag)comRadObject,
@@ -277,17 +277,17 @@ namespace Valnovex.RAD2D.Internal
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_LocateTree)
+            else if (radObjectType == ObjectType.igLocateTree)
             {
                 // The locate tree and locate nodes wrappers take only the native object, with no
                 // type, roadmap or read-only flag.
                 oRetVal = new LocateTree((Valnovex.RAD2D.Interop.RAD2D.LocateTree)comRadObject);
             }
-            else if (radObjectType == ObjectType.rad2d_LocateNodes)
+            else if (radObjectType == ObjectType.igLocateNodes)
             {
                 oRetVal = new LocateNodes((Valnovex.RAD2D.Interop.RAD2D.LocateNodes)comRadObject);
             }
-            else if (radObjectType == ObjectType.rad2d_SmartFrame2d)
+            else if (radObjectType == ObjectType.igSmartFrame2d)
             {
                 oRetVal = new Valnovex.RAD2D.SmartFrame2d(
                 (Valnovex.RAD2D.Interop.RAD2D.SmartFrame2d)comRadObject,
@@ -295,14 +295,14 @@ namespace Valnovex.RAD2D.Internal
                 oidRoadmap,
                 readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_Curve2d)
+            else if (radObjectType == ObjectType.igFittedCurve2d)
             {
                 oRetVal = new Curve2d((Valnovex.RAD2D.Interop.RAD2D.Curve2d)comRadObject,
                     radObjectType,
                     oidRoadmap,
                     readOnly);
             }
-            else if (radObjectType == ObjectType.rad2d_TextEdit)
+            else if (radObjectType == ObjectType.igTextEdit)
             {
                 // Text-edit and synch-table wrappers are also built from the native object alone.
                 // The synch-table type is wrapped as DependencyObjects.
@@ -318,7 +318,7 @@ namespace Valnovex.RAD2D.Internal
                 // Any type not matched above still gets a wrapper: a generic DependencyObject
                 // tagged rad2d_DependencyObject instead of its real type and never read-only.
                 // Because of this branch the method never returns null.
-                oRetVal = new Valnovex.RAD2D.DependencyObject(comRadObject, ObjectType.rad2d_DependencyObject, oidRoadmap, false);
+                oRetVal = new Valnovex.RAD2D.DependencyObject(comRadObject, ObjectType.igDependencyObject, oidRoadmap, false);
             }
             return oRetVal;
         }

@@ -340,12 +340,12 @@ namespace Valnovex.RAD2D.Internal
             // its owning document.
             object keyObject = null;
 
-            if ((int)(RAD.ObjectType.RADApplication) == (int)radObjectType)
+            if ((int)(RAD.ObjectType.igApplication) == (int)radObjectType)
             {
                 keyObject = comRadObject;
             }
             #region Document storage and document keys
-            else if ((int)(RAD.ObjectType.RADDocument) == (int)radObjectType)
+            else if ((int)(RAD.ObjectType.igDocument) == (int)radObjectType)
             {
                 // Keys a document by its storage pointer value, so different COM references to the
                 // same document map to one entry; a value of 4096 gives the key "4096", the same
@@ -355,43 +355,43 @@ namespace Valnovex.RAD2D.Internal
             }
             #endregion Document storage and document keys
             #region For all other COM Wrapper objects (Objects other than the Application and Document)
-            else if ((int)(RAD.ObjectType.AddIn) == (int)radObjectType)
+            else if ((int)(RAD.ObjectType.igAddIn) == (int)radObjectType)
             {
                 keyObject = comRadObject;
             }
-            else if ((int)(RAD.ObjectType.ToolBar) == (int)radObjectType)
+            else if ((int)(RAD.ObjectType.igToolBar) == (int)radObjectType)
             {
                 keyObject = comRadObject;
             }
-            else if ((int)(RAD.ObjectType.ToolbarControl) == (int)radObjectType)
+            else if ((int)(RAD.ObjectType.igToolbarControl) == (int)radObjectType)
             {
                 keyObject = comRadObject;
             }
-            else if ((int)(RAD.ObjectType.Command) == (int)radObjectType)
+            else if ((int)(RAD.ObjectType.igCommand) == (int)radObjectType)
             {
                 keyObject = comRadObject;
             }
-            else if ((int)(RAD.ObjectType.MenuControl) == (int)radObjectType)
+            else if ((int)(RAD.ObjectType.igMenuControl) == (int)radObjectType)
             {
                 keyObject = comRadObject;
             }
-            else if ((int)(RAD.ObjectType.Menu) == (int)radObjectType)
+            else if ((int)(RAD.ObjectType.igMenu) == (int)radObjectType)
             {
                 keyObject = comRadObject;
             }
-            else if ((int)(RAD.ObjectType.DialogBar) == (int)radObjectType)
+            else if ((int)(RAD.ObjectType.igDialogBar) == (int)radObjectType)
             {
                 keyObject = comRadObject;
             }
-            else if ((int)(RAD.ObjectType.DialogbarControl) == (int)radObjectType)
+            else if ((int)(RAD.ObjectType.igDialogbarControl) == (int)radObjectType)
             {
                 keyObject = comRadObject;
             }
-            else if ((int)(RAD.ObjectType.Environment) == (int)radObjectType)
+            else if ((int)(RAD.ObjectType.igEnvironment) == (int)radObjectType)
             {
                 keyObject = comRadObject;
             }
-            else if ((int)(RAD.ObjectType.Printer) == (int)radObjectType)
+            else if ((int)(RAD.ObjectType.igPrinter) == (int)radObjectType)
             {
                 keyObject = comRadObject;
             }
@@ -410,7 +410,7 @@ namespace Valnovex.RAD2D.Internal
                 #region Handle types that need a special call to GetUniqueKey
                 // An ActiveX control window takes its document storage from its Parent and its key
                 // from get_Key.
-                if ((int)(RAD.ObjectType.ActiveXControlWindow) == (int)radObjectType)
+                if ((int)(RAD.ObjectType.igActiveXControlWindow) == (int)radObjectType)
                 {
                     RAD.ActiveXControlWindow radObj = null;
                     radObj = (RAD.ActiveXControlWindow)comRadObject;
@@ -420,7 +420,7 @@ namespace Valnovex.RAD2D.Internal
 
                     strDocumentKey = radObj.get_Key(true); //If true, get the source id of the agent with this key. The default is false.
                 }
-                else if ((int)(RAD.ObjectType.SheetWindow) == (int)radObjectType) //For a RAD.SheetWindow, that does not have a Parent property, we only need the key.
+                else if ((int)(RAD.ObjectType.igSheetWindow) == (int)radObjectType) //For a RAD.SheetWindow, that does not have a Parent property, we only need the key.
                 {
                     // The cast throws InvalidCastException if the object is not actually a sheet
                     // window; the standard GetUniqueKey call supplies all the values.
@@ -428,7 +428,7 @@ namespace Valnovex.RAD2D.Internal
 
                     ApplicationStarter.GetUniqueKey(comRadObject, out strDocumentKey, out bIsSheetOwnedObject, out comRadDocStoragePointerValue, out iComRadDocStorageValue);
                 }
-                else if ((int)(RAD.ObjectType.Section) == (int)radObjectType)
+                else if ((int)(RAD.ObjectType.igSection) == (int)radObjectType)
                 {
                     RAD.Section section = null;
                     section = (RAD.Section)comRadObject;
@@ -458,7 +458,7 @@ namespace Valnovex.RAD2D.Internal
                     // Calling through the interface reaches this class's own two-argument
                     // overload, which finds or creates the document wrapper, so a document is
                     // always cached before any of its children are wrapped.
-                    Document oDocumentWrapper = (Document)iWrapperCache.GetWrappedObject(comRadDocStoragePointerValue, RAD.ObjectType.RADDocument);
+                    Document oDocumentWrapper = (Document)iWrapperCache.GetWrappedObject(comRadDocStoragePointerValue, RAD.ObjectType.igDocument);
                     // The document's item is created as a DocumentCacheItem in the creation branch
                     // below, which is why this cast holds.
                     DocumentCacheItem docCacheItem = (DocumentCacheItem)(object)(oDocumentWrapper.CacheItem);
@@ -478,62 +478,62 @@ namespace Valnovex.RAD2D.Internal
                     #region Create wrappers around COM wrappers if they do not already exist in cache.
 
                     //The Application object cache item holds a reference to the wrapper application
-                    if ((int)(RAD.ObjectType.RADApplication) == (int)radObjectType)
+                    if ((int)(RAD.ObjectType.igApplication) == (int)radObjectType)
                     {
                         Application oWrapper = new Application((RAD.Application)comRadObject);
                         cacheItem = new CacheItem(keyObject, true, oWrapper);
                     }
-                    else if ((int)(RAD.ObjectType.RADDocument) == (int)radObjectType)
+                    else if ((int)(RAD.ObjectType.igDocument) == (int)radObjectType)
                     {
                         Document oWrapper = new Document((RAD.Document)comRadObject);
                         cacheItem = new DocumentCacheItem(keyObject, true, oWrapper);
                     }
-                    else if ((int)(RAD.ObjectType.AddIn) == (int)radObjectType)
+                    else if ((int)(RAD.ObjectType.igAddIn) == (int)radObjectType)
                     {
                         AddIn oWrapper = new AddIn((RAD.AddIn)comRadObject);
                         cacheItem = new CacheItem(keyObject, true, oWrapper);
                     }
-                    else if ((int)(RAD.ObjectType.ToolBar) == (int)radObjectType)
+                    else if ((int)(RAD.ObjectType.igToolBar) == (int)radObjectType)
                     {
                         ToolBar oWrapper = new ToolBar((RAD.ToolBar)comRadObject);
                         cacheItem = new CacheItem(keyObject, true, oWrapper);
                     }
-                    else if ((int)(RAD.ObjectType.ToolbarControl) == (int)radObjectType)
+                    else if ((int)(RAD.ObjectType.igToolbarControl) == (int)radObjectType)
                     {
                         ToolbarControl oWrapper = new ToolbarControl((RAD.ToolbarControl)comRadObject);
                         cacheItem = new CacheItem(keyObject, true, oWrapper);
                     }
-                    else if ((int)(RAD.ObjectType.Command) == (int)radObjectType)
+                    else if ((int)(RAD.ObjectType.igCommand) == (int)radObjectType)
                     {
                         Command oWrapper = new Command((RAD.Command)comRadObject);
                         cacheItem = new CacheItem(keyObject, true, oWrapper);
                     }
-                    else if ((int)(RAD.ObjectType.MenuControl) == (int)radObjectType)
+                    else if ((int)(RAD.ObjectType.igMenuControl) == (int)radObjectType)
                     {
                         MenuControl oWrapper = new MenuControl((RAD.MenuControl)comRadObject);
                         cacheItem = new CacheItem(keyObject, true, oWrapper);
                     }
-                    else if ((int)(RAD.ObjectType.Menu) == (int)radObjectType)
+                    else if ((int)(RAD.ObjectType.igMenu) == (int)radObjectType)
                     {
                         Menu oWrapper = new Menu((RAD.Menu)comRadObject);
                         cacheItem = new CacheItem(keyObject, true, oWrapper);
                     }
-                    else if ((int)(RAD.ObjectType.DialogBar) == (int)radObjectType)
+                    else if ((int)(RAD.ObjectType.igDialogBar) == (int)radObjectType)
                     {
                         DialogBar oWrapper = new DialogBar((RAD.DialogBar)comRadObject);
                         cacheItem = new CacheItem(keyObject, true, oWrapper);
                     }
-                    else if ((int)(RAD.ObjectType.DialogbarControl) == (int)radObjectType)
+                    else if ((int)(RAD.ObjectType.igDialogbarControl) == (int)radObjectType)
                     {
                         DialogbarControl oWrapper = new DialogbarControl((RAD.DialogbarControl)comRadObject);
                         cacheItem = new CacheItem(keyObject, true, oWrapper);
                     }
-                    else if ((int)(RAD.ObjectType.Environment) == (int)radObjectType)
+                    else if ((int)(RAD.ObjectType.igEnvironment) == (int)radObjectType)
                     {
                         Environment oWrapper = new Environment((Interop.RAD2D.Environment)comRadObject);
                         cacheItem = new CacheItem(keyObject, true, oWrapper);
                     }
-                    else if ((int)(RAD.ObjectType.Printer) == (int)radObjectType)
+                    else if ((int)(RAD.ObjectType.igPrinter) == (int)radObjectType)
                     {
                         Printer oWrapper = new Printer((Interop.RAD2D.Printer)comRadObject);
                         cacheItem = new CacheItem(keyObject, true, oWrapper);
@@ -589,16 +589,16 @@ namespace Valnovex.RAD2D.Internal
                 ApplicationStarter.GetAttributeUniqueKey(comRadObject, out keyObject, out strDocumentKey, out iComRadDocStorageValue, out comRadDocStoragePointerValue, out iRadObjectType);
                 IWrapperCache iWrapperCache = this;
 
-                Document oDocumentWrapper = (Document)iWrapperCache.GetWrappedObject(comRadDocStoragePointerValue, RAD.ObjectType.RADDocument);
+                Document oDocumentWrapper = (Document)iWrapperCache.GetWrappedObject(comRadDocStoragePointerValue, RAD.ObjectType.igDocument);
                 RAD.ObjectType radObjectType = (RAD.ObjectType)iRadObjectType;
-                if ((int)(RAD.ObjectType.RADDocument) == (int)radObjectType)
+                if ((int)(RAD.ObjectType.igDocument) == (int)radObjectType)
                 {
                     oWrapperObject = new AttributeSet(oDocumentWrapper.DocumentCacheKey, oDocumentWrapper, comAttributeSet.SetName);
                 }
-                else if ((int)(RAD.ObjectType.ActiveXControlWindow) == (int)radObjectType)
+                else if ((int)(RAD.ObjectType.igActiveXControlWindow) == (int)radObjectType)
                 {
                     oWrapperObject = new AttributeSet(strDocumentKey, 0, oDocumentWrapper,
-                                                             RAD.ObjectType.ActiveXControlWindow, comAttributeSet.SetName);
+                                                             RAD.ObjectType.igActiveXControlWindow, comAttributeSet.SetName);
                 }
                 else
                 {
