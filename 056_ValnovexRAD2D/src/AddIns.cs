@@ -93,7 +93,7 @@ namespace Valnovex.RAD2D
         /// </summary>
         internal AddIn GetAddIn(Interop.RAD2D.AddIn oComRadAddIn)
         {
-            AddIn oRetVal = (AddIn)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oComRadAddIn, ObjectType.igAddIn);
+            AddIn oRetVal = (AddIn)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oComRadAddIn, (Interop.RAD2D.ObjectType)ObjectType.igAddIn);
             // A null from the cache is turned into Rad2dExpectedObjectIsNullException, so callers
             // never silently return null for a lookup that succeeded on the COM side.
             if (oRetVal == null)

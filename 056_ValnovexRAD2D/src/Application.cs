@@ -1666,7 +1666,7 @@ namespace Valnovex.RAD2D
             }
             // The wrapper-side enum values are converted implicitly to the interop types before
             // the COM call.
-            Valnovex.RAD2D.Interop.RAD2D.ObjectType obType = ObjectType;
+            Valnovex.RAD2D.Interop.RAD2D.ObjectType obType = (Interop.RAD2D.ObjectType)ObjectType;
             Valnovex.RAD2D.Interop.RAD2D.EventType EvType = EventType;
             Valnovex.RAD2D.Action EvtActn = null;
             Valnovex.RAD2D.Interop.RAD2D.Action comEvtActn = null;
@@ -3692,7 +3692,7 @@ namespace Valnovex.RAD2D
                 {
                     objType = this.ComRadObject.Type;
                     // The interop object type converts implicitly to the wrapper enum type.
-                    radObjType = objType;
+                    radObjType = (ObjectType)objType;
                 }
                 catch (Exception ex)
                 {

@@ -30,7 +30,7 @@ namespace Valnovex.RAD2D
         /// <param name="oidRoadmap">Identifies the oid of the object</param>
         /// <param name="readOnlyFlag">True if the object is ReadOnly</param>
         internal Arc2d(Valnovex.RAD2D.Interop.RAD2D.Arc2d Arc2d, Valnovex.RAD2D.Interop.RAD2D.ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
-            : base(Arc2d, radObjectType, oidRoadmap, readOnlyFlag)
+            : base(Arc2d, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
         {
         }
 
@@ -267,7 +267,7 @@ namespace Valnovex.RAD2D
                     // key, the document and igArcGeom2d as the parent type, rather than by a COM
                     // collection taken from the arc. Reading ComPersistKey can itself throw, and
                     // that failure takes the same catch path.
-                    attrSets = new AttributeSets(OIDRoadmap, ComPersistKey, this.Document, ObjectType.igArcGeometry2d);
+                    attrSets = new AttributeSets(OIDRoadmap, ComPersistKey, this.Document, (Interop.RAD2D.ObjectType)ObjectType.igArcGeometry2d);
                     if (attrSets == null) throw new RAD2dNullReturned("Attributesets returned null object", m_log);
                 }
 
@@ -2322,7 +2322,7 @@ namespace Valnovex.RAD2D
                     // The type is read from the COM arc each time, not taken from the
                     // radObjectType given to the constructor, so it reports what COM says now.
                     Valnovex.RAD2D.Interop.RAD2D.ObjectType arc2objType = radArc.Type;
-                    objectType = arc2objType;
+                    objectType = (ObjectType)arc2objType;
                 }
                 catch (Exception e)
                 {

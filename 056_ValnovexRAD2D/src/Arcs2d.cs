@@ -87,7 +87,7 @@ namespace Valnovex.RAD2D
         /// </summary>
         internal Arc2d GetArc2d(Interop.RAD2D.Arc2d oComRadArc2d)
         {
-            Arc2d oArc2d = (Arc2d)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oComRadArc2d, ObjectType.igArc2d);
+            Arc2d oArc2d = (Arc2d)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oComRadArc2d, (Interop.RAD2D.ObjectType)ObjectType.igArc2d);
             return oArc2d;
         }
 

@@ -932,7 +932,7 @@ namespace Valnovex.RAD2D
                 {
                     Interop.RAD2D.Attribute oComAttr = ComRadObject;
                     Interop.RAD2D.ObjectType oInteropType = oComAttr.Type;  
-                    eRetType = oInteropType;
+                    eRetType = (ObjectType)oInteropType;
                 }
                 catch (Exception e)
                 {

@@ -683,7 +683,7 @@ namespace Valnovex.RAD2D
                 // block above.
                 ReleaseComAttributeSet();
 
-                return retVal;
+                return (ObjectType)retVal;
             }
         }
 

@@ -33,7 +33,7 @@ namespace Valnovex.RAD2D
         /// unchanged to the base constructor.
         /// </summary>
         internal BSplineCurve2d(RadInterop.BSplineCurve2d bsplineCurve2d, RadInterop.ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
-            : base(bsplineCurve2d, radObjectType, oidRoadmap, readOnlyFlag)
+            : base(bsplineCurve2d, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
         {
         }
 

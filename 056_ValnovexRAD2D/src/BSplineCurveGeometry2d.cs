@@ -940,7 +940,7 @@ namespace Valnovex.RAD2D
         {
         Interop.RAD2D.ObjectType comNetEnum = 0; 
         comNetEnum = GetInternalComRadBSplineCurveGeometry2d().Type;
-        retVal = comNetEnum;
+        retVal = (ObjectType)comNetEnum;
         }
         catch (Exception e)
         {

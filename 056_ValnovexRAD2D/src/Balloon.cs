@@ -45,7 +45,7 @@ namespace Valnovex.RAD2D
             string oidRoadmap,
             bool readOnlyFlag
             ) 
-            : base(balloon, radObjectType, oidRoadmap, readOnlyFlag)
+            : base(balloon, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
         {
         }
 

@@ -24,7 +24,7 @@ namespace Valnovex.RAD2D
     {
         private bool m_bDisposed = false; // To detect redundant calls
 
-        internal Boundary2d(RadInterop.Boundary2d line2d,RadInterop.ObjectType radObjectType,string oidRoadmap, bool readOnlyFlag) : base(line2d, radObjectType, oidRoadmap,readOnlyFlag)
+        internal Boundary2d(RadInterop.Boundary2d line2d,RadInterop.ObjectType radObjectType,string oidRoadmap, bool readOnlyFlag) : base(line2d, (ObjectType)radObjectType, oidRoadmap,readOnlyFlag)
         {
 
         }
@@ -589,7 +589,7 @@ namespace Valnovex.RAD2D
                 {
                     RadInterop.ObjectType instanceReturn = ComRadBoundary2d.Type;
 
-                    returnValue = instanceReturn;
+                    returnValue = (ObjectType)instanceReturn;
                 }
                 catch (Exception e) { HandleRADError(e); }
                 if (m_bIsLogging)

@@ -93,7 +93,7 @@ namespace Valnovex.RAD2D
         internal Category GetCategory(Interop.RAD2D.Category oComRadCategory)
         {
             Category oCategory = (Category)ApplicationStarter.WrapperCacheManager.GetWrappedObject(
-                oComRadCategory, ObjectType.igCategory);
+                oComRadCategory, (Interop.RAD2D.ObjectType)ObjectType.igCategory);
 
             return oCategory;
         }

@@ -41,7 +41,7 @@ namespace Valnovex.RAD2D
         /// <param name="radObjectType"></param>
         /// <param name="oidRoadmap"></param>
         /// <param name="readOnlyFlag"></param>
-        internal Circle2d(Rad2DInterop.Circle2d circle2d, ESRIObjectType radObjectType, string oidRoadmap, bool readOnlyFlag) : base(circle2d, radObjectType, oidRoadmap, readOnlyFlag)
+        internal Circle2d(Rad2DInterop.Circle2d circle2d, ESRIObjectType radObjectType, string oidRoadmap, bool readOnlyFlag) : base(circle2d, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
         {
 
         }

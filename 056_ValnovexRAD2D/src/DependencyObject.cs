@@ -24,7 +24,7 @@ namespace Valnovex.RAD2D
         /// unchanged to DrawingObjectBase.
         /// </summary>
         internal DependencyObject(Object genericObject, Valnovex.RAD2D.Interop.RAD2D.ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
-            : base(genericObject, radObjectType, oidRoadmap, readOnlyFlag)
+            : base(genericObject, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
         {
         }
 

@@ -543,7 +543,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     oComReturnVal = this.ComRadObject.Type;
-                    RetVal = oComReturnVal;
+                    RetVal = (ObjectType)oComReturnVal;
                 }
                 catch (Exception e)
                 {

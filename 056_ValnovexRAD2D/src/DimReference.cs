@@ -241,7 +241,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     iTemp = this.ComRadObject.Type;
-                    iRetVal = iTemp;
+                    iRetVal = (ObjectType)iTemp;
                 }
                 catch (Exception ex)
                 {

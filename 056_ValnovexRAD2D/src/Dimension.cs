@@ -35,7 +35,7 @@ namespace Valnovex.RAD2D
         /// <param name="oidRoadmap">Roadmap Object ID (OID)</param>
         /// <param name="readOnlyFlag">Read Only flag</param>
         internal Dimension(Interop.RAD2D.Dimension dimension, Interop.RAD2D.ObjectType radObjectType, String oidRoadmap, bool readOnlyFlag) :
-            base(dimension, radObjectType, oidRoadmap, readOnlyFlag)
+            base(dimension, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
         {
         }
 

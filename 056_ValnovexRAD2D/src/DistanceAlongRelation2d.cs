@@ -30,7 +30,7 @@ namespace Valnovex.RAD2D
         /// base class; this class declares no other field besides its dispose flag.
         /// </summary>
         internal DistanceAlongRelation2d(StubComRad.DistanceAlongRelation2d line2d, StubComRad.ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
-            : base(line2d, radObjectType, oidRoadmap, readOnlyFlag)
+            : base(line2d, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
         {
 
         }

@@ -2652,7 +2652,7 @@ namespace Valnovex.RAD2D
 
                 if (null != oActiveXWindow)
                     pNewActiveXControlWindow = (ActiveXControlWindow)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oActiveXWindow,
-                       ObjectType.igActiveXControlWindow);
+                       (Interop.RAD2D.ObjectType)ObjectType.igActiveXControlWindow);
             }
             catch (Exception e)
             {
@@ -2693,7 +2693,7 @@ namespace Valnovex.RAD2D
                 oSheetWindow = ComRadObject.NewWindow(oControl);
 
                 if (null != oSheetWindow)
-                    pNewSheetWindow = (SheetWindow)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oSheetWindow, ObjectType.igSheetWindow);
+                    pNewSheetWindow = (SheetWindow)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oSheetWindow, (Interop.RAD2D.ObjectType)ObjectType.igSheetWindow);
             }
             catch (Exception e)
             {
@@ -2901,7 +2901,7 @@ namespace Valnovex.RAD2D
                     // inside the try.
                     oPrinterConfig = ComRadObject.Printer;
                     if (null != oPrinterConfig)
-                        pPrinterConfig = (Printer)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oPrinterConfig, ObjectType.igPrinter);
+                        pPrinterConfig = (Printer)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oPrinterConfig, (Interop.RAD2D.ObjectType)ObjectType.igPrinter);
                 }
                 catch (Exception e)
                 {
@@ -3917,7 +3917,7 @@ namespace Valnovex.RAD2D
                     // The type is read from the engine rather than fixed in code, so the value
                     // depends on the document the engine holds.
                     oDocType = ComRadObject.Type;
-                    oType = oDocType;
+                    oType = (ObjectType)oDocType;
                 }
                 catch (Exception ex)
                 {

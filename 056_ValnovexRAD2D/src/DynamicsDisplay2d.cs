@@ -593,7 +593,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     Interop.RAD2D.DynamicsDisplay2d oComRadDynamicsDisplay2d = ComRadObject;
-                    rtn = oComRadDynamicsDisplay2d.Type;
+                    rtn = (ObjectType)oComRadDynamicsDisplay2d.Type;
                 }
                 catch (Exception ex)
                 {

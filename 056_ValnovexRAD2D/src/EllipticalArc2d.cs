@@ -41,7 +41,7 @@ namespace Valnovex.RAD2D
 
         // Constructors and Finalizers.
         //----------------------------------------------------------------------------------
-        internal EllipticalArc2d(Interop.RAD2D.EllipticalArc2d Elliparc, Interop.RAD2D.ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag) : base(Elliparc, radObjectType, oidRoadmap, readOnlyFlag)
+        internal EllipticalArc2d(Interop.RAD2D.EllipticalArc2d Elliparc, Interop.RAD2D.ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag) : base(Elliparc, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
         {
 
         }

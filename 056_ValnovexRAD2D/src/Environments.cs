@@ -86,7 +86,7 @@ namespace Valnovex.RAD2D
         {
             Environment oReturn = (Environment)ApplicationStarter.WrapperCacheManager.GetWrappedObject(
                 oComRadEnvironment,
-                ObjectType.igEnvironment);
+                (Interop.RAD2D.ObjectType)ObjectType.igEnvironment);
             return oReturn;
         }
         #endregion

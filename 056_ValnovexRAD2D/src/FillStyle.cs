@@ -71,7 +71,7 @@ namespace Valnovex.RAD2D
         /// </summary>
         internal FillStyle(string sParentCacheKey, Int32 iParentKey,
             Valnovex.RAD2D.Document oDocument, ObjectType parentType,int index)
-            : base(sParentCacheKey, iParentKey, oDocument, parentType)
+            : base(sParentCacheKey, iParentKey, oDocument, (Interop.RAD2D.ObjectType)parentType)
         {
             m_iIndex = index;
         }
@@ -140,7 +140,7 @@ namespace Valnovex.RAD2D
                 
                 // Only a document parent is handled; for any other parent type the field stays
                 // null and the check below throws Rad2dInvalidComStyle.
-                if (this.ParentType == ObjectType.igDocument)
+                if ((ObjectType)this.ParentType == ObjectType.igDocument)
                 {
                     Document oParentDocument = (Document)oParent;
                     Valnovex.RAD2D.Interop.RAD2D.Document oDoc

@@ -37,7 +37,7 @@ namespace Valnovex.RAD2D
         /// to the base; the group adds no state of its own here.
         /// </summary>
         internal Group(RadInterop.Group line2d, RadInterop.ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
-            : base(line2d, radObjectType, oidRoadmap, readOnlyFlag) { }
+            : base(line2d, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag) { }
 
         /// <summary>
         /// Reached only if Dispose() was not called, because Dispose() suppresses finalization;
@@ -710,7 +710,7 @@ namespace Valnovex.RAD2D
                     RadInterop.ObjectType objectType = RadInterop.ObjectType.igGroup;
                     // Like AttributeSets, builds a new style object on every read from roadmap
                     // OID, persist key and document, with the group object type.
-                    result = new GroupStyle(OIDRoadmap, ComPersistKey, Document, objectType, 0);
+                    result = new GroupStyle(OIDRoadmap, ComPersistKey, Document, (ObjectType)objectType, 0);
 
                     if (result == null)
                     {

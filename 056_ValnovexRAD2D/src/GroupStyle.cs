@@ -62,7 +62,7 @@ namespace Valnovex.RAD2D
         /// <param name="parentType">Is either GraphicGroup, SimpleGraphicsBag or one of the special drawing objects</param>
         /// <param name="index">The index to the instance in the parent object that is a GroupStyle</param>
         internal GroupStyle(String sParentCacheKey, Int32 iParentKey, Document oDocument, ObjectType parentType, Int32 index)
-            : base(sParentCacheKey, iParentKey, oDocument, parentType)
+            : base(sParentCacheKey, iParentKey, oDocument, (Interop.RAD2D.ObjectType)parentType)
         {
             // Stores the position of this style within its parent. The parent itself is found
             // later from the cache key, parent key and ParentType given to the base class.
@@ -102,17 +102,17 @@ namespace Valnovex.RAD2D
             try
             {
                 // First determine the type of the parent
-                if (ParentType == ObjectType.DrawingObjType_GRAPHIC_GROUP)
+                if ((ObjectType)ParentType == ObjectType.DrawingObjType_GRAPHIC_GROUP)
                 {
                     SimpleDependencyObject simpleDepend = (SimpleDependencyObject)oComParent;
                     m_oComGroupStyle = simpleDepend.Style;
                 }
-                else if (ParentType == ObjectType.DrawingObjType_SIMPLE_BAG)
+                else if ((ObjectType)ParentType == ObjectType.DrawingObjType_SIMPLE_BAG)
                 {
                     SimpleGraphicsBag groupItem = (SimpleGraphicsBag)oComParent;
                     m_oComGroupStyle = groupItem.Style;
                 }
-                else if (ParentType == ObjectType.DrawingObjType_GROUP)
+                else if ((ObjectType)ParentType == ObjectType.DrawingObjType_GROUP)
                 {
                     Group group = (Group)oComParent;
                     m_oComGroupStyle = group.Style;
@@ -164,7 +164,7 @@ namespace Valnovex.RAD2D
                         Object oComParent = null;   // COM object could be Document or other drawing object.
                         // For a document parent, the native document is taken from the Document
                         // wrapper.
-                        if (ParentType == ObjectType.DrawingObjType_EMBEDDED)
+                        if ((ObjectType)ParentType == ObjectType.DrawingObjType_EMBEDDED)
                         {
                             Document doc = (Document)oPermObj;
                             oComParent = doc.GetInternalComDocument();

@@ -49,7 +49,7 @@ namespace Valnovex.RAD2D
         /// the given index. The COM lookup in ComRadObject uses the parent type and m_sStyleName.
         /// </summary>
         internal HatchPatternStyle(string sParentCacheKey, int iParentKey, Document oDocument, ObjectType parentType, int index)
-            : base(sParentCacheKey, iParentKey, oDocument, parentType)
+            : base(sParentCacheKey, iParentKey, oDocument, (Interop.RAD2D.ObjectType)parentType)
         {
               m_iIndex = index;
         }

@@ -567,13 +567,13 @@ namespace Valnovex.RAD2D
 
                 // Returned unchanged only if reading the COM type fails and HandleRADError
                 // returns; otherwise the property returns whatever type the COM layer reports.
-                ObjectType retVal = RAD2D.Interop.RAD2D.ObjectType.igSymbol2d;
+                ObjectType retVal = (ObjectType)RAD2D.Interop.RAD2D.ObjectType.igSymbol2d;
                 try
                 {
                     // The fully qualified interop enum is the same ObjectType the property
                     // returns, so the assignment below needs no conversion.
                     RAD2D.Interop.RAD2D.ObjectType radObjType = ComRadLayer.Type;
-                    retVal = radObjType;
+                    retVal = (ObjectType)radObjType;
                 }
                 catch (Exception ex)
                 {

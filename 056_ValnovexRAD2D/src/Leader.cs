@@ -41,7 +41,7 @@ namespace Valnovex.RAD2D
         /// the COM object only through the base ComRadObject.
         /// </summary>
         internal Leader(RadInterop.Leader leader, RadInterop.ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
-            : base(leader, radObjectType, oidRoadmap, readOnlyFlag)
+            : base(leader, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
         {
 
         }

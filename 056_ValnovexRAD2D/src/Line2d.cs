@@ -45,7 +45,7 @@ namespace Valnovex.RAD2D
         /// <param name="readOnlyFlag">Denotes if this object is read only or not</param>
         /// <exception cref="Valnovex.RAD2D.Exceptions.RAD2dInvalidInput"> when line2d is null</exception>
         internal Line2d(RADInterop.Line2d line2d, RADInterop.ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
-             : base(line2d, radObjectType, oidRoadmap, readOnlyFlag)
+             : base(line2d, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
         {
         }
 

@@ -557,7 +557,7 @@ namespace Valnovex.RAD2D
 				{
 					Interop.RAD2D.ObjectType CADObjectType = this.GetInternalComRadLineGeometry2d().Type;
 					// The interop enum is assigned directly, with no per-value mapping.
-					ReturnValue = CADObjectType;
+					ReturnValue = (ObjectType)CADObjectType;
 				}
 				catch (Exception ex)
 				{

@@ -1248,7 +1248,7 @@ namespace Valnovex.RAD2D
                     Valnovex.RAD2D.Interop.RAD2D.ObjectType comValue = comObj.Type;
                     // The interop enum value is assigned directly with no mapping; igUnknownType
                     // remains if the read fails.
-                    oValue = comValue;
+                    oValue = (ObjectType)comValue;
                 }
                 catch (Exception e)
                 {

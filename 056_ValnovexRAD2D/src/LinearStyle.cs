@@ -2635,7 +2635,7 @@ namespace Valnovex.RAD2D
                     objLinearStyle = ComRadObject;
                     // The COM type is assigned to the wrapper's ObjectType without conversion.
                     objType = objLinearStyle.Type;
-                    eResult = objType;
+                    eResult = (ObjectType)objType;
                 }
                 catch (Exception e)
                 {

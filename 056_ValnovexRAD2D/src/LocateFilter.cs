@@ -524,7 +524,7 @@ namespace Valnovex.RAD2D
                     
                         // One value from COM describes the whole filter; this wrapper does no
                         // combining of the added types itself.
-                        retValue = oComLocateFilter.Type;
+                        retValue = (ObjectType)oComLocateFilter.Type;
 
                     if (bLog)
                     {

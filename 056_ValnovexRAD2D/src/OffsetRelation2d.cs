@@ -31,7 +31,7 @@ namespace Valnovex.RAD2D
         /// to the base constructor.
         /// </summary>
         internal OffsetRelation2d(Interop.RAD2D.OffsetRelation2d line2d, Interop.RAD2D.ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
-            : base(line2d, radObjectType, oidRoadmap, readOnlyFlag)
+            : base(line2d, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
         {
         }
 

@@ -46,7 +46,7 @@ namespace Valnovex.RAD2D
         /// <param name="oidRoadmap">The Roadmap to use by default</param>
         /// <param name="readOnlyFlag">True if this is to be Read-Only, false otherwise</param>
         internal Point2d(RADPoint2d pnt2d, RADObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
-            : base(pnt2d, radObjectType, oidRoadmap, readOnlyFlag)
+            : base(pnt2d, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
         {
         }
         /// <summary>

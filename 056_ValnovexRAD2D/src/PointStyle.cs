@@ -748,7 +748,7 @@ namespace Valnovex.RAD2D
 
                 case ObjectType.igCircle2d:
 
-                    wrapperObject = new Circle2d((Interop.RAD2D.Circle2d)comRadObject, radObjectType, s, ownCom);
+                    wrapperObject = new Circle2d((Interop.RAD2D.Circle2d)comRadObject, (Interop.RAD2D.ObjectType)radObjectType, s, ownCom);
 
                     break;
 
@@ -756,7 +756,7 @@ namespace Valnovex.RAD2D
 
                     case ObjectType.igArc2d:
 
-                      wrapperObject = new Arc2d((Interop.RAD2D.Arc2d)comRadObject, radObjectType, s, ownCom);
+                      wrapperObject = new Arc2d((Interop.RAD2D.Arc2d)comRadObject, (Interop.RAD2D.ObjectType)radObjectType, s, ownCom);
 
                     break;
 
@@ -772,7 +772,7 @@ namespace Valnovex.RAD2D
 
                     case ObjectType.igBsplineCurve2d:
 
-                       wrapperObject = new BSplineCurve2d((Interop.RAD2D.BSplineCurve2d)comRadObject, radObjectType, s, ownCom);
+                       wrapperObject = new BSplineCurve2d((Interop.RAD2D.BSplineCurve2d)comRadObject, (Interop.RAD2D.ObjectType)radObjectType, s, ownCom);
 
                     break;
 
@@ -780,7 +780,7 @@ namespace Valnovex.RAD2D
 
                     case ObjectType.igEllipse2d:
 
-                       wrapperObject = new Ellipse2d((Interop.RAD2D.Ellipse2d)comRadObject, radObjectType, s, ownCom);
+                       wrapperObject = new Ellipse2d((Interop.RAD2D.Ellipse2d)comRadObject, (Interop.RAD2D.ObjectType)radObjectType, s, ownCom);
 
                     break;
 
@@ -788,7 +788,7 @@ namespace Valnovex.RAD2D
 
                     case ObjectType.igRectangle2d:
 
-                       wrapperObject = new Rectangle2d((Interop.RAD2D.Rectangle2d)comRadObject, radObjectType, s, ownCom);
+                       wrapperObject = new Rectangle2d((Interop.RAD2D.Rectangle2d)comRadObject, (Interop.RAD2D.ObjectType)radObjectType, s, ownCom);
 
                     break;
 
@@ -796,7 +796,7 @@ namespace Valnovex.RAD2D
 
                     case ObjectType.igLine2d:
 
-                       wrapperObject = new Line2d((Interop.RAD2D.Line2d)comRadObject, radObjectType, s, ownCom);
+                       wrapperObject = new Line2d((Interop.RAD2D.Line2d)comRadObject, (Interop.RAD2D.ObjectType)radObjectType, s, ownCom);
 
                     break;
 
@@ -804,7 +804,7 @@ namespace Valnovex.RAD2D
 
                     case ObjectType.igTextBox: 
 
-                       wrapperObject = new TextBox((Interop.RAD2D.TextBox)comRadObject, radObjectType, s, ownCom);
+                       wrapperObject = new TextBox((Interop.RAD2D.TextBox)comRadObject, (Interop.RAD2D.ObjectType)radObjectType, s, ownCom);
 
                     break;
 
@@ -812,7 +812,7 @@ namespace Valnovex.RAD2D
 
                     case ObjectType.igPoint2d:
 
-                       wrapperObject = new Point2d((Interop.RAD2D.Point2d)comRadObject, radObjectType, s, ownCom);
+                       wrapperObject = new Point2d((Interop.RAD2D.Point2d)comRadObject, (Interop.RAD2D.ObjectType)radObjectType, s, ownCom);
 
                     break;
 
@@ -820,7 +820,7 @@ namespace Valnovex.RAD2D
 
                     case ObjectType.igGroup: //-637360432:
 
-                       wrapperObject = new Group((Interop.RAD2D.Group)comRadObject, radObjectType, s, ownCom);
+                       wrapperObject = new Group((Interop.RAD2D.Group)comRadObject, (Interop.RAD2D.ObjectType)radObjectType, s, ownCom);
 
                     break;
 
@@ -828,7 +828,7 @@ namespace Valnovex.RAD2D
 
                     case ObjectType.igBoundary2d: 
 
-                       wrapperObject = new Boundary2d((Interop.RAD2D.Boundary2d)comRadObject, radObjectType, s, ownCom);
+                       wrapperObject = new Boundary2d((Interop.RAD2D.Boundary2d)comRadObject, (Interop.RAD2D.ObjectType)radObjectType, s, ownCom);
 
                     break;
 
@@ -901,7 +901,7 @@ namespace Valnovex.RAD2D
 
                     {
 
-                        ObjectType radObjectType = ApplicationStarter.GetRADObjectType(comGraphicObj);
+                        ObjectType radObjectType = (ObjectType)ApplicationStarter.GetRADObjectType(comGraphicObj);
 
                         retObj = GetGraphicWrapper(comGraphicObj, radObjectType);
 
@@ -1071,7 +1071,7 @@ namespace Valnovex.RAD2D
 
                                 // Call function recursively in this case
 
-                                DrawingObjectBase oCollGrp = (DrawingObjectBase)GetGraphicWrapper(oObj, objType);
+                                DrawingObjectBase oCollGrp = (DrawingObjectBase)GetGraphicWrapper(oObj, (ObjectType)objType);
 
                                 CreateGraphicsFromOwner(oCollGrp, ref oGraphics);
 
@@ -1083,7 +1083,7 @@ namespace Valnovex.RAD2D
 
                                 // Call function recursively in this case
 
-                                DrawingObjectBase oCollSym = (DrawingObjectBase)GetGraphicWrapper(oObj, objType);
+                                DrawingObjectBase oCollSym = (DrawingObjectBase)GetGraphicWrapper(oObj, (ObjectType)objType);
 
                                 CreateGraphicsFromOwner(oCollSym, ref oGraphics);
 
@@ -1095,7 +1095,7 @@ namespace Valnovex.RAD2D
 
                                 // Call function recursively in this case
 
-                                DrawingObjectBase oCollCmpStr = (DrawingObjectBase)GetGraphicWrapper(oObj, objType);
+                                DrawingObjectBase oCollCmpStr = (DrawingObjectBase)GetGraphicWrapper(oObj, (ObjectType)objType);
 
                                 CreateGraphicsFromOwner(oCollCmpStr, ref oGraphics);
 

@@ -1427,7 +1427,7 @@ namespace Valnovex.RAD2D
                     // The interop enum value is returned as it is, with no mapping between the two
                     // types.
                     Valnovex.RAD2D.Interop.RAD2D.ObjectType oType = oComPrinter.Type;
-                    oRetVal = oType;
+                    oRetVal = (ObjectType)oType;
                 }
                 catch (System.Exception e)
                 {

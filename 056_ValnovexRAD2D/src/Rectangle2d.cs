@@ -44,7 +44,7 @@ namespace Valnovex.RAD2D
         /// <param name="readOnlyFlag"></param>
         internal Rectangle2d(Interop.RAD2D.Rectangle2d line2d,
             Interop.RAD2D.ObjectType radObjectType,
-            string oidRoadmap, bool readOnlyFlag) : base(line2d, radObjectType, oidRoadmap, readOnlyFlag)
+            string oidRoadmap, bool readOnlyFlag) : base(line2d, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
         {
         }
 

@@ -25,7 +25,7 @@ namespace Valnovex.RAD2D
         /// constructor for Relation2d - create from com object
         /// </summary>
         /// <param name="line2d">Com object for Relation2d</param>
-        internal Relation2d(Valnovex.RAD2D.Interop.RAD2D.Relation2d line2d, Valnovex.RAD2D.Interop.RAD2D.ObjectType radObjectType, string oidRoadmap, Boolean readOnlyFlag):base(line2d, radObjectType, oidRoadmap, readOnlyFlag)
+        internal Relation2d(Valnovex.RAD2D.Interop.RAD2D.Relation2d line2d, Valnovex.RAD2D.Interop.RAD2D.ObjectType radObjectType, string oidRoadmap, Boolean readOnlyFlag):base(line2d, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
         {
         }
 
@@ -119,7 +119,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     //build oAttributeSets from main map table for this object
-                    oAttributeSets = new AttributeSets(OIDRoadmap, ComPersistKey, Document, RADObjectType);
+                    oAttributeSets = new AttributeSets(OIDRoadmap, ComPersistKey, Document, (Interop.RAD2D.ObjectType)RADObjectType);
                     if (oAttributeSets == null)
                     {
                         throw new RAD2dNullReturned("Could not return a valid AttributeSets object", m_log);

@@ -594,7 +594,7 @@ namespace Valnovex.RAD2D
                     // its document and the sheet type tag. ComPersistKey throws for a non-numeric
                     // Key, and Document makes its own COM call and log entries, so one read can
                     // issue several COM calls.
-                    oAttributeSets = new AttributeSets(this.OIDRoadmap, this.ComPersistKey, this.Document, ObjectType.igSheet);
+                    oAttributeSets = new AttributeSets(this.OIDRoadmap, this.ComPersistKey, this.Document, (Interop.RAD2D.ObjectType)ObjectType.igSheet);
 
                     if (oAttributeSets == null)
                         throw new Exceptions.RAD2dNullReturned("Could not return a valid AttributeSets object.", m_log);
@@ -2712,7 +2712,7 @@ namespace Valnovex.RAD2D
                 // Starts as igUnknownType; the value is replaced only when the COM read succeeds.
                 ObjectType returnValue = ObjectType.igUnknownType;
                 Interop.RAD2D.Sheet o2dSheet = null;
-                Interop.RAD2D.ObjectType returnValue2 = ObjectType.igUnknownType;
+                Interop.RAD2D.ObjectType returnValue2 = (Interop.RAD2D.ObjectType)ObjectType.igUnknownType;
 
                 if (m_bIsLogging)
                 {
@@ -2725,7 +2725,7 @@ namespace Valnovex.RAD2D
                     o2dSheet = this.GetComSheet();
                     returnValue2 = o2dSheet.Type;
 
-                    returnValue = returnValue2;
+                    returnValue = (ObjectType)returnValue2;
                 }
                 catch
                 {

@@ -97,7 +97,7 @@ namespace Valnovex.RAD2D
 			// igSheetSetup as the type hint. The cast gives null if the cache returns null and
 			// throws InvalidCastException if it returns another wrapper type. No instance state is
 			// used, so any SheetSetup can serve as the entry point.
-			SheetSetup objWrapSheetSetup = (SheetSetup)ApplicationStarter.WrapperCacheManager.GetWrappedObject(objComRadSheetSetup, ObjectType.igSheetSetup);
+			SheetSetup objWrapSheetSetup = (SheetSetup)ApplicationStarter.WrapperCacheManager.GetWrappedObject(objComRadSheetSetup, (Interop.RAD2D.ObjectType)ObjectType.igSheetSetup);
 
 			return objWrapSheetSetup;
 		}
@@ -1399,7 +1399,7 @@ namespace Valnovex.RAD2D
 
 					// The value read from COM is assigned to the wrapper's ObjectType local
 					// without an explicit cast.
-					objWrap = objCom;
+					objWrap = (ObjectType)objCom;
 				}
 				catch (System.Exception exc)
 				{

@@ -782,7 +782,7 @@ namespace Valnovex.RAD2D
                     m_log.LogFunctionEnd("SimpleDependencyObject.Type");
                 }
 
-                return emObjectType;
+                return (ObjectType)emObjectType;
             }
         }
 

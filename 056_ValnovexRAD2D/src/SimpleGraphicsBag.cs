@@ -237,7 +237,7 @@ namespace Valnovex.RAD2D
                     // cached persist key, the document and the group object type, so two reads
                     // give two separate instances; a failure reading ComPersistKey also lands in
                     // the catch below.
-                    attSets = new AttributeSets( OIDRoadmap, ComPersistKey, Document, ObjectType.igGroup );
+                    attSets = new AttributeSets( OIDRoadmap, ComPersistKey, Document, (Interop.RAD2D.ObjectType)ObjectType.igGroup );
 
                     if ( attSets == null )
                     {
@@ -694,7 +694,7 @@ namespace Valnovex.RAD2D
 
                     // Reports whatever type the COM object declares rather than a fixed group
                     // type.
-                    iType = igType;
+                    iType = (ObjectType)igType;
                 }
                 catch ( Exception x )
                 {

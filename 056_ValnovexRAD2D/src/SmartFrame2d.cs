@@ -49,7 +49,7 @@ namespace Valnovex.RAD2D
         /// </summary>
         internal SmartFrame2d(Valnovex.RAD2D.Interop.RAD2D.SmartFrame2d smartFrame2d, Valnovex.RAD2D.Interop.RAD2D.ObjectType radObjectType,
             string oidRoadmap, bool readOnlyFlag) :
-            base(smartFrame2d, radObjectType, oidRoadmap, readOnlyFlag)
+            base(smartFrame2d, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
         {
 			
         }

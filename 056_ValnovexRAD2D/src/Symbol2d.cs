@@ -423,7 +423,7 @@ namespace Valnovex.RAD2D
         {
           // Reading ComPersistKey can trigger the lazy key fetch, so a key failure is reported
           // from this line.
-          rRetVal = new AttributeSets(OIDRoadmap, ComPersistKey, Document, ObjectType.igSymbol2d);
+          rRetVal = new AttributeSets(OIDRoadmap, ComPersistKey, Document, (Interop.RAD2D.ObjectType)ObjectType.igSymbol2d);
           if (rRetVal == null)
           {
             throw new RAD2dNullReturned("Null AttributeSets returned", m_log);
@@ -1787,7 +1787,7 @@ namespace Valnovex.RAD2D
           ObjectType ePropType = ObjectType.igSymbol2d;
 
           rRetVal = new LinearStyle(OIDRoadmap, ComPersistKey, this.Document,
-            ePropType, 0);
+            (Interop.RAD2D.ObjectType)ePropType, 0);
           if (rRetVal == null)
           {
             throw new RAD2dNullReturned("Null LinearStyle returned", m_log);
@@ -2051,7 +2051,7 @@ namespace Valnovex.RAD2D
         {
           ObjectType ePropType = ObjectType.igSymbol2d;
           rRetVal = new Relationships2d(OIDRoadmap, ComPersistKey, Document,
-            ePropType);
+            (Interop.RAD2D.ObjectType)ePropType);
           if (rRetVal == null)
           {
             throw new RAD2dNullReturned("Null Action returned", m_log);

@@ -45,7 +45,7 @@ namespace Valnovex.RAD2D
         /// so outside code gets instances from within this library rather than building them.
         /// </summary>
         internal TextBox(Valnovex.RAD2D.Interop.RAD2D.TextBox textBox, Interop.RAD2D.ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
-            : base(textBox, radObjectType, oidRoadmap, readOnlyFlag)
+            : base(textBox, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
 		{
 		}
 
@@ -2601,7 +2601,7 @@ namespace Valnovex.RAD2D
                     // the COM object for its type each time instead of using the type given to the
                     // constructor.
                     Interop.RAD2D.ObjectType radObjectType = ComRadTextBox.Type;
-                    oRetVal = radObjectType;
+                    oRetVal = (ObjectType)radObjectType;
                 }
                 catch (Exception ex)
                 {
@@ -2652,7 +2652,7 @@ namespace Valnovex.RAD2D
                         // The cache is asked for a wrapper of type igRADTextEdit under that key,
                         // with false, null and 0 for its remaining arguments. Its result is cast
                         // to TextEdit, so an object of another type raises InvalidCastException.
-                        oTxtEdit = (TextEdit)(sheetCache.GetWrappedObject(textEdit_com, Interop.RAD2D.ObjectType.igTextEdit,
+                        oTxtEdit = (TextEdit)(sheetCache.GetWrappedObject(textEdit_com, (ObjectType)Interop.RAD2D.ObjectType.igTextEdit,
                             sGUIID, false, null, 0));
                         if (null == oTxtEdit)
                         {

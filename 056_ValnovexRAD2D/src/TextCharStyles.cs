@@ -62,7 +62,7 @@ namespace Valnovex.RAD2D
         /// </param>
         internal TextCharStyles(string sParentCacheKey, int iParentPersistKey,
             Document oParentDocument, ObjectType parentType)
-            : base(sParentCacheKey, iParentPersistKey, oParentDocument, parentType)
+            : base(sParentCacheKey, iParentPersistKey, oParentDocument, (Interop.RAD2D.ObjectType)parentType)
         { }
 
         /// <summary>

@@ -79,7 +79,7 @@ namespace Valnovex.RAD2D
                 sParentCacheKey,
                 iParentPersistKey,
                 oParentDocument,
-                parentType)
+                (Interop.RAD2D.ObjectType)parentType)
         {
         }
 

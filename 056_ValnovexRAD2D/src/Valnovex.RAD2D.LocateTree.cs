@@ -239,7 +239,7 @@ namespace Valnovex.RAD2D
                 // result.
                 nUniqueId = CacheItem.GenerateUniqueSystemId();
 
-                oRet = ((LocateNodes)oCI.GetWrappedObject(oNativeRet, Interop.RAD2D.ObjectType.igLocateNodes, nUniqueId.ToString(), false, null, 0));
+                oRet = ((LocateNodes)oCI.GetWrappedObject(oNativeRet, (ObjectType)Interop.RAD2D.ObjectType.igLocateNodes, nUniqueId.ToString(), false, null, 0));
 
                 // A null wrapper from the cache counts as failure. The RAD2dNullReturned thrown
                 // here is caught by the general handler and replaced by one carrying the method's
@@ -288,7 +288,7 @@ namespace Valnovex.RAD2D
                     oCI = (SheetCacheItem)this.CacheItem.Cache;
                     nUniqueId = CacheItem.GenerateUniqueSystemId();
 
-                    oRet = ((LocateNodes)oCI.GetWrappedObject(oNativeRet, Interop.RAD2D.ObjectType.igLocateNodes, nUniqueId.ToString(), false, null, 0));
+                    oRet = ((LocateNodes)oCI.GetWrappedObject(oNativeRet, (ObjectType)Interop.RAD2D.ObjectType.igLocateNodes, nUniqueId.ToString(), false, null, 0));
 
                     if (object.ReferenceEquals(oRet, null)) throw new RAD2dNullReturned("Null object Returned", m_log);
                     if (bLog)

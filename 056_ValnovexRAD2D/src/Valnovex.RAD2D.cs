@@ -401,7 +401,7 @@ namespace Valnovex.RAD2D
                     // The collection is built from identifiers, not a COM pointer: roadmap OID,
                     // persist key, document and the line-string object type. The first read of
                     // ComPersistKey can throw here, and that failure is handled like any other.
-                    attributeSet = new AttributeSets(this.OIDRoadmap, this.ComPersistKey, this.Document, LineString2dObjectType);
+                    attributeSet = new AttributeSets(this.OIDRoadmap, this.ComPersistKey, this.Document, (Interop.RAD2D.ObjectType)LineString2dObjectType);
                 }
                 catch (Exception ex)
                 {
@@ -893,7 +893,7 @@ namespace Valnovex.RAD2D
                     this.OIDRoadmap,
                     this.ComPersistKey,
                     this.Document, 
-                    LineString2dObjectType, 
+                    (Interop.RAD2D.ObjectType)LineString2dObjectType, 
                     index);
             }
             catch (Exception e)
@@ -985,7 +985,7 @@ namespace Valnovex.RAD2D
                     this.OIDRoadmap,
                     this.ComPersistKey,
                     this.Document,
-                    LineString2dObjectType,
+                    (Interop.RAD2D.ObjectType)LineString2dObjectType,
                     index);
             }
             catch (Exception e)
@@ -1303,7 +1303,7 @@ namespace Valnovex.RAD2D
                     // the segmented-style wrappers, with index 0. Reading ComPersistKey is the
                     // only step that can fail, on first access when the key is not yet cached.
                     ObjectType objecttype = LineString2dObjectType;
-                    linearStyle = new LinearStyle(this.OIDRoadmap, this.ComPersistKey, this.Document, objecttype, 0);
+                    linearStyle = new LinearStyle(this.OIDRoadmap, this.ComPersistKey, this.Document, (Interop.RAD2D.ObjectType)objecttype, 0);
                 }
                 catch (Exception e)
                 {
@@ -1441,7 +1441,7 @@ namespace Valnovex.RAD2D
                     // Built like AttributeSets, from OID, persist key, document and object type
                     // rather than a COM pointer. The result stays null if this fails and
                     // HandleRADError returns.
-                    relationships = new Relationships2d(this.OIDRoadmap, this.ComPersistKey, this.Document, objecttype);
+                    relationships = new Relationships2d(this.OIDRoadmap, this.ComPersistKey, this.Document, (Interop.RAD2D.ObjectType)objecttype);
                 }
                 catch (Exception e)
                 {

@@ -47,7 +47,7 @@ namespace Valnovex.RAD2D
         /// Bool
         /// </param> 
        internal Variable(Valnovex.RAD2D.Interop.RAD2D.Variable variable, Valnovex.RAD2D.Interop.RAD2D.ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
-            : base (variable, radObjectType, oidRoadmap, readOnlyFlag)
+            : base (variable, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
         {
         }
 
@@ -379,7 +379,7 @@ namespace Valnovex.RAD2D
                 {
                     // This override asks the COM variable directly and does not use the object
                     // type passed to the constructor.
-                    riRtnValue = ComRadVariable.Type;
+                    riRtnValue = (ObjectType)ComRadVariable.Type;
                 }
                 catch (Exception ex)
                 {

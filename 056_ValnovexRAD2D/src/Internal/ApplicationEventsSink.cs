@@ -655,7 +655,7 @@ namespace Valnovex.RAD2D.Internal
 		{
 			m_log.LogFunctionStart("ApplicationEvents.StyleAdded", this, 0);
 			Document oDocument = (Document)ApplicationStarter.WrapperCacheManager.GetWrappedObject(Document, c_eDocumentObjectType);
-			m_oApplicationEvents.RaiseEvent_StyleAdded(oDocument, StyleName, StyleType);
+			m_oApplicationEvents.RaiseEvent_StyleAdded(oDocument, StyleName, (ObjectType)StyleType);
 			oDocument = null;
 			m_log.LogFunctionEnd("ApplicationEvents.StyleAdded");
 		}

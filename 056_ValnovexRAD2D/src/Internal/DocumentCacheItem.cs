@@ -191,7 +191,7 @@ namespace Valnovex.RAD2D.Internal
                         // readOnly argument.
                         Valnovex.RAD2D.Variable oVariable = new Valnovex.RAD2D.Variable(
                             (Valnovex.RAD2D.Interop.RAD2D.Variable)comRadObject,
-                            radObjectType,
+                            (Interop.RAD2D.ObjectType)radObjectType,
                             oidRoadmap,
                             false
                             );
@@ -249,9 +249,9 @@ namespace Valnovex.RAD2D.Internal
             object oRetVal = null;
 
             // Resolves the engine type of the object, then uses the typed overload.
-            ObjectType radObjectType = ApplicationStarter.GetRADObjectType(comRadObject);
+            ObjectType radObjectType = (ObjectType)ApplicationStarter.GetRADObjectType(comRadObject);
 
-            oRetVal = ((IWrapperCache)this).GetWrappedObject(comRadObject, radObjectType);
+            oRetVal = ((IWrapperCache)this).GetWrappedObject(comRadObject, (Interop.RAD2D.ObjectType)radObjectType);
 
             return oRetVal;
         }

@@ -49,7 +49,7 @@ namespace Valnovex.RAD2D.Internal
                 // shape before the final else.
                 oRetVal = new Valnovex.RAD2D.Arc2d(
                     (Valnovex.RAD2D.Interop.RAD2D.Arc2d)comRadObject,
-                    radObjectType,
+                    (Interop.RAD2D.ObjectType)radObjectType,
                     oidRoadmap,
                     readOnly);
             }
@@ -57,7 +57,7 @@ namespace Valnovex.RAD2D.Internal
             {
                 oRetVal = new Valnovex.RAD2D.Balloon(
                     (Valnovex.RAD2D.Interop.RAD2D.Balloon)comRadObject,
-                    radObjectType,
+                    (Interop.RAD2D.ObjectType)radObjectType,
                     oidRoadmap,
                     readOnly);
             }
@@ -65,7 +65,7 @@ namespace Valnovex.RAD2D.Internal
             {
                 oRetVal = new Valnovex.RAD2D.Circle2d(
                     (Valnovex.RAD2D.Interop.RAD2D.Circle2d)comRadObject,
-                    radObjectType,
+                    (Interop.RAD2D.ObjectType)radObjectType,
                     oidRoadmap,
                     readOnly);
             }
@@ -81,7 +81,7 @@ namespace Valnovex.RAD2D.Internal
             {
                 oRetVal = new Valnovex.RAD2D.Dimension(
                     (Valnovex.RAD2D.Interop.RAD2D.Dimension)comRadObject,
-                    radObjectType,
+                    (Interop.RAD2D.ObjectType)radObjectType,
                     oidRoadmap,
                     readOnly);
             }
@@ -91,7 +91,7 @@ namespace Valnovex.RAD2D.Internal
                 // interop names, which are Group and LayerGroup.
                 oRetVal = new Valnovex.RAD2D.Group(
                     (Valnovex.RAD2D.Interop.RAD2D.Group)comRadObject,
-                    radObjectType,
+                    (Interop.RAD2D.ObjectType)radObjectType,
                     oidRoadmap,
                     readOnly);
             }
@@ -115,7 +115,7 @@ namespace Valnovex.RAD2D.Internal
             {
                 oRetVal = new Valnovex.RAD2D.Leader(
                     (Valnovex.RAD2D.Interop.RAD2D.Leader)comRadObject,
-                    radObjectType,
+                    (Interop.RAD2D.ObjectType)radObjectType,
                     oidRoadmap,
                     readOnly);
             }
@@ -123,7 +123,7 @@ namespace Valnovex.RAD2D.Internal
             {
                 oRetVal = new Valnovex.RAD2D.Line2d(
                     (Valnovex.RAD2D.Interop.RAD2D.Line2d)comRadObject,
-                    radObjectType,
+                    (Interop.RAD2D.ObjectType)radObjectType,
                     oidRoadmap,
                     readOnly);
             }
@@ -131,7 +131,7 @@ namespace Valnovex.RAD2D.Internal
             {
                 oRetVal = new Valnovex.RAD2D.Point2d(
                     (Valnovex.RAD2D.Interop.RAD2D.Point2d)comRadObject,
-                    radObjectType,
+                    (Interop.RAD2D.ObjectType)radObjectType,
                     oidRoadmap,
                     readOnly);
             }
@@ -139,7 +139,7 @@ namespace Valnovex.RAD2D.Internal
             {
                 oRetVal = new Valnovex.RAD2D.Rectangle2d(
                     (Valnovex.RAD2D.Interop.RAD2D.Rectangle2d)comRadObject,
-                    radObjectType,
+                    (Interop.RAD2D.ObjectType)radObjectType,
                     oidRoadmap,
                     readOnly);
             }
@@ -155,7 +155,7 @@ namespace Valnovex.RAD2D.Internal
             {
                 oRetVal = new TextBox(
                     (Valnovex.RAD2D.Interop.RAD2D.TextBox)comRadObject,
-                    radObjectType,
+                    (Interop.RAD2D.ObjectType)radObjectType,
                     oidRoadmap,
                     readOnly);
             }
@@ -163,7 +163,7 @@ namespace Valnovex.RAD2D.Internal
             {
                 oRetVal = new BSplineCurve2d(
                     (Valnovex.RAD2D.Interop.RAD2D.BSplineCurve2d)comRadObject,
-                    radObjectType,
+                    (Interop.RAD2D.ObjectType)radObjectType,
                     oidRoadmap,
                     readOnly);
             }
@@ -171,7 +171,7 @@ namespace Valnovex.RAD2D.Internal
             {
                 oRetVal = new Ellipse2d(
                     (Valnovex.RAD2D.Interop.RAD2D.Ellipse2d)comRadObject,
-                    radObjectType,
+                    (Interop.RAD2D.ObjectType)radObjectType,
                     oidRoadmap,
                     readOnly);
             }
@@ -179,7 +179,7 @@ namespace Valnovex.RAD2D.Internal
             {
                 oRetVal = new EllipticalArc2d(
                     (Valnovex.RAD2D.Interop.RAD2D.EllipticalArc2d)comRadObject,
-                    radObjectType,
+                    (Interop.RAD2D.ObjectType)radObjectType,
                     oidRoadmap,
                     readOnly);
             }
@@ -194,7 +194,7 @@ namespace Valnovex.RAD2D.Internal
             else if (radObjectType == ObjectType.igBoundary2d)
             {
                 oRetVal = new Boundary2d((Valnovex.RAD2D.Interop.RAD2D.Boundary2d)comRadObject,
-                    radObjectType,
+                    (Interop.RAD2D.ObjectType)radObjectType,
                     oidRoadmap,
                     readOnly);
             }
@@ -225,7 +225,7 @@ namespace Valnovex.RAD2D.Internal
                 // unchanged in radObjectType.
                 oRetVal = new Relation2d(
                     (Valnovex.RAD2D.Interop.RAD2D.Relation2d)comRadObject,
-                    radObjectType,
+                    (Interop.RAD2D.ObjectType)radObjectType,
                     oidRoadmap,
                     readOnly);
             }
@@ -237,7 +237,7 @@ namespace Valnovex.RAD2D.Internal
                 // list above because each has its own wrapper class and interop interface.
                 oRetVal = new OffsetWithHintRelation2d(
                     (Valnovex.RAD2D.Interop.RAD2D.OffsetWithHintRelation2d)comRadObject,
-                    radObjectType,
+                    (Interop.RAD2D.ObjectType)radObjectType,
                     oidRoadmap,
                     readOnly);
             }
@@ -247,7 +247,7 @@ namespace Valnovex.RAD2D.Internal
             {
                 oRetVal = new OffsetRelation2d(
                     (Valnovex.RAD2D.Interop.RAD2D.OffsetRelation2d)comRadObject,
-                    radObjectType,
+                    (Interop.RAD2D.ObjectType)radObjectType,
                     oidRoadmap,
                     readOnly);
             }
@@ -255,7 +255,7 @@ namespace Valnovex.RAD2D.Internal
             {
                 oRetVal = new DistanceAlongRelation2d(
                     (Valnovex.RAD2D.Interop.RAD2D.DistanceAlongRelation2d)comRadObject,
-                    radObjectType,
+                    (Interop.RAD2D.ObjectType)radObjectType,
                     oidRoadmap,
                     readOnly);
             }
@@ -291,7 +291,7 @@ namespace Valnovex.RAD2D.Internal
             {
                 oRetVal = new Valnovex.RAD2D.SmartFrame2d(
                 (Valnovex.RAD2D.Interop.RAD2D.SmartFrame2d)comRadObject,
-                radObjectType,
+                (Interop.RAD2D.ObjectType)radObjectType,
                 oidRoadmap,
                 readOnly);
             }
@@ -318,7 +318,7 @@ namespace Valnovex.RAD2D.Internal
                 // Any type not matched above still gets a wrapper: a generic DependencyObject
                 // tagged rad2d_DependencyObject instead of its real type and never read-only.
                 // Because of this branch the method never returns null.
-                oRetVal = new Valnovex.RAD2D.DependencyObject(comRadObject, ObjectType.igDependencyObject, oidRoadmap, false);
+                oRetVal = new Valnovex.RAD2D.DependencyObject(comRadObject, (Interop.RAD2D.ObjectType)ObjectType.igDependencyObject, oidRoadmap, false);
             }
             return oRetVal;
         }
@@ -428,9 +428,9 @@ namespace Valnovex.RAD2D.Internal
 
             // Resolves the engine type and then uses the typed overload, so callers that know only
             // the native object share the same creation path.
-            ObjectType radObjectType = ApplicationStarter.GetRADObjectType(comRadObject);
+            ObjectType radObjectType = (ObjectType)ApplicationStarter.GetRADObjectType(comRadObject);
 
-            oRetVal = ((IWrapperCache)this).GetWrappedObject(comRadObject, radObjectType);
+            oRetVal = ((IWrapperCache)this).GetWrappedObject(comRadObject, (Interop.RAD2D.ObjectType)radObjectType);
 
             return oRetVal;
         }

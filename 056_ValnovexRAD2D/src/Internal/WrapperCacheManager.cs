@@ -325,7 +325,7 @@ namespace Valnovex.RAD2D.Internal
                     // ApplicationStarter, and the resulting Sheet wraps the graphic.
                     sheetWindowObject = comRadDoc.Parent;
                     Sheet oSheetWrapper = (Sheet)ApplicationStarter.WrapperCacheManager.GetWrappedObject(sheetWindowObject);
-                    oWrapperObject = oSheetWrapper.WrapSheetOwnedObject(comRadObject, RAD.ObjectType.AssocGraph, iSystemId.ToString()); //this is all that we need now
+                    oWrapperObject = oSheetWrapper.WrapSheetOwnedObject(comRadObject, (ObjectType)RAD.ObjectType.AssocGraph, iSystemId.ToString()); //this is all that we need now
                 }
                 finally
                 {
@@ -462,7 +462,7 @@ namespace Valnovex.RAD2D.Internal
                     // The document's item is created as a DocumentCacheItem in the creation branch
                     // below, which is why this cast holds.
                     DocumentCacheItem docCacheItem = (DocumentCacheItem)(object)(oDocumentWrapper.CacheItem);
-                    oWrapperObject = docCacheItem.GetWrappedObject(comRadObject, radObjectType, strDocumentKey,
+                    oWrapperObject = docCacheItem.GetWrappedObject(comRadObject, (ObjectType)radObjectType, strDocumentKey,
                                                                    bIsSheetOwnedObject, comRadDocStoragePointerValue, iComRadDocStorageValue);
                 }
                 #endregion Other COM Wrappers (Objects other than the Application and Document)

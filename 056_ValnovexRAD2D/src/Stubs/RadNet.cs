@@ -525,7 +525,7 @@ namespace Valnovex.RAD2D
                     m_log.LogFunctionStart("LineStringGeometry2d.Type", this, 1);
                 }
                 comType = GetInternalComRadLineStringGeometry2d().Type;
-                type = comType;
+                type = (ObjectType)comType;
                 if (bLogging)
                 {
                     m_log.LogParameter("Return", ((object)type).GetType().ToString(), ((object)type).ToString());
