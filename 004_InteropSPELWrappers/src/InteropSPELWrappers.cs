@@ -149,6 +149,12 @@ namespace InteropSPELWrappers
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void InteropISPPropertyInf.ISPPropertiedItem.Dispose();
+        extern int Valnovex.BELTEVIK.ISPItem.AccessMask { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern Valnovex.BELTEVIK.ISPAttributes Valnovex.BELTEVIK.ISPItem.Attributes { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern bool Valnovex.BELTEVIK.ISPItem.ExpandAttributes { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern string Valnovex.BELTEVIK.ISPItem.ID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern object Valnovex.BELTEVIK.ISPItem.ISPDataPile { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern Valnovex.BELTEVIK.ISPItemType Valnovex.BELTEVIK.ISPItem.ItemType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     /// <summary>
@@ -271,6 +277,13 @@ namespace InteropSPELWrappers
         public virtual extern VBA.Collection get_InheritsFrom();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Dispose();
+        extern Valnovex.BELTEVIK.ISPAttributions Valnovex.BELTEVIK.ISPItemType.Attributions { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern int Valnovex.BELTEVIK.ISPItemType.DBUniqueID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern int Valnovex.BELTEVIK.ISPItemType.ID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern VBA.Collection Valnovex.BELTEVIK.ISPItemType.InheritsFrom { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern string Valnovex.BELTEVIK.ISPItemType.Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern Valnovex.BELTEVIK.ISPAttributions Valnovex.BELTEVIK.ISPItemType.NamedAttributions { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern int Valnovex.BELTEVIK.ISPItemType.SourceTable { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     /// <summary>
@@ -344,5 +357,7 @@ namespace InteropSPELWrappers
         public virtual extern int ExpandAttributes();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Dispose();
+        extern int Valnovex.BELTEVIK.ISPItems.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern Valnovex.BELTEVIK.ISPItem Valnovex.BELTEVIK.ISPItems.this[[In, MarshalAs(UnmanagedType.Struct)] object vntIndexKey] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

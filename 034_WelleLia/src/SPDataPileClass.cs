@@ -1182,5 +1182,21 @@ public class SPDataPileClass : _SPDataPile, SPDataPile, ISPDataPile, ISPCollect,
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     extern void Valnovex.BELTEVIK.ISPBufferedData.Dispose();
+    extern object SPDataPile.m_SPConnections { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern Valnovex.BELTEVIK.ISPItem Valnovex.BELTEVIK.ISPDataPile.ActiveProject { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.ApplicationName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.CodelistVersion { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.DataDictionaryName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.DataDictionaryVersion { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern Valnovex.BELTEVIK.ISPDatabaseType Valnovex.BELTEVIK.ISPDataPile.DatabaseType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.DatabaseVersion { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.FormatVersion { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern Valnovex.BELTEVIK.ISPEnumAttLists Valnovex.BELTEVIK.ISPDataPile.ISPEnumAttLists { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern Valnovex.BELTEVIK.ISPItemTypes Valnovex.BELTEVIK.ISPDataPile.ISPItemTypes { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern Valnovex.BELTEVIK.ISPTPViews Valnovex.BELTEVIK.ISPDataPile.ISPTPViews { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.LastErrorMessage { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+    extern string Valnovex.BELTEVIK.ISPDataPile.Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+    extern Valnovex.BELTEVIK.ISPItemRelationships Valnovex.BELTEVIK.ISPDataPile.Relationships { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern Valnovex.BELTEVIK.ISPItem Valnovex.BELTEVIK.ISPDataPile.ThePlant { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 }
 }

@@ -3,7 +3,8 @@
  * named on its command line as the host's CreateObject would (by [ProgId], else by full name),
  * calls each member named after it on that one object (a static class's on the class), with its
  * arguments converted to the parameter types, and prints what each call returns.
- * Usage: mono SpelHost.exe <ProgId-or-class> [Member[=arg,arg...]]...
+ * --plant FILE first opens that plant file as the data pile the host hands to what asks for one.
+ * Usage: mono SpelHost.exe [--plant FILE] <ProgId-or-class> [Member[=arg,arg...]]...
  */
 using System;
 using System.Collections;
@@ -17,9 +18,14 @@ namespace SpelHost
     {
         public static int Main(string[] args)
         {
+            if (args.Length > 1 && args[0] == "--plant")
+            {
+                Valnovex.BELTEVIK.StandIn.Plant.Open(args[1]);
+                args = args.Skip(2).ToArray();
+            }
             if (args.Length == 0)
             {
-                Console.Error.WriteLine("usage: SpelHost.exe <ProgId-or-class> [Member[=arg,arg...]]...");
+                Console.Error.WriteLine("usage: SpelHost.exe [--plant FILE] <ProgId-or-class> [Member[=arg,arg...]]...");
                 return 2;
             }
             ComRuntime.Register();
@@ -94,7 +100,8 @@ namespace SpelHost
             }
             MethodInfo method = type.GetMethods(flags)
                 .Where(m => m.Name.Equals(name, StringComparison.OrdinalIgnoreCase) && m.GetParameters().Length >= arguments.Length
-                    && m.GetParameters().Skip(arguments.Length).All(p => p.IsOptional || p.ParameterType.IsByRef))
+                    && m.GetParameters().Skip(arguments.Length).All(p => p.IsOptional || p.ParameterType.IsByRef)
+                    && m.GetParameters().Take(arguments.Length).All(p => Convertible(p.ParameterType)))
                 .OrderBy(m => m.GetParameters().Length).FirstOrDefault();
             if (method == null) throw new MissingMemberException(type.FullName, name);
             ParameterInfo[] parameters = method.GetParameters();
@@ -109,6 +116,13 @@ namespace SpelHost
             object result = method.Invoke(target, values);
             string byRef = string.Join(", ", parameters.Where(p => p.ParameterType.IsByRef).Select(p => p.Name + "=" + Show(values[p.Position])));
             return byRef.Length == 0 ? result : Show(result) + " (" + byRef + ")";
+        }
+
+        /// <summary>Whether a command-line text can become a value of the type.</summary>
+        private static bool Convertible(Type type)
+        {
+            if (type.IsByRef) type = type.GetElementType();
+            return type == typeof(string) || type == typeof(object) || type.IsEnum || typeof(IConvertible).IsAssignableFrom(type);
         }
 
         private static object Convert(string text, Type type)
