@@ -139,7 +139,7 @@ namespace Valnovex.RAD2D
 				{
 					// The COM value is assigned to the wrapper's ActionType without an explicit
 					// cast; igActionCommandByClassID is the fallback on a failed read.
-					wrapActionType = ComRadObject.ActionType;
+					wrapActionType = (Valnovex.RAD2D.ActionType)ComRadObject.ActionType;
 
 				}
 				catch (System.Exception exc)
@@ -285,7 +285,7 @@ namespace Valnovex.RAD2D
 				{
 					// Assigned without an explicit cast; igEventCut is what the caller gets when
 					// the read fails and HandleRADError returns.
-					wrapEventType = ComRadObject.EventType;
+					wrapEventType = (Valnovex.RAD2D.EventType)ComRadObject.EventType;
 
 				}
 				catch (System.Exception exc)

@@ -1667,7 +1667,7 @@ namespace Valnovex.RAD2D
             // The wrapper-side enum values are converted implicitly to the interop types before
             // the COM call.
             Valnovex.RAD2D.Interop.RAD2D.ObjectType obType = (Interop.RAD2D.ObjectType)ObjectType;
-            Valnovex.RAD2D.Interop.RAD2D.EventType EvType = EventType;
+            Valnovex.RAD2D.Interop.RAD2D.EventType EvType = (Valnovex.RAD2D.Interop.RAD2D.EventType)EventType;
             Valnovex.RAD2D.Action EvtActn = null;
             Valnovex.RAD2D.Interop.RAD2D.Action comEvtActn = null;
             try
@@ -2082,7 +2082,7 @@ namespace Valnovex.RAD2D
             }
             // The wrapper event type converts implicitly to the interop event type before the
             // call.
-            Valnovex.RAD2D.Interop.RAD2D.EventType eventType = EventType;
+            Valnovex.RAD2D.Interop.RAD2D.EventType eventType = (Valnovex.RAD2D.Interop.RAD2D.EventType)EventType;
             try
             {
                 // The object argument is passed through as given. Unlike IsObjectInDocument, no
@@ -3063,7 +3063,7 @@ namespace Valnovex.RAD2D
             }
             // The wrapper command constant converts implicitly to the interop CommandConstants
             // before the call.
-            Valnovex.RAD2D.Interop.RAD2D.CommandConstants comCommand = Command;
+            Valnovex.RAD2D.Interop.RAD2D.CommandConstants comCommand = (Valnovex.RAD2D.Interop.RAD2D.CommandConstants)Command;
             try
             {
                 // Runs the command synchronously as far as this wrapper is concerned; no result is
@@ -4412,7 +4412,7 @@ namespace Valnovex.RAD2D
             {
                 // null fills the help-file argument, and UIActiveType converts implicitly to the
                 // interop command type constants.
-                isAddManMacroCommand = this.ComRadObject.AddManagedMacroCommand(CmdID, fileName, commandName, IsActiveInPlace, UIActiveType, argList, null);
+                isAddManMacroCommand = this.ComRadObject.AddManagedMacroCommand(CmdID, fileName, commandName, IsActiveInPlace, (Valnovex.RAD2D.Interop.RAD2D.CommandTypeConstants)UIActiveType, argList, null);
             }
             catch (Exception ex)
             {
@@ -4453,7 +4453,7 @@ namespace Valnovex.RAD2D
             try
             {
                 // Same call as the shorter overload, with the caller's help file in place of null.
-                isAddManMacroCommand = this.ComRadObject.AddManagedMacroCommand(CmdID, fileName, commandName, IsActiveInPlace, UIActiveType, argList, HelpFile);
+                isAddManMacroCommand = this.ComRadObject.AddManagedMacroCommand(CmdID, fileName, commandName, IsActiveInPlace, (Valnovex.RAD2D.Interop.RAD2D.CommandTypeConstants)UIActiveType, argList, HelpFile);
             }
             catch (Exception ex)
             {
@@ -4494,7 +4494,7 @@ namespace Valnovex.RAD2D
             {
                 // The trailing null fills the help-file argument; the other values, including the
                 // CLSID string, are passed unchanged.
-                isAddStdCommand = this.ComRadObject.AddStandardCommand(CmdID, CmdCLSID, IsActiveInPlace, UIActiveType, argList, DLLName, null);
+                isAddStdCommand = this.ComRadObject.AddStandardCommand(CmdID, CmdCLSID, IsActiveInPlace, (Valnovex.RAD2D.Interop.RAD2D.CommandTypeConstants)UIActiveType, argList, DLLName, null);
             }
             catch (Exception ex)
             {
@@ -4536,7 +4536,7 @@ namespace Valnovex.RAD2D
             try
             {
                 // Same call with the caller's help file in place of null.
-                isAddStdCommand = this.ComRadObject.AddStandardCommand(CmdID, CmdCLSID, IsActiveInPlace, UIActiveType, argList, DLLName, HelpFile);
+                isAddStdCommand = this.ComRadObject.AddStandardCommand(CmdID, CmdCLSID, IsActiveInPlace, (Valnovex.RAD2D.Interop.RAD2D.CommandTypeConstants)UIActiveType, argList, DLLName, HelpFile);
             }
             catch (Exception ex)
             {
@@ -4989,7 +4989,7 @@ namespace Valnovex.RAD2D
                 // System.Reflection.Missing.Value marks the code-base and library arguments as
                 // omitted optional COM parameters instead of passing null values. The enum
                 // arguments convert implicitly to the interop types.
-                this.ComRadObject.SetEventAction(ObjectType, EventType, ActionType, ActionID, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+                this.ComRadObject.SetEventAction((Valnovex.RAD2D.Interop.RAD2D.ObjectType)ObjectType, (Valnovex.RAD2D.Interop.RAD2D.EventType)EventType, (Valnovex.RAD2D.Interop.RAD2D.ActionType)ActionType, ActionID, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             }
             catch (Exception ex)
             {
@@ -5023,7 +5023,7 @@ namespace Valnovex.RAD2D
             try
             {
                 // Only the library argument is marked as omitted with Missing.Value here.
-                this.ComRadObject.SetEventAction(ObjectType, EventType, ActionType, ActionID, CodeBase, System.Reflection.Missing.Value);
+                this.ComRadObject.SetEventAction((Valnovex.RAD2D.Interop.RAD2D.ObjectType)ObjectType, (Valnovex.RAD2D.Interop.RAD2D.EventType)EventType, (Valnovex.RAD2D.Interop.RAD2D.ActionType)ActionType, ActionID, CodeBase, System.Reflection.Missing.Value);
             }
             catch (Exception ex)
             {
@@ -5057,7 +5057,7 @@ namespace Valnovex.RAD2D
             try
             {
                 // All six arguments are supplied, so nothing is marked as omitted.
-                this.ComRadObject.SetEventAction(ObjectType, EventType, ActionType, ActionID, CodeBase, DLLName);
+                this.ComRadObject.SetEventAction((Valnovex.RAD2D.Interop.RAD2D.ObjectType)ObjectType, (Valnovex.RAD2D.Interop.RAD2D.EventType)EventType, (Valnovex.RAD2D.Interop.RAD2D.ActionType)ActionType, ActionID, CodeBase, DLLName);
             }
             catch (Exception ex)
             {
@@ -5106,7 +5106,7 @@ namespace Valnovex.RAD2D
             {
                 // The enum arguments convert implicitly to the interop types; the strings go
                 // through as given.
-                this.ComRadObject.SetManagedEventAction(ObjectType, EventType, fileName, commandName, argList);
+                this.ComRadObject.SetManagedEventAction((Valnovex.RAD2D.Interop.RAD2D.ObjectType)ObjectType, (Valnovex.RAD2D.Interop.RAD2D.EventType)EventType, fileName, commandName, argList);
             }
             catch (Exception ex)
             {

@@ -706,8 +706,8 @@ namespace Valnovex.RAD2D
                 // x, y and z are written by ref straight into the caller's outputs. Only the two
                 // enum values go through the temporaries.
                 radarc.GetKeyPoint(index, ref x, ref y, ref z, ref igKeypointType1, ref igHandleType1);
-                keyPointType = igKeypointType1;
-                handleType = igHandleType1;
+                keyPointType = (Valnovex.RAD2D.KeyPointType)igKeypointType1;
+                handleType = (Valnovex.RAD2D.HandleType)igHandleType1;
             }
             catch (Exception e)
             {
@@ -1362,7 +1362,7 @@ namespace Valnovex.RAD2D
                     m_log.LogParameter("Return", "System.Int32", orientation.ToString());
                     m_log.LogFunctionEnd("Arc2d.Geom2dOrientationConstants");
                 }
-                return orientation;
+                return (Valnovex.RAD2D.Geom2dOrientationConstants)orientation;
             }
 
             set
@@ -1386,7 +1386,7 @@ namespace Valnovex.RAD2D
 
                         // The orientation is forwarded as given, with no check that the bits form
                         // a known combination.
-                        radArc.Orientation = value;
+                        radArc.Orientation = (Valnovex.RAD2D.Interop.RAD2D.Geom2dOrientationConstants)value;
 
                     }
                     catch (Exception e)

@@ -88,8 +88,8 @@ namespace Valnovex.RAD2D
         /// </summary>
         private void GetComAttribute(object oComParent)
         {            
-            AttributeSets oComAttributeSets = null;
-            AttributeSet oComAttributeSet = null;
+            Interop.RAD2D.AttributeSets oComAttributeSets = null;
+            Interop.RAD2D.AttributeSet oComAttributeSet = null;
             int iCount;
 
             try
@@ -443,7 +443,7 @@ namespace Valnovex.RAD2D
                     if (m_AttributeType == AttributeTypeConstants.igAttrTypeNull)
                     {
                         Interop.RAD2D.Attribute oComAtt = ComRadObject;
-                        m_AttributeType = oComAtt.AttributeType;
+                        m_AttributeType = (Valnovex.RAD2D.AttributeTypeConstants)oComAtt.AttributeType;
                     }
                 }
                 catch (Exception e)

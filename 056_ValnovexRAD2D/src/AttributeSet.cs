@@ -499,7 +499,7 @@ namespace Valnovex.RAD2D
                 RAD2D.AttributeSet origAttrSets = ComRadObject;
                 // The COM attribute returned by Add is not kept; the wrapper built below refers to
                 // the attribute by name and looks it up again when used.
-                RAD2D.Attribute newAttr = origAttrSets.Add(name, attrType);
+                RAD2D.Attribute newAttr = origAttrSets.Add(name, (Valnovex.RAD2D.Interop.RAD2D.AttributeTypeConstants)attrType);
                 // The wrapper's parent identifiers depend on the parent kind: a document parent
                 // uses the document's cache key and persist key 0, a transient parent uses its own
                 // cache key with 0, a symbol-properties parent uses the COM document with

@@ -293,7 +293,7 @@ namespace Valnovex.RAD2D
 
                 try
                 {
-                    DrawingObjectBase oParent = this.ParentObject;
+                    object oParent = this.ParentObject;
                     if (oParent == null)
                     {
                         // No managed parent is held, so the parent's COM object is looked up

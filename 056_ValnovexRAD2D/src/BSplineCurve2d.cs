@@ -404,7 +404,7 @@ namespace Valnovex.RAD2D
                 Geom2dFormConstants eForm = Geom2dFormConstants.igGeom2dFormUnknown;
                 try
                 {
-                    eForm = ComRadBSplineCurve2d.Form;
+                    eForm = (Valnovex.RAD2D.Geom2dFormConstants)ComRadBSplineCurve2d.Form;
                 }
                 catch (Exception e)
                 {
@@ -537,8 +537,8 @@ namespace Valnovex.RAD2D
             // parameters only after the call returns. A failed call therefore leaves keyPointType
             // and handleType at the defaults above, while x, y and z are passed to the engine
             // directly by ref.
-            KeyPointType eComKeyPointType = default(KeyPointType);
-            HandleType eComHandleType = default(HandleType);
+            Interop.RAD2D.KeyPointType eComKeyPointType = default(Interop.RAD2D.KeyPointType);
+            Interop.RAD2D.HandleType eComHandleType = default(Interop.RAD2D.HandleType);
 
             if (m_bIsLogging)
             {
@@ -549,8 +549,8 @@ namespace Valnovex.RAD2D
             try
             {
                 ComRadBSplineCurve2d.GetKeyPoint(index, ref x, ref y, ref z, ref eComKeyPointType, ref eComHandleType);
-                keyPointType = eComKeyPointType;
-                handleType = eComHandleType;
+                keyPointType = (Valnovex.RAD2D.KeyPointType)eComKeyPointType;
+                handleType = (Valnovex.RAD2D.HandleType)eComHandleType;
             }
             catch (Exception e)
             {
@@ -701,7 +701,7 @@ namespace Valnovex.RAD2D
                 // sParam and eParam bound the stretch of curve, distance and side set the offset,
                 // and dirParam goes to the engine unchanged. The result is wrapped the same way as
                 // in GetGeometry.
-                RadInterop.BSplineCurveGeometry2d oComGeometry = ComRadBSplineCurve2d.GetPartialOffsetGeometry(sParam, eParam, distance, side, dirParam);
+                RadInterop.BSplineCurveGeometry2d oComGeometry = ComRadBSplineCurve2d.GetPartialOffsetGeometry(sParam, eParam, distance, (Valnovex.RAD2D.Interop.RAD2D.OffsetSideConstants)side, dirParam);
                 oGeometry = new BSplineCurveGeometry2d(oComGeometry);
                 if (oGeometry == null)
                 {
@@ -1466,7 +1466,7 @@ namespace Valnovex.RAD2D
                 Geom2dScopeConstants eScope = Geom2dScopeConstants.igGeom2dScopeUnknown;
                 try
                 {
-                    eScope = ComRadBSplineCurve2d.Scope;
+                    eScope = (Valnovex.RAD2D.Geom2dScopeConstants)ComRadBSplineCurve2d.Scope;
                 }
                 catch (Exception e)
                 {
@@ -1753,7 +1753,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     RadInterop.BSplineCurve2d oCurve = ComRadBSplineCurve2d;
-                    eType = oCurve.Type;
+                    eType = (Valnovex.RAD2D.ObjectType)oCurve.Type;
                 }
                 catch (Exception e)
                 {

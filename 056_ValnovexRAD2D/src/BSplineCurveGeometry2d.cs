@@ -229,7 +229,7 @@ namespace Valnovex.RAD2D
         comNetEnum = GetInternalComRadBSplineCurveGeometry2d().Form;
         // Relies on an assignment conversion from the interop enum to the public enum type of the
         // same name.
-        retVal = comNetEnum;
+        retVal = (Valnovex.RAD2D.Geom2dFormConstants)comNetEnum;
         }
         catch (Exception e)
         {

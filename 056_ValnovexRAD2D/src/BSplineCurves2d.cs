@@ -172,7 +172,7 @@ namespace Valnovex.RAD2D
                 System.Object m_pCnstr = null;
                 // The COM method returns both results through ref arguments: the new curve and an
                 // untyped relation object, which the cache then wraps.
-                ComRadObject.AddByOffset(pPreview, distance, side, ref m_pCurve, ref m_pCnstr);
+                ComRadObject.AddByOffset(pPreview, distance, (Valnovex.RAD2D.Interop.RAD2D.OffsetSideConstants)side, ref m_pCurve, ref m_pCnstr);
                 offsetCurve = GetBSplineCurve2d(m_pCurve);
                 pCnstr = ((OffsetRelation2d)ApplicationStarter.WrapperCacheManager.GetWrappedObject(m_pCnstr));
                 // The call counts as failed unless both the curve and the offset relation came

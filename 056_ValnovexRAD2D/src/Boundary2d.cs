@@ -324,8 +324,8 @@ namespace Valnovex.RAD2D
                 RadInterop.KeyPointType tempKeyPointType = default(RadInterop.KeyPointType);
                 RadInterop.HandleType tempHandleType = default(RadInterop.HandleType);
                 ComRadBoundary2d.GetKeyPoint(index, ref x, ref y, ref z, ref tempKeyPointType, ref tempHandleType);
-                KeyPointType = tempKeyPointType;
-                HandleType = tempHandleType;
+                KeyPointType = (Valnovex.RAD2D.KeyPointType)tempKeyPointType;
+                HandleType = (Valnovex.RAD2D.HandleType)tempHandleType;
             }
             catch (Exception e) { HandleRADError(e); }
             if (m_bIsLogging)
@@ -525,7 +525,7 @@ namespace Valnovex.RAD2D
                 Boundary2dStateConstants returnValue = Boundary2dStateConstants.igBoundary2dUndefined;
                 try
                 {
-                    returnValue = ComRadBoundary2d.State;
+                    returnValue = (Valnovex.RAD2D.Boundary2dStateConstants)ComRadBoundary2d.State;
                 }
                 catch (Exception e) { HandleRADError(e); }
                 if (m_bIsLogging)

@@ -749,7 +749,7 @@ namespace Valnovex.RAD2D
 				try
 				{
 					oComRadBoundaryStyle2d = this.ComRadObject;
-					iRtn = oComRadBoundaryStyle2d.Units;
+					iRtn = (Valnovex.RAD2D.StyleUnitsConstants)oComRadBoundaryStyle2d.Units;
 				}
 				catch (Exception ex)
 				{

@@ -745,8 +745,8 @@ namespace Valnovex.RAD2D
                 // range is left to the engine to reject.
                 ComRadCircle2d.GetKeyPoint(index, ref x, ref y, ref z, ref sKeyPointType, ref sHandleType);
 
-                keyPointType = sKeyPointType;
-                handleType = sHandleType;
+                keyPointType = (Valnovex.RAD2D.KeyPointType)sKeyPointType;
+                handleType = (Valnovex.RAD2D.HandleType)sHandleType;
 
             }
             catch (Exception e)

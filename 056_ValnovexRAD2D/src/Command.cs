@@ -340,7 +340,7 @@ namespace Valnovex.RAD2D
 
                 try
                 {
-                    oReturnObject = ComRadObject.CmdType;
+                    oReturnObject = (Valnovex.RAD2D.CommandActiveTypeConstants)ComRadObject.CmdType;
                 }
                 catch (Exception ex)
                 {
@@ -794,7 +794,7 @@ namespace Valnovex.RAD2D
 
                 try
                 {
-                    oReturnObject = ComRadObject.UIActiveType;
+                    oReturnObject = (Valnovex.RAD2D.UIActiveTypeConstants)ComRadObject.UIActiveType;
                 }
                 catch (Exception ex)
                 {

@@ -139,7 +139,7 @@ namespace Valnovex.RAD2D
             {
                 // The COM call and the wrapping both run inside the try, so a COM fault, a
                 // stale-pointer exception or a failed cast all go to HandleRADError.
-                retobj = GetCommand(ComRadObject.AddMacroCommand(CmdID, CmdType, ProgID, HelpFile, IsActiveInPlace));   
+                retobj = GetCommand(ComRadObject.AddMacroCommand(CmdID, (Valnovex.RAD2D.Interop.RAD2D.CommandActiveTypeConstants)CmdType, ProgID, HelpFile, IsActiveInPlace));   
             } 
             catch(Exception ex)
             { 
@@ -199,7 +199,7 @@ namespace Valnovex.RAD2D
             try
             {
             // Only the four arguments given here are forwarded to the COM method.
-            retobj =GetCommand(ComRadObject.AddMacroCommand(CmdID, CmdType, ProgID, HelpFile));
+            retobj =GetCommand(ComRadObject.AddMacroCommand(CmdID, (Valnovex.RAD2D.Interop.RAD2D.CommandActiveTypeConstants)CmdType, ProgID, HelpFile));
             }           
             catch(Exception ex)
             { 
@@ -257,7 +257,7 @@ namespace Valnovex.RAD2D
             Command retobj = null;
             try
             {
-            retobj =GetCommand(ComRadObject.AddMacroCommand(CmdID, CmdType, ProgID));
+            retobj =GetCommand(ComRadObject.AddMacroCommand(CmdID, (Valnovex.RAD2D.Interop.RAD2D.CommandActiveTypeConstants)CmdType, ProgID));
             }           
             catch(Exception ex)
             { 
@@ -322,7 +322,7 @@ namespace Valnovex.RAD2D
             try
             {
             // All eight arguments are forwarded in the same order in which they were logged.
-            retobj = GetCommand(ComRadObject. AddStandardCommand(CmdID,CmdType,CmdCLSID,IsActiveInPlace,UIActiveType,argList,DLLName,HelpFile));
+            retobj = GetCommand(ComRadObject. AddStandardCommand(CmdID,(Valnovex.RAD2D.Interop.RAD2D.CommandActiveTypeConstants)CmdType,CmdCLSID,IsActiveInPlace,(Valnovex.RAD2D.Interop.RAD2D.CommandTypeConstants)UIActiveType,argList,DLLName,HelpFile));
             }           
             catch(Exception ex)
             { 
@@ -382,7 +382,7 @@ namespace Valnovex.RAD2D
             Command retobj = null;
             try
             {
-                retobj = GetCommand(ComRadObject.AddStandardCommand(CmdID, CmdType, CmdCLSID, IsActiveInPlace, UIActiveType, argList, DLLName));
+                retobj = GetCommand(ComRadObject.AddStandardCommand(CmdID, (Valnovex.RAD2D.Interop.RAD2D.CommandActiveTypeConstants)CmdType, CmdCLSID, IsActiveInPlace, (Valnovex.RAD2D.Interop.RAD2D.CommandTypeConstants)UIActiveType, argList, DLLName));
             }           
             catch(Exception ex)
             { 

@@ -132,7 +132,7 @@ namespace Valnovex.RAD2D
             {
                 // PointArray is passed by ref to the interop call, so afterwards the caller's
                 // variable holds whatever array that call leaves in the parameter.
-                Valnovex.RAD2D.Interop.RAD2D.Curve2d oRADRetVal = ComRadCurves2d.AddByPoints(PointCount, ref PointArray, FitType, bClosed);
+                Valnovex.RAD2D.Interop.RAD2D.Curve2d oRADRetVal = ComRadCurves2d.AddByPoints(PointCount, ref PointArray, (Valnovex.RAD2D.Interop.RAD2D.CurveFitTypeConstants)FitType, bClosed);
                 // Create RAD.NET Curve2d
                 oRetVal = GetCurve2d(oRADRetVal);
                 // A null wrapper is raised as RAD2dNullReturned inside the try, so it reaches

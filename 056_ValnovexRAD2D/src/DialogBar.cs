@@ -764,7 +764,7 @@ namespace Valnovex.RAD2D
 
                 try
                 {
-                     RetVal = this.ComRadObject.DockedLocation;
+                     RetVal = (Valnovex.RAD2D.DockingLocationConstants)this.ComRadObject.DockedLocation;
                 }
                 catch (Exception e)
                 {

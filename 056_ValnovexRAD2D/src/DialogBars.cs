@@ -131,7 +131,7 @@ namespace Valnovex.RAD2D
                 // The COM Add takes eight arguments. This overload passes null for both the help
                 // file and the help context ID, and sends the raw COM result straight into
                 // GetDialogBar.
-                oDialogBar = GetDialogBar(ComRadObject.Add(Name, dockingFlags, dockingLocation,  DialogBarStyle,   floatX,   floatY ,null, null));
+                oDialogBar = GetDialogBar(ComRadObject.Add(Name, (Valnovex.RAD2D.Interop.RAD2D.DockingFlagsConstants)dockingFlags, (Valnovex.RAD2D.Interop.RAD2D.DockingLocationConstants)dockingLocation,  (Valnovex.RAD2D.Interop.RAD2D.DialogBarStyleConstants)DialogBarStyle,   floatX,   floatY ,null, null));
                 // A null wrapper is raised inside the try, so HandleRADError treats it the same
                 // way as a COM exception.
                 if (null == oDialogBar)
@@ -178,7 +178,7 @@ namespace Valnovex.RAD2D
             }
             try
             {
-                oDialogBar = GetDialogBar(ComRadObject.Add(Name, dockingFlags, dockingLocation, DialogBarStyle, floatX, floatY, HelpFile, null));
+                oDialogBar = GetDialogBar(ComRadObject.Add(Name, (Valnovex.RAD2D.Interop.RAD2D.DockingFlagsConstants)dockingFlags, (Valnovex.RAD2D.Interop.RAD2D.DockingLocationConstants)dockingLocation, (Valnovex.RAD2D.Interop.RAD2D.DialogBarStyleConstants)DialogBarStyle, floatX, floatY, HelpFile, null));
                 if (null == oDialogBar)
                 {
                     throw new Valnovex.RAD2D.Exceptions.RAD2dNullReturned("DialogBars.Add() failed to create a Dialogbar Object.", m_log);
@@ -219,7 +219,7 @@ namespace Valnovex.RAD2D
             }
             try
             {
-                oDialogBar = GetDialogBar(ComRadObject.Add(Name, dockingFlags, dockingLocation, DialogBarStyle, floatX, floatY, HelpFile, HelpContextID));
+                oDialogBar = GetDialogBar(ComRadObject.Add(Name, (Valnovex.RAD2D.Interop.RAD2D.DockingFlagsConstants)dockingFlags, (Valnovex.RAD2D.Interop.RAD2D.DockingLocationConstants)dockingLocation, (Valnovex.RAD2D.Interop.RAD2D.DialogBarStyleConstants)DialogBarStyle, floatX, floatY, HelpFile, HelpContextID));
                 if (null == oDialogBar)
                 {
                     throw new Valnovex.RAD2D.Exceptions.RAD2dNullReturned("DialogBars.Add() failed to create a Dialogbar Object.", m_log);

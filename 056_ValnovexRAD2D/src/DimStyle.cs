@@ -53,7 +53,7 @@ namespace Valnovex.RAD2D
         /// Index of the DimStyle and the Dimension PersistClass type.
         /// parameters will vary based on type.
         /// </summary>
-        internal DimStyle(string sParentCacheKey, int iParentKey, Document oDocument, Interop.RAD2D.ObjectType parentType, int index)
+        internal DimStyle(string sParentCacheKey, int iParentKey, Document oDocument, Interop.RAD2D.ObjectType parentType, int index = 0)
             : base(sParentCacheKey, iParentKey, oDocument, parentType)
         {
             // Keeps the index the parent passed in. The base constructor already holds the
@@ -359,7 +359,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.AngularDMSRoundOff;
+                        retval = (Valnovex.RAD2D.DimDMSRoundOffTypeConstants)oTemp.AngularDMSRoundOff;
                     }
                 }
                 catch (Exception e)
@@ -393,7 +393,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.AngularDMSRoundOff = value;
+                        oTemp.AngularDMSRoundOff = (Valnovex.RAD2D.Interop.RAD2D.DimDMSRoundOffTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -427,7 +427,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval =  oTemp.AngularDecimalRoundOff;
+                        retval =  (Valnovex.RAD2D.DimDecimalRoundOffTypeConstants)oTemp.AngularDecimalRoundOff;
                     }
                 }
                 catch (Exception e)
@@ -457,7 +457,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.AngularDecimalRoundOff = value;
+                        oTemp.AngularDecimalRoundOff = (Valnovex.RAD2D.Interop.RAD2D.DimDecimalRoundOffTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -491,7 +491,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.AngularFractionRoundOff;
+                        retval = (Valnovex.RAD2D.DimFractionRoundOffTypeConstants)oTemp.AngularFractionRoundOff;
                     }
                 }
                 catch (Exception e)
@@ -521,7 +521,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.AngularFractionRoundOff = value;
+                        oTemp.AngularFractionRoundOff = (Valnovex.RAD2D.Interop.RAD2D.DimFractionRoundOffTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -554,7 +554,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.AngularRoundOffType;
+                        retval = (Valnovex.RAD2D.DimRoundOffTypeConstants)oTemp.AngularRoundOffType;
                     }
                 }
                 catch (Exception e)
@@ -584,7 +584,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.AngularRoundOffType = value;
+                        oTemp.AngularRoundOffType = (Valnovex.RAD2D.Interop.RAD2D.DimRoundOffTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -617,7 +617,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.AngularUnits;
+                        retval = (Valnovex.RAD2D.DimAngularUnitConstants)oTemp.AngularUnits;
                     }
                 }
                 catch (Exception e)
@@ -647,7 +647,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.AngularUnits = value;
+                        oTemp.AngularUnits = (Valnovex.RAD2D.Interop.RAD2D.DimAngularUnitConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -999,7 +999,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.CommonOrigin;
+                        retval = (Valnovex.RAD2D.DimCommonOriginTypeConstants)oTemp.CommonOrigin;
                     }
                 }
                 catch (Exception e)
@@ -1029,7 +1029,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.CommonOrigin = value;
+                        oTemp.CommonOrigin = (Valnovex.RAD2D.Interop.RAD2D.DimCommonOriginTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -1189,7 +1189,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.CoordinateTextPosition;
+                        retval = (Valnovex.RAD2D.DimCoordTextPositionConstants)oTemp.CoordinateTextPosition;
                     }
                 }
                 catch (Exception e)
@@ -1219,7 +1219,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.CoordinateTextPosition = value;
+                        oTemp.CoordinateTextPosition = (Valnovex.RAD2D.Interop.RAD2D.DimCoordTextPositionConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -1253,7 +1253,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.DatumTerminatorType;
+                        retval = (Valnovex.RAD2D.DimDatumTermTypeConstants)oTemp.DatumTerminatorType;
                     }
                 }
                 catch (Exception e)
@@ -1283,7 +1283,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.DatumTerminatorType = value;
+                        oTemp.DatumTerminatorType = (Valnovex.RAD2D.Interop.RAD2D.DimDatumTermTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -1315,7 +1315,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.Delimiter;
+                        retval = (Valnovex.RAD2D.DimDelimiterTypeConstants)oTemp.Delimiter;
                     }
                 }
                 catch (Exception e)
@@ -1348,7 +1348,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.Delimiter = value;
+                        oTemp.Delimiter = (Valnovex.RAD2D.Interop.RAD2D.DimDelimiterTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -1446,7 +1446,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.DimensionScaleMode;
+                        retval = (Valnovex.RAD2D.DimScaleModeConstants)oTemp.DimensionScaleMode;
                     }
                 }
                 catch (Exception e)
@@ -1475,7 +1475,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.DimensionScaleMode = value;
+                        oTemp.DimensionScaleMode = (Valnovex.RAD2D.Interop.RAD2D.DimScaleModeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -1957,7 +1957,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.FontStyle;
+                        retval = (Valnovex.RAD2D.DimTextFontStyleConstants)oTemp.FontStyle;
                     }
                 }
                 catch (Exception e)
@@ -1987,7 +1987,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.FontStyle = value;
+                        oTemp.FontStyle = (Valnovex.RAD2D.Interop.RAD2D.DimTextFontStyleConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -2020,7 +2020,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.FreeSpaceTerminatorType;
+                        retval = (Valnovex.RAD2D.DimTermTypeConstants)oTemp.FreeSpaceTerminatorType;
                     }
                 }
                 catch (Exception e)
@@ -2050,7 +2050,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.FreeSpaceTerminatorType = value;
+                        oTemp.FreeSpaceTerminatorType = (Valnovex.RAD2D.Interop.RAD2D.DimTermTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -2583,7 +2583,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.NTSSymbol;
+                        retval = (Valnovex.RAD2D.DimNTSTypeConstants)oTemp.NTSSymbol;
                     }
                 }
                 catch (Exception e)
@@ -2613,7 +2613,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.NTSSymbol = value;
+                        oTemp.NTSSymbol = (Valnovex.RAD2D.Interop.RAD2D.DimNTSTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -2646,7 +2646,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.OffsetLeaderType;
+                        retval = (Valnovex.RAD2D.DimOffsetLeaderTypeConstants)oTemp.OffsetLeaderType;
                     }
                 }
                 catch (Exception e)
@@ -2676,7 +2676,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.OffsetLeaderType = value;
+                        oTemp.OffsetLeaderType = (Valnovex.RAD2D.Interop.RAD2D.DimOffsetLeaderTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -2708,7 +2708,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.OriginTerminatorType;
+                        retval = (Valnovex.RAD2D.DimTermTypeConstants)oTemp.OriginTerminatorType;
                     }
                 }
                 catch (Exception e)
@@ -2738,7 +2738,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.OriginTerminatorType = value;
+                        oTemp.OriginTerminatorType = (Valnovex.RAD2D.Interop.RAD2D.DimTermTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -2833,7 +2833,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.PrimaryDecimalRoundOff;
+                        retval = (Valnovex.RAD2D.DimDecimalRoundOffTypeConstants)oTemp.PrimaryDecimalRoundOff;
                     }
                 }
                 catch (Exception e)
@@ -2862,7 +2862,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.PrimaryDecimalRoundOff = value;
+                        oTemp.PrimaryDecimalRoundOff = (Valnovex.RAD2D.Interop.RAD2D.DimDecimalRoundOffTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -2894,7 +2894,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.PrimaryFractionRoundOff;
+                        retval = (Valnovex.RAD2D.DimFractionRoundOffTypeConstants)oTemp.PrimaryFractionRoundOff;
                     }
                 }
                 catch (Exception e)
@@ -2924,7 +2924,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.PrimaryFractionRoundOff = value;
+                        oTemp.PrimaryFractionRoundOff = (Valnovex.RAD2D.Interop.RAD2D.DimFractionRoundOffTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -3020,7 +3020,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.PrimaryRoundOffType;
+                        retval = (Valnovex.RAD2D.DimRoundOffTypeConstants)oTemp.PrimaryRoundOffType;
                     }
                 }
                 catch (Exception e)
@@ -3050,7 +3050,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.PrimaryRoundOffType = value;
+                        oTemp.PrimaryRoundOffType = (Valnovex.RAD2D.Interop.RAD2D.DimRoundOffTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -3268,7 +3268,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.PrimaryUnits;
+                        retval = (Valnovex.RAD2D.DimLinearUnitConstants)oTemp.PrimaryUnits;
                     }
                 }
                 catch (Exception e)
@@ -3298,7 +3298,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.PrimaryUnits = value;
+                        oTemp.PrimaryUnits = (Valnovex.RAD2D.Interop.RAD2D.DimLinearUnitConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -3454,7 +3454,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.ProjectionLineDisplay;
+                        retval = (Valnovex.RAD2D.DimProjDisplayTypeConstants)oTemp.ProjectionLineDisplay;
                     }
                 }
                 catch (Exception e)
@@ -3483,7 +3483,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.ProjectionLineDisplay = value;
+                        oTemp.ProjectionLineDisplay = (Valnovex.RAD2D.Interop.RAD2D.DimProjDisplayTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -3700,7 +3700,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.RoundOffType;
+                        retval = (Valnovex.RAD2D.DimRoundOffTypeConstants)oTemp.RoundOffType;
                     }
                 }
                 catch (Exception e)
@@ -3729,7 +3729,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.RoundOffType = value;
+                        oTemp.RoundOffType = (Valnovex.RAD2D.Interop.RAD2D.DimRoundOffTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -3762,7 +3762,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.SecondaryDecimalRoundOff;
+                        retval = (Valnovex.RAD2D.DimDecimalRoundOffTypeConstants)oTemp.SecondaryDecimalRoundOff;
                     }
                 }
                 catch (Exception e)
@@ -3790,7 +3790,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.SecondaryDecimalRoundOff = value;
+                        oTemp.SecondaryDecimalRoundOff = (Valnovex.RAD2D.Interop.RAD2D.DimDecimalRoundOffTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -3822,7 +3822,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.SecondaryFractionRoundOff;
+                        retval = (Valnovex.RAD2D.DimFractionRoundOffTypeConstants)oTemp.SecondaryFractionRoundOff;
                     }
                 }
                 catch (Exception e)
@@ -3851,7 +3851,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.SecondaryFractionRoundOff = value;
+                        oTemp.SecondaryFractionRoundOff = (Valnovex.RAD2D.Interop.RAD2D.DimFractionRoundOffTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -3945,7 +3945,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.SecondaryRoundOffType;
+                        retval = (Valnovex.RAD2D.DimRoundOffTypeConstants)oTemp.SecondaryRoundOffType;
                     }
                 }
                 catch (Exception e)
@@ -3974,7 +3974,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.SecondaryRoundOffType = value;
+                        oTemp.SecondaryRoundOffType = (Valnovex.RAD2D.Interop.RAD2D.DimRoundOffTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -4192,7 +4192,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.SecondaryUnitRoundOff;
+                        retval = (Valnovex.RAD2D.DimRoundOffTypeConstants)oTemp.SecondaryUnitRoundOff;
                     }
                 }
                 catch (Exception e)
@@ -4221,7 +4221,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.SecondaryUnitRoundOff = value;
+                        oTemp.SecondaryUnitRoundOff = (Valnovex.RAD2D.Interop.RAD2D.DimRoundOffTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -4254,7 +4254,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.SecondaryUnits;
+                        retval = (Valnovex.RAD2D.DimLinearUnitConstants)oTemp.SecondaryUnits;
                     }
                 }
                 catch (Exception e)
@@ -4283,7 +4283,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.SecondaryUnits = value;
+                        oTemp.SecondaryUnits = (Valnovex.RAD2D.Interop.RAD2D.DimLinearUnitConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -4439,7 +4439,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.SymbolPosition;
+                        retval = (Valnovex.RAD2D.DimSymbolPositionConstants)oTemp.SymbolPosition;
                     }
                 }
                 catch (Exception e)
@@ -4469,7 +4469,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.SymbolPosition = value;
+                        oTemp.SymbolPosition = (Valnovex.RAD2D.Interop.RAD2D.DimSymbolPositionConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -4503,7 +4503,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.TerminatorDisplay;
+                        retval = (Valnovex.RAD2D.DimTermDisplayTypeConstants)oTemp.TerminatorDisplay;
                     }
                 }
                 catch (Exception e)
@@ -4532,7 +4532,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.TerminatorDisplay = value;
+                        oTemp.TerminatorDisplay = (Valnovex.RAD2D.Interop.RAD2D.DimTermDisplayTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -4687,7 +4687,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.TerminatorType;
+                        retval = (Valnovex.RAD2D.DimTermTypeConstants)oTemp.TerminatorType;
                     }
                 }
                 catch (Exception e)
@@ -4717,7 +4717,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.TerminatorType = value;
+                        oTemp.TerminatorType = (Valnovex.RAD2D.Interop.RAD2D.DimTermTypeConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -4812,7 +4812,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.TextOrientation;
+                        retval = (Valnovex.RAD2D.DimTextOrientationConstants)oTemp.TextOrientation;
                     }
                 }
                 catch (Exception e)
@@ -4841,7 +4841,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.TextOrientation = value;
+                        oTemp.TextOrientation = (Valnovex.RAD2D.Interop.RAD2D.DimTextOrientationConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -4874,7 +4874,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.TextPosition;
+                        retval = (Valnovex.RAD2D.DimTextPositionConstants)oTemp.TextPosition;
                     }
                 }
                 catch (Exception e)
@@ -4904,7 +4904,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.TextPosition = value;
+                        oTemp.TextPosition = (Valnovex.RAD2D.Interop.RAD2D.DimTextPositionConstants)value;
                     }
                 }
                 catch (Exception e)
@@ -5404,7 +5404,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        retval = oTemp.LimitTextArrangement;
+                        retval = (Valnovex.RAD2D.DimLimitTextArrangmentConstants)oTemp.LimitTextArrangement;
                     }
                 }
                 catch (Exception e)
@@ -5433,7 +5433,7 @@ namespace Valnovex.RAD2D
                     oTemp = this.ComRadObject;
                     if (oTemp != null)
                     {
-                        oTemp.LimitTextArrangement = value;
+                        oTemp.LimitTextArrangement = (Valnovex.RAD2D.Interop.RAD2D.DimLimitTextArrangmentConstants)value;
                     }
                 }
                 catch (Exception e)

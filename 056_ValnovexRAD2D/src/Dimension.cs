@@ -492,7 +492,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     //automation call to get value
-                    eBreakPosistion = ComRadDimension.BreakPosition;
+                    eBreakPosistion = (Valnovex.RAD2D.DimBreakPositionConstants)ComRadDimension.BreakPosition;
                 }
                 catch (Exception exc)
                 {
@@ -526,7 +526,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     //automation call to set value
-                    ComRadDimension.BreakPosition = value;
+                    ComRadDimension.BreakPosition = (Valnovex.RAD2D.Interop.RAD2D.DimBreakPositionConstants)value;
                 }
                 catch (Exception exc)
                 {
@@ -719,7 +719,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     //automation call to get value
-                    eDimType = ComRadDimension.DimensionType;
+                    eDimType = (Valnovex.RAD2D.DimTypeConstants)ComRadDimension.DimensionType;
                 }
                 catch (Exception exc)
                 {
@@ -901,7 +901,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     //automation call to get value
-                    eDimDisplayType = ComRadDimension.DisplayType;
+                    eDimDisplayType = (Valnovex.RAD2D.DimDispTypeConstants)ComRadDimension.DisplayType;
                 }
                 catch (Exception exc)
                 {
@@ -935,7 +935,7 @@ namespace Valnovex.RAD2D
                     try
                     {
                         //automation call to set value
-                        ComRadDimension.DisplayType = value;
+                        ComRadDimension.DisplayType = (Valnovex.RAD2D.Interop.RAD2D.DimDispTypeConstants)value;
                     }
                     catch (Exception exc)
                     {
@@ -2735,7 +2735,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     //automation call to get value
-                    eProjectionArc = ComRadDimension.ProjectionArc;
+                    eProjectionArc = (Valnovex.RAD2D.DimProjArcConstants)ComRadDimension.ProjectionArc;
                 }
                 catch (Exception exc)
                 {
@@ -2767,7 +2767,7 @@ namespace Valnovex.RAD2D
                     try
                     {
                         //automation call to set value
-                        ComRadDimension.ProjectionArc = value;
+                        ComRadDimension.ProjectionArc = (Valnovex.RAD2D.Interop.RAD2D.DimProjArcConstants)value;
                     }
                     catch (Exception exc)
                     {

@@ -151,7 +151,7 @@ namespace Valnovex.RAD2D
         // Only a style-collection parent is handled: the parent wrapper is cast to Document, and
         // the style is found by name in that document's DimensionStyles. For any other ParentType
         // the field stays null and the check below throws Rad2dInvalidComStyle.
-        if (this.ParentType == (Rad2d.ObjectType)OBJECTTYPES.RAD2D_DIMENSION_STYLES)
+        if (this.ParentType == Rad2d.ObjectType.igDocument)
         {
           Document comParentDocument = (Document)oParentObject;
           // The interop document is needed because DimensionStyles is a member of the COM

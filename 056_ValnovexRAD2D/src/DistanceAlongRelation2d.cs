@@ -232,7 +232,7 @@ namespace Valnovex.RAD2D
                 {
                     
                     oDistanceAlongRelation2d = this.ComRadDistanceAlongRelation2d;
-                    bRetVal = oDistanceAlongRelation2d.DistanceIndex;
+                    bRetVal = (Valnovex.RAD2D.DistanceAlongIndexConstants)oDistanceAlongRelation2d.DistanceIndex;
                 }
                 catch (System.Exception ex)
                 {
@@ -260,7 +260,7 @@ namespace Valnovex.RAD2D
                 try
                 {                   
                     oDistanceAlongRelation2d = this.ComRadDistanceAlongRelation2d;
-                    oDistanceAlongRelation2d.DistanceIndex = value;
+                    oDistanceAlongRelation2d.DistanceIndex = (Valnovex.RAD2D.Interop.RAD2D.DistanceAlongIndexConstants)value;
                 }
                 catch (System.Exception ex)
                 {

@@ -548,7 +548,7 @@ namespace Valnovex.RAD2D
                 {
                     // The unit is read fresh each time, so a change made in the engine by another
                     // client is visible on the next read.
-                    eAngleUnit = ComRadObject.AngleUnit;
+                    eAngleUnit = (Valnovex.RAD2D.ReadoutUnitConstants)ComRadObject.AngleUnit;
                 }
                 catch (Exception ex)
                 {
@@ -578,7 +578,7 @@ namespace Valnovex.RAD2D
                 {
                     // The unit is sent as is. Formatting and parsing through FormatUnit and
                     // ParseUnit are done by the engine, which holds these settings.
-                    ComRadObject.AngleUnit = value;
+                    ComRadObject.AngleUnit = (Valnovex.RAD2D.Interop.RAD2D.ReadoutUnitConstants)value;
                 }
                 catch (Exception ex)
                 {
@@ -611,7 +611,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     // The mode is read from the engine each time and is not kept in this wrapper.
-                    eAngleUnitMode = ComRadObject.AngleUnitMode;
+                    eAngleUnitMode = (Valnovex.RAD2D.ReadoutUnitModeConstants)ComRadObject.AngleUnitMode;
                 }
                 catch (Exception ex)
                 {
@@ -641,7 +641,7 @@ namespace Valnovex.RAD2D
                 {
                     // The wrapper does not keep the mode and the precisions consistent; they are
                     // sent to the engine independently.
-                    ComRadObject.AngleUnitMode = value;
+                    ComRadObject.AngleUnitMode = (Valnovex.RAD2D.Interop.RAD2D.ReadoutUnitModeConstants)value;
                 }
                 catch (Exception ex)
                 {
@@ -845,7 +845,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     // Read on every call with no caching.
-                    eAreaUnit = ComRadObject.AreaUnit;
+                    eAreaUnit = (Valnovex.RAD2D.ReadoutUnitConstants)ComRadObject.AreaUnit;
                 }
                 catch (Exception ex)
                 {
@@ -875,7 +875,7 @@ namespace Valnovex.RAD2D
                 {
                     // Sent unchanged to the engine; any rejection arrives as an exception passed
                     // to HandleRADError.
-                    ComRadObject.AreaUnit = value;
+                    ComRadObject.AreaUnit = (Valnovex.RAD2D.Interop.RAD2D.ReadoutUnitConstants)value;
                 }
                 catch (Exception ex)
                 {
@@ -907,7 +907,7 @@ namespace Valnovex.RAD2D
                 // Make call on internal object and handle any internal errors
                 try
                 {
-                    eAreaUnitMode = ComRadObject.AreaUnitMode;
+                    eAreaUnitMode = (Valnovex.RAD2D.ReadoutUnitModeConstants)ComRadObject.AreaUnitMode;
                 }
                 catch (Exception ex)
                 {
@@ -936,7 +936,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     // Only the area mode changes; the angle and distance modes are not touched.
-                    ComRadObject.AreaUnitMode = value;
+                    ComRadObject.AreaUnitMode = (Valnovex.RAD2D.Interop.RAD2D.ReadoutUnitModeConstants)value;
                 }
                 catch (Exception ex)
                 {
@@ -1134,7 +1134,7 @@ namespace Valnovex.RAD2D
                 // Make call on internal object and handle any internal errors
                 try
                 {
-                    eBsplineExtensionMode = ComRadObject.BsplineExtensionMode;
+                    eBsplineExtensionMode = (Valnovex.RAD2D.BsplineExtensionModeConstants)ComRadObject.BsplineExtensionMode;
                 }
                 catch (Exception ex)
                 {
@@ -1163,7 +1163,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     // The mode is sent to the engine unchanged.
-                    ComRadObject.BsplineExtensionMode = value;
+                    ComRadObject.BsplineExtensionMode = (Valnovex.RAD2D.Interop.RAD2D.BsplineExtensionModeConstants)value;
                 }
                 catch (Exception ex)
                 {
@@ -1737,7 +1737,7 @@ namespace Valnovex.RAD2D
                 {
                     // This setting shapes how FormatUnit and ParseUnit render distances, since
                     // both go to the same engine document.
-                    eDistanceUnit = ComRadObject.DistanceUnit;
+                    eDistanceUnit = (Valnovex.RAD2D.ReadoutUnitConstants)ComRadObject.DistanceUnit;
                 }
                 catch (Exception ex)
                 {
@@ -1767,7 +1767,7 @@ namespace Valnovex.RAD2D
                 {
                     // The unit is sent unchanged; later FormatUnit calls for distances use
                     // whatever the engine now holds.
-                    ComRadObject.DistanceUnit = value;
+                    ComRadObject.DistanceUnit = (Valnovex.RAD2D.Interop.RAD2D.ReadoutUnitConstants)value;
                 }
                 catch (Exception ex)
                 {
@@ -1798,7 +1798,7 @@ namespace Valnovex.RAD2D
                 // Make call on internal object and handle any internal errors
                 try
                 {
-                    eDistanceUnitMode = ComRadObject.DistanceUnitMode;
+                    eDistanceUnitMode = (Valnovex.RAD2D.ReadoutUnitModeConstants)ComRadObject.DistanceUnitMode;
                 }
                 catch (Exception ex)
                 {
@@ -1828,7 +1828,7 @@ namespace Valnovex.RAD2D
                 {
                     // The mode is written to the engine without changing the distance unit or
                     // precisions.
-                    ComRadObject.DistanceUnitMode = value;
+                    ComRadObject.DistanceUnitMode = (Valnovex.RAD2D.Interop.RAD2D.ReadoutUnitModeConstants)value;
                 }
                 catch (Exception ex)
                 {
@@ -1899,7 +1899,7 @@ namespace Valnovex.RAD2D
                 {
                     // The open type is read fresh on each call and cannot be set through this
                     // wrapper.
-                    eDocumentOpenType = ComRadObject.DocumentOpenType;
+                    eDocumentOpenType = (Valnovex.RAD2D.DocumentOpenTypeConstants)ComRadObject.DocumentOpenType;
                 }
                 catch (Exception ex)
                 {
@@ -2014,7 +2014,7 @@ namespace Valnovex.RAD2D
             {
                 // Negative values are not rejected here and go to the engine like any non-zero
                 // number.
-                oFormatUnit = ComRadObject.FormatUnit(UnitType, DataBaseUnits);
+                oFormatUnit = ComRadObject.FormatUnit((Valnovex.RAD2D.Interop.RAD2D.UnitTypeConstants)UnitType, DataBaseUnits);
             }
             catch (Exception ex)
             {
@@ -2785,7 +2785,7 @@ namespace Valnovex.RAD2D
             {
                 // The string is not trimmed or checked for format here, so text such as "abc"
                 // reaches the engine and fails there.
-                dDataBaseUnits = ComRadObject.ParseUnit(UnitType, InputUnits);
+                dDataBaseUnits = ComRadObject.ParseUnit((Valnovex.RAD2D.Interop.RAD2D.UnitTypeConstants)UnitType, InputUnits);
             }
             catch (Exception ex)
             {
@@ -3168,7 +3168,7 @@ namespace Valnovex.RAD2D
             try
             {
                 // versionType is passed unchanged as the filter type for the engine's SaveAsEx.
-                ComRadObject.SaveAsEx(name, versionType);
+                ComRadObject.SaveAsEx(name, (Valnovex.RAD2D.Interop.RAD2D.SaveAsFilterType)versionType);
             }
             catch (Exception ex)
             {
@@ -3206,7 +3206,7 @@ namespace Valnovex.RAD2D
             object OldApp = ApplicatonStringForSaveAsOld;
             // Starts at the enum's zero value and is given igRadPlatformStandard before its only
             // use, so the starting value never reaches the engine.
-            Valnovex.RAD2D.Interop.RAD2D.RadPlatformConstants OldAppRadPlatformVer = new RadPlatformConstants();
+            Valnovex.RAD2D.Interop.RAD2D.RadPlatformConstants OldAppRadPlatformVer = new Valnovex.RAD2D.Interop.RAD2D.RadPlatformConstants();
 
             // Make call on internal object and handle any internal errors
             try
@@ -3270,7 +3270,7 @@ namespace Valnovex.RAD2D
             {
                 // All seven values go to the engine in the order received. The size and the names
                 // array are passed side by side, so the caller must keep them consistent.
-                ComRadObject.SaveAsPDF(strPdfPath, blnBookMarks, PDFResolutionConst, PDFColorModeConst, PDFJpegCompressionConst, intSheetArraySize, strSheetNames);
+                ComRadObject.SaveAsPDF(strPdfPath, blnBookMarks, (Valnovex.RAD2D.Interop.RAD2D.PDFResolutionConstants)PDFResolutionConst, (Valnovex.RAD2D.Interop.RAD2D.PDFColorModeConstants)PDFColorModeConst, (Valnovex.RAD2D.Interop.RAD2D.PDFJpegCompressionConstants)PDFJpegCompressionConst, intSheetArraySize, strSheetNames);
             }
             catch (Exception ex)
             {

@@ -226,7 +226,7 @@ namespace Valnovex.RAD2D
                 // The packed value is cast to the COM color enumeration, so values that match no
                 // named member are still passed as plain numbers; the line weight and style enums
                 // are passed as given.
-                oComRadDynamicsDisplay2d.AddGeometry(oComRADObj, (Interop.RAD2D.ColorConstants)iColor, cDynLineWt, cDynLineStyle);
+                oComRadDynamicsDisplay2d.AddGeometry(oComRADObj, (Interop.RAD2D.ColorConstants)iColor, (Valnovex.RAD2D.Interop.RAD2D.DynamicsLineWeightConstants)cDynLineWt, (Valnovex.RAD2D.Interop.RAD2D.DynamicsLineStyleConstants)cDynLineStyle);
             }
             catch (Exception ex)
             {
@@ -262,7 +262,7 @@ namespace Valnovex.RAD2D
             {
                 Interop.RAD2D.DynamicsDisplay2d oComRadDynamicsDisplay2d = ComRadObject;
                 // Coordinates and handle style are passed to COM without checks here.
-                oComRadDynamicsDisplay2d.AddHandle(dblX, dblY, cHandleStyle);
+                oComRadDynamicsDisplay2d.AddHandle(dblX, dblY, (Valnovex.RAD2D.Interop.RAD2D.HandleStyleConstants)cHandleStyle);
             }
             catch (Exception ex)
             {
@@ -352,7 +352,7 @@ namespace Valnovex.RAD2D
                 Interop.RAD2D.DynamicsDisplay2d oComRadDynamicsDisplay2d = ComRadObject;
                 // Arguments follow the COM call's order: position, picture, justification, mask,
                 // then the three optional colors.
-                oComRadDynamicsDisplay2d.AddImage(dblX, dblY, imgPicture, cBitmapJustfctn, ComObjImageMask, TransparentColor_In, ForeColor_In, BackColor_In);
+                oComRadDynamicsDisplay2d.AddImage(dblX, dblY, imgPicture, (Valnovex.RAD2D.Interop.RAD2D.BitmapJustificationConstants)cBitmapJustfctn, ComObjImageMask, TransparentColor_In, ForeColor_In, BackColor_In);
             }
             catch (Exception ex)
             {
@@ -415,7 +415,7 @@ namespace Valnovex.RAD2D
                 // Text, font name, size, angle and style flags are passed to COM without checks
                 // here; blnUsePaperUnitStyle is false when omitted.
                 oComRadDynamicsDisplay2d.AddText(dblX, dblY, dblAngle, strText, strFontName, dblSize, blnIsBold, blnIsItalic, blnIsUnderlined
-                    ,(Interop.RAD2D.ColorConstants) iColor , cTxtHorizontalJustification, cTxtVerticalJustification, blnUsePaperUnitStyle);
+                    ,(Interop.RAD2D.ColorConstants) iColor , (Valnovex.RAD2D.Interop.RAD2D.TextHorizontalJustificationConstants)cTxtHorizontalJustification, (Valnovex.RAD2D.Interop.RAD2D.TextVerticalJustificationConstants)cTxtVerticalJustification, blnUsePaperUnitStyle);
 
             }
             catch (Exception ex)

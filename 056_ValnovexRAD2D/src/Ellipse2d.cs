@@ -535,8 +535,8 @@ namespace Valnovex.RAD2D
                 oComRadEllipse2d.GetKeyPoint(index, ref x, ref y, ref z, ref oComKeyPointType, ref oComHandleType);
                 // Copied to the outs only after COM returns, so on failure the defaults set above
                 // remain.
-                keyPointType = oComKeyPointType;
-                handleType = oComHandleType;
+                keyPointType = (Valnovex.RAD2D.KeyPointType)oComKeyPointType;
+                handleType = (Valnovex.RAD2D.HandleType)oComHandleType;
             }
             catch(Exception ex)
             {

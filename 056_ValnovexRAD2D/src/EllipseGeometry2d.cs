@@ -338,7 +338,7 @@ namespace Valnovex.RAD2D
                     m_log.LogFunctionEnd("EllipseGeometry2d.Orientation");
                 }
 
-                return returnVal;
+                return (Valnovex.RAD2D.Geom2dOrientationConstants)returnVal;
             }
             set
             {

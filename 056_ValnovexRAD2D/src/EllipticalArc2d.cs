@@ -599,7 +599,11 @@ namespace Valnovex.RAD2D
                     throw new Rad2dInvalidComObject("this.ComRadEllipticalArc2d returned null COM object", m_log);
                 }
 
-                thisRadEllipArc2d.GetKeyPoint(index, ref x, ref y, ref z, ref keyPointType, ref handleType);
+                Interop.RAD2D.KeyPointType comKeyPointType = default(Interop.RAD2D.KeyPointType);
+                Interop.RAD2D.HandleType comHandleType = default(Interop.RAD2D.HandleType);
+                thisRadEllipArc2d.GetKeyPoint(index, ref x, ref y, ref z, ref comKeyPointType, ref comHandleType);
+                keyPointType = (KeyPointType)comKeyPointType;
+                handleType = (HandleType)comHandleType;
             }
             catch (Exception e)
             {
@@ -1374,7 +1378,7 @@ namespace Valnovex.RAD2D
                             throw new Rad2dInvalidComObject("Mirror method returned null COM object", m_log);
                         }
 
-                        thisRadEllipArc2d.Orientation = value;
+                        thisRadEllipArc2d.Orientation = (Valnovex.RAD2D.Interop.RAD2D.Geom2dOrientationConstants)value;
                     }
                     catch (Exception e)
                     {
@@ -2308,7 +2312,7 @@ namespace Valnovex.RAD2D
 
                 try
                 {
-                    ObjectType comRetType = ComRadEllipticalArc2d.Type;
+                    ObjectType comRetType = (Valnovex.RAD2D.ObjectType)ComRadEllipticalArc2d.Type;
                     retType = comRetType;
                 }
                 catch (Exception e)

@@ -388,7 +388,7 @@ namespace Valnovex.RAD2D
 
                     // The packed integer is cast to the COM ColorConstants type, which carries the
                     // raw colour value to the COM member.
-                    oFillStyle.Color = (ColorConstants)oColor;
+                    oFillStyle.Color = (Valnovex.RAD2D.Interop.RAD2D.ColorConstants)oColor;
 
 
                 }
@@ -549,7 +549,7 @@ namespace Valnovex.RAD2D
                 {
                     oFillStyle = this.ComRadObject;
 
-                    oFillStyle.FillColor = (ColorConstants)oColor;
+                    oFillStyle.FillColor = (Valnovex.RAD2D.Interop.RAD2D.ColorConstants)oColor;
 
 
                 }
@@ -1284,7 +1284,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     oFillStyle = this.ComRadObject;
-                    eUnits = oFillStyle.Units;
+                    eUnits = (Valnovex.RAD2D.StyleUnitsConstants)oFillStyle.Units;
                 }
                 catch (System.Exception e)
                 {
@@ -1314,7 +1314,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     oFillStyle = this.ComRadObject;
-                    oFillStyle.Units = value;
+                    oFillStyle.Units = (Valnovex.RAD2D.Interop.RAD2D.StyleUnitsConstants)value;
                 }
                 catch (System.Exception e)
                 {

@@ -61,7 +61,7 @@ namespace Valnovex.RAD2D
         /// <param name="oDocument">to check for events etc</param>
         /// <param name="parentType">Is either GraphicGroup, SimpleGraphicsBag or one of the special drawing objects</param>
         /// <param name="index">The index to the instance in the parent object that is a GroupStyle</param>
-        internal GroupStyle(String sParentCacheKey, Int32 iParentKey, Document oDocument, ObjectType parentType, Int32 index)
+        internal GroupStyle(String sParentCacheKey, Int32 iParentKey, Document oDocument, ObjectType parentType, Int32 index = 0)
             : base(sParentCacheKey, iParentKey, oDocument, (Interop.RAD2D.ObjectType)parentType)
         {
             // Stores the position of this style within its parent. The parent itself is found
@@ -104,17 +104,17 @@ namespace Valnovex.RAD2D
                 // First determine the type of the parent
                 if ((ObjectType)ParentType == ObjectType.DrawingObjType_GRAPHIC_GROUP)
                 {
-                    SimpleDependencyObject simpleDepend = (SimpleDependencyObject)oComParent;
+                    Interop.RAD2D.SimpleDependencyObject simpleDepend = (Interop.RAD2D.SimpleDependencyObject)oComParent;
                     m_oComGroupStyle = simpleDepend.Style;
                 }
                 else if ((ObjectType)ParentType == ObjectType.DrawingObjType_SIMPLE_BAG)
                 {
-                    SimpleGraphicsBag groupItem = (SimpleGraphicsBag)oComParent;
+                    Interop.RAD2D.SimpleGraphicsBag groupItem = (Interop.RAD2D.SimpleGraphicsBag)oComParent;
                     m_oComGroupStyle = groupItem.Style;
                 }
                 else if ((ObjectType)ParentType == ObjectType.DrawingObjType_GROUP)
                 {
-                    Group group = (Group)oComParent;
+                    Interop.RAD2D.Group group = (Interop.RAD2D.Group)oComParent;
                     m_oComGroupStyle = group.Style;
                 }
             }
@@ -583,7 +583,7 @@ namespace Valnovex.RAD2D
                     UInt32 colorRef = ((UInt32)(((Byte)(r) | ((UInt16)((Byte)(g)) << 8)) | (((UInt32)(Byte)(b)) << 16)));
                     // The packed value fits in 24 bits, so the cast to Int32 stays positive before
                     // it becomes a ColorConstants value.
-                    oComRadGroupStyle.LinearColor = (ColorConstants)(Int32)colorRef;
+                    oComRadGroupStyle.LinearColor = (Valnovex.RAD2D.Interop.RAD2D.ColorConstants)(Int32)colorRef;
                 }
                 catch (System.Exception Ex)
                 {
@@ -715,7 +715,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     oComRadGroupStyle = ComRadObject;
-                    oRetVal = oComRadGroupStyle.Units;
+                    oRetVal = (Valnovex.RAD2D.StyleUnitsConstants)oComRadGroupStyle.Units;
                 }
                 catch (System.Exception Ex)
                 {

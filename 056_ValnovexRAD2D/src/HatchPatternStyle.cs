@@ -237,7 +237,7 @@ namespace Valnovex.RAD2D
                 mask = mask & 0xFFFFFF;
                 // ColorConstants is used as a carrier for the packed integer. The value need not
                 // match a named member of the enum.
-                Valnovex.RAD2D.Interop.RAD2D.ColorConstants enuColor = (ColorConstants)mask;
+                Valnovex.RAD2D.Interop.RAD2D.ColorConstants enuColor = (Valnovex.RAD2D.Interop.RAD2D.ColorConstants)mask;
 
                 // COM returns a one-based index for the new hatch, which is converted to
                 // zero-based below.
@@ -619,7 +619,7 @@ namespace Valnovex.RAD2D
                 // (R=255) packs to 0x0000FF.
                 mask = ((UInt32)(((Int32)colorB << 16) | ((Int32)colorG << 8) | (Int32)colorR));
                 mask = mask & 0xFFFFFF;
-                Valnovex.RAD2D.Interop.RAD2D.ColorConstants enuColor = (ColorConstants)mask;  
+                Valnovex.RAD2D.Interop.RAD2D.ColorConstants enuColor = (Valnovex.RAD2D.Interop.RAD2D.ColorConstants)mask;  
 
                 // COM writes all eight properties back through the ref parameters. The doubles and
                 // the dash type go straight to the caller, while the colour comes back in
@@ -1030,7 +1030,7 @@ namespace Valnovex.RAD2D
                 // colour written here reads back through GetColor with alpha 255.
                 mask = ((UInt32)(((Int32)colorB << 16) | ((Int32)colorG << 8) | (Int32)colorR));
                 mask = mask & 0xFFFFFF;
-                Valnovex.RAD2D.Interop.RAD2D.ColorConstants enuColor = (ColorConstants)mask;  
+                Valnovex.RAD2D.Interop.RAD2D.ColorConstants enuColor = (Valnovex.RAD2D.Interop.RAD2D.ColorConstants)mask;  
 
                 // Sets the colour of COM hatch DisplayIndex + 1. Example: DisplayIndex 0 changes
                 // the first hatch.
@@ -1262,7 +1262,7 @@ namespace Valnovex.RAD2D
                 // writers.
                 mask = ((UInt32)(((Int32)colorB << 16) | ((Int32)colorG << 8) | (Int32)colorR));
                 mask = mask & 0xFFFFFF;
-                Valnovex.RAD2D.Interop.RAD2D.ColorConstants enuColor = (ColorConstants)mask;  
+                Valnovex.RAD2D.Interop.RAD2D.ColorConstants enuColor = (Valnovex.RAD2D.Interop.RAD2D.ColorConstants)mask;  
                 // Replaces all properties of one existing hatch in a single COM call. The index is
                 // shifted to one-based as elsewhere.
                 oComHatchPatternStyle.SetHatch(DisplayIndex + 1, Rotation, XOrigin, YOrigin, Spacing, Shift, enuColor, Width, ref DashTypeName);

@@ -583,7 +583,7 @@ namespace Valnovex.RAD2D
                 {
                     oComRadHighlightList = ComRadObject;
 
-                    retVal = oComRadHighlightList.Type;
+                    retVal = (Valnovex.RAD2D.ObjectType)oComRadHighlightList.Type;
                 }
                 catch (Exception exception)
                 {

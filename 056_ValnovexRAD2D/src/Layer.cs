@@ -275,7 +275,7 @@ namespace Valnovex.RAD2D
 				 uint newcolor = (uint) ( ( (uint)nBlue ) << 16 | ((uint)nGreen) << 8 |(uint) nRed );
                  
                     // RGB Mask int will be passed to Layer.DisplayColor
-                    ComRadLayer.DisplayColor =(ColorConstants) newcolor;
+                    ComRadLayer.DisplayColor =(Valnovex.RAD2D.Interop.RAD2D.ColorConstants) newcolor;
 
 
                 }

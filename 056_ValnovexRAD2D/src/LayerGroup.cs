@@ -336,7 +336,7 @@ namespace Valnovex.RAD2D
                     // Cast through int to ColorConstants because the COM property is typed as that
                     // enum. Only three bytes are packed, so the value never exceeds 0x00FFFFFF and
                     // the int cast can't go negative.
-                    ComRadLayerGroup.DisplayColor = (ColorConstants)(int)uiValue;
+                    ComRadLayerGroup.DisplayColor = (Valnovex.RAD2D.Interop.RAD2D.ColorConstants)(int)uiValue;
                 }
                 catch (Exception e)
                 {

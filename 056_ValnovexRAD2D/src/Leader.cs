@@ -259,7 +259,7 @@ namespace Valnovex.RAD2D
                 {
                     // A stale leader or an engine error here leaves retVal at its fallback and is
                     // passed to HandleRADError.
-                    retVal = ComRadLeader.BreakLineAxisLock;
+                    retVal = (Valnovex.RAD2D.BreakLineAxisLockConstants)ComRadLeader.BreakLineAxisLock;
                 }
                 catch (System.Exception ex)
                 {
@@ -291,7 +291,7 @@ namespace Valnovex.RAD2D
                 {
                     // The enum value is passed through as is, with no range check, so an undefined
                     // numeric value reaches the engine unchanged.
-                    ComRadLeader.BreakLineAxisLock = value;
+                    ComRadLeader.BreakLineAxisLock = (Valnovex.RAD2D.Interop.RAD2D.BreakLineAxisLockConstants)value;
                 }
                 catch (System.Exception ex)
                 {
@@ -464,7 +464,7 @@ namespace Valnovex.RAD2D
                 {
                     // Same enum type on both sides, so the engine value is returned and logged as
                     // received.
-                    retVal = ComRadLeader.ConnectAttachmentBehavior;
+                    retVal = (Valnovex.RAD2D.ConnectAttachmentBehaviorConstants)ComRadLeader.ConnectAttachmentBehavior;
                 }
                 catch (System.Exception ex)
                 {
@@ -972,7 +972,7 @@ namespace Valnovex.RAD2D
                 {
                     // Engine and wrapper share the ConnectionBehaviorConstants type, so the value
                     // passes through without a cast.
-                    retVal = ComRadLeader.GraphicConnectionBehavior;
+                    retVal = (Valnovex.RAD2D.ConnectionBehaviorConstants)ComRadLeader.GraphicConnectionBehavior;
                 }
                 catch (System.Exception ex)
                 {
@@ -1001,7 +1001,7 @@ namespace Valnovex.RAD2D
 
                     try
                     {
-                        ComRadLeader.GraphicConnectionBehavior = value;
+                        ComRadLeader.GraphicConnectionBehavior = (Valnovex.RAD2D.Interop.RAD2D.ConnectionBehaviorConstants)value;
                     }
                     catch (System.Exception ex)
                     {
@@ -1327,7 +1327,7 @@ namespace Valnovex.RAD2D
                 {
                     // The enum type matches the interop property, so the value is returned and
                     // logged as received.
-                    retVal = ComRadLeader.GraphicConnectionType;
+                    retVal = (Valnovex.RAD2D.ConnectionTypeConstants)ComRadLeader.GraphicConnectionType;
                 }
                 catch (System.Exception ex)
                 {
@@ -1355,7 +1355,7 @@ namespace Valnovex.RAD2D
 
                     try
                     {
-                        ComRadLeader.GraphicConnectionType = value;
+                        ComRadLeader.GraphicConnectionType = (Valnovex.RAD2D.Interop.RAD2D.ConnectionTypeConstants)value;
                     }
                     catch (System.Exception ex)
                     {
@@ -1562,7 +1562,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     // The engine's enum value is returned as received; no cast is needed.
-                    retVal = ComRadLeader.HorizontalBreakLineDirection;
+                    retVal = (Valnovex.RAD2D.HorizontalBreakLineDirectionConstants)ComRadLeader.HorizontalBreakLineDirection;
                 }
                 catch (System.Exception ex)
                 {
@@ -1592,7 +1592,7 @@ namespace Valnovex.RAD2D
                     {
                         // Passed through with no range check, so any numeric enum value reaches
                         // the engine.
-                        ComRadLeader.HorizontalBreakLineDirection = value;
+                        ComRadLeader.HorizontalBreakLineDirection = (Valnovex.RAD2D.Interop.RAD2D.HorizontalBreakLineDirectionConstants)value;
                     }
                     catch (System.Exception ex)
                     {
@@ -1776,7 +1776,7 @@ namespace Valnovex.RAD2D
                 {
                     // Read from the engine on every access; the enum type is shared with the
                     // interop property.
-                    retVal = ComRadLeader.NotationConnectionBehavior;
+                    retVal = (Valnovex.RAD2D.ConnectionBehaviorConstants)ComRadLeader.NotationConnectionBehavior;
                 }
                 catch (System.Exception ex)
                 {
@@ -1804,7 +1804,7 @@ namespace Valnovex.RAD2D
 
                     try
                     {
-                        ComRadLeader.NotationConnectionBehavior = value;
+                        ComRadLeader.NotationConnectionBehavior = (Valnovex.RAD2D.Interop.RAD2D.ConnectionBehaviorConstants)value;
                     }
                     catch (System.Exception ex)
                     {
@@ -2050,7 +2050,7 @@ namespace Valnovex.RAD2D
 
                 try
                 {
-                    retVal = ComRadLeader.NotationConnectionType;
+                    retVal = (Valnovex.RAD2D.ConnectionTypeConstants)ComRadLeader.NotationConnectionType;
                 }
                 catch (System.Exception ex)
                 {
@@ -2078,7 +2078,7 @@ namespace Valnovex.RAD2D
 
                     try
                     {
-                        ComRadLeader.NotationConnectionType = value;
+                        ComRadLeader.NotationConnectionType = (Valnovex.RAD2D.Interop.RAD2D.ConnectionTypeConstants)value;
                     }
                     catch (System.Exception ex)
                     {
@@ -2246,7 +2246,7 @@ namespace Valnovex.RAD2D
                 object pConnectObject = ConnectObject.ComRadObject;
                 // The behavior enum is passed through unchanged alongside the raw COM object,
                 // point and keypoint flag.
-                ComRadLeader.SetConnectObject(pConnectObject, ConnectAttachmentBehavior, x, y, bKeypoint);
+                ComRadLeader.SetConnectObject(pConnectObject, (Valnovex.RAD2D.Interop.RAD2D.ConnectAttachmentBehaviorConstants)ConnectAttachmentBehavior, x, y, bKeypoint);
             }
             catch (System.Exception ex)
             {
@@ -2328,7 +2328,7 @@ namespace Valnovex.RAD2D
                 object pStartObject = StartObject.ComRadObject;
                 // The start attachment behavior enum is passed to the engine unchanged with the
                 // raw COM object.
-                ComRadLeader.SetStartObject(pStartObject, StartAttachmentBehavior, x, y, bKeypoint);
+                ComRadLeader.SetStartObject(pStartObject, (Valnovex.RAD2D.Interop.RAD2D.StartAttachmentBehaviorConstants)StartAttachmentBehavior, x, y, bKeypoint);
             }
             catch (System.Exception ex)
             {
@@ -2679,7 +2679,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     // Same enum type on both sides, so no cast is needed.
-                    retVal = ComRadLeader.StartAttachmentBehavior;
+                    retVal = (Valnovex.RAD2D.StartAttachmentBehaviorConstants)ComRadLeader.StartAttachmentBehavior;
                 }
                 catch (System.Exception ex)
                 {

@@ -115,7 +115,7 @@ namespace Valnovex.RAD2D
                         Interop.RAD2D.Document comDoc = parentDoc.GetInternalComDocument();
                         // The collection is an intermediate reference; it is released below
                         // whether or not the lookup succeeded.
-                        LinearPatterns comLinearPatterns = (comDoc as Interop.RAD2D.Document).LinearPatterns;
+                        Interop.RAD2D.LinearPatterns comLinearPatterns = (comDoc as Interop.RAD2D.Document).LinearPatterns;
 
                         try
                         {
@@ -1282,7 +1282,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     comObj = ComRadObject;
-                    oValue = comObj.Units;
+                    oValue = (Valnovex.RAD2D.StyleUnitsConstants)comObj.Units;
                 }
                 catch (Exception e)
                 {
@@ -1312,7 +1312,7 @@ namespace Valnovex.RAD2D
                 {
                     comObj = ComRadObject;
                     // The enum value is passed unchanged; no local copy is kept.
-                    comObj.Units = value;
+                    comObj.Units = (Valnovex.RAD2D.Interop.RAD2D.StyleUnitsConstants)value;
                 }
                 catch (Exception e)
                 {

@@ -901,7 +901,7 @@ namespace Valnovex.RAD2D
                     objLinearStyle = ComRadObject;
                     // Assigned without conversion, so the wrapper exposes the interop enumeration
                     // itself.
-                    eResult = objLinearStyle.CrossoverOrientation;
+                    eResult = (Valnovex.RAD2D.CrossoverOrientationConstants)objLinearStyle.CrossoverOrientation;
                 }
                 catch (Exception e)
                 {
@@ -933,7 +933,7 @@ namespace Valnovex.RAD2D
                     objLinearStyle = ComRadObject;
                     // Any value of the enumeration is sent unchecked; rejection is left to the COM
                     // side, whose errors go to HandleRADError.
-                    objLinearStyle.CrossoverOrientation = value;
+                    objLinearStyle.CrossoverOrientation = (Valnovex.RAD2D.Interop.RAD2D.CrossoverOrientationConstants)value;
                 }
                 catch (Exception e)
                 {
@@ -1199,7 +1199,7 @@ namespace Valnovex.RAD2D
                 {
                     objLinearStyle = ComRadObject;
                     // The interop enumeration is returned unchanged.
-                    eResult = objLinearStyle.DashCap;
+                    eResult = (Valnovex.RAD2D.DashCapTypeConstants)objLinearStyle.DashCap;
                 }
                 catch (Exception e)
                 {
@@ -1229,7 +1229,7 @@ namespace Valnovex.RAD2D
                 {
                     objLinearStyle = ComRadObject;
                     // Sets the cap drawn at the ends of each dash.
-                    objLinearStyle.DashCap = value;
+                    objLinearStyle.DashCap = (Valnovex.RAD2D.Interop.RAD2D.DashCapTypeConstants)value;
                 }
                 catch (Exception e)
                 {
@@ -1266,7 +1266,7 @@ namespace Valnovex.RAD2D
                     objLinearStyle = ComRadObject;
                     // Read straight from the COM style; no mapping between enumerations is
                     // involved.
-                    eResult = objLinearStyle.EndCap;
+                    eResult = (Valnovex.RAD2D.EndCapTypeConstants)objLinearStyle.EndCap;
                 }
                 catch (Exception e)
                 {
@@ -1295,7 +1295,7 @@ namespace Valnovex.RAD2D
                 {
                     objLinearStyle = ComRadObject;
                     // Sets the cap used at the two ends of the whole stroke.
-                    objLinearStyle.EndCap = value;
+                    objLinearStyle.EndCap = (Valnovex.RAD2D.Interop.RAD2D.EndCapTypeConstants)value;
                 }
                 catch (Exception e)
                 {
@@ -1715,7 +1715,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     objLinearStyle = ComRadObject;
-                    eResult = objLinearStyle.Join;
+                    eResult = (Valnovex.RAD2D.JoinTypeConstants)objLinearStyle.Join;
                 }
                 catch (Exception e)
                 {
@@ -1745,7 +1745,7 @@ namespace Valnovex.RAD2D
                 {
                     objLinearStyle = ComRadObject;
                     // Sets how connected segments are joined; the value is passed unchanged.
-                    objLinearStyle.Join = value;
+                    objLinearStyle.Join = (Valnovex.RAD2D.Interop.RAD2D.JoinTypeConstants)value;
                 }
                 catch (Exception e)
                 {
@@ -2441,7 +2441,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     objLinearStyle = ComRadObject;
-                    eResult = objLinearStyle.Units;
+                    eResult = (Valnovex.RAD2D.StyleUnitsConstants)objLinearStyle.Units;
                 }
                 catch (Exception e)
                 {
@@ -2472,7 +2472,7 @@ namespace Valnovex.RAD2D
                     objLinearStyle = ComRadObject;
                     // Changing the units changes how the COM style interprets its width and offset
                     // distances.
-                    objLinearStyle.Units = value;
+                    objLinearStyle.Units = (Valnovex.RAD2D.Interop.RAD2D.StyleUnitsConstants)value;
                 }
                 catch (Exception e)
                 {

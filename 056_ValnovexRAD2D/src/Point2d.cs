@@ -147,7 +147,7 @@ namespace Valnovex.RAD2D
                     // Building the set needs ComPersistKey, so a stale pointer or an unreadable
                     // key fails here and goes to HandleRADError. If the handler returns, the
                     // getter logs and returns null.
-                    tAttributeSets = new AttributeSets(OIDRoadmap, ComPersistKey, Document, RADObjectType.igPoint2d);
+                    tAttributeSets = new AttributeSets(OIDRoadmap, ComPersistKey, Document, Interop.RAD2D.ObjectType.igPoint2d);
                 }
                 catch (Exception ex)
                 {
@@ -183,7 +183,7 @@ namespace Valnovex.RAD2D
                 try
                 {
 
-                    RADObjectType objectType = RADObjectType.igPoint2d;
+                    RADObjectType objectType = Interop.RAD2D.ObjectType.igPoint2d;
 
                     // A new Relationships2d is built on every read, so two reads give two separate
                     // objects over the same persist key and document.
@@ -219,7 +219,7 @@ namespace Valnovex.RAD2D
 
                 try
                 {
-                    RADObjectType objectType = RADObjectType.igPoint2d;
+                    RADObjectType objectType = Interop.RAD2D.ObjectType.igPoint2d;
                     // Like AttributeSets, a new LinearStyle is built on each access from the
                     // roadmap, persist key, document and igPoint2d type. The final argument is
                     // passed as the literal 0. Null is returned if construction fails and

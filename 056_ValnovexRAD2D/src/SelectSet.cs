@@ -181,7 +181,7 @@ namespace Valnovex.RAD2D
 
                 // Only a document parent is accepted, because the COM select set is read from the
                 // parent's internal COM document below.
-                if (ParentType != Document.ParentObjectType)
+                if (ParentType != Interop.RAD2D.ObjectType.igDocument)
                 {
                     throw new Rad2dInvalidParentTypeException(
                         "SelectSet parent should be document.",
@@ -985,7 +985,7 @@ namespace Valnovex.RAD2D
                 Valnovex.RAD2D.Interop.RAD2D.SelectSet m_oComObj = null;
                 // Fallback values are seen only by the finally's log entry when the COM read
                 // fails, since a failure rethrows.
-                Valnovex.RAD2D.Interop.RAD2D.ObjectType returnObject = (Interop.RAD2D.ObjectType)Valnovex.RAD2D.Document.ParentObjectType;
+                Valnovex.RAD2D.Interop.RAD2D.ObjectType returnObject = Interop.RAD2D.ObjectType.igDocument;
                 Valnovex.RAD2D.ObjectType oRetType = ObjectType.igDocument;
                 if (m_bIsLogging)
                 {

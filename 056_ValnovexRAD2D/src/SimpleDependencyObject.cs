@@ -242,7 +242,7 @@ namespace Valnovex.RAD2D
                 {
                     // Fetches ComPersistKey on first use. If the key cannot be read,
                     // HandleRADError gets the exception and null may be returned.
-                    oReturnedObject = new AttributeSets(OIDRoadmap, ComPersistKey, Document, RADObject.SimpleDependencyObject);
+                    oReturnedObject = new AttributeSets(OIDRoadmap, ComPersistKey, Document, Interop.RAD2D.ObjectType.igSimpleDependencyObject);
 
                     if (oReturnedObject == null)
                     {
@@ -725,7 +725,7 @@ namespace Valnovex.RAD2D
                 {
                     // The type passed is always SimpleDependencyObject and not the live engine
                     // type, and the trailing 0 goes unchanged into the GroupStyle constructor.
-                    radObjectType = RADObject.SimpleDependencyObject;
+                    radObjectType = ObjectType.igSimpleDependencyObject;
                     oReturnObject = new GroupStyle(OIDRoadmap, ComPersistKey, Document, radObjectType, 0);
                     if (oReturnObject == null)
                     {

@@ -90,7 +90,7 @@ namespace Valnovex.RAD2D
             // Passes the igSmartFrame2d object type along with the COM reference, unlike the
             // untyped lookups used for Application and Parent. A null from the cache stays null
             // through the cast, and a wrapper of another type fails it with InvalidCastException.
-            SmartFrame2d oSmartFrame2d = (SmartFrame2d)(base.ApplicationStarter.WrapperCacheManager.GetWrappedObject(oComRadSmartFrame2d, Valnovex.RAD2D.Interop.RAD2D.ObjectType.igSmartFrame2d));
+            SmartFrame2d oSmartFrame2d = (SmartFrame2d)(ApplicationStarter.WrapperCacheManager.GetWrappedObject(oComRadSmartFrame2d, Valnovex.RAD2D.Interop.RAD2D.ObjectType.igSmartFrame2d));
             return oSmartFrame2d;
         }
         #endregion
@@ -259,7 +259,7 @@ namespace Valnovex.RAD2D
                     // without an object-type hint and cast to WrapperApplication, with no null
                     // check.
                     object oRADNetObject = this.ComRadObject.Application;
-                    oWrapAppication = (WrapperApplication)base.ApplicationStarter.WrapperCacheManager.GetWrappedObject(oRADNetObject);
+                    oWrapAppication = (WrapperApplication)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oRADNetObject);
                 }
                 catch (Exception oEx)
                 {
@@ -335,7 +335,7 @@ namespace Valnovex.RAD2D
                     // COM reports the parent as a Sheet. The cached wrapper is cast to Sheet, and
                     // a null result is raised as RAD2dNullReturned inside the try.
                     Valnovex.RAD2D.Interop.RAD2D.Sheet oRADNetObject = this.ComRadObject.Parent;
-                    oParent = (Sheet)base.ApplicationStarter.WrapperCacheManager.GetWrappedObject(oRADNetObject);
+                    oParent = (Sheet)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oRADNetObject);
                     if (oParent == null)
                     {
                         throw new RAD2dNullReturned("Null oSheet object returned.", this.m_log);

@@ -289,7 +289,7 @@ namespace Valnovex.RAD2D
 					// Type has only a getter, so the parameter type cannot be changed through this
 					// wrapper. igParameterTypeInvalid is what remains if this read does not
 					// complete.
-					oReturn = ComRadObject.Type;
+					oReturn = (Valnovex.RAD2D.SymbolParameterType)ComRadObject.Type;
 				} 
 				catch(Exception ex) 
 				{
@@ -324,7 +324,7 @@ namespace Valnovex.RAD2D
 				// does not complete.
 				try 
 				{
-					oReturn = ComRadObject.UnitsType;
+					oReturn = (Valnovex.RAD2D.UnitTypeConstants)ComRadObject.UnitsType;
 				} 
 				catch(Exception ex) 
 				{
@@ -354,7 +354,7 @@ namespace Valnovex.RAD2D
 				{
 					// Setting the units type is a separate COM call from setting Value. This
 					// wrapper does not convert the numeric value when the units change.
-					ComRadObject.UnitsType = value;
+					ComRadObject.UnitsType = (Valnovex.RAD2D.Interop.RAD2D.UnitTypeConstants)value;
 				} 
 				catch(Exception ex) 
 				{

@@ -279,7 +279,7 @@ namespace Valnovex.RAD2D
                 SymbolParameterType returnValue = SymbolParameterType.igParameterTypeInvalid;
                 try
                 {
-                    returnValue = ComRadObject.Type;
+                    returnValue = (Valnovex.RAD2D.SymbolParameterType)ComRadObject.Type;
                 }
                 catch (System.Exception ex)
                 {
@@ -312,7 +312,7 @@ namespace Valnovex.RAD2D
                 UnitTypeConstants returnValue = UnitTypeConstants.igUnitAngle;
                 try
                 {
-                    returnValue = ComRadObject.UnitsType;
+                    returnValue = (Valnovex.RAD2D.UnitTypeConstants)ComRadObject.UnitsType;
                 }
                 catch (System.Exception ex)
                 {

@@ -1515,7 +1515,7 @@ namespace Valnovex.RAD2D
 			{
                 // The wrapper enumeration is assigned to an interop-typed local with no explicit
                 // cast, so the two types must be assignable for this to compile.
-                Interop.RAD2D.LeadingTypeConstants ltc = lineSpacingType;
+                Interop.RAD2D.LeadingTypeConstants ltc = (Valnovex.RAD2D.Interop.RAD2D.LeadingTypeConstants)lineSpacingType;
                 // Value and type are sent in a single call, the counterpart of GetLineLeading,
                 // which returns the same pair.
                 this.ComRadObject.SetLineLeading(lineSpacingValue, ltc);

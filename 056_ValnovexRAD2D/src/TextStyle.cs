@@ -94,7 +94,7 @@ namespace Valnovex.RAD2D
                 // ParentType holds the interop enum while ObjectType here is the wrapper enum, so
                 // both are compared as integers; only a document parent is resolved, and any other
                 // parent leaves the field null and ends in the Rad2dInvalidComObject throw below.
-                if ((int)(((TransientObjectBase)this).ParentType) == ((int)(ObjectType.igDocument)))
+                if ((int)(this.ParentType) == ((int)(ObjectType.igDocument)))
                 {
                     //wrapper collections handling
                     Document oParentDoc = (Document)oParent;

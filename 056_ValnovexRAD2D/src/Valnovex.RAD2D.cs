@@ -781,8 +781,8 @@ namespace Valnovex.RAD2D
 			// The two enum values are fetched into locals and copied to the outs only after the
 			// COM call returns. A failing call therefore leaves keyPointType and handleType at
 			// their defaults, while the coordinates are passed by ref directly.
-			KeyPointType comType = default(KeyPointType);
-			HandleType comType2 = default(HandleType);
+			Interop.RAD2D.KeyPointType comType = default(Interop.RAD2D.KeyPointType);
+			Interop.RAD2D.HandleType comType2 = default(Interop.RAD2D.HandleType);
 
 
             if (this.m_bIsLogging == true)
@@ -796,8 +796,8 @@ namespace Valnovex.RAD2D
             try
             {
                 this.ComRadLineString2d.GetKeyPoint(index,ref x, ref y, ref z, ref comType, ref comType2);
-                keyPointType = comType;
-                handleType = comType2;
+                keyPointType = (Valnovex.RAD2D.KeyPointType)comType;
+                handleType = (Valnovex.RAD2D.HandleType)comType2;
                 
             }
             catch(Exception e)

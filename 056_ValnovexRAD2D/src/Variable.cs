@@ -312,7 +312,7 @@ namespace Valnovex.RAD2D
 
                 try
                 {
-                    riRtnValue = ComRadVariable.Properties;
+                    riRtnValue = (Valnovex.RAD2D.VariablePropertiesConstants)ComRadVariable.Properties;
                 }
                 catch (Exception ex)
                 {
@@ -341,7 +341,7 @@ namespace Valnovex.RAD2D
                     // The whole flag set is replaced in one assignment. To change one flag, a
                     // caller reads Properties, adjusts that bit and writes the combined value
                     // back.
-                    ComRadVariable.Properties = value;
+                    ComRadVariable.Properties = (Valnovex.RAD2D.Interop.RAD2D.VariablePropertiesConstants)value;
                 }
                 catch (Exception ex)
                 {
@@ -410,7 +410,7 @@ namespace Valnovex.RAD2D
             {
                 // new UnitTypeConstants() is the enum's zero value, and it is returned only if the
                 // COM read fails and HandleRADError returns.
-                Valnovex.RAD2D.Interop.RAD2D.UnitTypeConstants riRtnValue = new UnitTypeConstants();
+                Valnovex.RAD2D.Interop.RAD2D.UnitTypeConstants riRtnValue = new Valnovex.RAD2D.Interop.RAD2D.UnitTypeConstants();
 
                 if (m_bIsLogging)
                 {
@@ -435,7 +435,7 @@ namespace Valnovex.RAD2D
                     m_log.LogFunctionEnd("Variable.UnitsType");
                 }
 
-                return (riRtnValue);
+                return ((Valnovex.RAD2D.UnitTypeConstants)riRtnValue);
             }
             set
             {
@@ -449,7 +449,7 @@ namespace Valnovex.RAD2D
                 {
                     // Assigned directly to COM, with no managed check limiting the value to the
                     // defined enum members.
-                    ComRadVariable.UnitsType = value;
+                    ComRadVariable.UnitsType = (Valnovex.RAD2D.Interop.RAD2D.UnitTypeConstants)value;
                 }
                 catch (Exception ex)
                 {

@@ -417,8 +417,8 @@ namespace Valnovex.RAD2D.Internal
 		{
 			m_log.LogFunctionStart("ApplicationEvents.DocumentOpened", this, 0);
 			Document oDocument = (Document)ApplicationStarter.WrapperCacheManager.GetWrappedObject(Document, c_eDocumentObjectType);
-			DocumentOpenActionConstants eOpenAction = DocumentType;
-			DocumentTypeConstants eDocumentType = NativeDocument;
+			DocumentOpenActionConstants eOpenAction = (Valnovex.RAD2D.DocumentOpenActionConstants)DocumentType;
+			DocumentTypeConstants eDocumentType = (Valnovex.RAD2D.DocumentTypeConstants)NativeDocument;
 			m_oApplicationEvents.RaiseEvent_DocumentOpened(oDocument, eOpenAction, eDocumentType);
 			oDocument = null;
 			m_log.LogFunctionEnd("ApplicationEvents.DocumentOpened");
@@ -474,9 +474,9 @@ namespace Valnovex.RAD2D.Internal
 			// Cancel starts as false. The managed raise call's out value is what the application
 			// sees.
 			Cancel = false;
-			DragDropEventConstants eDragDrop = DragDrop;
+			DragDropEventConstants eDragDrop = (Valnovex.RAD2D.DragDropEventConstants)DragDrop;
 			RADDataObjectFiles oDataObject = new RADDataObjectFiles(DataObject);
-			KeyStateConstants eKeyState = Keystate;
+			KeyStateConstants eKeyState = (Valnovex.RAD2D.KeyStateConstants)Keystate;
 			m_oApplicationEvents.RaiseEvent_DragDrop(eDragDrop, oDataObject, PointX, PointY, eKeyState, out Cancel);
 			// After this point the data object wrapper handed to handlers is disposed. Handlers
 			// must copy any file data they need during the event.
@@ -531,9 +531,9 @@ namespace Valnovex.RAD2D.Internal
 			// DropDenied starts as false, so the drop is allowed unless a handler sets it to true
 			// through the raise call's out parameter.
 			DropDenied = false;
-			DragDropEventConstants eDragDrop = DragDrop;
+			DragDropEventConstants eDragDrop = (Valnovex.RAD2D.DragDropEventConstants)DragDrop;
 			RADDataObjectFiles oDataObject = new RADDataObjectFiles(DataObject);
-			KeyStateConstants eKeyState = Keystate;
+			KeyStateConstants eKeyState = (Valnovex.RAD2D.KeyStateConstants)Keystate;
 			m_oApplicationEvents.RaiseEvent_IsDropDenied(eDragDrop, oDataObject, PointX, PointY, eKeyState, out DropDenied);
 			oDataObject.Dispose();
 			oDataObject = null;
@@ -643,7 +643,7 @@ namespace Valnovex.RAD2D.Internal
 		void RadInterop.DIApplicationEventsEvents.SolverErrorEvent(RadInterop.ErrorStatusConstants ErrorStatus, string Logfile)
 		{
 			m_log.LogFunctionStart("ApplicationEvents.SolverErrorEvent", this, 0);
-			ErrorStatusConstants eErrorStatus = ErrorStatus;
+			ErrorStatusConstants eErrorStatus = (Valnovex.RAD2D.ErrorStatusConstants)ErrorStatus;
 			m_oApplicationEvents.RaiseEvent_SolverErrorEvent(eErrorStatus, Logfile);
 			m_log.LogFunctionEnd("ApplicationEvents.SolverErrorEvent");
 		}
@@ -677,7 +677,7 @@ namespace Valnovex.RAD2D.Internal
 		{
 			m_log.LogFunctionStart("ApplicationEvents.ValidateLocatedObject", this, 0);
 			Cancel = false;
-			ValidateLocatedObjectConstants eValidateConstant = vloConstant;
+			ValidateLocatedObjectConstants eValidateConstant = (Valnovex.RAD2D.ValidateLocatedObjectConstants)vloConstant;
 			object oDrawingObject = ApplicationStarter.WrapperCacheManager.GetWrappedObject(DrawingObject);
 			m_oApplicationEvents.RaiseEvent_ValidateLocatedObject(eValidateConstant, oDrawingObject, out Cancel);
 			oDrawingObject = null;

@@ -203,7 +203,7 @@ namespace Valnovex.RAD2D.Internal
                     radObjectType == ObjectType.rad2d_ConnectRelation2d ||
                     radObjectType == ObjectType.igEqualRelation2d ||
                     radObjectType == ObjectType.igHorizontalRelation2d ||
-                    radObjectType == (ObjectType)-367594016 ||  // rad2d_Element2dRelation
+                    radObjectType == (ObjectType)(-367594016) ||  // rad2d_Element2dRelation
                     radObjectType == ObjectType.rad2d_Dimension2dRelation ||
                     radObjectType == ObjectType.rad2d_Relation2d ||
                     radObjectType == ObjectType.igVerticalRelation2d ||
@@ -329,7 +329,7 @@ namespace Valnovex.RAD2D.Internal
         /// the same roadmap returns that same wrapper without building another. ContainsKey throws
         /// on a null roadmap, so callers must supply one.
         /// </summary>
-        internal object GetWrappedObject(object comRadObject, ObjectType radObjectType, string oidRoadmap, bool readOnly, object comRadDocObject, int comRadDocStoragePtrValue)
+        internal object GetWrappedObject(object comRadObject, ObjectType radObjectType, string oidRoadmap, bool readOnly, object comRadDocObject, int comRadDocStoragePtrValue = 0)
         {
             object oRetVal = null;
 

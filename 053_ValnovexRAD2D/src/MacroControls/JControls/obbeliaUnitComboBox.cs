@@ -161,7 +161,7 @@ namespace Valnovex.RAD2D.MacroControls.JControls
         /// to.
         /// </summary>
         [Browsable(true), DispId(-512), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), ComAliasName("stdole.StdFont")]
-        public override Font Font
+        public override System.Drawing.Font Font
         {
 
             get
