@@ -546,7 +546,7 @@ namespace Valnovex.RAD2D
                 {
                     // The int is boxed because get__Item takes an Object key, the same parameter
                     // the string indexer fills with a command name.
-                    Interop.RAD2D.Command _another_com_object = ComRadObject. get__Item((Object)(index+1));
+                    Interop.RAD2D.Command _another_com_object = ComRadObject[(Object)(index+1)];
                     if (null != _another_com_object)
                     {
                         //Because the AppClasses are built over the Wrapper Cache Mgr , we need to
@@ -597,7 +597,7 @@ namespace Valnovex.RAD2D
                 Command retobj = null;
                 try
                 {
-                    Interop.RAD2D.Command _another_com_object = ComRadObject. get__Item(index);
+                    Interop.RAD2D.Command _another_com_object = ComRadObject[index];
                     if (null != _another_com_object)
                     {
                         //Because the AppClasses are built over the Wrapper Cache Mgr , we need to

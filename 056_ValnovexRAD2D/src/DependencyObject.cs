@@ -149,7 +149,7 @@ namespace Valnovex.RAD2D
 
                 try
                 {
-                    returnValue = ComRadObject.Layer;
+                    returnValue = ((dynamic)ComRadObject).Layer;
                 }
                 catch (Exception ex)
                 {
@@ -175,7 +175,7 @@ namespace Valnovex.RAD2D
 
                 try
                 {
-                    ComRadObject.Layer = value;
+                    ((dynamic)ComRadObject).Layer = value;
                 }
                 catch (Exception ex)
                 {
@@ -460,7 +460,7 @@ namespace Valnovex.RAD2D
             {
                 // Adds one to convert the zero-based index into the COM one-based index; for
                 // example, index 0 requests key point 1.
-                ComRadObject.GetKeyPoint((index + 1), out x, out y, out z, out keyPtType, out HndlType);
+                ((dynamic)ComRadObject).GetKeyPoint((index + 1), out x, out y, out z, out keyPtType, out HndlType);
             }
             catch (Exception ex)
             {
@@ -537,7 +537,7 @@ namespace Valnovex.RAD2D
             try
             {
                 // The name is passed to COM unchanged, so matching rules are whatever COM applies.
-                bAttributeSet = ComRadObject.IsAttributeSetPresent(sAttributeSetName);
+                bAttributeSet = ((dynamic)ComRadObject).IsAttributeSetPresent(sAttributeSetName);
             }
             catch (Exception ex)
             {
@@ -611,7 +611,7 @@ namespace Valnovex.RAD2D
 
             try
             {
-                ComRadObject.Range(out xMinimum, out yMinimum, out xMaximum, out yMaximum);
+                ((dynamic)ComRadObject).Range(out xMinimum, out yMinimum, out xMaximum, out yMaximum);
             }
             catch (Exception ex)
             {

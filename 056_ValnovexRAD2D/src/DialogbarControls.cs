@@ -305,7 +305,7 @@ namespace Valnovex.RAD2D
                         // number: index 0 asks for item 1, and index Count-1 asks for item Count.
                         // An index at or past Count is not checked here and is left to the COM
                         // call.
-                        oComDialogbarControl = ComRadObject.get__Item(index + 1);
+                        oComDialogbarControl = ComRadObject[index + 1];
 
                         // Casting to object makes this a plain reference test against null.
                         if(null == (object)oComDialogbarControl)

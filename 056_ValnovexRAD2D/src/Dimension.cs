@@ -2176,7 +2176,7 @@ namespace Valnovex.RAD2D
             try
             {
                 //automation call to get value
-                sName = ComRadDimension.get_Name(RecurseFlag);
+                sName = ComRadDimension[RecurseFlag];
             }
             catch (Exception exc)
             {

@@ -163,7 +163,7 @@ namespace Valnovex.RAD2D
             // get_Item takes its index as an object, hence the cast of the name. Any exception
             // from the lookup is caught and logged here so that the collection reference below is
             // still released; the missing result is reported after that.
-            m_oComDimensionStyle = comDimensionStyles.get_Item((object)m_sStyleName);
+            m_oComDimensionStyle = comDimensionStyles[(object)m_sStyleName];
           }
           catch
           {

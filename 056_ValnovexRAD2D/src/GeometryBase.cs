@@ -171,7 +171,7 @@ namespace Valnovex.RAD2D
         /// Visible to subclasses and to the rest of the assembly. It throws instead of returning
         /// null once the reference has been released.
         /// </summary>
-        internal protected object ComRadObject
+        internal protected dynamic ComRadObject
         {
             get
             {

@@ -2119,7 +2119,7 @@ namespace Valnovex.RAD2D
             {
                 // get_Name takes the recurse flag as its argument, so true and false yield the
                 // hierarchical and the short name respectively, both built by the engine.
-                retVal = ComRadLeader.get_Name(RecurseFlag);
+                retVal = ComRadLeader[RecurseFlag];
 
             }
             catch (System.Exception ex)

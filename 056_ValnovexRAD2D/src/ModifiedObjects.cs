@@ -167,7 +167,7 @@ namespace Valnovex.RAD2D
                 object oTempRef = null;
                 try
                 {
-                    oTempRef = ComRadModifiedObjects.get_Item(intIndex + 1);
+                    oTempRef = ComRadModifiedObjects[intIndex + 1];
                     if (oTempRef == null)
                     {
                         throw new Exceptions.Rad2dExpectedObjectIsNullException("ModifiedObjects.this[" + intIndex.ToString() + "] failed to return a Object.");
