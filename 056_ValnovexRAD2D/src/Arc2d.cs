@@ -30,7 +30,7 @@ namespace Valnovex.RAD2D
         /// <param name="oidRoadmap">Identifies the oid of the object</param>
         /// <param name="readOnlyFlag">True if the object is ReadOnly</param>
         internal Arc2d(Valnovex.RAD2D.Interop.RAD2D.Arc2d Arc2d, Valnovex.RAD2D.Interop.RAD2D.ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
-            : base(Arc2d, radObjectType, oidRoadmap, readOnlyFlag)
+            : base(Arc2d, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
         {
         }
 
@@ -267,7 +267,7 @@ namespace Valnovex.RAD2D
                     // key, the document and igArcGeom2d as the parent type, rather than by a COM
                     // collection taken from the arc. Reading ComPersistKey can itself throw, and
                     // that failure takes the same catch path.
-                    attrSets = new AttributeSets(OIDRoadmap, ComPersistKey, this.Document, ObjectType.igArcGeom2d);
+                    attrSets = new AttributeSets(OIDRoadmap, ComPersistKey, this.Document, (Interop.RAD2D.ObjectType)ObjectType.igArcGeometry2d);
                     if (attrSets == null) throw new RAD2dNullReturned("Attributesets returned null object", m_log);
                 }
 
@@ -706,8 +706,8 @@ namespace Valnovex.RAD2D
                 // x, y and z are written by ref straight into the caller's outputs. Only the two
                 // enum values go through the temporaries.
                 radarc.GetKeyPoint(index, ref x, ref y, ref z, ref igKeypointType1, ref igHandleType1);
-                keyPointType = igKeypointType1;
-                handleType = igHandleType1;
+                keyPointType = (Valnovex.RAD2D.KeyPointType)igKeypointType1;
+                handleType = (Valnovex.RAD2D.HandleType)igHandleType1;
             }
             catch (Exception e)
             {
@@ -814,7 +814,7 @@ namespace Valnovex.RAD2D
                 // caller receives.
                 int tempVal = System.Runtime.InteropServices.Marshal.ReleaseComObject(radLinearStyle);
 
-                Valnovex.RAD2D.Interop.RAD2D.ObjectType parentType = Valnovex.RAD2D.Interop.RAD2D.ObjectType.igArcGeom2d;
+                Valnovex.RAD2D.Interop.RAD2D.ObjectType parentType = Valnovex.RAD2D.Interop.RAD2D.ObjectType.igArcGeometry2d;
 
                 if (parentType.ToString() == "")
                 {
@@ -890,7 +890,7 @@ namespace Valnovex.RAD2D
 
                 int tempVal = System.Runtime.InteropServices.Marshal.ReleaseComObject(straightLinearStyle);
 
-                Valnovex.RAD2D.Interop.RAD2D.ObjectType parentType = Valnovex.RAD2D.Interop.RAD2D.ObjectType.igArcGeom2d;
+                Valnovex.RAD2D.Interop.RAD2D.ObjectType parentType = Valnovex.RAD2D.Interop.RAD2D.ObjectType.igArcGeometry2d;
 
                 if (parentType.ToString() == "")
                 {
@@ -1248,7 +1248,7 @@ namespace Valnovex.RAD2D
                     // The whole-arc style is addressed the same way as segmented styles, through
                     // igArcGeom2d as the parent type. The getter never reads a COM LinearStyle
                     // property.
-                    Valnovex.RAD2D.Interop.RAD2D.ObjectType parentType = Valnovex.RAD2D.Interop.RAD2D.ObjectType.igArcGeom2d;
+                    Valnovex.RAD2D.Interop.RAD2D.ObjectType parentType = Valnovex.RAD2D.Interop.RAD2D.ObjectType.igArcGeometry2d;
 
                     if (parentType.ToString() == "")
                     {
@@ -1362,7 +1362,7 @@ namespace Valnovex.RAD2D
                     m_log.LogParameter("Return", "System.Int32", orientation.ToString());
                     m_log.LogFunctionEnd("Arc2d.Geom2dOrientationConstants");
                 }
-                return orientation;
+                return (Valnovex.RAD2D.Geom2dOrientationConstants)orientation;
             }
 
             set
@@ -1386,7 +1386,7 @@ namespace Valnovex.RAD2D
 
                         // The orientation is forwarded as given, with no check that the bits form
                         // a known combination.
-                        radArc.Orientation = value;
+                        radArc.Orientation = (Valnovex.RAD2D.Interop.RAD2D.Geom2dOrientationConstants)value;
 
                     }
                     catch (Exception e)
@@ -1530,7 +1530,7 @@ namespace Valnovex.RAD2D
                     // finally logging runs even when HandleRADError throws.
                     try
                     {
-                        Valnovex.RAD2D.Interop.RAD2D.ObjectType parentType = Valnovex.RAD2D.Interop.RAD2D.ObjectType.igArcGeom2d;
+                        Valnovex.RAD2D.Interop.RAD2D.ObjectType parentType = Valnovex.RAD2D.Interop.RAD2D.ObjectType.igArcGeometry2d;
 
                         if (parentType.ToString() == "")
                         {
@@ -2322,7 +2322,7 @@ namespace Valnovex.RAD2D
                     // The type is read from the COM arc each time, not taken from the
                     // radObjectType given to the constructor, so it reports what COM says now.
                     Valnovex.RAD2D.Interop.RAD2D.ObjectType arc2objType = radArc.Type;
-                    objectType = arc2objType;
+                    objectType = (ObjectType)arc2objType;
                 }
                 catch (Exception e)
                 {

@@ -33,7 +33,7 @@ namespace Valnovex.RAD2D
         /// unchanged to the base constructor.
         /// </summary>
         internal BSplineCurve2d(RadInterop.BSplineCurve2d bsplineCurve2d, RadInterop.ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
-            : base(bsplineCurve2d, radObjectType, oidRoadmap, readOnlyFlag)
+            : base(bsplineCurve2d, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
         {
         }
 
@@ -264,7 +264,7 @@ namespace Valnovex.RAD2D
                     // A new wrapper is made on every read from the roadmap, persist key, document
                     // and curve type, so two reads give two distinct objects. Reading
                     // ComPersistKey here may call the engine and can throw.
-                    oAttributeSets = new AttributeSets(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBSplineCurve2d);
+                    oAttributeSets = new AttributeSets(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBsplineCurve2d);
                     if (oAttributeSets == null)
                     {
                         throw new RAD2dNullReturned("oAttributeSets failed", m_log);
@@ -404,7 +404,7 @@ namespace Valnovex.RAD2D
                 Geom2dFormConstants eForm = Geom2dFormConstants.igGeom2dFormUnknown;
                 try
                 {
-                    eForm = ComRadBSplineCurve2d.Form;
+                    eForm = (Valnovex.RAD2D.Geom2dFormConstants)ComRadBSplineCurve2d.Form;
                 }
                 catch (Exception e)
                 {
@@ -537,8 +537,8 @@ namespace Valnovex.RAD2D
             // parameters only after the call returns. A failed call therefore leaves keyPointType
             // and handleType at the defaults above, while x, y and z are passed to the engine
             // directly by ref.
-            KeyPointType eComKeyPointType = default(KeyPointType);
-            HandleType eComHandleType = default(HandleType);
+            Interop.RAD2D.KeyPointType eComKeyPointType = default(Interop.RAD2D.KeyPointType);
+            Interop.RAD2D.HandleType eComHandleType = default(Interop.RAD2D.HandleType);
 
             if (m_bIsLogging)
             {
@@ -549,8 +549,8 @@ namespace Valnovex.RAD2D
             try
             {
                 ComRadBSplineCurve2d.GetKeyPoint(index, ref x, ref y, ref z, ref eComKeyPointType, ref eComHandleType);
-                keyPointType = eComKeyPointType;
-                handleType = eComHandleType;
+                keyPointType = (Valnovex.RAD2D.KeyPointType)eComKeyPointType;
+                handleType = (Valnovex.RAD2D.HandleType)eComHandleType;
             }
             catch (Exception e)
             {
@@ -701,7 +701,7 @@ namespace Valnovex.RAD2D
                 // sParam and eParam bound the stretch of curve, distance and side set the offset,
                 // and dirParam goes to the engine unchanged. The result is wrapped the same way as
                 // in GetGeometry.
-                RadInterop.BSplineCurveGeometry2d oComGeometry = ComRadBSplineCurve2d.GetPartialOffsetGeometry(sParam, eParam, distance, side, dirParam);
+                RadInterop.BSplineCurveGeometry2d oComGeometry = ComRadBSplineCurve2d.GetPartialOffsetGeometry(sParam, eParam, distance, (Valnovex.RAD2D.Interop.RAD2D.OffsetSideConstants)side, dirParam);
                 oGeometry = new BSplineCurveGeometry2d(oComGeometry);
                 if (oGeometry == null)
                 {
@@ -1044,7 +1044,7 @@ namespace Valnovex.RAD2D
                 // The wrapper is rebuilt from the roadmap, persist key, document, curve type and
                 // this index. It names the segmented style by index rather than holding a COM
                 // reference.
-                linearStyle = new LinearStyle(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBSplineCurve2d, index);
+                linearStyle = new LinearStyle(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBsplineCurve2d, index);
                 if (linearStyle == null)
                 {
                     throw new RAD2dNullReturned("BSplineCurve2d GetSegmentedStyle failed", m_log);
@@ -1091,7 +1091,7 @@ namespace Valnovex.RAD2D
                 Marshal.ReleaseComObject(oComStyle);
                 // Built with the same arguments as in GetSegmentedStyle, so both methods describe
                 // the style at a given index the same way.
-                linearStyle = new LinearStyle(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBSplineCurve2d, index);
+                linearStyle = new LinearStyle(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBsplineCurve2d, index);
                 if (linearStyle == null)
                 {
                     throw new Rad2dException("BSplineCurve2d.GetSegmentedStyleByParameter failed", m_log);
@@ -1128,7 +1128,7 @@ namespace Valnovex.RAD2D
                 {
                     // Passes 0 in the slot where the segmented-style getters pass a style index.
                     // Like those getters, it builds a new wrapper on every read.
-                    oLinearStyle = new LinearStyle(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBSplineCurve2d, 0);
+                    oLinearStyle = new LinearStyle(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBsplineCurve2d, 0);
                     if (oLinearStyle == null)
                     {
                         throw new Rad2dException("BSplineCurve2d.LinearStyle failed", m_log);
@@ -1296,7 +1296,7 @@ namespace Valnovex.RAD2D
                 {
                     // Built like AttributeSets, as a new wrapper from the roadmap, persist key,
                     // document and curve type on every read.
-                    oRelationships = new Relationships2d(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBSplineCurve2d);
+                    oRelationships = new Relationships2d(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBsplineCurve2d);
                     if (oRelationships == null)
                     {
                         throw new RAD2dNullReturned("Line2d.Relationships failed", m_log);
@@ -1466,7 +1466,7 @@ namespace Valnovex.RAD2D
                 Geom2dScopeConstants eScope = Geom2dScopeConstants.igGeom2dScopeUnknown;
                 try
                 {
-                    eScope = ComRadBSplineCurve2d.Scope;
+                    eScope = (Valnovex.RAD2D.Geom2dScopeConstants)ComRadBSplineCurve2d.Scope;
                 }
                 catch (Exception e)
                 {
@@ -1753,7 +1753,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     RadInterop.BSplineCurve2d oCurve = ComRadBSplineCurve2d;
-                    eType = oCurve.Type;
+                    eType = (Valnovex.RAD2D.ObjectType)oCurve.Type;
                 }
                 catch (Exception e)
                 {

@@ -748,7 +748,7 @@ namespace Valnovex.RAD2D
 
                 case ObjectType.igCircle2d:
 
-                    wrapperObject = new Circle2d((Interop.RAD2D.Circle2d)comRadObject, radObjectType, s, ownCom);
+                    wrapperObject = new Circle2d((Interop.RAD2D.Circle2d)comRadObject, (Interop.RAD2D.ObjectType)radObjectType, s, ownCom);
 
                     break;
 
@@ -756,13 +756,13 @@ namespace Valnovex.RAD2D
 
                     case ObjectType.igArc2d:
 
-                      wrapperObject = new Arc2d((Interop.RAD2D.Arc2d)comRadObject, radObjectType, s, ownCom);
+                      wrapperObject = new Arc2d((Interop.RAD2D.Arc2d)comRadObject, (Interop.RAD2D.ObjectType)radObjectType, s, ownCom);
 
                     break;
 
                
 
-                    case ObjectType.igComplexString:
+                    case ObjectType.igComplexString2d:
 
                        wrapperObject = new ComplexString2d((Interop.RAD2D.ComplexString2d)comRadObject, radObjectType, s, ownCom);
 
@@ -770,9 +770,9 @@ namespace Valnovex.RAD2D
 
                
 
-                    case ObjectType.igBSplineCurve2d:
+                    case ObjectType.igBsplineCurve2d:
 
-                       wrapperObject = new BSplineCurve2d((Interop.RAD2D.BSplineCurve2d)comRadObject, radObjectType, s, ownCom);
+                       wrapperObject = new BSplineCurve2d((Interop.RAD2D.BSplineCurve2d)comRadObject, (Interop.RAD2D.ObjectType)radObjectType, s, ownCom);
 
                     break;
 
@@ -780,7 +780,7 @@ namespace Valnovex.RAD2D
 
                     case ObjectType.igEllipse2d:
 
-                       wrapperObject = new Ellipse2d((Interop.RAD2D.Ellipse2d)comRadObject, radObjectType, s, ownCom);
+                       wrapperObject = new Ellipse2d((Interop.RAD2D.Ellipse2d)comRadObject, (Interop.RAD2D.ObjectType)radObjectType, s, ownCom);
 
                     break;
 
@@ -788,7 +788,7 @@ namespace Valnovex.RAD2D
 
                     case ObjectType.igRectangle2d:
 
-                       wrapperObject = new Rectangle2d((Interop.RAD2D.Rectangle2d)comRadObject, radObjectType, s, ownCom);
+                       wrapperObject = new Rectangle2d((Interop.RAD2D.Rectangle2d)comRadObject, (Interop.RAD2D.ObjectType)radObjectType, s, ownCom);
 
                     break;
 
@@ -796,7 +796,7 @@ namespace Valnovex.RAD2D
 
                     case ObjectType.igLine2d:
 
-                       wrapperObject = new Line2d((Interop.RAD2D.Line2d)comRadObject, radObjectType, s, ownCom);
+                       wrapperObject = new Line2d((Interop.RAD2D.Line2d)comRadObject, (Interop.RAD2D.ObjectType)radObjectType, s, ownCom);
 
                     break;
 
@@ -804,7 +804,7 @@ namespace Valnovex.RAD2D
 
                     case ObjectType.igTextBox: 
 
-                       wrapperObject = new TextBox((Interop.RAD2D.TextBox)comRadObject, radObjectType, s, ownCom);
+                       wrapperObject = new TextBox((Interop.RAD2D.TextBox)comRadObject, (Interop.RAD2D.ObjectType)radObjectType, s, ownCom);
 
                     break;
 
@@ -812,7 +812,7 @@ namespace Valnovex.RAD2D
 
                     case ObjectType.igPoint2d:
 
-                       wrapperObject = new Point2d((Interop.RAD2D.Point2d)comRadObject, radObjectType, s, ownCom);
+                       wrapperObject = new Point2d((Interop.RAD2D.Point2d)comRadObject, (Interop.RAD2D.ObjectType)radObjectType, s, ownCom);
 
                     break;
 
@@ -820,21 +820,21 @@ namespace Valnovex.RAD2D
 
                     case ObjectType.igGroup: //-637360432:
 
-                       wrapperObject = new Group((Interop.RAD2D.Group)comRadObject, radObjectType, s, ownCom);
+                       wrapperObject = new Group((Interop.RAD2D.Group)comRadObject, (Interop.RAD2D.ObjectType)radObjectType, s, ownCom);
 
                     break;
 
                
 
-                    case ObjectType.igBoundary: 
+                    case ObjectType.igBoundary2d: 
 
-                       wrapperObject = new Boundary2d((Interop.RAD2D.Boundary2d)comRadObject, radObjectType, s, ownCom);
+                       wrapperObject = new Boundary2d((Interop.RAD2D.Boundary2d)comRadObject, (Interop.RAD2D.ObjectType)radObjectType, s, ownCom);
 
                     break;
 
                
 
-                    case ObjectType.igSymbol:
+                    case ObjectType.igSymbol2d:
 
                        wrapperObject = new Symbol2d((Interop.RAD2D.Symbol2d)comRadObject, radObjectType, s, ownCom);
 
@@ -901,7 +901,7 @@ namespace Valnovex.RAD2D
 
                     {
 
-                        ObjectType radObjectType = ApplicationStarter.GetRADObjectType(comGraphicObj);
+                        ObjectType radObjectType = (ObjectType)ApplicationStarter.GetRADObjectType(comGraphicObj);
 
                         retObj = GetGraphicWrapper(comGraphicObj, radObjectType);
 
@@ -1071,31 +1071,31 @@ namespace Valnovex.RAD2D
 
                                 // Call function recursively in this case
 
-                                DrawingObjectBase oCollGrp = (DrawingObjectBase)GetGraphicWrapper(oObj, objType);
+                                DrawingObjectBase oCollGrp = (DrawingObjectBase)GetGraphicWrapper(oObj, (ObjectType)objType);
 
                                 CreateGraphicsFromOwner(oCollGrp, ref oGraphics);
 
                             }
 
-                            else if ((int)objType == (int)Interop.RAD2D.ObjectType.igSymbol) //1906059870)
+                            else if ((int)objType == (int)Interop.RAD2D.ObjectType.igSymbol2d) //1906059870)
 
                             {
 
                                 // Call function recursively in this case
 
-                                DrawingObjectBase oCollSym = (DrawingObjectBase)GetGraphicWrapper(oObj, objType);
+                                DrawingObjectBase oCollSym = (DrawingObjectBase)GetGraphicWrapper(oObj, (ObjectType)objType);
 
                                 CreateGraphicsFromOwner(oCollSym, ref oGraphics);
 
                             }
 
-                            else if ((int)objType == (int)Interop.RAD2D.ObjectType.igComplexString) //928044128)
+                            else if ((int)objType == (int)Interop.RAD2D.ObjectType.igComplexString2d) //928044128)
 
                             {
 
                                 // Call function recursively in this case
 
-                                DrawingObjectBase oCollCmpStr = (DrawingObjectBase)GetGraphicWrapper(oObj, objType);
+                                DrawingObjectBase oCollCmpStr = (DrawingObjectBase)GetGraphicWrapper(oObj, (ObjectType)objType);
 
                                 CreateGraphicsFromOwner(oCollCmpStr, ref oGraphics);
 
@@ -1187,7 +1187,7 @@ namespace Valnovex.RAD2D
 
                 // Boundaries are recognised but produce no geometry. Only log entries are written,
                 // and null is returned.
-                case Interop.RAD2D.ObjectType.igBoundary:
+                case Interop.RAD2D.ObjectType.igBoundary2d:
 
                     {
 
@@ -1255,7 +1255,7 @@ namespace Valnovex.RAD2D
 
 
 
-                case Interop.RAD2D.ObjectType.igBSplineCurve2d: //-1803336960:
+                case Interop.RAD2D.ObjectType.igBsplineCurve2d: //-1803336960:
 
                     {
 
