@@ -21,6 +21,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         void RemoveFromGroup();
         void RemoveObjectsFromGroup(int count, object[] objectArray);
         void ScaleObject(double factor);
+        GroupStyle Style { get; }
         ObjectType Type { get; }
         void Ungroup();
     }

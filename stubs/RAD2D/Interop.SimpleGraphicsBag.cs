@@ -20,6 +20,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         void RemoveFromGroup();
         void RemoveObjectsFromGroup(int count, object[] oArr);
         void ScaleObject(double factor);
+        GroupStyle Style { get; }
         object this[object index] { get; }
         ObjectType Type { get; }
         void Ungroup();

@@ -5,6 +5,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
 {
     public partial interface ToolBar
     {
+        ToolbarControls Controls { get; }
     }
 
     public partial interface ToolBars
