@@ -15,7 +15,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         string Caption { get; set; }
         void Close(bool saveDocumentFlag, string fileName, object unused);
         bool ColorAbsolute { get; set; }
-        void DeselectSheet(Sheet objCircle);
+        void DeselectSheet(Sheet sheet);
         void DeviceToModel(int deviceX, int deviceY, out double modelX, out double modelY);
         DialogBars DialogBars { get; }
         bool DisplayAsPrinted { get; set; }
@@ -42,7 +42,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         void RestorePreviousView();
         double SectionTabRatio { get; set; }
         SelectedSheets SelectedSheets { get; }
-        void SelectSheet(Sheet objCircle, bool bReplace);
+        void SelectSheet(Sheet sheet, bool bReplace);
         void SetOrigin(double x, double y);
         double SheetTabRatio { get; set; }
         short SmallTolerance { get; set; }
