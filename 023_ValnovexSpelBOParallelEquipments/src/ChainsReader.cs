@@ -15,7 +15,6 @@ using SpelUtilities;
 using SpelUtilities.Collections.Generic;
 using System.Collections.Specialized;
 using Valnovex.Spel.BO.Common;
-using Valnovex.Spel.BO.BOProperties;
 using System.Globalization;
 
 namespace Valnovex.Spel.BO.ParallelEquipments
@@ -101,7 +100,7 @@ namespace Valnovex.Spel.BO.ParallelEquipments
         /// searchInJoin is true only on the first call, so joins are searched only for the starting
         /// IDs.
         /// </summary>
-        private static void GetParallelEquipmentChainListRecursive(Dictionary<string, bool> alreadyReadParallelEquipmentsIDs, IEnumerable<string> SP_IDs, OneToManyDictionary<string, IParallelEquipment> dicItemAppearances, OneToManyDictionary<string, IParallelEquipment> dicInItemAppearances, OneToManyDictionary<string, IParallelEquipment> dicOutItemAppearances, SpelItems.ISPELItemsReader reader, bool onlyNeigbours, bool searchInJoin, int connectionID)
+        private static void GetParallelEquipmentChainListRecursive(Dictionary<string, bool> alreadyReadParallelEquipmentsIDs, IEnumerable<string> SP_IDs, OneToManyDictionary<string, IParallelEquipment> dicItemAppearances, OneToManyDictionary<string, IParallelEquipment> dicInItemAppearances, OneToManyDictionary<string, IParallelEquipment> dicOutItemAppearances, ISPELItemsReader reader, bool onlyNeigbours, bool searchInJoin, int connectionID)
         {
             // An empty ID list ends the recursion. This happens when the previous level built no
             // new equipment and so collected no neighbours.

@@ -7,7 +7,6 @@
  * equipment or join comes first so chains can be walked in order.
  */
 using Valnovex.Spel.BO.Common;
-using Valnovex.Spel.BO.ParallelEquipments.Collections;
 using Valnovex.Spel.Observer;
 using Valnovex.Spel.SpelItems;
 using SpelUtilities;

@@ -702,7 +702,7 @@ namespace Valnovex.Spel.BO.ParallelEquipments
             {
                 // COM callers receive the wrappedISPItem of the new item. On any exception, null
                 // is returned and the error is kept for LastException.
-                retVal = this._AsIPBOCommon.CreateNewParallelItem(SP_ID1, SP_ID2, direction).wrappedISPItem;
+                retVal = this._AsIPBOCommon.CreateNewParallelItem(SP_ID1, SP_ID2, (ElectricalFlowDirection)direction).wrappedISPItem;
             }
             catch (Exception e)
             {
@@ -805,7 +805,7 @@ namespace Valnovex.Spel.BO.ParallelEquipments
 
             try
             {
-                this._AsIPBOCommon.DeleteParallelItem(SP_ID1, SP_ID2, direction);
+                this._AsIPBOCommon.DeleteParallelItem(SP_ID1, SP_ID2, (ElectricalFlowDirection)direction);
             }
             catch (Exception e)
             {

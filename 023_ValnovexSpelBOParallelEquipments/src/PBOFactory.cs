@@ -11,7 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Valnovex.Spel.BO.Common;
-using Valnovex.Spel.BO.Factory;
+using static Valnovex.Spel.BO.Factory;
 using Valnovex.Spel.SpelItems;
 using Valnovex.Spel.Observer;
 

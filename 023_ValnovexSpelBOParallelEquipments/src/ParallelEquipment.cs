@@ -9,13 +9,10 @@
  */
 using System;
 using System.Linq;
-using Valnovex.Spel.BO.MediatorFactory;
 using SpelUtilities;
 using SpelUtilities.Collections.Generic;
 using Valnovex.Spel.SpelItems;
 using Valnovex.Spel.BO.Common;
-using Valnovex.Spel.BO.BOProperties;
-using Valnovex.Spel.BO.SpelBOFactory;
 namespace Valnovex.Spel.BO.ParallelEquipments
 {
     /// <summary>

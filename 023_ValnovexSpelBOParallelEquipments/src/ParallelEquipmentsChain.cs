@@ -5,7 +5,6 @@
  * interface. The chains list wraps a plain List of chains the same way and shifts its COM indexer
  * by one.
  */
-using Valnovex.Spel.BO.ParallelEquipments.Collections;
 using SpelComMediators;
 using SpelUtilities.Collections.Generic;
 using System.Collections.Generic;

@@ -30,7 +30,7 @@ namespace Valnovex.Spel.BO.ParallelEquipments
         /// Reset first builds a reader from the factory for the connection, and this overload then
         /// replaces it with the one passed in, even when that one is null.
         /// </summary>
-        public ParallelEquipmentsNavigator(SpelItems.ISPELItemsReader reader, int connectionID)
+        public ParallelEquipmentsNavigator(ISPELItemsReader reader, int connectionID)
             : this(connectionID)
         {
             this.Reader = reader;
@@ -45,7 +45,7 @@ namespace Valnovex.Spel.BO.ParallelEquipments
         /// <summary>
         /// Gets the items reader used by this navigator
         /// </summary>
-        public SpelItems.ISPELItemsReader Reader { get; private set; }
+        public ISPELItemsReader Reader { get; private set; }
 
         #region IParallelEquipmentsNavigator Members
 

@@ -5,7 +5,6 @@
 using System;
 using System.Collections.Generic;
 using Valnovex.Spel.SpelItems;
-using Valnovex.Spel.BO.BOProperties;
 using Valnovex.Spel.BO.Common;
 namespace Valnovex.Spel.BO.ParallelEquipments
 {

@@ -210,6 +210,11 @@ namespace SpelUtilities
             m_objNav.AddCompoundFilter(strFilterName, Conj, strParentFilter);
         }
 
+        public void AddCompoundFilter(string strFilterName, NavigationConjunctions Conj)
+        {
+            AddCompoundFilter(strFilterName, Conj, string.Empty);
+        }
+
         /// <summary>
         /// Dodaje proste wyrażenie do filtru.
         /// </summary>

@@ -1,0 +1,401 @@
+/*
+ * Stand-in for the host's business-object server (InteropSPELBusinessInf: the BODispatcher and
+ * Associate coclasses, ProgIds SPELBO.BODispatcher and SPELBO.Associate). Its business objects
+ * retrieve, create, save, delete and relate items of the plant that the data pile stand-in keeps
+ * (stubs/Valnovex.BELTEVIK): navigation XML (the format of the InteropSPELUtil stand-in) becomes
+ * a query with parameters on the plant's database; relations are rows of the plant's
+ * ItemRelationship table (RelationName, LeftID, RightID). After a new item, a save or a delete
+ * it publishes the item event (AfterNewItem, AfterSaveItem, AfterDeleteItem; InData "item" and
+ * "ConnectionID") through the observer hub's COM classes, as the host's server does.
+ * Return codes: 0 done, 1 failed (LastErrorMessage says why).
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Xml;
+using Valnovex.BELTEVIK;
+using Valnovex.BELTEVIK.StandIn;
+
+namespace InteropSPELBusinessInf
+{
+    public enum DuplicationMethod
+    {
+        dimCatalogToCatalog,
+        dimCatalogToProject,
+        dimProjectToProject,
+        dimRefPlantToPlant,
+        dimRefRDEToRDE
+    }
+
+    /// <summary>Numbered as Valnovex.Spel.BO.Common.AssociateDirection: the two are cast by value.</summary>
+    public enum AssociateDirection
+    {
+        AD_NONE = 0,
+        arForward = 1,
+        adiChildren = 2,
+        arDisassociate = 3
+    }
+
+    public interface IBODispatcher
+    {
+        IBOCommon OpenBO(string itemType);
+    }
+
+    public interface IBOCommon
+    {
+        string ItemType { get; set; }
+        string LastErrorMessage { get; }
+        ISPDataPile BoDataPile { get; }
+        int PlantConnection(int connectionID);
+        int RetrieveISPItems(ref ISPItems items, string xml);
+        int SaveISPItems(ISPItems items, int saveMode, bool validate);
+        int NewISPItem(bool persist, string itemType, ref ISPItem item, ISPItem sourceItem, string templateName, object attributes);
+        int DeleteItem(ISPItem item, bool permanent, string reason);
+        int DeleteItems(ISPItems items, bool permanent);
+        int PropertyChange(ISPItem item, string propertyName, object value, ref ISPAttributes originalAttributes);
+        int ApplyProfile(string profileID, ISPItems items, VBA.Collection options);
+        int ServiceRequest(string serviceName, VBA.Collection inParams, ref VBA.Collection outParams);
+        int RelateIspItem(string relationName, object left, object right, string leftItemType, string rightItemType);
+        int UnRelateIspItem(string relationName, object left, object right, string leftItemType, string rightItemType);
+        int GetChildren(string SP_ID, ref string itemsXml);
+        int GetParents(string SP_ID, ref string itemsXml);
+        int DuplicateItem(string sTemplate, string itemId, DuplicationMethod duplicationMethod, ref ISPItem item, object arg1, object arg2, object arg3, object arg4, int flags);
+    }
+
+    public interface IAssociate
+    {
+        int ConnectionID { get; set; }
+        string LastErrorMessage { get; }
+        int Associate(object source, object target, AssociateDirection direction, string sourceItemType, string targetItemType, string currentParentID, bool duplicate, int foreignConnectionID);
+        int ServiceRequest(string requestName, VBA.Collection inParams, ref VBA.Collection outParams);
+    }
+
+    [ComVisible(true), ProgId("SPELBO.BODispatcher"), ClassInterface(ClassInterfaceType.None)]
+    public class BODispatcherClass : IBODispatcher
+    {
+        public IBOCommon OpenBO(string itemType)
+        {
+            return new BOCommonClass { ItemType = itemType };
+        }
+    }
+
+    /// <summary>The business object of one item type, bound to a plant connection.</summary>
+    public class BOCommonClass : IBOCommon
+    {
+        private const string Relations = "ItemRelationship";
+
+        public string ItemType { get; set; }
+        public string LastErrorMessage { get; private set; }
+        public int ConnectionID { get; private set; }
+        public ISPDataPile BoDataPile => Plant.DataPile;
+
+        public int PlantConnection(int connectionID)
+        {
+            ConnectionID = connectionID;
+            return 0;
+        }
+
+        /// <summary>The items the navigation XML selects, in a new collection.</summary>
+        public int RetrieveISPItems(ref ISPItems items, string xml)
+        {
+            var navigation = new XmlDocument { XmlResolver = null };
+            navigation.LoadXml(xml);
+            XmlElement root = navigation.DocumentElement;
+            string type = root.GetAttribute("ItemType");
+            if (!Plant.Columns(type).Contains(Plant.IdColumn)) return Fail("Item type " + type + " is not in the plant.");
+            var values = new List<object>();
+            string where = root["Filter"] == null ? "" : Where(root["Filter"], null, values);
+            var sorts = root["Sort"]?.ChildNodes.OfType<XmlElement>().Select(s => Plant.Quote(s.GetAttribute("Name")) + (s.GetAttribute("Order") == "D" ? " DESC" : "")).ToList();
+            string sql = "SELECT * FROM " + Plant.Quote(type) + (where.Length > 0 ? " WHERE " + where : "")
+                + (sorts != null && sorts.Count > 0 ? " ORDER BY " + string.Join(", ", sorts) : "");
+            try
+            {
+                items = Select(type, sql, values.ToArray());
+            }
+            catch (Exception e) when (e is Mono.Data.Sqlite.SqliteException || e is ArgumentException)
+            {
+                return Fail(e.Message);
+            }
+            return 0;
+        }
+
+        public int SaveISPItems(ISPItems items, int saveMode, bool validate)
+        {
+            foreach (ISPItem item in items)
+            {
+                if (item.Commit() != 0) return Fail(Message(item));
+                Publish("AfterSaveItem", item);
+            }
+            return 0;
+        }
+
+        /// <summary>A new item of the type, with the source item's values but its own SP_ID.</summary>
+        public int NewISPItem(bool persist, string itemType, ref ISPItem item, ISPItem sourceItem, string templateName, object attributes)
+        {
+            bool later = false;
+            ISPItem made = null, none = null;
+            ISPAttributes noAttributes = null;
+            if (Plant.DataPile.ItemFactory(ref later, ref itemType, ref made, ref none, ref noAttributes) != 0) return Fail(Plant.DataPile.LastErrorMessage);
+            foreach (ISPAttribute attribute in made.Attributes)
+            {
+                if (attribute.AttName == Plant.IdColumn) continue;
+                if (attribute.AttName == "ItemTypeName") attribute.Value = itemType;
+                if (sourceItem != null && Has(sourceItem, attribute.AttName)) attribute.Value = sourceItem.Attributes[attribute.AttName].Value;
+            }
+            if (persist && made.Commit() != 0) return Fail(Message(made));
+            item = made;
+            Publish("AfterNewItem", made);
+            return 0;
+        }
+
+        public int DeleteItem(ISPItem item, bool permanent, string reason)
+        {
+            if (item.Delete(ref permanent) != 0) return Fail(Message(item));
+            Plant.Command("DELETE FROM " + Plant.Quote(Relations) + " WHERE LeftID = @p0 OR RightID = @p0", item.ID).ExecuteNonQuery();
+            Publish("AfterDeleteItem", item);
+            return 0;
+        }
+
+        public int DeleteItems(ISPItems items, bool permanent)
+        {
+            var all = new List<ISPItem>();
+            foreach (ISPItem item in items) all.Add(item);
+            foreach (ISPItem item in all)
+                if (DeleteItem(item, permanent, "") != 0) return 1;
+            return 0;
+        }
+
+        public int PropertyChange(ISPItem item, string propertyName, object value, ref ISPAttributes originalAttributes)
+        {
+            if (!Has(item, propertyName)) return Fail("Item " + item.ID + " has no attribute " + propertyName + ".");
+            item.Attributes[propertyName].Value = value;
+            return 0;
+        }
+
+        public int ApplyProfile(string profileID, ISPItems items, VBA.Collection options)
+        {
+            return Fail("Profile " + profileID + " is not in the plant.");
+        }
+
+        /// <summary>
+        /// CreateEmptyCollection: a new collection; GetISPNavigationFromXML (in "xml"): the navigation
+        /// of its item type and filter items (joined by And); DisconnectCableWired ("CableID",
+        /// "CableSide"): clears what the cable's side connects to.
+        /// </summary>
+        public int ServiceRequest(string serviceName, VBA.Collection inParams, ref VBA.Collection outParams)
+        {
+            switch (serviceName)
+            {
+                case "CreateEmptyCollection":
+                    outParams = new VBA.CollectionClass();
+                    return 0;
+                case "GetISPNavigationFromXML":
+                    var document = new XmlDocument { XmlResolver = null };
+                    document.LoadXml(Convert.ToString(Param(inParams, "xml")));
+                    var filter = new PlantFilter { ItemType = document.DocumentElement.GetAttribute("ItemType") };
+                    foreach (XmlElement filterItem in document.DocumentElement.GetElementsByTagName("FilterItem"))
+                    {
+                        if (filterItem.ParentNode.Name != "Filter" || filterItem.GetAttribute("Conjunction") == "Or" && filterItem.PreviousSibling != null)
+                            return Fail("Only filter items joined by And make a navigation.");
+                        ISPCriterion criterion = new PlantCriterion(filterItem.GetAttribute("Attribute"), filterItem.GetAttribute("Operator"), filterItem.GetAttribute("Value"));
+                        filter.get_Criteria().Add(ref criterion);
+                    }
+                    object navigation = new PlantNavigation { Filter = filter, ParentItemType = filter.ItemType }, missing = Type.Missing;
+                    outParams = new VBA.CollectionClass();
+                    outParams.Add(ref navigation, ref missing, ref missing, ref missing);
+                    return 0;
+                case "DisconnectCableWired":
+                    string column = "SP_ConnectionSide" + Convert.ToInt32(Param(inParams, "CableSide")) + "ID";
+                    if (!Plant.Columns("Cable").Contains(column)) return Fail("Cables have no " + column + ".");
+                    Plant.Command("UPDATE Cable SET " + Plant.Quote(column) + " = NULL WHERE SP_ID = @p0", Convert.ToString(Param(inParams, "CableID"))).ExecuteNonQuery();
+                    return 0;
+            }
+            return Fail("Service " + serviceName + " is not known.");
+        }
+
+        public int RelateIspItem(string relationName, object left, object right, string leftItemType, string rightItemType)
+        {
+            EnsureRelations();
+            Plant.Command("INSERT INTO " + Plant.Quote(Relations) + " (RelationName, LeftID, RightID) VALUES (@p0, @p1, @p2)", relationName, Id(left), Id(right)).ExecuteNonQuery();
+            return 0;
+        }
+
+        public int UnRelateIspItem(string relationName, object left, object right, string leftItemType, string rightItemType)
+        {
+            EnsureRelations();
+            Plant.Command("DELETE FROM " + Plant.Quote(Relations) + " WHERE RelationName = @p0 AND LeftID = @p1 AND RightID = @p2", relationName, Id(left), Id(right)).ExecuteNonQuery();
+            return 0;
+        }
+
+        /// <summary>The items related as right ends to the item: &lt;Items&gt;&lt;Item SP_ID="..." Relation="..."/&gt;...</summary>
+        public int GetChildren(string SP_ID, ref string itemsXml)
+        {
+            itemsXml = Related("LeftID", "RightID", SP_ID);
+            return 0;
+        }
+
+        public int GetParents(string SP_ID, ref string itemsXml)
+        {
+            itemsXml = Related("RightID", "LeftID", SP_ID);
+            return 0;
+        }
+
+        /// <summary>A new item of the item's type, with its values, stored at once.</summary>
+        public int DuplicateItem(string sTemplate, string itemId, DuplicationMethod duplicationMethod, ref ISPItem item, object arg1, object arg2, object arg3, object arg4, int flags)
+        {
+            ISPItem source = Find(itemId);
+            if (source == null) return Fail("Item " + itemId + " is not in the plant.");
+            return NewISPItem(true, source.ItemType.Name, ref item, source, sTemplate, null);
+        }
+
+        /// <summary>The item of that SP_ID, of whichever item type holds it, or null.</summary>
+        internal static ISPItem Find(string id)
+        {
+            foreach (string type in Plant.ItemTypeNames())
+            {
+                ISPItems items = Select(type, "SELECT * FROM " + Plant.Quote(type) + " WHERE " + Plant.Quote(Plant.IdColumn) + " = @p0", id);
+                if (items.Count > 0) return items[1];
+            }
+            return null;
+        }
+
+        internal static string Id(object item) => item is ISPItem spItem ? spItem.ID : Convert.ToString(item);
+
+        internal static void EnsureRelations()
+        {
+            Plant.Command("CREATE TABLE IF NOT EXISTS " + Plant.Quote(Relations) + " (RelationName TEXT, LeftID TEXT, RightID TEXT)").ExecuteNonQuery();
+        }
+
+        private static ISPItems Select(string type, string sql, params object[] values)
+        {
+            var items = new PlantItems();
+            var itemType = new PlantItemType(type);
+            using (var reader = Plant.Command(sql, values).ExecuteReader())
+                while (reader.Read())
+                {
+                    var row = new Dictionary<string, object>();
+                    for (int i = 0; i < reader.FieldCount; i++) row[reader.GetName(i)] = reader.GetValue(i);
+                    ISPItem item = new PlantItem(itemType, Convert.ToString(row[Plant.IdColumn]), row) { ISPDataPile = Plant.DataPile };
+                    string key = item.ID;
+                    items.Add(ref item, ref key);
+                }
+            return items;
+        }
+
+        /// <summary>
+        /// The SQL condition of a filter's elements. In a compound filter its own conjunction joins
+        /// its elements; at the top each element's conjunction joins it to the one before.
+        /// </summary>
+        private static string Where(XmlElement parent, string conjunction, List<object> values)
+        {
+            var parts = new List<string>();
+            foreach (XmlElement element in parent.ChildNodes.OfType<XmlElement>())
+            {
+                string part;
+                if (element.Name == "FilterItem")
+                {
+                    string op = element.GetAttribute("Operator").ToUpperInvariant();
+                    if (Array.IndexOf(new[] { "=", "<>", "<", ">", "<=", ">=", "LIKE" }, op) < 0) throw new ArgumentException("Operator " + op + " is not known.");
+                    part = Plant.Quote(element.GetAttribute("Attribute")) + " " + op + " @p" + values.Count;
+                    values.Add(element.GetAttribute("Value"));
+                }
+                else if (element.Name == "CompoundFilter")
+                {
+                    part = Where(element, element.GetAttribute("Conjunction"), values);
+                    if (part.Length == 0) continue;
+                    part = "(" + part + ")";
+                }
+                else continue;
+                if (parts.Count > 0) parts.Add((conjunction ?? element.GetAttribute("Conjunction")) == "Or" ? "OR" : "AND");
+                parts.Add(part);
+            }
+            return string.Join(" ", parts);
+        }
+
+        private static string Related(string from, string to, string id)
+        {
+            EnsureRelations();
+            var document = new XmlDocument();
+            XmlElement root = (XmlElement)document.AppendChild(document.CreateElement("Items"));
+            using (var reader = Plant.Command("SELECT RelationName, " + to + " FROM " + Plant.Quote(Relations) + " WHERE " + from + " = @p0", id).ExecuteReader())
+                while (reader.Read())
+                {
+                    XmlElement item = (XmlElement)root.AppendChild(document.CreateElement("Item"));
+                    item.SetAttribute("SP_ID", reader.GetString(1));
+                    item.SetAttribute("Relation", reader.GetString(0));
+                }
+            return document.OuterXml;
+        }
+
+        private static bool Has(ISPItem item, string name)
+        {
+            foreach (ISPAttribute attribute in item.Attributes)
+                if (string.Equals(attribute.AttName, name, StringComparison.OrdinalIgnoreCase)) return true;
+            return false;
+        }
+
+        private static string Message(ISPItem item) => (item as PlantItem)?.LastErrorMessage;
+
+        private static object Param(VBA.Collection parameters, object key) => parameters.Item(ref key);
+
+        /// <summary>Notifies the item event on the observer hub's subject (its COM classes, by CLSID).</summary>
+        private void Publish(string actionName, ISPItem item)
+        {
+            Type notificationType = ComClass("B3B18B6C-ECED-4bf5-8D4F-61CDCF040706"), factoryType = ComClass("83948426-BE11-4d75-98A6-2860824F3923");
+            if (notificationType == null || factoryType == null) return;
+            dynamic notification = Activator.CreateInstance(notificationType, actionName);
+            notification.InData.Add("item", item);
+            notification.InData.Add("ConnectionID", ConnectionID);
+            dynamic factory = Activator.CreateInstance(factoryType);
+            factory.GetSubject().Notify(notification);
+        }
+
+        private static Type ComClass(string clsid) => typeof(BOCommonClass).Assembly.GetTypes().FirstOrDefault(t => t.IsClass && !t.IsImport
+            && t.GetCustomAttributes(typeof(GuidAttribute), false).Length > 0 && t.GUID == new Guid(clsid));
+
+        private int Fail(string message)
+        {
+            LastErrorMessage = message;
+            return 1;
+        }
+    }
+
+    /// <summary>Associates items of the plant: relation "Association" from the child to its parent.</summary>
+    [ComVisible(true), ProgId("SPELBO.Associate"), ClassInterface(ClassInterfaceType.None)]
+    public class AssociateClass : IAssociate
+    {
+        private readonly BOCommonClass m_bo = new BOCommonClass();
+
+        public int ConnectionID { get => m_bo.ConnectionID; set => m_bo.PlantConnection(value); }
+        public string LastErrorMessage { get; private set; }
+
+        /// <summary>
+        /// arForward: the source becomes the target's child; adiChildren: the target becomes the
+        /// source's child; arDisassociate: the source leaves its parents.
+        /// </summary>
+        public int Associate(object source, object target, AssociateDirection direction, string sourceItemType, string targetItemType, string currentParentID, bool duplicate, int foreignConnectionID)
+        {
+            switch (direction)
+            {
+                case AssociateDirection.arForward:
+                    return m_bo.RelateIspItem("Association", target, source, targetItemType, sourceItemType);
+                case AssociateDirection.adiChildren:
+                    return m_bo.RelateIspItem("Association", source, target, sourceItemType, targetItemType);
+                case AssociateDirection.arDisassociate:
+                    BOCommonClass.EnsureRelations();
+                    Plant.Command("DELETE FROM ItemRelationship WHERE RelationName = 'Association' AND RightID = @p0", BOCommonClass.Id(source)).ExecuteNonQuery();
+                    return 0;
+            }
+            LastErrorMessage = "No direction to associate in.";
+            return 1;
+        }
+
+        public int ServiceRequest(string requestName, VBA.Collection inParams, ref VBA.Collection outParams)
+        {
+            int status = m_bo.ServiceRequest(requestName, inParams, ref outParams);
+            LastErrorMessage = m_bo.LastErrorMessage;
+            return status;
+        }
+    }
+}
