@@ -105,7 +105,7 @@ namespace Valnovex.Spel.BO.ParallelEquipments
 
         public static ISPELItemsCollection ConnectAllCables(string parallelEquipmentID, string otherID, ISPELItemsCollection allCables, int connectionID)
         {
-            var res = Factory.CreateSPELItemsCollection();
+            var res = SpelItems.Factory.CreateSPELItemsCollection();
             // One join business object is opened before the loop and reused for every cable. Each
             // cable also gets a free connection side set to otherID, and the returned collection
             // holds the new joins in the order of allCables.
@@ -220,7 +220,7 @@ namespace Valnovex.Spel.BO.ParallelEquipments
 
             PBOFactory.OpenBO("Cable", connectionID);
 
-            var res = Factory.CreateSPELItemsCollection();
+            var res = SpelItems.Factory.CreateSPELItemsCollection();
 
             ISPELItemsCollection assemblyCables;
             // Stage one: a cable with an assembly ID is replaced by every cable of that assembly,
@@ -234,7 +234,7 @@ namespace Valnovex.Spel.BO.ParallelEquipments
             }
             else
             {
-                assemblyCables = Factory.CreateSPELItemsCollection();
+                assemblyCables = SpelItems.Factory.CreateSPELItemsCollection();
                 assemblyCables.Add(originalCable);
             }
 
@@ -250,7 +250,7 @@ namespace Valnovex.Spel.BO.ParallelEquipments
                 }
                 else
                 {
-                    parallelCables = Factory.CreateSPELItemsCollection();
+                    parallelCables = SpelItems.Factory.CreateSPELItemsCollection();
                     parallelCables.Add(assemblyCable);
                 }
 

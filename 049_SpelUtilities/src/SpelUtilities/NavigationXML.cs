@@ -160,7 +160,7 @@ namespace SpelUtilities
         /// Wykorzystywanie this jest niedozwolone, gdyż metoda jest publiczna i statyczna.
         /// </remarks>
         /// <returns>Obiekt XmlDocument</returns>
-        public static XmlDocument BuildSimpleXMLNavigation(string sItemType, string sAtt, string sOperator, string sValue, string[] sLayouts)
+        public static XmlDocument BuildSimpleXMLNavigation(string sItemType, string sAtt, string sOperator, string sValue, params string[] sLayouts)
         {
             // Single values are wrapped in one-element arrays and joined with eAnd.
             return (BuildSimpleXMLNavigation(sItemType, new string[] { sAtt }, new string[] { sOperator }, new string[] { sValue }, NavigationConjunctions.eAnd, sLayouts));
