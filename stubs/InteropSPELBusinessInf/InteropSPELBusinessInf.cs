@@ -3,11 +3,11 @@
  * Associate coclasses, ProgIds SPELBO.BODispatcher and SPELBO.Associate). Its business objects
  * retrieve, create, save, delete and relate items of the plant that the data pile stand-in keeps
  * (stubs/Valnovex.BELTEVIK): navigation XML (the format of the InteropSPELUtil stand-in) becomes
- * a query with parameters on the plant's database; relations are rows of the plant's
- * ItemRelationship table (RelationName, LeftID, RightID). After a new item, a save or a delete
- * it publishes the item event (AfterNewItem, AfterSaveItem, AfterDeleteItem; InData "item" and
- * "ConnectionID") through the observer hub's COM classes, as the host's server does.
- * Return codes: 0 done, 1 failed (LastErrorMessage says why).
+ * the data pile's navigation (item type, filter, compound filters as child filters); relations
+ * are rows of the plant's ItemRelationship table (RelationName, LeftID, RightID). After a new
+ * item, a save or a delete it publishes the item event (AfterNewItem, AfterSaveItem,
+ * AfterDeleteItem; InData "item" and "ConnectionID") through the observer hub's COM classes, as
+ * the host's server does. Return codes: 0 done, 1 failed (LastErrorMessage says why).
  */
 using System;
 using System.Collections.Generic;
@@ -99,24 +99,12 @@ namespace InteropSPELBusinessInf
         /// <summary>The items the navigation XML selects, in a new collection.</summary>
         public int RetrieveISPItems(ref ISPItems items, string xml)
         {
-            var navigation = new XmlDocument { XmlResolver = null };
-            navigation.LoadXml(xml);
-            XmlElement root = navigation.DocumentElement;
-            string type = root.GetAttribute("ItemType");
-            if (!Plant.Columns(type).Contains(Plant.IdColumn)) return Fail("Item type " + type + " is not in the plant.");
-            var values = new List<object>();
-            string where = root["Filter"] == null ? "" : Where(root["Filter"], null, values);
-            var sorts = root["Sort"]?.ChildNodes.OfType<XmlElement>().Select(s => Plant.Quote(s.GetAttribute("Name")) + (s.GetAttribute("Order") == "D" ? " DESC" : "")).ToList();
-            string sql = "SELECT * FROM " + Plant.Quote(type) + (where.Length > 0 ? " WHERE " + where : "")
-                + (sorts != null && sorts.Count > 0 ? " ORDER BY " + string.Join(", ", sorts) : "");
-            try
-            {
-                items = Select(type, sql, values.ToArray());
-            }
-            catch (Exception e) when (e is Mono.Data.Sqlite.SqliteException || e is ArgumentException)
-            {
-                return Fail(e.Message);
-            }
+            ISPNavigation navigation = Navigation(xml);
+            ISPItems found = null;
+            string noWhere = "";
+            bool parentIDs = false;
+            if (Plant.DataPile.CreateCollection(ref navigation, ref found, ref noWhere, ref parentIDs) != 0) return Fail(Plant.DataPile.LastErrorMessage);
+            items = found;
             return 0;
         }
 
@@ -152,6 +140,7 @@ namespace InteropSPELBusinessInf
         public int DeleteItem(ISPItem item, bool permanent, string reason)
         {
             if (item.Delete(ref permanent) != 0) return Fail(Message(item));
+            EnsureRelations();
             Plant.Command("DELETE FROM " + Plant.Quote(Relations) + " WHERE LeftID = @p0 OR RightID = @p0", item.ID).ExecuteNonQuery();
             Publish("AfterDeleteItem", item);
             return 0;
@@ -180,7 +169,7 @@ namespace InteropSPELBusinessInf
 
         /// <summary>
         /// CreateEmptyCollection: a new collection; GetISPNavigationFromXML (in "xml"): the navigation
-        /// of its item type and filter items (joined by And); DisconnectCableWired ("CableID",
+        /// of its item type and filter; DisconnectCableWired ("CableID",
         /// "CableSide"): clears what the cable's side connects to.
         /// </summary>
         public int ServiceRequest(string serviceName, VBA.Collection inParams, ref VBA.Collection outParams)
@@ -191,17 +180,7 @@ namespace InteropSPELBusinessInf
                     outParams = new VBA.CollectionClass();
                     return 0;
                 case "GetISPNavigationFromXML":
-                    var document = new XmlDocument { XmlResolver = null };
-                    document.LoadXml(Convert.ToString(Param(inParams, "xml")));
-                    var filter = new PlantFilter { ItemType = document.DocumentElement.GetAttribute("ItemType") };
-                    foreach (XmlElement filterItem in document.DocumentElement.GetElementsByTagName("FilterItem"))
-                    {
-                        if (filterItem.ParentNode.Name != "Filter" || filterItem.GetAttribute("Conjunction") == "Or" && filterItem.PreviousSibling != null)
-                            return Fail("Only filter items joined by And make a navigation.");
-                        ISPCriterion criterion = new PlantCriterion(filterItem.GetAttribute("Attribute"), filterItem.GetAttribute("Operator"), filterItem.GetAttribute("Value"));
-                        filter.get_Criteria().Add(ref criterion);
-                    }
-                    object navigation = new PlantNavigation { Filter = filter, ParentItemType = filter.ItemType }, missing = Type.Missing;
+                    object navigation = Navigation(Convert.ToString(Param(inParams, "xml"))), missing = Type.Missing;
                     outParams = new VBA.CollectionClass();
                     outParams.Add(ref navigation, ref missing, ref missing, ref missing);
                     return 0;
@@ -254,8 +233,11 @@ namespace InteropSPELBusinessInf
         {
             foreach (string type in Plant.ItemTypeNames())
             {
-                ISPItems items = Select(type, "SELECT * FROM " + Plant.Quote(type) + " WHERE " + Plant.Quote(Plant.IdColumn) + " = @p0", id);
-                if (items.Count > 0) return items[1];
+                ISPNavigation navigation = new PlantNavigation { ParentItemType = type, ParentItemID = id };
+                ISPItems items = null;
+                string noWhere = "";
+                bool parentIDs = false;
+                if (Plant.DataPile.CreateCollection(ref navigation, ref items, ref noWhere, ref parentIDs) == 0 && items.Count > 0) return items[1];
             }
             return null;
         }
@@ -267,50 +249,42 @@ namespace InteropSPELBusinessInf
             Plant.Command("CREATE TABLE IF NOT EXISTS " + Plant.Quote(Relations) + " (RelationName TEXT, LeftID TEXT, RightID TEXT)").ExecuteNonQuery();
         }
 
-        private static ISPItems Select(string type, string sql, params object[] values)
+        /// <summary>The data pile's navigation of a navigation XML: its item type and its filter.</summary>
+        internal static ISPNavigation Navigation(string xml)
         {
-            var items = new PlantItems();
-            var itemType = new PlantItemType(type);
-            using (var reader = Plant.Command(sql, values).ExecuteReader())
-                while (reader.Read())
-                {
-                    var row = new Dictionary<string, object>();
-                    for (int i = 0; i < reader.FieldCount; i++) row[reader.GetName(i)] = reader.GetValue(i);
-                    ISPItem item = new PlantItem(itemType, Convert.ToString(row[Plant.IdColumn]), row) { ISPDataPile = Plant.DataPile };
-                    string key = item.ID;
-                    items.Add(ref item, ref key);
-                }
-            return items;
+            var document = new XmlDocument { XmlResolver = null };
+            document.LoadXml(xml);
+            string type = document.DocumentElement.GetAttribute("ItemType");
+            XmlElement filter = document.DocumentElement["Filter"];
+            return new PlantNavigation { ParentItemType = type, Filter = filter == null ? new PlantFilter { ItemType = type } : Filter(filter, type, null) };
         }
 
         /// <summary>
-        /// The SQL condition of a filter's elements. In a compound filter its own conjunction joins
-        /// its elements; at the top each element's conjunction joins it to the one before.
+        /// A filter of the XML's filter items and compound filters (as child filters). In a compound
+        /// filter its own conjunction joins its elements; at the top each element's conjunction joins
+        /// it to the one before.
         /// </summary>
-        private static string Where(XmlElement parent, string conjunction, List<object> values)
+        private static PlantFilter Filter(XmlElement parent, string type, string conjunction)
         {
-            var parts = new List<string>();
+            var filter = new PlantFilter { ItemType = type, ChildFilters = new PlantFilters() };
             foreach (XmlElement element in parent.ChildNodes.OfType<XmlElement>())
             {
-                string part;
+                string joined = conjunction ?? element.GetAttribute("Conjunction");
                 if (element.Name == "FilterItem")
                 {
-                    string op = element.GetAttribute("Operator").ToUpperInvariant();
-                    if (Array.IndexOf(new[] { "=", "<>", "<", ">", "<=", ">=", "LIKE" }, op) < 0) throw new ArgumentException("Operator " + op + " is not known.");
-                    part = Plant.Quote(element.GetAttribute("Attribute")) + " " + op + " @p" + values.Count;
-                    values.Add(element.GetAttribute("Value"));
+                    ISPCriterion criterion = new PlantCriterion(element.GetAttribute("Attribute"), element.GetAttribute("Operator"), element.GetAttribute("Value")) { Conjunctive = joined };
+                    filter.get_Criteria().Add(ref criterion);
                 }
                 else if (element.Name == "CompoundFilter")
                 {
-                    part = Where(element, element.GetAttribute("Conjunction"), values);
-                    if (part.Length == 0) continue;
-                    part = "(" + part + ")";
+                    ISPFilter child = Filter(element, type, element.GetAttribute("Conjunction"));
+                    child.Name = element.GetAttribute("Name");
+                    child.Conjunctive = joined;
+                    string noView = null;
+                    filter.ChildFilters.Add(ref child, ref noView);
                 }
-                else continue;
-                if (parts.Count > 0) parts.Add((conjunction ?? element.GetAttribute("Conjunction")) == "Or" ? "OR" : "AND");
-                parts.Add(part);
             }
-            return string.Join(" ", parts);
+            return filter;
         }
 
         private static string Related(string from, string to, string id)

@@ -164,15 +164,13 @@ namespace Valnovex.BELTEVIK.StandIn
                 where.Add(Plant.Quote(Plant.IdColumn) + " = @p" + values.Count);
                 values.Add(Convert.ToString(NavigationObject.ParentItemID));
             }
-            if (filter != null && filter.get_Criteria() != null)
-                foreach (ISPCriterion criterion in filter.get_Criteria())
-                {
-                    string op = Convert.ToString(criterion.Operator);
-                    if (Array.IndexOf(new[] { "=", "<>", "<", ">", "<=", ">=", "LIKE" }, op.ToUpperInvariant()) < 0)
-                        return Fail("Operator " + op + " is not known.");
-                    where.Add(Plant.Quote(criterion.SourceAttributeName) + " " + op + " @p" + values.Count);
-                    values.Add(criterion.get_ValueAttribute());
-                }
+            if (filter != null)
+            {
+                string condition;
+                try { condition = Condition(filter, values); }
+                catch (ArgumentException e) { return Fail(e.Message); }
+                if (condition.Length > 0) where.Add("(" + condition + ")");
+            }
             if (!string.IsNullOrEmpty(sAdditionalWhere)) where.Add("(" + sAdditionalWhere + ")");
             string sql = "SELECT * FROM " + Plant.Quote(typeName) + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "");
             var items = rCollectionObject as PlantItems ?? new PlantItems();
@@ -194,6 +192,43 @@ namespace Valnovex.BELTEVIK.StandIn
             }
             rCollectionObject = items;
             return 0;
+        }
+
+        /// <summary>
+        /// The SQL condition of a filter: its criteria, then its child filters in brackets, each
+        /// joined to the one before by its conjunction ("Or", else And); values become parameters.
+        /// </summary>
+        internal static string Condition(ISPFilter filter, List<object> values)
+        {
+            var parts = new List<string>();
+            if (filter.get_Criteria() != null)
+                foreach (ISPCriterion criterion in filter.get_Criteria())
+                {
+                    string op = Convert.ToString(criterion.Operator).Trim().ToUpperInvariant();
+                    if (op == "!=") op = "<>";
+                    string part = Plant.Quote(criterion.SourceAttributeName) + " " + op;
+                    if (op == "IS NULL" || op == "IS NOT NULL") { }
+                    else if (Array.IndexOf(new[] { "=", "<>", "<", ">", "<=", ">=", "LIKE" }, op) >= 0)
+                    {
+                        part += " @p" + values.Count;
+                        values.Add(criterion.get_ValueAttribute());
+                    }
+                    else throw new ArgumentException("Operator " + op + " is not known.");
+                    Join(parts, criterion.Conjunctive, part);
+                }
+            if (filter.ChildFilters != null)
+                foreach (ISPFilter child in filter.ChildFilters)
+                {
+                    string part = Condition(child, values);
+                    if (part.Length > 0) Join(parts, child.Conjunctive, "(" + part + ")");
+                }
+            return string.Join(" ", parts);
+        }
+
+        private static void Join(List<string> parts, object conjunction, string part)
+        {
+            if (parts.Count > 0) parts.Add(string.Equals(Convert.ToString(conjunction), "Or", StringComparison.OrdinalIgnoreCase) ? "OR" : "AND");
+            parts.Add(part);
         }
 
         public int CreateVariantArray(ref ISPNavigation NavigationObject, ref object vData, ref object vNames, ref string sAdditionalWhere, ref bool bGroupByLayout, ref bool bParentIDs) => throw new NotSupportedException();

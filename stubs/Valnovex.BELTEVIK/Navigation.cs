@@ -1,7 +1,8 @@
 /*
  * Stand-in for the data layer's navigation, filter and criteria (the native SPNavigation, SPFilter
  * and SPCriterions coclasses, answering under their CLSIDs): what the data pile's CreateCollection
- * reads to pick the item type and the criteria items must meet (see DataPile.cs).
+ * reads to pick the item type and the criteria items must meet, with child filters for the
+ * compound ones (see DataPile.cs).
  */
 using System;
 using System.Collections;
@@ -50,6 +51,25 @@ namespace Valnovex.BELTEVIK.StandIn
 
         public bool FilterItem(ref ISPItem inISPItem) => throw new NotSupportedException();
         public int FilterItems(ref ISPItems inISPItems, ref ISPItems outISPItems) => throw new NotSupportedException();
+    }
+
+    /// <summary>A filter's child filters (compound filters), in the order added.</summary>
+    public class PlantFilters : ISPFilters
+    {
+        private readonly List<ISPFilter> m_filters = new List<ISPFilter>();
+
+        public ISPFilter this[object vntIndexKey] => vntIndexKey is string name
+            ? m_filters.Find(f => Convert.ToString(f.Name) == name) : m_filters[Convert.ToInt32(vntIndexKey) - 1];
+
+        public bool Add(ref ISPFilter p_RSPFilter, ref string p_ViewName)
+        {
+            m_filters.Add(p_RSPFilter);
+            return true;
+        }
+
+        public void Remove(ref object p_VntIndexKey, ref string p_ViewName) => m_filters.Remove(this[p_VntIndexKey]);
+
+        public IEnumerator GetEnumerator() => m_filters.GetEnumerator();
     }
 
     [ComVisible(true), Guid("95DD6467-609C-435B-BC94-9D6F0C535620"), ClassInterface(ClassInterfaceType.None)]
