@@ -36,5 +36,7 @@ namespace Valnovex.Spel.BO.Common
         void Relate(string relationName, string leftID, string rightID, string leftItemType, string rightItemType);
         void Relate(string relationName, ISPELItem childItem, ISPELItem parentItem, string leftItemType, string rightItemType);
         void UnRelate(string relationName, string leftID, string rightID, string leftItemType, string rightItemType);
+        void DuplicateItem(string sTemplate, string itemId, InteropSPELBusinessInf.DuplicationMethod duplicationMethod, out ISPELItem duplicatedItem);
+        void DuplicateItem(string sTemplate, ISPELItem item, InteropSPELBusinessInf.DuplicationMethod duplicationMethod, out ISPELItem duplicatedItem);
     }
 }
