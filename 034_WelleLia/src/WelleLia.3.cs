@@ -176,6 +176,8 @@ namespace WelleLia
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object get_Name();
 
+        extern object Valnovex.BELTEVIK.ISPTPAttribute.Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         /// <summary>
         /// AttributeID is a plain int, also reachable as a property through the explicit
         /// ISPTPAttributeNET implementation below.

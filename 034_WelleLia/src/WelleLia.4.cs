@@ -260,6 +260,8 @@ namespace WelleLia
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern global::Valnovex.BELTEVIK.ISPTPAttributes get_Attributes();
 
+        extern global::Valnovex.BELTEVIK.ISPTPAttributes global::Valnovex.BELTEVIK.ISPTPLayout.Attributes { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         /// <summary>
         /// Wrapper for ISPTPLayout.DisplayStyle
         /// </summary>

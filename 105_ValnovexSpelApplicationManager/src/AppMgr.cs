@@ -16,7 +16,7 @@ namespace Valnovex.Spel.ApplicationManager
     using Valnovex.RAD2D;                   // via SpelUtilities
     using Valnovex.BELTEVIK;                    // via SpelItems
     using Valnovex.Spel.BO.Common;          // via SpelUtilities
-    using Valnovex.Spel.BO.Factory;
+    using static Valnovex.Spel.BO.Factory;
     using Valnovex.Spel.ComponentModel;     // via SpelUtilities
     using Valnovex.Spel.Observer;
     using Valnovex.Spel.SpelItems;
@@ -28,7 +28,7 @@ namespace Valnovex.Spel.ApplicationManager
     /// <summary>
     /// Application Manger class
     /// </summary>
-    internal class AppMgr : Valnovex.Spel.ApplicationManager.Interfaces.IAppMgr,
+    internal class AppMgr : Valnovex.Spel.ApplicationManager.IAppMgr,
                             Valnovex.Spel.BO.Common.IBOCommon,
                             Valnovex.Spel.BO.ParallelEquipments.IPBOCommon
     {
@@ -146,7 +146,7 @@ namespace Valnovex.Spel.ApplicationManager
         /// Gets the selected items.
         /// </summary>
         /// <value>The selected items.</value>
-        ISPELItemsCollection Valnovex.Spel.BO.Common.IAppMgr.SelectedItems
+        ISPELItemsCollection IAppMgr.SelectedItems
         {
             get 
             { 
@@ -162,7 +162,7 @@ namespace Valnovex.Spel.ApplicationManager
         /// Gets the selected item.
         /// </summary>
         /// <value>The selected item.</value>
-        ISPELItem Valnovex.Spel.BO.Common.IAppMgr.SelectedItem
+        ISPELItem IAppMgr.SelectedItem
         {
             get 
             {
@@ -176,7 +176,7 @@ namespace Valnovex.Spel.ApplicationManager
         /// <summary>
         /// Begins the transaction.
         /// </summary>
-        void Valnovex.Spel.BO.Common.IAppMgr.BeginTransaction()
+        void IAppMgr.BeginTransaction()
         {
             // Transaction state lives only in the COM object; this wrapper keeps no flag of its
             // own and does no state check before forwarding.
@@ -186,7 +186,7 @@ namespace Valnovex.Spel.ApplicationManager
         /// <summary>
         /// Commits the transaction.
         /// </summary>
-        void Valnovex.Spel.BO.Common.IAppMgr.CommitTransaction()
+        void IAppMgr.CommitTransaction()
         {
             // Always passes false as the COM commit's argument; callers of this interface cannot
             // pass any other value.
@@ -199,7 +199,7 @@ namespace Valnovex.Spel.ApplicationManager
         /// <value>
         /// 	<c>true</c> if [transaction in progress]; otherwise, <c>false</c>.
         /// </value>
-        bool Valnovex.Spel.BO.Common.IAppMgr.TransactionInProgress
+        bool IAppMgr.TransactionInProgress
         {
             // Read from the COM object on every access, so it reflects transactions begun or ended
             // by any other client of the same COM object as well.
@@ -209,7 +209,7 @@ namespace Valnovex.Spel.ApplicationManager
         /// <summary>
         /// Rolls the back transaction.
         /// </summary>
-        void Valnovex.Spel.BO.Common.IAppMgr.RollBackTransaction()
+        void IAppMgr.RollBackTransaction()
         {
             _ComAppMgr.RollBackTransaction();
         }
@@ -218,7 +218,7 @@ namespace Valnovex.Spel.ApplicationManager
         /// Gets the name of the application.
         /// </summary>
         /// <value>The name of the application.</value>
-        string Valnovex.Spel.BO.Common.IAppMgr.ApplicationName
+        string IAppMgr.ApplicationName
         {
             // The interface's ApplicationName is served by the COM property named AppName.
             get { return _ComAppMgr.AppName; }
@@ -228,7 +228,7 @@ namespace Valnovex.Spel.ApplicationManager
         /// Gets the connection ID.
         /// </summary>
         /// <value>The connection ID.</value>
-        int Valnovex.Spel.BO.Common.IAppMgr.ConnectionID
+        int IAppMgr.ConnectionID
         {
             // This is the COM application manager's own connection ID; the parallel-equipment
             // ConnectionID further down is read through a different COM interface.
@@ -242,7 +242,7 @@ namespace Valnovex.Spel.ApplicationManager
         /// <returns>
         /// 	<c>true</c> if the specified context is set; otherwise, <c>false</c>.
         /// </returns>
-        bool Valnovex.Spel.BO.Common.IAppMgr.IsContextSet(string context)
+        bool IAppMgr.IsContextSet(string context)
         {
             // Null or empty context is rejected here; any non-empty string, including a
             // pipe-separated list, is passed to the COM object unchanged.
@@ -261,7 +261,7 @@ namespace Valnovex.Spel.ApplicationManager
         /// </summary>
         /// <param name="context">The new Context for our commands</param>
         /// <param name="append">if true, keeps previous context. if false, resets previous context</param>
-        void Valnovex.Spel.BO.Common.IAppMgr.SetContext(string context, bool append)
+        void IAppMgr.SetContext(string context, bool append)
         {
             if (string.IsNullOrEmpty(context))
             {
@@ -277,7 +277,7 @@ namespace Valnovex.Spel.ApplicationManager
         /// Sets the context.
         /// </summary>
         /// <param name="context">The context.</param>
-        void Valnovex.Spel.BO.Common.IAppMgr.SetContext(string context)
+        void IAppMgr.SetContext(string context)
         {
             // This overload behaves as SetContext(context, false): it always replaces the contexts
             // already set rather than adding to them.
@@ -293,13 +293,13 @@ namespace Valnovex.Spel.ApplicationManager
         /// Unlike the context members, this method checks none of its arguments; null or empty
         /// values go straight to the COM object.
         /// </summary>
-        void Valnovex.Spel.BO.Common.IAppMgr.ShowInPropGridSPID(string strSP_ID, string strItemType, 
+        void IAppMgr.ShowInPropGridSPID(string strSP_ID, string strItemType, 
                                                                 bool bAppend)
         {
             _ComAppMgr.ShowInPropGridSPID(strSP_ID, strItemType, bAppend);
         }
 
-        int Valnovex.Spel.BO.Common.IAppMgr.SendMessage(string strMsgID, ref string strParam, object varParam)
+        int IAppMgr.SendMessage(string strMsgID, ref string strParam, object varParam)
         {
             // strParam is passed by reference all the way through, so a value the COM side writes
             // back reaches the caller. varParam is a by-value parameter here, so the COM call
@@ -308,7 +308,7 @@ namespace Valnovex.Spel.ApplicationManager
             return _ComAppMgr.SendMessage(strMsgID, ref strParam, ref varParam);
         }
 
-        Valnovex.RAD2D.Interop.RAD2D.Application Valnovex.Spel.BO.Common.IAppMgr.RADApplication
+        Valnovex.RAD2D.Interop.RAD2D.Application IAppMgr.RADApplication
         {
             // Returns the COM object's RAD application as is, without wrapping it.
             get { return _ComAppMgr.RADApplication; }

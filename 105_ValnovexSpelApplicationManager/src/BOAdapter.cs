@@ -14,6 +14,7 @@ using Valnovex.Spel.BO.Common;
 using InteropSPELBusinessInf;
 using WelleLia;
 using VBA;
+using Collection = VBA.Collection;
 using SpelUtilities.Collections.Generic;
 using SpelUtilities.Collections;
 

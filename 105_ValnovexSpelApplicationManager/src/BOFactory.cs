@@ -14,7 +14,7 @@ namespace Valnovex.Spel.ApplicationManager
         //***********************************************************************
         //Private Variables
         //***********************************************************************
-        private static readonly Type _BODispatcherType = Type.GetTypeFromProgID("SPELBO.BODispatcher");
+        private static readonly string _BODispatcherType = "SPELBO.BODispatcher";
 
         //***********************************************************************
         //Constructors
@@ -42,7 +42,7 @@ namespace Valnovex.Spel.ApplicationManager
             {
                 throw new ArgumentException("Illegal ConnectionID, 0", "connectionID");
             }
-            IBODispatcher boDispatcher = (IBODispatcher) Activator.CreateInstance(_BODispatcherType);
+            IBODispatcher boDispatcher = (IBODispatcher) Microsoft.VisualBasic.Interaction.CreateObject(_BODispatcherType);
             InteropSPELBusinessInf.IBOCommon comBO= boDispatcher.OpenBO(itemType);
             // The connection is bound before the adapter is returned, so callers never receive a
             // business object without a plant connection.

@@ -298,11 +298,11 @@ namespace Valnovex.Spel.ApplicationManager
         {
             CheckIfDisposed();
 
-            object varData;
+            object varData = null;
             // Requires Open to have set _Connection. A return value of 1 is treated as the end of
             // the results. Whatever comes back is kept as the current row, and a value that is not
             // an object array leaves _Data null.
-            int ret = this._Connection.GetNextRow(out varData);
+            int ret = this._Connection.GetNextRow(ref varData);
             bool isEndOfFile = ret == 1;
             this._Data = varData as object[];
 

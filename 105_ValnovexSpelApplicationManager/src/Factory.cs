@@ -16,11 +16,11 @@ namespace Valnovex.Spel.ApplicationManager
     public static class Factory
     {
         /// <summary>
-        /// GetTypeFromProgID returns null when the ProgID is not registered; creation in Initialize
-        /// then fails and the error is logged.
+        /// The ProgIDs of the COM classes; CreateObject fails when one is not registered, and
+        /// Initialize logs that error.
         /// </summary>
-        private static Type _AppMgrType    = Type.GetTypeFromProgID("SPELAppMgr.AppMgr");
-        private static Type _AssociateType = Type.GetTypeFromProgID("SPELBO.Associate");
+        private static string _AppMgrType    = "SPELAppMgr.AppMgr";
+        private static string _AssociateType = "SPELBO.Associate";
         
         private static IConnectionPool _connectionPool;
 
@@ -75,7 +75,7 @@ namespace Valnovex.Spel.ApplicationManager
 
         internal static InteropSPELBusinessInf.IAssociate CreateComAssociate(int connectionId = 0)
         {
-            var associate =  (InteropSPELBusinessInf.IAssociate)Activator.CreateInstance(_AssociateType);
+            var associate =  (InteropSPELBusinessInf.IAssociate)Microsoft.VisualBasic.Interaction.CreateObject(_AssociateType);
             // Zero selects the application manager's connection: connectionId 0 gives AppMgr's
             // ConnectionID, while 7 stays 7. Reading AppMgr here may trigger Initialize.
             associate.ConnectionID = (connectionId == 0) ? ((IAppMgr)AppMgr).ConnectionID : connectionId; 
@@ -86,7 +86,7 @@ namespace Valnovex.Spel.ApplicationManager
         {
             try
             {
-                var appMgr = (InteropSPELAppMgrInf.IAppMgr)Activator.CreateInstance(_AppMgrType);
+                var appMgr = (InteropSPELAppMgrInf.IAppMgr)Microsoft.VisualBasic.Interaction.CreateObject(_AppMgrType);
                 _appMgr = new AppMgr(appMgr);
 
                 IBOFactory BOFactory = new BOFactory();

@@ -31,6 +31,8 @@ namespace Valnovex.Spel.BO.Common
         IBOResult TryPropertyChange(ISPELItem item, string propertyName, object value, ISPELAttributesCollection originalAttributes);
         IBOResult TryPropertyChange(ISPELItem item, string propertyName, object value);
         string GetChildren(string SP_ID);
+        void GetChildren(string SP_ID, ref string itemsXml);
+        void GetParents(string SP_ID, ref string itemsXml);
         ISPDataPile BODataPile { get; }
         string ItemType { get; set; }
         void Relate(string relationName, string leftID, string rightID, string leftItemType, string rightItemType);

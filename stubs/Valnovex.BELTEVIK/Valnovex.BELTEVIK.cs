@@ -512,6 +512,7 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("B7CB2430-96E5-581F-8C2E-199F534682E2"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPTPAttribute
     {
+        object Name { get; }
     }
 
     [ComImport, Guid("7EB08B02-ACDB-533C-814C-A5B6BA69903C"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -568,6 +569,7 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("935EF8B0-2073-5D32-8234-B192BAD79C70"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPTPLayout
     {
+        ISPTPAttributes Attributes { get; }
     }
 
     [ComImport, Guid("E6E299D9-490B-5DEF-AD76-9AC8187AEE17"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
