@@ -41,7 +41,7 @@ namespace Valnovex.RAD2D
         /// <param name="radObjectType"></param>
         /// <param name="oidRoadmap"></param>
         /// <param name="readOnlyFlag"></param>
-        internal Circle2d(Rad2DInterop.Circle2d circle2d, ESRIObjectType radObjectType, string oidRoadmap, bool readOnlyFlag) : base(circle2d, radObjectType, oidRoadmap, readOnlyFlag)
+        internal Circle2d(Rad2DInterop.Circle2d circle2d, ESRIObjectType radObjectType, string oidRoadmap, bool readOnlyFlag) : base(circle2d, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
         {
 
         }
@@ -745,8 +745,8 @@ namespace Valnovex.RAD2D
                 // range is left to the engine to reject.
                 ComRadCircle2d.GetKeyPoint(index, ref x, ref y, ref z, ref sKeyPointType, ref sHandleType);
 
-                keyPointType = sKeyPointType;
-                handleType = sHandleType;
+                keyPointType = (Valnovex.RAD2D.KeyPointType)sKeyPointType;
+                handleType = (Valnovex.RAD2D.HandleType)sHandleType;
 
             }
             catch (Exception e)

@@ -79,7 +79,7 @@ namespace Valnovex.RAD2D
             // tagged as igDialogBarControl. A null result passes through the cast as null, which
             // Add, AddManaged and the indexer each turn into RAD2dNullReturned. An object of
             // another type makes the cast throw InvalidCastException.
-            DialogbarControl oDialogbarControlclass = (DialogbarControl)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oComRadDialogbarControl, Interop.RAD2D.ObjectType.igDialogBarControl);
+            DialogbarControl oDialogbarControlclass = (DialogbarControl)ApplicationStarter.WrapperCacheManager.GetWrappedObject(oComRadDialogbarControl, Interop.RAD2D.ObjectType.igDialogbarControl);
             return oDialogbarControlclass;
         }
 
@@ -305,7 +305,7 @@ namespace Valnovex.RAD2D
                         // number: index 0 asks for item 1, and index Count-1 asks for item Count.
                         // An index at or past Count is not checked here and is left to the COM
                         // call.
-                        oComDialogbarControl = ComRadObject.get__Item(index + 1);
+                        oComDialogbarControl = ComRadObject[index + 1];
 
                         // Casting to object makes this a plain reference test against null.
                         if(null == (object)oComDialogbarControl)
