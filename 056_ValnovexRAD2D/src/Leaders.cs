@@ -939,6 +939,15 @@ namespace Valnovex.RAD2D
                 this.Dispose();
             }
             #endregion
+            /// <summary>
+            /// Restarting is not supported, as in the other collections' enumerators: get a new
+            /// enumerator from GetEnumerator.
+            /// </summary>
+            public void Reset()
+            {
+                throw new System.NotSupportedException();
+            }
+
             #region IEnumerator Members
 
             bool System.Collections.IEnumerator.MoveNext()

@@ -237,7 +237,7 @@ namespace Valnovex.RAD2D
             try
             {
                 // Call underlying COM function
-                comRadSymbol2d = ComRadObject.Add((int)insertionType, filePath, x, y, null, bHandle, Type.Missing, Type.Missing);
+                comRadSymbol2d = ComRadObject.Add((int)insertionType, filePath, x, y, null, bHandle, System.Type.Missing, System.Type.Missing);
 
                 // Wrap Underlying COM object in RAD2D.NET wrapper class
                 oReturnSymbol2d = GetSymbol2d(comRadSymbol2d);
