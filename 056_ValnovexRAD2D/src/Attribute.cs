@@ -131,7 +131,7 @@ namespace Valnovex.RAD2D
                     Interop.RAD2D.Line2d oComLine2d = (Interop.RAD2D.Line2d)oComParent;
                     oComAttributeSets = oComLine2d.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igMultiSymbol2d)
+                else if (ParentType == Interop.RAD2D.ObjectType.igSymbol2d)
                 {
                     // Multi symbols and smart symbols (below) are both read through Symbol2d.
                     Interop.RAD2D.Symbol2d oComMultiSym = (Interop.RAD2D.Symbol2d)oComParent;
@@ -147,38 +147,38 @@ namespace Valnovex.RAD2D
                     Interop.RAD2D.Rectangle2d oComRect = (Interop.RAD2D.Rectangle2d)oComParent;
                     oComAttributeSets = oComRect.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igSimpleString2d)
+                else if (ParentType == Interop.RAD2D.ObjectType.igLineString2d)
                 {
                     Interop.RAD2D.LineString2d oComLnStr = (Interop.RAD2D.LineString2d)oComParent;
                     oComAttributeSets = oComLnStr.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igSmartCurve)
+                else if (ParentType == Interop.RAD2D.ObjectType.igBsplineCurve2d)
                 {
                     // Smart curves are read through BSplineCurve2d.
                     Interop.RAD2D.BSplineCurve2d oComBSpline = (Interop.RAD2D.BSplineCurve2d)oComParent;
                     oComAttributeSets = oComBSpline.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igSmartDimension)
+                else if (ParentType == Interop.RAD2D.ObjectType.igDimension)
                 {
                     Interop.RAD2D.Dimension oComDim = (Interop.RAD2D.Dimension)oComParent;
                     oComAttributeSets = oComDim.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igSmartSymbol)
+                else if (ParentType == Interop.RAD2D.ObjectType.igSymbol2d)
                 {
                     Interop.RAD2D.Symbol2d oComSmtSym = (Interop.RAD2D.Symbol2d)oComParent;
                     oComAttributeSets = oComSmtSym.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igSmartText)
+                else if (ParentType == Interop.RAD2D.ObjectType.igTextBox)
                 {
                     Interop.RAD2D.TextBox oComTxtBx = (Interop.RAD2D.TextBox)oComParent;
                     oComAttributeSets = oComTxtBx.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igSmoothRegion2d)
+                else if (ParentType == Interop.RAD2D.ObjectType.igBoundary2d)
                 {
                     Interop.RAD2D.Boundary2d oComSmoothReg = (Interop.RAD2D.Boundary2d)oComParent;
                     oComAttributeSets = oComSmoothReg.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igSpatialIndex)
+                else if (ParentType == Interop.RAD2D.ObjectType.igSimpleDependencyObject)
                 {                    
                     Interop.RAD2D.SimpleDependencyObject oComSimpDep = (Interop.RAD2D.SimpleDependencyObject)oComParent;
                     oComAttributeSets = oComSimpDep.AttributeSets;

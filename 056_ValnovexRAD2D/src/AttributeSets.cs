@@ -229,17 +229,17 @@ namespace Valnovex.RAD2D
                     Interop.RAD2D.Relation2d e = (Interop.RAD2D.Relation2d)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadOffsetRelationIntType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igOffsetRelation2d)
                 {
                     Interop.RAD2D.OffsetRelation2d e = (Interop.RAD2D.OffsetRelation2d)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadOffsetWithHintIntType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igOffsetWithHintRelation2d)
                 {
                     Interop.RAD2D.OffsetWithHintRelation2d e = (Interop.RAD2D.OffsetWithHintRelation2d)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadDistanceAlongCurveIntType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igDistanceAlongRelation2d)
                 {
                     Interop.RAD2D.DistanceAlongRelation2d e = (Interop.RAD2D.DistanceAlongRelation2d)oComParent;
                     m_oComAttributeSets = e.AttributeSets;

@@ -136,9 +136,9 @@ namespace Valnovex.RAD2D
                 try
                 {
                     // A new AttributeSets is built on every read from the roadmap id, persist key
-                    // and document, tagged with the same igPkgBoundaryStyle2d type that Style
+                    // and document, tagged with the same igBoundary2d type that Style
                     // uses. A ComPersistKey failure lands in the catch below.
-                    oReturn = new AttributeSets(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igPkgBoundaryStyle2d);
+                    oReturn = new AttributeSets(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBoundary2d);
                     if (oReturn == null)
                         throw new RAD2dNullReturned("oAttributeSets failed", m_log);
                 }
@@ -551,7 +551,7 @@ namespace Valnovex.RAD2D
                 BoundaryStyle2d oReturn = null;
                 try
                 {
-                    RadInterop.ObjectType oType = RadInterop.ObjectType.igPkgBoundaryStyle2d;
+                    RadInterop.ObjectType oType = RadInterop.ObjectType.igBoundary2d;
                     // A new BoundaryStyle2d is built on every read from the same roadmap id,
                     // persist key and document as AttributeSets, so two reads give two separate
                     // wrapper instances.

@@ -376,9 +376,9 @@ namespace Valnovex.RAD2D
                     // A new id is generated on every call and passed as the key string, so no two
                     // calls use the same key.
                     Int64 iSystemId = Internal.CacheItem.GenerateUniqueSystemId();
-                    // The arguments give the object type igSheetDependencyObjects, the id as a
+                    // The arguments give the object type igDependencyObjects, the id as a
                     // string, and false with null for the last two.
-                    oWrappedSheetDependecies = (DependencyObjects)oSheetCache.GetWrappedObject(ocomNodeDependencyObjects, ObjectType.igSheetDependencyObjects, iSystemId.ToString(), false, null);
+                    oWrappedSheetDependecies = (DependencyObjects)oSheetCache.GetWrappedObject(ocomNodeDependencyObjects, ObjectType.igDependencyObjects, iSystemId.ToString(), false, null);
 
                     if (oWrappedSheetDependecies == null)
                     {

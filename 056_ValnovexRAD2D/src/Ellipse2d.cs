@@ -302,10 +302,10 @@ namespace Valnovex.RAD2D
                 }
                 try
                 {                
-                    // igAttributable is passed as the parent type for every ellipse; the same
+                    // igEllipse2d is passed as the parent type for every ellipse; the same
                     // value is used by LinearStyle, GetSegmentedStyle,
                     // GetSegmentedStyleByParameter and Relationships.
-                    attributeSets = new AttributeSets(this.OIDRoadmap, this.ComPersistKey, this.Document, (Interop.RAD2D.ObjectType)ObjectType.igAttributable);
+                    attributeSets = new AttributeSets(this.OIDRoadmap, this.ComPersistKey, this.Document, (Interop.RAD2D.ObjectType)ObjectType.igEllipse2d);
                     if (attributeSets == null)
                     {
                         throw new Exceptions.RAD2dNullReturned("Attributesets returned null object", m_log);
@@ -683,7 +683,7 @@ namespace Valnovex.RAD2D
                 dummy = System.Runtime.InteropServices.Marshal.ReleaseComObject(comLinearStyle);
                 // The wrapper is located by roadmap, persist key, document, parent type and the
                 // raised index, so caller index 0 produces a wrapper created with 1.
-                linearStyle = new LinearStyle(OIDRoadmap, ComPersistKey, this.Document, (Interop.RAD2D.ObjectType)ObjectType.igAttributable, index); 
+                linearStyle = new LinearStyle(OIDRoadmap, ComPersistKey, this.Document, (Interop.RAD2D.ObjectType)ObjectType.igEllipse2d, index); 
                 
             }
             catch (Exception ex)
@@ -740,7 +740,7 @@ namespace Valnovex.RAD2D
                 // of being kept by the wrapper.
                 dummy = System.Runtime.InteropServices.Marshal.ReleaseComObject(comLinearStyle);
                 // Built with the unshifted index, matching the value passed to COM above.
-                linearStyle = new LinearStyle(OIDRoadmap, ComPersistKey, this.Document, (Interop.RAD2D.ObjectType)ObjectType.igAttributable, index); 
+                linearStyle = new LinearStyle(OIDRoadmap, ComPersistKey, this.Document, (Interop.RAD2D.ObjectType)ObjectType.igEllipse2d, index); 
             }
             catch(Exception ex)
             {
@@ -885,7 +885,7 @@ namespace Valnovex.RAD2D
                     {
                         throw new Exceptions.Rad2dInvalidComObject("this.ComRadEllipse2d returned null object" , m_log);                        
                     }
-                    Interop.RAD2D.ObjectType objectType = (Interop.RAD2D.ObjectType)ObjectType.igAttributable;
+                    Interop.RAD2D.ObjectType objectType = (Interop.RAD2D.ObjectType)ObjectType.igEllipse2d;
                     if(objectType == Interop.RAD2D.ObjectType.igNullObject)
                     { 
                          throw new Exceptions.Rad2dInvalidComObject("ParentType returned from the RAD2D objecttype is null" , m_log);                        
@@ -1395,9 +1395,9 @@ namespace Valnovex.RAD2D
                 }
                 try
                 {
-                    ObjectType parenttype = ObjectType.igAttributable;
+                    ObjectType parenttype = ObjectType.igEllipse2d;
                     // A new Relationships2d is built on every read from roadmap, persist key and
-                    // document with igAttributable as parent type; the COM ellipse is not queried,
+                    // document with igEllipse2d as parent type; the COM ellipse is not queried,
                     // though ComPersistKey may call into COM on first use.
                     relationships = new Relationships2d(this.OIDRoadmap, ComPersistKey, this.Document, (Interop.RAD2D.ObjectType)parenttype);
                 }

@@ -137,12 +137,6 @@ namespace Valnovex.RAD2D
         /// </summary>
         igUnknownType = 0,
         // Below: names the code uses for kinds the members above don't name; each has a value of its own.
-        igSheetDependencyObjects = 76,
-        igAttributable = 77,
-        DrawingObjType_GRAPHIC_GROUP = 79,
-        DrawingObjType_SIMPLE_BAG = 80,
-        DrawingObjType_GROUP = 81,
-        DrawingObjType_EMBEDDED = 82,
         rad2d_CenterRelation = 83,
         rad2d_ConnectRelation2d = 84,
         rad2d_Dimension2dRelation = 85,
@@ -150,7 +144,6 @@ namespace Valnovex.RAD2D
         rad2d_AngularRelation2d = 87,
         rad2d_Generic2d = 88,
         igTextEdit = 89,
-        rad2d_BsplineSynchTable = 90,
         igSmartFrame2dStroke = 98,
         igTextNode2d = 99,
     }

@@ -102,17 +102,17 @@ namespace Valnovex.RAD2D
             try
             {
                 // First determine the type of the parent
-                if ((ObjectType)ParentType == ObjectType.DrawingObjType_GRAPHIC_GROUP)
+                if ((ObjectType)ParentType == ObjectType.igSimpleDependencyObject)
                 {
                     Interop.RAD2D.SimpleDependencyObject simpleDepend = (Interop.RAD2D.SimpleDependencyObject)oComParent;
                     m_oComGroupStyle = simpleDepend.Style;
                 }
-                else if ((ObjectType)ParentType == ObjectType.DrawingObjType_SIMPLE_BAG)
+                else if ((ObjectType)ParentType == ObjectType.igSimpleGraphicsBag)
                 {
                     Interop.RAD2D.SimpleGraphicsBag groupItem = (Interop.RAD2D.SimpleGraphicsBag)oComParent;
                     m_oComGroupStyle = groupItem.Style;
                 }
-                else if ((ObjectType)ParentType == ObjectType.DrawingObjType_GROUP)
+                else if ((ObjectType)ParentType == ObjectType.igGroup)
                 {
                     Interop.RAD2D.Group group = (Interop.RAD2D.Group)oComParent;
                     m_oComGroupStyle = group.Style;
@@ -164,7 +164,7 @@ namespace Valnovex.RAD2D
                         Object oComParent = null;   // COM object could be Document or other drawing object.
                         // For a document parent, the native document is taken from the Document
                         // wrapper.
-                        if ((ObjectType)ParentType == ObjectType.DrawingObjType_EMBEDDED)
+                        if ((ObjectType)ParentType == ObjectType.igDocument)
                         {
                             Document doc = (Document)oPermObj;
                             oComParent = doc.GetInternalComDocument();

@@ -2782,8 +2782,9 @@ namespace Valnovex.RAD2D
 
                 try
                 {
-                    // The wrapper is created with the interop igDimStyle object type.
-                    newType = RadInterop.ObjectType.igDimStyle;
+                    // The wrapper is created with the interop igLeader object type, the parent
+                    // type by which DimStyle looks its owner up.
+                    newType = RadInterop.ObjectType.igLeader;
 
                     // Each read builds a new DimStyle wrapper from this leader's roadmap, its
                     // cached persist key and its document, with the literal 0 passed as it stands.

@@ -109,7 +109,7 @@ namespace Valnovex.RAD2D
                 {
                     // Only a template document parent is searched here; for any other parent type
                     // the field stays null and the check below throws Rad2dInvalidComStyle.
-                    if (ParentType == Interop.RAD2D.ObjectType.TemplateDoc)
+                    if (ParentType == Interop.RAD2D.ObjectType.igDocument)
                     {
                         Document parentDoc = (Document)parent;
                         Interop.RAD2D.Document comDoc = parentDoc.GetInternalComDocument();

@@ -78,9 +78,9 @@ namespace Valnovex.RAD2D
         internal Sheet GetSheet(Valnovex.RAD2D.Interop.RAD2D.Sheet objComRadSheet)
         {
             // Asks the shared wrapper cache for the managed Sheet matching this COM sheet, giving
-            // kSheets as the object type; the cast throws InvalidCastException if the cache yields
+            // igSheet as the object type; the cast throws InvalidCastException if the cache yields
             // a different wrapper type, and callers treat a null result as a failure.
-            Sheet objSheet = (Sheet)ApplicationStarter.WrapperCacheManager.GetWrappedObject(objComRadSheet, Valnovex.RAD2D.Interop.RAD2D.ObjectType.kSheets);
+            Sheet objSheet = (Sheet)ApplicationStarter.WrapperCacheManager.GetWrappedObject(objComRadSheet, Valnovex.RAD2D.Interop.RAD2D.ObjectType.igSheet);
             return objSheet;
         }
 

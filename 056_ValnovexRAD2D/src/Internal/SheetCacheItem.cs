@@ -308,7 +308,7 @@ namespace Valnovex.RAD2D.Internal
                 // The synch-table type is wrapped as DependencyObjects.
                 oRetVal = new Valnovex.RAD2D.TextEdit((Valnovex.RAD2D.Interop.RAD2D.TextEdit)comRadObject);
             }
-            else if (radObjectType == ObjectType.rad2d_BsplineSynchTable)
+            else if (radObjectType == ObjectType.igDependencyObjects)
             {
                 oRetVal = new Valnovex.RAD2D.DependencyObjects(
                     (Valnovex.RAD2D.Interop.RAD2D.DependencyObjects)comRadObject);
