@@ -247,7 +247,7 @@ namespace Valnovex.RAD2D
                     // Reading ComPersistKey here may throw on the first access. That exception is
                     // caught below like any engine failure and passed to HandleRADError.
                     attributeSets = new AttributeSets(OIDRoadmap, ComPersistKey, this.Document,
-                        Interop.RAD2D.ObjectType.igAttributeSets);
+                        Interop.RAD2D.ObjectType.igRectangle2d);
 
                     if (attributeSets == null)
                     {
@@ -410,7 +410,7 @@ namespace Valnovex.RAD2D
                     m_log.LogFunctionStart("Rectangle2d.LinearStyle", this, 1);
                 }
                 //Object type for this object..Using Same Enum Value from AttributesSet
-                Interop.RAD2D.ObjectType objectType = Interop.RAD2D.ObjectType.igAttributeSets;
+                Interop.RAD2D.ObjectType objectType = Interop.RAD2D.ObjectType.igRectangle2d;
                 try
                 {
                     //Calls constructor to get the LinearStyle

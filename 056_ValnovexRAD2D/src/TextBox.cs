@@ -156,9 +156,9 @@ namespace Valnovex.RAD2D
                 // caller directly.
                 try
                 {
-                    // The object type passed to the wrapper is igRADAttributeSets, which is the
+                    // The object type passed to the wrapper is igTextBox, which is the
                     // same type Style later passes when it builds its TextStyle.
-                    Valnovex.RAD2D.Interop.RAD2D.ObjectType radObjType = Interop.RAD2D.ObjectType.igAttributeSets;
+                    Valnovex.RAD2D.Interop.RAD2D.ObjectType radObjType = Interop.RAD2D.ObjectType.igTextBox;
                     oAttributeSets = new AttributeSets(this.OIDRoadmap, this.ComPersistKey, this.Document, radObjType);
                     if (null == oAttributeSets)
                     {
@@ -1950,8 +1950,8 @@ namespace Valnovex.RAD2D
                 }
                 try
                 {
-                    Interop.RAD2D.ObjectType radObjectType = Interop.RAD2D.ObjectType.igAttributeSets;
-                    // The object type given is igRADAttributeSets, the same one AttributeSets
+                    Interop.RAD2D.ObjectType radObjectType = Interop.RAD2D.ObjectType.igTextBox;
+                    // The object type given is igTextBox, the same one AttributeSets
                     // uses, and the final argument is 0. A persist key failure from ComPersistKey
                     // surfaces here and goes to HandleRADError.
                     oTxtStyle = new TextStyle(OIDRoadmap, ComPersistKey, Document, radObjectType, 0);
