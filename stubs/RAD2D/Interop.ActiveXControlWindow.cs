@@ -10,6 +10,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         object Application { get; }
         string Caption { get; set; }
         void Close();
+        ViewEvents EventObject { get; }
         bool get_IsAttributeSetPresent(string strName);
         string get_Key(bool recurseFlag);
         int Height { get; set; }
@@ -22,5 +23,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         int UsableWidth { get; set; }
         bool Visible { get; set; }
         int Width { get; set; }
+        WindowStateConstants WindowState { get; set; }
     }
 }

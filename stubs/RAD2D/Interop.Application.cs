@@ -14,10 +14,12 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         AddIns AddIns { get; }
         bool AddMacroCommand(int CmdID, string ProgID, object HelpFile, object IsActiveInPlace);
         bool AddManagedMacroCommand(int CmdID, string fileName, string commandName, bool IsActiveInPlace, CommandTypeConstants UIActiveType, string argList, object HelpFile);
+        SmartMouse AddSmartMouse();
         bool AddStandardCommand(int CmdID, string CmdCLSID, bool IsActiveInPlace, CommandTypeConstants UIActiveType, string argList, string DLLName, object HelpFile);
         void AppendAssemblySearchPath(string PathToAssemblies);
         object Application { get; }
         int ApplicationType { get; }
+        StatusBar AppStatusBar { get; }
         bool BrowserDisplayed { get; }
         string Caption { get; set; }
         void ClearRecentFiles();
@@ -61,6 +63,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         Action GetEventAction(ObjectType obType, EventType EvType);
         void GetPinPointOrigin(ref double x, ref double y);
         void GetPinPointTarget(ref double x, ref double y);
+        void GetReferenceFileScaleSettings(ref ReferenceFileScaleModeConstants intervalScaleMode, ref ReferenceFileScaleConstants intervalScaleConstant, ref double intervalActiveFileDist, ref double intervalReferenceFileDist, ref double intervalActiveFileDistCustom, ref double intervalReferenceFileDistCustom, ref ReferenceFileScaleUnitConstants intervalUnits);
         string GetTaggedTxtData(string strStgName, string strStreamName);
         object GetTaggedTxtStreamNames(string strStgName, ref object storageName);
         int Height { get; set; }
@@ -106,6 +109,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         void SetPinPointOrigin(double x, double y);
         void SetPinPointTarget(double x, double y);
         void SetReferenceFileScaleCoincident();
+        void SetReferenceFileScaleCustom(double ActiveFileDist, double ReferenceFileDist, ReferenceFileScaleUnitConstants unitScaleConstant);
+        void SetReferenceFileScaleSelect(ReferenceFileScaleConstants intervalScaleConstant);
         void SetTaggedTxtData(string strStgName, string strStreamName, string strData);
         void SetTaggedTxtFileName(string strRADFileName);
         bool ShowAlignmentIndicator { get; set; }
@@ -116,6 +121,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         bool SolverEventsEnabled { get; set; }
         string StatusBar { get; set; }
         bool StatusBarVisible { get; set; }
+        SymbolPropertiesTabConstants SymbolPropertiesDialogTabs { get; set; }
+        ToolBars ToolBars { get; }
         int Top { get; set; }
         ObjectType Type { get; }
         int UsableHeight { get; }
@@ -125,5 +132,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         string Version { get; }
         bool Visible { get; set; }
         int Width { get; set; }
+        Windows Windows { get; }
+        WindowStateConstants WindowState { get; set; }
     }
 }

@@ -6,7 +6,9 @@ namespace Valnovex.RAD2D.Interop.RAD2D
     {
         AttributeSets AttributeSets { get; }
         void GetSegmentedStyle(int m_iIndex, ref double wt, ref double wl, ref double wi, ref double wr, ref LinearStyle m_oComLinearStyle);
+        string Layer { get; set; }
         LinearStyle LinearStyle { get; }
+        ObjectType Type { get; }
     }
 
     public partial interface ComplexStrings2d

@@ -2,7 +2,11 @@
 // Curve2d, Curves2d: the members that 056's wrappers call, in the types their calls imply.
 namespace Valnovex.RAD2D.Interop.RAD2D
 {
-    public partial interface Curve2d { }
+    public partial interface Curve2d
+    {
+        string Layer { get; set; }
+        ObjectType Type { get; }
+    }
 
     public partial interface Curves2d
     {

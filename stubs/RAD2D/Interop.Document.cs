@@ -7,9 +7,13 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         void Activate();
         Section ActiveSection { get; }
         Sheet ActiveSheet { get; }
+        PrecisionConstants AngleDecimalPrecision { get; set; }
+        PrecisionConstants AngleFractionalPrecision { get; set; }
         ReadoutUnitConstants AngleUnit { get; set; }
         ReadoutUnitModeConstants AngleUnitMode { get; set; }
         object Application { get; }
+        PrecisionConstants AreaDecimalPrecision { get; set; }
+        PrecisionConstants AreaFractionalPrecision { get; set; }
         ReadoutUnitConstants AreaUnit { get; set; }
         ReadoutUnitModeConstants AreaUnitMode { get; set; }
         AttributeSets AttributeSets { get; }
@@ -26,6 +30,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         double DataBaseUnitsInMeters { get; set; }
         DimensionStyles DimensionStyles { get; }
         bool DisplayTaggedTextNames { get; set; }
+        PrecisionConstants DistanceDecimalPrecision { get; set; }
+        PrecisionConstants DistanceFractionalPrecision { get; set; }
         ReadoutUnitConstants DistanceUnit { get; set; }
         ReadoutUnitModeConstants DistanceUnitMode { get; set; }
         DocumentOpenTypeConstants DocumentOpenType { get; }
@@ -50,6 +56,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         object Parent { get; }
         double ParseUnit(UnitTypeConstants UnitType, string InputUnits);
         string Path { get; }
+        PointStyles PointStyles { get; }
         Printer Printer { get; set; }
         void PrintOut(object DeviceName, object NumCopies, object Orientation, object PaperSize, object OutputType, object OutputFileName);
         void PurgeSupportOnlyList();
@@ -63,12 +70,18 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         bool SaveOnClose { get; set; }
         Sections Sections { get; }
         SelectSet SelectSet { get; }
+        Sheets Sheets { get; }
+        SmartFrame2dStyles SmartFrame2dStyles { get; }
+        StyleResources StyleResources { get; }
         string Subject { get; set; }
         SymbolProperties SymbolProperties { get; }
         string Template { get; set; }
+        TextCharStyles TextCharStyles { get; }
+        TextStyles TextStyles { get; }
         string Title { get; set; }
         ObjectType Type { get; }
         void Update();
+        Variables Variables { get; }
         bool WasDocumentConverted { get; set; }
         DocumentWindows Windows { get; }
     }

@@ -54,6 +54,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         void StyleAdded(Document Document, string StyleName, ObjectType StyleType);
         void StyleResourcesChanged(Document Document);
         void ValidateLocatedObject(ValidateLocatedObjectConstants vloConstant, object DrawingObject, out bool Cancel);
+        void VariableTableChanged(Variable oComVariable, out VariableTableChangedConstants cVariableTableType);
         void VariableTableClosed();
         void VariableTableOpened();
     }

@@ -12,6 +12,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         bool CreateGeometryFromFile(string File, ref int numObjs, ref object objArray);
         LineGeometry2d CreateLineGeometry2d();
         LineStringGeometry2d CreateLineStringGeometry2d();
+        PointGeometry2d CreatePointGeometry2d(double x, double y);
+        RectangleGeometry2d CreateRectangleGeometry2d();
         Transform CreateTransform();
         Vector CreateVector();
         bool WriteGeometryToFile(object oToSend, string file);

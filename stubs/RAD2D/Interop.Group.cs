@@ -21,6 +21,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         void RemoveFromGroup();
         void RemoveObjectsFromGroup(int Count, object[] aComRadObjects);
         void ScaleObject(double Factor);
+        GroupStyle Style { get; }
         ObjectType Type { get; }
         void Ungroup();
     }

@@ -22,9 +22,11 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         string Key { get; }
         string Notes { get; set; }
         Document Parent { get; }
+        StrokeSequencePhaseConstants Phasing { get; set; }
         void Rename(string newName);
         void SetDashGap(int arrayCount, double[] dashGapArray);
         int SetIsEditable(bool flag);
+        Strokes Strokes { get; }
         string StyleName { get; }
         ObjectType Type { get; }
         StyleUnitsConstants Units { get; set; }

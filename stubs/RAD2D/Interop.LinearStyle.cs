@@ -18,6 +18,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         void DisconnectBaseStyle();
         bool DoNotPrint { get; set; }
         EndCapTypeConstants EndCap { get; set; }
+        PointStyle EndTerminator { get; set; }
         stdole.StdPicture GetPreview(int width, int height);
         stdole.StdPicture GetPreviewEx(int width, int height, ColorConstants lngRGBValue);
         string InferredName { get; }
@@ -32,6 +33,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         Document Parent { get; }
         LinearPattern Pattern { get; set; }
         void Rename(string newName);
+        PointStyle StartTerminator { get; set; }
         int StyleComponentCount { get; }
         int StyleComponentIndex { get; set; }
         string StyleName { get; }
