@@ -14,7 +14,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         bool IsInstalled { get; }
         string Name { get; }
         object ServerObject { get; }
-        object Type { get; }
+        ObjectType Type { get; }
         void UIInitialize(Document oComDoc);
         void UIUnInitialize(Document oComDoc, bool bAppShutDown);
         void UnInstall(Document oComDoc);

@@ -39,7 +39,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         void SetSegmentedStyle(int index, LinearStyle value);
         void SetVertex(int index, double x, double y);
         void SetVertices(int VertexCount, ref double[] Vertices);
-        object Type { get; }
+        ObjectType Type { get; }
         int VertexCount { get; }
     }
 
