@@ -173,7 +173,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
 	[GuidAttribute("A02B9751-17BD-11D0-97CE-080036CAF901")]
 	[TypeLibTypeAttribute((short)TypeLibTypeFlags.FDispatchable)]
 	[InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
-	public interface DrawingObjects
+	public interface DrawingObjects : System.Collections.IEnumerable
 	{
 		[DispIdAttribute(-4)] object _NewEnum { [MethodImplAttribute(MethodImplOptions.InternalCall), DispIdAttribute(-4)] get; [MethodImplAttribute(MethodImplOptions.InternalCall), DispIdAttribute(-4)] set; }
 		[DispIdAttribute(1)] object Application { [MethodImplAttribute(MethodImplOptions.InternalCall), DispIdAttribute(1)] get; [MethodImplAttribute(MethodImplOptions.InternalCall), DispIdAttribute(1)] set; }

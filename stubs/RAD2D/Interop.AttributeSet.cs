@@ -2,7 +2,7 @@
 // AttributeSet, AttributeSets: the members that 056's wrappers call, in the types their calls imply.
 namespace Valnovex.RAD2D.Interop.RAD2D
 {
-    public partial interface AttributeSet
+    public partial interface AttributeSet : System.Collections.IEnumerable
     {
         Attribute Add(string name, AttributeTypeConstants attrType);
         int Count { get; }
@@ -12,7 +12,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         ObjectType Type { get; }
     }
 
-    public partial interface AttributeSets
+    public partial interface AttributeSets : System.Collections.IEnumerable
     {
         AttributeSet Add(string attributeSetName);
         int Count { get; }
