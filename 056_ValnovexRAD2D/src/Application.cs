@@ -1823,9 +1823,9 @@ namespace Valnovex.RAD2D
             // Local copies are needed because ref arguments must match the parameter type exactly,
             // and the wrapper enum types differ from the interop ones; each converts implicitly
             // here.
-            Valnovex.RAD2D.Interop.RAD2D.ReferenceFileScaleModeConstants intervalScaleMode = ScaleMode;
-            Valnovex.RAD2D.Interop.RAD2D.ReferenceFileScaleConstants intervalScaleConstant = ScaleConstant;
-            Valnovex.RAD2D.Interop.RAD2D.ReferenceFileScaleUnitConstants intervalUnits = Units;
+            Valnovex.RAD2D.Interop.RAD2D.ReferenceFileScaleModeConstants intervalScaleMode = (Valnovex.RAD2D.Interop.RAD2D.ReferenceFileScaleModeConstants)ScaleMode;
+            Valnovex.RAD2D.Interop.RAD2D.ReferenceFileScaleConstants intervalScaleConstant = (Valnovex.RAD2D.Interop.RAD2D.ReferenceFileScaleConstants)ScaleConstant;
+            Valnovex.RAD2D.Interop.RAD2D.ReferenceFileScaleUnitConstants intervalUnits = (Valnovex.RAD2D.Interop.RAD2D.ReferenceFileScaleUnitConstants)Units;
             double intervalActiveFileDist = ActiveFileDist;
             double intervalReferenceFileDist = ReferenceFileDist;
             double intervalActiveFileDistCustom = ActiveFileDistCustom;
@@ -1839,13 +1839,13 @@ namespace Valnovex.RAD2D
                 this.ComRadObject.GetReferenceFileScaleSettings(ref intervalScaleMode, ref intervalScaleConstant, ref intervalActiveFileDist, ref intervalReferenceFileDist, ref intervalActiveFileDistCustom, ref intervalReferenceFileDistCustom, ref intervalUnits);
                 // Results are copied back only after the call returns, so a failure leaves the
                 // earlier defaults in every out parameter.
-                ScaleMode = intervalScaleMode;
-                ScaleConstant = intervalScaleConstant;
+                ScaleMode = (Valnovex.RAD2D.ReferenceFileScaleModeConstants)intervalScaleMode;
+                ScaleConstant = (Valnovex.RAD2D.ReferenceFileScaleConstants)intervalScaleConstant;
                 ActiveFileDist = intervalActiveFileDist;
                 ReferenceFileDist = intervalReferenceFileDist;
                 ActiveFileDistCustom = intervalActiveFileDistCustom;
                 ReferenceFileDistCustom = intervalReferenceFileDistCustom;
-                Units = intervalUnits;
+                Units = (Valnovex.RAD2D.ReferenceFileScaleUnitConstants)intervalUnits;
             }
             catch (Exception ex)
             {
@@ -3012,7 +3012,7 @@ namespace Valnovex.RAD2D
                 throw new RAD2dInvalidInput("Invalid Input Parameter", m_log);
             }
             // The wrapper unit constant converts implicitly to the interop type.
-            Valnovex.RAD2D.Interop.RAD2D.ReferenceFileScaleUnitConstants unitScaleConstant = Units;
+            Valnovex.RAD2D.Interop.RAD2D.ReferenceFileScaleUnitConstants unitScaleConstant = (Valnovex.RAD2D.Interop.RAD2D.ReferenceFileScaleUnitConstants)Units;
             try
             {
                 // The two distances are forwarded unchanged after validation.
@@ -3254,7 +3254,7 @@ namespace Valnovex.RAD2D
                 m_log.LogParameter("In", "System.String", ScaleConstant.ToString());
             }
             // The wrapper scale constant converts implicitly to the interop type.
-            Interop.RAD2D.ReferenceFileScaleConstants intervalScaleConstant = ScaleConstant;
+            Interop.RAD2D.ReferenceFileScaleConstants intervalScaleConstant = (Valnovex.RAD2D.Interop.RAD2D.ReferenceFileScaleConstants)ScaleConstant;
             try
             {
                 // Forwarded unchanged; the selected constant is then visible through

@@ -43,7 +43,9 @@ namespace Valnovex.RAD2D
         /// overlap: igAttrTypeArray | igAttrTypeInteger is 0x2000 + 3 = 0x2003, and masking with
         /// ~0x2000 recovers the basic type.
         /// </summary>
-        igAttrTypeArray = 0x2000  /*<  this is ored with the basic type */
+        igAttrTypeArray = 0x2000,  /*<  this is ored with the basic type */
+        igAttrTypeGeometry = 12,
+        igAttrTypeObject = 13
     }
 
     /// <summary>

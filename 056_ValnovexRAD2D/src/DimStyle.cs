@@ -483,7 +483,7 @@ namespace Valnovex.RAD2D
             get
             {
                 if (m_bIsLogging) m_log.LogFunctionStart("DimStyle.AngularFractionRoundOff", this, 1);
-                DimFractionRoundOffTypeConstants retval = DimFractionRoundOffTypeConstants.igDimStyleFrac_64;
+                DimFractionRoundOffTypeConstants retval = DimFractionRoundOffTypeConstants.igDimStyleFraction_64;
                 Interop.RAD2D.DimStyle oTemp = null;
 
                 try
@@ -609,7 +609,7 @@ namespace Valnovex.RAD2D
             get
             {
                 if (m_bIsLogging) m_log.LogFunctionStart("DimStyle.AngularUnits", this, 1);
-                DimAngularUnitConstants retval = DimAngularUnitConstants.igDimStyleAngularUnitsDeg;
+                DimAngularUnitConstants retval = DimAngularUnitConstants.igDimStyleAngularDegrees;
                 Interop.RAD2D.DimStyle oTemp = null;
 
                 try
@@ -1949,7 +1949,7 @@ namespace Valnovex.RAD2D
             get
             {
                 if (m_bIsLogging) m_log.LogFunctionStart("DimStyle.FontStyle", this, 1);
-                DimTextFontStyleConstants retval = DimTextFontStyleConstants.igDimStyleTextNormal;
+                DimTextFontStyleConstants retval = DimTextFontStyleConstants.igDimStyleFontNormal;
                 Interop.RAD2D.DimStyle oTemp = null;
 
                 try
@@ -2886,7 +2886,7 @@ namespace Valnovex.RAD2D
             get
             {
                 if (m_bIsLogging) m_log.LogFunctionStart("DimStyle.PrimaryFractionRoundOff", this, 1);
-                DimFractionRoundOffTypeConstants retval = DimFractionRoundOffTypeConstants.igDimStyleFrac_64;
+                DimFractionRoundOffTypeConstants retval = DimFractionRoundOffTypeConstants.igDimStyleFraction_64;
                 Interop.RAD2D.DimStyle oTemp = null;
 
                 try
@@ -3814,7 +3814,7 @@ namespace Valnovex.RAD2D
             get
             {
                 if (m_bIsLogging) m_log.LogFunctionStart("DimStyle.SecondaryFractionRoundOff", this, 1);
-                DimFractionRoundOffTypeConstants retval = DimFractionRoundOffTypeConstants.igDimStyleFrac_64;
+                DimFractionRoundOffTypeConstants retval = DimFractionRoundOffTypeConstants.igDimStyleFraction_64;
                 Interop.RAD2D.DimStyle oTemp = null;
 
                 try
@@ -4431,7 +4431,7 @@ namespace Valnovex.RAD2D
             get
             {
                 if (m_bIsLogging) m_log.LogFunctionStart("DimStyle.SymbolPosition", this, 1);
-                DimSymbolPositionConstants retval = DimSymbolPositionConstants.igDimStyleSymInFront;
+                DimSymbolPositionConstants retval = DimSymbolPositionConstants.igDimStyleSymbolBefore;
                 Interop.RAD2D.DimStyle oTemp = null;
 
                 try

@@ -381,7 +381,7 @@ namespace Valnovex.RAD2D
           m_log.LogFunctionStart("DimensionStyle.AngularDecimalRoundOff", this);
         // igDimStyleDecimal_01 is the fallback, the same default SecondaryDecimalRoundOff uses.
         // PrimaryDecimalRoundOff falls back to igDimStyleDecimal_2 instead.
-        DimDecimalRoundOffTypeConstants ReturnValue = DimDecimalRoundOffTypeConstants.igDimStyleDecimal_01;
+        DimDecimalRoundOffTypeConstants ReturnValue = DimDecimalRoundOffTypeConstants.igDimStyleDecimal_2;
         Rad2d.DimensionStyle oComDimensionStyle = null;
 
         try
@@ -583,7 +583,7 @@ namespace Valnovex.RAD2D
         if (m_bIsLogging == true)
           m_log.LogFunctionStart("DimensionStyle.AngularUnits", this);
         // igDimStyleDeg is returned when the read does not complete.
-        DimAngularUnitConstants ReturnValue = DimAngularUnitConstants.igDimStyleDeg;
+        DimAngularUnitConstants ReturnValue = DimAngularUnitConstants.igDimStyleAngularDegrees;
         Rad2d.DimensionStyle oComDimensionStyle = null;
 
         try
@@ -1963,7 +1963,7 @@ namespace Valnovex.RAD2D
         if (m_bIsLogging == true)
           m_log.LogFunctionStart("DimensionStyle.FontStyle", this);
         // igDimStyleNormalFont is the fallback when the read does not complete.
-        DimTextFontStyleConstants ReturnValue = DimTextFontStyleConstants.igDimStyleNormalFont;
+        DimTextFontStyleConstants ReturnValue = DimTextFontStyleConstants.igDimStyleFontNormal;
         Rad2d.DimensionStyle oComDimensionStyle = null;
 
         try
@@ -3337,7 +3337,7 @@ namespace Valnovex.RAD2D
           m_log.LogFunctionStart("DimensionStyle.PrimaryUnits", this);
         // igDimStyleInch is the fallback when the read does not complete; SecondaryUnits uses the
         // same default.
-        DimLinearUnitConstants ReturnValue = DimLinearUnitConstants.igDimStyleInch;
+        DimLinearUnitConstants ReturnValue = DimLinearUnitConstants.igDimStyleLinearInches;
         Rad2d.DimensionStyle oComDimensionStyle = null;
 
         try
@@ -3862,7 +3862,7 @@ namespace Valnovex.RAD2D
           m_log.LogFunctionStart("DimensionStyle.SecondaryDecimalRoundOff", this);
         // igDimStyleDecimal_01 is returned when the read does not complete, unlike the primary
         // getter's igDimStyleDecimal_2.
-        DimDecimalRoundOffTypeConstants ReturnValue = DimDecimalRoundOffTypeConstants.igDimStyleDecimal_01;
+        DimDecimalRoundOffTypeConstants ReturnValue = DimDecimalRoundOffTypeConstants.igDimStyleDecimal_2;
         Rad2d.DimensionStyle oComDimensionStyle = null;
 
         try
@@ -4383,7 +4383,7 @@ namespace Valnovex.RAD2D
         if (m_bIsLogging == true)
           m_log.LogFunctionStart("DimensionStyle.SecondaryUnits", this);
         // igDimStyleInch is returned when the read does not complete.
-        DimLinearUnitConstants ReturnValue = DimLinearUnitConstants.igDimStyleInch;
+        DimLinearUnitConstants ReturnValue = DimLinearUnitConstants.igDimStyleLinearInches;
         Rad2d.DimensionStyle oComDimensionStyle = null;
 
         try

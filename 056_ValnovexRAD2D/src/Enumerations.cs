@@ -311,6 +311,7 @@ namespace Valnovex.RAD2D
         igArch_3_HalvesInTo1Ft = 43,
         igArch_2InTo1Ft = 44,
         igArch_3InTo1Ft = 45,
+        igStretch = 46,
     }
 
     public enum PaperUnitConstants
@@ -318,6 +319,7 @@ namespace Valnovex.RAD2D
         igUnitInches = 0,
         igUnitMillimeters = 1,
         igUnitCentimeters = 2,
+        igOriginalUnits = 3,
     }
 
     /// <summary>

@@ -376,7 +376,7 @@ namespace Valnovex.RAD2D
                 Sheet oSheet = (Sheet)this.Parent;           
                 // Scope radLayer limits the reset to the layer entries of the sheet's view filter
                 // set.
-                oSheet.CreateViewFilterSet.ResetAll(ScopeCriterionConstants.radLayer);
+                oSheet.CreateViewFilterSet.ResetAll(ScopeCriterionConstants.igScopeCriterionLayer);
             }
             catch (Exception eException)
             {
@@ -403,10 +403,10 @@ namespace Valnovex.RAD2D
             {
                 // blnClear swaps radMatchColor for radClearMatchColor; the colour is still packed
                 // and sent either way.
-                FlagsToSetConstants eFlag = FlagsToSetConstants.radMatchColor;
+                FlagsToSetConstants eFlag = FlagsToSetConstants.igStyleFlagUseColor;
                 if (blnClear)
                 {
-                    eFlag = FlagsToSetConstants.radClearMatchColor;
+                    eFlag = FlagsToSetConstants.igStyleFlagUseUseClearColor;
                 }
 
                 // Alpha is dropped; only the red, green and blue bytes are used.
@@ -424,7 +424,7 @@ namespace Valnovex.RAD2D
                 // display, locate, flag. Each fills only its own slot and passes zero, null or
                 // false in the others, with a flag naming the property it sets.
                 oSheet.CreateViewFilterSet.SetAll(
-                    ScopeCriterionConstants.radLayer,
+                    ScopeCriterionConstants.igScopeCriterionLayer,
                     (ColorConstants)Color,
                     0,
                     null,
@@ -455,17 +455,17 @@ namespace Valnovex.RAD2D
 
             try
             {
-                FlagsToSetConstants eFlag = FlagsToSetConstants.radMatchWidth;
+                FlagsToSetConstants eFlag = FlagsToSetConstants.igStyleFlagUseWidth;
                 if (blnClear)
                 {
-                    eFlag = FlagsToSetConstants.radClearMatchWidth;
+                    eFlag = FlagsToSetConstants.igStyleFlagUseClearWidth;
                 }
 
                 Sheet oSheet = (Sheet)this.Parent;
                 // Width goes in the third slot with colour zero; dblWidth is passed unchecked, so
                 // zero or negative values reach COM as given.
                 oSheet.CreateViewFilterSet.SetAll(
-                    ScopeCriterionConstants.radLayer,
+                    ScopeCriterionConstants.igScopeCriterionLayer,
                     0,
                     dblWidth,
                     null,
@@ -501,16 +501,16 @@ namespace Valnovex.RAD2D
 
             try
             {
-                FlagsToSetConstants eFlag = FlagsToSetConstants.radMatchLineStyle;
+                FlagsToSetConstants eFlag = FlagsToSetConstants.igStyleFlagUseLineStyle;
                 if (blnClear)
                 {
-                    eFlag = FlagsToSetConstants.radClearMatchLineStyle;
+                    eFlag = FlagsToSetConstants.igStyleFlagUseClearLineStyle;
                 }
 
                 Sheet oSheet = (Sheet)this.Parent;
                 // Line style goes in the fourth slot, with zero in the colour and width slots.
                 oSheet.CreateViewFilterSet.SetAll( 
-                    ScopeCriterionConstants.radLayer,
+                    ScopeCriterionConstants.igScopeCriterionLayer,
                     0,
                     0,
                     strLineStyle,
@@ -544,13 +544,13 @@ namespace Valnovex.RAD2D
                 // Unlike colour, width and line style, this has no clear option: the flag is
                 // always radMatchDisplay and blnDisplay fills the fifth slot.
                 oSheet.CreateViewFilterSet.SetAll(
-                    ScopeCriterionConstants.radLayer,
+                    ScopeCriterionConstants.igScopeCriterionLayer,
                     0,
                     0,
                     null,
                     blnDisplay,
                     false,
-                    FlagsToSetConstants.radMatchDisplay);
+                    FlagsToSetConstants.igStyleFlagUseDisplay);
             }
             catch (Exception eException)
             {
@@ -578,13 +578,13 @@ namespace Valnovex.RAD2D
                 // Mirrors SetAllLayersDisplay, with blnLocate in the sixth slot and flag
                 // radMatchLocate.
                 oSheet.CreateViewFilterSet.SetAll(
-                    ScopeCriterionConstants.radLayer,
+                    ScopeCriterionConstants.igScopeCriterionLayer,
                     0,
                     0,
                     null,
                     false,
                     blnLocate,
-                    FlagsToSetConstants.radMatchLocate);
+                    FlagsToSetConstants.igStyleFlagUseLocate);
             }
             catch (Exception eException)
             {

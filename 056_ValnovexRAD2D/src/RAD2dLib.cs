@@ -373,7 +373,9 @@ namespace Valnovex.RAD2D
 	{
 		igDimStyleCommonOrigNone=6,
 		igDimStyleCommonOrigDot=7,
-		igDimStyleCommonOrigCircle=8
+		igDimStyleCommonOrigCircle=8,
+		igDimStyleCommonOriginNoCont=9,
+		igDimStyleCommonOrigCommonStack=10
 	}
 	#endregion  // Enum DimCommonOriginTypeConstants
 
@@ -381,7 +383,9 @@ namespace Valnovex.RAD2D
 	public enum DimCoordTextPositionConstants
 	{
 		igDimStyleCoordTextAbove=1,
-		igDimStyleCoordTextInLine=2
+		igDimStyleCoordTextInLine=2,
+		igDimStyleCoordTextAlign=3,
+		igDimStyleCoordTextOut=4
 	}
 	#endregion  // Enum DimCoordTextPositionConstants
 
@@ -397,7 +401,9 @@ namespace Valnovex.RAD2D
 		igDimStyleAngular10Minute=3,
 		igDimStyleAngular1Minute=4,
 		igDimStyleAngular10Second=5,
-		igDimStyleAngular1Second=6
+		igDimStyleAngular1Second=6,
+		igDimStyleDMSNone=7,
+		igDimStyleDMS_01=8
 	}
 	#endregion  // Enum DimDMSRoundOffTypeConstants
 
@@ -405,7 +411,9 @@ namespace Valnovex.RAD2D
 	public enum DimDatumTermTypeConstants
 	{
 		igDimStyleDatumTermNormal=1,
-		igDimStyleDatumTermAnchor=2
+		igDimStyleDatumTermAnchor=2,
+		igDimDimStyleDatumTermInside=3,
+		igDimStyleDatumNone=4
 	}
 	#endregion  // Enum DimDatumTermTypeConstants
 
@@ -433,7 +441,9 @@ namespace Valnovex.RAD2D
 	{
 		igDimStyleDelimiterDot=1,
 		igDimStyleDelimiterComma=2,
-		igDimStyleDelimiterSpace=3
+		igDimStyleDelimiterSpace=3,
+		igDimStyleDelimiterFeet=4,
+		igDimStyleDelimiterNone=5
 	}
 	#endregion  // Enum DimDelimiterTypeConstants
 
@@ -533,7 +543,9 @@ namespace Valnovex.RAD2D
 	public enum DimLimitTextArrangmentConstants
 	{
 		igDimStyleLimitTextHorizontal=1,
-		igDimStyleLimitTextVertical=2
+		igDimStyleLimitTextVertical=2,
+		igDimStyleLimitTextAbove=3,
+		igDimStyleLimitBottom=4
 	}
 	#endregion  // Enum DimLimitTextArrangmentConstants
 
@@ -548,7 +560,8 @@ namespace Valnovex.RAD2D
 		igDimStyleLinearMM=3,
 		igDimStyleLinearCM=4,
 		igDimStyleLinearInches=5,
-		igDimStyleLinearFeet=6
+		igDimStyleLinearFeet=6,
+		igDimStyleDecimalUnits=7
 	}
 	#endregion  // Enum DimLinearUnitConstants
 
@@ -557,14 +570,17 @@ namespace Valnovex.RAD2D
 	{
 		igDimStyleNTSNone=1,
 		igDimStyleNTSUnderline=2,
-		igDimStyleNTSZigzag=3
+		igDimStyleNTSZigzag=3,
+		igDimStyleNTSText=4
 	}
 	#endregion  // Enum DimNTSTypeConstants
 
 	#region Enum DimOffsetLeaderTypeConstants
 	public enum DimOffsetLeaderTypeConstants
 	{
-		igDimStyleOffsetLeaderLine=1
+		igDimStyleOffsetLeaderLine=1,
+		igDimStyleDimOffsetlinewise=2,
+		igDimStyleOffsetLdrBeforeTolerance=3
 	}
 	#endregion  // Enum DimOffsetLeaderTypeConstants
 
@@ -651,7 +667,8 @@ namespace Valnovex.RAD2D
 	{
 		igDimStyleSymbolNone=1,
 		igDimStyleSymbolBefore=2,
-		igDimStyleSymbolAfter=3
+		igDimStyleSymbolAfter=3,
+		igDimStyleSymbolInside=4
 	}
 	#endregion  // Enum DimSymbolPositionConstants
 
@@ -679,7 +696,9 @@ namespace Valnovex.RAD2D
 		igDimStyleTermBackSlash=5,
 		igDimStyleTermBlank=6,
 		igDimStyleTermDot=7,
-		igDimStyleTermCircle=8
+		igDimStyleTermCircle=8,
+		igDimStyleTermNone=9,
+		igDimStyleTermMark=10
 	}
 	#endregion  // Enum DimTermTypeConstants
 
@@ -699,7 +718,8 @@ namespace Valnovex.RAD2D
 		igDimStyleTextHorizontal=1,
 		igDimStyleTextVertical=2,
 		igDimStyleTextParallel=3,
-		igDimStyleTextPerpendicular=4
+		igDimStyleTextPerpendicular=4,
+		igDimStyleTextOrientLeft=5
 	}
 	#endregion  // Enum DimTextOrientationConstants
 
@@ -707,7 +727,9 @@ namespace Valnovex.RAD2D
 	public enum DimTextPositionConstants
 	{
 		igDimStyleTextAbove=1,
-		igDimStyleTextEmbedded=2
+		igDimStyleTextEmbedded=2,
+		igDimStyleTextPositionCent=3,
+		igDimStyleTextHorizontal=4
 	}
 	#endregion  // Enum DimTextPositionConstants
 

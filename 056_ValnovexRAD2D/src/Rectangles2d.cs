@@ -690,7 +690,7 @@ namespace Valnovex.RAD2D
                 // no range checks to Width, Height or Angle, so zero or negative sizes reach COM
                 // as given.
                 Interop.RAD2D.Rectangle2d oComRadRectangle2d =
-                    this.ComRadObject.AddByWidthHeightAngle(X1, Y1, Width, Height, Angle, Orientation);
+                    this.ComRadObject.AddByWidthHeightAngle(X1, Y1, Width, Height, Angle, (Valnovex.RAD2D.Interop.RAD2D.Geom2dOrientationConstants)Orientation);
                 oRectangle2d = GetRectangle2d(oComRadRectangle2d);
                 if (oRectangle2d == null)
                 {

@@ -429,7 +429,7 @@ namespace Valnovex.RAD2D
                 
                 // index, indexConstant, distance and guaranteed_ok are forwarded unchanged. How a
                 // knot index is read for the end-point constants is left to the COM method.
-                oComobject_op_DistanceAlongRelation2d = ComRadObject.AddDistanceAlong(input1, index, input2, indexConstant, distance, guaranteed_ok);
+                oComobject_op_DistanceAlongRelation2d = ComRadObject.AddDistanceAlong(input1, index, input2, (Valnovex.RAD2D.Interop.RAD2D.DistanceAlongIndexConstants)indexConstant, distance, guaranteed_ok);
                 
                 // The cache result is cast directly to the DistanceAlongRelation2d wrapper instead
                 // of going through GetRelation2d, which only yields the general relation type. A

@@ -2775,7 +2775,7 @@ namespace Valnovex.RAD2D
                 // All PDF options, including the append flag, are passed to COM unchanged; writing
                 // the file, and any file or path failure, happens in COM and is reported through
                 // HandleRADError.
-                this.ComRadObject.SaveToPDF(fileName, bookMarks, PDFResolutionConst, PDFColorModeConst, PDFJpegCompressionConst, isAppend);
+                this.ComRadObject.SaveToPDF(fileName, bookMarks, (Valnovex.RAD2D.Interop.RAD2D.PDFResolutionConstants)PDFResolutionConst, (Valnovex.RAD2D.Interop.RAD2D.PDFColorModeConstants)PDFColorModeConst, (Valnovex.RAD2D.Interop.RAD2D.PDFJpegCompressionConstants)PDFJpegCompressionConst, isAppend);
 
             }
             catch (Exception e)

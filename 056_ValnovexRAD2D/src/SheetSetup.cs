@@ -715,7 +715,7 @@ namespace Valnovex.RAD2D
 			get
 			{
 				//Declare return object
-				PrecisionConstants PaperUnitsPrecision = PrecisionConstants.igPrec0;
+				PrecisionConstants PaperUnitsPrecision = PrecisionConstants.igPrecisionOnes;
 
 				//log the begin of the property 
 				if (m_bIsLogging)
@@ -1274,7 +1274,7 @@ namespace Valnovex.RAD2D
 				// Interop call
 				try
 				{
-					ComRadObject.SheetSizeOption = (PaperSizeConstants) value;
+					ComRadObject.SheetSizeOption = (Valnovex.RAD2D.Interop.RAD2D.PaperSizeConstants) value;
 				}
 				catch (System.Exception exc)
 				{

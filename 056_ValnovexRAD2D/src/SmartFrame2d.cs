@@ -385,7 +385,7 @@ namespace Valnovex.RAD2D
                     {
                         // C# enums accept values that match no named member, so any packed colour
                         // passes through this cast unchanged and COM receives the exact integer.
-                        ComRadSmartFrame.BorderColor = (ColorConstants)iBorderColor;
+                        ComRadSmartFrame.BorderColor = (Valnovex.RAD2D.Interop.RAD2D.ColorConstants)iBorderColor;
                     }
                     catch (System.Exception ex)
                     {
@@ -3654,7 +3654,7 @@ namespace Valnovex.RAD2D
             {
                 // Null Layer is forwarded unchanged; the packing runs before the try because it
                 // cannot fail.
-                ComRadSmartFrame.SetLayerColor(Layer, (ColorConstants)iColor);
+                ComRadSmartFrame.SetLayerColor(Layer, (Valnovex.RAD2D.Interop.RAD2D.ColorConstants)iColor);
             }
             catch (System.Exception ex)
             {
@@ -3741,7 +3741,7 @@ namespace Valnovex.RAD2D
             {
                 // The group name is forwarded unchanged; creating a missing group, as the summary
                 // describes, happens on the COM side.
-                ComRadSmartFrame.SetLayerGroupColor(LayerGroup, (ColorConstants)iColor);
+                ComRadSmartFrame.SetLayerGroupColor(LayerGroup, (Valnovex.RAD2D.Interop.RAD2D.ColorConstants)iColor);
             }
             catch (System.Exception ex)
             {

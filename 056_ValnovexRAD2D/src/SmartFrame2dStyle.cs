@@ -1878,7 +1878,7 @@ namespace Valnovex.RAD2D
 		    try	
 		    {
 			oSmartFrame2dStyle = ComRadObject;
-			placementEnum = oSmartFrame2dStyle.Placement;
+			placementEnum = (Valnovex.RAD2D.PlacementMethodConstants)oSmartFrame2dStyle.Placement;
 		    }
 		    catch (Exception e)
 		    {
@@ -1909,7 +1909,7 @@ namespace Valnovex.RAD2D
 		    try	
 		    {
 			oSmartFrame2dStyle = ComRadObject;
-			oSmartFrame2dStyle.Placement = value;
+			oSmartFrame2dStyle.Placement = (Valnovex.RAD2D.Interop.RAD2D.PlacementMethodConstants)value;
 		    }
 		    catch (Exception e)
 		    {
@@ -2523,7 +2523,7 @@ namespace Valnovex.RAD2D
 		    try	
 		    {
 			oSmartFrame2dStyle = ComRadObject;
-			rv = oSmartFrame2dStyle.SizeMode;
+			rv = (Valnovex.RAD2D.SizeModeConstants)oSmartFrame2dStyle.SizeMode;
 		    }
 		    catch (Exception e)
 		    {
@@ -2552,7 +2552,7 @@ namespace Valnovex.RAD2D
 		    try	
 		    {
 			oSmartFrame2dStyle = ComRadObject;
-			oSmartFrame2dStyle.SizeMode = value;
+			oSmartFrame2dStyle.SizeMode = (Valnovex.RAD2D.Interop.RAD2D.SizeModeConstants)value;
 		    }
 		    catch (Exception e)
 		    {
@@ -2621,7 +2621,7 @@ namespace Valnovex.RAD2D
 		    try	
 		    {
 			oSmartFrame2dStyle = ComRadObject;
-			rv = oSmartFrame2dStyle.UpdateOption;
+			rv = (Valnovex.RAD2D.UpdateOptionConstants)oSmartFrame2dStyle.UpdateOption;
 		    }
 		    catch (Exception e)
 		    {
@@ -2650,7 +2650,7 @@ namespace Valnovex.RAD2D
 		    try	
 		    {
 			oSmartFrame2dStyle = ComRadObject;
-			oSmartFrame2dStyle.UpdateOption = value;
+			oSmartFrame2dStyle.UpdateOption = (Valnovex.RAD2D.Interop.RAD2D.UpdateOptionConstants)value;
 		    }
 		    catch (Exception e)
 		    {

@@ -342,7 +342,7 @@ namespace Valnovex.RAD2D
 
 				try
 				{
-                    returnResult = ComRadObject.Type;
+                    returnResult = (Valnovex.RAD2D.ObjectType)ComRadObject.Type;
 				}
 				catch(System.Exception objEx)
 				{

@@ -162,7 +162,7 @@ namespace Valnovex.RAD2D
             {
                 // The enum ID is passed to COM unchanged and the pane index COM gives back is
                 // returned as is, with no range check or translation in between.
-                iRetVal = ComRadObject.CommandToIndex(nID);
+                iRetVal = ComRadObject.CommandToIndex((Valnovex.RAD2D.Interop.RAD2D.StatusBarIDPredefinesConstants)nID);
             }
             catch (Exception e)
             {
@@ -198,7 +198,7 @@ namespace Valnovex.RAD2D
             {
                 // The index goes to COM unchecked and, unlike the Actions indexer, with no offset
                 // added, so it uses whatever base the COM status bar uses.
-                retVal = ComRadObject.GetItemID(intIndex);
+                retVal = (Valnovex.RAD2D.StatusBarIDPredefinesConstants)ComRadObject.GetItemID(intIndex);
             }
             catch (Exception e)
             {
@@ -266,7 +266,7 @@ namespace Valnovex.RAD2D
             {
                 // The style value itself, not a pane index, is what this method hands to COM; the
                 // int that COM returns is passed back unchanged.
-                iRetVal = ComRadObject.GetPaneStyle(StatusBarStyls);
+                iRetVal = ComRadObject.GetPaneStyle((Valnovex.RAD2D.Interop.RAD2D.StatusBarStyles)StatusBarStyls);
             }
             catch (Exception e)
             {
@@ -663,7 +663,7 @@ namespace Valnovex.RAD2D
             {
                 // All four values go to COM in a single call, in the order index, ID, style,
                 // width; none is checked in the wrapper.
-                ComRadObject.SetPaneInfo(intIndex, nID, nStyle, intWidth);
+                ComRadObject.SetPaneInfo(intIndex, (Valnovex.RAD2D.Interop.RAD2D.StatusBarIDPredefinesConstants)nID, (Valnovex.RAD2D.Interop.RAD2D.StatusBarStyles)nStyle, intWidth);
             }
             catch (Exception e)
             {
@@ -694,7 +694,7 @@ namespace Valnovex.RAD2D
             try
             {
                 // The index and style go to COM unchecked; failures are passed to HandleRADError.
-                ComRadObject.SetPaneStyle(intIndex, nStyle);
+                ComRadObject.SetPaneStyle(intIndex, (Valnovex.RAD2D.Interop.RAD2D.StatusBarStyles)nStyle);
             }
             catch (Exception e)
             {
@@ -758,7 +758,7 @@ namespace Valnovex.RAD2D
                 {
                     // Overrides RADObject.Type with the value COM reports for this object;
                     // igUnknownType remains only if the call fails.
-                    retVal = ComRadObject.Type;
+                    retVal = (Valnovex.RAD2D.ObjectType)ComRadObject.Type;
                 }
                 catch (Exception e)
                 {

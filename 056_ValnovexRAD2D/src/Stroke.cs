@@ -428,7 +428,7 @@ namespace Valnovex.RAD2D
                     oComStroke = ComRadObject;
                     // The COM property already yields the wrapper's PointStyleOrientationConstants
                     // type, so no cast is needed. Type, by contrast, casts between two enum types.
-                    enumRetPointStyleOrientation = oComStroke.PointStyleOrientation;
+                    enumRetPointStyleOrientation = (Valnovex.RAD2D.PointStyleOrientationConstants)oComStroke.PointStyleOrientation;
                 }
                 catch (System.Exception theException)
                 {
@@ -461,7 +461,7 @@ namespace Valnovex.RAD2D
                     oStroke = ComRadObject;
                     // The enum value is passed through unchanged, and an undefined numeric value
                     // is not checked here.
-                    oStroke.PointStyleOrientation = value;
+                    oStroke.PointStyleOrientation = (Valnovex.RAD2D.Interop.RAD2D.PointStyleOrientationConstants)value;
                 }
                 catch (System.Exception theException)
                 {

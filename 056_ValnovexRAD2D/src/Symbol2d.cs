@@ -2489,7 +2489,7 @@ namespace Valnovex.RAD2D
         }
         try
         {
-          eRetVal = this.ComRadSymbol2d.Units;
+          eRetVal = (Valnovex.RAD2D.StyleUnitsConstants)this.ComRadSymbol2d.Units;
         }
         catch (Exception e)
         {
@@ -2547,7 +2547,7 @@ namespace Valnovex.RAD2D
 
         try
         {
-          eRetVal = this.ComRadSymbol2d.UpdateOptions;
+          eRetVal = (Valnovex.RAD2D.OLEUpdateOptionConstant)this.ComRadSymbol2d.UpdateOptions;
         }
         catch (Exception e)
         {
@@ -2572,7 +2572,7 @@ namespace Valnovex.RAD2D
 
         try
         {
-          this.ComRadSymbol2d.UpdateOptions = value;
+          this.ComRadSymbol2d.UpdateOptions = (Valnovex.RAD2D.Interop.RAD2D.OLEUpdateOptionConstant)value;
         }
         catch (Exception e)
         {

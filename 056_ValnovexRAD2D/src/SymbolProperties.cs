@@ -463,7 +463,7 @@ namespace Valnovex.RAD2D
 
 				// The event type is passed straight to COM. The returned COM action is wrapped in
 				// a new Action each time this is called.
-				comAction = ComRadObject.GetEventAction(eventType);
+				comAction = ComRadObject.GetEventAction((Valnovex.RAD2D.Interop.RAD2D.EventType)eventType);
 				retAction = new Action(comAction);
 
 				if (retAction == null)
@@ -1024,7 +1024,7 @@ namespace Valnovex.RAD2D
 			{
 				// All four arguments go to COM unchanged. With logging on, a null actionID or
 				// codeBase throws in the ToString call during logging, before this try block.
-				ComRadObject.SetEventAction(eventType, actionType, actionID, codeBase);
+				ComRadObject.SetEventAction((Valnovex.RAD2D.Interop.RAD2D.EventType)eventType, (Valnovex.RAD2D.Interop.RAD2D.ActionType)actionType, actionID, codeBase);
 			}
 			catch (Exception ex)
 			{
@@ -1061,7 +1061,7 @@ namespace Valnovex.RAD2D
 
 			try
 			{
-				ComRadObject.SetEventAction(eventType, actionType, actionID, codeBase);
+				ComRadObject.SetEventAction((Valnovex.RAD2D.Interop.RAD2D.EventType)eventType, (Valnovex.RAD2D.Interop.RAD2D.ActionType)actionType, actionID, codeBase);
 			}
 			catch (Exception ex)
 			{

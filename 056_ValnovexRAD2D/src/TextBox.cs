@@ -331,7 +331,7 @@ namespace Valnovex.RAD2D
                         // member, so any packed colour reaches the COM property as it is. The
                         // engine decides whether to accept the value, and if it rejects it the
                         // error goes to HandleRADError.
-                        ComRadTextBox.BorderLineColor = (ColorConstants)(Int32)uiCol;
+                        ComRadTextBox.BorderLineColor = (Valnovex.RAD2D.Interop.RAD2D.ColorConstants)(Int32)uiCol;
                     }
                     catch (Exception ex)
                     {
@@ -592,7 +592,7 @@ namespace Valnovex.RAD2D
                 }
                 try
                 {
-                    oRetVal = ComRadTextBox.BorderType;
+                    oRetVal = (Valnovex.RAD2D.TextBorderTypeConstants)ComRadTextBox.BorderType;
                 }
                 catch (Exception ex)
                 {
@@ -619,7 +619,7 @@ namespace Valnovex.RAD2D
                         // The enum value is forwarded unchecked. An integer cast to
                         // TextBorderTypeConstants that names no member is left for the COM object
                         // to accept or reject.
-                        ComRadTextBox.BorderType = value;
+                        ComRadTextBox.BorderType = (Valnovex.RAD2D.Interop.RAD2D.TextBorderTypeConstants)value;
                     }
                     catch (Exception ex)
                     {
@@ -806,7 +806,7 @@ namespace Valnovex.RAD2D
                         // 0xFFFFFF = 16777215.
                         uiCol = (((UInt32)iBlue << 16) | ((UInt32)iGreen << 8) | iRed);
                         uiCol &= 0xffffff;
-                        ComRadTextBox.FillColor = (ColorConstants)(Int32)uiCol;
+                        ComRadTextBox.FillColor = (Valnovex.RAD2D.Interop.RAD2D.ColorConstants)(Int32)uiCol;
                     }
                     catch (Exception ex)
                     {
@@ -896,7 +896,7 @@ namespace Valnovex.RAD2D
                 }
                 try
                 {
-                    oRetVal = ComRadTextBox.FlowDirection;
+                    oRetVal = (Valnovex.RAD2D.TextFlowDirectionConstants)ComRadTextBox.FlowDirection;
                 }
                 catch (Exception ex)
                 {
@@ -922,7 +922,7 @@ namespace Valnovex.RAD2D
                     {
                         // The flow direction enum is forwarded as given. Its interplay with
                         // FlowOrientation is handled entirely by the engine, not by this wrapper.
-                        ComRadTextBox.FlowDirection = value;
+                        ComRadTextBox.FlowDirection = (Valnovex.RAD2D.Interop.RAD2D.TextFlowDirectionConstants)value;
                     }
                     catch (Exception ex)
                     {
@@ -951,7 +951,7 @@ namespace Valnovex.RAD2D
                 }
                 try
                 {
-                    oRetVal = ComRadTextBox.FlowOrientation;
+                    oRetVal = (Valnovex.RAD2D.TextFlowOrientationConstants)ComRadTextBox.FlowOrientation;
                 }
                 catch (Exception ex)
                 {
@@ -976,7 +976,7 @@ namespace Valnovex.RAD2D
                     }
                     try
                     {
-                        ComRadTextBox.FlowOrientation = value;
+                        ComRadTextBox.FlowOrientation = (Valnovex.RAD2D.Interop.RAD2D.TextFlowOrientationConstants)value;
                     }
                     catch (Exception ex)
                     {
@@ -1171,7 +1171,7 @@ namespace Valnovex.RAD2D
                 }
                 try
                 {
-                    oRetVal = ComRadTextBox.HeightLock;
+                    oRetVal = (Valnovex.RAD2D.TextBoxLockConstants)ComRadTextBox.HeightLock;
                 }
                 catch (Exception ex)
                 {
@@ -1197,7 +1197,7 @@ namespace Valnovex.RAD2D
                     {
                         // Changing the lock only updates the COM attribute. This wrapper does not
                         // adjust Height or MinimumHeight to match the new lock.
-                        ComRadTextBox.HeightLock = value;
+                        ComRadTextBox.HeightLock = (Valnovex.RAD2D.Interop.RAD2D.TextBoxLockConstants)value;
                     }
                     catch (Exception ex)
                     {
@@ -1227,7 +1227,7 @@ namespace Valnovex.RAD2D
                 }
                 try
                 {
-                    oRetVal = ComRadTextBox.HorizontalJustification;
+                    oRetVal = (Valnovex.RAD2D.TextHorizontalJustificationConstants)ComRadTextBox.HorizontalJustification;
                 }
                 catch (Exception ex)
                 {
@@ -1254,7 +1254,7 @@ namespace Valnovex.RAD2D
                         // The horizontal part of the justification is written through its own COM
                         // property. The combined Justification attribute below is a separate
                         // member of this class.
-                        ComRadTextBox.HorizontalJustification = value;
+                        ComRadTextBox.HorizontalJustification = (Valnovex.RAD2D.Interop.RAD2D.TextHorizontalJustificationConstants)value;
                     }
                     catch (Exception ex)
                     {
@@ -2047,7 +2047,7 @@ namespace Valnovex.RAD2D
                 }
                 try
                 {
-                    oRetVal = ComRadTextBox.TextBoxAlignment;
+                    oRetVal = (Valnovex.RAD2D.TextAlignmentConstants)ComRadTextBox.TextBoxAlignment;
                 }
                 catch (Exception ex)
                 {
@@ -2073,7 +2073,7 @@ namespace Valnovex.RAD2D
                     {
                         // The alignment enum is forwarded unchecked, like the other enum-typed
                         // setters.
-                        ComRadTextBox.TextBoxAlignment = value;
+                        ComRadTextBox.TextBoxAlignment = (Valnovex.RAD2D.Interop.RAD2D.TextAlignmentConstants)value;
                     }
                     catch (Exception ex)
                     {
@@ -2156,7 +2156,7 @@ namespace Valnovex.RAD2D
                 }
                 try
                 {
-                    oRetVal = ComRadTextBox.Units;
+                    oRetVal = (Valnovex.RAD2D.StyleUnitsConstants)ComRadTextBox.Units;
                 }
                 catch (Exception ex)
                 {
@@ -2188,7 +2188,7 @@ namespace Valnovex.RAD2D
                              value == StyleUnitsConstants.igWorldStyleUnits
                             )
                         {
-                            ComRadTextBox.Units = value;
+                            ComRadTextBox.Units = (Valnovex.RAD2D.Interop.RAD2D.StyleUnitsConstants)value;
                         }
                     }
                     catch (Exception ex)
@@ -2219,7 +2219,7 @@ namespace Valnovex.RAD2D
                 }
                 try
                 {
-                    oRetVal = ComRadTextBox.VerticalJustification;
+                    oRetVal = (Valnovex.RAD2D.TextVerticalJustificationConstants)ComRadTextBox.VerticalJustification;
                 }
                 catch (Exception ex)
                 {
@@ -2245,7 +2245,7 @@ namespace Valnovex.RAD2D
                     {
                         // The vertical part of the justification is written on its own.
                         // HorizontalJustification and Justification are set separately.
-                        ComRadTextBox.VerticalJustification = value;
+                        ComRadTextBox.VerticalJustification = (Valnovex.RAD2D.Interop.RAD2D.TextVerticalJustificationConstants)value;
                     }
                     catch (Exception ex)
                     {
@@ -2330,7 +2330,7 @@ namespace Valnovex.RAD2D
                 }
                 try
                 {
-                    oRetVal = ComRadTextBox.WidthLock;
+                    oRetVal = (Valnovex.RAD2D.TextBoxLockConstants)ComRadTextBox.WidthLock;
                 }
                 catch (Exception ex)
                 {
@@ -2356,7 +2356,7 @@ namespace Valnovex.RAD2D
                     {
                         // Changing the lock does not touch MinimumWidth or Width here; any
                         // follow-on resizing is done by the engine.
-                        ComRadTextBox.WidthLock = value;
+                        ComRadTextBox.WidthLock = (Valnovex.RAD2D.Interop.RAD2D.TextBoxLockConstants)value;
                     }
                     catch (Exception ex)
                     {
@@ -2385,7 +2385,7 @@ namespace Valnovex.RAD2D
                 }
                 try
                 {
-                    oRetVal = ComRadTextBox.Justification;
+                    oRetVal = (Valnovex.RAD2D.TextJustificationConstants)ComRadTextBox.Justification;
                 }
                 catch (Exception ex)
                 {
@@ -2412,7 +2412,7 @@ namespace Valnovex.RAD2D
                         // The combined justification is written through its own COM property.
                         // Whether the horizontal and vertical properties change with it is decided
                         // by the engine.
-                        ComRadTextBox.Justification = value;
+                        ComRadTextBox.Justification = (Valnovex.RAD2D.Interop.RAD2D.TextJustificationConstants)value;
                     }
                     catch (Exception ex)
                     {
@@ -2442,7 +2442,7 @@ namespace Valnovex.RAD2D
                 }
                 try
                 {
-                    oRetVal = ComRadTextBox.PlacementType;
+                    oRetVal = (Valnovex.RAD2D.TextPlacementTypeConstants)ComRadTextBox.PlacementType;
                 }
                 catch (Exception ex)
                 {
@@ -2468,7 +2468,7 @@ namespace Valnovex.RAD2D
                     {
                         // The placement type is not checked against the text style here. A value
                         // the engine refuses raises an exception that goes to HandleRADError.
-                        ComRadTextBox.PlacementType = value;
+                        ComRadTextBox.PlacementType = (Valnovex.RAD2D.Interop.RAD2D.TextPlacementTypeConstants)value;
                     }
                     catch (Exception ex)
                     {
@@ -2497,7 +2497,7 @@ namespace Valnovex.RAD2D
                 }
                 try
                 {
-                    oRetVal = ComRadTextBox.VerticalAlignment;
+                    oRetVal = (Valnovex.RAD2D.TextVerticalAlignmentConstants)ComRadTextBox.VerticalAlignment;
                 }
                 catch (Exception ex)
                 {
@@ -2522,7 +2522,7 @@ namespace Valnovex.RAD2D
                     try
                     {
                         // The vertical alignment enum is forwarded unchanged to the COM property.
-                        ComRadTextBox.VerticalAlignment = value;
+                        ComRadTextBox.VerticalAlignment = (Valnovex.RAD2D.Interop.RAD2D.TextVerticalAlignmentConstants)value;
                     }
                     catch (Exception ex)
                     {

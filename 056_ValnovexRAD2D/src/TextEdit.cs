@@ -826,7 +826,7 @@ namespace Valnovex.RAD2D
 				{
 					// Assigned without a cast, because the property type and the COM property type
 					// are directly assignable, unlike the out enumerations in GetTextSize.
-					iRetVal = this.ComRadObject.HorizontalAlignment;
+					iRetVal = (Valnovex.RAD2D.TextHorizontalAlignmentConstants)this.ComRadObject.HorizontalAlignment;
 				}
 				catch( Exception ex )
 				{
@@ -853,7 +853,7 @@ namespace Valnovex.RAD2D
 
 				try
 				{
-					this.ComRadObject.HorizontalAlignment = value;
+					this.ComRadObject.HorizontalAlignment = (Valnovex.RAD2D.Interop.RAD2D.TextHorizontalAlignmentConstants)value;
 				}
 				catch( Exception ex )
 				{
@@ -976,7 +976,7 @@ namespace Valnovex.RAD2D
 			{
 				// tProperty is passed without conversion, unlike SetSelect and SetTextSize, which
 				// first assign their enumerations to interop-typed locals.
-				this.ComRadObject.IsPropertyShared(tProperty, ref pbShared);
+				this.ComRadObject.IsPropertyShared((Valnovex.RAD2D.Interop.RAD2D.TextPropertyConstants)tProperty, ref pbShared);
 			}
 			catch( Exception ex )
 			{
@@ -1344,7 +1344,7 @@ namespace Valnovex.RAD2D
 
 				try
 				{
-					iRetVal = this.ComRadObject.ParagraphAlignment;
+					iRetVal = (Valnovex.RAD2D.TextAlignmentConstants)this.ComRadObject.ParagraphAlignment;
 				}
 				catch( Exception ex )
 				{
@@ -1371,7 +1371,7 @@ namespace Valnovex.RAD2D
 
 				try
 				{
-					this.ComRadObject.ParagraphAlignment = value;
+					this.ComRadObject.ParagraphAlignment = (Valnovex.RAD2D.Interop.RAD2D.TextAlignmentConstants)value;
 				}
 				catch( Exception ex )
 				{
@@ -1547,7 +1547,7 @@ namespace Valnovex.RAD2D
 			{
                 // Converted to the interop enumeration before the call, the same way as
                 // SetLineLeading.
-                Interop.RAD2D.TextSelectConstants tsc = option;
+                Interop.RAD2D.TextSelectConstants tsc = (Valnovex.RAD2D.Interop.RAD2D.TextSelectConstants)option;
 				// The start and end values are passed as given; their order and range are not
 				// checked, so any invalid pair is reported only through the COM error path.
 				this.ComRadObject.SetSelect(start, end, tsc);
@@ -1578,7 +1578,7 @@ namespace Valnovex.RAD2D
 			{
                 // Converted to the interop enumeration type before the call, the counterpart of
                 // the cast back in GetTextSize.
-                Interop.RAD2D.TextSizeTypeConstants tstc = sizeType;
+                Interop.RAD2D.TextSizeTypeConstants tstc = (Valnovex.RAD2D.Interop.RAD2D.TextSizeTypeConstants)sizeType;
                 this.ComRadObject.SetTextSize(textSize, tstc);
 			}
 			catch( Exception ex )

@@ -286,7 +286,7 @@ namespace Valnovex.RAD2D
 
                 try
                 {
-                    iRetVal = this.ComRadObject.Type;
+                    iRetVal = (Valnovex.RAD2D.ObjectType)this.ComRadObject.Type;
                 }
                 catch (System.Exception err)
                 {

@@ -154,7 +154,7 @@ namespace Valnovex.RAD2D
                 {
                     // COM creates the variable from the name, formula and unit type. The result is
                     // wrapped before it is returned, so callers never hold the raw COM Variable.
-                    Valnovex.RAD2D.Interop.RAD2D.Variable oComRadVariable = ComRadObject.Add(sName, sFormula, unitTypeConst);
+                    Valnovex.RAD2D.Interop.RAD2D.Variable oComRadVariable = ComRadObject.Add(sName, sFormula, (Valnovex.RAD2D.Interop.RAD2D.UnitTypeConstants)unitTypeConst);
                     oVariable = GetVariable(oComRadVariable);
                 }
                 catch (Exception oException)
@@ -207,7 +207,7 @@ namespace Valnovex.RAD2D
             {
                 // The COM AddFromClipboard result goes through GetVariable, so a null COM result
                 // is reported as RAD2dInvalidInput.
-                Valnovex.RAD2D.Interop.RAD2D.Variable oComRadVariable = ComRadObject.AddFromClipboard(sName, unitTypeConst);
+                Valnovex.RAD2D.Interop.RAD2D.Variable oComRadVariable = ComRadObject.AddFromClipboard(sName, (Valnovex.RAD2D.Interop.RAD2D.UnitTypeConstants)unitTypeConst);
                 oVariable = GetVariable(oComRadVariable);
             }
             catch (Exception oException)
