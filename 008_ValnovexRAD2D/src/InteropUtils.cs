@@ -5,6 +5,7 @@
  * lookup, and failures surface as Rad2dException.
  */
 using System;
+using Valnovex.RAD2D.Exceptions;
 
 namespace Valnovex.RAD2D
 {
