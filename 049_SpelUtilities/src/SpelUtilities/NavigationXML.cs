@@ -160,7 +160,7 @@ namespace SpelUtilities
         /// Wykorzystywanie this jest niedozwolone, gdyż metoda jest publiczna i statyczna.
         /// </remarks>
         /// <returns>Obiekt XmlDocument</returns>
-        public static XmlDocument BuildSimpleXMLNavigation(string sItemType, string sAtt, string sOperator, string sValue, string[] sLayouts)
+        public static XmlDocument BuildSimpleXMLNavigation(string sItemType, string sAtt, string sOperator, string sValue, params string[] sLayouts)
         {
             // Single values are wrapped in one-element arrays and joined with eAnd.
             return (BuildSimpleXMLNavigation(sItemType, new string[] { sAtt }, new string[] { sOperator }, new string[] { sValue }, NavigationConjunctions.eAnd, sLayouts));
@@ -208,6 +208,11 @@ namespace SpelUtilities
             // The conjunction enum is passed to the builder as is, without
             // NavigationConjunctionsToString.
             m_objNav.AddCompoundFilter(strFilterName, Conj, strParentFilter);
+        }
+
+        public void AddCompoundFilter(string strFilterName, NavigationConjunctions Conj)
+        {
+            AddCompoundFilter(strFilterName, Conj, string.Empty);
         }
 
         /// <summary>
