@@ -3536,7 +3536,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     // The COM value converts implicitly to the wrapper type.
-                    sptc = this.ComRadObject.SymbolPropertiesDialogTabs;
+                    sptc = (Valnovex.RAD2D.SymbolPropertiesTabConstants)this.ComRadObject.SymbolPropertiesDialogTabs;
                 }
                 catch (Exception ex)
                 {
@@ -3560,7 +3560,7 @@ namespace Valnovex.RAD2D
                 {
                     // The wrapper value converts implicitly back to the interop type on
                     // assignment.
-                    this.ComRadObject.SymbolPropertiesDialogTabs = value;
+                    this.ComRadObject.SymbolPropertiesDialogTabs = (Valnovex.RAD2D.Interop.RAD2D.SymbolPropertiesTabConstants)value;
                 }
                 catch (Exception ex)
                 {
@@ -3890,7 +3890,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     // The interop window state converts implicitly to the wrapper type.
-                    ws = this.ComRadObject.WindowState;
+                    ws = (Valnovex.RAD2D.WindowStateConstants)this.ComRadObject.WindowState;
                 }
                 catch (Exception ex)
                 {
@@ -3916,7 +3916,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     // The wrapper value converts implicitly to the interop type on assignment.
-                    this.ComRadObject.WindowState = value;
+                    this.ComRadObject.WindowState = (Valnovex.RAD2D.Interop.RAD2D.WindowStateConstants)value;
                 }
                 catch (Exception ex)
                 {

@@ -414,7 +414,7 @@ namespace Valnovex.RAD2D
                 {
                     // The value is read from the engine on every call; the wrapper stores no copy
                     // of any document setting.
-                    eAngleDecimalPrecision = ComRadObject.AngleDecimalPrecision;
+                    eAngleDecimalPrecision = (Valnovex.RAD2D.PrecisionConstants)ComRadObject.AngleDecimalPrecision;
                 }
                 catch (Exception ex)
                 {
@@ -448,7 +448,7 @@ namespace Valnovex.RAD2D
                 {
                     // The value goes straight to the engine with no range check here. A value the
                     // engine refuses shows up only as a COM exception handled below.
-                    ComRadObject.AngleDecimalPrecision = value;
+                    ComRadObject.AngleDecimalPrecision = (Valnovex.RAD2D.Interop.RAD2D.PrecisionConstants)value;
                 }
                 catch (Exception ex)
                 {
@@ -483,7 +483,7 @@ namespace Valnovex.RAD2D
                     // The engine keeps the decimal and fractional precisions as separate settings.
                     // Which of them applies depends on the engine's unit mode, which AngleUnitMode
                     // reads.
-                    eAngleFractionalPrecision = ComRadObject.AngleFractionalPrecision;
+                    eAngleFractionalPrecision = (Valnovex.RAD2D.PrecisionConstants)ComRadObject.AngleFractionalPrecision;
                 }
                 catch (Exception ex)
                 {
@@ -513,7 +513,7 @@ namespace Valnovex.RAD2D
                 {
                     // Setting this does not change AngleDecimalPrecision; each precision has its
                     // own setter.
-                    ComRadObject.AngleFractionalPrecision = value;
+                    ComRadObject.AngleFractionalPrecision = (Valnovex.RAD2D.Interop.RAD2D.PrecisionConstants)value;
                 }
                 catch (Exception ex)
                 {
@@ -720,7 +720,7 @@ namespace Valnovex.RAD2D
                 {
                     // Area formatting settings are separate from the angle and distance settings
                     // in the engine, so each family is read on its own.
-                    eAreaDecimalPrecision = ComRadObject.AreaDecimalPrecision;
+                    eAreaDecimalPrecision = (Valnovex.RAD2D.PrecisionConstants)ComRadObject.AreaDecimalPrecision;
                 }
                 catch (Exception ex)
                 {
@@ -750,7 +750,7 @@ namespace Valnovex.RAD2D
                 {
                     // The value is passed unchanged and only the engine decides whether it is
                     // accepted.
-                    ComRadObject.AreaDecimalPrecision = value;
+                    ComRadObject.AreaDecimalPrecision = (Valnovex.RAD2D.Interop.RAD2D.PrecisionConstants)value;
                 }
                 catch (Exception ex)
                 {
@@ -782,7 +782,7 @@ namespace Valnovex.RAD2D
                 // Make call on internal object and handle any internal errors
                 try
                 {
-                    eAreaFractionalPrecision = ComRadObject.AreaFractionalPrecision;
+                    eAreaFractionalPrecision = (Valnovex.RAD2D.PrecisionConstants)ComRadObject.AreaFractionalPrecision;
                 }
                 catch (Exception ex)
                 {
@@ -812,7 +812,7 @@ namespace Valnovex.RAD2D
                 {
                     // Written straight to the engine; no other property of this wrapper is updated
                     // as a side effect.
-                    ComRadObject.AreaFractionalPrecision = value;
+                    ComRadObject.AreaFractionalPrecision = (Valnovex.RAD2D.Interop.RAD2D.PrecisionConstants)value;
                 }
                 catch (Exception ex)
                 {
@@ -1615,7 +1615,7 @@ namespace Valnovex.RAD2D
                 {
                     // Distance precision is a setting of its own in the engine, apart from the
                     // angle and area precisions.
-                    eDistanceDecimalPrecision = ComRadObject.DistanceDecimalPrecision;
+                    eDistanceDecimalPrecision = (Valnovex.RAD2D.PrecisionConstants)ComRadObject.DistanceDecimalPrecision;
                 }
                 catch (Exception ex)
                 {
@@ -1644,7 +1644,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     // The value goes to the engine unchanged.
-                    ComRadObject.DistanceDecimalPrecision = value;
+                    ComRadObject.DistanceDecimalPrecision = (Valnovex.RAD2D.Interop.RAD2D.PrecisionConstants)value;
                 }
                 catch (Exception ex)
                 {
@@ -1675,7 +1675,7 @@ namespace Valnovex.RAD2D
                 // Make call on internal object and handle any internal errors
                 try
                 {
-                    eDistanceFractionalPrecision = ComRadObject.DistanceFractionalPrecision;
+                    eDistanceFractionalPrecision = (Valnovex.RAD2D.PrecisionConstants)ComRadObject.DistanceFractionalPrecision;
                 }
                 catch (Exception ex)
                 {
@@ -1704,7 +1704,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     // Only the fractional setting changes; the decimal precision keeps its value.
-                    ComRadObject.DistanceFractionalPrecision = value;
+                    ComRadObject.DistanceFractionalPrecision = (Valnovex.RAD2D.Interop.RAD2D.PrecisionConstants)value;
                 }
                 catch (Exception ex)
                 {

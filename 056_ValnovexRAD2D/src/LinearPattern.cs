@@ -1003,7 +1003,7 @@ namespace Valnovex.RAD2D
                     // is then skipped.
                     if (comObj != null)
                     {
-                        oValue = comObj.Phasing;
+                        oValue = (Valnovex.RAD2D.StrokeSequencePhaseConstants)comObj.Phasing;
                     }
                 }
                 catch (Exception e)
@@ -1036,7 +1036,7 @@ namespace Valnovex.RAD2D
                     // With a null comObj the value is silently not applied.
                     if (comObj != null)
                     {
-                        comObj.Phasing = value;
+                        comObj.Phasing = (Valnovex.RAD2D.Interop.RAD2D.StrokeSequencePhaseConstants)value;
                     }
                 }
                 catch (Exception e)
