@@ -28,10 +28,10 @@ namespace Valnovex.RAD2D.Interop.RAD2D
 
     public partial interface SimpleGraphicsBags
     {
-        object Add();
+        SimpleGraphicsBag Add();
         object Application { get; }
         int Count { get; }
         object Parent { get; }
-        object this[object index] { get; }
+        SimpleGraphicsBag this[object index] { get; }
     }
 }
