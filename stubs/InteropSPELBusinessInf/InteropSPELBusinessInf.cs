@@ -3,7 +3,7 @@
  * Associate coclasses, ProgIds SPELBO.BODispatcher and SPELBO.Associate). Its business objects
  * retrieve, create, save, delete and relate items of the plant that the data pile stand-in keeps
  * (stubs/Valnovex.BELTEVIK): navigation XML (the format of the InteropSPELUtil stand-in) becomes
- * the data pile's navigation (item type, filter, compound filters as child filters); relations
+ * the data pile's navigation (item type, filter with compound child filters, layout); relations
  * are rows of the plant's ItemRelationship table (RelationName, LeftID, RightID). After a new
  * item, a save or a delete it publishes the item event (AfterNewItem, AfterSaveItem,
  * AfterDeleteItem; InData "item" and "ConnectionID") through the observer hub's COM classes, as
@@ -249,14 +249,19 @@ namespace InteropSPELBusinessInf
             Plant.Command("CREATE TABLE IF NOT EXISTS " + Plant.Quote(Relations) + " (RelationName TEXT, LeftID TEXT, RightID TEXT)").ExecuteNonQuery();
         }
 
-        /// <summary>The data pile's navigation of a navigation XML: its item type and its filter.</summary>
+        /// <summary>The data pile's navigation of a navigation XML: its item type, filter and layout.</summary>
         internal static ISPNavigation Navigation(string xml)
         {
             var document = new XmlDocument { XmlResolver = null };
             document.LoadXml(xml);
             string type = document.DocumentElement.GetAttribute("ItemType");
-            XmlElement filter = document.DocumentElement["Filter"];
-            return new PlantNavigation { ParentItemType = type, Filter = filter == null ? new PlantFilter { ItemType = type } : Filter(filter, type, null) };
+            XmlElement filter = document.DocumentElement["Filter"], layout = document.DocumentElement["Layout"];
+            return new PlantNavigation
+            {
+                ParentItemType = type,
+                Filter = filter == null ? new PlantFilter { ItemType = type } : Filter(filter, type, null),
+                Layout = layout == null ? null : new PlantLayout(layout.ChildNodes.OfType<XmlElement>().Select(e => e.GetAttribute("Name")))
+            };
         }
 
         /// <summary>

@@ -152,27 +152,11 @@ namespace Valnovex.BELTEVIK.StandIn
         /// </summary>
         public int CreateCollection(ref ISPNavigation NavigationObject, ref ISPItems rCollectionObject, ref string sAdditionalWhere, ref bool bParentIDs)
         {
-            ISPFilter filter = NavigationObject.Filter;
-            string typeName = Convert.ToString(filter != null ? filter.ItemType : NavigationObject.ParentItemType);
-            if (!Plant.ItemTypeNames().Contains(typeName))
-                return Fail("Item type " + typeName + " is not in the plant.");
-            var type = new PlantItemType(typeName);
-            var where = new List<string>();
             var values = new List<object>();
-            if (NavigationObject.ParentItemID != null && filter == null)
-            {
-                where.Add(Plant.Quote(Plant.IdColumn) + " = @p" + values.Count);
-                values.Add(Convert.ToString(NavigationObject.ParentItemID));
-            }
-            if (filter != null)
-            {
-                string condition;
-                try { condition = Condition(filter, values); }
-                catch (ArgumentException e) { return Fail(e.Message); }
-                if (condition.Length > 0) where.Add("(" + condition + ")");
-            }
-            if (!string.IsNullOrEmpty(sAdditionalWhere)) where.Add("(" + sAdditionalWhere + ")");
-            string sql = "SELECT * FROM " + Plant.Quote(typeName) + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "");
+            string sql, typeName;
+            try { sql = Query(NavigationObject, "*", sAdditionalWhere, values, out typeName); }
+            catch (ArgumentException e) { return Fail(e.Message); }
+            var type = new PlantItemType(typeName);
             var items = rCollectionObject as PlantItems ?? new PlantItems();
             try
             {
@@ -192,6 +176,29 @@ namespace Valnovex.BELTEVIK.StandIn
             }
             rCollectionObject = items;
             return 0;
+        }
+
+        /// <summary>
+        /// The query of the navigation's item type (its filter's, else its parent item type; a view
+        /// of the plant is one too) for the columns given, with the filter's condition and the
+        /// additional where clause.
+        /// </summary>
+        private static string Query(ISPNavigation navigation, string columns, string additionalWhere, List<object> values, out string typeName)
+        {
+            ISPFilter filter = navigation.Filter;
+            typeName = Convert.ToString(filter != null ? filter.ItemType : navigation.ParentItemType);
+            if (!Plant.Columns(typeName).Contains(Plant.IdColumn))
+                throw new ArgumentException("Item type " + typeName + " is not in the plant.");
+            var where = new List<string>();
+            if (navigation.ParentItemID != null && filter == null)
+            {
+                where.Add(Plant.Quote(Plant.IdColumn) + " = @p" + values.Count);
+                values.Add(Convert.ToString(navigation.ParentItemID));
+            }
+            string condition = filter != null ? Condition(filter, values) : "";
+            if (condition.Length > 0) where.Add("(" + condition + ")");
+            if (!string.IsNullOrEmpty(additionalWhere)) where.Add("(" + additionalWhere + ")");
+            return "SELECT " + columns + " FROM " + Plant.Quote(typeName) + " AS t" + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "");
         }
 
         /// <summary>
@@ -286,7 +293,49 @@ namespace Valnovex.BELTEVIK.StandIn
         void WelleLia._SPDataPile.ISPDataPile_BeginTrans() => throw new NotSupportedException();
         void WelleLia._SPDataPile.ISPDataPile_CommitTrans() => throw new NotSupportedException();
         void WelleLia._SPDataPile.ISPDataPile_RollbackTrans() => throw new NotSupportedException();
-        int WelleLia._SPDataPile.FormQuery(ref ISPNavigation NavigationObject, ref string sqlout, ref WelleLia.AttMaps TCAtts, ref string sAdditionalWhere, ref bool bAlwaysGetID, ref bool bGroupByLayout, ref bool bParentIDs) => throw new NotSupportedException();
+        /// <summary>
+        /// The SQL that reads the navigation's rows: SP_ID, then the layout's attributes; an
+        /// attribute "RelType.Name" is Name of the item that the row's SP_RelID names, in item type
+        /// Type. The rows are taken with the filter's values as parameters into the temporary
+        /// table NavigationRows, which the SQL reads.
+        /// </summary>
+        int WelleLia._SPDataPile.FormQuery(ref ISPNavigation NavigationObject, ref string sqlout, ref WelleLia.AttMaps TCAtts, ref string sAdditionalWhere, ref bool bAlwaysGetID, ref bool bGroupByLayout, ref bool bParentIDs)
+        {
+            var values = new List<object>();
+            try
+            {
+                var columns = new List<string> { Plant.Quote(Plant.IdColumn) };
+                string typeName = Convert.ToString(NavigationObject.Filter != null ? NavigationObject.Filter.ItemType : NavigationObject.ParentItemType);
+                if (NavigationObject.Layout != null)
+                    foreach (ISPTPAttribute attribute in NavigationObject.Layout.Attributes)
+                        columns.Add(Column(typeName, Convert.ToString(attribute.Name)) + " AS " + Plant.Quote(Convert.ToString(attribute.Name)));
+                string query = Query(NavigationObject, string.Join(", ", columns), sAdditionalWhere, values, out typeName);
+                Plant.Command("DROP TABLE IF EXISTS temp.NavigationRows").ExecuteNonQuery();
+                Plant.Command("CREATE TEMP TABLE NavigationRows AS " + query, values.ToArray()).ExecuteNonQuery();
+            }
+            catch (Exception e) when (e is ArgumentException || e is SqliteException)
+            {
+                return Fail(e.Message);
+            }
+            sqlout = "SELECT * FROM temp.NavigationRows";
+            return 0;
+        }
+
+        private static string Column(string typeName, string name)
+        {
+            int dot = name.IndexOf('.');
+            if (dot < 0) return "t." + Plant.Quote(name);
+            string path = name.Substring(0, dot);
+            foreach (string column in Plant.Columns(typeName))
+            {
+                if (!column.StartsWith("SP_") || !column.EndsWith("ID") || column.Length <= 5) continue;
+                string relation = column.Substring(3, column.Length - 5);
+                string target = path.StartsWith(relation) ? path.Substring(relation.Length) : null;
+                if (!string.IsNullOrEmpty(target) && Plant.Columns(target).Contains(Plant.IdColumn))
+                    return "(SELECT " + Plant.Quote(name.Substring(dot + 1)) + " FROM " + Plant.Quote(target) + " WHERE " + Plant.Quote(Plant.IdColumn) + " = t." + Plant.Quote(column) + ")";
+            }
+            throw new ArgumentException("Attribute " + name + " is not in item type " + typeName + ".");
+        }
         ISPItems WelleLia._SPDataPile.ExecuteQuery(ref ISPNavigation NavigationObject, ref string sql, ref WelleLia.AttMaps TCAtts, ref int status) => throw new NotSupportedException();
         object WelleLia._SPDataPile.ExecuteVariantQuery(ref ISPNavigation NavigationObject, ref string sql, ref bool bGroupByLayout, ref bool bInClause, ref WelleLia.AttMaps TCAtts, ref object vData, ref object vNames) => throw new NotSupportedException();
         int WelleLia._SPDataPile.GetDBValue(int lEntityNo, int lID, ref WelleLia.NameValuePairs AttsList, string strAttributeName) => throw new NotSupportedException();

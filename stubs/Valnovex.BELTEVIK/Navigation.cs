@@ -2,7 +2,7 @@
  * Stand-in for the data layer's navigation, filter and criteria (the native SPNavigation, SPFilter
  * and SPCriterions coclasses, answering under their CLSIDs): what the data pile's CreateCollection
  * reads to pick the item type and the criteria items must meet, with child filters for the
- * compound ones (see DataPile.cs).
+ * compound ones, and the layout whose attributes FormQuery's rows hold (see DataPile.cs).
  */
 using System;
 using System.Collections;
@@ -51,6 +51,34 @@ namespace Valnovex.BELTEVIK.StandIn
 
         public bool FilterItem(ref ISPItem inISPItem) => throw new NotSupportedException();
         public int FilterItems(ref ISPItems inISPItems, ref ISPItems outISPItems) => throw new NotSupportedException();
+    }
+
+    /// <summary>A navigation's layout: the attributes its rows hold, in order.</summary>
+    public class PlantLayout : ISPTPLayout
+    {
+        public PlantLayout(IEnumerable<string> names)
+        {
+            Attributes = new PlantLayoutAttributes(names);
+        }
+
+        public ISPTPAttributes Attributes { get; }
+    }
+
+    public class PlantLayoutAttributes : ISPTPAttributes
+    {
+        private readonly List<ISPTPAttribute> m_attributes = new List<ISPTPAttribute>();
+
+        public PlantLayoutAttributes(IEnumerable<string> names)
+        {
+            foreach (string name in names) m_attributes.Add(new PlantLayoutAttribute { Name = name });
+        }
+
+        public IEnumerator GetEnumerator() => m_attributes.GetEnumerator();
+    }
+
+    public class PlantLayoutAttribute : ISPTPAttribute
+    {
+        public object Name { get; set; }
     }
 
     /// <summary>A filter's child filters (compound filters), in the order added.</summary>

@@ -10,9 +10,9 @@ CREATE TABLE Cable (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, FromItem TEXT, ToItem 
   SP_PlantGroupID TEXT, SP_PlantItemGroupID TEXT, SP_CableAssemblyID TEXT, CableCategory INTEGER, SP_ConnectionSide1ID TEXT, SP_ConnectionSide2ID TEXT);
 INSERT INTO Cable (SP_ID, ItemTag, FromItem, ToItem, Length) VALUES ('C0001', 'C-101', 'SWB-1', 'M0001', 42.5);
 INSERT INTO Cable (SP_ID, ItemTag, FromItem, ToItem, Length) VALUES ('C0002', 'C-102', 'SWB-1', 'M0002', 18.0);
--- Two cables of one parallel cable group (SP_PlantItemGroupID), on transformer TR-1's side.
-INSERT INTO Cable (SP_ID, ItemTag, FromItem, ToItem, Length, SP_PlantItemGroupID, CableCategory) VALUES ('C0003', 'C-301', 'T0001', 'B0001', 12.0, 'G1', 1);
-INSERT INTO Cable (SP_ID, ItemTag, FromItem, ToItem, Length, SP_PlantItemGroupID, CableCategory) VALUES ('C0004', 'C-302', 'T0001', 'B0001', 12.0, 'G1', 1);
+-- A cable of parallel cable group G1 (SP_PlantItemGroupID) and one that may join it, on TR-1's side.
+INSERT INTO Cable (SP_ID, ItemTag, FromItem, ToItem, Length, SP_PlantItemGroupID, CableCategory, SP_ConnectionSide1ID, SP_ConnectionSide2ID) VALUES ('C0003', 'C-301', 'T0001', 'B0001', 12.0, 'G1', 1, 'T0001', 'B0001');
+INSERT INTO Cable (SP_ID, ItemTag, FromItem, ToItem, Length, CableCategory, SP_ConnectionSide1ID, SP_ConnectionSide2ID) VALUES ('C0004', 'C-302', 'T0001', 'B0001', 12.0, 1, 'T0001', 'B0001');
 -- Electrical equipment that may work in parallel (see 023's SPELParallelEquipments.xml).
 CREATE TABLE Transformer (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, ItemTypeName TEXT DEFAULT 'Transformer', SP_PlantGroupID TEXT);
 INSERT INTO Transformer (SP_ID, ItemTag, SP_PlantGroupID) VALUES ('T0001', 'TR-1', 'A1');
@@ -26,5 +26,6 @@ INSERT INTO Bus (SP_ID, ItemTag, SP_PlantGroupID) VALUES ('B0001', 'BUS-1', 'A1'
 CREATE TABLE ParallelEquipment (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAULT 'ParallelEquipment', SP_Item1ID TEXT, SP_Item2ID TEXT, SP_Direction INTEGER);
 CREATE TABLE ParallelPlantItemJoin (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAULT 'ParallelPlantItemJoin', SP_ParallelEquipmentID TEXT, SP_PlantItemJoin1ID TEXT, SP_PlantItemJoin2ID TEXT);
 -- Every plant item, whatever its type, with its type's name.
-CREATE VIEW PlantItem AS SELECT SP_ID, ItemTag, 'Motor' AS ItemTypeName FROM Motor UNION ALL SELECT SP_ID, ItemTag, ItemTypeName FROM Cable
+ALTER TABLE Motor ADD COLUMN ItemTypeName TEXT DEFAULT 'Motor';
+CREATE VIEW PlantItem AS SELECT SP_ID, ItemTag, ItemTypeName FROM Motor UNION ALL SELECT SP_ID, ItemTag, ItemTypeName FROM Cable
   UNION ALL SELECT SP_ID, ItemTag, ItemTypeName FROM Transformer UNION ALL SELECT SP_ID, ItemTag, ItemTypeName FROM Bus;
