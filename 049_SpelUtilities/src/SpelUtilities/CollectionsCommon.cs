@@ -13,7 +13,12 @@ namespace SpelUtilities
         /// <summary>
         /// Sorts in descending order.
         /// </summary>
-        eDesc = 1
+        eDesc = 1,
+
+        /// <summary>
+        /// The name 117's DocumentBo uses for eDesc.
+        /// </summary>
+        desc = eDesc
     }
 
     /// <summary>
@@ -29,6 +34,11 @@ namespace SpelUtilities
         /// <summary>
         /// Sorts alphanumerically.
         /// </summary>
-        eAlfaNum = 1
+        eAlfaNum = 1,
+
+        /// <summary>
+        /// The name 117's DocumentBo uses for eNum.
+        /// </summary>
+        numeric = eNum
     }
 }
