@@ -342,6 +342,7 @@ namespace InteropSPELWrappers {
         extern Valnovex.BELTEVIK.SPEnumAttributionType Valnovex.BELTEVIK.ISPAttribution.ItemType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         extern string Valnovex.BELTEVIK.ISPAttribution.ItemTypeName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         extern object Valnovex.BELTEVIK.ISPAttribution.Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern int Valnovex.BELTEVIK.ISPAttribution.DBUniqueID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         extern int Valnovex.BELTEVIK.ISPAttribution.ReadOnlyMask { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

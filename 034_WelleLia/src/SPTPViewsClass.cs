@@ -109,6 +109,8 @@ namespace WelleLia {
     [TypeLibFunc(TypeLibFuncFlags.FHidden)]
     [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
     extern System.Collections.IEnumerator Valnovex.BELTEVIK.ISPTPViews.GetEnumerator();
+
+    extern Valnovex.BELTEVIK.ISPTPView Valnovex.BELTEVIK.ISPTPViews.this[[In, MarshalAs(UnmanagedType.Struct)] object vntIndexKey] { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void GetViews([In, Out, Optional, MarshalAs(UnmanagedType.Struct)] ref object ViewName);
     [MethodImpl(MethodImplOptions.InternalCall)]

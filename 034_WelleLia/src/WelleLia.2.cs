@@ -438,6 +438,8 @@ namespace WelleLia
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Remove([In, Out, MarshalAs(UnmanagedType.Struct)] ref object vntIndexKey);
 
+        extern Valnovex.BELTEVIK.ISPItemRelationship Valnovex.BELTEVIK.ISPItemRelationships.this[[In, MarshalAs(UnmanagedType.Struct)] object vntIndexKey] { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Dispose();
 

@@ -176,7 +176,9 @@ namespace WelleLia
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object get_Name();
 
-        extern object Valnovex.BELTEVIK.ISPTPAttribute.Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern object Valnovex.BELTEVIK.ISPTPAttribute.Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        extern int Valnovex.BELTEVIK.ISPTPAttribute.AttributeID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
         /// <summary>
         /// AttributeID is a plain int, also reachable as a property through the explicit
@@ -372,6 +374,9 @@ namespace WelleLia
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern IEnumerator Valnovex.BELTEVIK.ISPTPAttributes.GetEnumerator();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern bool Valnovex.BELTEVIK.ISPTPAttributes.Add([In(), Out(), MarshalAs(UnmanagedType.Interface)] ref Valnovex.BELTEVIK.ISPTPAttribute rSPTPAttribute);
 
         /// <summary>
         /// Add for callers holding an ISPTPAttributeNET variable; the in/out ref allows the native

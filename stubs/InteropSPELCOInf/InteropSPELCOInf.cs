@@ -3,7 +3,8 @@
  * IConnection; InteropSPELCO: ConnectionPoolClass), with the members their callers use. Every
  * connection ID reaches the one plant of the run (the data pile stand-in's, opened by SpelHost
  * --plant): a connection hands on its data pile and runs its transactions there. The stand-in
- * plant has no projects; the items buffer flag is kept per connection.
+ * plant has no projects; the items buffer flag and the active operating case's name are kept per
+ * connection.
  */
 using System.Collections.Generic;
 using Valnovex.BELTEVIK.StandIn;
@@ -17,7 +18,8 @@ namespace InteropSPELCOInf
 
     public interface IConnection
     {
-        object DataPile { get; }
+        Valnovex.BELTEVIK.ISPDataPile DataPile { get; }
+        string ActiveCaseName { get; set; }
         bool HasProjects { get; }
         bool UseItemsBuffer { get; set; }
         void BeginTrans();
@@ -47,7 +49,8 @@ namespace InteropSPELCO
 
         private class Connection : IConnection
         {
-            public object DataPile => Plant.DataPile;
+            public Valnovex.BELTEVIK.ISPDataPile DataPile => Plant.DataPile;
+            public string ActiveCaseName { get; set; } = string.Empty;
             public bool HasProjects => false;
             public bool UseItemsBuffer { get; set; } = true;
             public void BeginTrans() => Plant.DataPile.BeginTrans();

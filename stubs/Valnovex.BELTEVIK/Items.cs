@@ -183,6 +183,7 @@ namespace Valnovex.BELTEVIK.StandIn
         public ISPEnumeratedAttributes ISPEnumAtts { get; set; }
         public int ReadOnlyMask { get; set; }
         public int Index { get; set; }
+        public int DBUniqueID => Index + 1;
 
         /// <summary>True when the application's bit is in the read-only mask.</summary>
         public bool CheckReadOnlyMask(ref SPApplicationType ApplicationType) => (ReadOnlyMask & (1 << (int)ApplicationType)) != 0;

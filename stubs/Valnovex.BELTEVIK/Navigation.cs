@@ -74,11 +74,18 @@ namespace Valnovex.BELTEVIK.StandIn
         }
 
         public IEnumerator GetEnumerator() => m_attributes.GetEnumerator();
+
+        public bool Add(ref ISPTPAttribute rSPTPAttribute)
+        {
+            m_attributes.Add(rSPTPAttribute);
+            return true;
+        }
     }
 
     public class PlantLayoutAttribute : ISPTPAttribute
     {
         public object Name { get; set; }
+        public int AttributeID { get; set; }
     }
 
     /// <summary>A filter's child filters (compound filters), in the order added.</summary>

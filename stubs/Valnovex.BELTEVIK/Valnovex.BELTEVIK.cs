@@ -54,6 +54,7 @@ namespace Valnovex.BELTEVIK
         ISPEnumeratedAttributes ISPEnumAtts { get; set; }
         int ReadOnlyMask { get; set; }
         int Index { get; set; }
+        int DBUniqueID { get; }
         bool CheckReadOnlyMask([In, Out, MarshalAs(UnmanagedType.I4)] ref SPApplicationType ApplicationType);
     }
 
@@ -308,6 +309,7 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("E1C02FF2-4FA2-5B06-BC05-6512ACD87E3E"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPItemRelationships
     {
+        ISPItemRelationship this[object vntIndexKey] { get; }
     }
 
     [ComImport, Guid("7CE7D01D-6A3D-5534-8B76-AEF62FEBF17C"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -512,7 +514,8 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("B7CB2430-96E5-581F-8C2E-199F534682E2"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPTPAttribute
     {
-        object Name { get; }
+        object Name { get; set; }
+        int AttributeID { get; set; }
     }
 
     [ComImport, Guid("7EB08B02-ACDB-533C-814C-A5B6BA69903C"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -527,6 +530,7 @@ namespace Valnovex.BELTEVIK
     public interface ISPTPAttributes
     {
         IEnumerator GetEnumerator();
+        bool Add(ref ISPTPAttribute rSPTPAttribute);
     }
 
     [ComImport, Guid("99C5E6FF-19DB-5392-BE5A-70004A268B45"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -604,6 +608,7 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("67A5628F-BDB6-5396-BF8F-63A9C690DF38"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPTPView
     {
+        ISPAttributions Attribution { get; }
     }
 
     [ComImport, Guid("5F7ACC80-CEF2-570F-BADC-5C263281731F"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -621,6 +626,8 @@ namespace Valnovex.BELTEVIK
     public interface ISPTPViews
     {
         System.Collections.IEnumerator GetEnumerator();
+        void GetViews(ref object ViewName);
+        ISPTPView this[object vntIndexKey] { get; }
     }
 
     [ComImport, Guid("C49E7D1C-4283-57E1-825F-F6C392B871C7"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
