@@ -122,15 +122,10 @@ namespace InteropSPELBusinessInf
         public int NewISPItem(bool persist, string itemType, ref ISPItem item, ISPItem sourceItem, string templateName, object attributes)
         {
             bool later = false;
-            ISPItem made = null, none = null;
+            ISPItem made = null;
             ISPAttributes noAttributes = null;
-            if (Plant.DataPile.ItemFactory(ref later, ref itemType, ref made, ref none, ref noAttributes) != 0) return Fail(Plant.DataPile.LastErrorMessage);
-            foreach (ISPAttribute attribute in made.Attributes)
-            {
-                if (attribute.AttName == Plant.IdColumn) continue;
-                if (attribute.AttName == "ItemTypeName") attribute.Value = itemType;
-                if (sourceItem != null && Has(sourceItem, attribute.AttName)) attribute.Value = sourceItem.Attributes[attribute.AttName].Value;
-            }
+            if (Plant.DataPile.ItemFactory(ref later, ref itemType, ref made, ref sourceItem, ref noAttributes) != 0) return Fail(Plant.DataPile.LastErrorMessage);
+            if (Has(made, "ItemTypeName")) made.Attributes["ItemTypeName"].Value = itemType;
             if (persist && made.Commit() != 0) return Fail(Message(made));
             item = made;
             Publish("AfterNewItem", made);
@@ -140,7 +135,7 @@ namespace InteropSPELBusinessInf
         public int DeleteItem(ISPItem item, bool permanent, string reason)
         {
             if (item.Delete(ref permanent) != 0) return Fail(Message(item));
-            EnsureRelations();
+            Plant.EnsureRelations();
             Plant.Command("DELETE FROM " + Plant.Quote(Relations) + " WHERE LeftID = @p0 OR RightID = @p0", item.ID).ExecuteNonQuery();
             Publish("AfterDeleteItem", item);
             return 0;
@@ -195,14 +190,13 @@ namespace InteropSPELBusinessInf
 
         public int RelateIspItem(string relationName, object left, object right, string leftItemType, string rightItemType)
         {
-            EnsureRelations();
-            Plant.Command("INSERT INTO " + Plant.Quote(Relations) + " (RelationName, LeftID, RightID) VALUES (@p0, @p1, @p2)", relationName, Id(left), Id(right)).ExecuteNonQuery();
+            Plant.Relate(relationName, Id(left), Id(right));
             return 0;
         }
 
         public int UnRelateIspItem(string relationName, object left, object right, string leftItemType, string rightItemType)
         {
-            EnsureRelations();
+            Plant.EnsureRelations();
             Plant.Command("DELETE FROM " + Plant.Quote(Relations) + " WHERE RelationName = @p0 AND LeftID = @p1 AND RightID = @p2", relationName, Id(left), Id(right)).ExecuteNonQuery();
             return 0;
         }
@@ -243,11 +237,6 @@ namespace InteropSPELBusinessInf
         }
 
         internal static string Id(object item) => item is ISPItem spItem ? spItem.ID : Convert.ToString(item);
-
-        internal static void EnsureRelations()
-        {
-            Plant.Command("CREATE TABLE IF NOT EXISTS " + Plant.Quote(Relations) + " (RelationName TEXT, LeftID TEXT, RightID TEXT)").ExecuteNonQuery();
-        }
 
         /// <summary>The data pile's navigation of a navigation XML: its item type, filter and layout.</summary>
         internal static ISPNavigation Navigation(string xml)
@@ -294,7 +283,7 @@ namespace InteropSPELBusinessInf
 
         private static string Related(string from, string to, string id)
         {
-            EnsureRelations();
+            Plant.EnsureRelations();
             var document = new XmlDocument();
             XmlElement root = (XmlElement)document.AppendChild(document.CreateElement("Items"));
             using (var reader = Plant.Command("SELECT RelationName, " + to + " FROM " + Plant.Quote(Relations) + " WHERE " + from + " = @p0", id).ExecuteReader())
@@ -362,7 +351,7 @@ namespace InteropSPELBusinessInf
                 case AssociateDirection.adiChildren:
                     return m_bo.RelateIspItem("Association", source, target, sourceItemType, targetItemType);
                 case AssociateDirection.arDisassociate:
-                    BOCommonClass.EnsureRelations();
+                    Plant.EnsureRelations();
                     Plant.Command("DELETE FROM ItemRelationship WHERE RelationName = 'Association' AND RightID = @p0", BOCommonClass.Id(source)).ExecuteNonQuery();
                     return 0;
             }

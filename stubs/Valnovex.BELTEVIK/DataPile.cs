@@ -52,6 +52,18 @@ namespace Valnovex.BELTEVIK.StandIn
             return command;
         }
 
+        /// <summary>Relates two items by name: a row (RelationName, LeftID, RightID) of the ItemRelationship table.</summary>
+        internal static void Relate(string name, string leftID, string rightID)
+        {
+            EnsureRelations();
+            Command("INSERT INTO ItemRelationship (RelationName, LeftID, RightID) VALUES (@p0, @p1, @p2)", name, leftID, rightID).ExecuteNonQuery();
+        }
+
+        internal static void EnsureRelations()
+        {
+            Command("CREATE TABLE IF NOT EXISTS ItemRelationship (RelationName TEXT, LeftID TEXT, RightID TEXT)").ExecuteNonQuery();
+        }
+
         internal static string Quote(string name) => "\"" + name.Replace("\"", "\"\"") + "\"";
 
         /// <summary>The item types: the tables that have an SP_ID column.</summary>
@@ -94,11 +106,12 @@ namespace Valnovex.BELTEVIK.StandIn
         public string CodelistVersion => throw new NotSupportedException();
         public string FormatVersion => throw new NotSupportedException();
         public ISPDatabaseType DatabaseType => throw new NotSupportedException();
-        public ISPItem ActiveProject => throw new NotSupportedException();
+        /// <summary>None: the stand-in plant has no projects.</summary>
+        public ISPItem ActiveProject => null;
         public ISPItem ThePlant => throw new NotSupportedException();
         public ISPEnumAttLists ISPEnumAttLists => throw new NotSupportedException();
         public ISPTPViews ISPTPViews => throw new NotSupportedException();
-        public ISPItemRelationships Relationships => throw new NotSupportedException();
+        public ISPItemRelationships Relationships => new PlantRelationships();
         public ISPItemTypes ISPItemTypes => new PlantItemTypes();
 
         /// <summary>Opens the project named: 0 when it is the open plant, 1 with LastErrorMessage otherwise.</summary>
@@ -135,12 +148,19 @@ namespace Valnovex.BELTEVIK.StandIn
             m_transaction = null;
         }
 
-        /// <summary>Makes a new item of the type named, with a new SP_ID; bPersist writes it at once.</summary>
+        /// <summary>
+        /// Makes a new item of the type named, with a new SP_ID and the values of iISPItem's
+        /// attributes of the same names when one is given; bPersist writes it at once.
+        /// </summary>
         public int ItemFactory(ref bool bPersist, ref string iItemType, ref ISPItem oISPItem, ref ISPItem iISPItem, ref ISPAttributes iISPAttributes)
         {
             if (!Plant.ItemTypeNames().Contains(iItemType))
                 return Fail("Item type " + iItemType + " is not in the plant.");
             var item = new PlantItem(new PlantItemType(iItemType), Guid.NewGuid().ToString("N").ToUpperInvariant(), null) { ISPDataPile = this };
+            if (iISPItem != null)
+                foreach (ISPAttribute attribute in iISPItem.Attributes)
+                    if (attribute.AttName != Plant.IdColumn && ((PlantAttributes)item.Attributes).Has(attribute.AttName))
+                        item.Attributes[attribute.AttName].Value = attribute.Value;
             if (bPersist && item.Commit() != 0) return Fail(item.LastErrorMessage);
             oISPItem = item;
             return 0;
@@ -239,7 +259,12 @@ namespace Valnovex.BELTEVIK.StandIn
         }
 
         public int CreateVariantArray(ref ISPNavigation NavigationObject, ref object vData, ref object vNames, ref string sAdditionalWhere, ref bool bGroupByLayout, ref bool bParentIDs) => throw new NotSupportedException();
-        public int RelateISPItems(ref ISPItem LeftItem, ref ISPItem RightItem, ref ISPItemRelationship Relationship) => throw new NotSupportedException();
+        /// <summary>Relates the two items by the relationship: a row of the plant's ItemRelationship table.</summary>
+        public int RelateISPItems(ref ISPItem LeftItem, ref ISPItem RightItem, ref ISPItemRelationship Relationship)
+        {
+            Plant.Relate(((PlantRelationship)Relationship).Name, LeftItem.ID, RightItem.ID);
+            return 0;
+        }
         public int CopyFileToBLOB(ref string strFileName, ref ISPItem objISPItem, ref string strBLOBName) => throw new NotSupportedException();
         public int CopyBLOBToFile(ref string strFileName, ref ISPItem objISPItem, ref string strBLOBName) => throw new NotSupportedException();
 

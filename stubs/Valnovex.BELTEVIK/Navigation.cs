@@ -53,6 +53,17 @@ namespace Valnovex.BELTEVIK.StandIn
         public int FilterItems(ref ISPItems inISPItems, ref ISPItems outISPItems) => throw new NotSupportedException();
     }
 
+    /// <summary>The plant's relationships: any name relates two items (see Plant.Relate).</summary>
+    public class PlantRelationships : ISPItemRelationships
+    {
+        public ISPItemRelationship this[object vntIndexKey] => new PlantRelationship { Name = Convert.ToString(vntIndexKey) };
+    }
+
+    public class PlantRelationship : ISPItemRelationship
+    {
+        public string Name { get; set; }
+    }
+
     /// <summary>A navigation's layout: the attributes its rows hold, in order.</summary>
     public class PlantLayout : ISPTPLayout
     {

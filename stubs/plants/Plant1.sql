@@ -29,3 +29,14 @@ CREATE TABLE ParallelPlantItemJoin (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DE
 ALTER TABLE Motor ADD COLUMN ItemTypeName TEXT DEFAULT 'Motor';
 CREATE VIEW PlantItem AS SELECT SP_ID, ItemTag, ItemTypeName FROM Motor UNION ALL SELECT SP_ID, ItemTag, ItemTypeName FROM Cable
   UNION ALL SELECT SP_ID, ItemTag, ItemTypeName FROM Transformer UNION ALL SELECT SP_ID, ItemTag, ItemTypeName FROM Bus;
+-- Drawings (documents), their revisions, and the representations of items on them
+-- (SP_RepresentationClass 329 a symbol, 340 a connector; SP_DirtyCount > 0 when out of date).
+CREATE TABLE Document (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, Name TEXT, ItemTypeName TEXT DEFAULT 'Document', SP_DirtyCount INTEGER DEFAULT 0);
+INSERT INTO Document (SP_ID, ItemTag, Name) VALUES ('D0001', 'SLD-001', 'Main single line');
+INSERT INTO Document (SP_ID, ItemTag, Name) VALUES ('D0002', 'SLD-002', 'Motor feeders');
+CREATE TABLE Revision (SP_ID TEXT PRIMARY KEY, SP_DocumentID TEXT, SequenceInGroup INTEGER, Revision TEXT);
+INSERT INTO Revision VALUES ('R0001', 'D0001', 1, 'A');
+INSERT INTO Revision VALUES ('R0002', 'D0001', 2, 'B');
+CREATE TABLE Representation (SP_ID TEXT PRIMARY KEY, SP_DocumentID TEXT, SP_PlantItemID TEXT, SP_RepresentationClass INTEGER, SP_DirtyCount INTEGER DEFAULT 0);
+INSERT INTO Representation VALUES ('P0001', 'D0001', 'T0001', 329, 0);
+INSERT INTO Representation VALUES ('P0002', 'D0002', 'M0001', 10, 1);
