@@ -1,4 +1,4 @@
-namespace Valnovex.RAD2D.Interop.JControls {
+namespace Valnovex.RAD2D.Interop.MacroControls.JControls {
     using System.Runtime.InteropServices;
     
     [TypeLibType(TypeLibTypeFlags.FHidden)]
