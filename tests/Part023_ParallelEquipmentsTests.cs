@@ -14,11 +14,12 @@ namespace Spel.Tests
 
         private readonly IPBOCommon m_pbo;
 
-        /// <summary>As the start does: the factories 105's Factory.Initialize installs, then 023's item events.</summary>
+        /// <summary>As the start does: the observer hub, the factories 105's Factory.Initialize installs, then 023's item events.</summary>
         public Part023_ParallelEquipmentsTests()
         {
             SpelHost.ComRuntime.Register();
             Plant.Open(PlantFile);
+            Valnovex.Spel.Observer.SubjectFactory.Initialize();
             Valnovex.Spel.BO.Factory.BOFactory = new Valnovex.Spel.ApplicationManager.BOFactory();
             Valnovex.Spel.BO.Factory.PBOFactory = new PBOFactory();
             PBOFactory.Initialize();
