@@ -66,6 +66,7 @@ namespace WelleLia
 		[return: MarshalAs(UnmanagedType.BStr)]
 		public virtual extern string get_LastErrorMessage();
 		
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern Valnovex.BELTEVIK.ISPItem Add([In, Out, MarshalAs(UnmanagedType.Interface)] ref Valnovex.BELTEVIK.ISPItem ExistiingItem, [In, Out, MarshalAs(UnmanagedType.BStr), Optional()] ref string sKey);
 		
@@ -76,9 +77,9 @@ namespace WelleLia
 		/// The indexer and Count exist only as explicit ISPItems members, so indexer syntax needs a
 		/// cast to Valnovex.BELTEVIK.ISPItems; otherwise use get_Item and get_Count.
 		/// </summary>
-		extern Valnovex.BELTEVIK.ISPItem Valnovex.BELTEVIK.ISPItems.this[[In, MarshalAs(UnmanagedType.Struct)] object vntIndexKey] { [return: MarshalAs(UnmanagedType.Interface)] get; }
+		extern Valnovex.BELTEVIK.ISPItem Valnovex.BELTEVIK.ISPItems.this[[In, MarshalAs(UnmanagedType.Struct)] object vntIndexKey] { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 		
-		extern int Valnovex.BELTEVIK.ISPItems.Count { get; }
+		extern int Valnovex.BELTEVIK.ISPItems.Count { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 		
 		public virtual extern int Remove([In, Out, MarshalAs(UnmanagedType.Struct)] ref object vntIndexKey);
 		
@@ -90,6 +91,7 @@ namespace WelleLia
 		
 		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern System.Collections.IEnumerator Valnovex.BELTEVIK.ISPItems.GetEnumerator();
 		
 		/// <summary>

@@ -7,6 +7,8 @@
  * SetContext sets, and SendMessage publishes a "SpelSystemMessage" notification through the
  * observer hub (InData StrMsgID, StrParam, VarParam), as the host does. RADApplication is the
  * engine application the host sets when it loads one. State is the host's: one for the process.
+ * As the host hands it out it is a COM object (its callers release it): AppMgrClass extends the
+ * coclass AppMgrCoClass, which the COM runtime stand-in (stubs/native) creates as AppMgrServer.
  */
 using System;
 using System.Collections.Generic;
@@ -14,6 +16,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using Valnovex.BELTEVIK;
 using Valnovex.BELTEVIK.StandIn;
+using InteropSPELBusinessInf;
 
 namespace InteropSPELAppMgrInf
 {
@@ -35,15 +38,26 @@ namespace InteropSPELAppMgrInf
         bool AutomationMode { get; }
     }
 
+    [ComImport, Guid("3D9B7C4E-2A61-4E0F-8B5D-6C1A9E7F2B40")]
+    public class AppMgrCoClass
+    {
+    }
+
+    [ComVisible(true), Guid("3D9B7C4E-2A61-4E0F-8B5D-6C1A9E7F2B40"), ClassInterface(ClassInterfaceType.None)]
+    public class AppMgrServer
+    {
+    }
+
     [ComVisible(true), ProgId("SPELAppMgr.AppMgr"), ClassInterface(ClassInterfaceType.None)]
-    public class AppMgrClass : InteropSPELBusinessInf.BOCommonClass, IAppMgr
+    public class AppMgrClass : AppMgrCoClass, IAppMgr, IBOCommon
     {
         private static readonly List<ISPItem> s_selection = new List<ISPItem>();
         private static readonly HashSet<string> s_contexts = new HashSet<string>();
+        private readonly IBOCommon _bo = new BOCommonClass();
 
         public AppMgrClass()
         {
-            PlantConnection(ConnectionID);
+            _bo.PlantConnection(ConnectionID);
         }
 
         /// <summary>The engine application the host loaded, or null.</summary>
@@ -70,7 +84,7 @@ namespace InteropSPELAppMgrInf
         public void RollBackTransaction() => Plant.DataPile.RollbackTrans();
         public bool TransactionInProgress => Plant.DataPile != null && Plant.DataPile.TransactionInProgress;
         public string AppName => System.IO.Path.GetFileNameWithoutExtension(AppDomain.CurrentDomain.FriendlyName);
-        public new int ConnectionID => Plant.DataPile != null ? 1 : 0;
+        public int ConnectionID => Plant.DataPile != null ? 1 : 0;
         public Valnovex.RAD2D.Interop.RAD2D.Application RADApplication => Engine;
         public bool AutomationMode => !Environment.UserInteractive;
 
@@ -102,5 +116,24 @@ namespace InteropSPELAppMgrInf
             ((Valnovex.Spel.Observer.Com.ISubjectFactory)new Valnovex.Spel.Observer.SubjectFactory()).GetSubject().Notify(notification);
             return 0;
         }
+
+        // The business object of the application's connection.
+        public string ItemType { get => _bo.ItemType; set => _bo.ItemType = value; }
+        public string LastErrorMessage => _bo.LastErrorMessage;
+        public ISPDataPile BoDataPile => _bo.BoDataPile;
+        public int PlantConnection(int connectionID) => _bo.PlantConnection(connectionID);
+        public int RetrieveISPItems(ref ISPItems items, string xml) => _bo.RetrieveISPItems(ref items, xml);
+        public int SaveISPItems(ISPItems items, int saveMode, bool validate) => _bo.SaveISPItems(items, saveMode, validate);
+        public int NewISPItem(bool persist, string itemType, ref ISPItem item, ISPItem sourceItem, string templateName, object attributes) => _bo.NewISPItem(persist, itemType, ref item, sourceItem, templateName, attributes);
+        public int DeleteItem(ISPItem item, bool permanent, string reason) => _bo.DeleteItem(item, permanent, reason);
+        public int DeleteItems(ISPItems items, bool permanent) => _bo.DeleteItems(items, permanent);
+        public int PropertyChange(ISPItem item, string propertyName, object value, ref ISPAttributes originalAttributes) => _bo.PropertyChange(item, propertyName, value, ref originalAttributes);
+        public int ApplyProfile(string profileID, ISPItems items, VBA.Collection options) => _bo.ApplyProfile(profileID, items, options);
+        public int ServiceRequest(string serviceName, VBA.Collection inParams, ref VBA.Collection outParams) => _bo.ServiceRequest(serviceName, inParams, ref outParams);
+        public int RelateIspItem(string relationName, object left, object right, string leftItemType, string rightItemType) => _bo.RelateIspItem(relationName, left, right, leftItemType, rightItemType);
+        public int UnRelateIspItem(string relationName, object left, object right, string leftItemType, string rightItemType) => _bo.UnRelateIspItem(relationName, left, right, leftItemType, rightItemType);
+        public int GetChildren(string SP_ID, ref string itemsXml) => _bo.GetChildren(SP_ID, ref itemsXml);
+        public int GetParents(string SP_ID, ref string itemsXml) => _bo.GetParents(SP_ID, ref itemsXml);
+        public int DuplicateItem(string sTemplate, string itemId, DuplicationMethod duplicationMethod, ref ISPItem item, object arg1, object arg2, object arg3, object arg4, int flags) => _bo.DuplicateItem(sTemplate, itemId, duplicationMethod, ref item, arg1, arg2, arg3, arg4, flags);
     }
 }
