@@ -88,8 +88,8 @@ namespace Valnovex.RAD2D
         /// </summary>
         private void GetComAttribute(object oComParent)
         {            
-            AttributeSets oComAttributeSets = null;
-            AttributeSet oComAttributeSet = null;
+            Interop.RAD2D.AttributeSets oComAttributeSets = null;
+            Interop.RAD2D.AttributeSet oComAttributeSet = null;
             int iCount;
 
             try
@@ -111,7 +111,7 @@ namespace Valnovex.RAD2D
                     Interop.RAD2D.ComplexString2d oComCompStr = (Interop.RAD2D.ComplexString2d)oComParent;
                     oComAttributeSets = oComCompStr.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igDesignDocument)
+                else if (ParentType == Interop.RAD2D.ObjectType.igDocument)
                 {
                     Interop.RAD2D.Document oComDoc = (Interop.RAD2D.Document)oComParent;
                     oComAttributeSets = oComDoc.AttributeSets;
@@ -131,7 +131,7 @@ namespace Valnovex.RAD2D
                     Interop.RAD2D.Line2d oComLine2d = (Interop.RAD2D.Line2d)oComParent;
                     oComAttributeSets = oComLine2d.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igMultiSymbol2d)
+                else if (ParentType == Interop.RAD2D.ObjectType.igSymbol2d)
                 {
                     // Multi symbols and smart symbols (below) are both read through Symbol2d.
                     Interop.RAD2D.Symbol2d oComMultiSym = (Interop.RAD2D.Symbol2d)oComParent;
@@ -147,43 +147,43 @@ namespace Valnovex.RAD2D
                     Interop.RAD2D.Rectangle2d oComRect = (Interop.RAD2D.Rectangle2d)oComParent;
                     oComAttributeSets = oComRect.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igSimpleString2d)
+                else if (ParentType == Interop.RAD2D.ObjectType.igLineString2d)
                 {
                     Interop.RAD2D.LineString2d oComLnStr = (Interop.RAD2D.LineString2d)oComParent;
                     oComAttributeSets = oComLnStr.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igSmartCurve)
+                else if (ParentType == Interop.RAD2D.ObjectType.igBsplineCurve2d)
                 {
                     // Smart curves are read through BSplineCurve2d.
                     Interop.RAD2D.BSplineCurve2d oComBSpline = (Interop.RAD2D.BSplineCurve2d)oComParent;
                     oComAttributeSets = oComBSpline.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igSmartDimension)
+                else if (ParentType == Interop.RAD2D.ObjectType.igDimension)
                 {
                     Interop.RAD2D.Dimension oComDim = (Interop.RAD2D.Dimension)oComParent;
                     oComAttributeSets = oComDim.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igSmartSymbol)
+                else if (ParentType == Interop.RAD2D.ObjectType.igSymbol2d)
                 {
                     Interop.RAD2D.Symbol2d oComSmtSym = (Interop.RAD2D.Symbol2d)oComParent;
                     oComAttributeSets = oComSmtSym.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igSmartText)
+                else if (ParentType == Interop.RAD2D.ObjectType.igTextBox)
                 {
                     Interop.RAD2D.TextBox oComTxtBx = (Interop.RAD2D.TextBox)oComParent;
                     oComAttributeSets = oComTxtBx.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igSmoothRegion2d)
+                else if (ParentType == Interop.RAD2D.ObjectType.igBoundary2d)
                 {
                     Interop.RAD2D.Boundary2d oComSmoothReg = (Interop.RAD2D.Boundary2d)oComParent;
                     oComAttributeSets = oComSmoothReg.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igSpatialIndex)
+                else if (ParentType == Interop.RAD2D.ObjectType.igSimpleDependencyObject)
                 {                    
                     Interop.RAD2D.SimpleDependencyObject oComSimpDep = (Interop.RAD2D.SimpleDependencyObject)oComParent;
                     oComAttributeSets = oComSimpDep.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igGraphicsBag)
+                else if (ParentType == Interop.RAD2D.ObjectType.igSimpleGraphicsBag)
                 {                 
                     Interop.RAD2D.SimpleGraphicsBag oComSimpBag = (Interop.RAD2D.SimpleGraphicsBag)oComParent;
                     oComAttributeSets = oComSimpBag.AttributeSets;
@@ -198,7 +198,7 @@ namespace Valnovex.RAD2D
                     Interop.RAD2D.Sheet oComSheet = (Interop.RAD2D.Sheet)oComParent;
                     oComAttributeSets = oComSheet.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igSmartFrame)
+                else if (ParentType == Interop.RAD2D.ObjectType.igSmartFrame2d)
                 {
                     Interop.RAD2D.SmartFrame2d oComSmtFrm = (Interop.RAD2D.SmartFrame2d)oComParent;
                     oComAttributeSets = oComSmtFrm.AttributeSets;
@@ -346,7 +346,7 @@ namespace Valnovex.RAD2D
                         object oComParent = null;
                         // ParentType also chooses the wrapper cast here, so it must match the kind
                         // of object stored as the parent.
-                        if (ParentType == Interop.RAD2D.ObjectType.igDesignDocument)
+                        if (ParentType == Interop.RAD2D.ObjectType.igDocument)
                         {
                             Document oParentDoc = (Document)oParent;
                             oComParent = oParentDoc.GetInternalComDocument();
@@ -443,7 +443,7 @@ namespace Valnovex.RAD2D
                     if (m_AttributeType == AttributeTypeConstants.igAttrTypeNull)
                     {
                         Interop.RAD2D.Attribute oComAtt = ComRadObject;
-                        m_AttributeType = oComAtt.AttributeType;
+                        m_AttributeType = (Valnovex.RAD2D.AttributeTypeConstants)oComAtt.AttributeType;
                     }
                 }
                 catch (Exception e)
@@ -932,7 +932,7 @@ namespace Valnovex.RAD2D
                 {
                     Interop.RAD2D.Attribute oComAttr = ComRadObject;
                     Interop.RAD2D.ObjectType oInteropType = oComAttr.Type;  
-                    eRetType = oInteropType;
+                    eRetType = (ObjectType)oInteropType;
                 }
                 catch (Exception e)
                 {

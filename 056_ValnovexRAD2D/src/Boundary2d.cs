@@ -24,7 +24,7 @@ namespace Valnovex.RAD2D
     {
         private bool m_bDisposed = false; // To detect redundant calls
 
-        internal Boundary2d(RadInterop.Boundary2d line2d,RadInterop.ObjectType radObjectType,string oidRoadmap, bool readOnlyFlag) : base(line2d, radObjectType, oidRoadmap,readOnlyFlag)
+        internal Boundary2d(RadInterop.Boundary2d line2d,RadInterop.ObjectType radObjectType,string oidRoadmap, bool readOnlyFlag) : base(line2d, (ObjectType)radObjectType, oidRoadmap,readOnlyFlag)
         {
 
         }
@@ -136,9 +136,9 @@ namespace Valnovex.RAD2D
                 try
                 {
                     // A new AttributeSets is built on every read from the roadmap id, persist key
-                    // and document, tagged with the same igPkgBoundaryStyle2d type that Style
+                    // and document, tagged with the same igBoundary2d type that Style
                     // uses. A ComPersistKey failure lands in the catch below.
-                    oReturn = new AttributeSets(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igPkgBoundaryStyle2d);
+                    oReturn = new AttributeSets(OIDRoadmap, ComPersistKey, this.Document, RadInterop.ObjectType.igBoundary2d);
                     if (oReturn == null)
                         throw new RAD2dNullReturned("oAttributeSets failed", m_log);
                 }
@@ -324,8 +324,8 @@ namespace Valnovex.RAD2D
                 RadInterop.KeyPointType tempKeyPointType = default(RadInterop.KeyPointType);
                 RadInterop.HandleType tempHandleType = default(RadInterop.HandleType);
                 ComRadBoundary2d.GetKeyPoint(index, ref x, ref y, ref z, ref tempKeyPointType, ref tempHandleType);
-                KeyPointType = tempKeyPointType;
-                HandleType = tempHandleType;
+                KeyPointType = (Valnovex.RAD2D.KeyPointType)tempKeyPointType;
+                HandleType = (Valnovex.RAD2D.HandleType)tempHandleType;
             }
             catch (Exception e) { HandleRADError(e); }
             if (m_bIsLogging)
@@ -525,7 +525,7 @@ namespace Valnovex.RAD2D
                 Boundary2dStateConstants returnValue = Boundary2dStateConstants.igBoundary2dUndefined;
                 try
                 {
-                    returnValue = ComRadBoundary2d.State;
+                    returnValue = (Valnovex.RAD2D.Boundary2dStateConstants)ComRadBoundary2d.State;
                 }
                 catch (Exception e) { HandleRADError(e); }
                 if (m_bIsLogging)
@@ -551,7 +551,7 @@ namespace Valnovex.RAD2D
                 BoundaryStyle2d oReturn = null;
                 try
                 {
-                    RadInterop.ObjectType oType = RadInterop.ObjectType.igPkgBoundaryStyle2d;
+                    RadInterop.ObjectType oType = RadInterop.ObjectType.igBoundary2d;
                     // A new BoundaryStyle2d is built on every read from the same roadmap id,
                     // persist key and document as AttributeSets, so two reads give two separate
                     // wrapper instances.
@@ -589,7 +589,7 @@ namespace Valnovex.RAD2D
                 {
                     RadInterop.ObjectType instanceReturn = ComRadBoundary2d.Type;
 
-                    returnValue = instanceReturn;
+                    returnValue = (ObjectType)instanceReturn;
                 }
                 catch (Exception e) { HandleRADError(e); }
                 if (m_bIsLogging)

@@ -30,7 +30,7 @@ namespace Valnovex.RAD2D
         /// base class; this class declares no other field besides its dispose flag.
         /// </summary>
         internal DistanceAlongRelation2d(StubComRad.DistanceAlongRelation2d line2d, StubComRad.ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
-            : base(line2d, radObjectType, oidRoadmap, readOnlyFlag)
+            : base(line2d, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
         {
 
         }
@@ -129,7 +129,7 @@ namespace Valnovex.RAD2D
                     // A new AttributeSets is built on every get from the OID roadmap, the cached
                     // persist key and the document; reading ComPersistKey here can throw, and that
                     // is routed to HandleRADError.
-                    attributeSets = new AttributeSets(this.OIDRoadmap, this.ComPersistKey, Document, StubComRad.ObjectType.igCmDistanceAlongRelation2d);
+                    attributeSets = new AttributeSets(this.OIDRoadmap, this.ComPersistKey, Document, StubComRad.ObjectType.igDistanceAlongRelation2d);
                     if (null == attributeSets)
                     {
                         throw new RAD2dNullReturned("Could not return a valid AttributeSets object.", m_log); 
@@ -232,7 +232,7 @@ namespace Valnovex.RAD2D
                 {
                     
                     oDistanceAlongRelation2d = this.ComRadDistanceAlongRelation2d;
-                    bRetVal = oDistanceAlongRelation2d.DistanceIndex;
+                    bRetVal = (Valnovex.RAD2D.DistanceAlongIndexConstants)oDistanceAlongRelation2d.DistanceIndex;
                 }
                 catch (System.Exception ex)
                 {
@@ -260,7 +260,7 @@ namespace Valnovex.RAD2D
                 try
                 {                   
                     oDistanceAlongRelation2d = this.ComRadDistanceAlongRelation2d;
-                    oDistanceAlongRelation2d.DistanceIndex = value;
+                    oDistanceAlongRelation2d.DistanceIndex = (Valnovex.RAD2D.Interop.RAD2D.DistanceAlongIndexConstants)value;
                 }
                 catch (System.Exception ex)
                 {

@@ -28,7 +28,7 @@ namespace Valnovex.RAD2D
         /// </summary>
         /// <param name = "line2d">COM Layer instance.</param>
         internal Layer(RAD2D.Interop.RAD2D.Layer line2d, ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
-            : base((IObject) line2d, radObjectType, oidRoadmap, readOnlyFlag)
+            : base((Object) line2d, radObjectType, oidRoadmap, readOnlyFlag)
         { }
 
         /// <summary>
@@ -275,7 +275,7 @@ namespace Valnovex.RAD2D
 				 uint newcolor = (uint) ( ( (uint)nBlue ) << 16 | ((uint)nGreen) << 8 |(uint) nRed );
                  
                     // RGB Mask int will be passed to Layer.DisplayColor
-                    ComRadLayer.DisplayColor =(ColorConstants) newcolor;
+                    ComRadLayer.DisplayColor =(Valnovex.RAD2D.Interop.RAD2D.ColorConstants) newcolor;
 
 
                 }
@@ -567,13 +567,13 @@ namespace Valnovex.RAD2D
 
                 // Returned unchanged only if reading the COM type fails and HandleRADError
                 // returns; otherwise the property returns whatever type the COM layer reports.
-                ObjectType retVal = RAD2D.Interop.RAD2D.ObjectType.igSymbol2d;
+                ObjectType retVal = (ObjectType)RAD2D.Interop.RAD2D.ObjectType.igSymbol2d;
                 try
                 {
                     // The fully qualified interop enum is the same ObjectType the property
                     // returns, so the assignment below needs no conversion.
                     RAD2D.Interop.RAD2D.ObjectType radObjType = ComRadLayer.Type;
-                    retVal = radObjType;
+                    retVal = (ObjectType)radObjType;
                 }
                 catch (Exception ex)
                 {

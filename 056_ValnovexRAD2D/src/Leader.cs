@@ -41,7 +41,7 @@ namespace Valnovex.RAD2D
         /// the COM object only through the base ComRadObject.
         /// </summary>
         internal Leader(RadInterop.Leader leader, RadInterop.ObjectType radObjectType, string oidRoadmap, bool readOnlyFlag)
-            : base(leader, radObjectType, oidRoadmap, readOnlyFlag)
+            : base(leader, (ObjectType)radObjectType, oidRoadmap, readOnlyFlag)
         {
 
         }
@@ -259,7 +259,7 @@ namespace Valnovex.RAD2D
                 {
                     // A stale leader or an engine error here leaves retVal at its fallback and is
                     // passed to HandleRADError.
-                    retVal = ComRadLeader.BreakLineAxisLock;
+                    retVal = (Valnovex.RAD2D.BreakLineAxisLockConstants)ComRadLeader.BreakLineAxisLock;
                 }
                 catch (System.Exception ex)
                 {
@@ -291,7 +291,7 @@ namespace Valnovex.RAD2D
                 {
                     // The enum value is passed through as is, with no range check, so an undefined
                     // numeric value reaches the engine unchanged.
-                    ComRadLeader.BreakLineAxisLock = value;
+                    ComRadLeader.BreakLineAxisLock = (Valnovex.RAD2D.Interop.RAD2D.BreakLineAxisLockConstants)value;
                 }
                 catch (System.Exception ex)
                 {
@@ -464,7 +464,7 @@ namespace Valnovex.RAD2D
                 {
                     // Same enum type on both sides, so the engine value is returned and logged as
                     // received.
-                    retVal = ComRadLeader.ConnectAttachmentBehavior;
+                    retVal = (Valnovex.RAD2D.ConnectAttachmentBehaviorConstants)ComRadLeader.ConnectAttachmentBehavior;
                 }
                 catch (System.Exception ex)
                 {
@@ -580,7 +580,7 @@ namespace Valnovex.RAD2D
             {
                 // The engine fills the object, the three coordinates and the keypoint flag through
                 // ref parameters, writing straight into the caller's out variables.
-                ComRadLeader.GetConnect(ref tempObj, ref x, ref y, ref z, ref bKeypoint);
+                ComRadLeader.GetConnect(out tempObj, out x, out y, out z, out bKeypoint);
 
                 // The cache manager maps the COM object to its managed wrapper; the as cast yields
                 // null both when no wrapper comes back and when the wrapper is not a
@@ -645,7 +645,7 @@ namespace Valnovex.RAD2D
             {
                 // The engine writes the object, both coordinates and the keypoint flag through ref
                 // parameters.
-                ComRadLeader.GetConnectObject(ref tempObj, ref x, ref y, ref bKeypoint);
+                ComRadLeader.GetConnectObject(out tempObj, out x, out y, out bKeypoint);
 
                 // A null result means either no wrapper was found or it is not a
                 // DrawingObjectBase; both cases raise the exception below.
@@ -705,7 +705,7 @@ namespace Valnovex.RAD2D
             {
                 // The engine fills the start object, its x and y and the keypoint flag in one call
                 // through ref parameters.
-                ComRadLeader.GetStartObject(ref tempObj, ref x, ref y, ref bKeypoint);
+                ComRadLeader.GetStartObject(out tempObj, out x, out y, out bKeypoint);
 
                 // Same wrapping step as GetConnect: the shared WrapperCacheManager maps the COM
                 // object, and the as cast rejects wrappers of other types.
@@ -756,7 +756,7 @@ namespace Valnovex.RAD2D
             {
                 // The engine writes the free-space point directly into the caller's out variables
                 // through ref parameters.
-                ComRadLeader.GetFreeSpacePoint(ref x, ref y, ref z);
+                ComRadLeader.GetFreeSpacePoint(out x, out y, out z);
 
             }
             catch (System.Exception ex)
@@ -808,7 +808,7 @@ namespace Valnovex.RAD2D
             {
                 // index is passed as given; per the summary it is 1-based, and any range check
                 // happens in the engine, whose refusal goes to HandleRADError.
-                ComRadLeader.GetKeyPoint(index, ref x, ref y, ref z, ref tmpKeyPointType, ref tmpHandleType);
+                ComRadLeader.GetKeyPoint(index, out x, out y, out z, out tmpKeyPointType, out tmpHandleType);
                 // Casts convert between the interop and wrapper enums by numeric value, so each
                 // wrapper enum must keep the same member values as its interop counterpart for the
                 // result to mean the same thing.
@@ -860,7 +860,7 @@ namespace Valnovex.RAD2D
             {
                 // x and y are passed by ref directly, while the third coordinate goes through dZ;
                 // index is 1-based per the summary and is checked only by the engine.
-                ComRadLeader.GetVertex(index, ref x, ref y, ref dZ);
+                ComRadLeader.GetVertex(index, out x, out y, ref dZ);
                 // Reached only when the engine call returned normally.
                 z = dZ;
             }
@@ -972,7 +972,7 @@ namespace Valnovex.RAD2D
                 {
                     // Engine and wrapper share the ConnectionBehaviorConstants type, so the value
                     // passes through without a cast.
-                    retVal = ComRadLeader.GraphicConnectionBehavior;
+                    retVal = (Valnovex.RAD2D.ConnectionBehaviorConstants)ComRadLeader.GraphicConnectionBehavior;
                 }
                 catch (System.Exception ex)
                 {
@@ -1001,7 +1001,7 @@ namespace Valnovex.RAD2D
 
                     try
                     {
-                        ComRadLeader.GraphicConnectionBehavior = value;
+                        ComRadLeader.GraphicConnectionBehavior = (Valnovex.RAD2D.Interop.RAD2D.ConnectionBehaviorConstants)value;
                     }
                     catch (System.Exception ex)
                     {
@@ -1036,7 +1036,7 @@ namespace Valnovex.RAD2D
             {
                 // The engine writes the graphic-connection end point into the caller's out
                 // variables through ref parameters.
-                ComRadLeader.GraphicConnectionGetPoint(ref x, ref y);
+                ComRadLeader.GraphicConnectionGetPoint(out x, out y);
 
             }
             catch (System.Exception ex)
@@ -1227,7 +1227,7 @@ namespace Valnovex.RAD2D
 
                 // One engine call returns both the connected object and the common parent group
                 // through ref parameters.
-                ComRadLeader.GraphicConnectionObjectEX(ref pConnectObject, ref pConnectGroup);
+                ComRadLeader.GraphicConnectionObjectEX(out pConnectObject, out pConnectGroup);
 
                 // The connected object is required: a null or wrongly typed wrapper throws below.
                 oConnectObject = ApplicationStarter.WrapperCacheManager.GetWrappedObject(pConnectObject) as DrawingObjectBase;
@@ -1327,7 +1327,7 @@ namespace Valnovex.RAD2D
                 {
                     // The enum type matches the interop property, so the value is returned and
                     // logged as received.
-                    retVal = ComRadLeader.GraphicConnectionType;
+                    retVal = (Valnovex.RAD2D.ConnectionTypeConstants)ComRadLeader.GraphicConnectionType;
                 }
                 catch (System.Exception ex)
                 {
@@ -1355,7 +1355,7 @@ namespace Valnovex.RAD2D
 
                     try
                     {
-                        ComRadLeader.GraphicConnectionType = value;
+                        ComRadLeader.GraphicConnectionType = (Valnovex.RAD2D.Interop.RAD2D.ConnectionTypeConstants)value;
                     }
                     catch (System.Exception ex)
                     {
@@ -1392,7 +1392,7 @@ namespace Valnovex.RAD2D
             {
                 // The engine writes the connect point into the caller's out variables through ref
                 // parameters.
-                ComRadLeader.GetConnectPoint(ref x, ref y, ref z);
+                ComRadLeader.GetConnectPoint(out x, out y, out z);
 
             }
             catch (System.Exception ex)
@@ -1562,7 +1562,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     // The engine's enum value is returned as received; no cast is needed.
-                    retVal = ComRadLeader.HorizontalBreakLineDirection;
+                    retVal = (Valnovex.RAD2D.HorizontalBreakLineDirectionConstants)ComRadLeader.HorizontalBreakLineDirection;
                 }
                 catch (System.Exception ex)
                 {
@@ -1592,7 +1592,7 @@ namespace Valnovex.RAD2D
                     {
                         // Passed through with no range check, so any numeric enum value reaches
                         // the engine.
-                        ComRadLeader.HorizontalBreakLineDirection = value;
+                        ComRadLeader.HorizontalBreakLineDirection = (Valnovex.RAD2D.Interop.RAD2D.HorizontalBreakLineDirectionConstants)value;
                     }
                     catch (System.Exception ex)
                     {
@@ -1776,7 +1776,7 @@ namespace Valnovex.RAD2D
                 {
                     // Read from the engine on every access; the enum type is shared with the
                     // interop property.
-                    retVal = ComRadLeader.NotationConnectionBehavior;
+                    retVal = (Valnovex.RAD2D.ConnectionBehaviorConstants)ComRadLeader.NotationConnectionBehavior;
                 }
                 catch (System.Exception ex)
                 {
@@ -1804,7 +1804,7 @@ namespace Valnovex.RAD2D
 
                     try
                     {
-                        ComRadLeader.NotationConnectionBehavior = value;
+                        ComRadLeader.NotationConnectionBehavior = (Valnovex.RAD2D.Interop.RAD2D.ConnectionBehaviorConstants)value;
                     }
                     catch (System.Exception ex)
                     {
@@ -1838,7 +1838,7 @@ namespace Valnovex.RAD2D
             try
             {
                 // The engine writes the notation end point into the caller's out variables.
-                ComRadLeader.NotationConnectionGetPoint(ref x, ref y);
+                ComRadLeader.NotationConnectionGetPoint(out x, out y);
 
             }
             catch (System.Exception ex)
@@ -2050,7 +2050,7 @@ namespace Valnovex.RAD2D
 
                 try
                 {
-                    retVal = ComRadLeader.NotationConnectionType;
+                    retVal = (Valnovex.RAD2D.ConnectionTypeConstants)ComRadLeader.NotationConnectionType;
                 }
                 catch (System.Exception ex)
                 {
@@ -2078,7 +2078,7 @@ namespace Valnovex.RAD2D
 
                     try
                     {
-                        ComRadLeader.NotationConnectionType = value;
+                        ComRadLeader.NotationConnectionType = (Valnovex.RAD2D.Interop.RAD2D.ConnectionTypeConstants)value;
                     }
                     catch (System.Exception ex)
                     {
@@ -2119,7 +2119,7 @@ namespace Valnovex.RAD2D
             {
                 // get_Name takes the recurse flag as its argument, so true and false yield the
                 // hierarchical and the short name respectively, both built by the engine.
-                retVal = ComRadLeader.get_Name(RecurseFlag);
+                retVal = ComRadLeader[RecurseFlag];
 
             }
             catch (System.Exception ex)
@@ -2159,7 +2159,7 @@ namespace Valnovex.RAD2D
             {
                 // The engine writes the four bounds into the caller's out variables through ref
                 // parameters, in minimum-x, minimum-y, maximum-x, maximum-y order.
-                ComRadLeader.Range(ref xMinimum, ref yMinimum, ref xMaximum, ref yMaximum);
+                ComRadLeader.Range(out xMinimum, out yMinimum, out xMaximum, out yMaximum);
 
             }
             catch (System.Exception ex)
@@ -2246,7 +2246,7 @@ namespace Valnovex.RAD2D
                 object pConnectObject = ConnectObject.ComRadObject;
                 // The behavior enum is passed through unchanged alongside the raw COM object,
                 // point and keypoint flag.
-                ComRadLeader.SetConnectObject(pConnectObject, ConnectAttachmentBehavior, x, y, bKeypoint);
+                ComRadLeader.SetConnectObject(pConnectObject, (Valnovex.RAD2D.Interop.RAD2D.ConnectAttachmentBehaviorConstants)ConnectAttachmentBehavior, x, y, bKeypoint);
             }
             catch (System.Exception ex)
             {
@@ -2328,7 +2328,7 @@ namespace Valnovex.RAD2D
                 object pStartObject = StartObject.ComRadObject;
                 // The start attachment behavior enum is passed to the engine unchanged with the
                 // raw COM object.
-                ComRadLeader.SetStartObject(pStartObject, StartAttachmentBehavior, x, y, bKeypoint);
+                ComRadLeader.SetStartObject(pStartObject, (Valnovex.RAD2D.Interop.RAD2D.StartAttachmentBehaviorConstants)StartAttachmentBehavior, x, y, bKeypoint);
             }
             catch (System.Exception ex)
             {
@@ -2362,7 +2362,7 @@ namespace Valnovex.RAD2D
             {
                 // The engine writes the start point into the caller's out variables through ref
                 // parameters.
-                ComRadLeader.GetStartPoint(ref x, ref y);
+                ComRadLeader.GetStartPoint(out x, out y);
 
             }
             catch (System.Exception ex)
@@ -2487,7 +2487,7 @@ namespace Valnovex.RAD2D
             {
                 // The engine fills the terminator object, its point and the keypoint flag through
                 // ref parameters.
-                ComRadLeader.GetTerminator(ref tempObj, ref x, ref y, ref z, ref bKeypoint);
+                ComRadLeader.GetTerminator(out tempObj, out x, out y, out z, out bKeypoint);
 
                 // Mapped to its cached wrapper; a null or non-DrawingObjectBase result throws
                 // below.
@@ -2679,7 +2679,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     // Same enum type on both sides, so no cast is needed.
-                    retVal = ComRadLeader.StartAttachmentBehavior;
+                    retVal = (Valnovex.RAD2D.StartAttachmentBehaviorConstants)ComRadLeader.StartAttachmentBehavior;
                 }
                 catch (System.Exception ex)
                 {
@@ -2782,8 +2782,9 @@ namespace Valnovex.RAD2D
 
                 try
                 {
-                    // The wrapper is created with the interop igDimStyle object type.
-                    newType = RadInterop.ObjectType.igDimStyle;
+                    // The wrapper is created with the interop igLeader object type, the parent
+                    // type by which DimStyle looks its owner up.
+                    newType = RadInterop.ObjectType.igLeader;
 
                     // Each read builds a new DimStyle wrapper from this leader's roadmap, its
                     // cached persist key and its document, with the literal 0 passed as it stands.
