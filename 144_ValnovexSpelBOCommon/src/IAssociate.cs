@@ -18,12 +18,9 @@ namespace Valnovex.Spel.BO.Common
 
     public interface IAssociate
     {
-        void AssociateItems(string sourceID, string targetID, string sourceItemType, string targetItemType, AssociateDirection direction, string currentParentID, bool duplicate, int foreignConnectionID);
         void AssociateItems(string sourceID, string targetID, string sourceItemType, string targetItemType, AssociateDirection direction);
         void AssociateItems(string sourceID, string targetID, string sourceItemType, string targetItemType);
-        void AssociateItems(ISPELItem source, ISPELItem target, AssociateDirection direction, string currentParentID, bool duplicate, int foreignConnectionID);
         void AssociateItems(ISPELItem source, ISPELItem target, AssociateDirection direction);
-        void AssociateItems(ISPELItem source, ISPELItem target);
         void Disassociate(ISPELItem item, string currentParentID);
         List<object> ServiceRequest(string requestName, Dictionary<string, object> inParams);
     }

@@ -6,7 +6,7 @@ namespace Valnovex.Spel.BO.Common
 {
     public interface IBOResult
     {
-        int ErrorCode { get; set; }
-        string ErrorMessage { get; set; }
+        int ErrorCode { get; }
+        string ErrorMessage { get; }
     }
 }
