@@ -163,9 +163,9 @@ namespace InteropSPELBusinessInf
         }
 
         /// <summary>
-        /// CreateEmptyCollection: a new collection; GetISPNavigationFromXML (in "xml"): the navigation
-        /// of its item type and filter; DisconnectCableWired ("CableID",
-        /// "CableSide"): clears what the cable's side connects to.
+        /// CreateEmptyCollection: a new collection; GetISPNavigationFromXML (in "xml"): the data pile's
+        /// navigation of that XML; DisconnectCableWired ("CableID", "CableSide"): clears what the
+        /// cable's side connects to.
         /// </summary>
         public int ServiceRequest(string serviceName, VBA.Collection inParams, ref VBA.Collection outParams)
         {
