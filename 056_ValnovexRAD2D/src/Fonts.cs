@@ -311,7 +311,7 @@ namespace Valnovex.RAD2D
                     // The engine's Item is 1-based, so managed index 0 reads Item[1] and index 2
                     // reads Item[3]. The upper bound is not checked here, and any error the engine
                     // raises goes to HandleRADError.
-                    Interop.RAD2D.Font objComFont = ComRadObject.Item[(index + 1)];
+                    Interop.RAD2D.Font objComFont = ComRadObject[(index + 1)];
 
                     // A null from the engine is turned into RAD2dNullReturned inside the try
                     // block, so it is reported through HandleRADError like an engine failure.
@@ -381,7 +381,7 @@ namespace Valnovex.RAD2D
                 {
                     // Uses the same engine Item property as the position indexer, here keyed by
                     // the glyph name.
-                    Interop.RAD2D.Font objComFont = ComRadObject.Item[strName];
+                    Interop.RAD2D.Font objComFont = ComRadObject[strName];
 
                     if (objComFont == null)
                     {

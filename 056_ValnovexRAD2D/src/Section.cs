@@ -409,7 +409,7 @@ namespace Valnovex.RAD2D
                 {
                     // The COM collection here is 1-based, so loop index i maps to Item(i + 1);
                     // with three sheets the calls are Item(1), Item(2) and Item(3).
-                    Interop.RAD2D.Sheet objSheet = (Interop.RAD2D.Sheet)objSheets.Item(i + 1);
+                    Interop.RAD2D.Sheet objSheet = (Interop.RAD2D.Sheet)objSheets[i + 1];
                     // This overload also passes igSheet as the object type, unlike GetObject,
                     // which passes only the COM object.
                     Sheet oWrp_Sheet = (Sheet)ApplicationStarter.WrapperCacheManager.GetWrappedObject(objSheet, Interop.RAD2D.ObjectType.igSheet);
@@ -465,7 +465,7 @@ namespace Valnovex.RAD2D
                 {
                     // Callers use 0-based positions while the COM collection is 1-based, so index
                     // 0 requests Item(1) and index 2 requests Item(3).
-                    oComResult = this.ComRadObject.Sheets.Item(index + 1);
+                    oComResult = this.ComRadObject.Sheets[index + 1];
 
                     if (oComResult == null)
                     {
@@ -525,7 +525,7 @@ namespace Valnovex.RAD2D
                 try
                 {
                     // get object from wrapperSheets
-                    oComResult = this.ComRadObject.Sheets.Item(strName);
+                    oComResult = this.ComRadObject.Sheets[strName];
 
                     // Item receives the name instead of a position, so matching follows the rules
                     // of the COM collection, and a null result is turned into RAD2dNullReturned.

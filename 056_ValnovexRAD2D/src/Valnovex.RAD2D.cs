@@ -1894,7 +1894,7 @@ namespace Valnovex.RAD2D
                     }
 
                     var objectType = comlinestring.Type;
-                    type = objectType;
+                    type = (Valnovex.RAD2D.ObjectType)objectType;
                 }
                 catch (Exception e)
                 {

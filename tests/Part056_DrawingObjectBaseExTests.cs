@@ -1,0 +1,65 @@
+using System;
+using System.Reflection;
+using Xunit;
+using RadInterop = Valnovex.RAD2D.Interop.RAD2D;
+
+namespace Spel.Tests
+{
+    public class Part056_DrawingObjectBaseExTests
+    {
+        /// <summary>An engine curve: its layer, its index and its key points.</summary>
+        public class EngineCurve : RadInterop.Curve2d
+        {
+            public string Layer { get; set; } = "Default";
+            public RadInterop.ObjectType Type { get { return RadInterop.ObjectType.igFittedCurve2d; } }
+            public int Index { get { return 3; } }
+            public double[] Points = { 0, 0, 0, 10, 0, 0 };
+            public int KeyPointCount { get { return Points.Length / 3; } }
+            public void SetKeyPoint(int index, double x, double y, double z)
+            {
+                Points[index * 3] = x;
+                Points[index * 3 + 1] = y;
+                Points[index * 3 + 2] = z;
+            }
+        }
+
+        private static Valnovex.RAD2D.Curve2d Wrap(EngineCurve curve, bool readOnly)
+        {
+            var wrapper = (Valnovex.RAD2D.Curve2d)Activator.CreateInstance(typeof(Valnovex.RAD2D.Curve2d),
+                BindingFlags.Instance | BindingFlags.NonPublic, null,
+                new object[] { curve, Valnovex.RAD2D.ObjectType.igFittedCurve2d, "oid", readOnly }, null);
+            // The wrapper releases its engine object as a COM object when finalized; this one is managed.
+            GC.SuppressFinalize(wrapper);
+            return wrapper;
+        }
+
+        [Fact]
+        public void ACurveWrapperReadsAndMovesTheEngineCurvesKeyPointsAndLayer()
+        {
+            var curve = new EngineCurve();
+            var wrapper = Wrap(curve, false);
+
+            Assert.Equal(2, wrapper.KeyPointCount);
+            Assert.Equal(3, wrapper.Index);
+            Assert.Equal(Valnovex.RAD2D.ObjectType.igFittedCurve2d, wrapper.Type);
+            wrapper.SetKeyPoint(1, 20, 5, 0);
+            Assert.Equal(new double[] { 0, 0, 0, 20, 5, 0 }, curve.Points);
+            wrapper.Layer = "Piping";
+            Assert.Equal("Piping", curve.Layer);
+            Assert.Equal("Piping", wrapper.Layer);
+        }
+
+        [Fact]
+        public void AReadOnlyCurveWrapperChangesNothing()
+        {
+            var curve = new EngineCurve();
+            var wrapper = Wrap(curve, true);
+
+            wrapper.SetKeyPoint(1, 20, 5, 0);
+            wrapper.Layer = "Piping";
+            Assert.Equal(new double[] { 0, 0, 0, 10, 0, 0 }, curve.Points);
+            Assert.Equal("Default", curve.Layer);
+            Assert.Equal(2, wrapper.KeyPointCount);
+        }
+    }
+}
