@@ -91,7 +91,7 @@ namespace Valnovex.RAD2D
           try
           {
             // The engine returns the key as a string through the Key indexed property.
-            v = ComRadSymbol2d.Key[false];
+            v = ComRadSymbol2d.get_Key(false);
           }
           catch
           {
@@ -1561,7 +1561,7 @@ namespace Valnovex.RAD2D
       {
         // The name goes to the engine's indexed property unchanged, so any match rules are the
         // engine's.
-        bRetVal = this.ComRadSymbol2d.IsAttributeSetPresent[Name];
+        bRetVal = this.ComRadSymbol2d.get_IsAttributeSetPresent(Name);
       }
       catch (Exception e)
       {
@@ -1913,7 +1913,7 @@ namespace Valnovex.RAD2D
 
       try
       {
-        rRetVal = this.ComRadSymbol2d.ObjectVerbs[index];
+        rRetVal = this.ComRadSymbol2d.get_ObjectVerbs(index);
       }
       catch (Exception e)
       {
@@ -2120,7 +2120,7 @@ namespace Valnovex.RAD2D
       {
         // The caller's index is shifted by one for the engine. For example, intIntex 0 asks the
         // engine for entry 1, and intIntex 2 asks for entry 3.
-        sRetVal = this.ComRadSymbol2d.RepresentationName[intIntex+1];
+        sRetVal = this.ComRadSymbol2d.get_RepresentationName(intIntex+1);
 
       }
       catch (Exception e)
