@@ -5,6 +5,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D
 {
     public partial interface SmartFrame2dStyle
     {
+        // 056 reads it as its own FrameShapeConstants: the wrapper and the engine share it.
+        Valnovex.RAD2D.FrameShapeConstants ShapeOption { get; set; }
         string _Name { get; }
         object Application { get; }
         SmartFrame2dStyle BehaviorDefaults { get; }

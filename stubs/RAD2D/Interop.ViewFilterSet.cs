@@ -6,5 +6,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
     public partial interface ViewFilterSet
     {
         void ResetAll(object radLayer);
+        // 056's own FlagsToSetConstants: the wrapper and the engine share it.
+        void SetAll(object scope, object color, double width, string lineStyle, bool display, bool locate, Valnovex.RAD2D.FlagsToSetConstants flags);
     }
 }
