@@ -10,6 +10,7 @@ using System;
 using System.Collections;
 using System.Runtime.InteropServices;
 using Valnovex.RAD2D.Interop.RAD2D;
+using Attribute = Valnovex.RAD2D.Interop.RAD2D.Attribute;
 
 namespace Valnovex.Spel.RadComponents
 {
