@@ -5,8 +5,11 @@ using Xunit;
 
 namespace Spel.Tests
 {
-    public class Part127_ObserverTests
+    public class Part127_ObserverTests : System.IDisposable
     {
+        // The observers registered here leave the shared subject with the test.
+        public void Dispose() => SubjectFactory.Initialize();
+
         private class Observer : IObserver, Valnovex.Spel.Observer.Com.IObserver
         {
             private readonly List<string> _calls;
