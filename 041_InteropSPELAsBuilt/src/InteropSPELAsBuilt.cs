@@ -76,11 +76,9 @@ namespace InteropSPELAsBuilt
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void set_ProjectID([In][Out][MarshalAs(UnmanagedType.BStr)] ref string __MIDL___IAsBuilt0001);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int get_ProjectModelItemCount();
+        public virtual extern int ProjectModelItemCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int get_ProjectDocumentCount();
+        public virtual extern int ProjectDocumentCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int get_ProjectConnectionID();
@@ -166,6 +164,8 @@ namespace InteropSPELAsBuilt
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IOperatingCaseValidator GetOpCaseValidator();
+
+        public virtual extern event __AsBuilt_TestMergeWarningEventHandler TestMergeWarning;
     }
 
     /// <summary>
@@ -175,32 +175,18 @@ namespace InteropSPELAsBuilt
     [Guid("F85C938F-F2A8-43C2-99FC-A98F97E75BB2")]
     public class OperatingCaseValidatorClass : _OperatingCaseValidator, OperatingCaseValidator, IOperatingCaseValidator
     {
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int get_PlantConnectionID();
+        public virtual extern int PlantConnectionID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_PlantConnectionID([In] int pVal);
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int get_ProjectConnectionID();
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_ProjectConnectionID([In] int pVal);
+        public virtual extern int ProjectConnectionID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool ValidateCaseConsistency();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_AsBuiltInconsistentCases();
+        public virtual extern string AsBuiltInconsistentCases { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_ProjectInconsistentCases();
+        public virtual extern string ProjectInconsistentCases { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_InconsistentCaseNames();
+        public virtual extern string InconsistentCaseNames { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 
     /// <summary>

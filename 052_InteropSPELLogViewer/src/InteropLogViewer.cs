@@ -309,7 +309,7 @@ namespace InteropSPELLogViewer
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComImport()]
     [Guid("B8638DCC-1E7A-4134-A90F-04909574ADE9")]
-    public interface LogViewer___v0
+    public interface LogViewer
     {
         [SpecialName()]
         void _VtblGap7_482();

@@ -14,7 +14,7 @@ namespace ReferenceDataConverter
 	 TypeLibType(TypeLibTypeFlags.FCanCreate), 
 	 Guid("955AC3B5-D732-4EB6-B456-68A271EF04DD"), 
 	 ComSourceInterfaces("ReferenceDataConverter.__M2CatConversion\0\0")]
-	public class M2CatConversionClass : _M2CatConversion, M2CatConversion, __M2CatConversion_Event 
+	public partial class M2CatConversionClass : _M2CatConversion, M2CatConversion, __M2CatConversion_Event 
 	{
 		/// <summary>
 		/// InternalCall externs have no managed body; calls go to the COM object. Each DispId must
@@ -136,9 +136,10 @@ namespace ReferenceDataConverter
 	[
 		ComImport, 
 		Guid("80651C0D-772B-4D93-B919-DEB7DEB2EF5F"), 
+		CoClass(typeof(M2CatConversionClass)),
 		TypeLibType(TypeLibTypeFlags.FDispatchable)
 	]
-	public interface M2CatConversion___v0
+	public interface M2CatConversion
 	{
 		[DispId(1745027087)]
 		int M2ItemCodeSetIndex

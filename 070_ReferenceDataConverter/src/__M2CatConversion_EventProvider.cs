@@ -7,7 +7,7 @@ namespace ReferenceDataConverter {
     /// Every added handler gets its own sink and its own Advise call. All three events share one
     /// sink list and one connection point, and both are created lazily on the first add.
     /// </summary>
-    internal sealed class __M2CatConversion_EventProvider : __M2CatConversion_Event, IDisposable             
+    internal sealed partial class __M2CatConversion_EventProvider : __M2CatConversion_Event, IDisposable             
     {
         private IConnectionPointContainer m_ConnectionPointContainer;
         private ArrayList m_aEventSinkHelpers;
