@@ -9,6 +9,8 @@
  * the project has none); the validator compares the operating cases (item type OperatingCase, name
  * SP_CaseName) of the two; MergeItems runs that test first, raising TestMergeWarning on the
  * component's connection point when they differ, then writes the project's rows back to the plant.
+ * Under Mono, a call through the coclass hands the server an [In, Out] ref string as null (Mono's
+ * COM interop drops its input), so ApplyScope's XML reaches it only when called on it directly.
  */
 using System;
 using System.Collections.Generic;
