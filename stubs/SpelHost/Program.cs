@@ -110,7 +110,7 @@ namespace SpelHost
             {
                 Type parameterType = parameters[i].ParameterType.IsByRef ? parameters[i].ParameterType.GetElementType() : parameters[i].ParameterType;
                 values[i] = i < arguments.Length ? Convert(arguments[i], parameterType)
-                    : parameters[i].IsOptional && parameters[i].DefaultValue != DBNull.Value ? parameters[i].DefaultValue
+                    : parameters[i].IsOptional && parameters[i].DefaultValue != DBNull.Value && !(parameters[i].DefaultValue is Missing) ? parameters[i].DefaultValue
                     : parameterType.IsValueType ? Activator.CreateInstance(parameterType) : null;
             }
             object result = method.Invoke(target, values);
