@@ -34,6 +34,10 @@ CREATE VIEW PlantItem AS SELECT SP_ID, ItemTag, ItemTypeName FROM Motor UNION AL
 CREATE TABLE Document (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, Name TEXT, ItemTypeName TEXT DEFAULT 'Document', SP_DirtyCount INTEGER DEFAULT 0);
 INSERT INTO Document (SP_ID, ItemTag, Name) VALUES ('D0001', 'SLD-001', 'Main single line');
 INSERT INTO Document (SP_ID, ItemTag, Name) VALUES ('D0002', 'SLD-002', 'Motor feeders');
+-- Documents' files as BLOBs, keyed by document (no SP_ID column: not an item type).
+CREATE TABLE DocumentFile (DocumentID TEXT PRIMARY KEY, FileData BLOB);
+INSERT INTO DocumentFile (DocumentID) VALUES ('D0001');
+INSERT INTO DocumentFile (DocumentID) VALUES ('D0002');
 CREATE TABLE Revision (SP_ID TEXT PRIMARY KEY, SP_DocumentID TEXT, SequenceInGroup INTEGER, Revision TEXT);
 INSERT INTO Revision VALUES ('R0001', 'D0001', 1, 'A');
 INSERT INTO Revision VALUES ('R0002', 'D0001', 2, 'B');
