@@ -288,7 +288,8 @@ namespace BELTEVIK.SPConnectAdapter
             bool l_retVal = false;
             // A status of 0 means a row was returned in p_data; any other status ends the
             // ResultSet loop.
-            if (0 == this.m_dbConn.GetNextRow(out p_data))
+            p_data = null;
+            if (0 == this.m_dbConn.GetNextRow(ref p_data))
             {
                 l_retVal = true;
             }

@@ -1,12 +1,17 @@
 /*
  * Stand-in for the data layer's database connection library Valnovex.BELTEVIK.SPConnect420
  * (DBConnect): runs SQL on the plant's SQLite database, the same one the data pile stand-in keeps
- * (see stubs/Valnovex.BELTEVIK/DataPile.cs). Status codes as callers read them: 0 done, 1 failed
+ * (see stubs/Valnovex.BELTEVIK/DataPile.cs). With DatabaseType 1 (SQL Server) it connects through
+ * System.Data.SqlClient to Server and Database, with 3 (SQL Anywhere) through ODBC to the data
+ * source named Server; no such server runs here, so Connect then fails with the client's error.
+ * Bound values go by position. Status codes as callers read them: 0 done, 1 failed
  * (LastErrorMessage says why) or, for GetNextRow, no more rows.
  */
 using System;
 using System.Collections.Generic;
-using Mono.Data.Sqlite;
+using System.Data.Common;
+using System.Data.Odbc;
+using System.Data.SqlClient;
 using Valnovex.BELTEVIK.StandIn;
 
 namespace Valnovex.BELTEVIK.SPConnect420
@@ -17,8 +22,10 @@ namespace Valnovex.BELTEVIK.SPConnect420
 
     public class DBConnect : IDBConnect
     {
-        private SqliteConnection m_connection;
-        private SqliteTransaction m_transaction;
+        private DbConnection m_connection;
+        private DbTransaction m_transaction;
+        private DbTransaction m_detached;
+        private bool m_ownsConnection;
         private Queue<object[]> m_rows = new Queue<object[]>();
 
         public string Server { get; set; }
@@ -34,6 +41,16 @@ namespace Valnovex.BELTEVIK.SPConnect420
         /// <summary>Connects to the open plant: 0, or 1 when no plant of that name is open.</summary>
         public int Connect()
         {
+            if (DatabaseType == 1 || DatabaseType == 3)
+            {
+                DbConnection server = DatabaseType == 1
+                    ? (DbConnection)new SqlConnection(new SqlConnectionStringBuilder { DataSource = Server ?? "", InitialCatalog = Database ?? "", UserID = Uid ?? "", Password = Pwd ?? "" }.ConnectionString)
+                    : new OdbcConnection("DSN=" + Server + ";DatabaseName=" + Database + ";UID=" + Uid + ";PWD=" + Pwd);
+                int status = Run(() => server.Open());
+                if (status == 0) m_connection = server;
+                m_ownsConnection = status == 0;
+                return status;
+            }
             var pile = Plant.DataPile;
             if (pile == null || !string.IsNullOrEmpty(Database) && !string.Equals(Database, pile.Name, StringComparison.OrdinalIgnoreCase))
                 return Fail("Database " + Database + " is not open.");
@@ -44,6 +61,7 @@ namespace Valnovex.BELTEVIK.SPConnect420
         public int Close()
         {
             RollbackTransaction();
+            if (m_ownsConnection) m_connection?.Close();
             m_connection = null;
             return 0;
         }
@@ -58,11 +76,27 @@ namespace Valnovex.BELTEVIK.SPConnect420
         /// <summary>Runs a query and keeps its rows for GetNextRow; columns and rows get their counts.</summary>
         public int GetResults(string sql, ref int columns, ref int rows)
         {
+            int binds = 0, types = 0;
+            object values = new object[0];
+            return GetBoundResults(sql, ref binds, ref types, ref values, ref columns, ref rows);
+        }
+
+        /// <summary>GetResults with the first numBinds values of the object array bindValues bound by position.</summary>
+        public int GetBoundResults(string sql, ref int numBinds, ref int bindTypes, ref object bindValues, ref int columns, ref int rows)
+        {
             var read = new Queue<object[]>();
-            int count = 0;
+            int count = 0, binds = numBinds;
+            var values = (object[])bindValues;
             int status = Run(() =>
             {
-                using (var reader = NewCommand(sql).ExecuteReader())
+                var command = NewCommand(sql);
+                for (int i = 0; i < binds; i++)
+                {
+                    var parameter = command.CreateParameter();
+                    parameter.Value = values[i] ?? DBNull.Value;
+                    command.Parameters.Add(parameter);
+                }
+                using (var reader = command.ExecuteReader())
                 {
                     count = reader.FieldCount;
                     while (reader.Read())
@@ -90,6 +124,23 @@ namespace Valnovex.BELTEVIK.SPConnect420
             return 0;
         }
 
+        public int BeginTransactionEx(ref int isolationLevel) => BeginTransaction();
+
+        /// <summary>Sets the transaction in progress aside: later statements run outside it until ResumeTransaction.</summary>
+        public int DetachTransaction()
+        {
+            m_detached = m_transaction;
+            m_transaction = null;
+            return 0;
+        }
+
+        public int ResumeTransaction()
+        {
+            m_transaction = m_detached ?? m_transaction;
+            m_detached = null;
+            return 0;
+        }
+
         public int BeginTransaction() => Run(() => m_transaction = m_transaction ?? Connection().BeginTransaction());
 
         public int EndTransaction() => Run(() =>
@@ -104,28 +155,34 @@ namespace Valnovex.BELTEVIK.SPConnect420
             m_transaction = null;
         });
 
-        private SqliteConnection Connection()
+        private DbConnection Connection()
         {
             if (m_connection == null) throw new InvalidOperationException("Not connected.");
             return m_connection;
         }
 
-        private SqliteCommand NewCommand(string sql) => new SqliteCommand(sql, Connection(), m_transaction);
+        internal DbCommand NewCommand(string sql)
+        {
+            var command = Connection().CreateCommand();
+            command.CommandText = sql;
+            command.Transaction = m_transaction;
+            return command;
+        }
 
-        private int Run(Action action)
+        internal int Run(Action action)
         {
             try
             {
                 action();
                 return 0;
             }
-            catch (Exception e) when (e is SqliteException || e is InvalidOperationException)
+            catch (Exception e)
             {
                 return Fail(e.Message);
             }
         }
 
-        private int Fail(string message)
+        internal int Fail(string message)
         {
             LastErrorMessage = message;
             return 1;
