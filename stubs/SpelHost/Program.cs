@@ -4,6 +4,8 @@
  * calls each member named after it on that one object (a static class's on the class), with its
  * arguments converted to the parameter types, and prints what each call returns.
  * --plant FILE first opens that plant file as the data pile the host hands to what asks for one.
+ * As the host does, it starts the managed side with SPELStarter.Starter's Initialize and ends it
+ * with UnInstall.
  * Usage: mono SpelHost.exe [--plant FILE] <ProgId-or-class> [Member[=arg,arg...]]...
  */
 using System;
@@ -29,8 +31,10 @@ namespace SpelHost
                 return 2;
             }
             ComRuntime.Register();
+            var starter = new SPELStarter.Starter();
             try
             {
+                starter.Initialize();
                 Run(args[0], args.Skip(1).ToArray(), Console.Out);
                 return 0;
             }
@@ -39,6 +43,10 @@ namespace SpelHost
                 Exception shown = e is TargetInvocationException && e.InnerException != null ? e.InnerException : e;
                 Console.Error.WriteLine(shown.GetType().FullName + ": " + shown.Message);
                 return 1;
+            }
+            finally
+            {
+                starter.UnInstall();
             }
         }
 
