@@ -29,7 +29,6 @@ using System.Security.Policy;
 using System.Text;
 
 
-using RADNetAutomation;
 
 namespace Valnovex.RAD2D.RADNetAPIMgr
 {
