@@ -46,7 +46,7 @@ namespace SPELServiceHelper
             }
 
             try {
-                m_agent = Activator.CreateInstance(t);
+                m_agent = Microsoft.VisualBasic.Interaction.CreateObject("SPELWebAgent.WebAgent");
             } catch (Exception ex) {
                 Trace.WriteLine("Make sure SPELWebAgent.dll is registered catch");
                 Trace.WriteLine(ex.Message);

@@ -11,7 +11,8 @@ namespace SpelServicesInf
         Executing,
         Succeded,
         Failed,
-        Recycled
+        Recycled,
+        Queuing
     }
 
     public interface IServiceRequest
