@@ -8,7 +8,7 @@ namespace Spel.Tests
 {
     public class Part134_RequestResponseQueueTests
     {
-        // 069's requests implement this interface; until 069 is in the build a test request does.
+        // A request of its own, so the queue is tested apart from 069.s service.
         private class Request : IServiceRequest
         {
             public readonly ManualResetEvent Done = new ManualResetEvent(false);
