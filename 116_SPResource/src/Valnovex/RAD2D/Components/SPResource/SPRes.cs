@@ -190,7 +190,7 @@ namespace Valnovex.RAD2D.Components.SPResource
             return m_SPResource.get_GetString(resID);
         }
 
-        void IDisposable.Dispose()
+        public void Dispose()
         {
             Dispose(true);
             // Finalization is no longer needed once the COM reference is released here.
