@@ -240,7 +240,7 @@ namespace Valnovex.RAD2D.Components.SmartLabel
                 // Both sides are cast to int, so the test compares plain numeric codes whatever
                 // the static type of the dynamically read value. Graphic objects take this branch
                 // and are converted through a dependency object rather than directly.
-                if ((int)dynDrawingObject.Type == (int)ObjectType.igDTGRAPHIC)
+                if ((int)dynDrawingObject.Type == (int)ObjectType.igDependencyObject)
                 {
                     // A graphic that already is a DependencyObject is used as it is. Otherwise the
                     // code casts to Connector and takes its dependency object. An object that is
@@ -258,7 +258,7 @@ namespace Valnovex.RAD2D.Components.SmartLabel
                 {
                     // Only symbol geometry is marked for release after the call. For every other
                     // type, the converted COM reference stays alive once AddWatch returns.
-                    if (dynDrawingObject.Type == ObjectType.igSYMBOLGEOM2D)
+                    if (dynDrawingObject.Type == ObjectType.igSymbol2d)
                     {
                         blnRelease = true;
                     }
@@ -1173,7 +1173,7 @@ namespace Valnovex.RAD2D.Components.SmartLabel
                 // type, passed by ref and copied back, so on return the caller's variable holds
                 // what the engine wrote. If the call throws, the copy-back is skipped and cType
                 // keeps the caller's value, as do dblx and dbly.
-                Valnovex.RAD2D.Interop.Components.SmartLabel.LabelConnectPointType cType2 = cType;
+                LabelConnectPointType cType2 = cType;
                 ComRadObject.GetConnectPoint(ref cType2, ref dblx, ref dbly);
                 cType = cType2;
             }
@@ -1363,7 +1363,7 @@ namespace Valnovex.RAD2D.Components.SmartLabel
                 // released. The type test needs retValue, so nothing is released when wrapping
                 // failed. The release happens after the wrapper is built, and the returned
                 // RADObject is what the caller keeps.
-                if (objTemp != null && retValue != null && (int)retValue.Type == (int)ObjectType.igSYMBOLGEOM2D)
+                if (objTemp != null && retValue != null && (int)retValue.Type == (int)ObjectType.igSymbol2d)
                 {
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(objTemp);
                     objTemp = null;
@@ -2148,7 +2148,7 @@ namespace Valnovex.RAD2D.Components.SmartLabel
             try
             {
                 // The dependency object overwrites the four values by ref.
-                m_DependencyObject.Range(ref xMinimum, ref yMinimum, ref xMaximum, ref yMaximum);
+                m_DependencyObject.Range(out xMinimum, out yMinimum, out xMaximum, out yMaximum);
             }
             catch (Exception ex)
             {

@@ -15,7 +15,6 @@ using System.Linq;
 
 using Valnovex.RAD2D.Exceptions;
 using Valnovex.RAD2D.Interop.Components.Connector;
-using RibbonManager;
 
 
 namespace Valnovex.RAD2D.Components.Connector
@@ -160,7 +159,7 @@ namespace Valnovex.RAD2D.Components.Connector
             
             // This starting value is overwritten before the COM call and only gives the variable a
             // value ahead of the try block.
-            Valnovex.RAD2D.Interop.Components.Connector.ConnectorEndConstant interopWhichEnd = Valnovex.RAD2D.Interop.Components.Connector.ConnectorEndConstant.igConnectorEnd_Begin;
+            ConnectorEndConstant interopWhichEnd = ConnectorEndConstant.igStart;
             try
             {
                 //Convert to interop type:
@@ -566,7 +565,7 @@ namespace Valnovex.RAD2D.Components.Connector
                 object interConnectObj = null;
                 object rangeObj = null;
 
-                Valnovex.RAD2D.Interop.Components.Connector.ConnectorEndConstant interopWhichEnd = whichEnd;
+                ConnectorEndConstant interopWhichEnd = whichEnd;
                 // index goes in by reference, so the COM value lands directly in the out parameter
                 // and is shifted afterwards: a COM value of 3 reaches the caller as 2. If the COM
                 // call or a wrapping step throws, the shift is skipped and index keeps whatever it
@@ -627,7 +626,7 @@ namespace Valnovex.RAD2D.Components.Connector
             {
                 object interConnectObj = null;
                 object rangeObj = null;
-                Valnovex.RAD2D.Interop.Components.Connector.ConnectorEndConstant interopWhichEnd = whichEnd;
+                ConnectorEndConstant interopWhichEnd = whichEnd;
                 ComRadObject.GetConnectObjectByPosition(interopWhichEnd, ref interConnectObj, ref rangeObj, ref x, ref y);
 
                 if (interConnectObj != null)
@@ -705,20 +704,20 @@ namespace Valnovex.RAD2D.Components.Connector
                 m_log.LogParameter("In", "System.Int32", index.ToString());
             }
 
-            // Out values are seeded with zeros, igHandleKeyPoint and igArrow so every return path
+            // Out values are seeded with zeros, igNullKeyPoint and igNullHandle so every return path
             // assigns them. These seeds are what the caller gets if the DependencyObject call
             // fails.
             x = 0;
             y = 0;
             z = 0;
-            keyPtType = KeyPointType.igHandleKeyPoint;
-            HndlType = HandleType.igArrow;
+            keyPtType = KeyPointType.igNullKeyPoint;
+            HndlType = HandleType.igNullHandle;
 
             try
             {
                 // index goes to the DependencyObject as given, with no +1 shift; SetKeyPoint, by
                 // contrast, adds 1 before its COM call.
-                m_DependencyObject.GetKeyPoint(index, ref x, ref y, ref z, ref keyPtType, ref HndlType);
+                m_DependencyObject.GetKeyPoint(index, out x, out y, out z, out keyPtType, out HndlType);
             }
             catch (System.Exception ex)
             {
@@ -1426,7 +1425,7 @@ namespace Valnovex.RAD2D.Components.Connector
             
             try
             {
-                m_DependencyObject.Range ( ref xMinimum, ref yMinimum, ref xMaximum, ref yMaximum );
+                m_DependencyObject.Range ( out xMinimum, out yMinimum, out xMaximum, out yMaximum );
             }
             catch ( System.Exception ex )
             {
@@ -1703,7 +1702,7 @@ namespace Valnovex.RAD2D.Components.Connector
         
             try
             {
-                Valnovex.RAD2D.Interop.Components.Connector.ConnectorEndConstant interopWhichEnd = whichEnd;
+                ConnectorEndConstant interopWhichEnd = whichEnd;
 
                 if ( connectPointObject != null )
                 {
@@ -1775,7 +1774,7 @@ namespace Valnovex.RAD2D.Components.Connector
        
             try
             {
-                Valnovex.RAD2D.Interop.Components.Connector.ConnectorEndConstant interopWhichEnd = whichEnd;
+                ConnectorEndConstant interopWhichEnd = whichEnd;
 
                 Object connectObjectCOM = null;
                 Object rangeObjectCOM = null;
@@ -1850,7 +1849,7 @@ namespace Valnovex.RAD2D.Components.Connector
 
             try
             {
-                Valnovex.RAD2D.Interop.Components.Connector.ConnectorEndConstant interopWhichEnd = whichEnd;
+                ConnectorEndConstant interopWhichEnd = whichEnd;
 
                 if ( connectPointObject != null )
                 {
@@ -1916,7 +1915,7 @@ namespace Valnovex.RAD2D.Components.Connector
 
             try
             {
-                Valnovex.RAD2D.Interop.Components.Connector.ConnectorEndConstant interopWhichEnd = whichEnd;
+                ConnectorEndConstant interopWhichEnd = whichEnd;
 
                 Object connectObjectCOM = null;
                 if ( connectPointObject != null )
@@ -1984,7 +1983,7 @@ namespace Valnovex.RAD2D.Components.Connector
 
             try
             {
-                Valnovex.RAD2D.Interop.Components.Connector.ConnectorEndConstant interopWhichEnd = whichEnd;
+                ConnectorEndConstant interopWhichEnd = whichEnd;
                 ComRadObject.SetDynamicEndPosition(interopWhichEnd, snapDist, x, y);
 
             }
@@ -2380,8 +2379,8 @@ namespace Valnovex.RAD2D.Components.Connector
             }
 
             ConnectorMoveConstant retVal = ConnectorMoveConstant.igNotApplicable;
-            Valnovex.RAD2D.Interop.Components.Connector.ConnectorMoveConstant returnval = Valnovex.RAD2D.Interop.Components.Connector.ConnectorMoveConstant.igCentered;
-            Valnovex.RAD2D.Interop.Components.Connector.ConnectorEndConstant interopWhichEnd = Valnovex.RAD2D.Interop.Components.Connector.ConnectorEndConstant.igConnectorEnd_Begin;
+            ConnectorMoveConstant returnval = ConnectorMoveConstant.igNotApplicable;
+            ConnectorEndConstant interopWhichEnd = ConnectorEndConstant.igStart;
 
 
             try
@@ -2427,7 +2426,7 @@ namespace Valnovex.RAD2D.Components.Connector
 
             double retVal = 0;
 
-            Valnovex.RAD2D.Interop.Components.Connector.ConnectorEndConstant interopWhichEnd = Valnovex.RAD2D.Interop.Components.Connector.ConnectorEndConstant.igConnectorEnd_Begin;
+            ConnectorEndConstant interopWhichEnd = ConnectorEndConstant.igStart;
 
 
             try
@@ -2468,7 +2467,7 @@ namespace Valnovex.RAD2D.Components.Connector
             bool retVal = false;
 
 
-            Valnovex.RAD2D.Interop.Components.Connector.ConnectorEndConstant interopWhichEnd = Valnovex.RAD2D.Interop.Components.Connector.ConnectorEndConstant.igConnectorEnd_Begin;
+            ConnectorEndConstant interopWhichEnd = ConnectorEndConstant.igStart;
 
             try
             {
@@ -2504,8 +2503,8 @@ namespace Valnovex.RAD2D.Components.Connector
                 m_log.LogParameter("In", "System.Double", value.ToString());
             }
 
-            Valnovex.RAD2D.Interop.Components.Connector.ConnectorMoveConstant interopValue = Valnovex.RAD2D.Interop.Components.Connector.ConnectorMoveConstant.igCentered;
-            Valnovex.RAD2D.Interop.Components.Connector.ConnectorEndConstant interopWhichEnd = Valnovex.RAD2D.Interop.Components.Connector.ConnectorEndConstant.igConnectorEnd_Begin;
+            ConnectorMoveConstant interopValue = ConnectorMoveConstant.igNotApplicable;
+            ConnectorEndConstant interopWhichEnd = ConnectorEndConstant.igStart;
 
 
             try
@@ -2541,7 +2540,7 @@ namespace Valnovex.RAD2D.Components.Connector
                 m_log.LogParameter("In", "System.Double", value.ToString());
             }
 
-            Valnovex.RAD2D.Interop.Components.Connector.ConnectorEndConstant interopWhichEnd = Valnovex.RAD2D.Interop.Components.Connector.ConnectorEndConstant.igConnectorEnd_Begin;
+            ConnectorEndConstant interopWhichEnd = ConnectorEndConstant.igStart;
 
 
             try
@@ -2577,7 +2576,7 @@ namespace Valnovex.RAD2D.Components.Connector
                 m_log.LogParameter("In", "System.Double", value.ToString());
             }
 
-            Valnovex.RAD2D.Interop.Components.Connector.ConnectorEndConstant interopWhichEnd = Valnovex.RAD2D.Interop.Components.Connector.ConnectorEndConstant.igConnectorEnd_Begin;
+            ConnectorEndConstant interopWhichEnd = ConnectorEndConstant.igStart;
 
 
             try
