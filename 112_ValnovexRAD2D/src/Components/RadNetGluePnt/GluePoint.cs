@@ -1024,7 +1024,7 @@ namespace Valnovex.RAD2D.Components.RadNetGluePnt
                     = Valnovex.RAD2D.Components.RadNetGluePnt.OrientationConstants.igRelative2Component;
                 try
                 {
-                    Valnovex.RAD2D.Interop.Components.GluePoint.OrientationConstants enumCOM = ComRadObject.Orientation;
+                    OrientationConstants enumCOM = ComRadObject.Orientation;
                     // The enum cast maps by number. For example, a COM value of 2 becomes
                     // igRelative2Symbol. This only holds while the interop enum and the .NET enum
                     // keep the same numbers.
@@ -1055,7 +1055,7 @@ namespace Valnovex.RAD2D.Components.RadNetGluePnt
                 {
                     // The setter casts by number in the other direction. For example,
                     // igRelative2Drawing (1) is sent as interop value 1.
-                    ComRadObject.Orientation = (Valnovex.RAD2D.Interop.Components.GluePoint.OrientationConstants)value;
+                    ComRadObject.Orientation = (OrientationConstants)value;
                 }
                 catch (Exception e)
                 {
@@ -1121,7 +1121,7 @@ namespace Valnovex.RAD2D.Components.RadNetGluePnt
             {
                 // The wrapper fills all four bounds by reference. For example, an object spanning
                 // x from 1 to 3 and y from 2 to 5 gives minimums (1, 2) and maximums (3, 5).
-                m_DependencyObject.Range(ref dblXMinimum, ref dblYMinimum, ref dblXMaximum, ref dblYMaximum);
+                m_DependencyObject.Range(out dblXMinimum, out dblYMinimum, out dblXMaximum, out dblYMaximum);
             }
             catch (Exception e)
             {
@@ -1243,10 +1243,10 @@ namespace Valnovex.RAD2D.Components.RadNetGluePnt
                 // InvalidCastException, which is passed to HandleRADError, and the COM call is
                 // skipped.
                 temptobjDependentObject = InteropUtils.NetWrapperToCOM((RADObject)objDependentObject, true); 
-                // The orientation is cast by number to the interop enum, with the same mapping as
+                // The orientation is passed on as it is, as in
                 // the Orientation setter. The connection is made in one COM call, together with
                 // the converted dependent object.
-                ComRadObject.SetDepObject(temptobjDependentObject, (Valnovex.RAD2D.Interop.Components.GluePoint.OrientationConstants)cntRelative);
+                ComRadObject.SetDepObject(temptobjDependentObject, (OrientationConstants)cntRelative);
             }
             catch (Exception e)
             {
