@@ -10,6 +10,7 @@
  */
 using Valnovex.RAD2D.Components.ErrorLogger;
 using Valnovex.RAD2D.Logging;
+using Valnovex.RAD2D.Exceptions;
 using System;
 using System.Collections;
 using System.Collections.Generic;
