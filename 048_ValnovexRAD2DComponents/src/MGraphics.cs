@@ -4,12 +4,10 @@
  */
 using System;
 using System.Linq;
-using Valnovex.SP3D.Sketch2d.Interfaces.Server;
-using Valnovex.SP3D.Common.Middle.Services;
 
 namespace Valnovex.RAD2D.Components
 {
-    class MGraphics : RADObject
+    partial class MGraphics : RADObject
 {	
 	//*****************************************
 	//  Get Symbol from Balloon (text or graphic)
@@ -29,7 +27,7 @@ namespace Valnovex.RAD2D.Components
 			{
 				// Null entries are skipped. Each entry is cast to DrawingObjectBase by the loop,
 				// so an entry of another type throws at run time.
-				if (drawingObject!= null && drawingObject.Type == BUSINESSOBJECT_TYPES.SYMBOL)
+				if (drawingObject!= null && drawingObject.Type == ObjectType.igSymbol2d)
 				{
 					// Looking for the symbol output item.  Throw out any recursive symbols
 					intOutputCounter ++; 

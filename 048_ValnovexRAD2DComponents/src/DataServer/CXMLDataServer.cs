@@ -17,7 +17,6 @@ using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
 using Valnovex.RAD2D.Components.DataServer;
-using Valnovex.RAD2D.Components.DataServer.Interfaces;
 using Valnovex.RAD2D.Components.ErrorLogger;
 using Valnovex.RAD2D.Components.SmartLabel;
 

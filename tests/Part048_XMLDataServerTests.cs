@@ -1,0 +1,56 @@
+using System;
+using System.IO;
+using Valnovex.RAD2D.Components.DataServer;
+using Xunit;
+
+namespace Spel.Tests
+{
+    public class Part048_XMLDataServerTests
+    {
+        private const string LookupTable =
+            "<xml xmlns:s='uuid:BDC6E3F0-6DA3-11d1-A2A3-00AA00C14882' xmlns:rs='urn:schemas-microsoft-com:rowset' xmlns:z='#RowsetSchema'>" +
+            "<s:Schema id='RowsetSchema'><s:ElementType name='row'>" +
+            "<s:AttributeType name='Size'/><s:AttributeType name='Width'/><s:AttributeType name='Rating'/></s:ElementType></s:Schema>" +
+            "<rs:data><z:row Size='S1' Width='2.5' Rating='10A'/><z:row Size='S2' Width='4.0' Rating='16A'/></rs:data>" +
+            "<Map><MapEntry columnName='Width' drivenName='W' drivenType='P'/>" +
+            "<MapEntry columnName='Size' drivenName='SizeAttr' drivenType='A' Key='1'/>" +
+            "<MapEntry columnName='Rating' drivenName='RatingAttr' drivenType='A'/></Map></xml>";
+
+        private static CXMLDataServer Open()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "Part048_" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(file, LookupTable);
+            var server = new CXMLDataServer();
+            server.Initialize(file, "Part048.Application");
+            return server;
+        }
+
+        /// <summary>The lookup a symbol update runs: the key column and its place, the row of a key
+        /// value, and where each of that row's cells goes (a parameter or an attribute).</summary>
+        [Fact]
+        public void FindsTheRowOfAKeyAndWhereEachCellIsDriven()
+        {
+            CXMLDataServer server = Open();
+            string keyColumn = null, attribute = null, parameter = null;
+            server.GetKeys(ref keyColumn, ref attribute, ref parameter);
+            Assert.Equal(new[] { "Size", "SizeAttr", null }, new[] { keyColumn, attribute, parameter });
+            int keyIndex = server.GetKeyIndex(keyColumn);
+            Assert.Equal(0, keyIndex);
+            Assert.Equal("Width", server.GetColumnName(1));
+            Assert.Equal("4.0", server.GetRows()[1].Attributes[1].Value);
+
+            server.GetDriven("Width", ref attribute, ref parameter);
+            Assert.Equal(new[] { null, "W" }, new[] { attribute, parameter });
+            server.GetDriven("Rating", ref attribute, ref parameter);
+            Assert.Equal(new[] { "RatingAttr", null }, new[] { attribute, parameter });
+        }
+
+        [Fact]
+        public void DataTableHoldsTheRowsOfTheTable()
+        {
+            var table = Open().GetDataTable();
+            Assert.Equal(2, table.Rows.Count);
+            Assert.Equal("16A", table.Rows[1]["Rating"]);
+        }
+    }
+}
