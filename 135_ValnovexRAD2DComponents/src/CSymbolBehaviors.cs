@@ -9,7 +9,6 @@
  * reader that the other methods use.
  */
 using System;
-using RadNetAutomation;
 using Valnovex.RAD2D.Components.ErrorLogger;
 using Valnovex.RAD2D.Components;
 using Valnovex.RAD2D.Helper;
@@ -160,7 +159,7 @@ namespace Valnovex.RAD2D.Components
 				if (bVal)
 				{
 					AddAttributeData<bool>(attSet, "_IsLabel", 
-                           AttributeTypeConstants.ATTR_TYPE_BOOLEAN, bVal);
+                           AttributeTypeConstants.igAttrTypeBoolean, bVal);
 				}
 
 				// Example: a RotateStep of Math.PI / 4, about 0.7854, fails the equality test
@@ -172,14 +171,14 @@ namespace Valnovex.RAD2D.Components
 				if (!(Valnovex.RAD2D.Helper.RADHelper.AreEqual(dVal, (Convert.ToDouble(Math.PI) / 2))))
 				{
 					AddAttributeData<double>(attSet, "_RotateStep", 
-                           AttributeTypeConstants.ATTR_TYPE_DOUBLE, dVal);
+                           AttributeTypeConstants.igAttrTypeDouble, dVal);
 				}
 				bVal = this.CanMirror;
 				//Write only if the user has specified don't allow mirror
 				if (!bVal)
 				{
 					AddAttributeData<bool>(attSet, "_CanMirror", 
-                           AttributeTypeConstants.ATTR_TYPE_BOOLEAN, bVal);
+                           AttributeTypeConstants.igAttrTypeBoolean, bVal);
 				}
 
 
@@ -188,7 +187,7 @@ namespace Valnovex.RAD2D.Components
 				if (bVal)
 				{
 					AddAttributeData<bool>(attSet, "_GlueToTarget", 
-                           AttributeTypeConstants.ATTR_TYPE_BOOLEAN, bVal);
+                           AttributeTypeConstants.igAttrTypeBoolean, bVal);
 				}
 
 				bVal = this.AlignParallel;
@@ -196,7 +195,7 @@ namespace Valnovex.RAD2D.Components
 				if (bVal)
 				{
 					AddAttributeData<bool>(attSet, "_AlignParallel", 
-                           AttributeTypeConstants.ATTR_TYPE_BOOLEAN, bVal);
+                           AttributeTypeConstants.igAttrTypeBoolean, bVal);
 				}
 
 				bVal = this.Leaderline;
@@ -204,7 +203,7 @@ namespace Valnovex.RAD2D.Components
 				if (bVal)
 				{
 					AddAttributeData<bool>(attSet, "_Leaderline", 
-                           AttributeTypeConstants.ATTR_TYPE_BOOLEAN, bVal);
+                           AttributeTypeConstants.igAttrTypeBoolean, bVal);
 				}
 
 
@@ -213,17 +212,17 @@ namespace Valnovex.RAD2D.Components
 				if (bVal)
 				{
 					AddAttributeData<bool>(attSet, "_GraphicsFitToText", 
-                           AttributeTypeConstants.ATTR_TYPE_BOOLEAN, bVal);
+                           AttributeTypeConstants.igAttrTypeBoolean, bVal);
 				}
 
 				// The enum is stored as its integer value and ReadSymbolAttribData casts it back,
 				// so the numbers behind eSymOutput members are what is persisted.
 				iOutput = this.Output;
 				//Write only if the user has specified this value
-				if (iOutput != eSymOutput.eSymNone)
+				if (iOutput != eSymOutput.LEAVE_AS_SYMBOL)
 				{
 					AddAttributeData<int>(attSet, "_Output", 
-                           AttributeTypeConstants.ATTR_TYPE_INTEGER, (int)iOutput);
+                           AttributeTypeConstants.igAttrTypeInteger, (int)iOutput);
 				}
 
 				//Mirror Handles
@@ -232,7 +231,7 @@ namespace Valnovex.RAD2D.Components
 				if (!bVal)
 				{
 					AddAttributeData<bool>(attSet, "_MirrorHandles", 
-                           AttributeTypeConstants.ATTR_TYPE_BOOLEAN, bVal);
+                           AttributeTypeConstants.igAttrTypeBoolean, bVal);
 				}
 
 				//Rotate Handles
@@ -241,7 +240,7 @@ namespace Valnovex.RAD2D.Components
 				if (!bVal)
 				{
 					AddAttributeData<bool>(attSet, "_RotateHandles", 
-                           AttributeTypeConstants.ATTR_TYPE_BOOLEAN, bVal);
+                           AttributeTypeConstants.igAttrTypeBoolean, bVal);
 				}
 
 				//write only if user wants to change  default
@@ -249,7 +248,7 @@ namespace Valnovex.RAD2D.Components
 				if (!bVal)
 				{
 					AddAttributeData<bool>(attSet, "_ScaleHandles", 
-                           AttributeTypeConstants.ATTR_TYPE_BOOLEAN, bVal);
+                           AttributeTypeConstants.igAttrTypeBoolean, bVal);
 				}
 
 				//Write only if user wants to
@@ -257,7 +256,7 @@ namespace Valnovex.RAD2D.Components
 				if (bVal)
 				{
 					AddAttributeData<bool>(attSet, "_DoubleClickLabel", 
-                           AttributeTypeConstants.ATTR_TYPE_BOOLEAN, bVal);
+                           AttributeTypeConstants.igAttrTypeBoolean, bVal);
 				}
 
 				// Example: a position of 3 is written as an integer attribute, while 2 matches the
@@ -267,7 +266,7 @@ namespace Valnovex.RAD2D.Components
 				if (iVal != 2)
 				{
 					AddAttributeData<int>(attSet, "_DoubleClickLabelPosition", 
-                           AttributeTypeConstants.ATTR_TYPE_INTEGER, iVal);
+                           AttributeTypeConstants.igAttrTypeInteger, iVal);
 				}
 
 				//Write only if user wants to
@@ -277,7 +276,7 @@ namespace Valnovex.RAD2D.Components
 				if (strVal != "")
 				{
 					AddAttributeData<string>(attSet, "_LookupTableFilename", 
-                           AttributeTypeConstants.ATTR_TYPE_STRING, strVal);
+                           AttributeTypeConstants.igAttrTypeString, strVal);
 				}
 
 				//Write only if user wants to
@@ -285,7 +284,7 @@ namespace Valnovex.RAD2D.Components
 				if (bVal)
 				{
 					AddAttributeData<bool>(attSet, "_SplitElementOnDrop", 
-                           AttributeTypeConstants.ATTR_TYPE_BOOLEAN, bVal);
+                           AttributeTypeConstants.igAttrTypeBoolean, bVal);
 				}
 
 			}
@@ -443,11 +442,11 @@ namespace Valnovex.RAD2D.Components
 
 					string strAttrSetName = SessionManager.CSessionManager.DefaultAttrSetName;
 
-					if (intObjType == (int)ObjectType.REFERENCE_SYMBOL_2D)
+					if (intObjType == (int)ObjectType.igSymbol2d)
 					{
 						symbolObj = (Symbol2d)objGraphic;
 					}
-					else if (intObjType == (int)ObjectType.REFERENCE_LABEL_2D)
+					else if (intObjType == SmartLabel.SmartLabelClassConstants.igSmartLabel2d)
 					{
 						labelObj = (SmartLabel.SmartLabel)objGraphic;
 					}
@@ -458,7 +457,7 @@ namespace Valnovex.RAD2D.Components
 
 					// Presence is checked first so that an existing set is reused together with
 					// its current attributes, and a new set is added only when absent.
-					if (intObjType == (int)ObjectType.REFERENCE_SYMBOL_2D)
+					if (intObjType == (int)ObjectType.igSymbol2d)
 					{
 						bExists = symbolObj.IsAttributeSetPresent("StandardAttributeSet");
 					}
@@ -469,7 +468,7 @@ namespace Valnovex.RAD2D.Components
 
 					if (bExists == true)
 					{
-						if (intObjType == (int)ObjectType.REFERENCE_SYMBOL_2D)
+						if (intObjType == (int)ObjectType.igSymbol2d)
 						{
 							attrSetDefault = symbolObj.AttributeSets["StandardAttributeSet"];
 						}
@@ -480,7 +479,7 @@ namespace Valnovex.RAD2D.Components
 					}
 					else
 					{
-						if (intObjType == (int)ObjectType.REFERENCE_SYMBOL_2D)
+						if (intObjType == (int)ObjectType.igSymbol2d)
 						{
 							attrSetDefault = symbolObj.AttributeSets.Add("StandardAttributeSet");
 						}
@@ -507,38 +506,38 @@ namespace Valnovex.RAD2D.Components
 					{
 						switch (prop.DataType)
 						{
-							case Valnovex.RAD2D.Components.DocProperties.PropertyTypeConstants.DISP_BOOLEAN:
-								att = (Attribute)attrSetDefault.Add(prop.Name, AttributeTypeConstants.ATTR_TYPE_BOOLEAN);
+							case Valnovex.RAD2D.Components.DocProperties.PropertyTypeConstants.igPropertyBoolean:
+								att = (Attribute)attrSetDefault.Add(prop.Name, AttributeTypeConstants.igAttrTypeBoolean);
 								att.SetValue<bool>((bool)prop.Value);
 								break;
-							case Valnovex.RAD2D.Components.DocProperties.PropertyTypeConstants.DISP_CURRENCY:
-								att = (Attribute)attrSetDefault.Add(prop.Name, AttributeTypeConstants.ATTR_TYPE_CURRENCY);
+							case Valnovex.RAD2D.Components.DocProperties.PropertyTypeConstants.igPropertyDecimal:
+								att = (Attribute)attrSetDefault.Add(prop.Name, AttributeTypeConstants.igAttrTypeDecimal);
 								// Currency values go through the untyped SetValue, so no cast is
 								// made here.
 								att.SetValue(prop.Value);
 								break;
-							case Valnovex.RAD2D.Components.DocProperties.PropertyTypeConstants.DISP_DATETIME:
-								att = (Attribute)attrSetDefault.Add(prop.Name, AttributeTypeConstants.ATTR_TYPE_DATETIME);
+							case Valnovex.RAD2D.Components.DocProperties.PropertyTypeConstants.igPropertyDate:
+								att = (Attribute)attrSetDefault.Add(prop.Name, AttributeTypeConstants.igAttrTypeDate);
 								att.SetValue<DateTime>((DateTime)prop.Value);
 								break;
-							case Valnovex.RAD2D.Components.DocProperties.PropertyTypeConstants.DISP_STRING:
-								att = (Attribute)attrSetDefault.Add(prop.Name, AttributeTypeConstants.ATTR_TYPE_STRING);
+							case Valnovex.RAD2D.Components.DocProperties.PropertyTypeConstants.igPropertyString:
+								att = (Attribute)attrSetDefault.Add(prop.Name, AttributeTypeConstants.igAttrTypeString);
 								att.SetValue<string>((string)prop.Value);
 								break;
-							case Valnovex.RAD2D.Components.DocProperties.PropertyTypeConstants.DISP_DOUBLE:
-								att = (Attribute)attrSetDefault.Add(prop.Name, AttributeTypeConstants.ATTR_TYPE_DOUBLE);
+							case Valnovex.RAD2D.Components.DocProperties.PropertyTypeConstants.igPropertyTypeDouble:
+								att = (Attribute)attrSetDefault.Add(prop.Name, AttributeTypeConstants.igAttrTypeDouble);
 								att.SetValue<double>((double)prop.Value);
 								break;
-							case Valnovex.RAD2D.Components.DocProperties.PropertyTypeConstants.DISP_LONG:
-								att = (Attribute)attrSetDefault.Add(prop.Name, AttributeTypeConstants.ATTR_TYPE_INTEGER);
+							case Valnovex.RAD2D.Components.DocProperties.PropertyTypeConstants.igPropertyTypeInteger:
+								att = (Attribute)attrSetDefault.Add(prop.Name, AttributeTypeConstants.igAttrTypeInteger);
 								att.SetValue<int>((int)prop.Value);
 								break;
-							case Valnovex.RAD2D.Components.DocProperties.PropertyTypeConstants.DISP_INT:
-								att = (Attribute)attrSetDefault.Add(prop.Name, AttributeTypeConstants.ATTR_TYPE_SHORT);
+							case Valnovex.RAD2D.Components.DocProperties.PropertyTypeConstants.igPropertyTypeShort:
+								att = (Attribute)attrSetDefault.Add(prop.Name, AttributeTypeConstants.igAttrTypeShort);
 								att.SetValue<short>((short)prop.Value);
 								break;
-							case Valnovex.RAD2D.Components.DocProperties.PropertyTypeConstants.DISP_SINGLE:
-								att = (Attribute)attrSetDefault.Add(prop.Name, AttributeTypeConstants.ATTR_TYPE_FLOAT);
+							case Valnovex.RAD2D.Components.DocProperties.PropertyTypeConstants.igPropertyTypeSingle:
+								att = (Attribute)attrSetDefault.Add(prop.Name, AttributeTypeConstants.igAttrTypeSingle);
 								att.SetValue<float>((float)prop.Value);
 								break;
 						}
@@ -872,7 +871,7 @@ namespace Valnovex.RAD2D.Components
                 // The label-related flags are accepted only when the symbol holds at least one
                 // EXTENDED_SYMBOL_DRAWINGDATA object. This presence check is made once, before the
                 // property loop.
-                DrawingObjects oDObjs = symbolObj.DrawingObjectsByType(ObjectType.EXTENDED_SYMBOL_DRAWINGDATA);
+                DrawingObjects oDObjs = symbolObj.DrawingObjectsByType(ObjectType.igLeader);
                 if (oDObjs.Count > 0)
                 {
                     bIsLeaderLinesPresent = true;
@@ -883,11 +882,11 @@ namespace Valnovex.RAD2D.Components
                     // For a linked OLE file the properties are read from the source file itself,
                     // which is closed afterwards. Otherwise the embedded document is attached as
                     // Parent and detached afterwards.
-                    if (symbolObj.OLEType == OLEInsertionTypeConstant.OLE_FILE)
+                    if (symbolObj.OLEType == OLEInsertionTypeConstant.igOLELinked)
 					{
 						strSymbolFilename = symbolObj.SourceDoc;
                         bOpeningLocalDocPropFile = true;
-                        this.m_DocProps.OpenDocument(strSymbolFilename, AccessConstant.OPEN_FILE_READONLY);
+                        this.m_DocProps.OpenDocument(strSymbolFilename, AccessConstant.igReadOnly);
 					}
 					else
 					{
@@ -903,7 +902,7 @@ namespace Valnovex.RAD2D.Components
 					// bOpeningLocalDocPropFile records which source must be released.
 					try
 					{
-						this.m_DocProps.OpenDocument(strFileName, AccessConstant.OPEN_FILE_READONLY);
+						this.m_DocProps.OpenDocument(strFileName, AccessConstant.igReadOnly);
                         bOpeningLocalDocPropFile = true;
 					}
 					catch(Exception e)

@@ -135,9 +135,9 @@ namespace Valnovex.RAD2D.Components
         private string m_strName = "";
 
         /// <summary>
-        /// Stays Unknown until a caller sets DataType. CUserProps.Add always sets it.
+        /// Stays 0, no type, until a caller sets DataType. CUserProps.Add always sets it.
         /// </summary>
-        private Valnovex.RAD2D.Components.DocProperties.PropertyTypeConstants m_Type = Valnovex.RAD2D.Components.DocProperties.PropertyTypeConstants.Unknown;
+        private Valnovex.RAD2D.Components.DocProperties.PropertyTypeConstants m_Type = 0;
 
         private object m_varValue;
         #endregion
