@@ -56,7 +56,7 @@ namespace Valnovex.RAD2D.Components.DynamicsHelper
         /// <summary>Holds the previous scale factor</summary>
         private Double m_dPreviousScaleFactor;
         /// <summary>Holds the line style to use to display the objects</summary>
-        private DynamicsLineStyleConstants m_LineStyle = DynamicsLineStyleConstants.DynamicsLineStyleConstantsDashed;
+        private DynamicsLineStyleConstants m_LineStyle = DynamicsLineStyleConstants.igDynamicsLineStyleDashed;
         /// <summary>Holds the color to use to display the objects</summary>
         private Color m_DisplayColor = Color.FromArgb(0, 0, 0);
         /// <summary>Private variable to hold the display layers</summary>
@@ -95,7 +95,7 @@ namespace Valnovex.RAD2D.Components.DynamicsHelper
                 m_objDynDisp.Clear();
                 //Loop thru and display the objects
                 foreach (RADObject Geom in m_objColGeom)
-                    m_objDynDisp.AddGeometry(Geom, m_DisplayColor, DynamicsLineWeightConstants.DynamicsLineWeightConstantsNormal, m_LineStyle);
+                    m_objDynDisp.AddGeometry(Geom, m_DisplayColor, DynamicsLineWeightConstants.igDynamicsLineWeightThin, m_LineStyle);
                 //End the addition to the display
                 m_objDynDisp.EndAdd();
             }
@@ -148,7 +148,7 @@ namespace Valnovex.RAD2D.Components.DynamicsHelper
                     dblWidth,
                     dblHeight,
                     dblAngle,
-                    Geom2dOrientationConstants.Geom2dOrientationConstantsLeft);
+                    Geom2dOrientationConstants.igGeom2dOrientCounterClockwise);
           //Add the object to the collection
                 m_objColGeom.Add(m_objRectGeom2d);
             }
@@ -174,7 +174,7 @@ namespace Valnovex.RAD2D.Components.DynamicsHelper
             //Get a new transform object
             m_objTransform = m_objGeometryServices.CreateTransform();
             //Set the line style
-            m_LineStyle = DynamicsLineStyleConstants.DynamicsLineStyleConstantsSolid;
+            m_LineStyle = DynamicsLineStyleConstants.igDynamicsLineStyleSolid;
             //Set the display color
             m_DisplayColor = objApp.OptionsColorHighlight;
         }
@@ -250,7 +250,7 @@ namespace Valnovex.RAD2D.Components.DynamicsHelper
                     m_log.LogFunctionStart("CDynamicsHelper.LineStyle", this, 1);
                 // The field starts as Dashed, but Initialize sets it to Solid, so the style is
                 // solid unless this setter is called after Initialize.
-                var value = DynamicsLineStyleConstants.DynamicsLineStyleConstantsDashed;
+                var value = DynamicsLineStyleConstants.igDynamicsLineStyleDashed;
                 try
                 {
                     value = m_LineStyle;
@@ -475,7 +475,7 @@ namespace Valnovex.RAD2D.Components.DynamicsHelper
                     // For symbols the stored angle starts at the symbol's own angle. RotateTo and
                     // MirrorTo are then measured from that angle: a symbol at 0.4 rotated with
                     // RotateTo(0.4) does not turn.
-                    case ObjectType.ObjectTypeSymbol2d:
+                    case ObjectType.igSymbol2d:
                     case ObjectType.ObjectTypeSymbol2dVariable:
                         {
                             // Reading the angle has its own try, so a failure keeps the angle at 0
@@ -714,13 +714,13 @@ namespace Valnovex.RAD2D.Components.DynamicsHelper
                 {
                     switch (objType)
                     {
-                        case ObjectType.ObjectTypeLinearPattern:
+                        case ObjectType.igLinearPattern:
                             //Only the first drawing object of the pattern is used
                             this.BuildGeometry(((DependencyObject)objGraphic).DrawingObjects[0]);
                             break;
                         // Each member goes back through BuildGeometry, so nested groups are walked
                         // fully and every member gets its own layer check.
-                        case ObjectType.ObjectTypeGroup:
+                        case ObjectType.igGroup:
                             foreach (RADObject obj in (Group)objGraphic)
                                 this.BuildGeometry(obj);
                             break;
@@ -728,11 +728,11 @@ namespace Valnovex.RAD2D.Components.DynamicsHelper
                         // ObjGeom with a Collection<RADObject>; otherwise the cast throws and the
                         // outer catch skips the symbol. Anz starts at 0, so nothing is added
                         // unless the call sets a count.
-                        case ObjectType.ObjectTypeSymbol2d:
+                        case ObjectType.igSymbol2d:
                             object ObjGeom;
                             object[] ObjGeom_va = new object[1];
                             ObjGeom = ObjGeom_va;
-                            ((Symbol2d)objGraphic).GetGeometryServiceObjects(ref Anz, ref ObjGeom);
+                            ((Symbol2d)objGraphic).GetGeometryServiceObjects(out Anz, out ObjGeom);
                             Collection<RADObject> colGeom = (Collection<RADObject>)ObjGeom;
                             // The loop counter runs from 1 to Anz and the index is shifted down by
                             // one. Anz = 3 copies items 0, 1 and 2.
@@ -745,7 +745,7 @@ namespace Valnovex.RAD2D.Components.DynamicsHelper
                             foreach (RADObject obj in (System.Collections.IEnumerable)((DependencyObject)objGraphic).DrawingObjects)
                                 this.BuildGeometry(obj);
                             break;
-                        case ObjectType.ObjectTypeText:
+                        case ObjectType.igTextBox:
                         case ObjectType.ObjectTypePointSymbol:
                         case ObjectType.ObjectTypeImagePoint:
                         case ObjectType.ObjectTypeRasterHeader:
@@ -764,7 +764,7 @@ namespace Valnovex.RAD2D.Components.DynamicsHelper
                                 //We have to do things differently for each object - performance has to be managed
                                 switch (objType)
                                 {
-                                    case ObjectType.ObjectTypeText:
+                                    case ObjectType.igTextBox:
                                         {
                                             TextBox objText = (TextBox)objGraphic;
                                             // Two slots per key point, for X then Y, hold the flat
@@ -779,9 +779,9 @@ namespace Valnovex.RAD2D.Components.DynamicsHelper
                                                 var dblValue = 2 * i;
                                                 //Have to deal with the first and last point - since the polygon has to be closed
                                                 if (i == (((DrawingObjectBaseEx)objText).KeyPointCount - 1))
-                                                    ((DrawingObjectBase)objText).GetKeyPoint(0, ref dblminx, ref dblminy, ref dblmaxx, ref keyPointType, ref handleType);
+                                                    ((DrawingObjectBase)objText).GetKeyPoint(0, out dblminx, out dblminy, out dblmaxx, out keyPointType, out handleType);
                                                 else
-                                                    ((DrawingObjectBase)objText).GetKeyPoint(i, ref dblminx, ref dblminy, ref dblmaxx, ref keyPointType, ref handleType);
+                                                    ((DrawingObjectBase)objText).GetKeyPoint(i, out dblminx, out dblminy, out dblmaxx, out keyPointType, out handleType);
 
                                                 dblVertices[dblValue] = dblminx;
                                                 dblVertices[dblValue + 1] = dblminy;
@@ -804,7 +804,7 @@ namespace Valnovex.RAD2D.Components.DynamicsHelper
                                             //Get the drawing object
                                             DrawingObjectBase obj = (DrawingObjectBase)objGraphic;
                                             //Get the Ranges
-                                            obj.Range(ref dblminx, ref dblminy, ref dblmaxx, ref dblmaxy);
+                                            obj.Range(out dblminx, out dblminy, out dblmaxx, out dblmaxy);
                                             Double dblWidth = dblmaxx - dblminx;
                                             Double dblHeight = dblmaxy - dblminy;
                                             Double dblAngle = 0;
@@ -838,14 +838,14 @@ namespace Valnovex.RAD2D.Components.DynamicsHelper
             {
                 switch (objType)
                 {
-                    case ObjectType.ObjectTypeArc2d:
-                    case ObjectType.ObjectTypeBoundary2d:
-                    case ObjectType.ObjectTypeBspline2d:
-                    case ObjectType.ObjectTypeCircle2d:
-                    case ObjectType.ObjectTypeCurve2d:
-                    case ObjectType.ObjectTypeEllipse2d:
-                    case ObjectType.ObjectTypeLineSegment2d:
-                    case ObjectType.ObjectTypeLineString2d:
+                    case ObjectType.igArc2d:
+                    case ObjectType.igBoundary2d:
+                    case ObjectType.igBsplineCurve2d:
+                    case ObjectType.igCircle2d:
+                    case ObjectType.igFittedCurve2d:
+                    case ObjectType.igEllipse2d:
+                    case ObjectType.igLine2d:
+                    case ObjectType.igLineString2d:
                     case ObjectType.ObjectTypeTrace:
                         blnReturn = true;
                         break;
