@@ -64,7 +64,7 @@ namespace Valnovex.RAD2D.Components.SmartTextFields
             string strUpdatedFormatValue = string.Join("=", strCurFormatValueParts);
 
             //Sample to drive properties
-            txtEdit.SetSelect(0, 0, TextSelectConstants.tsInside);
+            txtEdit.SetSelect(0, 0, TextSelectConstants.igTextSelectRange);
             txtEdit.Characters = updateValue;
             // The format attribute changes only after the text write has succeeded; if that write
             // throws, neither attribute is touched.
@@ -80,9 +80,9 @@ namespace Valnovex.RAD2D.Components.SmartTextFields
         {
             try
             {
-                // Selects intStartPos to intEndPos with tsInside and overwrites that selection
+                // Selects intStartPos to intEndPos as a range and overwrites that selection
                 // with strNew; a failure goes to HandleRADError instead of leaving this block.
-                objTextEdit.SetSelect(intStartPos, intEndPos, TextSelectConstants.tsInside);
+                objTextEdit.SetSelect(intStartPos, intEndPos, TextSelectConstants.igTextSelectRange);
                 objTextEdit.Characters = strNew;
             }
             catch (Exception ex)
