@@ -5284,6 +5284,33 @@ namespace Valnovex.RAD2D
         }
 
         /// <summary>
+        /// Adds a highlight list of the given type to the application and returns its wrapper.
+        /// </summary>
+        public HighlightList AddHighlightList(HighlightTypeConstants Type)
+        {
+            HighlightList oHighlightList = null;
+            if (m_bIsLogging)
+            {
+                m_log.LogFunctionStart("Application.AddHighlightList", this, 1);
+                m_log.LogParameter("In", Type);
+            }
+            try
+            {
+                oHighlightList = new HighlightList(this.ComRadObject.AddHighlightList((Interop.RAD2D.HighlightTypeConstants)Type));
+            }
+            catch (Exception ex)
+            {
+                HandleRADError(ex, "Error in Application.AddHighlightList");
+            }
+            if (m_bIsLogging)
+            {
+                m_log.LogParameter("Return", oHighlightList);
+                m_log.LogFunctionEnd("Application.AddHighlightList");
+            }
+            return oHighlightList;
+        }
+
+        /// <summary>
         /// This function appends to AssemblySearchPath from the underlying COM Object.
         /// </summary>
         /// <param name="PathToAssemblies"> string PathToAssemblies. </param>

@@ -1253,7 +1253,10 @@ namespace Valnovex.RAD2D
 	public enum HighlightTypeConstants
 	{
 		igHighlightStandard=0,
-		igHighlightSelected=3
+		igHighlightSelected=3,
+		// Below: names the code uses for types the members above don't name; each has a value of its own.
+		HighlightTypeBlinkForeground=4,
+		VOLATILE=5
 	}
 	#endregion  // Enum HighlightTypeConstants
 

@@ -152,7 +152,7 @@ namespace Valnovex.RAD2D.Components.LocateHelper
                             found_node = 1;
                             while (found_node <= numNodes)
                             {
-                                if (prevPath.zItems[levelCount].objElem == Locatenodes[found_node])
+                                if (prevPath.zItems[levelCount].objElem == Locatenodes[found_node - 1])
                                 {
                                     bFound = true;
                                     break;
@@ -161,20 +161,20 @@ namespace Valnovex.RAD2D.Components.LocateHelper
                             }
                             if (bFound)
                             {
-                                currPath.zItems[levelCount].objElem = Locatenodes[found_node];
+                                currPath.zItems[levelCount].objElem = Locatenodes[found_node - 1];
                                 currPath.zItems[levelCount].iIndex = found_node;
                             }
                             else
                             {
                                 // The previous node is not among these children, so the last child
                                 // is taken, the same default used below the previous path's depth.
-                                currPath.zItems[levelCount].objElem = Locatenodes[numNodes];
+                                currPath.zItems[levelCount].objElem = Locatenodes[numNodes - 1];
                                 currPath.zItems[levelCount].iIndex = numNodes;
                             }
                         }
                         else
                         {
-                            currPath.zItems[levelCount].objElem = Locatenodes[numNodes];
+                            currPath.zItems[levelCount].objElem = Locatenodes[numNodes - 1];
                             currPath.zItems[levelCount].iIndex = numNodes;
                         }
                         // The length is raised as each level is written, so the path stays
@@ -282,7 +282,7 @@ namespace Valnovex.RAD2D.Components.LocateHelper
                             // iLevel untouched. Because paths start at the last child, GetNextPath
                             // steps each index down from Count towards 1.
                             newlevel = iLevel + 1;
-                            path.zItems[newlevel].objElem = Locatenodes[numNodes];
+                            path.zItems[newlevel].objElem = Locatenodes[numNodes - 1];
                             path.zItems[newlevel].iIndex = numNodes;
                             path.iPathLen = newlevel;
                             bNodeFound = GetFirstPath(newlevel, path);
@@ -409,7 +409,7 @@ namespace Valnovex.RAD2D.Components.LocateHelper
                                 // level 0, where G(3) becomes root node 2 followed by its last
                                 // descendants. When every level is at index 1, false is returned.
                                 ownerindex = graphicIndex - 1;
-                                nextPath.zItems[newLevel].objElem = siblings[ownerindex];
+                                nextPath.zItems[newLevel].objElem = siblings[ownerindex - 1];
                                 nextPath.zItems[newLevel].iIndex = ownerindex;
                                 nextPath.iPathLen = newLevel;
                                 bNextPathFound = true;
@@ -581,7 +581,7 @@ namespace Valnovex.RAD2D.Components.LocateHelper
                 m_objSheet = appObj.ActiveDocument.ActiveSheet;
                 m_objLocateFilter = appObj.CreateLocateFilter();
                 // Graphics added by HighlightTopGraphic blink in the foreground.
-                m_objHilite = appObj.AddHighlightList(Valnovex.RAD2D.Components.HighlightTypeConstants.HighlightTypeBlinkForeground);
+                m_objHilite = appObj.AddHighlightList(HighlightTypeConstants.HighlightTypeBlinkForeground);
             }
             catch (Exception ex)
             {
@@ -879,7 +879,7 @@ namespace Valnovex.RAD2D.Components.LocateHelper
                 this.ReleasePath(ref m_currPath);
                 // Collects hits within m_dRadius of (x, y) using the filter from Initialize; the
                 // new tree comes back through the ref argument.
-                m_objSheet.Locate(x, y, m_dRadius, m_objLocateFilter, ref m_objLocateTree);
+                m_objSheet.Locate(x, y, m_dRadius, m_objLocateFilter, out m_objLocateTree);
             }
             catch (Exception e)
             {

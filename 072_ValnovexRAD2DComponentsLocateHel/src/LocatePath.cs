@@ -1,5 +1,5 @@
 /*
- * All 21 slots start null and iPathLen starts at zero, so a new path is empty.
+ * All 21 slots start empty and iPathLen starts at zero, so a new path is empty.
  */
 namespace Valnovex.RAD2D.Components.LocateHelper
 {

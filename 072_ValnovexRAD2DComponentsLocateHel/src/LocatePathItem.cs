@@ -3,7 +3,7 @@
  */
 namespace Valnovex.RAD2D.Components.LocateHelper
 {
-    class LocatePathItem
+    struct LocatePathItem
     {
         internal object objElem;
         internal int iIndex;

@@ -745,7 +745,7 @@ namespace Valnovex.RAD2D.Components.FenceLocateHelper
                 m_objLocateTree = null;
                 ReleasePath(ref m_currPath);
                 // The new tree comes back through the ref argument, filtered by m_objLocateFilter.
-                m_objSheet.FenceLocateEx(nCount, arrPoints, bInsideOnly, m_objLocateFilter, ref m_objLocateTree);
+                m_objSheet.FenceLocateEx(nCount, arrPoints, bInsideOnly, m_objLocateFilter, out m_objLocateTree);
             }
             catch(System.Exception e)
             {
@@ -795,7 +795,7 @@ namespace Valnovex.RAD2D.Components.FenceLocateHelper
                 // preference, rather than step onward from a path in the old tree.
                 m_objLocateTree = null;
                 ReleasePath(ref m_currPath);
-                m_objSheet.FenceLocate(x1, y1, x2, y2, bInsideOnly, m_objLocateFilter, ref m_objLocateTree);
+                m_objSheet.FenceLocate(x1, y1, x2, y2, bInsideOnly, m_objLocateFilter, out m_objLocateTree);
 
             }
             catch(System.Exception e)
@@ -1015,9 +1015,8 @@ namespace Valnovex.RAD2D.Components.FenceLocateHelper
                 currObject = drawingObject;
                 do
                 {
-                    // Types are compared as ints, since Parent.Type and the sheet constant come
-                    // from different enum declarations.
-                    if ((int)currObject.Parent.Type == (int)RADTypes.RAD_OBJECT_SHEET)
+                    // Types are compared as ints.
+                    if ((int)currObject.Parent.Type == (int)ObjectType.igSheet)
                     {
                         // Only the sheet active now counts; an owner on another sheet does not
                         // stop the loop, which goes on up toward the application.
@@ -1117,7 +1116,7 @@ namespace Valnovex.RAD2D.Components.FenceLocateHelper
                             for(i=1; i <= j; i ++)
                             {
                                 if(object.ReferenceEquals(
-                                    prevPath.zItems[iLevel].objElem, nodes[i]))
+                                    prevPath.zItems[iLevel].objElem, nodes[i - 1]))
                                 {
                                     bFound = true;
                                     break;
@@ -1126,20 +1125,20 @@ namespace Valnovex.RAD2D.Components.FenceLocateHelper
                             }
                             if(bFound)
                             {
-                                currPath.zItems[iLevel].objElem = nodes[i];
+                                currPath.zItems[iLevel].objElem = (DrawingObjectBase)nodes[i - 1];
                                 currPath.zItems[iLevel].iIndex = i;
                             }
                             else
                             {
                                 // The preferred object is not among these children, so the last
                                 // child is taken, the same default GetFirstPath uses.
-                                currPath.zItems[iLevel].objElem = nodes[j];
+                                currPath.zItems[iLevel].objElem = (DrawingObjectBase)nodes[j - 1];
                                 currPath.zItems[iLevel].iIndex = j;
                             }
                         }
                         else
                         {
-                            currPath.zItems[iLevel].objElem = nodes[j];
+                            currPath.zItems[iLevel].objElem = (DrawingObjectBase)nodes[j - 1];
                             currPath.zItems[iLevel].iIndex = j;
                         }
                         // Length is updated every level, so a walk that stops early still leaves a
@@ -1260,7 +1259,7 @@ namespace Valnovex.RAD2D.Components.FenceLocateHelper
                             // through lower indexes. Example: 3 children gives index 3 first, then
                             // 2, then 1.
                             newLevel = (short)(iLevel + 1);
-                            path.zItems[newLevel].objElem = nodes[nChildCount];
+                            path.zItems[newLevel].objElem = (DrawingObjectBase)nodes[nChildCount - 1];
                             path.zItems[newLevel].iIndex = nChildCount;
                             path.iPathLen = newLevel;
                             // Recursion depth equals the number of levels added, and it is bounded
@@ -1335,7 +1334,7 @@ namespace Valnovex.RAD2D.Components.FenceLocateHelper
                 {
                     found = false;
                 }
-                else if((int)prevPath.zItems[iLevel].objElem.Type == (int)RADTypes.RAD_OBJECT_ERROR) 
+                else if((int)prevPath.zItems[iLevel].objElem.Type == (int)ObjectType.igUnknownType) 
                 {
                     // An element whose Type reports the error constant is treated like a leaf, so
                     // the walk does not ask the tree for its children.
@@ -1395,7 +1394,7 @@ namespace Valnovex.RAD2D.Components.FenceLocateHelper
                             // The previous sibling becomes the new item, and nextPath is cut back
                             // to this level before GetFirstPath rebuilds what lies below it.
                             newIndex = (short)(prevIndex - 1);
-                            nextPath.zItems[newLevel].objElem = nodes[newIndex];
+                            nextPath.zItems[newLevel].objElem = (DrawingObjectBase)nodes[newIndex - 1];
                             nextPath.zItems[newLevel].iIndex = newIndex;
                             nextPath.iPathLen = newLevel;
                             next_found = true;
