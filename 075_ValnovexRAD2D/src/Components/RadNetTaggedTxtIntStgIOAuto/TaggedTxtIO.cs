@@ -9,8 +9,6 @@
  */
 using System;
 using System.Linq;
-using Valnovex.RAD2D.AutomationWrapperHelpers;
-using Valnovex.RAD2D.Interop.AutomationUtils;
 
 namespace Valnovex.RAD2D.Components.RadNetTaggedTxtIntStgIOAuto
 {
