@@ -6,7 +6,7 @@
  * The first call after a Locate prefers the nodes of the path last stored by AcceptPath, and later
  * calls step to the next path in the tree. The getters read m_currPath: GetTopGraphic skips types
  * registered with AddTransparentOwner, and HighlightTopGraphic puts that graphic into a blinking
- * highlight list. Paths and node lists are indexed from 1, and almost every failure is logged
+ * highlight list. Paths and node positions count from 1, and almost every failure is logged
  * through Logger.HandleRADError rather than thrown.
  */
 using System;

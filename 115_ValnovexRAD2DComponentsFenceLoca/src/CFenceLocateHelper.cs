@@ -88,7 +88,7 @@ namespace Valnovex.RAD2D.Components.FenceLocateHelper
             /// </summary>
             public short iPathLen;
             /// <summary>
-            /// Indexed 1-based to match the tree's 1-based child lists; slot 0 is never used.
+            /// Indexed 1-based, like the child positions in iIndex; slot 0 is never used.
             /// </summary>
             public LocatePathItem[] zItems;
 
