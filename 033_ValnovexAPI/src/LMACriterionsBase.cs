@@ -138,6 +138,21 @@ namespace Valnovex.API
             get { return m_ISPCriterions[vntIndexKey]; }
         }
 
+        bool ISPCriterions.Add(ref ISPCriterion NewObject)
+        {
+            return m_ISPCriterions.Add(ref NewObject);
+        }
+
+        ISPCriterion ISPCriterions.AddNew(ref object vntIndexKey)
+        {
+            return m_ISPCriterions.AddNew(ref vntIndexKey);
+        }
+
+        void ISPCriterions.Dispose()
+        {
+            m_ISPCriterions.Dispose();
+        }
+
         /// <summary>
         /// Write-only: swaps in a different underlying collection and starts a new wrapper
         /// dictionary for it.

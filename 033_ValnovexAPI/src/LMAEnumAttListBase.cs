@@ -9,7 +9,7 @@ using System.Collections.Generic;
 
 namespace Valnovex.API
 {
-    public abstract class LMAEnumAttListBase
+    public abstract class LMAEnumAttListBase : ILMAEnumAttList
     {
         private ISPEnumAttList m_MobjISPEnumAttList;        
         private LMADataSourceBase m_DS;

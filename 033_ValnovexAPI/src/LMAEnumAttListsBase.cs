@@ -19,7 +19,7 @@ namespace Valnovex.API
     /// This is needed only for those members that have enumerated attributes in their relations.
     /// The child enumerated attribute for a member has the default name of list:MemberName:Attribute:Description.
     /// </summary>
-    public abstract class LMAEnumAttListsBase : IEnumerable
+    public abstract class LMAEnumAttListsBase : IEnumerable, ILMAEnumAttLists
     {
         /// <summary>
         /// Internal collection for holding the concrete enumerated attribute lists.

@@ -53,3 +53,9 @@ namespace Valnovex.API.SPEL
         }
     }
 }
+
+// 082's LMADataSource and LMAItem import this namespace of the business-object library and use
+// none of its types; declared here so that the import stands.
+namespace Valnovex.Spel.BO.SPELICommon
+{
+}

@@ -4,16 +4,33 @@
  * connection ID reaches the one plant of the run (the data pile stand-in's, opened by SpelHost
  * --plant): a connection hands on its data pile and runs its transactions there. The stand-in
  * plant has no projects; the items buffer flag and the active operating case's name are kept per
- * connection.
+ * connection. ConnectToPlant gives each plant and site server a new connection ID on that plant;
+ * the pool is counted and indexed by those IDs, and KillConnection drops one.
  */
 using System.Collections.Generic;
 using Valnovex.BELTEVIK.StandIn;
 
 namespace InteropSPELCOInf
 {
+    public enum ConnectStatus
+    {
+        dimConnectOk = 0,
+        dimConnectFailed,
+        dimConnectResultantPModelVersionMigrated,
+        dimConnectResultantPModelVersionUpdated,
+        dimConnectDatabaseConvertedToLongNote,
+        dimConnectPlantCompatibleWithProjectedReports,
+        dimConnectCustomAttributeConversionSucceeded,
+        dimConnectDatabaseConvertedToEsicode,
+        CON_EXISTING_CONN
+    }
+
     public interface IConnectionPool
     {
         IConnection this[int connectionID] { get; }
+        int Count { get; }
+        int ConnectToPlant(ref string plantName, ref int connectionID, ref string plantDescription, ref int pModelVersion, ref bool prptModelHasBeenMigrated, string siteServer);
+        void KillConnection(int connectionID);
     }
 
     public interface IConnection
@@ -22,6 +39,9 @@ namespace InteropSPELCOInf
         string ActiveCaseName { get; set; }
         bool HasProjects { get; }
         bool UseItemsBuffer { get; set; }
+        string PlantName { get; }
+        string SiteServer { get; }
+        int ConnectionID { get; }
         void BeginTrans();
         void Commit();
         void RollBack();
@@ -42,10 +62,24 @@ namespace InteropSPELCO
             {
                 IConnection connection;
                 if (!_connections.TryGetValue(connectionID, out connection))
-                    _connections.Add(connectionID, connection = new Connection());
+                    _connections.Add(connectionID, connection = new Connection { ConnectionID = connectionID });
                 return connection;
             }
         }
+
+        public int Count => _connections.Count;
+
+        /// <summary>Fails while no plant is open; otherwise a new connection on the plant.</summary>
+        public int ConnectToPlant(ref string plantName, ref int connectionID, ref string plantDescription, ref int pModelVersion, ref bool prptModelHasBeenMigrated, string siteServer)
+        {
+            if (Plant.DataPile == null)
+                return (int)ConnectStatus.dimConnectFailed;
+            connectionID = _connections.Count == 0 ? 1 : System.Linq.Enumerable.Max(_connections.Keys) + 1;
+            _connections.Add(connectionID, new Connection { ConnectionID = connectionID, PlantName = plantName, SiteServer = siteServer });
+            return (int)ConnectStatus.dimConnectOk;
+        }
+
+        public void KillConnection(int connectionID) => _connections.Remove(connectionID);
 
         private class Connection : IConnection
         {
@@ -53,6 +87,9 @@ namespace InteropSPELCO
             public string ActiveCaseName { get; set; } = string.Empty;
             public bool HasProjects => false;
             public bool UseItemsBuffer { get; set; } = true;
+            public string PlantName { get; set; } = string.Empty;
+            public string SiteServer { get; set; } = string.Empty;
+            public int ConnectionID { get; set; }
             public void BeginTrans() => Plant.DataPile.BeginTrans();
             public void Commit() => Plant.DataPile.CommitTrans();
             public void RollBack() => Plant.DataPile.RollbackTrans();
