@@ -76,12 +76,12 @@ namespace Valnovex.API
                 // Re-pointed on every read so the wrapper follows the server filter's current
                 // criteria, including after Criteria is set or TheISPFilter swaps the server
                 // filter.
-                m_LMACriteria.TheISPCriterions = (ISPCriterions)m_ISPFilter.Criteria;
+                m_LMACriteria.TheISPCriterions = (ISPCriterions)m_ISPFilter.get_Criteria();
                 return m_LMACriteria;
             }
             // Passes the object on to the server filter through the explicit ISPFilter
             // implementation; m_LMACriteria picks up the change on its next read.
-            set { ((ISPFilter)this).Criteria = value; }
+            set { ((ISPFilter)this).set_Criteria(value); }
         }
 
         public string Name
@@ -98,14 +98,14 @@ namespace Valnovex.API
 
         public ISPFilter get_LinkedFilter()
         {
-            return (ISPFilter)m_ISPFilter.LinkedFilter;
+            return (ISPFilter)m_ISPFilter.get_LinkedFilter();
         }
 
         public void set_LinkedFilter([MarshalAs(UnmanagedType.IDispatch)] object value)
         {
             // The cast throws InvalidCastException when the passed object does not implement
             // ISPFilter.
-            m_ISPFilter.LinkedFilter = (ISPFilter)value;
+            m_ISPFilter.set_LinkedFilter((ISPFilter)value);
         }
 
         #endregion
@@ -150,12 +150,12 @@ namespace Valnovex.API
 
         ISPCriterions Valnovex.BELTEVIK.ISPFilter.get_Criteria()
         {
-            return this.m_ISPFilter.Criteria;
+            return this.m_ISPFilter.get_Criteria();
         }
 
         void Valnovex.BELTEVIK.ISPFilter.set_Criteria([MarshalAs(UnmanagedType.IDispatch)] object p_Value)
         {
-            this.m_ISPFilter.Criteria = p_Value;
+            this.m_ISPFilter.set_Criteria(p_Value);
         }
 
         ISPFilterCursor Valnovex.BELTEVIK.ISPFilter.Cursor
@@ -165,12 +165,12 @@ namespace Valnovex.API
 
         ISPDataPile Valnovex.BELTEVIK.ISPFilter.get_DataPile()
         {
-            return m_ISPFilter.DataPile;
+            return m_ISPFilter.get_DataPile();
         }
 
         void Valnovex.BELTEVIK.ISPFilter.set_DataPile([MarshalAs(UnmanagedType.IDispatch)] object p_Value)
         {
-            m_ISPFilter.DataPile = p_Value;
+            m_ISPFilter.set_DataPile(p_Value);
         }
 
         bool Valnovex.BELTEVIK.ISPFilter.Deleted

@@ -177,12 +177,12 @@ namespace Valnovex.API
         /// </summary>
         string ISPCriterion.get_ValueAttribute()
         {
-            return m_ISPCriterion.ValueAttribute;
+            return m_ISPCriterion.get_ValueAttribute();
         }
 
         string ISPCriterion.get_ValueDisplayString()
         {
-            return m_ISPCriterion.ValueDisplayString;
+            return m_ISPCriterion.get_ValueDisplayString();
         }
 
         void ISPCriterion.let_Conjunctive(object p_Value)
@@ -234,7 +234,7 @@ namespace Valnovex.API
                 try
                 {
                     validateReulst = ValidateOperator(value);
-                    m_ISPCriterion.let_Operator(value);
+                    m_ISPCriterion.Operator = value;
                 }
                 catch (Exception ex)
                 {
@@ -258,12 +258,12 @@ namespace Valnovex.API
 
         public string AttributeValue
         {
-            get { return m_ISPCriterion.ValueAttribute; }
+            get { return m_ISPCriterion.get_ValueAttribute(); }
         }
 
         public string AttributeValueDisplay
         {
-            get { return m_ISPCriterion.ValueDisplayString; }
+            get { return m_ISPCriterion.get_ValueDisplayString(); }
         }
 
         /// <summary>

@@ -33,7 +33,9 @@ namespace Valnovex.API
                 {
                     // Keyed by the server item ID so that this[string] finds items by ID; a null
                     // items argument leaves the collection empty.
-                    this.m_LMAItems.Add(i.ID, this.CreateConcreteItem(i));
+                    LMAItemBase item = this.CreateConcreteItem(i);
+                    item.DataSource = pDS;
+                    this.m_LMAItems.Add(i.ID, item);
                 }
             }
         }

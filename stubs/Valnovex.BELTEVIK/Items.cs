@@ -103,6 +103,9 @@ namespace Valnovex.BELTEVIK.StandIn
 
         public void Dispose() => m_items.Clear();
 
+        /// <summary>The plant's items carry all their attributes already.</summary>
+        public int ExpandAttributes() => 0;
+
         public ISPItem Add(ref ISPItem ExistiingItem, ref string sKey)
         {
             m_items.Add(ExistiingItem);

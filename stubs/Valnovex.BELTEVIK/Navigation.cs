@@ -27,6 +27,7 @@ namespace Valnovex.BELTEVIK.StandIn
     {
         private ISPCriterions m_criteria = new PlantCriterions();
         private ISPDataPile m_dataPile;
+        private ISPFilter m_linkedFilter;
 
         public object Name { get; set; }
         public object ItemType { get; set; }
@@ -48,6 +49,8 @@ namespace Valnovex.BELTEVIK.StandIn
         public void set_DataPile(object p_Value) => m_dataPile = (ISPDataPile)p_Value;
         public void let_ItemType(object p_Value) => ItemType = p_Value;
         public void let_Name(object p_Value) => Name = p_Value;
+        public ISPFilter get_LinkedFilter() => m_linkedFilter;
+        public void set_LinkedFilter(object value) => m_linkedFilter = (ISPFilter)value;
 
         public bool FilterItem(ref ISPItem inISPItem) => throw new NotSupportedException();
         public int FilterItems(ref ISPItems inISPItems, ref ISPItems outISPItems) => throw new NotSupportedException();
@@ -116,6 +119,13 @@ namespace Valnovex.BELTEVIK.StandIn
         public void Remove(ref object p_VntIndexKey, ref string p_ViewName) => m_filters.Remove(this[p_VntIndexKey]);
 
         public IEnumerator GetEnumerator() => m_filters.GetEnumerator();
+
+        public int Count => m_filters.Count;
+        public string LastErrorMessage { get; set; }
+        public void GetFilters(ref string p_ViewName, ref string filterName) => throw new NotSupportedException();
+        public ISPFilter Clone(ref object indexOrKey) => throw new NotSupportedException();
+        public void HasChanged(ref object indexOrKey, ref object action) => throw new NotSupportedException();
+        public bool Update(ref string p_ViewName, ref ISPFilter p_Filter) => throw new NotSupportedException();
     }
 
     [ComVisible(true), Guid("95DD6467-609C-435B-BC94-9D6F0C535620"), ClassInterface(ClassInterfaceType.None)]
@@ -191,5 +201,6 @@ namespace Valnovex.BELTEVIK.StandIn
         public string get_ValueAttribute() => m_value;
         public string get_ValueDisplayString() => m_value;
         public void let_Conjunctive(object p_Value) => Conjunctive = p_Value;
+        public double SIValue => throw new NotSupportedException();
     }
 }

@@ -106,6 +106,7 @@ namespace Valnovex.BELTEVIK
         string get_ValueAttribute();
         string get_ValueDisplayString();
         void let_Conjunctive(object p_Value);
+        double SIValue { get; }
     }
 
     [ComImport, Guid("84AC77B0-1885-5295-B6D1-C602EFF3AB53"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -158,11 +159,19 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("B35968A1-CD51-5204-BF3B-CE393E868497"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPEnumAttList
     {
+        string Name { get; }
+        int DependID { get; }
+        string DependName { get; }
+        string ListName { get; }
+        bool HasChanged { get; }
+        ISPEnumeratedAttributes EnumeratedAttributes { get; }
     }
 
     [ComImport, Guid("35092B75-E763-51A3-89A2-1DCB37FE1D88"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPEnumAttLists
     {
+        ISPEnumAttList this[[MarshalAs(UnmanagedType.Struct), In] object vntIndexKey] { get; }
+        System.Collections.IEnumerator GetEnumerator();
     }
 
     [ComImport, Guid("73E16AD2-40D0-5618-B06D-E7D4C29BD340"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -173,6 +182,11 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("56C36C78-EF02-53E4-8C93-CFE331A9C2EC"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPEnumeratedAttribute
     {
+        int Index { get; }
+        string Name { get; }
+        string ListName { get; }
+        string Description { get; }
+        bool HasChanged { get; }
     }
 
     [ComImport, Guid("41C703D3-C8F8-5117-8A90-2B5E7CCA0AA4"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -183,6 +197,8 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("82092F72-1FD4-5A47-91A6-65046FD95335"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPEnumeratedAttributes
     {
+        System.Collections.IEnumerator GetEnumerator();
+        int GetItemIndex([MarshalAs(UnmanagedType.BStr)] [In] [Out] ref string strEnumText);
     }
 
     [ComImport, Guid("2DAAA798-50B5-5DCD-9BD0-9A0071FAE8DB"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -199,6 +215,13 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("1832CFCA-A6B5-54DE-9633-951E31F6821B"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPFactory
     {
+        ISPCriterion CreateSPCriterion { get; }
+        ISPCriterions CreateSPCriterions { get; }
+        ISPDataPile CreateSPDataPile { get; }
+        ISPFilter CreateSPFilter { get; }
+        ISPFilters CreateSPFilters { get; }
+        ISPNavigation CreateSPNavigation { get; }
+        void Dispose();
     }
 
     [ComImport, Guid("1179373E-E3A8-5AE6-A306-B353AA74788E"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -225,6 +248,8 @@ namespace Valnovex.BELTEVIK
         void let_ItemType(object p_Value);
         void let_Name(object p_Value);
         object Conjunctive { get;set;}
+        ISPFilter get_LinkedFilter();
+        void set_LinkedFilter([MarshalAs(UnmanagedType.IDispatch)] object value);
     }
 
     [ComImport, Guid("306E8089-7EA4-5FF3-B96A-2944D21D38BC"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -262,6 +287,12 @@ namespace Valnovex.BELTEVIK
         void Remove(ref object p_VntIndexKey, [Optional] ref string p_ViewName);
         bool Add(ref ISPFilter p_RSPFilter, [Optional] ref string p_ViewName);
         IEnumerator GetEnumerator();
+        int Count { get; }
+        void GetFilters(ref string p_ViewName, [Optional] ref string filterName);
+        ISPFilter Clone(ref object indexOrKey);
+        void HasChanged([MarshalAs(UnmanagedType.IDispatch)] ref object indexOrKey, ref object action);
+        bool Update(ref string p_ViewName, ref ISPFilter p_Filter);
+        string LastErrorMessage { get; set; }
     }
 
     [ComImport, Guid("5B46BD81-BBE2-5091-8C12-292C71194562"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -368,6 +399,7 @@ namespace Valnovex.BELTEVIK
         void Dispose();
         Valnovex.BELTEVIK.ISPItem Add([In, Out, MarshalAs(UnmanagedType.Interface)] ref Valnovex.BELTEVIK.ISPItem ExistiingItem, [In, Out, MarshalAs(UnmanagedType.BStr), Optional()] ref string sKey);
         int Remove([In, Out, MarshalAs(UnmanagedType.Struct)] ref object vntIndexKey);
+        int ExpandAttributes();
     }
 
     [ComImport, Guid("CC04AA17-E24C-5C3A-8B3A-37363ABDE2BD"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -628,6 +660,7 @@ namespace Valnovex.BELTEVIK
         System.Collections.IEnumerator GetEnumerator();
         void GetViews(ref object ViewName);
         ISPTPView this[object vntIndexKey] { get; }
+        VBA.Collection GetViewNames([In] int lParentID, [In, MarshalAs(UnmanagedType.BStr)] string lAppID);
     }
 
     [ComImport, Guid("C49E7D1C-4283-57E1-825F-F6C392B871C7"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
