@@ -255,15 +255,15 @@ namespace InteropSPELBusinessInf
 
         /// <summary>
         /// A filter of the XML's filter items and compound filters (as child filters). In a compound
-        /// filter its own conjunction joins its elements; at the top each element's conjunction joins
-        /// it to the one before.
+        /// filter its own conjunction joins its elements, but a filter item's own joins it to a filter
+        /// item before it; at the top each element's conjunction joins it to the one before.
         /// </summary>
         private static PlantFilter Filter(XmlElement parent, string type, string conjunction)
         {
             var filter = new PlantFilter { ItemType = type, ChildFilters = new PlantFilters() };
             foreach (XmlElement element in parent.ChildNodes.OfType<XmlElement>())
             {
-                string joined = conjunction ?? element.GetAttribute("Conjunction");
+                string joined = element.Name == "FilterItem" && (element.PreviousSibling as XmlElement)?.Name == "FilterItem" ? element.GetAttribute("Conjunction") : conjunction ?? element.GetAttribute("Conjunction");
                 if (element.Name == "FilterItem")
                 {
                     ISPCriterion criterion = new PlantCriterion(element.GetAttribute("Attribute"), element.GetAttribute("Operator"), element.GetAttribute("Value")) { Conjunctive = joined };

@@ -4,7 +4,7 @@
  * connection ID reaches the one plant of the run (the data pile stand-in's, opened by SpelHost
  * --plant): a connection hands on its data pile and runs its transactions there. The stand-in
  * plant has no projects; the items buffer flag and the active operating case's name are kept per
- * connection.
+ * connection, in the one pool of the run that every ConnectionPoolClass reaches, as the host's.
  */
 using System.Collections.Generic;
 using Valnovex.BELTEVIK.StandIn;
@@ -34,7 +34,7 @@ namespace InteropSPELCO
 
     public class ConnectionPoolClass : IConnectionPool
     {
-        private readonly Dictionary<int, IConnection> _connections = new Dictionary<int, IConnection>();
+        private static readonly Dictionary<int, IConnection> _connections = new Dictionary<int, IConnection>();
 
         public IConnection this[int connectionID]
         {
