@@ -4,8 +4,12 @@
  * connection ID reaches the one plant of the run (the data pile stand-in's, opened by SpelHost
  * --plant): a connection hands on its data pile and runs its transactions there. The stand-in
  * plant has no projects; the items buffer flag and the active operating case's name are kept per
+<<<<<<< HEAD
  * connection. ConnectToPlant gives each plant and site server a new connection ID on that plant;
  * the pool is counted and indexed by those IDs, and KillConnection drops one.
+=======
+ * connection, in the one pool of the run that every ConnectionPoolClass reaches, as the host's.
+>>>>>>> h-117
  */
 using System.Collections.Generic;
 using Valnovex.BELTEVIK.StandIn;
@@ -54,7 +58,7 @@ namespace InteropSPELCO
 
     public class ConnectionPoolClass : IConnectionPool
     {
-        private readonly Dictionary<int, IConnection> _connections = new Dictionary<int, IConnection>();
+        private static readonly Dictionary<int, IConnection> _connections = new Dictionary<int, IConnection>();
 
         public IConnection this[int connectionID]
         {
