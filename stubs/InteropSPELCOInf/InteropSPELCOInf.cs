@@ -4,12 +4,9 @@
  * connection ID reaches the one plant of the run (the data pile stand-in's, opened by SpelHost
  * --plant): a connection hands on its data pile and runs its transactions there. The stand-in
  * plant has no projects; the items buffer flag and the active operating case's name are kept per
-<<<<<<< HEAD
- * connection. ConnectToPlant gives each plant and site server a new connection ID on that plant;
- * the pool is counted and indexed by those IDs, and KillConnection drops one.
-=======
  * connection, in the one pool of the run that every ConnectionPoolClass reaches, as the host's.
->>>>>>> h-117
+ * ConnectToPlant gives each plant and site server a new connection ID on that plant;
+ * the pool is counted and indexed by those IDs, and KillConnection drops one.
  */
 using System.Collections.Generic;
 using Valnovex.BELTEVIK.StandIn;
