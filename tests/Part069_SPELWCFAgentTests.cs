@@ -27,18 +27,19 @@ namespace Spel.Tests
                 var factory = new ChannelFactory<ISPELWebAgent>(new BasicHttpBinding(), "http://localhost:" + port + "/spelwebagent");
                 try
                 {
-                    ISPELWebAgent agent = factory.CreateChannel();
-                    Assert.Equal("V:1.00", Retry(() => agent.TestServer()));
-                    string report = agent.GenerateReport(Site, "Plant1", "Motor", "M0001", "R7", "Datasheet");
-                    string list = agent.GenerateReport(Site, "Plant1", "Motor", "M0001", "R7", "DocumentList");
-                    Assert.False(agent.IsReportReady("no-such-request"));
-                    Assert.Equal("", agent.QueryReportPath("no-such-request"));
+                    // Mono's WCF client now and then loses an answer: each call gets a fresh channel and is retried.
+                    Func<Func<ISPELWebAgent, object>, object> call = c => Retry(() => c(factory.CreateChannel()));
+                    Assert.Equal("V:1.00", call(a => a.TestServer()));
+                    string report = (string)call(a => a.GenerateReport(Site, "Plant1", "Motor", "M0001", "R7", "Datasheet"));
+                    string list = (string)call(a => a.GenerateReport(Site, "Plant1", "Motor", "M0001", "R7", "DocumentList"));
+                    Assert.False((bool)call(a => a.IsReportReady("no-such-request")));
+                    Assert.Equal("", call(a => a.QueryReportPath("no-such-request")));
                     var clock = Stopwatch.StartNew();
-                    while (!(agent.IsReportReady(report) && agent.IsReportReady(list)) && clock.Elapsed < TimeSpan.FromSeconds(90)) Thread.Sleep(500);
-                    string path = agent.QueryReportPath(report).Trim();
+                    while (!((bool)call(a => a.IsReportReady(report)) && (bool)call(a => a.IsReportReady(list))) && clock.Elapsed < TimeSpan.FromSeconds(90)) Thread.Sleep(500);
+                    string path = ((string)call(a => a.QueryReportPath(report))).Trim();
                     Assert.Equal(Path.Combine(Path.GetTempPath(), "SPELWebAgent", "Plant1", "R7"), path);
                     Assert.Contains("ItemTag\tM-101", File.ReadAllText(Path.Combine(path, "Datasheet.txt")));
-                    Assert.Equal("<Documents><Document SP_ID=\"D0002\" ItemTag=\"SLD-002\" Name=\"Motor feeders\" /></Documents>", agent.QueryReportPath(list).Trim());
+                    Assert.Equal("<Documents><Document SP_ID=\"D0002\" ItemTag=\"SLD-002\" Name=\"Motor feeders\" /></Documents>", ((string)call(a => a.QueryReportPath(list))).Trim());
                 }
                 finally
                 {
@@ -53,7 +54,7 @@ namespace Spel.Tests
             for (int i = 0; ; i++)
             {
                 try { return call(); }
-                catch (CommunicationException) when (i < 40) { Thread.Sleep(500); }
+                catch (Exception e) when ((e is CommunicationException || e is System.Net.WebException || e is TimeoutException) && i < 40) { Thread.Sleep(500); }
             }
         }
     }
