@@ -103,6 +103,9 @@ namespace Valnovex.BELTEVIK.StandIn
 
         public void Dispose() => m_items.Clear();
 
+        /// <summary>The plant's items carry all their attributes already.</summary>
+        public int ExpandAttributes() => 0;
+
         public ISPItem Add(ref ISPItem ExistiingItem, ref string sKey)
         {
             m_items.Add(ExistiingItem);
@@ -183,6 +186,7 @@ namespace Valnovex.BELTEVIK.StandIn
         public ISPEnumeratedAttributes ISPEnumAtts { get; set; }
         public int ReadOnlyMask { get; set; }
         public int Index { get; set; }
+        public int DBUniqueID => Index + 1;
 
         /// <summary>True when the application's bit is in the read-only mask.</summary>
         public bool CheckReadOnlyMask(ref SPApplicationType ApplicationType) => (ReadOnlyMask & (1 << (int)ApplicationType)) != 0;

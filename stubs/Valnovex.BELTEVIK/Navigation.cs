@@ -2,7 +2,7 @@
  * Stand-in for the data layer's navigation, filter and criteria (the native SPNavigation, SPFilter
  * and SPCriterions coclasses, answering under their CLSIDs): what the data pile's CreateCollection
  * reads to pick the item type and the criteria items must meet, with child filters for the
- * compound ones (see DataPile.cs).
+ * compound ones, and the layout whose attributes FormQuery's rows hold (see DataPile.cs).
  */
 using System;
 using System.Collections;
@@ -27,6 +27,7 @@ namespace Valnovex.BELTEVIK.StandIn
     {
         private ISPCriterions m_criteria = new PlantCriterions();
         private ISPDataPile m_dataPile;
+        private ISPFilter m_linkedFilter;
 
         public object Name { get; set; }
         public object ItemType { get; set; }
@@ -48,9 +49,57 @@ namespace Valnovex.BELTEVIK.StandIn
         public void set_DataPile(object p_Value) => m_dataPile = (ISPDataPile)p_Value;
         public void let_ItemType(object p_Value) => ItemType = p_Value;
         public void let_Name(object p_Value) => Name = p_Value;
+        public ISPFilter get_LinkedFilter() => m_linkedFilter;
+        public void set_LinkedFilter(object value) => m_linkedFilter = (ISPFilter)value;
 
         public bool FilterItem(ref ISPItem inISPItem) => throw new NotSupportedException();
         public int FilterItems(ref ISPItems inISPItems, ref ISPItems outISPItems) => throw new NotSupportedException();
+    }
+
+    /// <summary>The plant's relationships: any name relates two items (see Plant.Relate).</summary>
+    public class PlantRelationships : ISPItemRelationships
+    {
+        public ISPItemRelationship this[object vntIndexKey] => new PlantRelationship { Name = Convert.ToString(vntIndexKey) };
+    }
+
+    public class PlantRelationship : ISPItemRelationship
+    {
+        public string Name { get; set; }
+    }
+
+    /// <summary>A navigation's layout: the attributes its rows hold, in order.</summary>
+    public class PlantLayout : ISPTPLayout
+    {
+        public PlantLayout(IEnumerable<string> names)
+        {
+            Attributes = new PlantLayoutAttributes(names);
+        }
+
+        public ISPTPAttributes Attributes { get; }
+    }
+
+    public class PlantLayoutAttributes : ISPTPAttributes
+    {
+        private readonly List<ISPTPAttribute> m_attributes = new List<ISPTPAttribute>();
+
+        public PlantLayoutAttributes(IEnumerable<string> names)
+        {
+            foreach (string name in names) m_attributes.Add(new PlantLayoutAttribute { Name = name });
+        }
+
+        public IEnumerator GetEnumerator() => m_attributes.GetEnumerator();
+
+        public bool Add(ref ISPTPAttribute rSPTPAttribute)
+        {
+            m_attributes.Add(rSPTPAttribute);
+            return true;
+        }
+    }
+
+    public class PlantLayoutAttribute : ISPTPAttribute
+    {
+        public object Name { get; set; }
+        public int AttributeID { get; set; }
     }
 
     /// <summary>A filter's child filters (compound filters), in the order added.</summary>
@@ -70,6 +119,13 @@ namespace Valnovex.BELTEVIK.StandIn
         public void Remove(ref object p_VntIndexKey, ref string p_ViewName) => m_filters.Remove(this[p_VntIndexKey]);
 
         public IEnumerator GetEnumerator() => m_filters.GetEnumerator();
+
+        public int Count => m_filters.Count;
+        public string LastErrorMessage { get; set; }
+        public void GetFilters(ref string p_ViewName, ref string filterName) => throw new NotSupportedException();
+        public ISPFilter Clone(ref object indexOrKey) => throw new NotSupportedException();
+        public void HasChanged(ref object indexOrKey, ref object action) => throw new NotSupportedException();
+        public bool Update(ref string p_ViewName, ref ISPFilter p_Filter) => throw new NotSupportedException();
     }
 
     [ComVisible(true), Guid("95DD6467-609C-435B-BC94-9D6F0C535620"), ClassInterface(ClassInterfaceType.None)]
@@ -145,5 +201,6 @@ namespace Valnovex.BELTEVIK.StandIn
         public string get_ValueAttribute() => m_value;
         public string get_ValueDisplayString() => m_value;
         public void let_Conjunctive(object p_Value) => Conjunctive = p_Value;
+        public double SIValue => throw new NotSupportedException();
     }
 }
