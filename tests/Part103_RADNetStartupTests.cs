@@ -39,12 +39,29 @@ namespace Spel.Tests
             Directory.CreateDirectory(bin);
             using (var key = Registry.LocalMachine.CreateSubKey(@"Software\Pelrenor\Applications\Part103Test.Application\RADEXE"))
                 key.SetValue("", bin.Replace('/', '\\') + @"\Engine.exe");
+            // Startup registers its folders only when it creates the process's one helper (other
+            // tests may have made it here): it runs in a domain of its own, as in a new host process.
+            AppDomain domain = AppDomain.CreateDomain("Part103", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.SetData("bin", bin.Replace('/', '\\'));
+                domain.DoCallBack(StartupAndRemove);
+                string expectedBin = Path.Combine(Path.GetTempPath(), "part103engine", "bin").Replace('/', '\\').ToUpper() + "\\";
+                Assert.Equal(new[] { expectedBin, bin.Replace('/', '\\').ToUpper() + "\\" }, (string[])domain.GetData("after startup"));
+                Assert.Equal(new[] { expectedBin }, (string[])domain.GetData("after remove"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        private static void StartupAndRemove()
+        {
             AutomationStartup.Startup("Part103Test.Application");
-            var paths = AutomationStartup.GetAssemblySearchPaths;
-            string expectedBin = Path.Combine(Path.GetTempPath(), "part103engine", "bin").Replace('/', '\\').ToUpper() + "\\";
-            Assert.Equal(new[] { expectedBin, bin.Replace('/', '\\').ToUpper() + "\\" }, paths);
-            AutomationStartup.RemoveAssemblySearchPath(bin.Replace('/', '\\'));
-            Assert.Equal(new[] { expectedBin }, AutomationStartup.GetAssemblySearchPaths);
+            AppDomain.CurrentDomain.SetData("after startup", System.Linq.Enumerable.ToArray(AutomationStartup.GetAssemblySearchPaths));
+            AutomationStartup.RemoveAssemblySearchPath((string)AppDomain.CurrentDomain.GetData("bin"));
+            AppDomain.CurrentDomain.SetData("after remove", System.Linq.Enumerable.ToArray(AutomationStartup.GetAssemblySearchPaths));
         }
     }
 }
