@@ -7,14 +7,13 @@
  */
 using Valnovex.Spel.ApplicationManager;
 using Valnovex.Spel.BO.Common;
-using Valnovex.Spel.BO.Factory;
+using static Valnovex.Spel.BO.Factory;
 using Valnovex.Spel.PlantSettings;
-using Valnovex.Spel.SPELException;
+using Valnovex.Spel.Exceptions;
 using Valnovex.Spel.SpelItems;
 using System;
 using System.Security.Principal;
 using Valnovex.BELTEVIK;
-using Valnovex.BELTEVIK.Spec.Data;
 
 namespace Valnovex.Spel.DocumentStatus
 {
@@ -32,9 +31,9 @@ namespace Valnovex.Spel.DocumentStatus
 
         public DocumentStatusUtils()
         {
-            _applicationManager = Factory.GetAppMgr();
+            _applicationManager = ApplicationManager.Factory.GetAppMgr();
             _connectionId = _applicationManager.ConnectionID;
-            _boCommon = BOFactory.OpenBO("ICommon", _connectionId);
+            _boCommon = Valnovex.Spel.BO.Factory.BOFactory.OpenBO("ICommon", _connectionId);
         }
 
         private bool IsAsBuildLocked()
