@@ -46,10 +46,10 @@ namespace SPELTypicalCBDutil
         private string m_currentErrorMessage = string.Empty;
 
         /// <summary>
-        /// Localized string source, set in LocalizeComponents and used for every caption and
-        /// message on the form.
+        /// Localized string source, used for every caption and message on the form, the loader's
+        /// error included.
         /// </summary>
-        private Resource m_resource;
+        private Resource m_resource = Resource.GetResource(ResourcesCompNames.SPELTypicalCBDutil);
 
         /// <summary>
         /// Initializes a new instance of the frmMain class.
