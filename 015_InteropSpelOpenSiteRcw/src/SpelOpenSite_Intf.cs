@@ -318,7 +318,7 @@ namespace InteropSpelOpenSiteRcw
 	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	public interface __ucOpenPlant
 	{
-	}
+}
 
 	[ComVisible(false)]
 	[ComEventInterface(typeof(__ucOpenPlant), typeof(__ucOpenPlant_EventProvider))]

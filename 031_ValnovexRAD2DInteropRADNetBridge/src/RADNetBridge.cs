@@ -171,101 +171,101 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
         public event _IBridgeNetPrivateEvents_ExitInstanceEventHandler ExitInstance
         {
             add
-            {
-                _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
-                int cookie;
-                bool lockTaken = false;
+        {
+            _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
+            int cookie;
+            bool lockTaken = false;
             
-                try
+            try
+            {
+                // Passing lockTaken by ref lets the finally block know whether the lock was really
+                // acquired, so Exit is never called on a lock this thread does not hold.
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if ((this.m_ConnectionPoint == null))
                 {
-                    // Passing lockTaken by ref lets the finally block know whether the lock was really
-                    // acquired, so Exit is never called on a lock this thread does not hold.
-                    System.Threading.Monitor.Enter(this, ref lockTaken);
-                    if ((this.m_ConnectionPoint == null))
-                    {
-                        this.Init();
-                    }
-                    sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
-                    cookie = 0;
-                    // Advise runs before the helper is stored. If Advise throws, the helper is never
-                    // added to the list and the list is unchanged.
-                    this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
-                    sinkHelper.m_dwCookie = cookie;
-                    sinkHelper.m_ExitInstanceDelegate = value;
-                    this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                    this.Init();
                 }
-                finally
+                sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
+                cookie = 0;
+                // Advise runs before the helper is stored. If Advise throws, the helper is never
+                // added to the list and the list is unchanged.
+                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_ExitInstanceDelegate = value;
+                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+            }
+            finally
+            {
+                if ((lockTaken == true))
                 {
-                    if ((lockTaken == true))
-                    {
-                        System.Threading.Monitor.Exit(this);
-                    }
+                    System.Threading.Monitor.Exit(this);
                 }
             }
-
+        }
+        
             // Unsubscribes the first helper whose ExitInstance delegate equals value. If no helper
             // matches, or nothing is subscribed, the call does nothing.
             remove
-            {
-                int count;
-                int index;
-                _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
-                bool lockTaken = false;
+        {
+            int count;
+            int index;
+            _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
+            bool lockTaken = false;
             
-                try
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                // A null list means nothing is subscribed, either because no add ever ran or
+                // because the last subscription was removed.
+                if ((this.m_aEventSinkHelpers != null))
                 {
-                    System.Threading.Monitor.Enter(this, ref lockTaken);
-                    // A null list means nothing is subscribed, either because no add ever ran or
-                    // because the last subscription was removed.
-                    if ((this.m_aEventSinkHelpers != null))
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if ((0 < count))
                     {
-                        count = this.m_aEventSinkHelpers.Count;
-                        index = 0;
-                        if ((0 < count))
+                        do
                         {
-                            do
-                            {
-                                sinkHelper = ((_IBridgeNetPrivateEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                                // Delegate equality compares the target and the method, so an
-                                // equivalent delegate built separately from the same instance method
-                                // still matches.
-                                if (((sinkHelper.m_ExitInstanceDelegate != null) 
+                            sinkHelper = ((_IBridgeNetPrivateEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            // Delegate equality compares the target and the method, so an
+                            // equivalent delegate built separately from the same instance method
+                            // still matches.
+                            if (((sinkHelper.m_ExitInstanceDelegate != null) 
                                             && sinkHelper.m_ExitInstanceDelegate.Equals(value)))
+                            {
+                                // The helper leaves the list before it is unadvised. Leaving the
+                                // loop right after the removal keeps the shifted indices from
+                                // being read.
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                // count was taken before RemoveAt, so a value of 1 or less means
+                                // the list is now empty. For example, with two subscribers the
+                                // first removal sees count 2 and stays connected. The second
+                                // removal sees count 1, releases the connection point and nulls
+                                // both fields, so the next add calls Init again.
+                                if ((count <= 1))
                                 {
-                                    // The helper leaves the list before it is unadvised. Leaving the
-                                    // loop right after the removal keeps the shifted indices from
-                                    // being read.
-                                    this.m_aEventSinkHelpers.RemoveAt(index);
-                                    this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                    // count was taken before RemoveAt, so a value of 1 or less means
-                                    // the list is now empty. For example, with two subscribers the
-                                    // first removal sees count 2 and stays connected. The second
-                                    // removal sees count 1, releases the connection point and nulls
-                                    // both fields, so the next add calls Init again.
-                                    if ((count <= 1))
-                                    {
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
-                                        this.m_ConnectionPoint = null;
-                                        this.m_aEventSinkHelpers = null;
-                                    }
-                                    // Only the first match is removed. Duplicate subscriptions of the
-                                    // same delegate stay connected.
-                                    break;
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
                                 }
-                                index = (index + 1);
+                                // Only the first match is removed. Duplicate subscriptions of the
+                                // same delegate stay connected.
+                                break;
                             }
-                            while ((index < count));
+                            index = (index + 1);
                         }
-                    }
-                }
-                finally
-                {
-                    if ((lockTaken == true))
-                    {
-                        System.Threading.Monitor.Exit(this);
+                        while ((index < count));
                     }
                 }
             }
+            finally
+            {
+                if ((lockTaken == true))
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
         }
         
         /// <summary>
@@ -275,89 +275,89 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
         public event _IBridgeNetPrivateEvents_DocumentCloseEventHandler DocumentClose
         {
             add
-            {
-                _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
-                int cookie;
-                bool lockTaken = false;
+        {
+            _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
+            int cookie;
+            bool lockTaken = false;
             
-                try
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if ((this.m_ConnectionPoint == null))
                 {
-                    System.Threading.Monitor.Enter(this, ref lockTaken);
-                    if ((this.m_ConnectionPoint == null))
-                    {
-                        this.Init();
-                    }
-                    sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
-                    cookie = 0;
-                    // Each subscription gets its own cookie, so Unadvise can later remove exactly one
-                    // helper.
-                    this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
-                    sinkHelper.m_dwCookie = cookie;
-                    sinkHelper.m_DocumentCloseDelegate = value;
-                    this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                    this.Init();
                 }
-                finally
+                sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
+                cookie = 0;
+                // Each subscription gets its own cookie, so Unadvise can later remove exactly one
+                // helper.
+                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_DocumentCloseDelegate = value;
+                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+            }
+            finally
+            {
+                if ((lockTaken == true))
                 {
-                    if ((lockTaken == true))
-                    {
-                        System.Threading.Monitor.Exit(this);
-                    }
+                    System.Threading.Monitor.Exit(this);
                 }
             }
-
+        }
+        
             // Matches only on m_DocumentCloseDelegate. Helpers subscribed for other events never match
             // here, even while they share the list.
             remove
-            {
-                int count;
-                int index;
-                _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
-                bool lockTaken = false;
+        {
+            int count;
+            int index;
+            _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
+            bool lockTaken = false;
             
-                try
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if ((this.m_aEventSinkHelpers != null))
                 {
-                    System.Threading.Monitor.Enter(this, ref lockTaken);
-                    if ((this.m_aEventSinkHelpers != null))
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if ((0 < count))
                     {
-                        count = this.m_aEventSinkHelpers.Count;
-                        index = 0;
-                        if ((0 < count))
+                        do
                         {
-                            do
-                            {
-                                sinkHelper = ((_IBridgeNetPrivateEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                                if (((sinkHelper.m_DocumentCloseDelegate != null) 
+                            sinkHelper = ((_IBridgeNetPrivateEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            if (((sinkHelper.m_DocumentCloseDelegate != null) 
                                             && sinkHelper.m_DocumentCloseDelegate.Equals(value)))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                // Uses the cookie saved when this helper was advised.
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                // The list is shared by all five events. The connection point is
+                                // released here only if this DocumentClose handler was the last
+                                // subscription of any kind, not merely the last DocumentClose
+                                // handler.
+                                if ((count <= 1))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(index);
-                                    // Uses the cookie saved when this helper was advised.
-                                    this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                    // The list is shared by all five events. The connection point is
-                                    // released here only if this DocumentClose handler was the last
-                                    // subscription of any kind, not merely the last DocumentClose
-                                    // handler.
-                                    if ((count <= 1))
-                                    {
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
-                                        this.m_ConnectionPoint = null;
-                                        this.m_aEventSinkHelpers = null;
-                                    }
-                                    break;
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
                                 }
-                                index = (index + 1);
+                                break;
                             }
-                            while ((index < count));
+                            index = (index + 1);
                         }
-                    }
-                }
-                finally
-                {
-                    if ((lockTaken == true))
-                    {
-                        System.Threading.Monitor.Exit(this);
+                        while ((index < count));
                     }
                 }
             }
+            finally
+            {
+                if ((lockTaken == true))
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
         }
         
         /// <summary>
@@ -367,87 +367,87 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
         public event _IBridgeNetPrivateEvents_DocumentSaveAsEventHandler DocumentSaveAs
         {
             add
-            {
-                _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
-                int cookie;
-                bool lockTaken = false;
+        {
+            _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
+            int cookie;
+            bool lockTaken = false;
             
-                try
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if ((this.m_ConnectionPoint == null))
                 {
-                    System.Threading.Monitor.Enter(this, ref lockTaken);
-                    if ((this.m_ConnectionPoint == null))
-                    {
-                        this.Init();
-                    }
-                    sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
-                    cookie = 0;
-                    // If Init has just run, this is the first Advise on the new connection point.
-                    this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
-                    sinkHelper.m_dwCookie = cookie;
-                    sinkHelper.m_DocumentSaveAsDelegate = value;
-                    this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                    this.Init();
                 }
-                finally
+                sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
+                cookie = 0;
+                // If Init has just run, this is the first Advise on the new connection point.
+                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_DocumentSaveAsDelegate = value;
+                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+            }
+            finally
+            {
+                if ((lockTaken == true))
                 {
-                    if ((lockTaken == true))
-                    {
-                        System.Threading.Monitor.Exit(this);
-                    }
+                    System.Threading.Monitor.Exit(this);
                 }
             }
-
+        }
+        
             // Finds the first helper whose DocumentSaveAs delegate equals value, then removes and
             // unadvises it. It disconnects fully only when that helper was the last in the shared
             // list.
             remove
-            {
-                int count;
-                int index;
-                _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
-                bool lockTaken = false;
+        {
+            int count;
+            int index;
+            _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
+            bool lockTaken = false;
             
-                try
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if ((this.m_aEventSinkHelpers != null))
                 {
-                    System.Threading.Monitor.Enter(this, ref lockTaken);
-                    if ((this.m_aEventSinkHelpers != null))
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if ((0 < count))
                     {
-                        count = this.m_aEventSinkHelpers.Count;
-                        index = 0;
-                        if ((0 < count))
+                        do
                         {
-                            do
-                            {
-                                sinkHelper = ((_IBridgeNetPrivateEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                                if (((sinkHelper.m_DocumentSaveAsDelegate != null) 
+                            sinkHelper = ((_IBridgeNetPrivateEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            if (((sinkHelper.m_DocumentSaveAsDelegate != null) 
                                             && sinkHelper.m_DocumentSaveAsDelegate.Equals(value)))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                // For example, one DocumentSaveAs handler and one SheetDelete
+                                // handler give a count of 2, so removing the save handler leaves
+                                // the connection open for the sheet handler.
+                                if ((count <= 1))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(index);
-                                    this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                    // For example, one DocumentSaveAs handler and one SheetDelete
-                                    // handler give a count of 2, so removing the save handler leaves
-                                    // the connection open for the sheet handler.
-                                    if ((count <= 1))
-                                    {
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
-                                        this.m_ConnectionPoint = null;
-                                        this.m_aEventSinkHelpers = null;
-                                    }
-                                    break;
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
                                 }
-                                index = (index + 1);
+                                break;
                             }
-                            while ((index < count));
+                            index = (index + 1);
                         }
-                    }
-                }
-                finally
-                {
-                    if ((lockTaken == true))
-                    {
-                        System.Threading.Monitor.Exit(this);
+                        while ((index < count));
                     }
                 }
             }
+            finally
+            {
+                if ((lockTaken == true))
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
         }
         
         /// <summary>
@@ -457,87 +457,87 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
         public event _IBridgeNetPrivateEvents_RADNotifyDeleteEventHandler RADNotifyDelete
         {
             add
-            {
-                _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
-                int cookie;
-                bool lockTaken = false;
+        {
+            _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
+            int cookie;
+            bool lockTaken = false;
             
-                try
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if ((this.m_ConnectionPoint == null))
                 {
-                    System.Threading.Monitor.Enter(this, ref lockTaken);
-                    if ((this.m_ConnectionPoint == null))
-                    {
-                        this.Init();
-                    }
-                    sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
-                    cookie = 0;
-                    // Advise can throw if the source refuses the sink. The lock is still released by
-                    // the finally block.
-                    this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
-                    sinkHelper.m_dwCookie = cookie;
-                    sinkHelper.m_RADNotifyDeleteDelegate = value;
-                    this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                    this.Init();
                 }
-                finally
+                sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
+                cookie = 0;
+                // Advise can throw if the source refuses the sink. The lock is still released by
+                // the finally block.
+                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_RADNotifyDeleteDelegate = value;
+                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+            }
+            finally
+            {
+                if ((lockTaken == true))
                 {
-                    if ((lockTaken == true))
-                    {
-                        System.Threading.Monitor.Exit(this);
-                    }
+                    System.Threading.Monitor.Exit(this);
                 }
             }
-
+        }
+        
             // Removes one RADNotifyDelete subscription, matched by delegate equality. The caller must
             // pass a delegate equal to the one it added.
             remove
-            {
-                int count;
-                int index;
-                _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
-                bool lockTaken = false;
+        {
+            int count;
+            int index;
+            _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
+            bool lockTaken = false;
             
-                try
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if ((this.m_aEventSinkHelpers != null))
                 {
-                    System.Threading.Monitor.Enter(this, ref lockTaken);
-                    if ((this.m_aEventSinkHelpers != null))
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if ((0 < count))
                     {
-                        count = this.m_aEventSinkHelpers.Count;
-                        index = 0;
-                        if ((0 < count))
+                        do
                         {
-                            do
-                            {
-                                sinkHelper = ((_IBridgeNetPrivateEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                                if (((sinkHelper.m_RADNotifyDeleteDelegate != null) 
+                            sinkHelper = ((_IBridgeNetPrivateEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            if (((sinkHelper.m_RADNotifyDeleteDelegate != null) 
                                             && sinkHelper.m_RADNotifyDeleteDelegate.Equals(value)))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if ((count <= 1))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(index);
-                                    this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                    if ((count <= 1))
-                                    {
-                                        // ReleaseComObject drops this wrapper's reference to the
-                                        // connection point. The field is then nulled so it is never
-                                        // used after release.
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
-                                        this.m_ConnectionPoint = null;
-                                        this.m_aEventSinkHelpers = null;
-                                    }
-                                    break;
+                                    // ReleaseComObject drops this wrapper's reference to the
+                                    // connection point. The field is then nulled so it is never
+                                    // used after release.
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
                                 }
-                                index = (index + 1);
+                                break;
                             }
-                            while ((index < count));
+                            index = (index + 1);
                         }
-                    }
-                }
-                finally
-                {
-                    if ((lockTaken == true))
-                    {
-                        System.Threading.Monitor.Exit(this);
+                        while ((index < count));
                     }
                 }
             }
+            finally
+            {
+                if ((lockTaken == true))
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
         }
         
         /// <summary>
@@ -547,85 +547,85 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
         public event _IBridgeNetPrivateEvents_SheetDeleteEventHandler SheetDelete
         {
             add
-            {
-                _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
-                int cookie;
-                bool lockTaken = false;
+        {
+            _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
+            int cookie;
+            bool lockTaken = false;
             
-                try
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if ((this.m_ConnectionPoint == null))
                 {
-                    System.Threading.Monitor.Enter(this, ref lockTaken);
-                    if ((this.m_ConnectionPoint == null))
-                    {
-                        this.Init();
-                    }
-                    sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
-                    cookie = 0;
-                    this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
-                    sinkHelper.m_dwCookie = cookie;
-                    sinkHelper.m_SheetDeleteDelegate = value;
-                    // The helper is recorded so that a later remove can find its cookie.
-                    this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                    this.Init();
                 }
-                finally
+                sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_SheetDeleteDelegate = value;
+                // The helper is recorded so that a later remove can find its cookie.
+                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+            }
+            finally
+            {
+                if ((lockTaken == true))
                 {
-                    if ((lockTaken == true))
-                    {
-                        System.Threading.Monitor.Exit(this);
-                    }
+                    System.Threading.Monitor.Exit(this);
                 }
             }
-
+        }
+        
             // Removes the first SheetDelete helper equal to value and, if it was the last subscription
             // overall, tears down the connection.
             remove
-            {
-                int count;
-                int index;
-                _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
-                bool lockTaken = false;
+        {
+            int count;
+            int index;
+            _IBridgeNetPrivateEvents_SinkHelper sinkHelper;
+            bool lockTaken = false;
             
-                try
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if ((this.m_aEventSinkHelpers != null))
                 {
-                    System.Threading.Monitor.Enter(this, ref lockTaken);
-                    if ((this.m_aEventSinkHelpers != null))
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if ((0 < count))
                     {
-                        count = this.m_aEventSinkHelpers.Count;
-                        index = 0;
-                        if ((0 < count))
+                        do
                         {
-                            do
-                            {
-                                sinkHelper = ((_IBridgeNetPrivateEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                                if (((sinkHelper.m_SheetDeleteDelegate != null) 
+                            sinkHelper = ((_IBridgeNetPrivateEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            if (((sinkHelper.m_SheetDeleteDelegate != null) 
                                             && sinkHelper.m_SheetDeleteDelegate.Equals(value)))
-                                {
+                            {
                                     // Removal happens under the same lock as the add accessors, so the
-                                    // list and the connection point stay consistent across threads.
-                                    this.m_aEventSinkHelpers.RemoveAt(index);
-                                    this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                    if ((count <= 1))
-                                    {
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
-                                        this.m_ConnectionPoint = null;
-                                        this.m_aEventSinkHelpers = null;
-                                    }
-                                    break;
+                                // list and the connection point stay consistent across threads.
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if ((count <= 1))
+                                {
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
                                 }
-                                index = (index + 1);
+                                break;
                             }
-                            while ((index < count));
+                            index = (index + 1);
                         }
-                    }
-                }
-                finally
-                {
-                    if ((lockTaken == true))
-                    {
-                        System.Threading.Monitor.Exit(this);
+                        while ((index < count));
                     }
                 }
             }
+            finally
+            {
+                if ((lockTaken == true))
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
         }
         
         /// <summary>

@@ -292,8 +292,8 @@ namespace AlviNor
                 {
                     Monitor.Exit(this);
                 }
+                }
             }
-        }
         }
 
         /// <summary>
@@ -566,8 +566,8 @@ namespace AlviNor
                 {
                     Monitor.Exit(this);
                 }
+                }
             }
-        }
         }
 
         /// <summary>

@@ -55,7 +55,7 @@ public class igrStyleComboBoxClass : _AlraraStyleComboBox, igrStyleComboBox, _Al
 		get;
 		[DispId(-520)]
 		set;
-	}
+}
 
 	public virtual extern int CurrentStyle
 	{

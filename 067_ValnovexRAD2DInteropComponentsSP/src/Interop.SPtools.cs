@@ -786,7 +786,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
     [CoClass(typeof(ObbeliaListView412Class))]
     public interface ObbeliaListView412 : IIgrListView, _IgrListViewEvents_Event
     {
-    }
+}
 
     [ComImport()]
     [Guid("98A2D15B-9FF6-490F-B059-06CF27FD6272")]

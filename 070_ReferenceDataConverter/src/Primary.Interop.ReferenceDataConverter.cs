@@ -201,4 +201,4 @@ namespace ReferenceDataConverter
 		[return: MarshalAs(UnmanagedType.BStr)]
 		string fGetWord([In] [MarshalAs(UnmanagedType.BStr)] string TextLine, [In] short n);
 	}
-}
+	}

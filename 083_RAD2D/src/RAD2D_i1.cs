@@ -247,7 +247,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         }
 
         RAD2D.ToolbarControl AddManagedMacroCommand(string fileName, string className, string argList, int Before);
-
+        
         RAD2D.ToolbarControl AppendManagedMacroCommand(string fileName, string className, string argList);
     }
 }

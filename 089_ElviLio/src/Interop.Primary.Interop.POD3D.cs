@@ -2,7 +2,7 @@ namespace ElviLio {
   using System;
   using System.Runtime.CompilerServices;
   using System.Runtime.InteropServices;
-
+  
   /// <summary>
   /// CoClass SymbolicModelBuilder
   /// </summary>

@@ -547,7 +547,7 @@ namespace QuareVo
             {
                 Monitor.Exit(this);
             }
-        }
+            }
         }
         /// <summary>
         /// The container must implement IConnectionPointContainer; otherwise this cast throws
@@ -709,7 +709,7 @@ namespace QuareVo
             {
                 Monitor.Exit(this);
             }
-        }
+            }
         }
         public _IPersonalIsogen2Events_EventProvider(object container)
         {

@@ -1027,4 +1027,4 @@ namespace AxValnovex.RAD2D.Interop.Components.SPTools
             this.up = up;
         }
     }
-}
+    }

@@ -757,7 +757,7 @@ namespace AxValnovex.RAD2D.Interop.Components.SPTools
             this.keyCode = keyCode;
             this.shift = shift;
         }
-    }
+}
 
     /// <summary>
     /// Implements the control's event interface. ClassInterface(None) makes COM see only
