@@ -94,14 +94,14 @@ namespace Pelrenor.Debugging.Timers {
             // leaving the list as it stood at that point.
             try {
                 switch (e.CollectionChangeType) {
-                    case CollectionChangeType.Addition:
+                    case CollectionChangeType.eAdd:
                         this.AddGroup(e.AffectedItem);
                         break;
-                    case CollectionChangeType.Removal:
+                    case CollectionChangeType.eRemove:
                         // Removal is matched by GroupName, not by object identity.
                         this.RemoveGroup(e.AffectedItem.GroupName);
                         break;
-                    case CollectionChangeType.Clear:
+                    case CollectionChangeType.eClear:
                         this.ClearGroups();
                         break;
                 }

@@ -185,13 +185,13 @@ namespace Pelrenor.Debugging.Timers {
                 // Applies an addition, a removal by mark name or a clear to the list; any
                 // exception is written to the console and swallowed.
                 switch (e.CollectionChangeType) {
-                    case CollectionChangeType.Addition:
+                    case CollectionChangeType.eAdd:
                         this.AddMark(e.AffectedItem);
                         break;
-                    case CollectionChangeType.Removal:
+                    case CollectionChangeType.eRemove:
                         this.RemoveMark(e.AffectedItem.MarkName);
                         break;
-                    case CollectionChangeType.Clear:
+                    case CollectionChangeType.eClear:
                         this.ClearMarks();
                         break;
                 }
@@ -337,14 +337,14 @@ namespace Pelrenor.Debugging.Timers {
             }
             try {
                 switch (e.CollectionChangeType) {
-                    case CollectionChangeType.Addition:
+                    case CollectionChangeType.eAdd:
                         this.AddTimer(e.AffectedItem);
                         break;
-                    case CollectionChangeType.Removal:
+                    case CollectionChangeType.eRemove:
                         // Removal is matched by TimerName, not by object identity.
                         this.RemoveTimer(e.AffectedItem.TimerName);
                         break;
-                    case CollectionChangeType.Clear:
+                    case CollectionChangeType.eClear:
                         this.ClearTimers();
                         break;
                 }
@@ -428,13 +428,13 @@ namespace Pelrenor.Debugging.Timers {
                 // Exceptions raised while applying the change are written to the console and
                 // swallowed.
                 switch (e.CollectionChangeType) {
-                    case CollectionChangeType.Addition:
+                    case CollectionChangeType.eAdd:
                         this.AddGroup(e.AffectedItem);
                         break;
-                    case CollectionChangeType.Removal:
+                    case CollectionChangeType.eRemove:
                         this.RemoveGroup(e.AffectedItem.GroupName);
                         break;
-                    case CollectionChangeType.Clear:
+                    case CollectionChangeType.eClear:
                         this.ClearGroups();
                         break;
                 }

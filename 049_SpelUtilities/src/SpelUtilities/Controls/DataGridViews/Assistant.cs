@@ -1,9 +1,11 @@
 /*
  * Shows a given control over a cell of the current row, sized to a given width and aligned to the
- * cell's right edge; any failure is shown to the user in a message box.
+ * cell's right edge; any failure is shown to the user in a message box. Exports a grid's visible
+ * columns to a new Excel workbook, as ListViews.Assistant does for a list.
  */
 using System;
 using System.Windows.Forms;
+using Microsoft.Office.Interop.Excel;
 
 namespace SpelUtilities.Controls.DataGridViews
 {
@@ -36,6 +38,40 @@ namespace SpelUtilities.Controls.DataGridViews
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Exports the visible columns of the grid to Excel: the headers in the first row, bold, then
+        /// one row a grid row, in the grid's order.
+        /// </summary>
+        /// <returns>True on success, false on failure.</returns>
+        public static bool ExportToExcel(DataGridView dataGridView)
+        {
+            try
+            {
+                _Application xlApp = new Microsoft.Office.Interop.Excel.Application();
+                xlApp.Workbooks.Add(Type.Missing);
+                _Worksheet xlSheet = (_Worksheet)xlApp.Worksheets[1];
+                int iCol = 0;
+                foreach (DataGridViewColumn column in dataGridView.Columns)
+                {
+                    if (!column.Visible) { continue; }
+                    iCol++;
+                    xlSheet.Cells[1, iCol] = column.HeaderText;
+                    for (int iRow = 0; iRow < dataGridView.Rows.Count; iRow++)
+                    {
+                        xlSheet.Cells[iRow + 2, iCol] = Convert.ToString(dataGridView.Rows[iRow].Cells[column.Index].Value);
+                    }
+                }
+                xlSheet.Cells.get_Range(xlSheet.Cells[1, 1], xlSheet.Cells[1, Math.Max(iCol, 1)]).Font.Bold = true;
+                xlSheet.Columns.AutoFit();
+                xlApp.Visible = true;
+                return true;
+            }
+            catch
+            {
+                return false;
             }
         }
     }
