@@ -402,7 +402,7 @@ namespace Valnovex.Spel.Etap
             {
                 if ( null == _BO )
                 {
-                    _BO = Factory.GetBOCommon();
+                    _BO = Valnovex.Spel.ApplicationManager.Factory.GetBOCommon();
                 }
                 return _BO;
             }

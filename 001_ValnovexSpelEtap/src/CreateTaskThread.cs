@@ -22,10 +22,7 @@ using Valnovex.Spel.Tasks;
 using Valnovex.Spel.Threads;
 using Valnovex.Spel.Exceptions;
 using Valnovex.Spel.SpelItems;
-using Valnovex.Spel.BOInterfaces;
-using Valnovex.Spel.BO.BELTEVIKClasses;
 using Valnovex.Spel.BO.Common;
-using Valnovex.Spel.Plant.Settings;
 using Valnovex.Spel.ApplicationManager;
 
 
@@ -664,7 +661,7 @@ namespace Valnovex.Spel.Etap
             // query.
             if (objPlantItem == null)
             {
-                taskType = TaskType.Add; // Create
+                taskType = TaskType.Create; // Create
                 objPlantItem = General.GetDummyItem(BO, sSpelItemType);
             }
             else
@@ -684,7 +681,7 @@ namespace Valnovex.Spel.Etap
                     {
 						// Override the values
 						sSpelItemType = objPlantItem.ItemTypeName;
-						taskType = TaskType.Modify;
+						taskType = TaskType.Update;
                        
                     }
                     else 
@@ -709,12 +706,12 @@ namespace Valnovex.Spel.Etap
 						objTask.OriginalPlantItem = objPlantItem;
                         objTask.MappingExceptions.Add(new ItemTypeChangedException(sEtapID, objPlantItem.GetItemTypeName(), sSpelItemType));
                         objPlantItem = General.GetDummyItem(BO, sSpelItemType);
-                        taskType = TaskType.Add;
+                        taskType = TaskType.Create;
                     }
                 }
                 else
                 {
-                    taskType = TaskType.Modify; // Version
+                    taskType = TaskType.Update; // Version
                 }
             }
 
@@ -753,7 +750,7 @@ namespace Valnovex.Spel.Etap
                 MapAttributes(iAttCount, objNewTask, sEtapComponentName);
 
                 // New items record the source element name in SP_3PDBID.
-                if (objNewTask.TaskType == TaskType.Add)
+                if (objNewTask.TaskType == TaskType.Create)
                     objNewTask.TaskAttributes.Add("SP_3PDBID", new TaskAttribute(objNewTask, "", true, "", sEtapComponentName, "SP_3PDBID"));
 
                 if (ShouldStop)
@@ -776,7 +773,7 @@ namespace Valnovex.Spel.Etap
         private void FillRequiredAttrbiutes(EtapTask objTask)
         {
             // Only Add tasks receive required properties; existing items keep their values.
-            if (objTask.TaskType != TaskType.Add)
+            if (objTask.TaskType != TaskType.Create)
                 return;
 
             XmlNode objReqatt = m_objMappedItemType.SelectSingleNode("./SPELRequiredProperties");
@@ -1015,7 +1012,7 @@ namespace Valnovex.Spel.Etap
                         sNewValue = sConvertSelectLists;
 
                     // Store the mapped ETAP value
-                    if (objTask.TaskType == TaskType.Add)
+                    if (objTask.TaskType == TaskType.Create)
 					{
 						// For Add tasks the mapped value is captured before CorrectValue; for
 						// Modify tasks it is set later from the model.
@@ -1040,11 +1037,11 @@ namespace Valnovex.Spel.Etap
                     // this can be affected by SPEL logic.
                     blnWriteValue = true;
 					// Empty values are never written to new items.
-					if (objTask.TaskType == TaskType.Add && string.IsNullOrEmpty(sNewValue))
+					if (objTask.TaskType == TaskType.Create && string.IsNullOrEmpty(sNewValue))
 					{
 						blnWriteValue = false;
 					}
-					else if (objTask.TaskType == TaskType.Modify && objTask.OriginalPlantItem.Attributes.IsAttributeExist(sSpelAttName))
+					else if (objTask.TaskType == TaskType.Update && objTask.OriginalPlantItem.Attributes.IsAttributeExist(sSpelAttName))
 					{
 						// For input-type attributes, the new value is set on a dummy item of the
 						// same type and read back as its SIValue, so the comparison with the model

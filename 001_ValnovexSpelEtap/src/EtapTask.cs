@@ -89,7 +89,7 @@ namespace Valnovex.Spel.Etap
             }
             
             // Kept in step with RemoveRelation, which removes these same entries by SourceUID.
-            WelleLia.Add(toTask);
+            PowerFlowParents.Add(toTask);
             toTask.PowerFlowChildren.Add(this);
 
             // Both endpoints become parents of the Relate task, and FindFromAndToTasks later finds

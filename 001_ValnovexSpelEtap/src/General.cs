@@ -18,7 +18,6 @@ using Valnovex.BELTEVIK;
 
 using Valnovex.Spel.ApplicationManager;
 using Valnovex.Spel.BO.Common;
-using Valnovex.Spel.SpelAppMgrNETInterfaces;
 using Valnovex.Spel.SpelItems;
 using Valnovex.Spel.Logging;
 

@@ -19,7 +19,6 @@ using System.Threading;
 using Valnovex.Spel.Threads;
 using Valnovex.Spel.Exceptions;
 using Valnovex.Spel.ApplicationManager;
-using Valnovex.Spel.XMLUtilitiesNET;
 using Valnovex.Spel.Tasks;
 using SpelUtilities;
 using SpelUtilities.Collections;
@@ -27,7 +26,6 @@ using Valnovex.Spel.BO.Common;
 using System.Xml.XPath;
 using System.Xml;
 using Valnovex.Spel.SpelItems;
-using Valnovex.Spel.Log;
 
 
 namespace Valnovex.Spel.Etap
@@ -316,7 +314,7 @@ namespace Valnovex.Spel.Etap
             // is deactivated, and every other task is left untouched.
             foreach (Task objTask in m_colTasks)
             {
-                if (objTask.TaskType == TaskType.PlantItem)
+                if (objTask.TaskType != TaskType.Relate)
                 {
                     TaskAttribute objAttribute = null;
                     if (objTask.TaskAttributes.TryGetValue("GUID_SPEL", out objAttribute))
@@ -347,7 +345,7 @@ namespace Valnovex.Spel.Etap
             });
             foreach (Task objTask in m_colTasks)
             {
-                if (objTask.TaskType == TaskType.PlantItem)
+                if (objTask.TaskType != TaskType.Relate)
                 {
                     // Any stops at the first matching predicate. A plant item that matches none
                     // keeps its current ShouldBeSaved value.
@@ -385,7 +383,7 @@ namespace Valnovex.Spel.Etap
                 foreach (Task objTask in m_colTasks)
                 {
                     // Unrelate tasks have no source element to match, so they are skipped.
-                    if (objTask.TaskType == TaskType.UnRelate)
+                    if (objTask.TaskType == TaskType.Relate)
                     {
                         continue;
                     }
@@ -669,7 +667,7 @@ namespace Valnovex.Spel.Etap
             {
                 // Only plant-item tasks whose ItemType is exactly "Bus" are processed; this
                 // comparison is case-sensitive.
-                if (objBusTask.TaskType != TaskType.PlantItem || objBusTask.ItemType != "Bus")
+                if (objBusTask.TaskType == TaskType.Relate || objBusTask.ItemType != "Bus")
                 {
                     continue;
                 }
@@ -770,7 +768,7 @@ namespace Valnovex.Spel.Etap
                 return;
             }
 
-            if (djacentTask.TaskType == TaskType.PlantItem)
+            if (djacentTask.TaskType != TaskType.Relate)
             {
                 string sAllChildren = string.Empty;
 
@@ -844,7 +842,7 @@ namespace Valnovex.Spel.Etap
 
             bool shouldStop = false;
 
-            if (djacentTask.TaskType == TaskType.PlantItem)
+            if (djacentTask.TaskType != TaskType.Relate)
             {
                 string sAllChildren = string.Empty; ;
 
@@ -1028,7 +1026,7 @@ namespace Valnovex.Spel.Etap
                     continue;
                 }
 
-                if (objFromEquipTask.TaskType != TaskType.PlantItem || objToEquipTask.TaskType != TaskType.PlantItem)
+                if (objFromEquipTask.TaskType == TaskType.Relate || objToEquipTask.TaskType == TaskType.Relate)
                 {
                     continue;
                 }
@@ -1275,7 +1273,7 @@ namespace Valnovex.Spel.Etap
             foreach (EtapTask objTask in m_colTasks)
             {
                 EtapTask objTmpUnrelateTask = null;
-                if (objTask.TaskType != TaskType.PlantItem)
+                if (objTask.TaskType == TaskType.Relate)
                 {
                     continue;
                 }
@@ -1310,7 +1308,7 @@ namespace Valnovex.Spel.Etap
                             {
                                 bGoOn = false;
                             }
-                            else if (objParentTask.TaskType != TaskType.PlantItem)
+                            else if (objParentTask.TaskType == TaskType.Relate)
                             {
                                 bGoOn = false;
                             }

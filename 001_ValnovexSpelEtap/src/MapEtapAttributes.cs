@@ -66,7 +66,7 @@ namespace Valnovex.Spel.Etap
                 // The cache is created only after the XML loads, so a failed load never leaves a
                 // cache paired with a stale document.
                 m_colItemTypesMaps = new MapsCollection();
-                ((AdvancedOrderedDictionary<string, StringsCollection>)m_colItemTypesMaps).DuplicateKeyBehaviour = DuplicateKeyBehaviour.AllowAndOverrideExisting;
+                ((AdvancedOrderedDictionary<string, StringsCollection>)m_colItemTypesMaps).DuplicateKeyBehaviour = DuplicateKeyBehaviour.ReplaceValue;
             }
             catch (Exception ex)
             {

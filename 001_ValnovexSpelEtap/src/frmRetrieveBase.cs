@@ -590,7 +590,7 @@ namespace Valnovex.Spel.Etap
 
 			if (cols.Count > 0)
 			{
-				Log objLog = new Valnovex.Spel.Logging.Log(SPELLogType.eRetrieveEtap, Valnovex.Spel.ApplicationManager.Factory.GetAppMgr().ConnectionID, true);
+				Log objLog = new Valnovex.Spel.Logging.Log(SPELLogType.RetrieveFromETAP, Valnovex.Spel.ApplicationManager.Factory.GetAppMgr().ConnectionID, true);
 
 				string sMsg;
 

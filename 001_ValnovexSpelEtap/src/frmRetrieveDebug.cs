@@ -102,7 +102,7 @@ namespace Valnovex.Spel.Etap
             // cancelled or failed delete ends the import here.
             base.DeleteTasksCompletedHandler(sender, e);
             //if the thread was completed successfully
-            if (e.CompletedThread.CompletionStatus == Valnovex.Spel.Threads.enmThreadCompletionStatus.Completed)
+            if (e.CompletedThread.CompletionStatus == Valnovex.Spel.Threads.enmThreadCompletionStatus.eCompletedNormally)
             {
                 BeginCreateAndUpdateTasks();
             }
@@ -138,7 +138,7 @@ namespace Valnovex.Spel.Etap
         protected override void SaveTasksCompletedHandler(object sender, Valnovex.Spel.Threads.ThreadCompletedEventArgs e)
         {
             base.SaveTasksCompletedHandler(sender, e);
-            if(e.CompletedThread.CompletionStatus == Valnovex.Spel.Threads.enmThreadCompletionStatus.Completed)
+            if(e.CompletedThread.CompletionStatus == Valnovex.Spel.Threads.enmThreadCompletionStatus.eCompletedNormally)
             {
 
                 // The message box is owned by this form and appears only when the save status is
@@ -171,7 +171,7 @@ namespace Valnovex.Spel.Etap
         protected override void CreateAndUpdateTasksCompletedHandler(object sender, Valnovex.Spel.Threads.ThreadCompletedEventArgs e)
         {
             base.CreateAndUpdateTasksCompletedHandler(sender, e);
-            if (e.CompletedThread.CompletionStatus == Valnovex.Spel.Threads.enmThreadCompletionStatus.Completed)
+            if (e.CompletedThread.CompletionStatus == Valnovex.Spel.Threads.enmThreadCompletionStatus.eCompletedNormally)
             {
                 MessageBox.Show("Tasks creation completed");
             }            
@@ -194,17 +194,17 @@ namespace Valnovex.Spel.Etap
 
             // Added tasks go to both the task list and the object watcher; removals and clears
             // only touch the task list.
-            if (e.CollectionChangeType == CollectionChangeType.itemAdded)
+            if (e.CollectionChangeType == CollectionChangeType.eAdd)
             {
                 displayTasks1.AddTaskToList(e.AffectedItem);
                 objTasksWatcher.AddObject(e.AffectedItem);
             }
-            if (e.CollectionChangeType == CollectionChangeType.itemRemoved)
+            if (e.CollectionChangeType == CollectionChangeType.eRemove)
             {
                 displayTasks1.RemoveTask(e.AffectedItem);
             }
 
-            if (e.CollectionChangeType == CollectionChangeType.collectionCleared)
+            if (e.CollectionChangeType == CollectionChangeType.eClear)
             {
                 displayTasks1.Clear(); 
             }          

@@ -57,7 +57,7 @@ namespace Valnovex.Spel.Etap
             // Base handling runs before this override starts the next stage or closes the form.
             base.DeleteTasksCompletedHandler(sender, e);
 
-            if (e.CompletedThread.CompletionStatus == enmThreadCompletionStatus.Successful)
+            if (e.CompletedThread.CompletionStatus == enmThreadCompletionStatus.eCompletedNormally)
             {
                 BeginCreateAndUpdateTasks();
             }
@@ -70,7 +70,7 @@ namespace Valnovex.Spel.Etap
         {
             base.CreateAndUpdateTasksCompletedHandler(sender, e);
 
-            if (e.CompletedThread.CompletionStatus == enmThreadCompletionStatus.Successful)
+            if (e.CompletedThread.CompletionStatus == enmThreadCompletionStatus.eCompletedNormally)
             {
                 BeginSaveTasks();
             }
@@ -86,7 +86,7 @@ namespace Valnovex.Spel.Etap
 
             // The form closes whatever the outcome; only the message depends on the save
             // succeeding. Its text is looked up from the resource component.
-            if (e.CompletedThread.CompletionStatus == enmThreadCompletionStatus.Successful)
+            if (e.CompletedThread.CompletionStatus == enmThreadCompletionStatus.eCompletedNormally)
             {
                 MessageBox.Show(SpelUtilities.Resource.GetResource(SpelUtilities.ResourcesCompNames.ETAP_RetrieveEtap).GetString(1161), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }

@@ -54,6 +54,11 @@ namespace InteropSPELWrappers {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern ISPAttribution get_DependentAttribution();
 
+        extern ISPAttribution ISPAttribution.DependentAttribution {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int get_DependsOnID();
 

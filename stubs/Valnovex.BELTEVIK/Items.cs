@@ -187,6 +187,8 @@ namespace Valnovex.BELTEVIK.StandIn
         public int ReadOnlyMask { get; set; }
         public int Index { get; set; }
         public int DBUniqueID => Index + 1;
+        /// <summary>The plant's attributions depend on none.</summary>
+        public ISPAttribution DependentAttribution => null;
 
         /// <summary>True when the application's bit is in the read-only mask.</summary>
         public bool CheckReadOnlyMask(ref SPApplicationType ApplicationType) => (ReadOnlyMask & (1 << (int)ApplicationType)) != 0;

@@ -56,6 +56,7 @@ namespace Valnovex.BELTEVIK
         int Index { get; set; }
         int DBUniqueID { get; }
         bool CheckReadOnlyMask([In, Out, MarshalAs(UnmanagedType.I4)] ref SPApplicationType ApplicationType);
+        ISPAttribution DependentAttribution { get; }
     }
 
     [ComImport, Guid("6805557F-F81F-5F2E-869E-7E6E7C479C33"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
