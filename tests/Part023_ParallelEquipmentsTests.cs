@@ -60,6 +60,24 @@ namespace Spel.Tests
         }
 
         [Fact]
+        public void DeletingACableInABranchDeletesItsJoinsThroughTheItemEvent()
+        {
+            var parallel = m_pbo.CreateNewParallelItem("T0001", "T0002", ElectricalFlowDirection.In);
+            m_pbo.CreateNewParallelJoin(parallel.ID, "C0003", "T0001");
+            Assert.True(m_pbo.IsInParallelBranch("C0003"));
+
+            // The host's business-object server deletes the cable and raises AfterDeleteItem.
+            var cables = ((InteropSPELBusinessInf.IBODispatcher)Microsoft.VisualBasic.Interaction.CreateObject("SPELBO.BODispatcher")).OpenBO("Cable");
+            cables.PlantConnection(1);
+            Valnovex.BELTEVIK.ISPItems found = null;
+            Assert.Equal(0, cables.RetrieveISPItems(ref found, SpelUtilities.NavigationXML.BuildSimpleXMLNavigation("Cable", "SP_ID", "=", "C0003").OuterXml));
+            Assert.Equal(0, cables.DeleteItems(found, true));
+
+            Assert.False(m_pbo.IsInParallelBranch("C0003"));
+            Assert.True(m_pbo.IsParallelEquipment("T0001"));
+        }
+
+        [Fact]
         public void DirectionsAndItemTypesFollowTheRules()
         {
             Assert.Throws<DirectionNotAllowedException>(() => m_pbo.CreateNewParallelItem("T0001", "B0001", ElectricalFlowDirection.Out));

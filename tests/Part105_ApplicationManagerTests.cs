@@ -50,6 +50,19 @@ namespace Spel.Tests
         }
 
         [Fact]
+        public void SavingACollectionWritesEachItemsChanges()
+        {
+            IBOCommon bo = Factory.GetBOCommon();
+            ISPELItemsCollection cables = bo.RetrieveItems(Cables("Length", "12"));
+            foreach (ISPELItem cable in cables) cable.Attributes["Length"].Value = 15.0;
+
+            bo.SaveItems(cables);
+
+            Assert.Equal(0, bo.RetrieveItems(Cables("Length", "12")).Count);
+            Assert.Equal(2, bo.RetrieveItems(Cables("Length", "15")).Count);
+        }
+
+        [Fact]
         public void ARolledBackTransactionLeavesThePlantAsItWas()
         {
             IAppMgr appMgr = Factory.GetAppMgr();

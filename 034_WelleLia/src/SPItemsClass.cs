@@ -68,7 +68,7 @@ namespace WelleLia
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
-		public virtual extern Valnovex.BELTEVIK.ISPItem Add([In, Out, MarshalAs(UnmanagedType.Interface)] ref Valnovex.BELTEVIK.ISPItem ExistiingItem, [In, Out, MarshalAs(UnmanagedType.BStr), Optional()] ref string sKey);
+		public virtual extern Valnovex.BELTEVIK.ISPItem Add([In, MarshalAs(UnmanagedType.Interface)] ref Valnovex.BELTEVIK.ISPItem ExistiingItem, [In, MarshalAs(UnmanagedType.BStr), Optional()] ref string sKey);
 		
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern Valnovex.BELTEVIK.ISPItems Copy();

@@ -2,7 +2,9 @@
  * Stand-in for the data layer's type library Valnovex.BELTEVIK: its interfaces and enums with the
  * members the given code implements and calls (the interop classes in 034 and 004, and the parts
  * that use the data pile). The IIDs are the stand-in's own; enum values follow the names the code
- * shows, in order. The plant behind them is in DataPile.cs.
+ * shows, in order. The plant behind them is in DataPile.cs. By-ref items and keys that the
+ * stand-ins only read (ISPItems.Add, the BLOB copies) are [In] alone: Mono's COM interop hands no
+ * value in for a by-ref parameter marked [Out].
  */
 namespace Valnovex.BELTEVIK
 {
@@ -69,8 +71,8 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("409B6ECD-9328-5B98-839F-5D0035B6B77E"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPBufferedData
     {
-        int CopyFileToBLOB([MarshalAs(UnmanagedType.BStr)] [In()] ref string strFileName, [MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref ISPItem objISPItem, [MarshalAs(UnmanagedType.BStr)] [In()] ref string strBLOBName);
-        int CopyFileToBLOBAndDeleteFile([MarshalAs(UnmanagedType.BStr)] [In()] ref string strFileName, [MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref ISPItem objISPItem, [MarshalAs(UnmanagedType.BStr)] [In()] ref string strBLOBName);
+        int CopyFileToBLOB([MarshalAs(UnmanagedType.BStr)] [In()] ref string strFileName, [MarshalAs(UnmanagedType.Interface)] [In()] ref ISPItem objISPItem, [MarshalAs(UnmanagedType.BStr)] [In()] ref string strBLOBName);
+        int CopyFileToBLOBAndDeleteFile([MarshalAs(UnmanagedType.BStr)] [In()] ref string strFileName, [MarshalAs(UnmanagedType.Interface)] [In()] ref ISPItem objISPItem, [MarshalAs(UnmanagedType.BStr)] [In()] ref string strBLOBName);
         void Dispose();
     }
 
@@ -151,8 +153,8 @@ namespace Valnovex.BELTEVIK
         int CreateCollection([MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref ISPNavigation NavigationObject, [MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref ISPItems rCollectionObject, [Optional()] [DefaultParameterValue("")] [MarshalAs(UnmanagedType.BStr)] [In()] [Out()] ref string sAdditionalWhere, [Optional()] [DefaultParameterValue(true)] [In()] [Out()] ref bool bParentIDs);
         int CreateVariantArray([MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref ISPNavigation NavigationObject, [MarshalAs(UnmanagedType.Struct)] [In()] [Out()] ref object vData, [MarshalAs(UnmanagedType.Struct)] [In()] [Out()] ref object vNames, [Optional()] [DefaultParameterValue("")] [MarshalAs(UnmanagedType.BStr)] [In()] [Out()] ref string sAdditionalWhere, [Optional()] [DefaultParameterValue(false)] [In()] [Out()] ref bool bGroupByLayout, [Optional()] [DefaultParameterValue(true)] [In()] [Out()] ref bool bParentIDs);
         int RelateISPItems([MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref ISPItem LeftItem, [MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref ISPItem RightItem, [MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref ISPItemRelationship Relationship);
-        int CopyFileToBLOB([MarshalAs(UnmanagedType.BStr)] [In()] ref string strFileName, [MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref ISPItem objISPItem, [MarshalAs(UnmanagedType.BStr)] [In()] ref string strBLOBName);
-        int CopyBLOBToFile([MarshalAs(UnmanagedType.BStr)] [In()] ref string strFileName, [MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref ISPItem objISPItem, [MarshalAs(UnmanagedType.BStr)] [In()] ref string strBLOBName);
+        int CopyFileToBLOB([MarshalAs(UnmanagedType.BStr)] [In()] ref string strFileName, [MarshalAs(UnmanagedType.Interface)] [In()] ref ISPItem objISPItem, [MarshalAs(UnmanagedType.BStr)] [In()] ref string strBLOBName);
+        int CopyBLOBToFile([MarshalAs(UnmanagedType.BStr)] [In()] ref string strFileName, [MarshalAs(UnmanagedType.Interface)] [In()] ref ISPItem objISPItem, [MarshalAs(UnmanagedType.BStr)] [In()] ref string strBLOBName);
         void Dispose();
     }
 
@@ -397,7 +399,7 @@ namespace Valnovex.BELTEVIK
         int Count { get;}
         System.Collections.IEnumerator GetEnumerator();
         void Dispose();
-        Valnovex.BELTEVIK.ISPItem Add([In, Out, MarshalAs(UnmanagedType.Interface)] ref Valnovex.BELTEVIK.ISPItem ExistiingItem, [In, Out, MarshalAs(UnmanagedType.BStr), Optional()] ref string sKey);
+        Valnovex.BELTEVIK.ISPItem Add([In, MarshalAs(UnmanagedType.Interface)] ref Valnovex.BELTEVIK.ISPItem ExistiingItem, [In, MarshalAs(UnmanagedType.BStr), Optional()] ref string sKey);
         int Remove([In, Out, MarshalAs(UnmanagedType.Struct)] ref object vntIndexKey);
         int ExpandAttributes();
     }
