@@ -26,6 +26,8 @@ namespace Pelrenor.Debugging.Timers
 
         private ReadOnlyMarksCollection m_colReadOnlyMarks;
 
+        private Mark m_objLastMark;
+
         /// <summary>
         /// Constructor should be used by parent group only.
         /// </summary>
@@ -120,12 +122,13 @@ namespace Pelrenor.Debugging.Timers
             {
                 TimeSpan dtElapsed = m_objWatch.Elapsed;
                 TimeSpan dtPrevious = TimeSpan.Zero;
-                if (m_colMarks.Count > 0)
-                    dtPrevious = m_colMarks[m_colMarks.LastKeyCreated].ElapsedTime;
+                if (!ReferenceEquals(m_objLastMark, null))
+                    dtPrevious = m_objLastMark.ElapsedTime;
                 int iElapsed = (int)dtElapsed.TotalMilliseconds;
                 Mark objMark = new Mark(sMarkName, iElapsed, iElapsed - (int)dtPrevious.TotalMilliseconds,
                                         dtElapsed, dtElapsed - dtPrevious, this, objTag);
                 m_colMarks.Add(objMark);
+                m_objLastMark = objMark;
                 return objMark;
             }
         }
