@@ -420,10 +420,10 @@ namespace Valnovex.Spel.Tasks
 
             switch (e.CollectionChangeType)
             {
-                case CollectionChangeType.Add:
+                case CollectionChangeType.eAdd:
                     AddException(e.AffectedItem);
                     break;
-                case CollectionChangeType.Clear:
+                case CollectionChangeType.eClear:
                     ClearExceptions();
                     break;
                 default:
@@ -510,7 +510,7 @@ namespace Valnovex.Spel.Tasks
                 this.BeginInvoke(new CollectionChangedEventHandler<TaskAttribute>(TaskAttributes_CollectionChanged), sender, e);
                 return;
             }
-            if (e.CollectionChangeType == CollectionChangeType.Add)
+            if (e.CollectionChangeType == CollectionChangeType.eAdd)
             {
                 AddTaskAttribute(e.AffectedItem);
             }
@@ -527,7 +527,7 @@ namespace Valnovex.Spel.Tasks
                 this.BeginInvoke(new CollectionChangedEventHandler<Task>(ChildrenTasks_CollectionChanged), sender, e);
                 return;
             }
-            if (e.CollectionChangeType == CollectionChangeType.Add)
+            if (e.CollectionChangeType == CollectionChangeType.eAdd)
             {
                 AddChild(e.AffectedItem);
             }
@@ -544,7 +544,7 @@ namespace Valnovex.Spel.Tasks
                 this.BeginInvoke(new CollectionChangedEventHandler<Task>(ParentTasks_CollectionChanged), sender, e);
                 return;
             }
-            if (e.CollectionChangeType == CollectionChangeType.Add)
+            if (e.CollectionChangeType == CollectionChangeType.eAdd)
             {
                 AddParent(e.AffectedItem);
             }

@@ -506,7 +506,7 @@ namespace Valnovex.Spel.Tasks
             {
                 if (ReferenceEquals(_BO, null))
                 {
-                    _BO = Factory.GetBOCommon();
+                    _BO = ApplicationManager.Factory.GetBOCommon();
                 }
                 return _BO;
             }
@@ -957,7 +957,7 @@ namespace Valnovex.Spel.Tasks
         /// </summary>
         private static ISPELItemsCollection ReadTaskDependencies(string sSPID)
         {
-            IBOCommon bo = Factory.GetBOCommon();
+            IBOCommon bo = ApplicationManager.Factory.GetBOCommon();
             XmlDocument doc = NavigationXML.BuildSimpleXMLNavigation("TaskDependency", new string[] { "SP_ParentTaskID", "SP_ChildTaskID" }, new string[] { "=", "=" }, new string[] { sSPID, sSPID }, NavigationConjunctions.OR);
             ISPELItemsCollection colTaskParents = bo.RetrieveItems(doc.OuterXml);
 

@@ -1,14 +1,9 @@
 using System;
 using System.Collections;
 using Valnovex.Spel.ApplicationManager;
-using Valnovex.Spel.Requests.ISPClientData.V2;
-using SpelUtilities.SPELQuery;
 using Valnovex.Spel.SpelItems;
-using Valnovex.Spel.Debuggers;
 using Valnovex.Spel.Exceptions;
 using Valnovex.Spel.BO.Common;
-using Valnovex.Spel.ApplicationComponents;
-using Valnovex.Spel.DTO;
 
 namespace Valnovex.Spel.Tasks
 {
@@ -410,7 +405,7 @@ namespace Valnovex.Spel.Tasks
 
             parameters.Add("k", sql);
 
-            Factory.GetBOCommon().ServiceRequest("ExecuteSQL", parameters);
+            ApplicationManager.Factory.GetBOCommon().ServiceRequest("ExecuteSQL", parameters);
 
             SP_ID = spid;
         }

@@ -33,7 +33,7 @@ namespace Valnovex.Spel.Tasks
         public TaskExceptions(Task objOwnerTask)
         {
             OwnerTask = objOwnerTask;
-            DuplicateKeyBehaviour = SpelUtilities.Collections.Generic.DuplicateKeyBehaviour.Replace;
+            DuplicateKeyBehaviour = SpelUtilities.Collections.Generic.DuplicateKeyBehaviour.ReplaceValue;
         }
     }
 }

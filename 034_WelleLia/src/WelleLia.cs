@@ -113,6 +113,7 @@ namespace WelleLia
 		/// </summary>
 		extern Valnovex.BELTEVIK.ISPEnumeratedAttributeNET Valnovex.BELTEVIK.ISPEnumeratedAttributesNET.this[[MarshalAs(UnmanagedType.Struct)] [In] object vntIndexKey] { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 		extern int Valnovex.BELTEVIK.ISPEnumeratedAttributesNET.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern Valnovex.BELTEVIK.ISPEnumeratedAttribute Valnovex.BELTEVIK.ISPEnumeratedAttributes.this[[MarshalAs(UnmanagedType.Struct)] [In] object vntIndexKey] { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		extern void Valnovex.BELTEVIK.ISPEnumeratedAttributesNET.Remove([MarshalAs(UnmanagedType.Struct)] [In] [Out] ref object vntIndexKey);
 		[TypeLibFunc(TypeLibFuncFlags.FHidden)]

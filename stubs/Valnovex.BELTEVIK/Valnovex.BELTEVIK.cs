@@ -197,6 +197,7 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("82092F72-1FD4-5A47-91A6-65046FD95335"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPEnumeratedAttributes
     {
+        ISPEnumeratedAttribute this[[MarshalAs(UnmanagedType.Struct)] [In] object vntIndexKey] { get; }
         System.Collections.IEnumerator GetEnumerator();
         int GetItemIndex([MarshalAs(UnmanagedType.BStr)] [In] [Out] ref string strEnumText);
     }
