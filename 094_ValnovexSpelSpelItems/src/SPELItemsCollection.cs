@@ -39,8 +39,11 @@ namespace Valnovex.Spel.SpelItems
         /// <param name="colItems">p2d items collection</param>
         public SPELItemsCollection(ISPItems colItems)
         {
-            foreach (ISPItem item in colItems)
+            // Read by its 1-based index, not enumerated: Mono's COM interop can't marshal the
+            // enumerator of a collection made with `new SPItemsClass()` back to this process.
+            for (int i = 1; i <= colItems.Count; i++)
             {
+                ISPItem item = colItems[i];
                 // Each COM item is keyed by its own ID, in the order the COM collection yields the
                 // items.
                 base.Add(item.ID, SPELItem.GetSPELItemRef(item));

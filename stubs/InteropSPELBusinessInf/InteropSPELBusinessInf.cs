@@ -175,7 +175,9 @@ namespace InteropSPELBusinessInf
         /// <summary>
         /// CreateEmptyCollection: a new collection; GetISPNavigationFromXML (in "xml"): the data pile's
         /// navigation of that XML; DisconnectCableWired ("CableID", "CableSide"): clears what the
-        /// cable's side connects to.
+        /// cable's side connects to; GETSLDPARENTSIDS ("k" an SP_ID, "k1" and "k2" string lists): adds
+        /// to "k1" the items the item hangs from on the single line diagram (the left ends of its
+        /// "SLD" relations) and to "k2" those of them that are buses.
         /// </summary>
         public int ServiceRequest(string serviceName, VBA.Collection inParams, ref VBA.Collection outParams)
         {
@@ -193,6 +195,20 @@ namespace InteropSPELBusinessInf
                     string column = "SP_ConnectionSide" + Convert.ToInt32(Param(inParams, "CableSide")) + "ID";
                     if (!Plant.Columns("Cable").Contains(column)) return Fail("Cables have no " + column + ".");
                     Plant.Command("UPDATE Cable SET " + Plant.Quote(column) + " = NULL WHERE SP_ID = @p0", Convert.ToString(Param(inParams, "CableID"))).ExecuteNonQuery();
+                    return 0;
+                case "GETSLDPARENTSIDS":
+                    dynamic parents = Param(inParams, "k1"), buses = Param(inParams, "k2");
+                    Plant.EnsureRelations();
+                    var parentIDs = new List<string>();
+                    using (var reader = Plant.Command("SELECT LeftID FROM " + Plant.Quote(Relations) + " WHERE RelationName = 'SLD' AND RightID = @p0", Convert.ToString(Param(inParams, "k"))).ExecuteReader())
+                        while (reader.Read()) parentIDs.Add(reader.GetString(0));
+                    foreach (string parentID in parentIDs)
+                    {
+                        parents.Add(parentID);
+                        ISPItem parent = Find(parentID);
+                        if (parent != null && parent.ItemType.Name == "Bus") buses.Add(parentID);
+                    }
+                    outParams = new VBA.CollectionClass();
                     return 0;
             }
             return Fail("Service " + serviceName + " is not known.");

@@ -82,6 +82,15 @@ namespace Valnovex.BELTEVIK.StandIn
                 while (reader.Read()) columns.Add(reader.GetString(1));
             return columns;
         }
+
+        /// <summary>The columns declared REAL: measured values, entered with their unit.</summary>
+        internal static List<string> MeasuredColumns(string table)
+        {
+            var columns = new List<string>();
+            using (var reader = Command("PRAGMA table_info(" + Quote(table) + ")").ExecuteReader())
+                while (reader.Read()) if (string.Equals(reader.GetString(2), "REAL", StringComparison.OrdinalIgnoreCase)) columns.Add(reader.GetString(1));
+            return columns;
+        }
     }
 
     [ComVisible(true), Guid("5D8AB739-7379-4C4B-AE94-F58F33DCC3D6"), ClassInterface(ClassInterfaceType.None)]

@@ -34,7 +34,7 @@ namespace Valnovex.BELTEVIK.StandIn
                 ISPAttribute attribute = new PlantAttribute(attribution, value);
                 m_attributes.Add(ref attribute);
             }
-            AccessMask = m_attributes.Has("AccessMask") ? Convert.ToInt32(m_attributes["AccessMask"].Value) : (int)SPUserRightsValue.SPUserRightsFullControl;
+            AccessMask = m_attributes.Has("AccessMask") && !Convert.IsDBNull(m_attributes["AccessMask"].Value) ? Convert.ToInt32(m_attributes["AccessMask"].Value) : (int)SPUserRightsValue.SPUserRightsFullControl;
         }
 
         public string ID { get; set; }
@@ -164,7 +164,9 @@ namespace Valnovex.BELTEVIK.StandIn
 
         public PlantAttributions(string itemType)
         {
-            m_attributions = Plant.Columns(itemType).Select((c, i) => (ISPAttribution)new PlantAttribution { Name = c, DisplayName = c, Index = i, ItemTypeName = itemType }).ToList();
+            List<string> measured = Plant.MeasuredColumns(itemType);
+            m_attributions = Plant.Columns(itemType).Select((c, i) => (ISPAttribution)new PlantAttribution { Name = c, DisplayName = c, Index = i, ItemTypeName = itemType,
+                ItemType = measured.Contains(c) ? SPEnumAttributionType.SPEnumAttrTypeInput : 0 }).ToList();
         }
 
         public ISPAttribution this[object vntIndexKey] => vntIndexKey is string name
@@ -208,7 +210,8 @@ namespace Valnovex.BELTEVIK.StandIn
         public string AttName { get => (string)Attribution.Name; set => Attribution.Name = value; }
         public ISPAttribution Attribution { get; set; }
         public int Index { get; set; }
-        public double SIValue => Convert.ToDouble(Value);
+        /// <summary>The number of a measured value entered with its unit ("90 kW" gives 90).</summary>
+        public double SIValue => Value is string text ? Convert.ToDouble(text.Split(' ')[0], System.Globalization.CultureInfo.InvariantCulture) : Convert.ToDouble(Value);
 
         internal bool Changed => !Equals(Value, m_stored);
 

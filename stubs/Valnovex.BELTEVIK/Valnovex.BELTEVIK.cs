@@ -738,9 +738,10 @@ namespace Valnovex.BELTEVIK
     {
     }
 
+    /// <summary>From 1: an attribution of none of these kinds (plain text or number) is 0.</summary>
     public enum SPEnumAttributionType
     {
-        SPEnumAttrTypeInput,
+        SPEnumAttrTypeInput = 1,
         spenumattributionEnumeratedAttribution,
         SP3D_UOM,
         SP3D_INDEX,

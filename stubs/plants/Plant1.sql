@@ -44,3 +44,9 @@ INSERT INTO Revision VALUES ('R0002', 'D0001', 2, 'B');
 CREATE TABLE Representation (SP_ID TEXT PRIMARY KEY, SP_DocumentID TEXT, SP_PlantItemID TEXT, SP_RepresentationClass INTEGER, SP_DirtyCount INTEGER DEFAULT 0);
 INSERT INTO Representation VALUES ('P0001', 'D0001', 'T0001', 329, 0);
 INSERT INTO Representation VALUES ('P0002', 'D0002', 'M0001', 10, 1);
+-- Plant options (OptionSettings codes): the ETAP project this plant retrieves from, the folder of
+-- earlier retrieves' files and the attribute map file (relative to the folder SpelHost runs in).
+CREATE TABLE PlantSettings (Code INTEGER PRIMARY KEY, Value TEXT);
+INSERT INTO PlantSettings VALUES (1573, '/tmp/Plant1Etap');
+INSERT INTO PlantSettings VALUES (1574, 'Plant1');
+INSERT INTO PlantSettings VALUES (1575, '001_ValnovexSpelEtap/src/ETAP_AttributesMapping.xml');
