@@ -550,7 +550,7 @@ public class SPDataPileClass : _SPDataPile, SPDataPile, ISPDataPile, ISPCollect,
     /// CreateCollection2, and bParentIDs again defaults to true when omitted.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-    public virtual extern int CreateCollection([MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref 
+    public virtual extern int CreateCollection([MarshalAs(UnmanagedType.Interface)] [In()] ref 
                                                ISPNavigation NavigationObject, [MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref ISPItems rCollectionObject, 
                                   [Optional()] [DefaultParameterValue("")] [MarshalAs(UnmanagedType.BStr)] [In()] [Out()] ref string sAdditionalWhere, [Optional()] [DefaultParameterValue(true)] 
                                           [In()] [Out()] 
@@ -814,20 +814,18 @@ public class SPDataPileClass : _SPDataPile, SPDataPile, ISPDataPile, ISPCollect,
 
     /// <summary>
     /// strFileName and strBLOBName are ref but In only, so the component cannot change the caller's
-    /// strings. Only objISPItem is In and Out and may be replaced.
+    /// strings. objISPItem is In only too (Mono passes nothing in for a by-ref Out parameter).
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     public virtual extern int CopyFileToBLOB([MarshalAs(UnmanagedType.BStr)] [In()] ref  string strFileName, [MarshalAs(UnmanagedType.Interface)] [In()] 
-                                             [Out()] 
                                        ref ISPItem objISPItem, [MarshalAs(UnmanagedType.BStr)] [In()] ref  string strBLOBName);
 
     /// <summary>
     /// CopyBLOBToFile uses the same parameter shape as CopyFileToBLOB, with the same In-only
-    /// strings and In/Out item.
+    /// strings and item.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     public virtual extern int CopyBLOBToFile([MarshalAs(UnmanagedType.BStr)] [In()] ref  string strFileName, [MarshalAs(UnmanagedType.Interface)] [In()] 
-                                             [Out()] 
                                        ref ISPItem objISPItem, [MarshalAs(UnmanagedType.BStr)] [In()] ref  string strBLOBName);
 
     /// <summary>

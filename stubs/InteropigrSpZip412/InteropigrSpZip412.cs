@@ -1,14 +1,19 @@
 /*
  * Stand-in for the native zip library (type library InteropigrSpZip412: IZip/ZipClass,
- * IUnzip/UnzipClass), a plain managed class over System.IO.Compression with the members 063 calls.
- * Zip adds the files matching a mask to a new archive; unzip extracts the entries matching a mask.
+ * IUnzip/UnzipClass) with the members 063 calls: the coclasses, which the COM runtime stand-in
+ * (stubs/native) serves as ZipServer and UnzipServer, plain managed classes over
+ * System.IO.Compression. Zip adds the files matching a mask to a new archive; unzip extracts the
+ * entries matching a mask.
  */
 using System.IO;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using System.IO.Compression;
 using System.Text.RegularExpressions;
 
 namespace InteropigrSpZip412
 {
+    [ComImport, Guid("34F63EF8-86E4-4681-BD82-9818D585C7AF"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IZip
     {
         bool NoDirectoryNames { get; set; }
@@ -17,6 +22,7 @@ namespace InteropigrSpZip412
         void ZipUpFiles(string zipFile, string fileMask, ref int filesCount);
     }
 
+    [ComImport, Guid("10A8B0D5-51E0-4BBB-9C39-7E7C6693B1B2"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IUnzip
     {
         bool NoDirectoryNames { get; set; }
@@ -25,7 +31,18 @@ namespace InteropigrSpZip412
         void UnZipFiles(string zipFile, string fileMask, string destination, ref int filesCount);
     }
 
+    [ComImport, Guid("EE53765D-15F1-4ABF-A13A-3F2D7D2A373C")]
     public class ZipClass : IZip
+    {
+        public virtual extern bool NoDirectoryNames { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern bool Recurse { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern bool DeleteFileAfterZip { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ZipUpFiles(string zipFile, string fileMask, ref int filesCount);
+    }
+
+    [ComVisible(true), Guid("EE53765D-15F1-4ABF-A13A-3F2D7D2A373C"), ClassInterface(ClassInterfaceType.None)]
+    public class ZipServer : IZip
     {
         public bool NoDirectoryNames { get; set; }
         public bool Recurse { get; set; }
@@ -55,7 +72,18 @@ namespace InteropigrSpZip412
         }
     }
 
+    [ComImport, Guid("17C53F27-6C33-4DED-BDCB-F924FECAF234")]
     public class UnzipClass : IUnzip
+    {
+        public virtual extern bool NoDirectoryNames { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern bool Recurse { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern bool OverWriteFiles { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void UnZipFiles(string zipFile, string fileMask, string destination, ref int filesCount);
+    }
+
+    [ComVisible(true), Guid("17C53F27-6C33-4DED-BDCB-F924FECAF234"), ClassInterface(ClassInterfaceType.None)]
+    public class UnzipServer : IUnzip
     {
         public bool NoDirectoryNames { get; set; }
         public bool Recurse { get; set; }

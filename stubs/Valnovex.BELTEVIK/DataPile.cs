@@ -110,7 +110,8 @@ namespace Valnovex.BELTEVIK.StandIn
         public ISPItem ActiveProject => null;
         public ISPItem ThePlant => throw new NotSupportedException();
         public ISPEnumAttLists ISPEnumAttLists => throw new NotSupportedException();
-        public ISPTPViews ISPTPViews => throw new NotSupportedException();
+        /// <summary>The plant's views: each table or view of the plant, by its name.</summary>
+        public ISPTPViews ISPTPViews => new PlantViews();
         public ISPItemRelationships Relationships => new PlantRelationships();
         public ISPItemTypes ISPItemTypes => new PlantItemTypes();
 
@@ -124,9 +125,10 @@ namespace Valnovex.BELTEVIK.StandIn
             return 0;
         }
 
+        /// <summary>As OpenConnection; a project named "structure!database" is its database.</summary>
         public int OpenConnection3(string sProjectNo, int lLocaleId, string sSiteServer, ref string sApplicationName, ref bool bEditMetaData, ref string sFormatFileName)
         {
-            return OpenConnection(sProjectNo, lLocaleId, ref sApplicationName, ref bEditMetaData, ref sFormatFileName);
+            return OpenConnection(sProjectNo.Substring(sProjectNo.IndexOf('!') + 1), lLocaleId, ref sApplicationName, ref bEditMetaData, ref sFormatFileName);
         }
 
         public void CloseConnection() { ApplicationName = null; }
@@ -194,8 +196,22 @@ namespace Valnovex.BELTEVIK.StandIn
             {
                 return Fail(e.Message);
             }
-            rCollectionObject = items;
+            rCollectionObject = AsComObject(items);
             return 0;
+        }
+
+        [DllImport("ole32.dll")]
+        private static extern IntPtr SpelHost_Foreign(IntPtr unknown);
+
+        /// <summary>
+        /// The collection as the native data pile hands its own out: a COM object, which callers
+        /// may release (through the COM runtime stand-in's forwarding object, stubs/native).
+        /// </summary>
+        private static ISPItems AsComObject(ISPItems items)
+        {
+            IntPtr unknown = Marshal.GetIUnknownForObject(items), foreign = SpelHost_Foreign(unknown);
+            try { return (ISPItems)Marshal.GetObjectForIUnknown(foreign); }
+            finally { Marshal.Release(foreign); Marshal.Release(unknown); }
         }
 
         /// <summary>
@@ -206,7 +222,7 @@ namespace Valnovex.BELTEVIK.StandIn
         private static string Query(ISPNavigation navigation, string columns, string additionalWhere, List<object> values, out string typeName)
         {
             ISPFilter filter = navigation.Filter;
-            typeName = Convert.ToString(filter != null ? filter.ItemType : navigation.ParentItemType);
+            typeName = Convert.ToString(filter != null ? filter.ItemType : (navigation.View as PlantView)?.Name ?? navigation.ParentItemType);
             if (!Plant.Columns(typeName).Contains(Plant.IdColumn))
                 throw new ArgumentException("Item type " + typeName + " is not in the plant.");
             var where = new List<string>();
@@ -265,8 +281,30 @@ namespace Valnovex.BELTEVIK.StandIn
             Plant.Relate(((PlantRelationship)Relationship).Name, LeftItem.ID, RightItem.ID);
             return 0;
         }
-        public int CopyFileToBLOB(ref string strFileName, ref ISPItem objISPItem, ref string strBLOBName) => throw new NotSupportedException();
-        public int CopyBLOBToFile(ref string strFileName, ref ISPItem objISPItem, ref string strBLOBName) => throw new NotSupportedException();
+        /// <summary>Writes the file into the item's BLOB: the column of that name in its item type's table.</summary>
+        public int CopyFileToBLOB(ref string strFileName, ref ISPItem objISPItem, ref string strBLOBName)
+        {
+            try
+            {
+                Plant.Command("UPDATE " + Plant.Quote(objISPItem.ItemType.Name) + " SET " + Plant.Quote(strBLOBName) + " = @p0 WHERE " + Plant.Quote(Plant.IdColumn) + " = @p1",
+                    File.ReadAllBytes(strFileName), objISPItem.ID).ExecuteNonQuery();
+                return 0;
+            }
+            catch (Exception e) when (e is IOException || e is SqliteException) { return Fail(e.Message); }
+        }
+
+        /// <summary>Writes the item's BLOB (the column of that name in its item type's table) to the file.</summary>
+        public int CopyBLOBToFile(ref string strFileName, ref ISPItem objISPItem, ref string strBLOBName)
+        {
+            try
+            {
+                object data = Plant.Command("SELECT " + Plant.Quote(strBLOBName) + " FROM " + Plant.Quote(objISPItem.ItemType.Name) + " WHERE " + Plant.Quote(Plant.IdColumn) + " = @p0",
+                    objISPItem.ID).ExecuteScalar();
+                File.WriteAllBytes(strFileName, data as byte[] ?? new byte[0]);
+                return 0;
+            }
+            catch (Exception e) when (e is IOException || e is SqliteException) { return Fail(e.Message); }
+        }
 
         public void Dispose() { RollbackTrans(); }
 

@@ -22,6 +22,33 @@ namespace Valnovex.BELTEVIK.StandIn
         public ISPItemRelationship Relationship { get; set; }
     }
 
+    /// <summary>A view of the plant: its items are the rows of the plant's table or view of that name.</summary>
+    [ComVisible(true), ClassInterface(ClassInterfaceType.None)]
+    public class PlantView : ISPTPView
+    {
+        public string Name { get; set; }
+        public ISPAttributions Attribution => throw new NotSupportedException();
+    }
+
+    /// <summary>The plant's views, by name; GetViews finds nothing more to load.</summary>
+    [ComVisible(true), ClassInterface(ClassInterfaceType.None)]
+    public class PlantViews : ISPTPViews
+    {
+        public IEnumerator GetEnumerator() => throw new NotSupportedException();
+        public void GetViews(ref object ViewName) { }
+        public VBA.Collection GetViewNames(int lParentID, string lAppID) => throw new NotSupportedException();
+
+        public ISPTPView this[object vntIndexKey]
+        {
+            get
+            {
+                string name = Convert.ToString(vntIndexKey);
+                if (!Plant.Columns(name).Contains(Plant.IdColumn)) throw new ArgumentException("View " + name + " is not in the plant.");
+                return new PlantView { Name = name };
+            }
+        }
+    }
+
     [ComVisible(true), Guid("D9C51F0F-2B11-44A7-95FE-D9B955B799F0"), ClassInterface(ClassInterfaceType.None)]
     public class PlantFilter : ISPFilter
     {

@@ -3,7 +3,7 @@
  * members the given code implements and calls (the interop classes in 034 and 004, and the parts
  * that use the data pile). The IIDs are the stand-in's own; enum values follow the names the code
  * shows, in order. The plant behind them is in DataPile.cs. By-ref items and keys that the
- * stand-ins only read (ISPItems.Add, the BLOB copies) are [In] alone: Mono's COM interop hands no
+ * stand-ins only read (ISPItems.Add, CreateCollection's navigation, the BLOB copies) are [In] alone: Mono's COM interop hands no
  * value in for a by-ref parameter marked [Out].
  */
 namespace Valnovex.BELTEVIK
@@ -150,7 +150,7 @@ namespace Valnovex.BELTEVIK
         void CommitTrans();
         void RollbackTrans();
         int ItemFactory([In()] [Out()] ref bool bPersist, [MarshalAs(UnmanagedType.BStr)] [In()] [Out()] ref string iItemType, [MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref ISPItem oISPItem, [Optional()] [MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref ISPItem iISPItem, [Optional()] [MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref ISPAttributes iISPAttributes);
-        int CreateCollection([MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref ISPNavigation NavigationObject, [MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref ISPItems rCollectionObject, [Optional()] [DefaultParameterValue("")] [MarshalAs(UnmanagedType.BStr)] [In()] [Out()] ref string sAdditionalWhere, [Optional()] [DefaultParameterValue(true)] [In()] [Out()] ref bool bParentIDs);
+        int CreateCollection([MarshalAs(UnmanagedType.Interface)] [In()] ref ISPNavigation NavigationObject, [MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref ISPItems rCollectionObject, [Optional()] [DefaultParameterValue("")] [MarshalAs(UnmanagedType.BStr)] [In()] [Out()] ref string sAdditionalWhere, [Optional()] [DefaultParameterValue(true)] [In()] [Out()] ref bool bParentIDs);
         int CreateVariantArray([MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref ISPNavigation NavigationObject, [MarshalAs(UnmanagedType.Struct)] [In()] [Out()] ref object vData, [MarshalAs(UnmanagedType.Struct)] [In()] [Out()] ref object vNames, [Optional()] [DefaultParameterValue("")] [MarshalAs(UnmanagedType.BStr)] [In()] [Out()] ref string sAdditionalWhere, [Optional()] [DefaultParameterValue(false)] [In()] [Out()] ref bool bGroupByLayout, [Optional()] [DefaultParameterValue(true)] [In()] [Out()] ref bool bParentIDs);
         int RelateISPItems([MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref ISPItem LeftItem, [MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref ISPItem RightItem, [MarshalAs(UnmanagedType.Interface)] [In()] [Out()] ref ISPItemRelationship Relationship);
         int CopyFileToBLOB([MarshalAs(UnmanagedType.BStr)] [In()] ref string strFileName, [MarshalAs(UnmanagedType.Interface)] [In()] ref ISPItem objISPItem, [MarshalAs(UnmanagedType.BStr)] [In()] ref string strBLOBName);

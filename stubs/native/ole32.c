@@ -8,6 +8,7 @@
 #include <stdint.h>
 #include <string.h>
 #include <stdlib.h>
+#include <pthread.h>
 
 typedef int32_t HRESULT;
 typedef struct { uint32_t d1; uint16_t d2, d3; uint8_t d4[8]; } GUID;
@@ -50,3 +51,106 @@ void CoUninitialize(void) { }
 
 void *CoTaskMemAlloc(size_t size) { return malloc(size); }
 void CoTaskMemFree(void *p) { free(p); }
+
+/*
+ * A COM object of this process handed out as another process's would be. Mono's COM interop gives
+ * managed code the object itself for an interface pointer that is one of its own wrappers, so
+ * Marshal.ReleaseComObject, which the code calls on what a native server hands it, would refuse it.
+ * SpelHost_Foreign wraps such a pointer in a plain forwarding object: its QueryInterface wraps what
+ * the inner object answers, AddRef and Release count its own references, and every other vtable
+ * slot jumps to the same slot of the inner interface with the inner pointer as `this` (x86-64).
+ * One inner pointer has one forwarding object while it lives, so that IUnknown keeps its identity.
+ */
+#define FOREIGN_SLOTS 256
+#define E_NOINTERFACE ((HRESULT)0x80004002)
+
+typedef struct foreign { void **vtable; void *inner; int32_t refs; struct foreign *next; } foreign;
+
+static foreign *live;
+static pthread_mutex_t live_lock = PTHREAD_MUTEX_INITIALIZER;
+
+typedef HRESULT (*qi_fn)(void *self, const GUID *iid, void **ppv);
+typedef uint32_t (*ref_fn)(void *self);
+
+void *SpelHost_Foreign(void *inner);
+
+__asm__(
+    ".text\n"
+    ".p2align 4\n"
+    "spel_foreign_thunks:\n"
+    ".set slot, 0\n"
+    ".rept 256\n"
+    "movq 8(%rdi), %rdi\n"
+    "movq (%rdi), %rax\n"
+    "jmp *slot*8(%rax)\n"
+    ".p2align 4\n"
+    ".set slot, slot + 1\n"
+    ".endr\n");
+extern char spel_foreign_thunks[];
+
+static HRESULT foreign_query(foreign *self, const GUID *iid, void **ppv)
+{
+    void *found = NULL;
+    if (ppv == NULL) return E_POINTER;
+    *ppv = NULL;
+    HRESULT hr = ((qi_fn)(*(void ***)self->inner)[0])(self->inner, iid, &found);
+    if (hr < 0 || found == NULL) return hr < 0 ? hr : E_NOINTERFACE;
+    *ppv = SpelHost_Foreign(found);
+    ((ref_fn)(*(void ***)found)[2])(found);
+    return S_OK;
+}
+
+static uint32_t foreign_addref(foreign *self)
+{
+    pthread_mutex_lock(&live_lock);
+    int32_t refs = ++self->refs;
+    pthread_mutex_unlock(&live_lock);
+    return (uint32_t)refs;
+}
+
+static uint32_t foreign_release(foreign *self)
+{
+    pthread_mutex_lock(&live_lock);
+    int32_t refs = --self->refs;
+    if (refs == 0)
+        for (foreign **at = &live; *at != NULL; at = &(*at)->next)
+            if (*at == self) { *at = self->next; break; }
+    pthread_mutex_unlock(&live_lock);
+    if (refs == 0)
+    {
+        ((ref_fn)(*(void ***)self->inner)[2])(self->inner);
+        free(self);
+    }
+    return (uint32_t)refs;
+}
+
+static void *foreign_vtable[FOREIGN_SLOTS];
+
+/* A new reference to the forwarding object over inner (which holds one reference to inner). */
+void *SpelHost_Foreign(void *inner)
+{
+    if (inner == NULL) return NULL;
+    if (foreign_vtable[0] == NULL)
+    {
+        for (int i = 3; i < FOREIGN_SLOTS; i++) foreign_vtable[i] = spel_foreign_thunks + 16 * i;
+        foreign_vtable[2] = (void *)foreign_release;
+        foreign_vtable[1] = (void *)foreign_addref;
+        foreign_vtable[0] = (void *)foreign_query;
+    }
+    pthread_mutex_lock(&live_lock);
+    foreign *self = live;
+    while (self != NULL && self->inner != inner) self = self->next;
+    if (self != NULL) self->refs++;
+    else
+    {
+        self = malloc(sizeof(foreign));
+        self->vtable = foreign_vtable;
+        self->inner = inner;
+        self->refs = 1;
+        self->next = live;
+        live = self;
+        ((ref_fn)(*(void ***)inner)[1])(inner);
+    }
+    pthread_mutex_unlock(&live_lock);
+    return self;
+}

@@ -44,3 +44,7 @@ INSERT INTO Revision VALUES ('R0002', 'D0001', 2, 'B');
 CREATE TABLE Representation (SP_ID TEXT PRIMARY KEY, SP_DocumentID TEXT, SP_PlantItemID TEXT, SP_RepresentationClass INTEGER, SP_DirtyCount INTEGER DEFAULT 0);
 INSERT INTO Representation VALUES ('P0001', 'D0001', 'T0001', 329, 0);
 INSERT INTO Representation VALUES ('P0002', 'D0002', 'M0001', 10, 1);
+-- Typical CBD drawings (view RefCBDDrawing), each file in its SP_DocStorage BLOB.
+CREATE TABLE RefCBDDrawing (SP_ID TEXT PRIMARY KEY, Name TEXT, ItemTypeName TEXT DEFAULT 'RefCBDDrawing', SP_DocStorage BLOB);
+INSERT INTO RefCBDDrawing (SP_ID, Name, SP_DocStorage) VALUES ('CBD01', 'Motor starter', X'53504531');
+INSERT INTO RefCBDDrawing (SP_ID, Name, SP_DocStorage) VALUES ('CBD02', 'Feeder', X'53504532');

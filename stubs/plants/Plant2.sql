@@ -18,3 +18,7 @@ INSERT INTO Project.OperatingCase VALUES ('OC004', 'Emergency', 'Emergency stop'
 CREATE TABLE RuleLogBuffer (ConnectionID INTEGER, ItemTag TEXT, ItemTypeName TEXT, PropertyName TEXT, Reason TEXT, ErrorID INTEGER);
 INSERT INTO RuleLogBuffer VALUES (1, 'M-101', 'Motor', 'RatedPower', 'Rated power is above the feeder rating', 0);
 INSERT INTO RuleLogBuffer VALUES (1, 'M-102', 'Motor', 'RatedVoltage', 'Rated voltage differs from the bus voltage', 1001);
+-- The same typical CBD drawings as Plant1's, with no files yet.
+CREATE TABLE RefCBDDrawing (SP_ID TEXT PRIMARY KEY, Name TEXT, ItemTypeName TEXT DEFAULT 'RefCBDDrawing', SP_DocStorage BLOB);
+INSERT INTO RefCBDDrawing (SP_ID, Name) VALUES ('CBD01', 'Motor starter');
+INSERT INTO RefCBDDrawing (SP_ID, Name) VALUES ('CBD02', 'Feeder');

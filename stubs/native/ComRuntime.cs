@@ -1,6 +1,8 @@
 /*
- * SpelHost's side of the COM runtime stand-in (stubs/native/ole32.c): the factory that
- * CoCreateInstance asks for a CLSID. It creates the managed class whose [Guid] is that CLSID (a
+ * The managed side of the COM runtime stand-in (stubs/native/ole32.c): the factory that
+ * CoCreateInstance asks for a CLSID, registered as soon as this library loads in a process that
+ * maps ole32.dll to the stand-in (SpelHost, the tests and the part's own programs, run with
+ * MONO_CONFIG), as Windows serves registered classes to every process. It creates the managed class whose [Guid] is that CLSID (a
  * stand-in in stubs/ or a part's own COM-visible class, never a [ComImport] declaration) and hands
  * back its COM interface, so the given code's `new XClass()` on a [ComImport] coclass runs here.
  */
@@ -21,6 +23,15 @@ namespace SpelHost
         private static extern void SpelHost_SetFactory(Factory factory);
 
         private static Factory s_factory;
+
+        /// <summary>Registers the factory where the COM runtime stand-in is mapped; elsewhere nothing.</summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void RegisterOnLoad()
+        {
+            try { Register(); }
+            catch (DllNotFoundException) { }
+            catch (EntryPointNotFoundException) { }
+        }
 
         /// <summary>Registers the factory with the COM runtime stand-in; once is enough.</summary>
         public static void Register()
@@ -55,5 +66,14 @@ namespace SpelHost
                 return Marshal.GetHRForException(e);
             }
         }
+    }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>The compiler's module initializer mark, which .NET Framework's library lacks.</summary>
+    [AttributeUsage(AttributeTargets.Method, AllowMultiple = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
     }
 }
