@@ -6,7 +6,8 @@
  * --plant FILE first opens that plant file as the data pile the host hands to what asks for one.
  * As the host does, it starts the managed side with SPELStarter.Starter's Initialize and ends it
  * with UnInstall.
- * Usage: mono SpelHost.exe [--plant FILE] <ProgId-or-class> [Member[=arg,arg...]]...
+ * A class whose constructor takes arguments is named with them: Class=arg,arg...
+ * Usage: mono SpelHost.exe [--plant FILE] <ProgId-or-class[=arg,arg...]> [Member[=arg,arg...]]...
  */
 using System;
 using System.Collections;
@@ -53,6 +54,9 @@ namespace SpelHost
         /// <summary>Creates the class and calls the members in order; returns the object.</summary>
         public static object Run(string className, string[] calls, System.IO.TextWriter output)
         {
+            int withArguments = className.IndexOf('=');
+            string[] constructorArguments = withArguments < 0 ? new string[0] : className.Substring(withArguments + 1).Split(',');
+            if (withArguments >= 0) className = className.Substring(0, withArguments);
             Type type = FindType(className);
             object target = null;
             if (type == null)
@@ -61,7 +65,12 @@ namespace SpelHost
                 // Mono aborts when CoCreateInstance fails under reflection: report it as COM would.
                 throw new System.Runtime.InteropServices.COMException("Class not registered: " + className, unchecked((int)0x80040154));
             else if (!(type.IsAbstract && type.IsSealed))
-                target = Activator.CreateInstance(type);
+            {
+                ConstructorInfo constructor = type.GetConstructors().FirstOrDefault(c => c.GetParameters().Length == constructorArguments.Length
+                    && c.GetParameters().All(p => Convertible(p.ParameterType)));
+                if (constructor == null) throw new MissingMethodException(type.FullName, ".ctor");
+                target = constructor.Invoke(constructor.GetParameters().Select((p, i) => Convert(constructorArguments[i], p.ParameterType)).ToArray());
+            }
             if (target != null) type = target.GetType();
             foreach (string call in calls)
             {
