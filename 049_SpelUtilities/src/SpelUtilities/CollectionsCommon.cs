@@ -18,7 +18,12 @@ namespace SpelUtilities
         /// <summary>
         /// The name 117's DocumentBo uses for eDesc.
         /// </summary>
-        desc = eDesc
+        desc = eDesc,
+
+        /// <summary>
+        /// The name 054's gland synchronization uses for eAsc.
+        /// </summary>
+        Ascending = eAsc
     }
 
     /// <summary>
@@ -39,6 +44,11 @@ namespace SpelUtilities
         /// <summary>
         /// The name 117's DocumentBo uses for eNum.
         /// </summary>
-        numeric = eNum
+        numeric = eNum,
+
+        /// <summary>
+        /// The name 054's gland synchronization uses for eNum.
+        /// </summary>
+        Numeric = eNum
     }
 }

@@ -6,7 +6,9 @@
 using System.Linq;
 using Valnovex.Spel.ApplicationManager;
 using Valnovex.Spel.Cables.Glands.Synchronize;
-using Valnovex.Spel.WPF.Infrastructure;
+using Valnovex.Spel.SpelItems;
+using Factory = Valnovex.Spel.ApplicationManager.Factory;
+using Valnovex.Spel.WPF.Utilities;
 
 namespace Valnovex.Spel.Cables.Glands
 {

@@ -5,7 +5,7 @@
 using SpelUtilities;
 
 using Valnovex.Spel.SpelItems;
-using Valnovex.Spel.WPF.Infrastructure;
+using Valnovex.Spel.WPF.Utilities;
 
 namespace Valnovex.Spel.Cables.SelectReferenceCable
 {

@@ -12,7 +12,7 @@ using System.Collections.ObjectModel;
 using System.Collections;
 
 using Valnovex.Spel.BO.Common;
-using Valnovex.Spel.WPF.Infrastructure;
+using Valnovex.Spel.WPF.Utilities;
 using SpelUtilities;
 using Valnovex.Spel.SpelItems;
 

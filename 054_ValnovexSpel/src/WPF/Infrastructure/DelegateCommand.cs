@@ -6,7 +6,7 @@
 using System;
 using System.Windows.Input;
 
-namespace Valnovex.Spel.WPF.Infrastructure
+namespace Valnovex.Spel.WPF.Utilities
 {
     public class DelegateCommand : ICommand2
     {

@@ -7,7 +7,7 @@ using System;
 using System.Collections;
 using System.Diagnostics.CodeAnalysis;
 
-namespace Valnovex.Spel.WPF.Infrastructure
+namespace Valnovex.Spel.WPF.Utilities
 {
     /// <summary>
     /// This is the base class to use for <see cref="IDictionary"/> objects.

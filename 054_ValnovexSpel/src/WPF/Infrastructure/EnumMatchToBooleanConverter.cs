@@ -7,7 +7,7 @@ using System;
 using System.Globalization;
 using System.Windows.Data;
 
-namespace Valnovex.Spel.WPF.Infrastructure
+namespace Valnovex.Spel.WPF.Utilities
 {
 	public class EnumMatchToBooleanConverter : IValueConverter
 	{

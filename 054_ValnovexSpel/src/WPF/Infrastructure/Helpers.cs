@@ -12,7 +12,7 @@ using Valnovex.Spel.ApplicationManager;
 using Valnovex.Spel.BO.Common;
 using SpelUtilities;
 
-namespace Valnovex.Spel.WPF.Infrastructure
+namespace Valnovex.Spel.WPF.Utilities
 {
     public static class Helpers
     {
@@ -100,7 +100,14 @@ namespace Valnovex.Spel.WPF.Infrastructure
         /// <param name="window">The window for which to remove the icon.</param>
         public static void RemoveIcon(Window window)
         {
-            IntPtr hwnd = (new WindowInteropHelper(window)).Handle;
+            RemoveIcon((new WindowInteropHelper(window)).Handle);
+        }
+
+        /// <summary>
+        /// Remove the icon from the window with this handle (101 passes its window's handle).
+        /// </summary>
+        public static void RemoveIcon(IntPtr hwnd)
+        {
 
             const int GWL_EXSTYLE = (-20);
             const int WS_EX_DLGMODALFRAME = 1;

@@ -1,6 +1,6 @@
 using System.Windows.Input;
 
-namespace Valnovex.Spel.WPF.Infrastructure
+namespace Valnovex.Spel.WPF.Utilities
 {
     /// <summary>
     /// Defines a command for implementing in MVVM scenario.

@@ -4,7 +4,7 @@
  */
 using System.Collections.Generic;
 
-namespace Valnovex.Spel.WPF.Infrastructure
+namespace Valnovex.Spel.WPF.Utilities
 {
     public interface ISelectListReader
     {

@@ -1,7 +1,7 @@
 /*
  * Hands out a select-list reader for a given item type name.
  */
-namespace Valnovex.Spel.WPF.Infrastructure
+namespace Valnovex.Spel.WPF.Utilities
 {
     public interface ISelectListReadersFactory
     {

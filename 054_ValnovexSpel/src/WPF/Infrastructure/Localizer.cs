@@ -8,7 +8,7 @@ using System.Windows;
 using System.Windows.Markup;
 using SpelUtilities;
 
-namespace Valnovex.Spel.WPF.Infrastructure
+namespace Valnovex.Spel.WPF.Utilities
 {
 	[MarkupExtensionReturnType(typeof(string))]
 	public class Localizer : MarkupExtension

@@ -9,7 +9,7 @@ using System.Diagnostics.CodeAnalysis;
 
 using Valnovex.Spel.SpelItems;
 
-namespace Valnovex.Spel.WPF.Infrastructure
+namespace Valnovex.Spel.WPF.Utilities
 {
     /// <summary>
     /// This is the base class for <see cref="ISPELItem"/> objects.

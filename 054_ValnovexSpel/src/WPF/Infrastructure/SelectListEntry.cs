@@ -11,7 +11,7 @@ using Valnovex.Spel.SpelItems;
 
 #endregion //Using Directives
 
-namespace Valnovex.Spel.WPF.Infrastructure
+namespace Valnovex.Spel.WPF.Utilities
 {
     public class SelectListEntry
     {

@@ -10,7 +10,7 @@ using System.Linq;
 using Valnovex.BELTEVIK;
 using Valnovex.Spel.SpelItems;
 
-namespace Valnovex.Spel.WPF.Infrastructure
+namespace Valnovex.Spel.WPF.Utilities
 {
     public class SelectListReader : ISelectListReader
     {

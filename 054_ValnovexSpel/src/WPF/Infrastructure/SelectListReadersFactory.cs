@@ -5,7 +5,7 @@
 using System;
 using Valnovex.Spel.BO.Common;
 
-namespace Valnovex.Spel.WPF.Infrastructure
+namespace Valnovex.Spel.WPF.Utilities
 {
     public class SelectListReadersFactory : ISelectListReadersFactory
     {

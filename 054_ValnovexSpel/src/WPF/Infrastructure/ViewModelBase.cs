@@ -7,7 +7,7 @@
 using System;
 using System.ComponentModel;
 
-namespace Valnovex.Spel.WPF.Infrastructure
+namespace Valnovex.Spel.WPF.Utilities
 {
     public class ViewModelBase : INotifyPropertyChanged
     {

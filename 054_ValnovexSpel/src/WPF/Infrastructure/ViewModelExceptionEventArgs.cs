@@ -4,7 +4,7 @@
  */
 using System;
 
-namespace Valnovex.Spel.WPF.Infrastructure
+namespace Valnovex.Spel.WPF.Utilities
 {
     public class ViewModelExceptionEventArgs : EventArgs
     {

@@ -1,4 +1,4 @@
-namespace Valnovex.Spel.WPF.Infrastructure
+namespace Valnovex.Spel.WPF.Utilities
 {
     /// <summary>
     /// This is the view model class for a <see cref="WindowButtons"/> view.

@@ -5,7 +5,7 @@
  */
 using System;
 
-namespace Valnovex.Spel.WPF.Infrastructure
+namespace Valnovex.Spel.WPF.Utilities
 {
     public abstract class WindowViewModel : ViewModelBase
     {

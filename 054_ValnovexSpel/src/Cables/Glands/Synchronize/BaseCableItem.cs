@@ -5,7 +5,7 @@
  */
 using System.Collections;
 
-using Valnovex.Spel.WPF.Infrastructure;
+using Valnovex.Spel.WPF.Utilities;
 
 namespace Valnovex.Spel.Cables.Glands.Synchronize
 {

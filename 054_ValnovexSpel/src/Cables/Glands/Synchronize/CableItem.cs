@@ -11,7 +11,7 @@ using System.Windows;
 
 using Valnovex.Spel.BO.Common;
 using Valnovex.Spel.SpelItems;
-using Valnovex.Spel.WPF.Infrastructure;
+using Valnovex.Spel.WPF.Utilities;
 using Microsoft.Win32;
 
 namespace Valnovex.Spel.Cables.Glands.Synchronize

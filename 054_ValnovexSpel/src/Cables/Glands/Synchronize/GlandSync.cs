@@ -10,9 +10,10 @@ using System.Linq;
 using InteropSpelHtmlHelp;
 using Valnovex.Spel.ApplicationManager;
 using Valnovex.Spel.BO.Common;
-using Valnovex.Spel.WPF.Infrastructure;
+using Valnovex.Spel.WPF.Utilities;
 using SpelUtilities;
 using Valnovex.Spel.SpelItems;
+using Factory = Valnovex.Spel.ApplicationManager.Factory;
 
 namespace Valnovex.Spel.Cables.Glands.Synchronize
 {

@@ -17,11 +17,12 @@ using Valnovex.Spel.ApplicationManager;
 using Valnovex.Spel.BO;
 using Valnovex.Spel.BO.Common;
 using Valnovex.Spel.SpelItems;
-using Valnovex.Spel.WPF.Infrastructure;
+using Valnovex.Spel.WPF.Utilities;
 using SpelUtilities;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
 using Filter = SpelUtilities.Filter;
+using Factory = Valnovex.Spel.SpelItems.Factory;
 
 namespace Valnovex.Spel.Cables.Glands.Synchronize
 {

@@ -3,7 +3,7 @@
  * differ from their reference cable.
  */
 using Valnovex.Spel.ApplicationManager;
-using Valnovex.Spel.WPF.Infrastructure;
+using Valnovex.Spel.WPF.Utilities;
 using SpelUtilities;
 
 namespace Valnovex.Spel.Cables.Glands.Synchronize

@@ -8,7 +8,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Valnovex.Spel.Logging;
-using Valnovex.Spel.WPF.Infrastructure;
+using Valnovex.Spel.WPF.Utilities;
 using SpelUtilities;
 
 namespace Valnovex.Spel.Cables.Glands.Synchronize

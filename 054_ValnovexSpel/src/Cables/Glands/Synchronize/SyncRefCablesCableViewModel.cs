@@ -7,7 +7,7 @@ using System;
 using System.ComponentModel;
 using Valnovex.Spel.ApplicationManager;
 using Valnovex.Spel.Cables.SelectReferenceCable;
-using Valnovex.Spel.WPF.Infrastructure;
+using Valnovex.Spel.WPF.Utilities;
 using SpelUtilities;
 
 namespace Valnovex.Spel.Cables.Glands.Synchronize
