@@ -204,6 +204,8 @@ namespace Valnovex.BELTEVIK.Shared.Collections
         /// <value></value>
         /// <returns></returns>
         /// <remarks></remarks>
+        object VBA.Collection.this[object Index] { get { return Item(ref Index); } }
+
         public object Item(ref object p_index)
         {
             object retData = null;

@@ -17,6 +17,8 @@ namespace VBA
     {
         int Count();
         object Item(ref object Index);
+        // The default member, as 076 reads the data pile's connections by schema name.
+        [System.Runtime.CompilerServices.IndexerName("_Default")] object this[object Index] { get; }
         void Add(ref object Item, ref object Key, ref object Before, ref object After);
         void Remove(ref object Index);
     }
@@ -29,6 +31,8 @@ namespace VBA
         public int Count() { return m_items.Count; }
 
         public object Item(ref object Index) { return m_items[Position(Index)]; }
+
+        [System.Runtime.CompilerServices.IndexerName("_Default")] public object this[object Index] { get { return Item(ref Index); } }
 
         public void Add(ref object Item, ref object Key, ref object Before, ref object After)
         {

@@ -17,7 +17,7 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Input;
 using Valnovex.Spel.BO.Common;
-using Valnovex.Spel.BO.Factory;
+using static Valnovex.Spel.BO.Factory;
 using Valnovex.Spel.Logging;
 using Valnovex.Spel.SpelItems;
 using Valnovex.Spel.WPF.Utilities;
