@@ -188,6 +188,8 @@ namespace Valnovex.Spel.Logging
         RetrieveFromETAP= 21,
         ApplyTypicalCBD= 22,
         BatchCreateMultipleItems=23,
-        CompositeDrawingConversion=24
+        CompositeDrawingConversion=24,
+        // The name 111's new multiple items uses for its log.
+        Event = BatchCreateMultipleItems
     }
 }

@@ -24,7 +24,7 @@ namespace Valnovex.Spel.ApplicationManager
         void SetContext(string context, bool append);
         void SetContext(string context);
         void ShowInPropGridSPID(string strSP_ID, string strItemType, bool bAppend);
-        int SendMessage(string strMsgID, ref string strParam, object varParam);
+        int SendMessage(string strMsgID, ref string strParam, object varParam = null);
         Valnovex.RAD2D.Interop.RAD2D.Application RADApplication { get; }
         bool AutomationMode { get; }
         void Close();

@@ -17,7 +17,9 @@ namespace Valnovex.Spel.ProgressBar
     public enum OperationProgressOptions
     {
         None = 0,
-        Cancel = 1
+        Cancel = 1,
+        // 111 shows its notifier modally.
+        ShowingAsModal = 2
     }
 
     /// <summary>
@@ -38,6 +40,8 @@ namespace Valnovex.Spel.ProgressBar
         NotStarted = 0,
         InProgress = 1,
         Finished = 2,
-        Canceled = 3
+        Canceled = 3,
+        // The name 111 checks for a stop the user asked for.
+        Stopping = Canceled
     }
 }

@@ -24,6 +24,7 @@ using Valnovex.Spel.SpelItems;
 using Valnovex.Spel.WPF.Utilities;
 using InteropSpelPlantSettings;
 using SpelUtilities;
+using Factory = Valnovex.Spel.ApplicationManager.Factory;
 
 namespace Valnovex.Spel.EI.ViewModels
 {

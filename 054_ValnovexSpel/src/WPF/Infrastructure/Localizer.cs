@@ -81,7 +81,7 @@ namespace Valnovex.Spel.WPF.Utilities
 			return this.DefaultValue;
 		}
 
-		private static string GetResource(string resourceName, int resourceNumber, string defaultValue)
+		public static string GetResource(string resourceName, int resourceNumber, string defaultValue)
 		{
 			if (string.IsNullOrEmpty(resourceName))
 				throw new ArgumentException("resourceName is null or empty.", "resourceName");
