@@ -111,6 +111,8 @@ namespace WelleLia
 		/// These members are explicit interface implementations, so they can be reached only
 		/// through a reference typed as ISPEnumeratedAttributesNET, not through the class itself.
 		/// </summary>
+		extern Valnovex.BELTEVIK.ISPEnumeratedAttribute Valnovex.BELTEVIK.ISPEnumeratedAttributes.this[[MarshalAs(UnmanagedType.Struct)] [In] object vntIndexKey] { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		extern int Valnovex.BELTEVIK.ISPEnumeratedAttributes.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 		extern Valnovex.BELTEVIK.ISPEnumeratedAttributeNET Valnovex.BELTEVIK.ISPEnumeratedAttributesNET.this[[MarshalAs(UnmanagedType.Struct)] [In] object vntIndexKey] { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 		extern int Valnovex.BELTEVIK.ISPEnumeratedAttributesNET.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall)]

@@ -319,8 +319,15 @@ namespace InteropSPELBusinessInf
             factory.GetSubject().Notify(notification);
         }
 
-        private static Type ComClass(string clsid) => typeof(BOCommonClass).Assembly.GetTypes().FirstOrDefault(t => t.IsClass && !t.IsImport
+        private static Type ComClass(string clsid) => LoadableTypes().FirstOrDefault(t => t.IsClass && !t.IsImport
             && t.GetCustomAttributes(typeof(GuidAttribute), false).Length > 0 && t.GUID == new Guid(clsid));
+
+        /// <summary>The assembly's types that load here (its WPF windows don't, where WPF isn't).</summary>
+        private static Type[] LoadableTypes()
+        {
+            try { return typeof(BOCommonClass).Assembly.GetTypes(); }
+            catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
+        }
 
         private int Fail(string message)
         {

@@ -82,6 +82,9 @@ namespace InteropSPELCO
 
         public void KillConnection(int connectionID) => _connections.Remove(connectionID);
 
+        /// <summary>The coclass's form of KillConnection, as the operating cases' as-built lookup (058) calls it.</summary>
+        public void KillConnection(ref int connectionID) => KillConnection(connectionID);
+
         private class Connection : IConnection
         {
             public Valnovex.BELTEVIK.ISPDataPile DataPile => Plant.DataPile;

@@ -109,7 +109,7 @@ namespace Valnovex.BELTEVIK.StandIn
         /// <summary>None: the stand-in plant has no projects.</summary>
         public ISPItem ActiveProject => null;
         public ISPItem ThePlant => throw new NotSupportedException();
-        public ISPEnumAttLists ISPEnumAttLists => throw new NotSupportedException();
+        public ISPEnumAttLists ISPEnumAttLists => new PlantEnumAttLists();
         public ISPTPViews ISPTPViews => throw new NotSupportedException();
         public ISPItemRelationships Relationships => new PlantRelationships();
         public ISPItemTypes ISPItemTypes => new PlantItemTypes();

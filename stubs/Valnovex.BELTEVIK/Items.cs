@@ -63,7 +63,7 @@ namespace Valnovex.BELTEVIK.StandIn
             var changed = m_attributes.Cast<PlantAttribute>().Where(a => m_new || a.Changed).ToList();
             if (changed.Count == 0) return 0;
             string table = Plant.Quote(ItemType.Name);
-            var values = changed.Select(a => a.Value).ToList();
+            var values = changed.Select(a => a.Column).ToList();
             string sql = m_new
                 ? "INSERT INTO " + table + " (" + string.Join(", ", changed.Select(a => Plant.Quote(a.AttName))) + ") VALUES (" + string.Join(", ", changed.Select((a, i) => "@p" + i)) + ")"
                 : "UPDATE " + table + " SET " + string.Join(", ", changed.Select((a, i) => Plant.Quote(a.AttName) + " = @p" + i)) + " WHERE " + Plant.Quote(Plant.IdColumn) + " = @p" + changed.Count;
@@ -164,7 +164,7 @@ namespace Valnovex.BELTEVIK.StandIn
 
         public PlantAttributions(string itemType)
         {
-            m_attributions = Plant.Columns(itemType).Select((c, i) => (ISPAttribution)new PlantAttribution { Name = c, DisplayName = c, Index = i, ItemTypeName = itemType }).ToList();
+            m_attributions = Plant.Columns(itemType).Select((c, i) => (ISPAttribution)new PlantAttribution { Name = c, DisplayName = c, Index = i, ItemTypeName = itemType, ISPEnumAtts = PlantEnumAttLists.Of(c) }).ToList();
         }
 
         public ISPAttribution this[object vntIndexKey] => vntIndexKey is string name
@@ -195,22 +195,44 @@ namespace Valnovex.BELTEVIK.StandIn
     public class PlantAttribute : ISPAttribute
     {
         private object m_stored;
+        private object m_value;
 
         public PlantAttribute(ISPAttribution attribution, object value)
         {
             Attribution = attribution;
-            Value = m_stored = value;
+            m_value = m_stored = value;
         }
 
-        public object Value { get; set; }
+        /// <summary>The column's value; a select list attribute's reads as its entry's description, and takes an entry's name or description.</summary>
+        public object Value
+        {
+            get => List?.Text(Index) ?? m_value;
+            set
+            {
+                string text = Convert.ToString(value);
+                int index = List == null || value is DBNull ? -1 : List.GetItemIndex(ref text);
+                m_value = index >= 0 ? (long)index : value;
+            }
+        }
+
         public string AttName { get => (string)Attribution.Name; set => Attribution.Name = value; }
         public ISPAttribution Attribution { get; set; }
-        public int Index { get; set; }
+        /// <summary>A select list attribute's index: the number its column stores (0 when it stores none).</summary>
+        public int Index
+        {
+            get => int.TryParse(Convert.ToString(m_value, System.Globalization.CultureInfo.InvariantCulture), out int index) ? index : 0;
+            set => m_value = (long)value;
+        }
         public double SIValue => Convert.ToDouble(Value);
 
-        internal bool Changed => !Equals(Value, m_stored);
+        private PlantEnumeratedAttributes List => Attribution.ISPEnumAtts as PlantEnumeratedAttributes;
 
-        internal void Stored() => m_stored = Value;
+        /// <summary>What the column stores.</summary>
+        internal object Column => m_value;
+
+        internal bool Changed => !Equals(m_value, m_stored);
+
+        internal void Stored() => m_stored = m_value;
     }
 
     [ComVisible(true), Guid("0DC63F63-1BF0-4AF0-B920-64A2B4D50B97"), ClassInterface(ClassInterfaceType.None)]

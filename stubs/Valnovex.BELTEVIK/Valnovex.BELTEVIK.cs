@@ -197,6 +197,8 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("82092F72-1FD4-5A47-91A6-65046FD95335"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPEnumeratedAttributes
     {
+        Valnovex.BELTEVIK.ISPEnumeratedAttribute this[[MarshalAs(UnmanagedType.Struct)] [In] object vntIndexKey] { get; }
+        int Count { get; }
         System.Collections.IEnumerator GetEnumerator();
         int GetItemIndex([MarshalAs(UnmanagedType.BStr)] [In] [Out] ref string strEnumText);
     }

@@ -16,7 +16,7 @@ namespace SpelPlantItemOperCase.PresentationLayer.ViewModels
     using System.Linq;
     using System.Windows;
     using System.Collections.ObjectModel;
-    using Valnovex.Spel.BO.Factory;
+    using static Valnovex.Spel.BO.Factory;
     using Valnovex.BELTEVIK;
     using Valnovex.Spel.WPF.Utilities;
     using Valnovex.Spel.SpelItems;

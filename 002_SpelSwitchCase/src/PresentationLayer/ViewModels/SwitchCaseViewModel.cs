@@ -15,7 +15,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows;
 using Valnovex.Spel.BO.Common;
-using Valnovex.Spel.BO.Factory;
+using static Valnovex.Spel.BO.Factory;
 using Valnovex.Spel.SpelItems;
 using Valnovex.Spel.WPF.Utilities;
 using Valnovex.Spel.Logging;

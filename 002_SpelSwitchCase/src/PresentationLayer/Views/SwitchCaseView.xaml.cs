@@ -100,6 +100,8 @@ namespace SpelSwitchCase.PresentationLayer.Views
             // constructed.
             view.ExceptionOccured += view_ExceptionOccured;
             view.MessageBoxViewModelRequest += view_MessageBoxRequest;
+            System.ComponentModel.DependencyPropertyDescriptor.FromProperty(SwitchCaseViewModel.IsCloseProperty, typeof(SwitchCaseViewModel))
+                .AddValueChanged(view, (s, args) => { if (view.IsClose) Close(); });
         }
 
         private void view_MessageBoxRequest(object sender, MessageBoxEventArgs e)

@@ -12,6 +12,7 @@ using System.Windows.Controls;
 using SpelOperatingCase.Service;
 using SpelOperatingCase.PresentationLayer.WindowViewModelMapping;
 using SpelOperatingCase.PresentationLayer.ViewModels;
+using SpelOperatingCase.PresentationLayer.Models;
 using Telerik.Windows.Controls;
 using System.Windows.Interop;
 using System.Windows.Input;
@@ -77,6 +78,15 @@ namespace SpelOperatingCase.PresentationLayer.Views
             OperatingCaseViewModel vm = (OperatingCaseViewModel)DataContext;
             vm.ExceptionOccured += vm_ExceptionOccured;
             vm.MessageBoxOperatingCaseViewModelRequest += OperatingCaseGridView_MessageBoxRequest;
+            // The rows chosen in the grid are the ones Edit and Remove work on.
+            radGridView.SelectionChanged += (s, args) =>
+            {
+                vm.SelectedItems.Clear();
+                foreach (OperatingCaseModel item in radGridView.SelectedItems)
+                    vm.SelectedItems.Add(item);
+            };
+            System.ComponentModel.DependencyPropertyDescriptor.FromProperty(OperatingCaseViewModel.IsCloseProperty, typeof(OperatingCaseViewModel))
+                .AddValueChanged(vm, (s, args) => { if (vm.IsClose) Close(); });
         }
 
         void OperatingCaseGridView_MessageBoxRequest(object sender, SpelWPFNetUtil.MessageBoxEventArgs e)
