@@ -110,7 +110,7 @@ namespace InteropSPELBusinessInf
 
         public int SaveISPItems(ISPItems items, int saveMode, bool validate)
         {
-            foreach (ISPItem item in items)
+            foreach (ISPItem item in Each(items))
             {
                 if (item.Commit() != 0) return Fail(Message(item));
                 Publish("AfterSaveItem", item);
@@ -141,10 +141,20 @@ namespace InteropSPELBusinessInf
             return 0;
         }
 
+        /// <summary>
+        /// The items of a caller's collection, read by index: a collection the caller made with
+        /// `new SPItemsClass()` reaches here through COM, and Mono's enumerator marshaler can't
+        /// hand this process's own enumerator back across it.
+        /// </summary>
+        internal static IEnumerable<ISPItem> Each(ISPItems items)
+        {
+            for (int i = 1; i <= items.Count; i++) yield return items[i];
+        }
+
         public int DeleteItems(ISPItems items, bool permanent)
         {
             var all = new List<ISPItem>();
-            foreach (ISPItem item in items) all.Add(item);
+            all.AddRange(Each(items));
             foreach (ISPItem item in all)
                 if (DeleteItem(item, permanent, "") != 0) return 1;
             return 0;
@@ -322,7 +332,7 @@ namespace InteropSPELBusinessInf
         private static Type ComClass(string clsid) => LoadableTypes().FirstOrDefault(t => t.IsClass && !t.IsImport
             && t.GetCustomAttributes(typeof(GuidAttribute), false).Length > 0 && t.GUID == new Guid(clsid));
 
-        /// <summary>The assembly's types that load here (its WPF windows don't, where WPF isn't).</summary>
+        /// <summary>The library's types that load here: its WPF views' types don't, without WPF's assemblies.</summary>
         private static Type[] LoadableTypes()
         {
             try { return typeof(BOCommonClass).Assembly.GetTypes(); }
