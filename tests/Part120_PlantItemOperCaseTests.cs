@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using Mono.Data.Sqlite;
 using SpelPlantItemOperCase.PresentationLayer.Models;
 using SpelUtilities;
 using Valnovex.BELTEVIK.StandIn;
@@ -60,8 +61,10 @@ namespace Spel.Tests
             Assert.True(row.IsRowChanged);
             Assert.True(PlantItemOperModel.IsEnableApplyFromModel);
 
-            // The rule object took the new value into the row's item, which Apply saves.
-            Assert.Equal("72", Convert.ToString(row.SpelEquipmentOpCaseItem.Attributes["BrakePower"].Value));
+            // Apply saves the changed row's item.
+            bo.SaveItem(row.SpelEquipmentOpCaseItem);
+            using (var command = new SqliteCommand("SELECT BrakePower FROM EquipmentOperatingCase WHERE SP_ID = 'EOC01'", Plant.Connection))
+                Assert.Equal(72.0, Convert.ToDouble(command.ExecuteScalar()));
         }
     }
 }
