@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using SpelOperatingCase.PresentationLayer.ViewModels;
 using SpelOperatingCase.Service;
+using SpelUtilities;
 using Valnovex.BELTEVIK;
 using Valnovex.BELTEVIK.StandIn;
 using Factory = Valnovex.Spel.ApplicationManager.Factory;
@@ -60,7 +61,7 @@ namespace Spel.Tests
             var added = Assert.IsType<CaseManageViewModel>(dialogs.Shown);
             Assert.Same(viewModel, dialogs.Owner);
             Assert.Equal(string.Empty, added.CaseName);
-            Assert.Equal("1353", added.WindowTitle);
+            Assert.Equal(Resource.GetResource(ResourcesCompNames.SpelOperatingCaseResources).GetString(1353), added.WindowTitle);
 
             viewModel.SelectedItem = OperatingCaseViewModel.OperationCasesDetails[0];
             viewModel.OnEditBtnClickCommand.Execute(null);
@@ -69,7 +70,7 @@ namespace Spel.Tests
             Assert.Equal("Normal operation", edited.CaseDescription);
             Assert.True(edited.IsGoverningCase);
             // Editing the governing case says so.
-            Assert.Equal("1377", edited.DisplayMessage);
+            Assert.Equal(Resource.GetResource(ResourcesCompNames.CommonResources).GetString(1377), edited.DisplayMessage);
         }
 
         [Fact]
