@@ -233,12 +233,15 @@ namespace Valnovex.Spel.Documents.TypicalCBD
         #endregion
         #endregion
     }
+}
+namespace SpelUtilities.Controls.DataGridViews
+{
     class CustomDataGridTextBoxColumn : DataGridViewColumn
     {
         /// <summary>
         /// The cell passed to the base constructor is the template the grid copies for new rows.
         /// </summary>
-        public CustomDataGridTextBoxColumn() : base(new CustomDataGridTextBoxCell())
+        public CustomDataGridTextBoxColumn() : base(new Valnovex.Spel.Documents.TypicalCBD.CustomDataGridTextBoxCell())
         {
             SortMode = DataGridViewColumnSortMode.Automatic;
         }

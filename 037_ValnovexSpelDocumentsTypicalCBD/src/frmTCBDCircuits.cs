@@ -19,7 +19,7 @@ using InteropSpelHtmlHelp;
 using Valnovex.Spel.ApplicationManager;
 using Valnovex.Spel.BO.Common;
 using Valnovex.Spel.Logging;
-using Filter = SpelUtilities.Controls.DataGridViews.CustomDataGridTextBoxColumn.Filter;
+using Filter = Valnovex.Spel.Documents.TypicalCBD.Filter;
 using SpelUtilities;
 using SpelUtilities.Controls.DataGridViews;
 using SPELFindNET;

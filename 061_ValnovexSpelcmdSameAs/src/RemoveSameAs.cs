@@ -124,7 +124,7 @@ namespace Valnovex.Spel.cmdSameAs
         /// </summary>
         public RemoveSameAs()
         {
-            _BO = Factory.GetBOCommon();
+            _BO = ApplicationManager.Factory.GetBOCommon();
         }
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace Valnovex.Spel.cmdSameAs
 
             // Get the AppMgr.
 
-            IAppMgr appMgr = Factory.GetAppMgr();
+            IAppMgr appMgr = ApplicationManager.Factory.GetAppMgr();
 
             // Start a transaction if one is not already in effect.
 

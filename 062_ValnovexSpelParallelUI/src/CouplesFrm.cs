@@ -181,12 +181,12 @@ namespace Valnovex.Spel.ParallelUI
         {
             // A null object is only reported in a message box; the method goes on to call
             // ReadAllChains on _PBO either way.
-            _PBO = Factory.GetPBOCommon();
+            _PBO = ApplicationManager.Factory.GetPBOCommon();
             if (_PBO == null)
             {
                 MessageBox.Show("_PBO IS NULL", this.Text);
             }
-            _BO = Factory.GetBOCommon();
+            _BO = ApplicationManager.Factory.GetBOCommon();
             if (_BO == null)
             {
                 MessageBox.Show("_BO IS NULL", this.Text);
@@ -864,7 +864,7 @@ namespace Valnovex.Spel.ParallelUI
         {
             bool bOK;
             RowItem rowWithException = null;
-            IAppMgr appMgr = Factory.GetAppMgr();
+            IAppMgr appMgr = ApplicationManager.Factory.GetAppMgr();
             try
             {
                 appMgr.BeginTransaction();

@@ -5,8 +5,6 @@
 using System;
 using SpelUtilities;
 using System.Windows.Forms;
-using SpelUtilities.ExceptionsNET.interfaces;
-using SpelUtilities.ExceptionsNET;
 namespace Valnovex.Spel.ParallelUI
 {
 

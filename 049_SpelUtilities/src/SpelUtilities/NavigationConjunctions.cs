@@ -7,5 +7,5 @@ using SpelUtilities.Collections.Generic;
 
 namespace SpelUtilities
 {
-    public enum NavigationConjunctions { eAnd = -1, eOr = 0, and = eAnd, And = eAnd, AND = eAnd, andNotGrouped = eAnd, or = eOr, OR = eOr, None = eOr }
+    public enum NavigationConjunctions { eAnd = -1, eOr = 0, and = eAnd, And = eAnd, AND = eAnd, andNotGrouped = eAnd, or = eOr, Or = eOr, OR = eOr, None = eOr }
 }

@@ -9,7 +9,7 @@ using Microsoft.Office.Interop.Excel;
 
 namespace SpelUtilities.Controls.DataGridViews
 {
-    public class Assistant
+    public static class Assistant
     {
         /// <summary>
         /// Umieszcza zadany kontrol na kolumnie o zadanym indeksie bieżącego wiersza.
@@ -18,7 +18,7 @@ namespace SpelUtilities.Controls.DataGridViews
         /// <param name="cellIndex">Indeks kolumny.</param>
         /// <param name="control">Umieszczany kontrol.</param>
         /// <param name="width">Szerokość kontrolu.</param>
-        public static void PlaceControlOnCell(DataGridView dataGridView, int cellIndex, Control control, int width)
+        public static void PlaceControlOnCell(this DataGridView dataGridView, int cellIndex, Control control, int width)
         {
             try
             {
