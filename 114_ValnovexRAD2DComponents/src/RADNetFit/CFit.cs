@@ -12,29 +12,12 @@ namespace Valnovex.RAD2D.Components.RADNetFit
 
     using System;
 
-    using DRAWINGOBJECTSLib;
-    using StructureDataExtensionService;
 
     using Valnovex.RAD2D.Components.ErrorLogger;
-    using Valnovex.RAD2D.Components.CalculationServices;
-    using Valnovex.RAD2D.Components.ConnectionServices;
-    using Valnovex.RAD2D.Components.GeometryServices;
     using Valnovex.RAD2D.MacroControls.CmdCtrl;
-    using Valnovex.RAD2D.Configurator;
-    using Valnovex.RAD2D.Components.SecondaryExtension;
-    using Valnovex.RAD2D.SolverCalcProperties;
-    using Valnovex.RAD2D.Components.CollectionServices;
-    using Valnovex.RAD2D.Components.JunctionExtension;
-    using Valnovex.RAD2D.SolverCalcProperties.VerticalPipeProperties;
-    using Valnovex.RAD2D.SolverCalcProperties.HorizontalPipeProperties;
-    using Valnovex.RAD2D.SolverCalcProperties.DualInletDrainProperties;
-    using Valnovex.RAD2D.SolverCalcProperties.InletDrainProperties;
-    using Valnovex.RAD2D.Components.AttributeViewers.SketchEntityAttributes;
     using Valnovex.RAD2D.Components.SessionManager;
+    using Valnovex.RAD2D.Exceptions;
     
-    using RADRes = Valnovex.RAD2D.UIStrings.ConstButtonResourceStrings;
-    using Valnovex.RAD2D.Components.ElementFactoryExtension.Route;
-    using Valnovex.RAD2D.Components.ElementFactoryExtension.Generic;
 
     # endregion
 

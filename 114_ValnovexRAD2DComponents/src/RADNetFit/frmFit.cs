@@ -139,7 +139,7 @@ namespace Valnovex.RAD2D.Components.RADNetFit
                         {
                             // Range fills the four temps with the object's extent in model
                             // coordinates; each later object can only grow the box.
-                            curObject.Range(ref tempLeft, ref tempBottom, ref tempRight, ref tempTop);
+                            curObject.Range(out tempLeft, out tempBottom, out tempRight, out tempTop);
 
                             if (firstTime)
                             {
@@ -182,10 +182,10 @@ namespace Valnovex.RAD2D.Components.RADNetFit
                         {
                             // Both corners are converted to window units, padded, then converted
                             // back into left/bottom and right/top.
-                            radWindow.ModelToWindow(left, bottom, ref winX, ref winY);
+                            radWindow.ModelToWindow(left, bottom, out winX, out winY);
                             x1 = winX;   //lower left
                             y1 = winY;
-                            radWindow.ModelToWindow(right, top, ref winX, ref winY);
+                            radWindow.ModelToWindow(right, top, out winX, out winY);
                             x2 = winX;   //upper right
                             y2 = winY;
 
@@ -203,21 +203,21 @@ namespace Valnovex.RAD2D.Components.RADNetFit
                                 y2 = y2 + 25;
                             }
 
-                            radWindow.WindowToModel(x1, y1, ref left, ref bottom);
-                            radWindow.WindowToModel(x2, y2, ref right, ref top);
+                            radWindow.WindowToModel(x1, y1, out left, out bottom);
+                            radWindow.WindowToModel(x2, y2, out right, out top);
                         }
                         else
                         if (Math.Abs(left - right) <= minDist && Math.Abs(left - bottom) <= minDist && Math.Abs(left-top) <= minDist ||
                             Math.Abs(left - right) <= minDist && Math.Abs(bottom - top) <= minDist)
                         {
-                            radWindow.ModelToWindow(left, bottom, ref winX, ref winY);
+                            radWindow.ModelToWindow(left, bottom, out winX, out winY);
                             x1 = winX -25 ;   //lower left
                             y1 = winY - 25;
                             x2 = winX + 25;   //upper right
                             y2 = winY + 25;
 
-                            radWindow.WindowToModel(x1, y1, ref left, ref bottom);
-                            radWindow.WindowToModel(x2, y2, ref right, ref top);
+                            radWindow.WindowToModel(x1, y1, out left, out bottom);
+                            radWindow.WindowToModel(x2, y2, out right, out top);
                         }
 
                         // The box passed here is in model coordinates, whether padded or taken
