@@ -55,7 +55,7 @@ namespace Valnovex.RAD2D.Components.LSAddin
 			string sFullyQualifiedAddInClassName = "Valnovex.RAD2D.Components.LSAddin.LineStyleEditorAddin";
 			string sAssemblyName = "LSAddin.dll";
 			string sCmdLineArgs  = "";
-			DockingLocationConstants iInitiatingDockLocation = DockingLocationConstants.rmDockOnTop;
+			DockingLocationConstants iInitiatingDockLocation = DockingLocationConstants.igDockOnTop;
 			              
 			DialogBar oDlgBar		= null;
 			string sTitle			= "";
@@ -73,11 +73,11 @@ namespace Valnovex.RAD2D.Components.LSAddin
 				sTitle = Valnovex.RAD2D.Components.LSAddin.MStyleEditorAddin.GetResourceString(IDS_STYLE_EDITOR);
 
 				//	Check to see if the style editor is already present
-				oDlgBar = Valnovex.RAD2D.Components.LSAddin.MStyleEditorAddin.DialogbarExists(m_oApp, sTitle, out bIsLoadedInitially);
+				oDlgBar = Valnovex.RAD2D.Components.LSAddin.MStyleEditorAddin.DialogbarExists(m_oApp, sTitle, ref bIsLoadedInitially);
 
 				// bIsInstalled reports whether the found add-in is installed. The result decides
 				// whether the install branch below applies.
-				MLSLSAddin = Valnovex.RAD2D.Components.LSAddin.MStyleEditorAddin.AddinExists(m_oApp, sAssemblyName, sFullyQualifiedAddInClassName, out bIsInstalled);
+				MLSLSAddin = Valnovex.RAD2D.Components.LSAddin.MStyleEditorAddin.AddinExists(m_oApp, sAssemblyName, sFullyQualifiedAddInClassName, ref bIsInstalled);
 
 				try
 				{
@@ -133,27 +133,27 @@ namespace Valnovex.RAD2D.Components.LSAddin
 					switch (sCmdLineArgs)
 					{
 						case "FLOAT":
-							iInitiatingDockLocation = DockingLocationConstants.rmDialogBarFloating;
+							iInitiatingDockLocation = DockingLocationConstants.igFloat;
 							break;
 
 						case "DOCKONTOP":
-							iInitiatingDockLocation = DockingLocationConstants.rmDockOnTop;
+							iInitiatingDockLocation = DockingLocationConstants.igDockOnTop;
 						break;
 
 						case "DOCKONBOTTOM":
-							iInitiatingDockLocation = DockingLocationConstants.rmDockOnBottom;
+							iInitiatingDockLocation = DockingLocationConstants.igDockOnBottom;
 						break;
 
 						case "DOCKONLEFT":
-							iInitiatingDockLocation = DockingLocationConstants.rmDockOnLeft;
+							iInitiatingDockLocation = DockingLocationConstants.igDockOnLeft;
 						break;
 
 						case "DOCKONRIGHT":
-							iInitiatingDockLocation = DockingLocationConstants.rmDockOnRight;
+							iInitiatingDockLocation = DockingLocationConstants.igDockOnRight;
 						break;
 
 						default:
-							iInitiatingDockLocation = DockingLocationConstants.rmDockOnRight;
+							iInitiatingDockLocation = DockingLocationConstants.igDockOnRight;
 						break;
 					}
 
@@ -220,12 +220,12 @@ namespace Valnovex.RAD2D.Components.LSAddin
 							
 							//	Get the saved DockingLocation and floating window dimensions, if they exist
 							Valnovex.RAD2D.Components.LSAddin.MStyleEditorAddin.GetSavedRegistryValues(m_oApp, 
-																									out bIsLoadedInitially, 
-																									out iDockingLocation, 
-																									out iFloatThisPosX, 
-																									out iFloatThisPosY, 
-																									out iFloatThisHeight, 
-																									out iFloatThisWidth);
+																									ref bIsLoadedInitially, 
+																									ref iDockingLocation, 
+																									ref iFloatThisPosX, 
+																									ref iFloatThisPosY, 
+																									ref iFloatThisHeight, 
+																									ref iFloatThisWidth);
 
 							Valnovex.RAD2D.Components.LSAddin.MStyleEditorAddin.LineStyleEditorAdd(m_oApp, 
 																								sTitle, 

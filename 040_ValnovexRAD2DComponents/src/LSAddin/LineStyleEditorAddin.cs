@@ -163,7 +163,7 @@ namespace Valnovex.RAD2D.Components.LSAddin
 				int iDevY = 0;
 				if (swActWin != null)
 				{
-					swActWin.WindowToModel((int)0, (int)swActWin.UsableHeight, ref dModPoint, ref dModPoint7);
+					swActWin.WindowToModel((int)0, (int)swActWin.UsableHeight, out dModPoint, out dModPoint7);
 					swActWin.ModelToDevice((double)dModPoint, (double)dModPoint7, out iDevX, out iDevY);
 					lheight= (long)(.75 * (double)iDevY);
 					lwidth = 266;
@@ -209,12 +209,12 @@ namespace Valnovex.RAD2D.Components.LSAddin
             if (IsInstalled)
             {
                 //	Get the saved DockingLocation and floating window dimensions, if they exist
-                Valnovex.RAD2D.Components.LSAddin.MStyleEditorAddin.GetSavedRegistryValues(m_myApp, out m_bLineStyleEditorVisible,
-                                                                                                out m_iLineStyleEditorLocation,
-                                                                                                out m_iLineStyleEditorFloatingX,
-                                                                                                out m_iLineStyleEditorFloatingY,
-                                                                                                out m_iLineStyleEditorHeight,
-                                                                                                out m_iLineStyleEditorWidth);
+                Valnovex.RAD2D.Components.LSAddin.MStyleEditorAddin.GetSavedRegistryValues(m_myApp, ref m_bLineStyleEditorVisible,
+                                                                                                ref m_iLineStyleEditorLocation,
+                                                                                                ref m_iLineStyleEditorFloatingX,
+                                                                                                ref m_iLineStyleEditorFloatingY,
+                                                                                                ref m_iLineStyleEditorHeight,
+                                                                                                ref m_iLineStyleEditorWidth);
 
                 Valnovex.RAD2D.Components.LSAddin.MStyleEditorAddin.LineStyleEditorAdd(m_myApp,
                                                                                     m_sDialogBarTitle,
@@ -242,7 +242,7 @@ namespace Valnovex.RAD2D.Components.LSAddin
 				m_myApp			= oApp.RADApplication;
 
 				//	Check to see if the style editor is already present
-				oDlgBar = Valnovex.RAD2D.Components.LSAddin.MStyleEditorAddin.DialogbarExists(m_myApp, m_sDialogBarTitle, out bLoaded);
+				oDlgBar = Valnovex.RAD2D.Components.LSAddin.MStyleEditorAddin.DialogbarExists(m_myApp, m_sDialogBarTitle, ref bLoaded);
 				if (oDlgBar != null)
 				{
 					oDlgBar.Delete();
@@ -365,7 +365,7 @@ namespace Valnovex.RAD2D.Components.LSAddin
 
 			try
 			{
-				Valnovex.RAD2D.Components.LSAddin.MStyleEditorAddin.DialogbarExists(oApp, m_sDialogBarTitle, out bLoaded);
+				Valnovex.RAD2D.Components.LSAddin.MStyleEditorAddin.DialogbarExists(oApp, m_sDialogBarTitle, ref bLoaded);
 			}
             catch (Exception oEx)
 			{

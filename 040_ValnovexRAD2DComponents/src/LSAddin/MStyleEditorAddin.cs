@@ -14,6 +14,7 @@ using System.Drawing;
 using Valnovex.RAD2D.Components.SPResource;
 
 using Microsoft.Win32;
+using Valnovex.RAD2D.Exceptions;
 
 namespace Valnovex.RAD2D.Components.LSAddin
 {
@@ -260,8 +261,8 @@ namespace Valnovex.RAD2D.Components.LSAddin
                             // The usable height is converted from window to model to device
                             // coordinates, and three quarters of it is used, for example 800
                             // device units give a height of 600.
-                            oApp.ActiveWindow.WindowToModel(0, oApp.UsableHeight, ref xwp, ref ywp);
-                            oApp.ActiveWindow.ModelToDevice(xwp, ywp, ref xdp, ref ydp);
+                            oApp.ActiveWindow.WindowToModel(0, oApp.UsableHeight, out xwp, out ywp);
+                            oApp.ActiveWindow.ModelToDevice(xwp, ywp, out xdp, out ydp);
 
                             yHeight = (long)((double)0.75 * (double)ydp);
                         }
