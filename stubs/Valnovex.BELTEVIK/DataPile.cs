@@ -8,6 +8,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using Mono.Data.Sqlite;
 
@@ -321,7 +322,7 @@ namespace Valnovex.BELTEVIK.StandIn
         /// <summary>
         /// The SQL that reads the navigation's rows: SP_ID, then the layout's attributes; an
         /// attribute "RelType.Name" is Name of the item that the row's SP_RelID names, in item type
-        /// Type. The rows are taken with the filter's values as parameters into the temporary
+        /// Type ("Rel.Name": of any type). The rows are taken with the filter's values as parameters into the temporary
         /// table NavigationRows, which the SQL reads.
         /// </summary>
         int WelleLia._SPDataPile.FormQuery(ref ISPNavigation NavigationObject, ref string sqlout, ref WelleLia.AttMaps TCAtts, ref string sAdditionalWhere, ref bool bAlwaysGetID, ref bool bGroupByLayout, ref bool bParentIDs)
@@ -356,6 +357,14 @@ namespace Valnovex.BELTEVIK.StandIn
                 if (!column.StartsWith("SP_") || !column.EndsWith("ID") || column.Length <= 5) continue;
                 string relation = column.Substring(3, column.Length - 5);
                 string target = path.StartsWith(relation) ? path.Substring(relation.Length) : null;
+                if (target == string.Empty)
+                {
+                    // "Relation.Name" without a type: Name of the item, of whatever type, that the row's SP_RelationID names.
+                    string attribute = name.Substring(dot + 1);
+                    var items = Plant.ItemTypeNames().Where(n => Plant.Columns(n).Contains(attribute))
+                        .Select(n => "SELECT " + Plant.Quote(Plant.IdColumn) + ", " + Plant.Quote(attribute) + " FROM " + Plant.Quote(n));
+                    return "(SELECT " + Plant.Quote(attribute) + " FROM (" + string.Join(" UNION ALL ", items) + ") WHERE " + Plant.Quote(Plant.IdColumn) + " = t." + Plant.Quote(column) + ")";
+                }
                 if (!string.IsNullOrEmpty(target) && Plant.Columns(target).Contains(Plant.IdColumn))
                     return "(SELECT " + Plant.Quote(name.Substring(dot + 1)) + " FROM " + Plant.Quote(target) + " WHERE " + Plant.Quote(Plant.IdColumn) + " = t." + Plant.Quote(column) + ")";
             }

@@ -44,3 +44,28 @@ INSERT INTO Revision VALUES ('R0002', 'D0001', 2, 'B');
 CREATE TABLE Representation (SP_ID TEXT PRIMARY KEY, SP_DocumentID TEXT, SP_PlantItemID TEXT, SP_RepresentationClass INTEGER, SP_DirtyCount INTEGER DEFAULT 0);
 INSERT INTO Representation VALUES ('P0001', 'D0001', 'T0001', 329, 0);
 INSERT INTO Representation VALUES ('P0002', 'D0002', 'M0001', 10, 1);
+-- Reference data: reference cables (a cable's SP_RefEquipmentID) with the glands of their two
+-- sides (SP_RefGlandSide1ID/2ID) and the select lists their picker filters by; the cable item
+-- types whose properties may sync from reference cables, and the properties that do.
+CREATE TABLE RefGland (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, ItemTypeName TEXT DEFAULT 'RefGland');
+INSERT INTO RefGland (SP_ID, ItemTag) VALUES ('RG001', 'GL-M20'), ('RG002', 'GL-M25');
+CREATE TABLE RefCable (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, Length REAL, CableFormation TEXT, CableCategory INTEGER, CableSpecification INTEGER,
+  ConductorSize INTEGER, ConductorArrangement INTEGER, SP_RefGlandSide1ID TEXT, SP_RefGlandSide2ID TEXT, ItemTypeName TEXT DEFAULT 'RefCable');
+INSERT INTO RefCable (SP_ID, ItemTag, CableFormation, CableCategory, CableSpecification, ConductorSize, ConductorArrangement, SP_RefGlandSide1ID, SP_RefGlandSide2ID)
+  VALUES ('RC001', 'NYY-3x2.5', '3x2.5', 1, 1, 1, 1, 'RG001', 'RG002'), ('RC002', 'NYY-4x16', '4x16', 1, 1, 2, 1, 'RG002', 'RG002');
+ALTER TABLE Cable ADD COLUMN SP_RefEquipmentID TEXT;
+ALTER TABLE Cable ADD COLUMN SP_RefGlandSide1ID TEXT;
+ALTER TABLE Cable ADD COLUMN SP_RefGlandSide2ID TEXT;
+ALTER TABLE Cable ADD COLUMN CableSpecification INTEGER;
+UPDATE Cable SET SP_RefEquipmentID = 'RC001', SP_RefGlandSide1ID = 'RG001' WHERE SP_ID = 'C0001';
+UPDATE Cable SET SP_RefEquipmentID = 'RC001', SP_RefGlandSide1ID = 'RG001', SP_RefGlandSide2ID = 'RG002' WHERE SP_ID = 'C0002';
+CREATE TABLE SelectList (ListName TEXT, Idx INTEGER, Name TEXT, Description TEXT);
+INSERT INTO SelectList VALUES ('CableCategory', 1, 'Power', 'Power'), ('CableSpecification', 1, 'NYY', 'NYY'), ('ConductorSize', 1, '2.5', '2.5 mm2'),
+  ('ConductorSize', 2, '16', '16 mm2'), ('ConductorArrangement', 1, 'Multicore', 'Multicore');
+CREATE TABLE SelectListAttribute (AttributeName TEXT, ListName TEXT);
+INSERT INTO SelectListAttribute VALUES ('CableCategory', 'CableCategory'), ('CableSpecification', 'CableSpecification'), ('ConductorSize', 'ConductorSize'),
+  ('ConductorArrangement', 'ConductorArrangement');
+CREATE TABLE RefItemTypeStorage (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, ItemTypeName TEXT DEFAULT 'RefItemTypeStorage');
+INSERT INTO RefItemTypeStorage (SP_ID, ItemTag) VALUES ('RT001', 'Cable');
+CREATE TABLE RefSynchPropertyList (SP_ID TEXT PRIMARY KEY, SP_PropertyName TEXT, SP_SynchFlag TEXT, SP_ItemType TEXT, ItemTypeName TEXT DEFAULT 'RefSynchPropertyList');
+INSERT INTO RefSynchPropertyList (SP_ID, SP_PropertyName, SP_SynchFlag, SP_ItemType) VALUES ('RS001', 'Length', '1', 'Cable');
