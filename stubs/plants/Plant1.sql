@@ -44,7 +44,10 @@ INSERT INTO Revision VALUES ('R0002', 'D0001', 2, 'B');
 CREATE TABLE Representation (SP_ID TEXT PRIMARY KEY, SP_DocumentID TEXT, SP_PlantItemID TEXT, SP_RepresentationClass INTEGER, SP_DirtyCount INTEGER DEFAULT 0);
 INSERT INTO Representation VALUES ('P0001', 'D0001', 'T0001', 329, 0);
 INSERT INTO Representation VALUES ('P0002', 'D0002', 'M0001', 10, 1);
-<<<<<<< HEAD
+-- Typical CBD drawings (view RefCBDDrawing), each file in its SP_DocStorage BLOB.
+CREATE TABLE RefCBDDrawing (SP_ID TEXT PRIMARY KEY, Name TEXT, ItemTypeName TEXT DEFAULT 'RefCBDDrawing', SP_DocStorage BLOB);
+INSERT INTO RefCBDDrawing (SP_ID, Name, SP_DocStorage) VALUES ('CBD01', 'Motor starter', X'53504531');
+INSERT INTO RefCBDDrawing (SP_ID, Name, SP_DocStorage) VALUES ('CBD02', 'Feeder', X'53504532');
 -- Reference data: reference cables (a cable's SP_RefEquipmentID) with the glands of their two
 -- sides (SP_RefGlandSide1ID/2ID) and the select lists their picker filters by; the cable item
 -- types whose properties may sync from reference cables, and the properties that do.
@@ -70,9 +73,3 @@ CREATE TABLE RefItemTypeStorage (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, ItemTypeN
 INSERT INTO RefItemTypeStorage (SP_ID, ItemTag) VALUES ('RT001', 'Cable');
 CREATE TABLE RefSynchPropertyList (SP_ID TEXT PRIMARY KEY, SP_PropertyName TEXT, SP_SynchFlag TEXT, SP_ItemType TEXT, ItemTypeName TEXT DEFAULT 'RefSynchPropertyList');
 INSERT INTO RefSynchPropertyList (SP_ID, SP_PropertyName, SP_SynchFlag, SP_ItemType) VALUES ('RS001', 'Length', '1', 'Cable');
-=======
--- Typical CBD drawings (view RefCBDDrawing), each file in its SP_DocStorage BLOB.
-CREATE TABLE RefCBDDrawing (SP_ID TEXT PRIMARY KEY, Name TEXT, ItemTypeName TEXT DEFAULT 'RefCBDDrawing', SP_DocStorage BLOB);
-INSERT INTO RefCBDDrawing (SP_ID, Name, SP_DocStorage) VALUES ('CBD01', 'Motor starter', X'53504531');
-INSERT INTO RefCBDDrawing (SP_ID, Name, SP_DocStorage) VALUES ('CBD02', 'Feeder', X'53504532');
->>>>>>> main
