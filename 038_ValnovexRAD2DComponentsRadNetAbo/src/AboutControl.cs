@@ -9,6 +9,8 @@ using Valnovex.RAD2D.Components.ErrorLogger;
 
 namespace Valnovex.RAD2D.Components.RadNetAbout
 {
+    using Font = System.Drawing.Font;
+
     /// <summary>
     /// visual aboutboc along with various features to display and configure the behavior.
     /// </summary>
@@ -1365,10 +1367,11 @@ namespace Valnovex.RAD2D.Components.RadNetAbout
 
         public AboutControl()
         {
-            // InitializeComponent sets the fixed size and attaches the Load and Resize handlers,
-            // so it must run before anything relies on those.
-            InitializeComponent();
+            // The dialog comes first: the control's Font is the dialog's, and InitializeComponent
+            // scales by it. InitializeComponent sets the fixed size and attaches the Load and
+            // Resize handlers, so it must run before anything relies on those.
             objForm = new frmAbout();
+            InitializeComponent();
 
             try
             {

@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 
-using RADNetJControls.Fiji;
 using Valnovex.RAD2D.Components.ErrorLogger;
 
 #endregion

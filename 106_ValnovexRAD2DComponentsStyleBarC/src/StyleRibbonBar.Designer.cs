@@ -4,7 +4,6 @@ namespace Valnovex.RAD2D.Components.StyleBarCtrl
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Valnovex.RAD2D.Components.Collections;
     using Valnovex.RAD2D.Components.ErrorLogger;
     using Valnovex.RAD2D.MacroControls.JControls;
 

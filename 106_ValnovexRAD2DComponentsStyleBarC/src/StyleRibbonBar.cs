@@ -16,7 +16,6 @@ namespace Valnovex.RAD2D.Components.StyleBarCtrl
     using System.Drawing.Imaging;
     using System.Linq;
     using System.Windows.Forms;
-    using Valnovex.RAD2D.Components.Collections;
     using Valnovex.RAD2D.Components.ErrorLogger;
     using Valnovex.RAD2D.MacroControls.JControls;
 

@@ -17,8 +17,6 @@ using System.Windows.Forms;
 using Valnovex.RAD2D.Exceptions;
 using Valnovex.RAD2D;
 using Valnovex.RAD2D.Components;
-using Valnovex.RAD2D.Components.LSAddin;
-using Valnovex.RAD2D.Components.MenuLibrary;
 using Valnovex.RAD2D.Components.SPResource;
 using Valnovex.RAD2D.Logging;
 using System.Drawing.Imaging;
