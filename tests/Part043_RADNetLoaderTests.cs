@@ -25,6 +25,40 @@ namespace Spel.Tests
         }
 
         [Fact]
+        public void CommandLoaderHandsTheCommandObjectToThePlaceLabelCommandAndUnloadsIt()
+        {
+            var loader = new RadCommandLoader();
+            Assert.True(loader.InitializeAssembly("Spel", "Valnovex.RAD2D.Components.PlaceLabelCmd.clsPlaceLabelCmd"));
+            Assert.Equal("Macro from RADloader", loader.GetToolTip());
+            object command = new object();
+            loader.Command_Initialize(ref command);
+            // The command has no GetTooltip: the default stays.
+            Assert.Equal("Macro from RADloader", loader.GetToolTip());
+            loader.UnloadAssembly();
+            Assert.Equal("Macro from RADloader", loader.GetToolTip());
+        }
+
+        [Fact]
+        public void RibbonLoaderHostsThePlaceLabelRibbonWithItsPreferredLayout()
+        {
+            SpelHost.ComRuntime.Register();
+            using (var loader = new RadRibbonLoader())
+            {
+                Assert.True(loader.InitializeAssembly("Spel", "Valnovex.RAD2D.Components.PlaceLabel.PlaceLabel"));
+                var ribbon = (Control)loader.GetManagedServer();
+                Assert.Same(loader, ribbon.Parent);
+                Assert.Equal(1099, loader.PreferredWidth);
+                Assert.Equal(67, loader.PreferredHeight);
+                // The ribbon's dock state (its own enum) comes through by its number.
+                Assert.Equal((int)Valnovex.RAD2D.Components.PlaceLabel.PlaceLabel.DockingConstants.igDockStateTop, (int)loader.PreferredDockState);
+                Assert.Equal("", loader.HelpFileName);
+                loader.UnloadAssembly();
+                Assert.Null(loader.GetManagedServer());
+                Assert.True(ribbon.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void AWrongClassNameShowsItsMessageAndFails()
         {
             string caption = null, message = null;

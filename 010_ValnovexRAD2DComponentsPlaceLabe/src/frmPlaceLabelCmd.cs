@@ -261,7 +261,7 @@ namespace Valnovex.RAD2D.Components.PlaceLabelCmd
 					// control.
 					objTextBox = this.m_objSheet.TextBoxes.Add(e.x, e.y,e.z);
 
-                    bool bEditMode = objTextBox.Edit;                                                                  
+                    var bEditMode = objTextBox.Edit;                                                                  
                     
                     // Both flags are passed by reference; if the dispatch leaves them unset they
                     // stay false, giving a box with no border or shadow.
@@ -275,9 +275,9 @@ namespace Valnovex.RAD2D.Components.PlaceLabelCmd
                     // height after it.
                     objTextBox.Text = "";
 
-					objTextBox.WidthLock = TextBoxLockConstants.txLockFixed;
-					objTextBox.HeightLock = TextBoxLockConstants.txLockFixed;
-					objTextBox.BorderType = TextBorderTypeConstants.txBorderRectangular;
+					objTextBox.WidthLock = TextBoxLockConstants.igTextBoxLockExactly;
+					objTextBox.HeightLock = TextBoxLockConstants.igTextBoxLockExactly;
+					objTextBox.BorderType = TextBorderTypeConstants.igTextBorderRectangle;
 
 					objTextBox.Border = bHasBorder;
 					objTextBox.Shadow = bHasShadow;

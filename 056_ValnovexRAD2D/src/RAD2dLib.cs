@@ -19,6 +19,11 @@ namespace Valnovex.RAD2D
 	/// </summary>
 	public enum CommandConstants
 	{
+		/// <summary>
+		/// Ends the running command (099's ribbon on Escape); its engine number is in no file, so it
+		/// takes 0, which no other command uses.
+		/// </summary>
+		igAppAbort=0,
 		igcmdFileClose=57602,
 		igcmdFileNew=57600,
 		igcmdFileOpen=57601,

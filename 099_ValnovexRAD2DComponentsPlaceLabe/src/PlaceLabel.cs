@@ -18,6 +18,7 @@ using System.Collections.ObjectModel;
 
 using Valnovex.RAD2D.Components.ErrorLogger;
 using Valnovex.RAD2D.Components.SPResource;
+using Valnovex.RAD2D.MacroControls.JControls;
 
 public partial class PlaceLabel : System.Windows.Forms.UserControl
 {
@@ -1066,7 +1067,7 @@ public partial class PlaceLabel : System.Windows.Forms.UserControl
             // The sheet's precision constant is passed through as a short to every control, so all
             // three show the same number of decimals.
             cboTxtSize.Precision = (short)precisionConstants;
-            cboTxtSize.PrimaryUnit = JControls_ReadoutUnitConstants.igrReadoutUnit_P;
+            cboTxtSize.PrimaryUnit = JControls_ReadoutUnitConstants.igunitDistanceMillimeter;
             cboTxtSize.LoadDistanceDefaults();
 
             //Color picker set up
@@ -1079,7 +1080,7 @@ public partial class PlaceLabel : System.Windows.Forms.UserControl
             igrUnitTxtWidth.LeadingZero = true;
             igrUnitTxtWidth.Mode = 0;
             igrUnitTxtWidth.Precision = (short)precisionConstants;
-            igrUnitTxtWidth.PrimaryUnit = JControls_ReadoutUnitConstants.igrReadoutUnit_P;
+            igrUnitTxtWidth.PrimaryUnit = JControls_ReadoutUnitConstants.igunitDistanceMillimeter;
 
             //Setting the properties for igrUnitTxtHeight combo box
             igrUnitTxtHeight.CausesValidation = true;
@@ -1087,30 +1088,30 @@ public partial class PlaceLabel : System.Windows.Forms.UserControl
             igrUnitTxtHeight.LeadingZero = true;
             igrUnitTxtHeight.Mode = 0;
             igrUnitTxtHeight.Precision = (short)precisionConstants;
-            igrUnitTxtHeight.PrimaryUnit = JControls_ReadoutUnitConstants.igrReadoutUnit_P;
+            igrUnitTxtHeight.PrimaryUnit = JControls_ReadoutUnitConstants.igunitDistanceMillimeter;
             // Centimetres map to _S and inches to _M for all three controls. The millimetre and
             // default branches repeat the _P unit already set above.
             switch(paperUnitConstants)
             {
-                case PaperUnitConstants.doPaperUnitCentimeters:
-                    cboTxtSize.PrimaryUnit = JControls_ReadoutUnitConstants.igrReadoutUnit_S;
-                    igrUnitTxtWidth.PrimaryUnit = JControls_ReadoutUnitConstants.igrReadoutUnit_S;
-                    igrUnitTxtHeight.PrimaryUnit = JControls_ReadoutUnitConstants.igrReadoutUnit_S;
+                case PaperUnitConstants.igUnitCentimeters:
+                    cboTxtSize.PrimaryUnit = JControls_ReadoutUnitConstants.igunitDistanceCentimeter;
+                    igrUnitTxtWidth.PrimaryUnit = JControls_ReadoutUnitConstants.igunitDistanceCentimeter;
+                    igrUnitTxtHeight.PrimaryUnit = JControls_ReadoutUnitConstants.igunitDistanceCentimeter;
                     break;
-                case PaperUnitConstants.doPaperUnitInches:
-                    cboTxtSize.PrimaryUnit = JControls_ReadoutUnitConstants.igrReadoutUnit_M;
-                    igrUnitTxtWidth.PrimaryUnit = JControls_ReadoutUnitConstants.igrReadoutUnit_M;
-                    igrUnitTxtHeight.PrimaryUnit = JControls_ReadoutUnitConstants.igrReadoutUnit_M;
+                case PaperUnitConstants.igUnitInches:
+                    cboTxtSize.PrimaryUnit = JControls_ReadoutUnitConstants.igunitDistanceInch;
+                    igrUnitTxtWidth.PrimaryUnit = JControls_ReadoutUnitConstants.igunitDistanceInch;
+                    igrUnitTxtHeight.PrimaryUnit = JControls_ReadoutUnitConstants.igunitDistanceInch;
                     break;
-                case PaperUnitConstants.doPaperUnitMillimeters:
-                    cboTxtSize.PrimaryUnit = JControls_ReadoutUnitConstants.igrReadoutUnit_P;
-                    igrUnitTxtWidth.PrimaryUnit = JControls_ReadoutUnitConstants.igrReadoutUnit_P;
-                    igrUnitTxtHeight.PrimaryUnit = JControls_ReadoutUnitConstants.igrReadoutUnit_P;
+                case PaperUnitConstants.igUnitMillimeters:
+                    cboTxtSize.PrimaryUnit = JControls_ReadoutUnitConstants.igunitDistanceMillimeter;
+                    igrUnitTxtWidth.PrimaryUnit = JControls_ReadoutUnitConstants.igunitDistanceMillimeter;
+                    igrUnitTxtHeight.PrimaryUnit = JControls_ReadoutUnitConstants.igunitDistanceMillimeter;
                     break;
                 default:
-                    cboTxtSize.PrimaryUnit = JControls_ReadoutUnitConstants.igrReadoutUnit_P;
-                    igrUnitTxtWidth.PrimaryUnit = JControls_ReadoutUnitConstants.igrReadoutUnit_P;
-                    igrUnitTxtHeight.PrimaryUnit = JControls_ReadoutUnitConstants.igrReadoutUnit_P;
+                    cboTxtSize.PrimaryUnit = JControls_ReadoutUnitConstants.igunitDistanceMillimeter;
+                    igrUnitTxtWidth.PrimaryUnit = JControls_ReadoutUnitConstants.igunitDistanceMillimeter;
+                    igrUnitTxtHeight.PrimaryUnit = JControls_ReadoutUnitConstants.igunitDistanceMillimeter;
                     break;
             }
         }
@@ -1501,19 +1502,19 @@ public partial class PlaceLabel : System.Windows.Forms.UserControl
             igrColorPickerBtn1.CurrentColor = objTxtStyle.CharStyle.Color;
             // Each flag is tested with a bitwise AND and converted to bool, with nonzero meaning
             // down. A style holding bold and underline leaves only italic up.
-            igrBoldToggle.IsDown = System.Convert.ToBoolean(objTxtStyle.CharStyle.Style & CharacterStyleConstants.igCharStyleBold);
-            igrItalicToggle.IsDown = System.Convert.ToBoolean(objTxtStyle.CharStyle.Style & CharacterStyleConstants.igCharStyleItalic);
-            igrUnderlineToggle.IsDown = System.Convert.ToBoolean(objTxtStyle.CharStyle.Style & CharacterStyleConstants.igCharStyleUnderline);
+            igrBoldToggle.IsDown = System.Convert.ToBoolean(objTxtStyle.CharStyle.Style & CharacterStyleConstants.igCharacterStyleBold);
+            igrItalicToggle.IsDown = System.Convert.ToBoolean(objTxtStyle.CharStyle.Style & CharacterStyleConstants.igCharacterStyleItalic);
+            igrUnderlineToggle.IsDown = System.Convert.ToBoolean(objTxtStyle.CharStyle.Style & CharacterStyleConstants.igCharacterStyleUnderline);
             // Alignments other than left, centre and right leave the gallery unchanged.
             switch (objTxtStyle.Alignment)
             {
-                case TextAlignmentConstants.igJustLeft:
+                case TextAlignmentConstants.igTextAlignLeft:
                     igrBtnParaAlign.CurSel = 0;
                     break;
-                case TextAlignmentConstants.igJustCenter:
+                case TextAlignmentConstants.igTextAlignCenter:
                     igrBtnParaAlign.CurSel = 1;
                     break;
-                case TextAlignmentConstants.igJustRight:
+                case TextAlignmentConstants.igTextAlignRight:
                     igrBtnParaAlign.CurSel = 2;
                     break;
             }
@@ -2103,11 +2104,11 @@ public partial class PlaceLabel : System.Windows.Forms.UserControl
             objTextStyle = m_objDoc.TextStyles.ActiveStyle;
             if (igrUnderlineToggle.IsDown)
             {
-                objTextStyle.CharStyle.Style |= CharacterStyleConstants.igCharStyleUnderline;
+                objTextStyle.CharStyle.Style |= CharacterStyleConstants.igCharacterStyleUnderline;
             }
             else
             {
-                objTextStyle.CharStyle.Style ^= CharacterStyleConstants.igCharStyleUnderline;
+                objTextStyle.CharStyle.Style ^= CharacterStyleConstants.igCharacterStyleUnderline;
             }
             m_objDoc.TextStyles.ActiveStyle = objTextStyle;
         }
@@ -2180,11 +2181,11 @@ public partial class PlaceLabel : System.Windows.Forms.UserControl
             objTextStyle = m_objDoc.TextStyles.ActiveStyle;
             if (igrItalicToggle.IsDown)
             {
-                objTextStyle.CharStyle.Style |= CharacterStyleConstants.igCharStyleItalic;
+                objTextStyle.CharStyle.Style |= CharacterStyleConstants.igCharacterStyleItalic;
             }
             else
             {
-                objTextStyle.CharStyle.Style ^= CharacterStyleConstants.igCharStyleItalic;
+                objTextStyle.CharStyle.Style ^= CharacterStyleConstants.igCharacterStyleItalic;
             }
             m_objDoc.TextStyles.ActiveStyle = objTextStyle;
         }
@@ -2266,13 +2267,13 @@ public partial class PlaceLabel : System.Windows.Forms.UserControl
             switch(e.newIndex)
             {
                 case 0:
-                    objTextStyle.Alignment = TextAlignmentConstants.igJustLeft;
+                    objTextStyle.Alignment = TextAlignmentConstants.igTextAlignLeft;
                     break;
                 case 1:
-                    objTextStyle.Alignment = TextAlignmentConstants.igJustCenter;
+                    objTextStyle.Alignment = TextAlignmentConstants.igTextAlignCenter;
                     break;
                 case 2:
-                    objTextStyle.Alignment = TextAlignmentConstants.igJustRight;
+                    objTextStyle.Alignment = TextAlignmentConstants.igTextAlignRight;
                     break;
             }
             m_objDoc.TextStyles.ActiveStyle = objTextStyle;
@@ -2321,11 +2322,11 @@ public partial class PlaceLabel : System.Windows.Forms.UserControl
             objTextStyle = m_objDoc.TextStyles.ActiveStyle;
             if (igrBoldToggle.IsDown)
             {
-                objTextStyle.CharStyle.Style |= CharacterStyleConstants.igCharStyleBold;
+                objTextStyle.CharStyle.Style |= CharacterStyleConstants.igCharacterStyleBold;
             }
             else
             {
-                objTextStyle.CharStyle.Style ^= CharacterStyleConstants.igCharStyleBold;
+                objTextStyle.CharStyle.Style ^= CharacterStyleConstants.igCharacterStyleBold;
             }
             m_objDoc.TextStyles.ActiveStyle = objTextStyle;
         }

@@ -40,7 +40,7 @@ public static class PlaceLabelUtilities
                 return null;
             }
 
-            DynamicResourceClass objResource = new DynamicResourceClass();
+            SPRes objResource = new SPRes();
             objResource.AppPath = "R:\\adn\\bin";
             objResource.SPCompName = "igrMarker_";
                     

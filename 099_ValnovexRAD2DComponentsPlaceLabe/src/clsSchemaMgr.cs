@@ -504,14 +504,14 @@ namespace Valnovex.RAD2D.Components.PlaceLabel
                         {
                             functionColl = new Collection<string>();
 
-                            // The three names come from the resource strings, so their text
-                            // follows the current localization; the order is always Content,
-                            // Count, Aggregate.
-                            functionColl.Add(PlaceLabelUtilities.GetResourceString("IDS_Content"));
+                            // The three names come from the resource strings (23, 24, 25, the
+                            // function names PlaceLabel compares), so their text follows the
+                            // current localization; the order is always Content, Count, Aggregate.
+                            functionColl.Add(PlaceLabelUtilities.GetResourceString(23));
 
-                            functionColl.Add(PlaceLabelUtilities.GetResourceString("IDS_Count"));
+                            functionColl.Add(PlaceLabelUtilities.GetResourceString(24));
 
-                            functionColl.Add(PlaceLabelUtilities.GetResourceString("IDS_Aggregate"));
+                            functionColl.Add(PlaceLabelUtilities.GetResourceString(25));
                         }
 
                         // Stops after the first label match whether or not the field was found.
