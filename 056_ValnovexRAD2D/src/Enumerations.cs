@@ -154,6 +154,12 @@ namespace Valnovex.RAD2D
         ObjectTypePointCloud = 97,
         igSmartFrame2dStroke = 98,
         igTextNode2d = 99,
+        igObjectTextNote = 100,
+        igObjectGraphicText = 101,
+        igObjectCellHeader = 102,
+        igObjectCell = 103,
+        igObjectCText = 104,
+        igObjectComplex = 105,
     }
 
     /// <summary>

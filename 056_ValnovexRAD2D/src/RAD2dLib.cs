@@ -312,7 +312,9 @@ namespace Valnovex.RAD2D
 	{
 		igDimStyleAngularDegMinSec=1,
 		igDimStyleAngularRadians=2,
-		igDimStyleAngularDegrees=3
+		igDimStyleAngularDegrees=3,
+		// Named by 123's dimension menu; its engine number is in no file.
+		igDimStyleAngularGradians=4
 	}
 	#endregion  // Enum DimAngularUnitConstants
 
@@ -763,7 +765,9 @@ namespace Valnovex.RAD2D
 		igDimTypeArcLength=6,
 		igDimTypeArcAngle=7,
 		igDimTypeCoordinate=8,
-		igDimTypeSDiameter=9
+		igDimTypeSDiameter=9,
+		// Named by 123's dimension menu; its engine number is in no file.
+		igDimTypeAngularRound=10
 	}
 	#endregion  // Enum DimTypeConstants
 

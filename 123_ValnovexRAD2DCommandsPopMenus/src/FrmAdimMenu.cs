@@ -212,7 +212,7 @@ namespace Valnovex.RAD2D.Commands.PopMenus
                                     {
                                         switch (RADObj.Style.AngularUnits)
                                         {
-                                            case DimAngularUnitConstants.igDimRadians:
+                                            case DimAngularUnitConstants.igDimStyleAngularRadians:
                                                 // Every branch formats with 17 fixed decimals and
                                                 // then trims trailing zeros and the point; for
                                                 // example, 12.5 becomes "12.50000000000000000" and
@@ -221,7 +221,7 @@ namespace Valnovex.RAD2D.Commands.PopMenus
                                                 devlString = convertString1.TrimEnd('0','.');
                                                 break;
 
-                                            case DimAngularUnitConstants.igDimGradians:
+                                            case DimAngularUnitConstants.igDimStyleAngularGradians:
                                                 string convertString2 = ((OVal * 57.2957795d)).ToString("0.00000000000000000");
                                                 devlString = convertString2.TrimEnd('0','.');
                                                 break;
@@ -236,28 +236,28 @@ namespace Valnovex.RAD2D.Commands.PopMenus
                                     {
                                         switch (RADObj.Style.PrimaryUnits)
                                         {
-                                            case DimLinearUnitConstants.igDimCentimeters://0.01m
+                                            case DimLinearUnitConstants.igDimStyleLinearCM://0.01m
                                                 OVal = OVal * 100;
                                                 string convertString4 = OVal.ToString("0.00000000000000000");
                                                 devlString = convertString4.TrimEnd('0', '.');
                                                 break;
-                                            case DimLinearUnitConstants.igDimFeet:
+                                            case DimLinearUnitConstants.igDimStyleLinearFeet:
                                                 OVal = OVal * 3.28083990;
                                                 string convertString5 = OVal.ToString("0.00000000000000000");
                                                 devlString = convertString5.TrimEnd('0', '.');
                                                 devlString = System.Convert.ToString(OVal);
                                                 break;
-                                            case DimLinearUnitConstants.igDimInches:
+                                            case DimLinearUnitConstants.igDimStyleLinearInches:
                                                 OVal = OVal * 3.28083990;
                                                 string convertString6 = OVal.ToString("0.00000000000000000");
                                                 devlString = convertString6.TrimEnd('0', '.');
                                                 break;
-                                            case DimLinearUnitConstants.igDimMillimeters:
+                                            case DimLinearUnitConstants.igDimStyleLinearMM:
                                                 OVal = OVal * 39.3700787;
                                                 string convertString7 = OVal.ToString("0.00000000000000000");
                                                 devlString = convertString7.TrimEnd('0', '.');
                                                 break;
-                                            case DimLinearUnitConstants.igDimMeters:
+                                            case DimLinearUnitConstants.igDimStyleLinearMeters:
                                                 OVal = OVal * 1000;
                                                 string convertString8 = OVal.ToString("0.00000000000000000");
                                                 devlString = convertString8.TrimEnd('0', '.');
@@ -316,16 +316,16 @@ namespace Valnovex.RAD2D.Commands.PopMenus
             int radObjectType = 0;
             switch (radObject.Type)
             {
-                case ObjectType.igObjectDimension:
+                case ObjectType.igDimension:
                     radObjectType = IDD_DimensionObject;
                     break;
-                case ObjectType.igObjectCircle:
+                case ObjectType.igCircle2d:
                     radObjectType = IDD_CircleElement;
                     break;
-                case ObjectType.igObjectEllipse:
+                case ObjectType.igEllipse2d:
                     radObjectType = IDD_CircleElement;
                     break;
-                case ObjectType.igObjectLine:
+                case ObjectType.igLine2d:
                     radObjectType = IDD_CircleElement;
                     break;
                 default:

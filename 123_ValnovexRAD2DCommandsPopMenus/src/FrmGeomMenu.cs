@@ -118,7 +118,7 @@ namespace Valnovex.RAD2D.Commands.PopMenus
                 case ObjectType.igObjectGraphicText:
                     radObjectType = 2;
                     break;
-                case ObjectType.igObjectGraphicGroup:
+                case ObjectType.igGroup:
                     radObjectType = 3;
                     break;
                 case ObjectType.igObjectCellHeader:
@@ -130,16 +130,16 @@ namespace Valnovex.RAD2D.Commands.PopMenus
                 case ObjectType.igObjectCText:
                     radObjectType = 6;
                     break;
-                case ObjectType.igObjectBspline:
+                case ObjectType.igBsplineCurve2d:
                     radObjectType = 7;
                     break;
                 case ObjectType.igObjectComplex:
                     radObjectType = 8;
                     break;
-                case ObjectType.igObjectComplexString:
+                case ObjectType.igComplexString2d:
                     radObjectType = 9;
                     break;
-                case ObjectType.igObjectCurve:
+                case ObjectType.igFittedCurve2d:
                     radObjectType = 10;
                     break;
                 default:
