@@ -18,6 +18,7 @@ namespace Valnovex.RAD2D.Components.StyleBarCtrl
     using System.Windows.Forms;
     using Valnovex.RAD2D.Components.ErrorLogger;
     using Valnovex.RAD2D.MacroControls.JControls;
+    using Application = Valnovex.RAD2D.Application;
 
     [ToolboxItem(true)]
     [ToolboxBitmap(typeof(StyleRibbonBar), "StyleRibbonBar.ico")]
@@ -94,7 +95,7 @@ namespace Valnovex.RAD2D.Components.StyleBarCtrl
             {
                 // The flat appearance is only the fallback for when an exception is caught before
                 // the cached value is read.
-                AppearanceConstants returnvalue = AppearanceConstants.jControlsAppearanceFlat;
+                AppearanceConstants returnvalue = AppearanceConstants.igFlat;
                 try
                 {
                      if (Logger.m_log.IsLogging())
@@ -3062,11 +3063,11 @@ namespace Valnovex.RAD2D.Components.StyleBarCtrl
                 // three buttons through the Appearance property.
                 if (this.g_objApplication.ToolBars.FlatButtons == true)
                 {
-                    this.Appearance = AppearanceConstants.jControlsAppearanceFlat;
+                    this.Appearance = AppearanceConstants.igFlat;
                 }
                 else
                 {
-                    this.Appearance = AppearanceConstants.jControlsAppearance3D;
+                    this.Appearance = AppearanceConstants.ig3D;
                 }
                 this.g_objDocument = g_objApplication.ActiveDocument;
                 // An application without an active document is treated as an error. The throw is
@@ -3950,7 +3951,7 @@ namespace Valnovex.RAD2D.Components.StyleBarCtrl
                 this.ToolTipText.SetToolTip(this.WeightButton, "This text is not Internationalized");
                 this.ToolTipText.SetToolTip(this.igrColorPickerBtn, "This text is not Internationalized");
                 //Default Property Values:
-                WeightButton.UnitType = JControlsUnitTypeConstants.jControlsUnitDistance;
+                WeightButton.UnitType = JControlsUnitTypeConstants.igUnitDistance;
                 // Width button defaults: distance units with precision 2, Dist1DecMicroInch as the
                 // primary unit, and no secondary or tertiary unit.
                 WeightButton.Precision = 2;
@@ -3973,7 +3974,7 @@ namespace Valnovex.RAD2D.Components.StyleBarCtrl
                 WeightButton.Mode = JControls_ReadoutUnitModeConstants.jControls_ReadoutModeFormat;
                 // The appearance is reset to 3D and pushed through the Appearance property at the
                 // end, so all three buttons share it.
-                m_Appearance = AppearanceConstants.jControlsAppearance3D;
+                m_Appearance = AppearanceConstants.ig3D;
                 this.m_blnIsMouseActive = false;
                 this.igrColorPickerBtn.IsMouseActive = this.m_blnIsMouseActive;
                 this.igrStyleBtn.IsMouseActive = this.m_blnIsMouseActive;
@@ -4174,7 +4175,7 @@ namespace Valnovex.RAD2D.Components.StyleBarCtrl
                 m_strLineStyleName = strResNormal;
                 m_PreferredHeight = StyleRibbonBar.m_def_PreferredHeight;
                 m_PreferredWidth = StyleRibbonBar.m_def_PreferredWidth;
-                m_Appearance = AppearanceConstants.jControlsAppearance3D;
+                m_Appearance = AppearanceConstants.ig3D;
                 m_blnIsMouseActive = false;
                  if (Logger.m_log.IsLogging())
                      Logger.m_log.LogFunctionEnd("StyleRibbonBar.cntrlStyleComboBox_Click");
