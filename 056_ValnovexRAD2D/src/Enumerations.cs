@@ -453,6 +453,27 @@ namespace Valnovex.RAD2D
         /// </summary>
         igunitAreaSquareAcre = 132,
         igunitAreaAcre = 132,
+        // Units 110's style editor names that this list lacks; numbers of their own, the same in
+        // JControls_ReadoutUnitConstants where the editor hands them to a unit control.
+        igDistanceMicron = 3001,
+        igDistanceNauticalMile = 3002,
+        igDistancePicometer = 3003,
+        igDistanceDecimeter = 3004,
+        igDistanceDecameter = 3005,
+        igDistanceHectometer = 3006,
+        igDistanceAngstrom = 3007,
+        igDistanceLightYear = 3008,
+        igDistanceAstronomical = 3009,
+        igDistanceParsec = 3010,
+        igDistanceThou = 3011,
+        igUnitCentimeterInch = 3012,
+        igUnitVariableMM = 3013,
+        igUnitVariableE = 3014,
+        igAngleMillesimal = 3015,
+        igAngleNatoMil = 3016,
+        igAngleSoviet = 3017,
+        igAngleSwedish = 3018,
+        igAngleNatoMilSoviet = 3019,
     }
 
     public enum ReadoutUnitModeConstants

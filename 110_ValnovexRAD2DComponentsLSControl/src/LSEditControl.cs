@@ -23,6 +23,8 @@ using System.Drawing.Imaging;
 
 namespace Valnovex.RAD2D.Components.LSControl
 {
+    using Font = System.Drawing.Font;
+
     public partial class LSEditControl : UserControl
     {
         #region -- RC that don't work yet --
@@ -258,7 +260,7 @@ namespace Valnovex.RAD2D.Components.LSControl
             bool bLookFurther = false;
             if (oDocument == m_oActiveDocument)
             {
-                if (styleType == ObjectType.RADLinearStyle)
+                if (styleType == ObjectType.igLinearStyle)
                 {
                     TreeNode nod = LSTreeView.Nodes["LinearStyles"];
                     // Both the working-style name and the scratch linear style name are excluded
@@ -273,7 +275,7 @@ namespace Valnovex.RAD2D.Components.LSControl
                          bLookFurther = true;
                     }
                 }
-                else if (styleType == ObjectType.RADLinearPattern)
+                else if (styleType == ObjectType.igLinearPattern)
                 {
                     TreeNode nod = LSTreeView.Nodes["LinearPatterns"];
                     if ((nod.Nodes.Count > 0) && (string.Compare(TEMPLINEARPATTERNNAME, StyleName) != 0))
@@ -282,7 +284,7 @@ namespace Valnovex.RAD2D.Components.LSControl
                         bLookFurther = true;
                     }
                 }
-                else if (styleType == ObjectType.RADPointStyle)
+                else if (styleType == ObjectType.igPointStyle)
                 {
                     TreeNode nod = LSTreeView.Nodes["PointStyles"];
                     // Point and fill styles have no excluded names; any add to a loaded category
@@ -293,7 +295,7 @@ namespace Valnovex.RAD2D.Components.LSControl
                         bLookFurther = true;
                     }
                 }
-                else if (styleType == ObjectType.RADFillStyle)
+                else if (styleType == ObjectType.igFillStyle)
                 {
                     TreeNode nod = LSTreeView.Nodes["FillStyles"];
                     if (nod.Nodes.Count > 0)
@@ -389,7 +391,7 @@ namespace Valnovex.RAD2D.Components.LSControl
                     // so both branches store the control's current height and width.
                     switch (oDB.DockedLocation)
                     {
-                        case ERADDockedLocation.RADDockedFloat:
+                        case DockingLocationConstants.igFloat:
                             objKey.SetValue("LineStyleEditorHeight", this.Size.Height.ToString());
                             objKey.SetValue("LineStyleEditorWidth", this.Size.Width.ToString());
                             break;
@@ -817,7 +819,7 @@ namespace Valnovex.RAD2D.Components.LSControl
             {
                 foreach (RADObject obj in m_oRADApplication.ActiveDocument.Windows)
                 {
-                    if (obj.Type == ObjectType.RADDocSheetStructWindow)
+                    if (obj.Type == ObjectType.igSheetWindow)
                     {
                         SheetWindow oDocWin = (SheetWindow)obj;
                         oDocWin.Repaint();

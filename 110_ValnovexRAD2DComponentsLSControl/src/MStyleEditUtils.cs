@@ -358,17 +358,17 @@ namespace Valnovex.RAD2D.Components.LSControl
 
             switch (objDoc.DistanceUnit)
             {
-                case ReadoutUnitConstants.igDistanceMeter:
-                case ReadoutUnitConstants.igDistanceCentimeter:
-                case ReadoutUnitConstants.igDistanceMillimeter:
+                case ReadoutUnitConstants.igunitDistanceMeter:
+                case ReadoutUnitConstants.igunitDistanceCentimeter:
+                case ReadoutUnitConstants.igunitDistanceMillimeter:
                 case ReadoutUnitConstants.igDistanceMicron:
-                case ReadoutUnitConstants.igDistanceKilometer:
-                case ReadoutUnitConstants.igDistanceInch:
-                case ReadoutUnitConstants.igDistanceFoot:
-                case ReadoutUnitConstants.igDistanceYard:
-                case ReadoutUnitConstants.igDistanceMile:
+                case ReadoutUnitConstants.igunitDistanceKilometer:
+                case ReadoutUnitConstants.igunitDistanceInch:
+                case ReadoutUnitConstants.igunitDistanceFoot:
+                case ReadoutUnitConstants.igunitDistanceYard:
+                case ReadoutUnitConstants.igunitDistanceMile:
                 case ReadoutUnitConstants.igDistanceNauticalMile:
-                case ReadoutUnitConstants.igDistanceNanometer:
+                case ReadoutUnitConstants.igunitDistanceNanometer:
                 case ReadoutUnitConstants.igDistancePicometer:
                 case ReadoutUnitConstants.igDistanceDecimeter:
                 case ReadoutUnitConstants.igDistanceDecameter:
@@ -382,92 +382,92 @@ namespace Valnovex.RAD2D.Components.LSControl
                     // having the same numeric value in the JControls enum; a secondary unit of
                     // igNone keeps the control to one unit.
                     ue.PrimaryUnit = (Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants)objDoc.DistanceUnit;
-                    ue.SecondaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igNone;
+                    ue.SecondaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igunitNotSet;
                     break;
                 // Compound readouts split into two simple units; for example, igUnitCentimeterInch
                 // shows centimeters as the primary unit and inches as the secondary.
                 case ReadoutUnitConstants.igUnitCentimeterInch:
-                    ue.PrimaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igDistanceCentimeter;
-                    ue.SecondaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igDistanceInch;
+                    ue.PrimaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igunitDistanceCentimeter;
+                    ue.SecondaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igunitDistanceInch;
                     break;
                 case ReadoutUnitConstants.igUnitVariableMM:
                     ue.PrimaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igDistanceMicron;
-                    ue.SecondaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igDistanceMillimeter;
+                    ue.SecondaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igunitDistanceMillimeter;
                     break;
                 case ReadoutUnitConstants.igUnitVariableE:
                     ue.PrimaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igDistancePicometer;
-                    ue.SecondaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igDistanceNanometer;
+                    ue.SecondaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igunitDistanceNanometer;
                     break;
                 // Any unit not listed above falls back to inches with no secondary unit.
                 default:
-                    ue.PrimaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igDistanceInch;
-                    ue.SecondaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igNone;
+                    ue.PrimaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igunitDistanceInch;
+                    ue.SecondaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igunitNotSet;
                     break;
             }
 
             // Only decimal and fraction modes are handled; for any other mode the control keeps
             // its previous Mode, Precision and Denominator.
-            if (objDoc.DistanceUnitMode == ReadoutUnitModeConstants.igDecimal)
+            if (objDoc.DistanceUnitMode == ReadoutUnitModeConstants.igunitDecimalMode)
             {
-                ue.Mode = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitModeConstants.igDecimal;
+                ue.Mode = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitModeConstants.igunitDecimalMode;
 
                 // Maps the precision constant to a digit count, so igPrecThree gives 3 decimal
                 // places; a constant not listed here leaves Precision as it was.
                 switch (objDoc.DistanceDecimalPrecision)
                 {
-                    case PrecisionConstants.igPrecNone:
+                    case PrecisionConstants.igPrecisionOnes:
                         ue.Precision = 0;
                         break;
-                    case PrecisionConstants.igPrecOne:
+                    case PrecisionConstants.igPrecisionTenths:
                         ue.Precision = 1;
                         break;
-                    case PrecisionConstants.igPrecTwo:
+                    case PrecisionConstants.igPrecisionHundredths:
                         ue.Precision = 2;
                         break;
-                    case PrecisionConstants.igPrecThree:
+                    case PrecisionConstants.igPrecisionThousandths:
                         ue.Precision = 3;
                         break;
-                    case PrecisionConstants.igPrecFour:
+                    case PrecisionConstants.igPrecisionTenThousandths:
                         ue.Precision = 4;
                         break;
-                    case PrecisionConstants.igPrecFive:
+                    case PrecisionConstants.igPrecisionHundredThousandths:
                         ue.Precision = 5;
                         break;
-                    case PrecisionConstants.igPrecSix:
+                    case PrecisionConstants.igPrecisionMillionths:
                         ue.Precision = 6;
                         break;
-                    case PrecisionConstants.igPrecSeven:
+                    case PrecisionConstants.igPrecisionTenMillionths:
                         ue.Precision = 7;
                         break;
                 }
             }
-            else if (objDoc.DistanceUnitMode == ReadoutUnitModeConstants.igFraction)
+            else if (objDoc.DistanceUnitMode == ReadoutUnitModeConstants.igunitFractionalMode)
             {
-                ue.Mode = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitModeConstants.igFraction;
+                ue.Mode = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitModeConstants.igunitFractionalMode;
 
                 // Maps the fractional constant to a denominator, so igFrac_1_16 gives 16 and
                 // igPrecNone gives 1; a constant not listed here leaves Denominator unchanged.
                 switch (objDoc.DistanceFractionalPrecision)
                 {
-                    case PrecisionConstants.igPrecNone:
+                    case PrecisionConstants.igPrecisionOnes:
                         ue.Denominator = 1;
                         break;
-                    case PrecisionConstants.igFrac_1_2:
+                    case PrecisionConstants.igPrecisionHalves:
                         ue.Denominator = 2;
                         break;
-                    case PrecisionConstants.igFrac_1_4:
+                    case PrecisionConstants.igPrecisionQuarters:
                         ue.Denominator = 4;
                         break;
-                    case PrecisionConstants.igFrac_1_8:
+                    case PrecisionConstants.igPrecisionEighths:
                         ue.Denominator = 8;
                         break;
-                    case PrecisionConstants.igFrac_1_16:
+                    case PrecisionConstants.igPrecisionSixteenths:
                         ue.Denominator = 16;
                         break;
-                    case PrecisionConstants.igFrac_1_32:
+                    case PrecisionConstants.igPrecisionThirtySecondths:
                         ue.Denominator = 32;
                         break;
-                    case PrecisionConstants.igFrac_1_64:
+                    case PrecisionConstants.igPrecisionSixtyFourths:
                         ue.Denominator = 64;
                         break;
                 }
@@ -491,11 +491,11 @@ namespace Valnovex.RAD2D.Components.LSControl
 
             switch (objDoc.AngleUnit)
             {
-                case ReadoutUnitConstants.igAngleDegree:
-                case ReadoutUnitConstants.igAngleRadian:
-                case ReadoutUnitConstants.igAngleGrad:
-                case ReadoutUnitConstants.igAngleMinute:
-                case ReadoutUnitConstants.igAngleSecond:
+                case ReadoutUnitConstants.igunitAngleDegree:
+                case ReadoutUnitConstants.igunitAngleRadian:
+                case ReadoutUnitConstants.igunitAngleGradian:
+                case ReadoutUnitConstants.igunitAngleMinute:
+                case ReadoutUnitConstants.igunitAngleSecond:
                 case ReadoutUnitConstants.igAngleMillesimal:
                 case ReadoutUnitConstants.igAngleNatoMil:
                 case ReadoutUnitConstants.igAngleSoviet:
@@ -503,12 +503,12 @@ namespace Valnovex.RAD2D.Components.LSControl
                     // As with distances, the cast relies on these members having the same numeric
                     // values in both enums.
                     ue.PrimaryUnit = (Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants)objDoc.AngleUnit;
-                    ue.SecondaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igNone;
+                    ue.SecondaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igunitNotSet;
                     break;
-                case ReadoutUnitConstants.igAngleDegreeMinSec:
-                    ue.PrimaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igAngleDegree;
-                    ue.SecondaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igAngleMinute;
-                    ue.TertiaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igAngleSecond;
+                case ReadoutUnitConstants.igunitAngleDegreeMinuteSecond:
+                    ue.PrimaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igunitAngleDegree;
+                    ue.SecondaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igunitAngleMinute;
+                    ue.TertiaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igunitAngleSecond;
                     break;
                 case ReadoutUnitConstants.igAngleNatoMilSoviet:
                     ue.PrimaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igAngleNatoMil;
@@ -517,8 +517,8 @@ namespace Valnovex.RAD2D.Components.LSControl
                     break;
                 // Any angle unit not listed falls back to degrees alone.
                 default:
-                    ue.PrimaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igAngleDegree;
-                    ue.SecondaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igNone;
+                    ue.PrimaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igunitAngleDegree;
+                    ue.SecondaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igunitNotSet;
                     break;
             }
         }
@@ -545,72 +545,72 @@ namespace Valnovex.RAD2D.Components.LSControl
 
             cbo.UnitType = 1;
             cbo.LeadingZero = true;
-            cbo.PrimaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igDistanceInch;
-            cbo.SecondaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igNone;
+            cbo.PrimaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igunitDistanceInch;
+            cbo.SecondaryUnit = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitConstants.igunitNotSet;
 
             // When this is off, Mode, Precision and Denominator keep whatever values the combo
             // already had.
             if (objApp.UseDocumentUnitsInWeightDropDown)
             {
-                if (objApp.ActiveDocument.DistanceUnitMode == ReadoutUnitModeConstants.igDecimal)
+                if (objApp.ActiveDocument.DistanceUnitMode == ReadoutUnitModeConstants.igunitDecimalMode)
                 {
-                    cbo.Mode = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitModeConstants.igDecimal;
+                    cbo.Mode = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitModeConstants.igunitDecimalMode;
 
                     switch (objApp.ActiveDocument.DistanceDecimalPrecision)
                     {
-                        case PrecisionConstants.igPrecNone:
+                        case PrecisionConstants.igPrecisionOnes:
                             cbo.Precision = 0;
                             break;
-                        case PrecisionConstants.igPrecOne:
+                        case PrecisionConstants.igPrecisionTenths:
                             cbo.Precision = 1;
                             break;
-                        case PrecisionConstants.igPrecTwo:
+                        case PrecisionConstants.igPrecisionHundredths:
                             cbo.Precision = 2;
                             break;
-                        case PrecisionConstants.igPrecThree:
+                        case PrecisionConstants.igPrecisionThousandths:
                             cbo.Precision = 3;
                             break;
-                        case PrecisionConstants.igPrecFour:
+                        case PrecisionConstants.igPrecisionTenThousandths:
                             cbo.Precision = 4;
                             break;
-                        case PrecisionConstants.igPrecFive:
+                        case PrecisionConstants.igPrecisionHundredThousandths:
                             cbo.Precision = 5;
                             break;
-                        case PrecisionConstants.igPrecSix:
+                        case PrecisionConstants.igPrecisionMillionths:
                             cbo.Precision = 6;
                             break;
-                        case PrecisionConstants.igPrecSeven:
+                        case PrecisionConstants.igPrecisionTenMillionths:
                             cbo.Precision = 7;
                             break;
                     }
                 }
-                else if (objApp.ActiveDocument.DistanceUnitMode == ReadoutUnitModeConstants.igFraction)
+                else if (objApp.ActiveDocument.DistanceUnitMode == ReadoutUnitModeConstants.igunitFractionalMode)
                 {
-                    cbo.Mode = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitModeConstants.igFraction;
+                    cbo.Mode = Valnovex.RAD2D.MacroControls.JControls.JControls_ReadoutUnitModeConstants.igunitFractionalMode;
 
                     // igFrac_1_4 gives a denominator of 4; constants not listed leave Denominator
                     // unchanged.
                     switch (objApp.ActiveDocument.DistanceFractionalPrecision)
                     {
-                        case PrecisionConstants.igPrecNone:
+                        case PrecisionConstants.igPrecisionOnes:
                             cbo.Denominator = 1;
                             break;
-                        case PrecisionConstants.igFrac_1_2:
+                        case PrecisionConstants.igPrecisionHalves:
                             cbo.Denominator = 2;
                             break;
-                        case PrecisionConstants.igFrac_1_4:
+                        case PrecisionConstants.igPrecisionQuarters:
                             cbo.Denominator = 4;
                             break;
-                        case PrecisionConstants.igFrac_1_8:
+                        case PrecisionConstants.igPrecisionEighths:
                             cbo.Denominator = 8;
                             break;
-                        case PrecisionConstants.igFrac_1_16:
+                        case PrecisionConstants.igPrecisionSixteenths:
                             cbo.Denominator = 16;
                             break;
-                        case PrecisionConstants.igFrac_1_32:
+                        case PrecisionConstants.igPrecisionThirtySecondths:
                             cbo.Denominator = 32;
                             break;
-                        case PrecisionConstants.igFrac_1_64:
+                        case PrecisionConstants.igPrecisionSixtyFourths:
                             cbo.Denominator = 64;
                             break;
                     }

@@ -15,6 +15,8 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace Valnovex.RAD2D.Components.LSControl
 {
+    using TextBox = System.Windows.Forms.TextBox;
+
     /// <summary>
     /// The code-analysis warning about owning disposable fields is suppressed for the class, so
     /// Dispose releases only the designer components container.
@@ -131,17 +133,17 @@ namespace Valnovex.RAD2D.Components.LSControl
                 this.comboBoxUnits.Items.Clear();
                 var resourceValue = MStyleEditUtils.GetResourceString(MStyleEditUtils.IDS_PAPER);
                 this.comboBoxUnits.Items.Insert(MStyleEditUtils.PaperIndex, resourceValue);
-                MStyleEditUtils.iComboUnitsData[MStyleEditUtils.PaperIndex] = StyleUnitsConstants.PAPER;
+                MStyleEditUtils.iComboUnitsData[MStyleEditUtils.PaperIndex] = StyleUnitsConstants.igPaperStyleUnits;
                 resourceValue = MStyleEditUtils.GetResourceString(MStyleEditUtils.IDS_WORLD);
                 this.comboBoxUnits.Items.Insert(MStyleEditUtils.WorldIndex, resourceValue);
-                MStyleEditUtils.iComboUnitsData[MStyleEditUtils.WorldIndex] = StyleUnitsConstants.WORLD;
+                MStyleEditUtils.iComboUnitsData[MStyleEditUtils.WorldIndex] = StyleUnitsConstants.igWorldStyleUnits;
                 // View is offered only when the style already uses View units, so from here a
                 // style can be switched only between Paper and World.
-                if (m_objFillStyle.Units == StyleUnitsConstants.VIEW)
+                if (m_objFillStyle.Units == StyleUnitsConstants.igViewStyleUnits)
                 {
                     resourceValue = MStyleEditUtils.GetResourceString(MStyleEditUtils.IDS_VIEW);
                     this.comboBoxUnits.Items.Insert(MStyleEditUtils.ViewIndex, resourceValue);
-                    MStyleEditUtils.iComboUnitsData[MStyleEditUtils.ViewIndex] = StyleUnitsConstants.VIEW;
+                    MStyleEditUtils.iComboUnitsData[MStyleEditUtils.ViewIndex] = StyleUnitsConstants.igViewStyleUnits;
                 }
 
                 MStyleEditUtils.LoadDistanceEdit(this.igrUnitEditSpacing, m_oDocument);
@@ -436,13 +438,13 @@ namespace Valnovex.RAD2D.Components.LSControl
             {
                 switch (m_objFillStyle.Units)
                 {
-                    case StyleUnitsConstants.PAPER:
+                    case StyleUnitsConstants.igPaperStyleUnits:
                         this.comboBoxUnits.SelectedIndex = MStyleEditUtils.PaperIndex;
                         break;
-                    case StyleUnitsConstants.WORLD:
+                    case StyleUnitsConstants.igWorldStyleUnits:
                         this.comboBoxUnits.SelectedIndex = MStyleEditUtils.WorldIndex;
                         break;
-                    case StyleUnitsConstants.VIEW:
+                    case StyleUnitsConstants.igViewStyleUnits:
                         this.comboBoxUnits.SelectedIndex = MStyleEditUtils.ViewIndex;
                         break;
                     default:

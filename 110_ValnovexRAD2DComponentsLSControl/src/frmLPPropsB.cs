@@ -166,17 +166,17 @@ namespace Valnovex.RAD2D.Components.LSControl
             // constant in step for cboUnits_Click and DisplayProps.
             String str = MStyleEditUtils.GetResourceString(MStyleEditUtils.IDS_PAPER);
             cboUnits.Items.Insert(MStyleEditUtils.PaperIndex, str);
-            MStyleEditUtils.iComboUnitsData[MStyleEditUtils.PaperIndex] = StyleUnitsConstants.siPaperUnits;
+            MStyleEditUtils.iComboUnitsData[MStyleEditUtils.PaperIndex] = StyleUnitsConstants.igPaperStyleUnits;
 
             str = MStyleEditUtils.GetResourceString(MStyleEditUtils.IDS_WORLD);
             cboUnits.Items.Insert(MStyleEditUtils.WorldIndex, str);
-            MStyleEditUtils.iComboUnitsData[MStyleEditUtils.WorldIndex] = StyleUnitsConstants.siWorldUnits;
+            MStyleEditUtils.iComboUnitsData[MStyleEditUtils.WorldIndex] = StyleUnitsConstants.igWorldStyleUnits;
 
-            if (m_oLinearPattern.Units == StyleUnitsConstants.siViewUnits)
+            if (m_oLinearPattern.Units == StyleUnitsConstants.igViewStyleUnits)
             {
                 str = MStyleEditUtils.GetResourceString(MStyleEditUtils.IDS_VIEW);
                 cboUnits.Items.Insert(MStyleEditUtils.ViewIndex, str);
-                MStyleEditUtils.iComboUnitsData[MStyleEditUtils.ViewIndex] = StyleUnitsConstants.siViewUnits;
+                MStyleEditUtils.iComboUnitsData[MStyleEditUtils.ViewIndex] = StyleUnitsConstants.igViewStyleUnits;
             }
 
             MStyleEditUtils.LoadPointStylesToCBO(this.cboPointStyle, m_oDocument, m_bEnabled);
@@ -248,15 +248,15 @@ namespace Valnovex.RAD2D.Components.LSControl
                 //  Show the current Units choice.
                 switch (m_oLinearPattern.Units)
                 {
-                    case StyleUnitsConstants.siPaperUnits:
+                    case StyleUnitsConstants.igPaperStyleUnits:
                         cboUnits.SelectedIndex = MStyleEditUtils.PaperIndex;
                         break;
 
-                    case StyleUnitsConstants.siWorldUnits:
+                    case StyleUnitsConstants.igWorldStyleUnits:
                         cboUnits.SelectedIndex = MStyleEditUtils.WorldIndex;
                         break;
 
-                    case StyleUnitsConstants.siViewUnits:
+                    case StyleUnitsConstants.igViewStyleUnits:
                         cboUnits.SelectedIndex = MStyleEditUtils.ViewIndex;
                         break;
 

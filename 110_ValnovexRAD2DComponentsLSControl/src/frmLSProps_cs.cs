@@ -144,15 +144,15 @@ namespace Valnovex.RAD2D.Components.LSControl
 			cboUnits.Items.Clear();
 			string sUnits = MStyleEditUtils.GetResourceString(MStyleEditUtils.IDS_PAPER);
 			cboUnits.Items.Insert(MStyleEditUtils.PaperIndex, sUnits);
-			MStyleEditUtils.iComboUnitsData[MStyleEditUtils.PaperIndex] = StyleUnitsConstants.RAD2D_PAPER_UNITS;
+			MStyleEditUtils.iComboUnitsData[MStyleEditUtils.PaperIndex] = StyleUnitsConstants.igPaperStyleUnits;
 			sUnits = MStyleEditUtils.GetResourceString(MStyleEditUtils.IDS_WORLD);
 			cboUnits.Items.Insert(MStyleEditUtils.WorldIndex, sUnits);
-			MStyleEditUtils.iComboUnitsData[MStyleEditUtils.WorldIndex] = StyleUnitsConstants.RAD2D_WORLD_UNITS;
-			if (m_oLinearStyle.Units == StyleUnitsConstants.RAD2D_VIEW_UNITS)
+			MStyleEditUtils.iComboUnitsData[MStyleEditUtils.WorldIndex] = StyleUnitsConstants.igWorldStyleUnits;
+			if (m_oLinearStyle.Units == StyleUnitsConstants.igViewStyleUnits)
 			{
 				sUnits = MStyleEditUtils.GetResourceString(MStyleEditUtils.IDS_VIEW);
 				cboUnits.Items.Insert(MStyleEditUtils.ViewIndex, sUnits);
-				MStyleEditUtils.iComboUnitsData[MStyleEditUtils.ViewIndex] = StyleUnitsConstants.RAD2D_VIEW_UNITS;
+				MStyleEditUtils.iComboUnitsData[MStyleEditUtils.ViewIndex] = StyleUnitsConstants.igViewStyleUnits;
 			}
 
 			MStyleEditUtils.LoadLinearPatternsToCBO(m_oDocument, cboLinearPattern, m_bEnabled);
@@ -229,13 +229,13 @@ namespace Valnovex.RAD2D.Components.LSControl
 
 			switch (m_oLinearStyle.Units)
 			{
-				case StyleUnitsConstants.RAD2D_PAPER_UNITS:
+				case StyleUnitsConstants.igPaperStyleUnits:
 					cboUnits.SelectedIndex = MStyleEditUtils.PaperIndex;
 					break;
-				case StyleUnitsConstants.RAD2D_WORLD_UNITS:
+				case StyleUnitsConstants.igWorldStyleUnits:
 					cboUnits.SelectedIndex = MStyleEditUtils.WorldIndex;
 					break;
-				case StyleUnitsConstants.RAD2D_VIEW_UNITS:
+				case StyleUnitsConstants.igViewStyleUnits:
 					cboUnits.SelectedIndex = MStyleEditUtils.ViewIndex;
 					break;
 				default:
@@ -622,7 +622,7 @@ namespace Valnovex.RAD2D.Components.LSControl
 		private void btnAddComp_Click(object sender, System.EventArgs e)
 		{
 			double lWidth = 0;
-			StyleUnitsConstants lUnits = StyleUnitsConstants.RAD2D_WORLD_UNITS;
+			StyleUnitsConstants lUnits = StyleUnitsConstants.igWorldStyleUnits;
 
 			lWidth = m_oLinearStyle.Width;
 			lUnits = m_oLinearStyle.Units;

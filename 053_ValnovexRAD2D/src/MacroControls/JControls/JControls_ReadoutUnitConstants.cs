@@ -105,5 +105,11 @@ namespace Valnovex.RAD2D.MacroControls.JControls
 		jControls_ReadoutUnitArea1DecDecimeter = 133,
 		jControls_ReadoutUnitArea1DecMicrometer = 134,
 		jControls_ReadoutUnitArea2DecCentimeter = 135,
+		// Units 110's style editor hands to its unit controls; the numbers of Valnovex.RAD2D.ReadoutUnitConstants.
+		igDistanceMicron = 3001,
+		igDistancePicometer = 3003,
+		igAngleNatoMil = 3016,
+		igAngleSoviet = 3017,
+		igAngleSwedish = 3018,
 	}
 }

@@ -1,6 +1,6 @@
 /*
  * Puts the unit edit box in the forms toolbox by deriving from AxigrUnitEdit, as igrUnitComboBox
- * does for the combo box. Everything is the base's; Mode and PrimaryUnit are declared again in this
+ * does for the combo box. Everything is the base's; Mode and the three units are declared again in this
  * namespace's enumerations, cast by numeric value to and from the interop ones.
  */
 using System.ComponentModel;
@@ -24,6 +24,20 @@ namespace Valnovex.RAD2D.MacroControls.JControls
         {
             get { return (JControls_ReadoutUnitConstants)(base.PrimaryUnit); }
             set { base.PrimaryUnit = (Valnovex.RAD2D.Interop.MacroControls.JControls.ReadoutUnitConstants)value; }
+        }
+
+        [DispId(8), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new JControls_ReadoutUnitConstants SecondaryUnit
+        {
+            get { return (JControls_ReadoutUnitConstants)(base.SecondaryUnit); }
+            set { base.SecondaryUnit = (Valnovex.RAD2D.Interop.MacroControls.JControls.ReadoutUnitConstants)value; }
+        }
+
+        [DispId(9), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new JControls_ReadoutUnitConstants TertiaryUnit
+        {
+            get { return (JControls_ReadoutUnitConstants)(base.TertiaryUnit); }
+            set { base.TertiaryUnit = (Valnovex.RAD2D.Interop.MacroControls.JControls.ReadoutUnitConstants)value; }
         }
     }
 }
