@@ -14,13 +14,11 @@ using Valnovex.Spel.BO;
 using Valnovex.Spel.BO.Common;
 using Valnovex.Spel.OutOfDateUtility.Common;
 using Valnovex.Spel.ProgressBar;
-using Valnovex.Spel.SpelItems;
 using Valnovex.Spel.WPF.Utilities;
+using Valnovex.Spel.SpelItems;
 using WelleLia;
-using InteropISPClientData3V2;
 using InteropISPGraphicLib;
 using InteropSPELGraphicClient;
-using InteropVBA;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -134,7 +132,7 @@ namespace Valnovex.Spel.OutOfDateUtility
         public OutOfDateAnalyzer(OperationNotifier progressBar)
         {
             _graphicClient = new GraphicClientClass();
-            _appMgr = Factory.GetAppMgr();
+            _appMgr = ApplicationManager.Factory.GetAppMgr();
             _connectionID = _appMgr.ConnectionID;
             // The ICommon business object supplies the data pile, whose CodelistVersion and
             // FormatVersion the select list and unit checks compare against.
@@ -938,7 +936,7 @@ namespace Valnovex.Spel.OutOfDateUtility
         {
             if (_progressBar != null)
             {
-                if (_progressBar.Status == OperationStatus.Canceling)
+                if (_progressBar.Status == OperationStatus.Canceled)
                 {
                     throw new OperationCanceledException();
                 }

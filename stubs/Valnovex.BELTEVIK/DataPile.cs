@@ -109,7 +109,7 @@ namespace Valnovex.BELTEVIK.StandIn
         /// <summary>None: the stand-in plant has no projects.</summary>
         public ISPItem ActiveProject => null;
         public ISPItem ThePlant => throw new NotSupportedException();
-        public ISPEnumAttLists ISPEnumAttLists => throw new NotSupportedException();
+        public ISPEnumAttLists ISPEnumAttLists => new PlantEnumAttLists();
         /// <summary>The plant's views: each table or view of the plant, by its name.</summary>
         public ISPTPViews ISPTPViews => new PlantViews();
         public ISPItemRelationships Relationships => new PlantRelationships();
