@@ -59,6 +59,28 @@ namespace Spel.Tests
         }
 
         [Fact]
+        public void DialogBarLoaderHostsTheStyleEditorPanelAndPassesTheBarOn()
+        {
+            using (var loader = new RadDialogBarLoader())
+            {
+                Assert.True(loader.InitializeAssembly("Spel", "Valnovex.RAD2D.Components.LSControl.LSEditControl"));
+                var panel = (Control)loader.GetManagedServer();
+                Assert.Equal("LSEditControl", panel.GetType().Name);
+                // The panel has no preferred layout of its own: the loader's defaults.
+                Assert.Equal(0, loader.PreferredWidth);
+                Assert.Equal(Valnovex.RAD2D.MacroControls.CmdCtrl.DockingConstants.dckLeftFullWindow, loader.PreferredDockState);
+                object bar = "bar";
+                loader.SetDialogBarControl(ref bar);
+                int x = 300, y = 500;
+                loader.ResizeLayout(ref x, ref y);
+                Assert.Equal(panel.Size, loader.Size);
+                loader.UnloadAssembly();
+                Assert.Null(loader.GetManagedServer());
+                Assert.True(panel.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void AWrongClassNameShowsItsMessageAndFails()
         {
             string caption = null, message = null;
