@@ -933,14 +933,19 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
         /// <summary>
         /// The events of _IBridgeNetPrivateEvents_Event, also forwarded to the COM object.
         /// </summary>
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IBridgeNetPrivateEvents_ExitInstanceEventHandler ExitInstance;
 
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IBridgeNetPrivateEvents_DocumentCloseEventHandler DocumentClose;
 
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IBridgeNetPrivateEvents_DocumentSaveAsEventHandler DocumentSaveAs;
 
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IBridgeNetPrivateEvents_RADNotifyDeleteEventHandler RADNotifyDelete;
 
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _IBridgeNetPrivateEvents_SheetDeleteEventHandler SheetDelete;
     }
 }

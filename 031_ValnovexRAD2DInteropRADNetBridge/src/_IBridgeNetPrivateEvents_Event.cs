@@ -9,7 +9,7 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
 {
     [ComEventInterface(typeof(_IBridgeNetPrivateEvents), typeof(_IBridgeNetPrivateEvents_EventProvider))]
     [TypeLibType(TypeLibTypeFlags.FHidden)]
-    [ComVisible(false)]
+    [ComVisible(false), Guid("2B6A3C1E-5D0F-4E8A-9C41-7E2F0B9D3A55")]
     public interface _IBridgeNetPrivateEvents_Event
     {
         event _IBridgeNetPrivateEvents_ExitInstanceEventHandler ExitInstance;

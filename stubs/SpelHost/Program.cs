@@ -5,7 +5,7 @@
  * arguments converted to the parameter types, and prints what each call returns.
  * --plant FILE first opens that plant file as the data pile the host hands to what asks for one.
  * As the host does, it starts the managed side with SPELStarter.Starter's Initialize and ends it
- * with UnInstall.
+ * with UnInstall. An argument @engine passes the 2D engine stand-in's application object (one a run).
  * Usage: mono SpelHost.exe [--plant FILE] <ProgId-or-class> [Member[=arg,arg...]]...
  */
 using System;
@@ -133,8 +133,11 @@ namespace SpelHost
             return type == typeof(string) || type == typeof(object) || type.IsEnum || typeof(IConvertible).IsAssignableFrom(type);
         }
 
+        private static object s_oEngine;
+
         private static object Convert(string text, Type type)
         {
+            if (text == "@engine") return s_oEngine ?? (s_oEngine = new Valnovex.RAD2D.Interop.RAD2D.StandIns.EngineApplication());
             if (type == typeof(string) || type == typeof(object)) return text;
             if (type.IsEnum) return Enum.Parse(type, text, true);
             return System.Convert.ChangeType(text, type, CultureInfo.InvariantCulture);

@@ -1,0 +1,181 @@
+/*
+ * Stand-in for the native 2D drawing engine: the 2D elements of a sheet (lines, circles, text
+ * boxes), the collections that place them, and a document's select set. An element writes itself
+ * as one line of the document's file (see EngineDocument.Load).
+ */
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+
+namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
+{
+    /// <summary>A sheet's elements of one kind, in the order they were placed; items count from 1.</summary>
+    public abstract class EngineElements<T> : EngineObject, IEnumerable where T : EngineObject
+    {
+        protected EngineElements(EngineSheet sheet)
+        {
+            App = sheet.App;
+            Doc = sheet.Doc;
+            OnSheet = sheet;
+        }
+
+        internal List<T> Items { get { return OnSheet.Elements.OfType<T>().ToList(); } }
+        public object Application { get { return App; } }
+        public int Count { get { return Items.Count; } }
+
+        public IEnumerator GetEnumerator()
+        {
+            return Items.GetEnumerator();
+        }
+
+        protected T Item(object index)
+        {
+            return Items[Convert.ToInt32(index) - 1];
+        }
+    }
+
+    public partial class EngineLines2d : EngineElements<EngineLine2d>, Lines2d
+    {
+        internal EngineLines2d(EngineSheet sheet) : base(sheet) { }
+
+        public Sheet Parent { get { return OnSheet; } }
+        public Line2d this[object index] { get { return Item(index); } }
+
+        public Line2d AddBy2Points(double X1, double Y1, double X2, double Y2)
+        {
+            return OnSheet.Place(new EngineLine2d { X1 = X1, Y1 = Y1, X2 = X2, Y2 = Y2 });
+        }
+    }
+
+    public partial class EngineLine2d : EngineObject, Line2d
+    {
+        internal double X1, Y1, X2, Y2;
+
+        public ObjectType Type { get { return ObjectType.igLine2d; } }
+        public string Layer { get; set; } = "Default";
+        public double Length { get { return Math.Sqrt((X2 - X1) * (X2 - X1) + (Y2 - Y1) * (Y2 - Y1)); } set { throw Unused(); } }
+        public string get_Key(bool arg0) { return RoadMap; }
+        public void GetStartPoint(ref double x, ref double y) { x = X1; y = Y1; }
+        public void GetEndPoint(ref double x, ref double y) { x = X2; y = Y2; }
+        public void SetStartPoint(double x, double y) { X1 = x; Y1 = y; }
+        public void SetEndPoint(double x, double y) { X2 = x; Y2 = y; }
+
+        public override string ToString()
+        {
+            return string.Format(CultureInfo.InvariantCulture, "line {0} {1} {2} {3}", X1, Y1, X2, Y2);
+        }
+    }
+
+    public partial class EngineCircles2d : EngineElements<EngineCircle2d>, Circles2d
+    {
+        internal EngineCircles2d(EngineSheet sheet) : base(sheet) { }
+
+        public Sheet Parent { get { return OnSheet; } }
+        public Circle2d this[object index] { get { return Item(index); } }
+
+        public Circle2d AddByCenterRadius(double x, double y, double radius)
+        {
+            return OnSheet.Place(new EngineCircle2d { X = x, Y = y, Radius = radius });
+        }
+    }
+
+    public partial class EngineCircle2d : EngineObject, Circle2d
+    {
+        internal double X, Y;
+
+        public ObjectType Type { get { return ObjectType.igCircle2d; } }
+        public string Layer { get; set; } = "Default";
+        public double Radius { get; set; }
+        public double Diameter { get { return 2 * Radius; } set { Radius = value / 2; } }
+        public string get_Key(bool arg0) { return RoadMap; }
+        public void GetCenterPoint(ref double x, ref double y) { x = X; y = Y; }
+        public void SetCenterPoint(double x, double y) { X = x; Y = y; }
+
+        public override string ToString()
+        {
+            return string.Format(CultureInfo.InvariantCulture, "circle {0} {1} {2}", X, Y, Radius);
+        }
+    }
+
+    public partial class EngineTextBoxes : EngineElements<EngineTextBox>, TextBoxes
+    {
+        internal EngineTextBoxes(EngineSheet sheet) : base(sheet) { }
+
+        public object Parent { get { return OnSheet; } }
+        public TextBox this[object index] { get { return Item(index); } }
+
+        public TextBox Add(double x1, double y1, object z1)
+        {
+            return OnSheet.Place(new EngineTextBox { X = x1, Y = y1, Text = "" });
+        }
+    }
+
+    public partial class EngineTextBox : EngineObject, TextBox
+    {
+        internal double X, Y;
+
+        public ObjectType Type { get { return ObjectType.igTextBox; } }
+        public string Layer { get; set; } = "Default";
+        public string Text { get; set; }
+        public string get_Key(bool arg1) { return RoadMap; }
+        public void GetOrigin(ref double x, ref double y, ref double z) { x = X; y = Y; z = 0; }
+        public void SetOrigin(double x, double y, double z) { X = x; Y = y; }
+
+        public override string ToString()
+        {
+            return string.Format(CultureInfo.InvariantCulture, "text {0} {1} {2}", X, Y, Text);
+        }
+    }
+
+    /// <summary>The document's selection: the elements added, in order, each once.</summary>
+    public partial class EngineSelectSet : EngineObject, SelectSet
+    {
+        private readonly List<object> m_oItems = new List<object>();
+
+        internal EngineSelectSet(EngineDocument document)
+        {
+            App = document.App;
+            Doc = document;
+        }
+
+        public object Application { get { return App; } set { throw Unused(); } }
+        public Document Parent { get { return Doc; } set { throw Unused(); } }
+        public ObjectType Type { get { return ObjectType.igSelectSet; } set { throw Unused(); } }
+        public int Count { get { return m_oItems.Count; } set { throw Unused(); } }
+        public object this[object index] { get { return m_oItems[Convert.ToInt32(index) - 1]; } }
+        public object get__Item(object index) { return this[index]; }
+
+        public IEnumerator GetEnumerator()
+        {
+            return m_oItems.ToList().GetEnumerator();
+        }
+
+        public void Add(object Obj)
+        {
+            if (!m_oItems.Contains(Obj))
+            {
+                m_oItems.Add(Obj);
+            }
+        }
+
+        /// <summary>Removes an element, or the one at an index counted from 1.</summary>
+        public void Remove(object index)
+        {
+            if (index is int)
+            {
+                m_oItems.RemoveAt((int)index - 1);
+            }
+            else
+            {
+                m_oItems.Remove(index);
+            }
+        }
+
+        public void RemoveAll()
+        {
+            m_oItems.Clear();
+        }
+    }
+}

@@ -1,0 +1,369 @@
+/*
+ * Stand-in for the native 2D drawing engine (a host program that is not rebuilt): a plain managed
+ * application object that keeps its documents, sheets and 2D elements in memory and implements
+ * the engine's automation interfaces (Valnovex.RAD2D.Interop.RAD2D) with the members the jobs
+ * call; the others throw NotImplementedException (Unused.cs). A document saves to and opens from
+ * a plain text file, one sheet or element a line. Closing a document and deleting a sheet raise
+ * the engine's application events and the bridge's notifications (RADNetBridge.cs).
+ */
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+
+namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
+{
+    /// <summary>What every engine object knows: its application, document, sheet and id there.</summary>
+    public abstract class EngineObject
+    {
+        internal EngineRADApplication App;
+        internal EngineDocument Doc;
+        internal EngineSheet OnSheet;
+        internal int Id;
+
+        /// <summary>The object's key in its document: its sheet's key, a space and its id.</summary>
+        internal virtual string RoadMap { get { return OnSheet.Key + " " + Id; } }
+
+        protected static Exception Unused()
+        {
+            return new NotImplementedException("The 2D engine stand-in does not do this.");
+        }
+    }
+
+    /// <summary>
+    /// The engine's top-level application object: what the engine hands to the .NET API and what
+    /// its CLSID creates. The drawing object model hangs on its RADApplication.
+    /// </summary>
+    [Guid("5D1C0C1E-7A43-4E0B-9C55-2D0E6B1A4F21"), ClassInterface(ClassInterfaceType.None)]
+    public class EngineApplication
+    {
+        private readonly EngineRADApplication m_oRADApplication = new EngineRADApplication();
+
+        public Application RADApplication { get { return m_oRADApplication; } }
+    }
+
+    /// <summary>The engine's automation application: its documents and events.</summary>
+    public partial class EngineRADApplication : EngineObject, Application
+    {
+        private readonly EngineDocuments m_oDocuments;
+        private readonly EngineApplicationEvents m_oEvents = new EngineApplicationEvents();
+        /// <summary>The bridge attached to this application, told of closed documents and deleted sheets.</summary>
+        internal RADNetBridgeServer Bridge;
+
+        internal EngineRADApplication()
+        {
+            App = this;
+            m_oDocuments = new EngineDocuments(this);
+        }
+
+        public string _Name { get { return "RAD2D Engine"; } }
+        public string Name { get { return _Name; } }
+        public string Version { get { return "1.0"; } }
+        public object Application { get { return this; } }
+        public object Parent { get { return this; } }
+        public ObjectType Type { get { return ObjectType.igApplication; } }
+        public bool RunningAsRADControl { get { return false; } }
+        public Documents Documents { get { return m_oDocuments; } }
+        public Document ActiveDocument { get { return m_oDocuments.Active; } }
+        public SelectSet ActiveSelectSet { get { return m_oDocuments.Active == null ? null : m_oDocuments.Active.SelectSet; } set { throw Unused(); } }
+        public ApplicationEvents EventObject { get { return m_oEvents; } }
+        internal EngineApplicationEvents Events { get { return m_oEvents; } }
+    }
+
+    public partial class EngineDocuments : EngineObject, Documents
+    {
+        private static int s_iLastStorage;
+        internal readonly List<EngineDocument> Items = new List<EngineDocument>();
+        internal EngineDocument Active;
+
+        internal EngineDocuments(EngineRADApplication app)
+        {
+            App = app;
+        }
+
+        public object Application { get { return App; } set { throw Unused(); } }
+        public object Parent { get { return App; } set { throw Unused(); } }
+        public int Count { get { return Items.Count; } set { throw Unused(); } }
+
+        public Document this[object index]
+        {
+            get { return index is string ? Items.First(d => d.Name == (string)index) : Items[Convert.ToInt32(index) - 1]; }
+        }
+
+        public Document get__Item(object index)
+        {
+            return this[index];
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return Items.ToList().GetEnumerator();
+        }
+
+        /// <summary>A new document with one sheet, or with the sheets of the template file.</summary>
+        public Document Add(object unused, object templateFile, object Visible)
+        {
+            EngineDocument document = new EngineDocument(App, ++s_iLastStorage);
+            if (templateFile is string)
+            {
+                document.Load((string)templateFile);
+            }
+            else
+            {
+                document.AddSheet("Sheet1");
+            }
+            return Opened(document);
+        }
+
+        public Document Open(string fileName, object Visible)
+        {
+            if (!File.Exists(fileName))
+            {
+                throw new COMException("File not found: " + fileName, unchecked((int)0x80070002));
+            }
+            EngineDocument document = new EngineDocument(App, ++s_iLastStorage);
+            document.Load(fileName);
+            document.FullName = Path.GetFullPath(fileName);
+            return Opened(document);
+        }
+
+        private EngineDocument Opened(EngineDocument document)
+        {
+            Items.Add(document);
+            Active = document;
+            return document;
+        }
+
+        public void Close()
+        {
+            foreach (EngineDocument document in Items.ToList())
+            {
+                document.Close(false);
+            }
+        }
+    }
+
+    public partial class EngineDocument : EngineObject, Document
+    {
+        private readonly EngineSheets m_oSheets;
+        private readonly EngineSelectSet m_oSelectSet;
+        private int m_iLastId;
+        /// <summary>The document's storage pointer value, by which the bridge and the .NET API know it.</summary>
+        internal readonly int Storage;
+
+        internal EngineDocument(EngineRADApplication app, int storage)
+        {
+            App = app;
+            Doc = this;
+            Storage = storage;
+            m_oSheets = new EngineSheets(this);
+            m_oSelectSet = new EngineSelectSet(this);
+        }
+
+        internal override string RoadMap { get { return Storage.ToString(); } }
+        public object Application { get { return App; } }
+        public object Parent { get { return App.Documents; } }
+        public ObjectType Type { get { return ObjectType.igDocument; } }
+        public string FullName { get; set; }
+        public string Name { get { return FullName == null ? "Document" + Storage : System.IO.Path.GetFileName(FullName); } }
+        public string Path { get { return FullName == null ? "" : System.IO.Path.GetDirectoryName(FullName); } }
+        public Sheets Sheets { get { return m_oSheets; } }
+        public Sheet ActiveSheet { get { return m_oSheets.Active; } }
+        public SelectSet SelectSet { get { return m_oSelectSet; } }
+
+        internal int NextId()
+        {
+            return ++m_iLastId;
+        }
+
+        internal EngineSheet AddSheet(string name)
+        {
+            return (EngineSheet)m_oSheets.Add(name, null, null, null);
+        }
+
+        public void Save()
+        {
+            if (FullName == null)
+            {
+                throw new COMException("The document has no file name: use SaveAs.", unchecked((int)0x80004005));
+            }
+            Write(FullName);
+        }
+
+        public void SaveAs(string name)
+        {
+            Write(name);
+            FullName = System.IO.Path.GetFullPath(name);
+        }
+
+        /// <summary>
+        /// Asks the application's event sinks first (one may cancel), then drops the document and
+        /// tells the bridge and the sinks that it is closed.
+        /// </summary>
+        public void Close(bool saveFile)
+        {
+            bool cancel = false;
+            App.Events.Raise(sink => sink.BeforeDocumentClose(this, saveFile, out cancel));
+            if (cancel)
+            {
+                return;
+            }
+            if (saveFile)
+            {
+                Save();
+            }
+            EngineDocuments documents = (EngineDocuments)App.Documents;
+            documents.Items.Remove(this);
+            if (documents.Active == this)
+            {
+                documents.Active = documents.Items.LastOrDefault();
+            }
+            if (App.Bridge != null)
+            {
+                App.Bridge.OnDocumentClose(Storage);
+            }
+            App.Events.Raise(sink => sink.AfterDocumentClosed(FullName ?? Name));
+        }
+
+        private void Write(string fileName)
+        {
+            using (StreamWriter writer = new StreamWriter(fileName))
+            {
+                foreach (EngineSheet sheet in m_oSheets.Items)
+                {
+                    writer.WriteLine("sheet " + sheet.Name);
+                    foreach (EngineObject element in sheet.Elements)
+                    {
+                        writer.WriteLine(element.ToString());
+                    }
+                }
+            }
+        }
+
+        /// <summary>Reads the sheets and elements that Write wrote.</summary>
+        internal void Load(string fileName)
+        {
+            EngineSheet sheet = null;
+            foreach (string line in File.ReadAllLines(fileName))
+            {
+                string[] words = line.Split(new[] { ' ' }, 2);
+                string rest = words.Length > 1 ? words[1] : "";
+                Func<int, double> number = i => double.Parse(rest.Split(' ')[i], CultureInfo.InvariantCulture);
+                switch (words[0])
+                {
+                    case "sheet":
+                        sheet = AddSheet(rest);
+                        break;
+                    case "line":
+                        sheet.Lines2d.AddBy2Points(number(0), number(1), number(2), number(3));
+                        break;
+                    case "circle":
+                        sheet.Circles2d.AddByCenterRadius(number(0), number(1), number(2));
+                        break;
+                    case "text":
+                        sheet.TextBoxes.Add(number(0), number(1), null).Text = rest.Split(new[] { ' ' }, 3)[2];
+                        break;
+                }
+            }
+        }
+    }
+
+    public partial class EngineSheets : EngineObject, Sheets
+    {
+        internal readonly List<EngineSheet> Items = new List<EngineSheet>();
+        internal EngineSheet Active;
+
+        internal EngineSheets(EngineDocument document)
+        {
+            App = document.App;
+            Doc = document;
+        }
+
+        public object Application { get { return App; } }
+        public Document Parent { get { return Doc; } }
+        public int Count { get { return Items.Count; } }
+
+        public Sheet this[object index]
+        {
+            get { return index is string ? Items.First(s => s.Name == (string)index) : Items[Convert.ToInt32(index) - 1]; }
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return Items.ToList().GetEnumerator();
+        }
+
+        /// <summary>A new sheet at the end, named as asked or "Sheet" and its number.</summary>
+        public Sheet Add(string name, object sSectionName, object sSheetName, object sInsertAfter)
+        {
+            EngineSheet sheet = new EngineSheet(Doc, Doc.NextId());
+            sheet.Name = string.IsNullOrEmpty(name) ? "Sheet" + (Items.Count + 1) : name;
+            Items.Add(sheet);
+            Active = sheet;
+            return sheet;
+        }
+    }
+
+    public partial class EngineSheet : EngineObject, Sheet
+    {
+        /// <summary>The sheet's 2D elements, in the order they were placed.</summary>
+        internal readonly List<EngineObject> Elements = new List<EngineObject>();
+
+        internal EngineSheet(EngineDocument document, int id)
+        {
+            App = document.App;
+            Doc = document;
+            OnSheet = this;
+            Id = id;
+        }
+
+        internal override string RoadMap { get { return Key; } }
+        public string Key { get { return "S" + Id; } }
+        public string Name { get; set; }
+        public object Application { get { return App; } }
+        public object Parent { get { return Doc.Sheets; } }
+        public Document Document { get { return Doc; } }
+        public ObjectType Type { get { return ObjectType.igSheet; } }
+        public Lines2d Lines2d { get { return new EngineLines2d(this); } }
+        public Circles2d Circles2d { get { return new EngineCircles2d(this); } }
+        public TextBoxes TextBoxes { get { return new EngineTextBoxes(this); } }
+
+        internal T Place<T>(T element) where T : EngineObject
+        {
+            element.App = App;
+            element.Doc = Doc;
+            element.OnSheet = this;
+            element.Id = Doc.NextId();
+            Elements.Add(element);
+            return element;
+        }
+
+        /// <summary>
+        /// Asks the application's event sinks first (one may cancel), then drops the sheet with its
+        /// elements and tells the bridge.
+        /// </summary>
+        public void Delete()
+        {
+            bool cancel = false;
+            App.Events.Raise(sink => sink.BeforeSheetDelete(this, out cancel));
+            if (cancel)
+            {
+                return;
+            }
+            App.Events.Raise(sink => sink.SheetDeleting(this));
+            EngineSheets sheets = (EngineSheets)Doc.Sheets;
+            sheets.Items.Remove(this);
+            if (sheets.Active == this)
+            {
+                sheets.Active = sheets.Items.LastOrDefault();
+            }
+            if (App.Bridge != null)
+            {
+                App.Bridge.OnSheetDelete(Key, Doc.Storage);
+            }
+        }
+    }
+}

@@ -1,0 +1,393 @@
+// Stand-in for the native 2D drawing engine: the members of its automation interfaces that no job
+// calls. Each throws NotImplementedException (see Engine.cs). Generated from the interfaces.
+namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
+{
+    public partial class EngineRADApplication
+    {
+        public object ActiveWindow { get { throw Unused(); } }
+        public DynamicsDisplay2d AddDynamicsDisplay2d { get { throw Unused(); } }
+        public AddIns AddIns { get { throw Unused(); } }
+        public int ApplicationType { get { throw Unused(); } }
+        public StatusBar AppStatusBar { get { throw Unused(); } }
+        public bool BrowserDisplayed { get { throw Unused(); } }
+        public string Caption { get { throw Unused(); } set { throw Unused(); } }
+        public Commands Commands { get { throw Unused(); } }
+        public string CompanyName { get { throw Unused(); } }
+        public bool ConstraintShowCenterPoint { get { throw Unused(); } set { throw Unused(); } }
+        public bool ConstraintShowEndPoint { get { throw Unused(); } set { throw Unused(); } }
+        public bool ConstraintShowHorzVertical { get { throw Unused(); } set { throw Unused(); } }
+        public bool ConstraintShowIntersection { get { throw Unused(); } set { throw Unused(); } }
+        public bool ConstraintShowMidPoint { get { throw Unused(); } set { throw Unused(); } }
+        public bool ConstraintShowParallel { get { throw Unused(); } set { throw Unused(); } }
+        public bool ConstraintShowPerpendicular { get { throw Unused(); } set { throw Unused(); } }
+        public bool ConstraintShowPointOnElement { get { throw Unused(); } set { throw Unused(); } }
+        public bool ConstraintShowTangent { get { throw Unused(); } set { throw Unused(); } }
+        public LocateFilter CreateLocateFilter { get { throw Unused(); } }
+        public bool CTRLDragOverride { get { throw Unused(); } set { throw Unused(); } }
+        public DialogBars DialogBars { get { throw Unused(); } }
+        public bool DimensionCreateVisualCueMode { get { throw Unused(); } set { throw Unused(); } }
+        public bool DisplayAlerts { get { throw Unused(); } set { throw Unused(); } }
+        public bool DisplayDocumentFilesInRecentFiles { get { throw Unused(); } set { throw Unused(); } }
+        public bool DisplayRecentFiles { get { throw Unused(); } set { throw Unused(); } }
+        public int DisplayRecentFilesCount { get { throw Unused(); } set { throw Unused(); } }
+        public bool DisplaySymbolFilesInRecentFiles { get { throw Unused(); } set { throw Unused(); } }
+        public string Environment { get { throw Unused(); } set { throw Unused(); } }
+        public Environments Environments { get { throw Unused(); } }
+        public FilePropertiesTabConstants FilePropertiesDialogTabs { get { throw Unused(); } set { throw Unused(); } }
+        public string FLocACADReferences { get { throw Unused(); } set { throw Unused(); } }
+        public string FLocDocuments { get { throw Unused(); } set { throw Unused(); } }
+        public string FLocMacros { get { throw Unused(); } set { throw Unused(); } }
+        public string FLocMSTNReferences { get { throw Unused(); } set { throw Unused(); } }
+        public string FLocUserTemplates { get { throw Unused(); } set { throw Unused(); } }
+        public Fonts Fonts { get { throw Unused(); } }
+        public GeometryServices GeometryServices { get { throw Unused(); } }
+        public int Height { get { throw Unused(); } set { throw Unused(); } }
+        public int HWnd { get { throw Unused(); } set { throw Unused(); } }
+        public bool InplaceActive { get { throw Unused(); } set { throw Unused(); } }
+        public bool Interactive { get { throw Unused(); } set { throw Unused(); } }
+        public int Left { get { throw Unused(); } set { throw Unused(); } }
+        public bool MaintainRelationships { get { throw Unused(); } set { throw Unused(); } }
+        public Menus Menus { get { throw Unused(); } }
+        public ColorConstants OptionsColorDisabledElement { get { throw Unused(); } set { throw Unused(); } }
+        public ColorConstants OptionsColorHandle { get { throw Unused(); } set { throw Unused(); } }
+        public ColorConstants OptionsColorHighlight { get { throw Unused(); } set { throw Unused(); } }
+        public ColorConstants OptionsColorOwnerGroup { get { throw Unused(); } set { throw Unused(); } }
+        public ColorConstants OptionsColorSelectedElement { get { throw Unused(); } set { throw Unused(); } }
+        public ColorConstants OptionsColorSheet { get { throw Unused(); } set { throw Unused(); } }
+        public bool OptionsGeneralAutoDimensionKeyins { get { throw Unused(); } set { throw Unused(); } }
+        public short OptionsGeneralUndoSteps { get { throw Unused(); } set { throw Unused(); } }
+        public bool OptionsGeneralUpdateAutoLinksAtOpen { get { throw Unused(); } set { throw Unused(); } }
+        public double OptionsGridBrightness { get { throw Unused(); } set { throw Unused(); } }
+        public double OptionsMinimumGridSize { get { throw Unused(); } set { throw Unused(); } }
+        public string ProgID { get { throw Unused(); } }
+        public double ReferenceFileScale { get { throw Unused(); } }
+        public int RunningCommand { get { throw Unused(); } }
+        public bool ScreenUpdating { get { throw Unused(); } set { throw Unused(); } }
+        public string SerialNumber { get { throw Unused(); } }
+        public bool ShowAlignmentIndicator { get { throw Unused(); } set { throw Unused(); } }
+        public bool ShowRelationHandle { get { throw Unused(); } set { throw Unused(); } }
+        public bool SkipExternalStyles { get { throw Unused(); } set { throw Unused(); } }
+        public short SmartSketchCursorIntentZone { get { throw Unused(); } set { throw Unused(); } }
+        public short SmartSketchCursorToleranceZone { get { throw Unused(); } set { throw Unused(); } }
+        public bool SolverEventsEnabled { get { throw Unused(); } set { throw Unused(); } }
+        public string StatusBar { get { throw Unused(); } set { throw Unused(); } }
+        public bool StatusBarVisible { get { throw Unused(); } set { throw Unused(); } }
+        public SymbolPropertiesTabConstants SymbolPropertiesDialogTabs { get { throw Unused(); } set { throw Unused(); } }
+        public ToolBars ToolBars { get { throw Unused(); } }
+        public int Top { get { throw Unused(); } set { throw Unused(); } }
+        public int UsableHeight { get { throw Unused(); } }
+        public int UsableWidth { get { throw Unused(); } }
+        public bool UseDocumentUnitsInWeightDropDown { get { throw Unused(); } set { throw Unused(); } }
+        public string UserName { get { throw Unused(); } }
+        public bool Visible { get { throw Unused(); } set { throw Unused(); } }
+        public int Width { get { throw Unused(); } set { throw Unused(); } }
+        public Windows Windows { get { throw Unused(); } }
+        public WindowStateConstants WindowState { get { throw Unused(); } set { throw Unused(); } }
+        public void Activate() { throw Unused(); }
+        public bool AddCategory(string Name, int SmallMonoID, int SmallColorID, int LargeMonoID, int LargeColorID, int[] cmdIDs, short CmdCount, string[] CmdNames, object ResourceDllName) { throw Unused(); }
+        public bool AddMacroCommand(int CmdID, string ProgID, object HelpFile, object IsActiveInPlace) { throw Unused(); }
+        public bool AddManagedMacroCommand(int CmdID, string fileName, string commandName, bool IsActiveInPlace, CommandTypeConstants UIActiveType, string argList, object HelpFile) { throw Unused(); }
+        public SmartMouse AddSmartMouse() { throw Unused(); }
+        public bool AddStandardCommand(int CmdID, string CmdCLSID, bool IsActiveInPlace, CommandTypeConstants UIActiveType, string argList, string DLLName, object HelpFile) { throw Unused(); }
+        public void AppendAssemblySearchPath(string PathToAssemblies) { throw Unused(); }
+        public void ClearRecentFiles() { throw Unused(); }
+        public void CompleteTaggedTxt(int blnSaveChanges) { throw Unused(); }
+        public void DrawDisplayLists() { throw Unused(); }
+        public void DumpFile(string RADFileName, int DumpType) { throw Unused(); }
+        public void EnableCommand(int CmdID, bool EnableFlag) { throw Unused(); }
+        public void GetAssemblySearchPaths(ref object assemblyPaths) { throw Unused(); }
+        public Action GetEventAction(ObjectType obType, EventType EvType) { throw Unused(); }
+        public void GetPinPointOrigin(ref double x, ref double y) { throw Unused(); }
+        public void GetPinPointTarget(ref double x, ref double y) { throw Unused(); }
+        public void GetReferenceFileScaleSettings(ref ReferenceFileScaleModeConstants intervalScaleMode, ref ReferenceFileScaleConstants intervalScaleConstant, ref double intervalActiveFileDist, ref double intervalReferenceFileDist, ref double intervalActiveFileDistCustom, ref double intervalReferenceFileDistCustom, ref ReferenceFileScaleUnitConstants intervalUnits) { throw Unused(); }
+        public string GetTaggedTxtData(string strStgName, string strStreamName) { throw Unused(); }
+        public object GetTaggedTxtStreamNames(string strStgName, ref object storageName) { throw Unused(); }
+        public void InvokeEventAction(object Object, EventType eventType) { throw Unused(); }
+        public bool IsCommandActive(int CmdID) { throw Unused(); }
+        public bool IsObjectInDocument(object interfaceOfObject, Document doc) { throw Unused(); }
+        public string LoadStringFromResource(int StringID) { throw Unused(); }
+        public void Quit() { throw Unused(); }
+        public void RemoveAssemblySearchPath(string PathToAssemblies) { throw Unused(); }
+        public void RemoveCategory(string Name) { throw Unused(); }
+        public void RemoveTaggedTxtData(string strStgName, string strStreamName) { throw Unused(); }
+        public void RunCommand(CommandConstants comCommand) { throw Unused(); }
+        public void RunMacro(string strFileName) { throw Unused(); }
+        public void RunManagedMacro(string FileName, string ClassName, string ArgList) { throw Unused(); }
+        public void SetCommandCheck(int CmdID, bool Check) { throw Unused(); }
+        public void SetEventAction(ObjectType ObjectType, EventType EventType, ActionType ActionType, string ActionID, object CodeBase, object DLLName) { throw Unused(); }
+        public void SetManagedEventAction(ObjectType ObjectType, EventType EventType, string fileName, string commandName, string argList) { throw Unused(); }
+        public void SetPinPointOrigin(double x, double y) { throw Unused(); }
+        public void SetPinPointTarget(double x, double y) { throw Unused(); }
+        public void SetReferenceFileScaleCoincident() { throw Unused(); }
+        public void SetReferenceFileScaleCustom(double ActiveFileDist, double ReferenceFileDist, ReferenceFileScaleUnitConstants unitScaleConstant) { throw Unused(); }
+        public void SetReferenceFileScaleSelect(ReferenceFileScaleConstants intervalScaleConstant) { throw Unused(); }
+        public void SetTaggedTxtData(string strStgName, string strStreamName, string strData) { throw Unused(); }
+        public void SetTaggedTxtFileName(string strRADFileName) { throw Unused(); }
+        public HighlightList AddHighlightList(HighlightTypeConstants Type) { throw Unused(); }
+    }
+
+    public partial class EngineDocuments
+    {
+        public object _NewEnum { get { throw Unused(); } set { throw Unused(); } }
+    }
+
+    public partial class EngineDocument
+    {
+        public Section ActiveSection { get { throw Unused(); } }
+        public PrecisionConstants AngleDecimalPrecision { get { throw Unused(); } set { throw Unused(); } }
+        public PrecisionConstants AngleFractionalPrecision { get { throw Unused(); } set { throw Unused(); } }
+        public ReadoutUnitConstants AngleUnit { get { throw Unused(); } set { throw Unused(); } }
+        public ReadoutUnitModeConstants AngleUnitMode { get { throw Unused(); } set { throw Unused(); } }
+        public PrecisionConstants AreaDecimalPrecision { get { throw Unused(); } set { throw Unused(); } }
+        public PrecisionConstants AreaFractionalPrecision { get { throw Unused(); } set { throw Unused(); } }
+        public ReadoutUnitConstants AreaUnit { get { throw Unused(); } set { throw Unused(); } }
+        public ReadoutUnitModeConstants AreaUnitMode { get { throw Unused(); } set { throw Unused(); } }
+        public AttributeSets AttributeSets { get { throw Unused(); } }
+        public string Author { get { throw Unused(); } set { throw Unused(); } }
+        public string BrowserHome { get { throw Unused(); } set { throw Unused(); } }
+        public BsplineExtensionModeConstants BsplineExtensionMode { get { throw Unused(); } set { throw Unused(); } }
+        public int CalculateCount { get { throw Unused(); } }
+        public string Comments { get { throw Unused(); } set { throw Unused(); } }
+        public double DataBaseUnitsInMeters { get { throw Unused(); } set { throw Unused(); } }
+        public DimensionStyles DimensionStyles { get { throw Unused(); } }
+        public bool DisplayTaggedTextNames { get { throw Unused(); } set { throw Unused(); } }
+        public PrecisionConstants DistanceDecimalPrecision { get { throw Unused(); } set { throw Unused(); } }
+        public PrecisionConstants DistanceFractionalPrecision { get { throw Unused(); } set { throw Unused(); } }
+        public ReadoutUnitConstants DistanceUnit { get { throw Unused(); } set { throw Unused(); } }
+        public ReadoutUnitModeConstants DistanceUnitMode { get { throw Unused(); } set { throw Unused(); } }
+        public DocumentOpenTypeConstants DocumentOpenType { get { throw Unused(); } }
+        public long DocumentType { get { throw Unused(); } }
+        public FillStyles FillStyles { get { throw Unused(); } }
+        public HatchPatternStyles HatchPatternStyles { get { throw Unused(); } }
+        public bool IsDocumentDirty { get { throw Unused(); } }
+        public bool IsNative { get { throw Unused(); } }
+        public bool IsNWArrowColorManipulationAllowed { get { throw Unused(); } set { throw Unused(); } }
+        public bool IsNWArrowExpandButtonAllowed { get { throw Unused(); } set { throw Unused(); } }
+        public bool IsNWArrowManipulationAllowed { get { throw Unused(); } set { throw Unused(); } }
+        public string Keywords { get { throw Unused(); } set { throw Unused(); } }
+        public LinearPatterns LinearPatterns { get { throw Unused(); } }
+        public LinearStyles LinearStyles { get { throw Unused(); } }
+        public PointStyles PointStyles { get { throw Unused(); } }
+        public Printer Printer { get { throw Unused(); } set { throw Unused(); } }
+        public bool Readonly { get { throw Unused(); } set { throw Unused(); } }
+        public bool SaveOnClose { get { throw Unused(); } set { throw Unused(); } }
+        public Sections Sections { get { throw Unused(); } }
+        public SmartFrame2dStyles SmartFrame2dStyles { get { throw Unused(); } }
+        public StyleResources StyleResources { get { throw Unused(); } }
+        public string Subject { get { throw Unused(); } set { throw Unused(); } }
+        public SymbolProperties SymbolProperties { get { throw Unused(); } }
+        public string Template { get { throw Unused(); } set { throw Unused(); } }
+        public TextCharStyles TextCharStyles { get { throw Unused(); } }
+        public TextStyles TextStyles { get { throw Unused(); } }
+        public string Title { get { throw Unused(); } set { throw Unused(); } }
+        public Variables Variables { get { throw Unused(); } }
+        public bool WasDocumentConverted { get { throw Unused(); } set { throw Unused(); } }
+        public DocumentWindows Windows { get { throw Unused(); } }
+        public void Activate() { throw Unused(); }
+        public void CalculateOff() { throw Unused(); }
+        public void CalculateOn() { throw Unused(); }
+        public void CalculateOnGeomReplaced() { throw Unused(); }
+        public void ClearCachedRanges() { throw Unused(); }
+        public void EditProperties() { throw Unused(); }
+        public string FormatUnit(UnitTypeConstants UnitType, double DataBaseUnits) { throw Unused(); }
+        public bool get_IsAttributeSetPresent(string sAttributeSet) { throw Unused(); }
+        public ActiveXControlWindow NewActiveXControlWindow(string Control) { throw Unused(); }
+        public SheetWindow NewWindow(object oControl) { throw Unused(); }
+        public double ParseUnit(UnitTypeConstants UnitType, string InputUnits) { throw Unused(); }
+        public void PrintOut(object DeviceName, object NumCopies, object Orientation, object PaperSize, object OutputType, object OutputFileName) { throw Unused(); }
+        public void PurgeSupportOnlyList() { throw Unused(); }
+        public void RefreshTaggedText() { throw Unused(); }
+        public void SaveAsEx(string name, SaveAsFilterType versionType) { throw Unused(); }
+        public void SaveAsPDF(string strPdfPath, bool blnBookMarks, PDFResolutionConstants PDFResolutionConst, PDFColorModeConstants PDFColorModeConst, PDFJpegCompressionConstants PDFJpegCompressionConst, int intSheetArraySize, string[] strSheetNames) { throw Unused(); }
+        public void SaveCopyAs(string Name, object OldApp, RadPlatformConstants OldAppRadPlatformVer) { throw Unused(); }
+        public void Update() { throw Unused(); }
+    }
+
+    public partial class EngineSheets
+    {
+        public void GetBackgroundFlag(string sectionName, ref bool background) { throw Unused(); }
+        public void Rename(string oldName, string newName) { throw Unused(); }
+        public void SetBackgroundFlag(string sectionName, bool background) { throw Unused(); }
+    }
+
+    public partial class EngineSheet
+    {
+        public DependencyObjects AllDependencyObjects { get { throw Unused(); } }
+        public Arcs2d Arcs2d { get { throw Unused(); } }
+        public AttributeSets AttributeSets { get { throw Unused(); } }
+        public Sheet Background { get { throw Unused(); } set { throw Unused(); } }
+        public bool BackgroundVisible { get { throw Unused(); } set { throw Unused(); } }
+        public Balloons Balloons { get { throw Unused(); } }
+        public Boundaries2d Boundaries2d { get { throw Unused(); } }
+        public BSplineCurves2d BSplineCurves2d { get { throw Unused(); } }
+        public ComplexStrings2d ComplexStrings2d { get { throw Unused(); } }
+        public Curves2d Curves2d { get { throw Unused(); } }
+        public Dimensions Dimensions { get { throw Unused(); } }
+        public DrawingObjects DrawingObjects { get { throw Unused(); } }
+        public Ellipses2d Ellipses2d { get { throw Unused(); } }
+        public EllipticalArcs2d EllipticalArcs2d { get { throw Unused(); } }
+        public Groups Groups { get { throw Unused(); } }
+        public int index { get { throw Unused(); } }
+        public LayerGroups LayerGroups { get { throw Unused(); } }
+        public Layers Layers { get { throw Unused(); } }
+        public Leaders Leaders { get { throw Unused(); } }
+        public LineStrings2d LineStrings2d { get { throw Unused(); } }
+        public Points2d Points2d { get { throw Unused(); } }
+        public Rectangles2d Rectangles2d { get { throw Unused(); } }
+        public Relations2d Relations2d { get { throw Unused(); } }
+        public Section Section { get { throw Unused(); } }
+        public SheetSetup SheetSetup { get { throw Unused(); } }
+        public SimpleDependencyObjects SimpleDependencyObjects { get { throw Unused(); } }
+        public SimpleGraphicsBags SimpleGraphicsBags { get { throw Unused(); } }
+        public SmartFrames2d SmartFrames2d { get { throw Unused(); } }
+        public Symbols Symbols { get { throw Unused(); } }
+        public TransformServices TransformsServices { get { throw Unused(); } }
+        public bool Visible { get { throw Unused(); } set { throw Unused(); } }
+        public void Activate() { throw Unused(); }
+        public void AddDocumentObjects(Document oNativeDocument, int count, object[] oObjectsArray, ref int outCount, ref object oOutputObjectsDO) { throw Unused(); }
+        public void CreateSymbolDefinition(int arg1, object[] objectsArrayDrawingObject, double dblxOrigin, double dblyOrigin, string strSymbolPath, bool blnHandleSymbolLayer) { throw Unused(); }
+        public void CreateViewFilterSet(object arg1, ref ViewFilterSet oComViewFilterSet) { throw Unused(); }
+        public void FenceLocate(double x1, double y1, double x2, double y2, bool insideOnly, LocateFilter comRadObject, ref LocateTree o2dLocateTree) { throw Unused(); }
+        public void FenceLocateEx(int numPoints, ref double[] pointArray, bool insideOnly, LocateFilter comRadObject, ref LocateTree o2dLocateTree) { throw Unused(); }
+        public bool get_IsAttributeSetPresent(string sAttributeSet) { throw Unused(); }
+        public void Locate(double dblx, double dbly, double dblRadius, LocateFilter comRadObject, ref LocateTree o2dLocateTree) { throw Unused(); }
+        public void Paste(ref object oObjectCount, ref object outputObjectsPointer) { throw Unused(); }
+        public void SaveToPDF(string fileName, bool bookMarks, PDFResolutionConstants pDFResolutionConst, PDFColorModeConstants pDFColorModeConst, PDFJpegCompressionConstants pDFJpegCompressionConst, bool isAppend) { throw Unused(); }
+        public DependencyObjects TagDependencyObjects(string serverClsidStr) { throw Unused(); }
+    }
+
+    public partial class EngineLines2d
+    {
+        public Line2d AddByPointAngleLength(double x, double y, double Angle, double Length) { throw Unused(); }
+        public Line2d AddAsChamfer(Line2d Obj1, Line2d Obj2, double xDirection, double yDirection, double SetBackA, double SetBackB) { throw Unused(); }
+        public Line2d AddByGeometry(LineGeometry2d GeomObj) { throw Unused(); }
+        public Line2d _AddByGeometry(global::System.IntPtr gLine) { throw Unused(); }
+    }
+
+    public partial class EngineLine2d
+    {
+        public double Angle { get { throw Unused(); } set { throw Unused(); } }
+        public AttributeSets AttributeSets { get { throw Unused(); } }
+        public ChamferGeometry2d Chamfer { get { throw Unused(); } }
+        public bool IsChamfer { get { throw Unused(); } }
+        public LinearStyle LinearStyle { get { throw Unused(); } set { throw Unused(); } }
+        public Relationships2d Relationships { get { throw Unused(); } }
+        public int SegmentedStyleCount { get { throw Unused(); } }
+        public void AddSegmentedStyle(double x1, double y1, double x2, double y2, object oLinearStyle) { throw Unused(); }
+        public void AddSegmentedStyleByParameter(double p1, double p2, LinearStyle oLinearStyle) { throw Unused(); }
+        public void CornerTrim(double xKeep, double yKeep, object oComTargetObj, double xTargetKeep, double yTargetKeep) { throw Unused(); }
+        public void Extend(double x, double y, object oComTargetObj) { throw Unused(); }
+        public bool get_IsAttributeSetPresent(string sAttributeSetName) { throw Unused(); }
+        public LineGeometry2d GetGeometry() { throw Unused(); }
+        public void GetKeyPoint(int index, ref double x, ref double y, ref double z, ref KeyPointType oKeyPointType, ref HandleType oHandleType) { throw Unused(); }
+        public void GetSegmentedStyle(int index, ref double x1, ref double y1, ref double x2, ref double y2, ref LinearStyle oLinearStyle) { throw Unused(); }
+        public void GetSegmentedStyleByParameter(int index, ref double p1, ref double p2, ref LinearStyle oLinearStyle) { throw Unused(); }
+        public void GetSegmentIntersections(double x, double y, int arraySize, global::System.Collections.ObjectModel.Collection<object> intersectingObjectsArray, ref double startX, ref double startY, ref double endX, ref double endY, ref object oStartCut, ref object oEndCut) { throw Unused(); }
+        public void Range(ref double xMinimum, ref double yMinimum, ref double xMaximum, ref double yMaximum) { throw Unused(); }
+        public void RemoveAllSegmentedStyles() { throw Unused(); }
+        public void RemoveAllSegmentedStylesBetween(double x1, double y1, double x2, double y2) { throw Unused(); }
+        public void RemoveSegmentedStyle(int index) { throw Unused(); }
+        public void ScaleObject(double factor) { throw Unused(); }
+        public void SetGeometry(LineGeometry2d oLineGeom) { throw Unused(); }
+        public void SetKeyPointHandler(object oHandler) { throw Unused(); }
+        public void SetSegmentedStyle(int index, object oLinearStyle) { throw Unused(); }
+        public void Trim(double x, double y, object oComCutObj1, object oComCutObj2) { throw Unused(); }
+    }
+
+    public partial class EngineCircles2d
+    {
+        public Circle2d AddBy3Points(double x1, double y1, double x2, double y2, double x3, double y3) { throw Unused(); }
+        public Circle2d AddByGeometry(CircleGeometry2d oCOMObject) { throw Unused(); }
+    }
+
+    public partial class EngineCircle2d
+    {
+        public double Area { get { throw Unused(); } }
+        public AttributeSets AttributeSets { get { throw Unused(); } }
+        public double Circumference { get { throw Unused(); } }
+        public object ControllingSegmentedStyle { get { throw Unused(); } }
+        public LinearStyle LinearStyle { get { throw Unused(); } set { throw Unused(); } }
+        public Relationships2d Relationships { get { throw Unused(); } }
+        public int SegmentedStyleCount { get { throw Unused(); } }
+        public void AddSegmentedStyle(double x1, double y1, double x2, double y2, object oLinearStyleObj) { throw Unused(); }
+        public void AddSegmentedStyleByParameter(double p1, double p2, LinearStyle oLinearStyleObj) { throw Unused(); }
+        public bool get_IsAttributeSetPresent(string Name) { throw Unused(); }
+        public CircleGeometry2d GetGeometry() { throw Unused(); }
+        public void GetKeyPoint(int index, ref double x, ref double y, ref double z, ref KeyPointType sKeyPointType, ref HandleType sHandleType) { throw Unused(); }
+        public void GetMajorAxis(ref double x, ref double y) { throw Unused(); }
+        public void GetSegmentedStyle(int index, ref double x1, ref double y1, ref double x2, ref double y2, ref LinearStyle oComLinearStyle) { throw Unused(); }
+        public void GetSegmentedStyleByParameter(int index, ref double p1, ref double p2, ref LinearStyle oComLinearStyle) { throw Unused(); }
+        public void GetSegmentIntersections(double x1, double y1, int Count, object[] comObjectArray, ref double StartX, ref double StartY, ref double EndX, ref double EndY, ref object oStartObj, ref object oEndObj) { throw Unused(); }
+        public void Range(ref double xMinimum, ref double yMinimum, ref double xMaximum, ref double yMaximum) { throw Unused(); }
+        public void RemoveAllSegmentedStyles() { throw Unused(); }
+        public void RemoveAllSegmentedStylesBetween(double X1, double Y1, double X2, double Y2) { throw Unused(); }
+        public void RemoveSegmentedStyle(int index) { throw Unused(); }
+        public void ScaleObject(double Factor) { throw Unused(); }
+        public void SetGeometry(CircleGeometry2d oCircle2dGeomObj) { throw Unused(); }
+        public void SetMajorAxis(double x, double y) { throw Unused(); }
+        public void SetSegmentedStyle(int index, object oLinearStyleObj) { throw Unused(); }
+        public void Trim(double x, double y, object oRadObj1, object oRadObj2) { throw Unused(); }
+    }
+
+    public partial class EngineTextBoxes
+    {
+        public TextBox AddByHtWdAng(double x1, double y1, double z1, double height, double width, double angle) { throw Unused(); }
+        public TextBox AddByTwoPoints(double x1, double y1, double z1, double x2, double y2, double z2) { throw Unused(); }
+    }
+
+    public partial class EngineTextBox
+    {
+        public AttributeSets AttributeSets { get { throw Unused(); } }
+        public bool Border { get { throw Unused(); } set { throw Unused(); } }
+        public ColorConstants BorderLineColor { get { throw Unused(); } set { throw Unused(); } }
+        public string BorderLineStyle { get { throw Unused(); } set { throw Unused(); } }
+        public int BorderLineTransparency { get { throw Unused(); } set { throw Unused(); } }
+        public double BorderLineWidth { get { throw Unused(); } set { throw Unused(); } }
+        public double BorderOffset { get { throw Unused(); } set { throw Unused(); } }
+        public TextBorderTypeConstants BorderType { get { throw Unused(); } set { throw Unused(); } }
+        public double BottomMargin { get { throw Unused(); } set { throw Unused(); } }
+        public TextEdit Edit { get { throw Unused(); } }
+        public bool Fill { get { throw Unused(); } set { throw Unused(); } }
+        public ColorConstants FillColor { get { throw Unused(); } set { throw Unused(); } }
+        public int FillTransparency { get { throw Unused(); } set { throw Unused(); } }
+        public TextFlowDirectionConstants FlowDirection { get { throw Unused(); } set { throw Unused(); } }
+        public TextFlowOrientationConstants FlowOrientation { get { throw Unused(); } set { throw Unused(); } }
+        public double Height { get { throw Unused(); } set { throw Unused(); } }
+        public TextBoxLockConstants HeightLock { get { throw Unused(); } set { throw Unused(); } }
+        public TextHorizontalJustificationConstants HorizontalJustification { get { throw Unused(); } set { throw Unused(); } }
+        public TextJustificationConstants Justification { get { throw Unused(); } set { throw Unused(); } }
+        public double LeftMargin { get { throw Unused(); } set { throw Unused(); } }
+        public double MinimumHeight { get { throw Unused(); } set { throw Unused(); } }
+        public double MinimumWidth { get { throw Unused(); } set { throw Unused(); } }
+        public bool ParagraphSeparators { get { throw Unused(); } set { throw Unused(); } }
+        public TextPlacementTypeConstants PlacementType { get { throw Unused(); } set { throw Unused(); } }
+        public double RightMargin { get { throw Unused(); } set { throw Unused(); } }
+        public double RotationAngle { get { throw Unused(); } set { throw Unused(); } }
+        public bool Shadow { get { throw Unused(); } set { throw Unused(); } }
+        public double ShadowOffset { get { throw Unused(); } set { throw Unused(); } }
+        public TextAlignmentConstants TextBoxAlignment { get { throw Unused(); } set { throw Unused(); } }
+        public double TopMargin { get { throw Unused(); } set { throw Unused(); } }
+        public StyleUnitsConstants Units { get { throw Unused(); } set { throw Unused(); } }
+        public TextVerticalAlignmentConstants VerticalAlignment { get { throw Unused(); } set { throw Unused(); } }
+        public TextVerticalJustificationConstants VerticalJustification { get { throw Unused(); } set { throw Unused(); } }
+        public double Width { get { throw Unused(); } set { throw Unused(); } }
+        public TextBoxLockConstants WidthLock { get { throw Unused(); } set { throw Unused(); } }
+        public bool get_IsAttributeSetPresent(string sAttributeSetName) { throw Unused(); }
+        public string get_Name(bool recurseFlag) { throw Unused(); }
+        public void GetKeyPoint(int index, ref double x, ref double y, ref double z, ref KeyPointType kpType_com, ref HandleType handleType_com) { throw Unused(); }
+        public void Range(ref double x1, ref double y1, ref double x2, ref double y2) { throw Unused(); }
+        public void ScaleObject(double factor) { throw Unused(); }
+    }
+
+    public partial class EngineSelectSet
+    {
+        public object _NewEnum { get { throw Unused(); } set { throw Unused(); } }
+        public void Copy() { throw Unused(); }
+        public void Cut() { throw Unused(); }
+        public void Delete() { throw Unused(); }
+        public void AddAll() { throw Unused(); }
+        public void AddObjects(object Objects, object Count) { throw Unused(); }
+        public void RemoveObjects(object Objects, object Count) { throw Unused(); }
+        public void Transform(Transform Transform, bool Copy) { throw Unused(); }
+    }
+}
