@@ -1,11 +1,11 @@
 using System;
 using System.IO;
+using Valnovex.RAD2D;
 using Valnovex.RAD2D.RADNetAPIMgr;
 using Xunit;
 
 namespace Spel.Tests
 {
-    // Starting the .NET API needs the engine's application object, which is not here.
     public class Part028_RADNetAPIMgrTests
     {
         [Fact]
@@ -30,6 +30,45 @@ namespace Spel.Tests
 
             Assert.Equal("Cannot initialize RAD Net without COM object", Assert.Throws<Exception>(() => manager.InitializeNetAPI(null)).Message);
             Assert.Equal("Cannot create Net application without COM application", Assert.Throws<Exception>(() => manager.GetNetAPIObject()).Message);
+        }
+
+        [Fact]
+        public void TheNetAPIOverTheEngineDrawsReadsBackSavesAndReopensADocument()
+        {
+            Valnovex.RAD2D.Application app = Rad2dEngineApi.Started.RADApplication;
+            string file = Path.Combine(Path.GetTempPath(), "part028.r2d");
+            int documents = app.Documents.Count;
+
+            Document document = app.Documents.Add();
+            Sheet sheet = document.Sheets.Add("Piping");
+            sheet.Lines2d.AddBy2Points(0, 0, 3, 4);
+            sheet.Circles2d.AddByCenterRadius(1, 1, 2);
+            TextBox text = sheet.TextBoxes.Add(1, 2, null);
+            text.Text = "P-101";
+            Assert.Equal(2, document.Sheets.Count);
+            Assert.Equal(5, sheet.Lines2d[0].Length);
+            Assert.Equal(4, sheet.Circles2d[0].Diameter);
+            Assert.Equal("P-101", sheet.TextBoxes[0].Text);
+            document.SaveAs(file);
+            document.Close(false);
+            Assert.Equal(documents, app.Documents.Count);
+
+            Document reopened = app.Documents.Open(file);
+            Sheet piping = reopened.Sheets[1];
+            Assert.Equal("Piping", piping.Name);
+            Assert.Equal(5, piping.Lines2d[0].Length);
+            Assert.Equal(2, piping.Circles2d[0].Radius);
+            Assert.Equal("P-101", piping.TextBoxes[0].Text);
+            reopened.Close(false);
+        }
+
+        [Fact]
+        public void ASecondEngineApplicationIsRefused()
+        {
+            Assert.NotNull(Rad2dEngineApi.Started);
+
+            Assert.Equal("Failed to initialize .Net application", Assert.Throws<Exception>(
+                () => new RADNetIFace().InitializeNetAPI(new Valnovex.RAD2D.Interop.RAD2D.StandIns.EngineApplication())).Message);
         }
     }
 }

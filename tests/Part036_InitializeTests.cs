@@ -1,31 +1,44 @@
 using System;
 using System.IO;
 using Microsoft.Win32;
+using Valnovex.RAD2D;
 using Valnovex.RAD2D.Initialize;
 using Xunit;
 
 namespace Spel.Tests
 {
-    // The engine (its application object and the bridge the .NET API attaches to) is not here: the
-    // initializer finds no application under the dispatch CLSID, so the start stops there.
-    public class Part036_InitializeTests
+    /// <summary>
+    /// The .NET API over the 2D engine stand-in, started once a process as a .NET program starts
+    /// it (036's starter, the initializer, 028's manager): its wrappers release the engine's
+    /// objects as COM objects when it ends, which the stand-in's managed objects are not, so it
+    /// can't be ended and started again in one process.
+    /// </summary>
+    public static class Rad2dEngineApi
     {
-        [Fact]
-        public void StartPutsTheRegisteredEngineFolderOnThePathAndExitEndsTheInitializer()
+        public const string EngineFolder = @"C:\Part036\Program";
+        public static readonly WrapperApplication Started = Start();
+
+        private static WrapperApplication Start()
         {
             SpelHost.ComRuntime.Register();
             using (var key = Registry.LocalMachine.CreateSubKey(@"Software\Pelrenor\Applications\Part036Test.Application\RADEXE"))
-                key.SetValue("", @"C:\Part036\Program\Engine.EXE");
-            string noEngine = Guid.NewGuid().ToString("B");
+                key.SetValue("", EngineFolder + @"\Engine.EXE");
+            string engineClsid = typeof(Valnovex.RAD2D.Interop.RAD2D.StandIns.EngineApplication).GUID.ToString("B");
+            return (WrapperApplication)RADApplicationStarter.Instance.InitializeRADApplication(
+                "Part036Test", Path.GetTempPath(), "Part036Res.dll", Guid.NewGuid().ToString("B"), engineClsid, "Part036Env");
+        }
+    }
 
-            var e = Assert.Throws<Exception>(() => RADApplicationStarter.Instance.InitializeRADApplication(
-                "Part036Test", Path.GetTempPath(), "Part036Res.dll", Guid.NewGuid().ToString("B"), noEngine, "Part036Env"));
+    public class Part036_InitializeTests
+    {
+        [Fact]
+        public void StartPutsTheRegisteredEngineFolderOnThePathAndGivesTheNetAPIOverTheEngine()
+        {
+            WrapperApplication api = Rad2dEngineApi.Started;
 
-            Assert.Equal("Rad Application could not be started", e.Message);
-            Assert.StartsWith(@"C:\Part036\Program;", Environment.GetEnvironmentVariable("Path"));
-            RADApplicationStarter.Instance.ExitRADApplication();
-            Assert.Equal("InprocRADApplication is already stopped.",
-                Assert.Throws<Exception>(() => RADApplicationStarter.Instance.ExitRADApplication()).Message);
+            Assert.StartsWith(Rad2dEngineApi.EngineFolder + ";", System.Environment.GetEnvironmentVariable("Path"));
+            Assert.Equal("RAD2D Engine", api.RADApplication.Name);
+            Assert.Same(api, RADApplicationStarter.Instance.InitializeRADApplication("Part036Test", "", "", "", "", ""));
         }
     }
 }
