@@ -4,8 +4,6 @@ using Xunit;
 
 namespace Spel.Tests
 {
-    // The round trip needs the engine's objects and the wrapper cache of a running application,
-    // which are not here; these are the rules of the failures that the callers rest on.
     public class Part008_InteropUtilsTests
     {
         private class Unwrapped : RADObject
@@ -20,6 +18,20 @@ namespace Spel.Tests
 
             Assert.Throws<Rad2dException>(() => InteropUtils.NetWrapperToCOM(new Unwrapped()));
             Assert.Null(InteropUtils.NetWrapperToCOM(new Unwrapped(), false));
+        }
+
+        [Fact]
+        public void AnEngineObjectGivesItsCachedWrapperAndTheWrapperGivesTheEngineObjectBack()
+        {
+            Valnovex.RAD2D.Document document = Rad2dEngineApi.Started.RADApplication.Documents.Add();
+            Line2d line = document.Sheets[0].Lines2d.AddBy2Points(0, 0, 3, 4);
+
+            object engineLine = InteropUtils.NetWrapperToCOM(line);
+
+            Assert.IsAssignableFrom<Valnovex.RAD2D.Interop.RAD2D.Line2d>(engineLine);
+            Assert.Same(line, InteropUtils.COMToNetWrapper(engineLine));
+            Assert.Same(line, InteropUtils.COMToNetWrapper(engineLine, (int)ObjectType.igLine2d));
+            document.Close(false);
         }
     }
 }

@@ -62,4 +62,35 @@ namespace Spel.Tests
             Assert.Equal(2, wrapper.KeyPointCount);
         }
     }
+
+    public class Part056_ApplicationEventsTests
+    {
+        [Fact]
+        public void EngineEventsReachTheApplicationEventsAndDropTheCachedWrappers()
+        {
+            Valnovex.RAD2D.Application app = Rad2dEngineApi.Started.RADApplication;
+            Valnovex.RAD2D.Document document = app.Documents.Add();
+            Valnovex.RAD2D.Sheet sheet = document.Sheets[0];
+            Valnovex.RAD2D.Document other = app.Documents.Add();
+            var engineSheet = (RadInterop.Sheet)Valnovex.RAD2D.InteropUtils.NetWrapperToCOM(sheet);
+            var engineDocument = (RadInterop.Document)Valnovex.RAD2D.InteropUtils.NetWrapperToCOM(other);
+            var seen = new System.Collections.Generic.List<string>();
+            Valnovex.RAD2D.ApplicationEvents.BeforeSheetDeleteEventHandler onDelete = (Valnovex.RAD2D.Sheet deleted, out bool cancel) => { seen.Add("delete " + deleted.Name); cancel = false; };
+            Valnovex.RAD2D.ApplicationEvents.BeforeDocumentCloseEventHandler onClose = (Valnovex.RAD2D.Document closed, bool save, out bool cancel) => { seen.Add("close " + closed.Name); cancel = false; };
+            app.EventObject.BeforeSheetDelete += onDelete;
+            app.EventObject.BeforeDocumentClose += onClose;
+
+            engineSheet.Delete();
+            engineDocument.Close(false);
+
+            app.EventObject.BeforeSheetDelete -= onDelete;
+            app.EventObject.BeforeDocumentClose -= onClose;
+            Assert.Equal(new[] { "delete Sheet1", "close " + engineDocument.Name }, seen);
+            Assert.NotSame(sheet, Valnovex.RAD2D.InteropUtils.COMToNetWrapper(engineSheet));
+            Assert.NotSame(other, Valnovex.RAD2D.InteropUtils.COMToNetWrapper(engineDocument));
+            // The dropped wrappers release the engine's objects as COM objects when finalized; these are managed.
+            GC.SuppressFinalize(sheet);
+            GC.SuppressFinalize(other);
+        }
+    }
 }

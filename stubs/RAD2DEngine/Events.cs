@@ -15,12 +15,16 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         private readonly SortedDictionary<int, DIApplicationEventsEvents> m_oSinks = new SortedDictionary<int, DIApplicationEventsEvents>();
         private int m_iLastCookie;
 
-        /// <summary>Calls the event on each advised sink, in the order they were advised.</summary>
+        /// <summary>
+        /// Calls the event on each advised sink, in the order they were advised; as with a COM
+        /// event source, a sink's failure comes back as an error code that the source passes over.
+        /// </summary>
         internal void Raise(Action<DIApplicationEventsEvents> raise)
         {
             foreach (DIApplicationEventsEvents sink in m_oSinks.Values.ToList())
             {
-                raise(sink);
+                try { raise(sink); }
+                catch (Exception) { }
             }
         }
 

@@ -27,12 +27,25 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
         internal void OnDocumentClose(int storage)
         {
-            if (DocumentClose != null) DocumentClose(storage);
+            Notify(DocumentClose, storage);
         }
 
         internal void OnSheetDelete(string sheetKey, int storage)
         {
-            if (SheetDelete != null) SheetDelete(sheetKey, storage);
+            Notify(SheetDelete, sheetKey, storage);
+        }
+
+        /// <summary>
+        /// Calls each subscriber in turn; as with a COM event source, a subscriber's failure comes
+        /// back as an error code that the source passes over.
+        /// </summary>
+        private static void Notify(Delegate subscribers, params object[] arguments)
+        {
+            foreach (Delegate subscriber in subscribers == null ? new Delegate[0] : subscribers.GetInvocationList())
+            {
+                try { subscriber.DynamicInvoke(arguments); }
+                catch (System.Reflection.TargetInvocationException) { }
+            }
         }
 
         /// <summary>
