@@ -1,0 +1,71 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Valnovex.RAD2D.Components.PlaceLabel;
+using Xunit;
+
+namespace Spel.Tests
+{
+    public class Part099_PlaceLabelTests
+    {
+        private const string Schema = @"<?xml version='1.0'?>
+<xs:schema xmlns:xs='http://www.w3.org/2001/XMLSchema'>
+  <xs:element name='TitleBlock'>
+    <xs:complexType>
+      <xs:sequence>
+        <xs:element name='Drawing'>
+          <xs:complexType>
+            <xs:sequence>
+              <xs:element name='Number' type='xs:string'/>
+              <xs:element name='Revision' type='xs:string' maxOccurs='unbounded'/>
+            </xs:sequence>
+          </xs:complexType>
+        </xs:element>
+        <xs:element name='Project' type='xs:string'/>
+      </xs:sequence>
+      <xs:attribute name='Sheet' type='xs:string'/>
+    </xs:complexType>
+  </xs:element>
+</xs:schema>";
+
+        private static T Field<T>(PlaceLabel ribbon, string name)
+        {
+            return (T)typeof(PlaceLabel).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ribbon);
+        }
+
+        // The engine's SetApp fills the label sets from the catalogue (its document, fonts and units
+        // are not in the engine stand-in); here the label set is listed and picked as SetApp and
+        // the user would, and the ribbon lists that schema's fields.
+        [Fact]
+        public void PickingALabelSetListsTheFieldsOfItsSchema()
+        {
+            SpelHost.ComRuntime.Register();
+            string xsd = Path.Combine(Path.GetTempPath(), "Part099_TitleBlock.xsd");
+            File.WriteAllText(xsd, Schema);
+            using (var ribbon = new PlaceLabel())
+            {
+                Assert.Equal(0, ribbon.AddSchema(xsd, "TitleBlock", "TitleStream", true));
+                // Without the flag the schema is not added.
+                Assert.Equal(-1, ribbon.AddSchema(xsd, "Other", "OtherStream"));
+
+                var labelSets = Field<ComboBox>(ribbon, "cboLabelSet");
+                labelSets.Enabled = true;
+                labelSets.Items.Add("TitleBlock");
+                labelSets.SelectedIndex = 0;
+
+                var fields = Field<ComboBox>(ribbon, "cboField");
+                Assert.Equal(new[] { "TitleBlock\\Sheet", "Number", "Revision", "Project" }, fields.Items.Cast<string>().ToArray());
+                Assert.True(fields.Enabled);
+
+                // A field that may repeat offers the functions (resource strings 23 to 25, shown by
+                // their ids where the component's strings are not installed); a single one none.
+                var functions = Field<ComboBox>(ribbon, "cboFunction");
+                fields.SelectedItem = "Revision";
+                Assert.Equal(new[] { "23", "24", "25" }, functions.Items.Cast<object>().Select(f => f.ToString()).ToArray());
+                fields.SelectedItem = "Number";
+                Assert.Empty(functions.Items);
+            }
+        }
+    }
+}
