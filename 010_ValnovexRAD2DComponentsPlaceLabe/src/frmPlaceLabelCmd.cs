@@ -154,7 +154,8 @@ namespace Valnovex.RAD2D.Components.PlaceLabelCmd
                 // AppPath and SPCompName are set here and used by the later GetString lookups.
                 m_objSPResource = new SPRes();
 
-                m_objSPResource.AppPath = @"R:\rad2d\bin";
+                // The engine's folder, where its resource components are (as the other commands read it).
+                m_objSPResource.AppPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
                 m_objSPResource.SPCompName = "igrPlaceLabel_";
             }
             catch (Exception exc)

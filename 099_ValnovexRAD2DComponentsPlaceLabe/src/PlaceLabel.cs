@@ -388,7 +388,8 @@ public partial class PlaceLabel : System.Windows.Forms.UserControl
         try
         {
             objResource = new SPRes();	
-            objResource.AppPath = "R:\\rad2d\\bin";
+            // The engine's folder, where its resource components are (as the other commands read it).
+            objResource.AppPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
             objResource.SPCompName = "igrPlaceLabel_";
         }
         catch (Exception exception)

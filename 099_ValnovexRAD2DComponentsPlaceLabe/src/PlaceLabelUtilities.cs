@@ -41,7 +41,7 @@ public static class PlaceLabelUtilities
             }
 
             SPRes objResource = new SPRes();
-            objResource.AppPath = "R:\\adn\\bin";
+            objResource.AppPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
             objResource.SPCompName = "igrMarker_";
                     
             return objResource.GetString(stringIndex);
