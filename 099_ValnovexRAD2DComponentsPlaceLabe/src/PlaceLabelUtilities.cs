@@ -40,8 +40,8 @@ public static class PlaceLabelUtilities
                 return null;
             }
 
-            DynamicResourceClass objResource = new DynamicResourceClass();
-            objResource.AppPath = "R:\\adn\\bin";
+            SPRes objResource = new SPRes();
+            objResource.AppPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
             objResource.SPCompName = "igrMarker_";
                     
             return objResource.GetString(stringIndex);
