@@ -17,8 +17,6 @@ using System.Runtime.InteropServices;
 
 using Valnovex.RAD2D;
 using Valnovex.RAD2D.Components.SPResource;
-using Valnovex.RAD2D.Geometry;
-using Valnovex.RAD2D.Smartlabel;
 using Valnovex.RAD2D.Components.ErrorLogger;
 
 

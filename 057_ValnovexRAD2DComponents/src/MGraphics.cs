@@ -16,11 +16,9 @@ using System.Drawing;
 
 using Valnovex.RAD2D;
 
-using Valnovex.RAD2D.Components.SymbolLabel;
 using Valnovex.RAD2D.Components.SmartLabel;
 using Valnovex.RAD2D.Components.Connector;
 using Valnovex.RAD2D.Components.ErrorLogger;
-using Valnovex.RAD2D.Components.Automation.Helpers;
 using Valnovex.RAD2D.Components.SessionManager;
 using Valnovex.RAD2D.Components.LocateHelper;
 using Valnovex.RAD2D.Exceptions;
@@ -32,7 +30,7 @@ namespace Valnovex.RAD2D.Components
     /// Holds only static members and constants; no method reads or writes instance state, so
     /// callers never create an instance.
     /// </summary>
-    class MGraphics : RADObject
+    partial class MGraphics : RADObject
     {
         /// <summary>
         /// Absolute tolerance shared by AlmostEqual, PointsEqual and AngleRange: two values closer

@@ -10,11 +10,9 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Valnovex.RAD2D.Components.ErrorLogger;
-using Valnovex.RAD2D.FTR;
 using Microsoft.CSharp;
 using Valnovex.RAD2D.Components;
 using Valnovex.RAD2D;
-using Valnovex.RAD2D.ExtensionFrameWork;
 
 namespace Valnovex.RAD2D.Components
 {

@@ -12,44 +12,12 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 
-using RAD2D;
 using Valnovex.RAD2D;
-using Valnovex.RAD2D.SmartFrame;
-using Valnovex.RAD2D.DynamicsHelper;
-using Valnovex.RAD2D.Annotation;
-using Valnovex.RAD2D.Dimension;
-using Valnovex.RAD2D.Locate;
-using Valnovex.RAD2D.SymbolOverride;
 using Valnovex.RAD2D.Components.SmartLabel;
 
 using Valnovex.RAD2D.Components.ErrorLogger;
-using Valnovex.RAD2D.Components.GraphicCore;
-using Valnovex.RAD2D.Components.GraphicUtilities;
-using Valnovex.RAD2D.Components.GeomFactories;
-using Valnovex.RAD2D.Components.CompositeGeom;
-using Valnovex.RAD2D.Components.MTextNode;
-using Valnovex.RAD2D.Components.AnnotationPartComposite;
-using Valnovex.RAD2D.Components.GraphAspects;
 using Valnovex.RAD2D.Components.Connector;
-using Valnovex.RAD2D.Components.Connection;
-using Valnovex.RAD2D.Components.Locate;
-using Valnovex.RAD2D.Components.PipeLocate;
-using Valnovex.RAD2D.Components.PartSupport;
-using Valnovex.RAD2D.Components.SmartFrame;
-using Valnovex.RAD2D.Components.PropertyAlgebra;
-using Valnovex.RAD2D.Components.SymbolCatalog;
-using Valnovex.RAD2D.Components.SymbolDefinition;
-using Valnovex.RAD2D.Components.SymbolExtensions;
-using Valnovex.RAD2D.Components.Symbols;
-using Valnovex.RAD2D.Components.SymbolOverride;
 using Valnovex.RAD2D.Components.LocateHelper;
-using Valnovex.RAD2D.Components.OptimizeHelper;
-using Valnovex.RAD2D.Components.FramePattern;
-using Valnovex.RAD2D.Components.BoundingBox;
-using Valnovex.RAD2D.Components.EndPointTranslator;
-using Valnovex.RAD2D.Components.PropertyCalculator;
-using Valnovex.RAD2D.Components.TextRotator;
-using Valnovex.RAD2D.Components.SymbolBehaviors;
 using Valnovex.RAD2D.Components.SmartLabel;
 
 

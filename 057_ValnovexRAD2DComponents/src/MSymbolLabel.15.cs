@@ -14,8 +14,6 @@ namespace Valnovex.RAD2D.Components {
     using Valnovex.RAD2D.Components.ErrorLogger;
     using Valnovex.RAD2D.Components.SmartLabel;
     using Valnovex.RAD2D.Components.DynamicsHelper;
-    using Valnovex.RAD2D.Components.Locate;
-    using Valnovex.RAD2D.Components.OverrideDynamics;
     using System.Windows.Forms;
     
     public partial class MSymbolLabel : Valnovex.RAD2D.RADObject {
@@ -27,12 +25,12 @@ namespace Valnovex.RAD2D.Components {
         /// <param name="attrSetToWatch">Attributes to resolve if this changes.</param>
         /// <param name="bPartOfAssembly">Flag to determine if this SmartLabel is part of an assembly.</param>
         /// <returns>SmartLabel with new attribute values.</returns>
-        internal static SmartLabel CreateSmartLabel(object objTarget, AttributeSet attrSetToWatch, ref bool bPartOfAssembly) {
+        internal static SmartLabel.SmartLabel CreateSmartLabel(object objTarget, AttributeSet attrSetToWatch, ref bool bPartOfAssembly) {
 
-            SmartLabel ReturnedSmartLabel = null;
+            SmartLabel.SmartLabel ReturnedSmartLabel = null;
             DependencyObjects dependencyObjects = null;
-            SmartLabel newSmartLabel = null;
-            SmartLabel returnedSmartLabel = null;
+            SmartLabel.SmartLabel newSmartLabel = null;
+            SmartLabel.SmartLabel returnedSmartLabel = null;
             bool bIsPartOfAssembly = false;
 
             // bPartOfAssembly is reset here and written again only from bIsPartOfAssembly after
@@ -54,14 +52,14 @@ namespace Valnovex.RAD2D.Components {
                 int iSymbolType = GetTypeOfDynamic((dynamic)g_Symbol);
 
                 if (iSymbolType == unchecked((int)0xD69F42DF)) {
-                    newSmartLabel = (SmartLabel)g_Symbol;
+                    newSmartLabel = (SmartLabel.SmartLabel)g_Symbol;
                 }
                 else {
                     // A new label is added through the active sheet's dependency object collection
                     // for this tag; the option settings that follow apply only to such new labels,
                     // never to a reused one.
                     dependencyObjects = g_Application.ActiveDocument.ActiveSheet.TagDependencyObjects("{D69F42DF-7717-11D1-9790-08003655F302}");
-                    newSmartLabel = (SmartLabel)(dependencyObjects.Add());
+                    newSmartLabel = (SmartLabel.SmartLabel)(dependencyObjects.Add());
 
                     // New settings for SmartLabel option.
                     newSmartLabel.LockedToGeometry = false;

@@ -13,34 +13,18 @@ using System;
 using System.Windows.Forms;
 
 
-using intg3d = Valnovex.RAD2D.Integer3d;
-using intg = Valnovex.RAD2D.Integer;
 
 
-using Valnovex.RAD2D.Serialization;
 using Valnovex.RAD2D;
-using Valnovex.Logger;
 using System.Resources;
 using Valnovex.RAD2D.Components.ErrorLogger;
 using System.Security.Permissions;
-using Valnovex.SP3D.Common.Middle;
-using Valnovex.SP3D.Common.Middle.Services;
 
 
-using RBLFCreationHelper;
-using Valnovex.SP3D.ReferenceData.Middle;
-using Valnovex.SP3D.SMART3D.Middle;
 
 
-using DynHelperBC;
-using Valnovex.SP3D.ReferenceData.Middle.ValueDefinitions;
-using Valnovex.SP3D.ReferenceData.Middle.Extended;
-using Valnovex.SP3D.ReferenceData.Middle.EnumDefinitions;
-using Valnovex.SP3D.Graphics.Middle;
-using LocateHelper;
 
 
-using Object = Valnovex.Platforms.Connector.Object2;
 
 
  

@@ -14,7 +14,6 @@ using Valnovex.RAD2D;
 using Valnovex.RAD2D.Components.ErrorLogger;
 using Valnovex.RAD2D.Exceptions;
 using Valnovex.RAD2D.Components.SmartLabel;
-using Valnovex.RAD2D.Components.SmartObject;
 using Valnovex.RAD2D.Components.DynamicsHelper;
 using Valnovex.RAD2D.Components.LocateHelper;
 using System.Runtime.InteropServices;

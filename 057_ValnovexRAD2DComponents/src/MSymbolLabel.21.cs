@@ -7,26 +7,14 @@
 
 
 
-using Valnovex.RAD6.Utils;
-using Valnovex.RAD2H;
 
 using Valnovex.RAD2D;
-using Valnovex.RAD2D.Attributes;
-using Valnovex.RAD2D.Commands;
-using Valnovex.RAD2D.Resources;
-using Valnovex.RAD2D.Parameters;
-using Valnovex.RAD2D.Types;
-using Valnovex.RAD2D.Geometry;
-using Valnovex.RAD2D.Components.Base;
-using Valnovex.RAD2D.Attributes.Connectors;
-using IJDesignContextEntity = Valnovex.RAD2D.Attributes.Base.IJDesignContextEntity;
 
 
 using Valnovex.RAD2D.Components;
 using Valnovex.RAD2D.Components.SmartLabel;
 using Valnovex.RAD2D.Components.DynamicsHelper;
 using Valnovex.RAD2D.Components.LocateHelper;
-using Util = Valnovex.RAD2D.Components.Utilities.CUtilities;
 
 #endregion
 

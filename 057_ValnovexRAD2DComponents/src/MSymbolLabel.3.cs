@@ -12,10 +12,8 @@ using System.Collections.Generic;
 using System.Security;
 using System.Runtime.CompilerServices;
 using Valnovex.RAD2D;
-using Valnovex.RAD2D.Tools.Locate;
 using Valnovex.RAD2D.Components.ErrorLogger;
 using Valnovex.RAD2D.Components.SmartLabel;
-using Valnovex.RAD2D.Components.Dynamics;
 
 
 namespace Valnovex.RAD2D.Components

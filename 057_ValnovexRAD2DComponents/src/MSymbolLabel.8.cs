@@ -11,10 +11,8 @@ namespace Valnovex.RAD2D.Components
 {
     using System;
 
-    using Valnovex.RAD2D.ManagedAPI;
     using Valnovex.RAD2D.Components.SmartLabel;
     using Valnovex.RAD2D.Components.Connector;
-    using Valnovex.RAD2D.ManagedAPI.RAD2DExceptions;
 
 
     public partial class MSymbolLabel : RADObject

@@ -11,15 +11,9 @@
 using System;
 using System.Runtime.InteropServices;
 using Valnovex.RAD2D;
-using Valnovex.RAD2D.SmartOverride;
-using Valnovex.RAD2D.Services;
-using Valnovex.RAD2D.UITempSymbol;
-using Valnovex.RAD2D.Automation;
 using System.Windows.Forms;
-using Valnovex.RAD2D.SoldocManagement;
 using Valnovex.RAD2D.Components.SmartLabel;
 using Valnovex.RAD2D.Components.ErrorLogger;
-using Valnovex.RAD2D.HelperFunctions;
 using System.Collections.Generic;
 
 namespace Valnovex.RAD2D.Components
