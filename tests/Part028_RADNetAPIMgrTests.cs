@@ -33,7 +33,7 @@ namespace Spel.Tests
         }
 
         [Fact]
-        public void TheNetAPIOverTheEngineDrawsReadsBackSavesAndReopensADocument()
+        public void TheNetAPIOverTheEngineDrawsReadsBackSelectsSavesAndReopensADocument()
         {
             Valnovex.RAD2D.Application app = Rad2dEngineApi.Started.RADApplication;
             string file = Path.Combine(Path.GetTempPath(), "part028.r2d");
@@ -49,6 +49,10 @@ namespace Spel.Tests
             Assert.Equal(5, sheet.Lines2d[0].Length);
             Assert.Equal(4, sheet.Circles2d[0].Diameter);
             Assert.Equal("P-101", sheet.TextBoxes[0].Text);
+            sheet.Lines2d[0].Select();
+            sheet.TextBoxes[0].Select();
+            var selected = ((Valnovex.RAD2D.Interop.RAD2D.Document)InteropUtils.NetWrapperToCOM(document)).SelectSet;
+            Assert.Equal(new[] { InteropUtils.NetWrapperToCOM(sheet.Lines2d[0]), InteropUtils.NetWrapperToCOM(sheet.TextBoxes[0]) }, new[] { selected[1], selected[2] });
             document.SaveAs(file);
             document.Close(false);
             Assert.Equal(documents, app.Documents.Count);

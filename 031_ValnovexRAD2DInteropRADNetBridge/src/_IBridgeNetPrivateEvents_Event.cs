@@ -2,6 +2,8 @@
  * The .NET event interface of the outgoing _IBridgeNetPrivateEvents: one event per callback, with
  * the handler types of this namespace. Subscribing on the COM object goes through
  * _IBridgeNetPrivateEvents_EventProvider, which advises a sink helper on the connection point.
+ * Mono instead calls the coclass's event accessors on the COM object through this interface,
+ * which needs an IID for that: the Guid below (.NET makes one up from the name).
  */
 using System.Runtime.InteropServices;
 

@@ -27,6 +27,12 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         /// <summary>The object's key in its document: its sheet's key, a space and its id.</summary>
         internal virtual string RoadMap { get { return OnSheet.Key + " " + Id; } }
 
+        /// <summary>Selects the object: adds it to its document's select set.</summary>
+        public void Select()
+        {
+            Doc.SelectSet.Add(this);
+        }
+
         protected static Exception Unused()
         {
             return new NotImplementedException("The 2D engine stand-in does not do this.");

@@ -2,9 +2,10 @@
  * Stand-in for the native 2D engine's in-process initializer (type library
  * Valnovex.RAD2D.Interop.RADInitializeDraft, coclass RADInitializerClass) and its server. The
  * native initializer loads the engine into the process and hands back the .NET API manager over
- * the engine's application object; the engine is not here. This server creates the application
- * object whose CLSID the caller names as the dispatch object (through the COM runtime), gives it
- * to a new API manager (028's RADNetIFace) and returns that manager; ExitRAD releases the API.
+ * the engine's application object; the engine is its stand-in in stubs/RAD2DEngine. This server
+ * creates the application object whose CLSID the caller names as the dispatch object (through the
+ * COM runtime; EngineApplication's), gives it to a new API manager (028's RADNetIFace) and
+ * returns that manager; ExitRAD releases the API.
  * Loading a physical model (the task id) and the startup DLL belong to the engine and are not done.
  */
 using System;
