@@ -7,7 +7,6 @@
  * the engine's application events and the bridge's notifications (RADNetBridge.cs).
  */
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -102,11 +101,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public Document get__Item(object index)
         {
             return this[index];
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return Items.ToList().GetEnumerator();
         }
 
         /// <summary>A new document with one sheet, or with the sheets of the template file.</summary>
@@ -295,11 +289,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public Sheet this[object index]
         {
             get { return index is string ? Items.First(s => s.Name == (string)index) : Items[Convert.ToInt32(index) - 1]; }
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return Items.ToList().GetEnumerator();
         }
 
         /// <summary>A new sheet at the end, named as asked or "Sheet" and its number.</summary>
