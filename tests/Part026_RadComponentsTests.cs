@@ -7,8 +7,9 @@ using Xunit;
 
 namespace Spel.Tests
 {
-    // The engine's collections are COM objects that Find releases as it passes them; the engine is
-    // not here, so these cases stop before a release: the first set matches, or an argument is null.
+    // The engine's collections are COM objects that Find releases as it passes them; the engine
+    // stand-in's are managed objects, which Marshal.ReleaseComObject refuses, so these cases stop
+    // before a release: the first set matches, or an argument is null.
     public class Part026_RadComponentsTests
     {
         private class Set : AttributeSet
