@@ -1,0 +1,9 @@
+namespace Valnovex.Schematics.Graphics.IGraphicsCore
+{
+    public enum ConnectorDynamicDisplayStyle
+    {
+        SingleLine,
+        MultiVertex,
+        BendLocator
+    }
+}

@@ -1,0 +1,7 @@
+namespace Valnovex.Schematics.Graphics.IGraphicsCore
+{
+    public enum ErrorType
+    {
+        Error
+    }
+}

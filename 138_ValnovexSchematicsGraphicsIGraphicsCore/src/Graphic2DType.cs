@@ -1,0 +1,39 @@
+namespace Valnovex.Schematics.Graphics.IGraphicsCore
+{
+    public enum Graphic2DType
+    {
+        Callout,
+        RADGraphic2D,
+        Label,
+        Primitive,
+        RadSheet,
+        RadSymbol,
+        Invalid,
+        Group,
+        Symbol,
+        None,
+        GRAPHIC2DTYPE_COMPLEXSTRING,
+        SmartText,
+        Symbol3D,
+        Connector,
+        Graphic2DType_3d,
+        PlainText,
+        SymbolBase,
+        Shape,
+        Text,
+        TextBox,
+        TextNode,
+        GraphicalGroup,
+        Page,
+        Route,
+        Graphic2DGroup,
+        ECONNECTOR,
+        External,
+        OA2DLabel,
+        OA2DSmartText,
+        OA2DShape,
+        graphic2dTypeSymbol = Symbol,
+        graphic2dTypeConnector = Connector,
+        source_group = Group
+    }
+}

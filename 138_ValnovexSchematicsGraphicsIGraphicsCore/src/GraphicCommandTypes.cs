@@ -1,0 +1,8 @@
+namespace Valnovex.Schematics.Graphics.IGraphicsCore
+{
+    public enum GraphicCommandTypes
+    {
+        ViewCommand,
+        ModifyCommand
+    }
+}

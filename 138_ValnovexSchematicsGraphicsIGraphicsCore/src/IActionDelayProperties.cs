@@ -1,0 +1,6 @@
+namespace Valnovex.Schematics.Graphics.IGraphicsCore
+{
+    public interface IActionDelayProperties
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+
+namespace Valnovex.Schematics.Graphics.IGraphicsCore
+{
+    public interface IApplicationFactory
+    {
+        IApplication Create(IApplicationTypes graphicApplicationType);
+    }
+}

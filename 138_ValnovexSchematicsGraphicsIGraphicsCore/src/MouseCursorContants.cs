@@ -1,0 +1,10 @@
+namespace Valnovex.Schematics.Graphics.IGraphicsCore
+{
+    public enum MouseCursorContants
+    {
+        MouseCursorMove,
+        MouseCursorBalloon,
+        Create,
+        Default
+    }
+}

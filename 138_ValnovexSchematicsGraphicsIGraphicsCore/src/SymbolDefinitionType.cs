@@ -1,0 +1,22 @@
+namespace Valnovex.Schematics.Graphics.IGraphicsCore
+{
+    public enum SymbolDefinitionType
+    {
+        SymbolDefinitionTypeConnector,
+        SymbolDefinitionTypeEquipment,
+        SymbolDefinitionTypePiping,
+        ConnectorDefinition,
+        Instrument,
+        StartPointLess,
+        Linear,
+        NonSketching,
+        LabelDefinition,
+        SymbolDefinition,
+        Label,
+        Symbol,
+        CompoundSymbol,
+        SimpleGraphic,
+        BasicCompositeGraphic,
+        Connector
+    }
+}
