@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Valnovex.Schematics.Graphics.IGraphicsCore
 {
-    public interface IBaseActionParameterCollection
+    public interface IBaseActionParameterCollection : IEnumerable<IBaseActionParameter>
     {
         IBaseActionParameter Find(Predicate<IBaseActionParameter> match);
         int FindIndex(Predicate<IBaseActionParameter> match);
@@ -13,6 +13,5 @@ namespace Valnovex.Schematics.Graphics.IGraphicsCore
         void Clear();
         void Remove(IBaseActionParameter aParam);
         IBaseActionParameter this[int index] { get; }
-        IEnumerator<IBaseActionParameter> GetEnumerator();
     }
 }

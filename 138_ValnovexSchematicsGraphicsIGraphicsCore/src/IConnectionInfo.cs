@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Valnovex.Schematics.Graphics.IGraphicsCore
 {
-    public interface IConnectionInfo
+    public interface IConnectionInfo : IEnumerable<IVertexPoint>
     {
         IGraphic GraphicSide1 { get; }
         IGraphic GraphicSide2 { get; }

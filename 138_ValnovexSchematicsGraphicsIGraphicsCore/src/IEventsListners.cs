@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Valnovex.Schematics.Graphics.IGraphicsCore
 {
-    public interface IEventsListners<T>
+    public interface IEventsListners<T> : IEnumerable<T>
     {
         void Delete(T Events);
         void New(T Events);
