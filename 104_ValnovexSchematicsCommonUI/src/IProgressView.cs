@@ -1,0 +1,6 @@
+namespace Valnovex.Schematics.Common.UI
+{
+    public interface IProgressView : IView
+    {
+    }
+}
