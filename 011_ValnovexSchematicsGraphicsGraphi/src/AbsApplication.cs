@@ -7,11 +7,9 @@
  * by id. Every public member logs a failure through Logger and rethrows it, so callers still see
  * the exception.
  */
-using Valnovex.Schematics.Common.INT;
 using Valnovex.Schematics.Graphics.GraphicsCore;
 using Valnovex.Schematics.Graphics.IGraphicsCore;
 using Valnovex.Schematics.Graphics.Localization;
-using RadNetDocProperties;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -101,7 +99,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
         }
 
-        public virtual object VisualGraphic
+        public virtual dynamic VisualGraphic
         {
             get
             {

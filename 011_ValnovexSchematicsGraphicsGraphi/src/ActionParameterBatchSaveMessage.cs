@@ -9,7 +9,6 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
     using System.Collections.ObjectModel;
     using System.Windows.Forms;
     using Valnovex.Schematics.Graphics.Localization;
-    using Valnovex.Schematics.Graphics.ActionCommand;
 
     public class ActionParameterBatchSaveMessage : ActionParameterMessage
     {

@@ -12,7 +12,6 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
     using System.Linq;
     using System.Windows.Forms;
     using Valnovex.Schematics.Graphics.Localization;
-    using Valnovex.Schematics.Graphics.ActionCommand;
 
     public class ActionParameterDeleteSheetConfirmation : ActionParameterMessage
     {

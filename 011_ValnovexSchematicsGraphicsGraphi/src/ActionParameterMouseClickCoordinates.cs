@@ -6,7 +6,6 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 {
     using System.Windows.Forms;
     using Valnovex.Schematics.Graphics.IGraphicsCore;
-    using RADMouseControl;
 
     public class ActionParameterMouseClickCoordinates : ActionParameterCoordinates
     {

@@ -8,7 +8,6 @@
  */
 namespace Valnovex.Schematics.Graphics.GraphicsCore
 {
-    using ActionCommand;
     using IGraphicsCore;
     using Valnovex.BELTEVIK.Shared.Collections;
     using Valnovex.Schematics.Graphics.Localization;
@@ -301,4 +300,20 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             this.CommandID = commandID;
         }
     }
+
+    /// <summary>
+    /// Views the graphic objects
+    /// </summary>
+    internal class ViewCommand : GraphicCommand
+    {
+        public ViewCommand(string commandID)
+        {
+            if (string.IsNullOrEmpty(commandID))
+            {
+                throw new ArgumentNullException("commandID");
+            }
+            this.CommandID = commandID;
+        }
+    }
+
 }

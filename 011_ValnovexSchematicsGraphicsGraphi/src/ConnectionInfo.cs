@@ -163,7 +163,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
                 // One status per vertex in the same order, so status i belongs to coordinates 2i
                 // and 2i+1 of ConvertVertices.
-                Graphics.IGraphicsCore.VertexStatus[] vertexStatus = new Graphics.IGraphicsCore.VertexStatus[this.Vertices.Count];
+                VertexStatus[] vertexStatus = new VertexStatus[this.Vertices.Count];
 
                 for (int i = 0; i < this.Vertices.Count; i++)
                 {

@@ -27,13 +27,13 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
         private const int minWidth = 50;
         private const int tooltipDuration = 5000; // im milliseconds
-        internal ToolTip CGFTooltip;
+        internal System.Windows.Forms.ToolTip CGFTooltip;
 
         public FrmToolTip()
         {
             // The form owns this tooltip; OwnerDraw makes Draw fire so DrawTooltip replaces the
             // default rendering, and Popup lets toolTip1_Popup size the tip before it appears.
-            CGFTooltip = new ToolTip();
+            CGFTooltip = new System.Windows.Forms.ToolTip();
             CGFTooltip.OwnerDraw = true;
             CGFTooltip.BackColor = Color.White;
             CGFTooltip.Draw += new DrawToolTipEventHandler(DrawTooltip);

@@ -300,7 +300,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         /// Get visual graphic 
         /// VisualGraphic can be set by using Bind method
         /// </summary>
-        public virtual object VisualGraphic
+        public virtual dynamic VisualGraphic
         {
             get;
             protected set;

@@ -19,7 +19,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Valnovex.Schematics.Common.UI;
-using Valnovex.Schematics.Graphics.ActionCommand;
 using Valnovex.Schematics.Graphics.IGraphicsCore;
 using Valnovex.Schematics.Graphics.Localization;
 

@@ -17,9 +17,7 @@ using System.Xml;
 using Valnovex.RAD2D;
 using Valnovex.Schematics.Graphics.IGraphicsCore;
 using SmartLabel = Valnovex.Schematics.Graphics.IGraphicsCore;
-using CompLog = Valnovex.Schematics.Common.CompLog;
 using Valnovex.Schematics.Graphics.Localization;
-using Valnovex.Schematics.Graphics.Controls;
 using Valnovex.Schematics.Common.UI;
 
 namespace Valnovex.Schematics.Graphics.GraphicsCore
@@ -685,7 +683,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 radApplication.SetTaggedTxtFileName(this.GraphicDocument.FullFileName);
                 string[] documentStreams=null;
                 int count = 0;
-                radApplication.GetTaggedTxtStreamNames(TAGGED_TXT_DATA, ref count, ref documentStreams);
+                radApplication.GetTaggedTxtStreamNames(TAGGED_TXT_DATA, out count, out documentStreams);
                 radApplication.CompleteTaggedTxt(SAVE_CHANGES);
                 return documentStreams;
             }

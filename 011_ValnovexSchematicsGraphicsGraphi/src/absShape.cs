@@ -6,7 +6,6 @@
  */
 using System;
 using System.Windows.Forms;
-using Valnovex.Core.Logging;
 using Valnovex.Schematics.Graphics.IGraphicsCore;
 
 namespace Valnovex.Schematics.Graphics.GraphicsCore

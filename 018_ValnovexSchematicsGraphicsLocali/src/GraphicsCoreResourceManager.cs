@@ -15,6 +15,17 @@ namespace Valnovex.Schematics.Graphics.Localization
         /// <summary>
         /// The .resx file which holds the localized strings.
         /// </summary>
+        /// <summary>
+        /// Names of the package's texts that are looked up by name; text 0 is the font family.
+        /// </summary>
+        public static class ResourceKeys
+        {
+            public const string DEFAULT_FONT_NAME = "0";
+            public const string ApplicationItemNullMessage = "ApplicationItemNullMessage";
+            public const string FileNotFoundMessage = "FileNotFoundMessage";
+            public const string SymbolDefinitionNullMessage = "SymbolDefinitionNullMessage";
+        }
+
         private static System.Resources.ResourceManager s_resourceManager;
 
         private static Font _font;
@@ -63,6 +74,11 @@ namespace Valnovex.Schematics.Graphics.Localization
         public static string GetString(int resourceId)
         {
             return ResourceManager.GetString(s_resourceManager, resourceId);
+        }
+
+        public static string GetString(string resourceName)
+        {
+            return ResourceManager.GetString(s_resourceManager, resourceName);
         }
 
         public static Image GetBitmapByName(string imageName)

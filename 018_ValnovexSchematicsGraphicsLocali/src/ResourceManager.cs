@@ -83,6 +83,20 @@ namespace Valnovex.Schematics.Graphics.Localization
             }
         }
 
+        public static string GetString(System.Resources.ResourceManager resourceManager, string resourceName)
+        {
+            // Texts looked up by name fall back to the name, as those by id fall back to the id.
+            try
+            {
+                string resourceString = resourceManager == null ? null : resourceManager.GetString(resourceName, CultureInfo.CurrentCulture);
+                return string.IsNullOrEmpty(resourceString) ? resourceName : resourceString;
+            }
+            catch
+            {
+                return resourceName;
+            }
+        }
+
         public static Image GetBitmapByName(System.Resources.ResourceManager resourceManager, string imageName)
         {
             if (resourceManager == null)

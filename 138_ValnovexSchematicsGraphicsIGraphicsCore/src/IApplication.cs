@@ -9,7 +9,7 @@ namespace Valnovex.Schematics.Graphics.IGraphicsCore
         IApplicationConfiguration ApplicationConfiguration { get; }
         IList<IGraphic> Clipboard { get; }
         TaskFactory SaveTaskFactory { get; }
-        object VisualGraphic { get; }
+        dynamic VisualGraphic { get; }
         ICommandManager CommandManager { get; }
         string Name { get; set; }
         bool IsVisible { get; }

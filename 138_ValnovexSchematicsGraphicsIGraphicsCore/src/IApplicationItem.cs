@@ -2,9 +2,9 @@ namespace Valnovex.Schematics.Graphics.IGraphicsCore
 {
     public interface IApplicationItem
     {
-        string Name { get; }
-        string SPID { get; }
-        string Type { get; }
+        string Name { get; set; }
+        string SPID { get; set; }
+        string Type { get; set; }
         string Description { get; set; }
         bool IsAssociated();
         bool IsAssociated(bool InAnydocument);

@@ -21,7 +21,7 @@ namespace Valnovex.Schematics.Graphics.IGraphicsCore
         bool IsDuplicated { get; }
         bool IsAssociated { get; }
         bool MarkToDelete { get; set; }
-        object VisualGraphic { get; }
+        dynamic VisualGraphic { get; }
         IGraphics Childs { get; }
         IGraphics Relations { get; }
         IApplicationItem ApplicationItem { get; }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Valnovex.Schematics.Graphics.IGraphicsCore
 {
-    public interface IGraphic2D : IGraphic
+    public interface IGraphic2D : IGraphic, IConvertible
     {
         IGraphicDocument Document { get; set; }
         string SymbolDefinitionFileName { get; set; }
@@ -20,7 +20,5 @@ namespace Valnovex.Schematics.Graphics.IGraphicsCore
         IGraphic GetChild(string ID);
         void ApplyStyle(IGraphicStyle style);
         void MoveTo(double X, double Y);
-        bool IsConvertible();
-        IGraphic2D Convert();
     }
 }

@@ -99,7 +99,7 @@ namespace Valnovex.Schematics.Graphics.Diagnostics
 
 		static List<Graphic> BuildTree(IQueryable<GraphicRepresentation> entities)
 		{
-			var rootNodes = entities.RecursiveJoin(
+			var rootNodes = entities.RecursiveJoin<GraphicRepresentation, string, Graphic>(
 				e => e.SPID,
 				e => e.ParentID,
 				(e, children) => new Graphic

@@ -1,6 +1,6 @@
 using System;
 
-namespace Valnovex.Schematics.Graphics.IGraphicsCore
+namespace Valnovex.Schematics.Graphics.GraphicsCore
 {
     public class ActionParamMissingException : Exception
     {
