@@ -17,7 +17,5 @@ namespace Valnovex.Schematics.Graphics.IGraphicsCore
         void BeginTransaction();
         void EndTransaction();
         void EndTransaction(Exception ex);
-        Valnovex.BELTEVIK.ISPItems RetrieveDirtyCounts(List<string> ids);
-        void FillDocument(IDocument document, Dictionary<string, IGraphic> graphics);
     }
 }
