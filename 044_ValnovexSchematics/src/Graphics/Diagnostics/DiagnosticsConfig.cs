@@ -17,7 +17,8 @@ namespace Valnovex.Schematics.Graphics.Diagnostics
     {
         #region "NODES" + Private Constants
 
-        private const string USER_CONFIG_FILE = @"D:\SmartPlantDev\SP Graphics\RAD700X\SPGraphics.config";
+        // The setting SPEL_GRAPHICS_CONFIG (environment) names the file on this machine.
+        private static readonly string USER_CONFIG_FILE = System.Environment.GetEnvironmentVariable("SPEL_GRAPHICS_CONFIG") ?? @"D:\SmartPlantDev\SP Graphics\RAD700X\SPGraphics.config";
 
         private const string ROOT             = "SPGraphics";
         private const string DIAGNOSTICS      = "Diagnostics";

@@ -11,7 +11,8 @@ namespace Valnovex.Schematics.Test.DAL.Configuration
 {
     public class DBConfig : AbsDBConfig
     {
-        private const string USER_CONFIG_FILE = @"D:\SmartPlantDev\SP Graphics\RAD710X\MyDatabase.config";
+        // The setting SPEL_GRAPHICS_DBCONFIG (environment) names the file on this machine.
+        private static readonly string USER_CONFIG_FILE = System.Environment.GetEnvironmentVariable("SPEL_GRAPHICS_DBCONFIG") ?? @"D:\SmartPlantDev\SP Graphics\RAD710X\MyDatabase.config";
         private const string ROOT = "SPGraphics";
         private const string REPOSITORY = "Repository";
         private const string SERVER = "Server";
