@@ -1,5 +1,6 @@
 namespace Valnovex.Schematics.Graphics.IGraphicsCore
 {
+    // The values are the engine's (Valnovex.RAD2D.PDFColorModeConstants).
     public enum PDFColorModeConstants
     {
         compress_PDF_Color = 0,

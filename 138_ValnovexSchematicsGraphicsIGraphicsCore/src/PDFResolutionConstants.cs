@@ -1,5 +1,6 @@
 namespace Valnovex.Schematics.Graphics.IGraphicsCore
 {
+    // The values are the engine's (Valnovex.RAD2D.PDFResolutionConstants): dots per inch.
     public enum PDFResolutionConstants
     {
         compress_PDF_72 = 72,
