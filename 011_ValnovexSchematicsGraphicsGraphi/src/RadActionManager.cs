@@ -14,10 +14,8 @@ using System.Linq;
 using System;
 using Valnovex.Schematics.Graphics.IGraphicsCore;
 using System.Diagnostics.CodeAnalysis;
-using Valnovex.Schematics.Graphics.ActionCommand;
 using Valnovex.Schematics.Graphics.Localization;
 using Valnovex.RAD2D;
-using Valnovex.RAD2D.Framework;
 using Valnovex.RAD2D.MacroControls.MouseCtrl;
 using Valnovex.RAD2D.MacroControls.CmdCtrl;
 

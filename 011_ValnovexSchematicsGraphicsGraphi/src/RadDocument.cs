@@ -22,8 +22,6 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
     using System.Runtime.InteropServices;
     using Valnovex.RAD2D;
     using Valnovex.Schematics.Graphics.IGraphicsCore;
-    using Valnovex.SP3D.Common.Middle.Services.Automation;
-    using igrLogError;
     using PDFResolutionConstants = Valnovex.Schematics.Graphics.IGraphicsCore.PDFResolutionConstants;
     using PDFColorModeConstants = Valnovex.Schematics.Graphics.IGraphicsCore.PDFColorModeConstants;
     using PDFJpegCompressionConstants = Valnovex.Schematics.Graphics.IGraphicsCore.PDFJpegCompressionConstants;

@@ -19,6 +19,11 @@ namespace Valnovex.RAD2D
 	/// </summary>
 	public enum CommandConstants
 	{
+		/// <summary>
+		/// Ends the running command (099's ribbon on Escape); its engine number is in no file, so it
+		/// takes 0, which no other command uses.
+		/// </summary>
+		igAppAbort=0,
 		igcmdFileClose=57602,
 		igcmdFileNew=57600,
 		igcmdFileOpen=57601,
@@ -307,7 +312,9 @@ namespace Valnovex.RAD2D
 	{
 		igDimStyleAngularDegMinSec=1,
 		igDimStyleAngularRadians=2,
-		igDimStyleAngularDegrees=3
+		igDimStyleAngularDegrees=3,
+		// Named by 123's dimension menu; its engine number is in no file.
+		igDimStyleAngularGradians=4
 	}
 	#endregion  // Enum DimAngularUnitConstants
 
@@ -758,7 +765,9 @@ namespace Valnovex.RAD2D
 		igDimTypeArcLength=6,
 		igDimTypeArcAngle=7,
 		igDimTypeCoordinate=8,
-		igDimTypeSDiameter=9
+		igDimTypeSDiameter=9,
+		// Named by 123's dimension menu; its engine number is in no file.
+		igDimTypeAngularRound=10
 	}
 	#endregion  // Enum DimTypeConstants
 

@@ -8,7 +8,7 @@ using System.Windows;
 using System.Windows.Markup;
 using SpelUtilities;
 
-namespace Valnovex.Spel.WPF.Infrastructure
+namespace Valnovex.Spel.WPF.Utilities
 {
 	[MarkupExtensionReturnType(typeof(string))]
 	public class Localizer : MarkupExtension
@@ -81,7 +81,7 @@ namespace Valnovex.Spel.WPF.Infrastructure
 			return this.DefaultValue;
 		}
 
-		private static string GetResource(string resourceName, int resourceNumber, string defaultValue)
+		public static string GetResource(string resourceName, int resourceNumber, string defaultValue)
 		{
 			if (string.IsNullOrEmpty(resourceName))
 				throw new ArgumentException("resourceName is null or empty.", "resourceName");
