@@ -33,4 +33,15 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
     {
         Graphics
     }
+
+    internal static class SchematicsLibrary
+    {
+        internal static class SchematicsGraphics
+        {
+            internal enum Level
+            {
+                Error
+            }
+        }
+    }
 }

@@ -1,8 +1,15 @@
 namespace Valnovex.Schematics.Graphics.IGraphicsCore
 {
-    public enum LogCategory
+    /// <summary>
+    /// The category a log entry is written under: its severity.
+    /// </summary>
+    public static class LogCategory
     {
-        Severity,
-        Error
+        public enum Severity
+        {
+            Error
+        }
+
+        public const Severity Error = Severity.Error;
     }
 }
