@@ -16,8 +16,6 @@ using Valnovex.Schematics.Common.UI;
 using Valnovex.Schematics.Graphics;
 using Valnovex.Schematics.Graphics.Localization;
 using Valnovex.Schematics.Graphics.IGraphicsCore;
-using Valnovex.Schematics.Graphics.ActionCommand;
-using Valnovex.Schematics.Persistence;
 namespace Valnovex.Schematics.Graphics.GraphicsCore
 {
     public abstract class SelectSet : ISelectSet
