@@ -93,7 +93,7 @@ namespace Valnovex.Spel.RDESync
         /// once, then replaced by a package-backed instance when a package is opened. Its
         /// GridContent holds the rows that the grid shows.
         /// </summary>
-        private Exporter m_exporter;
+        private SyncBO.Exporter m_exporter;
         /// <summary>
         /// Set by every selection change and cleared by a successful save, by opening a package or
         /// by a fully successful update. It decides which prompt appears on opening and on closing.

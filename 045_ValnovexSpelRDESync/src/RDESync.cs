@@ -12,7 +12,7 @@ using System.Windows;
 using System.Windows.Interop;
 using Valnovex.BELTEVIK;
 using Valnovex.Spel.BO.Common;
-using Valnovex.Spel.BO.Factory;
+using static Valnovex.Spel.BO.Factory;
 using Valnovex.Spel.RDESync.Utils;
 using Pelrenor.Items.MainItem;
 using SPELStarter;

@@ -34,8 +34,6 @@ namespace Valnovex.Spel.RDESync
     using Pelrenor.Items.MainItem;
     using System.Windows.Threading;
     using System.Windows.Media;
-    using Valnovex.Spel.Framework;
-    using Valnovex.ProgressBar;
     using System.Xml.Linq;
     using Valnovex.Spel.RDESync.SyncBO;
     using Valnovex.Spel.ProgressBar;
@@ -88,7 +86,7 @@ namespace Valnovex.Spel.RDESync
         /// <summary>
         /// The item exporter
         /// </summary>
-        private Exporter m_exporter;
+        private SyncBO.Exporter m_exporter;
 
         /// <summary>
         /// The session changed flag

@@ -12,7 +12,7 @@ using System;
 using System.Linq;
 using System.Xml;
 using Valnovex.Spel.BO.Common;
-using Valnovex.Spel.BO.Factory;
+using static Valnovex.Spel.BO.Factory;
 using Valnovex.Spel.ProgressBar;
 using Valnovex.Spel.SpelItems;
 using Valnovex.Spel.RDESync;
