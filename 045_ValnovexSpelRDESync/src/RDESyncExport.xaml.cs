@@ -39,7 +39,6 @@ namespace Valnovex.Spel.RDESync
     using Valnovex.Spel.ProgressBar;
     using Valnovex.BELTEVIK;
     using System.ComponentModel;
-    using Constants = Valnovex.Spel.RDESync.Constants;
 
     /// <summary>
     /// Represents the RDESync Export UI

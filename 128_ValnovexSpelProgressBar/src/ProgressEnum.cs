@@ -19,7 +19,11 @@ namespace Valnovex.Spel.ProgressBar
         None = 0,
         Cancel = 1,
         // 111 shows its notifier modally.
-        ShowingAsModal = 2
+        ShowingAsModal = 2,
+        // 045's names: no option, cancel allowed, a message shown with the progress.
+        Default = None,
+        Cancellable = Cancel,
+        Message = 4
     }
 
     /// <summary>

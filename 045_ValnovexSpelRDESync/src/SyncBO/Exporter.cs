@@ -172,7 +172,7 @@ namespace Valnovex.Spel.RDESync.SyncBO
                 // current project, one item type and layout name per child element.
                 LayoutManager.ResetLayouts();
                 XmlNode ndSelectedLayouts = m_xmlPackage.SelectSingleNode(String.Format("//{0}/{1}", Constants.SessionXML.XML_ROOT, Constants.SessionXML.XML_SELECTED_LAYOUTS));
-                if (null != ndSelectedLayouts && ((XmlElement)ndSelectedLayouts).GetAttribute(Constants.SessionXML.XML_PROJECTID) == PBS.ProjectID)
+                if (null != ndSelectedLayouts && ((XmlElement)ndSelectedLayouts).GetAttribute(Constants.SessionXML.XML_PROJECTID) == RDESync.PBS.ProjectID)
                 {
                     foreach (XmlElement elem in ndSelectedLayouts)
                     {
@@ -192,8 +192,8 @@ namespace Valnovex.Spel.RDESync.SyncBO
             ISPELItemsCollection ispelitems = null;
             NavigationXML navig = new NavigationXML();
             navig.ItemType(strItemType);
-            navig.AddLayoutItem(RDESync.Constants.SessionXML.XML_ID);
-            navig.AddFilterItem(RDESync.Constants.SessionXML.XML_ID, "=", itemID);
+            navig.AddLayoutItem(Constants.SessionXML.XML_ID);
+            navig.AddFilterItem(Constants.SessionXML.XML_ID, "=", itemID);
             navig.ReadOnly = true;
             ispelitems = RDESync.BOCommon.RetrieveItems(navig.XmlDoc.OuterXml);
             if (ispelitems.Count > 0) return true;
@@ -469,7 +469,7 @@ namespace Valnovex.Spel.RDESync.SyncBO
 
             foreach (string layoutname in layoutColumnNames)
             {
-                string columName = itemToExport.Attributes[layoutname].WrappedAttribute.Attribution.Description;
+                string columName = (string)itemToExport.Attributes[layoutname].WrappedAttribute.Attribution.Description;
                 // A column whose title is exactly Item Tag becomes the default sort column.
                 if (columName.Equals(DEFAULT_CURRENT_SORTED_FIELD_NAME))
                 {

@@ -23,7 +23,12 @@ namespace SpelUtilities
         /// <summary>
         /// The name 054's gland synchronization uses for eAsc.
         /// </summary>
-        Ascending = eAsc
+        Ascending = eAsc,
+
+        /// <summary>
+        /// The name 045's report uses for eAsc.
+        /// </summary>
+        oAscending = eAsc
     }
 
     /// <summary>
@@ -49,6 +54,12 @@ namespace SpelUtilities
         /// <summary>
         /// The name 054's gland synchronization uses for eNum.
         /// </summary>
-        Numeric = eNum
+        Numeric = eNum,
+
+        /// <summary>
+        /// The names 045 uses for eAlfaNum: its item grid sorts by text, its report sorts tags.
+        /// </summary>
+        String = eAlfaNum,
+        stEnum = eAlfaNum
     }
 }

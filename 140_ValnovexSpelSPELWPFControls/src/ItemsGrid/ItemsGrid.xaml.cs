@@ -2,7 +2,7 @@
  * Shows its model's DataSource: one list row per data row, one column per visible column (a check
  * box for an IsBool column), and raises CheckBoxClicked, with the clicked check box as sender, when
  * a row's check box is clicked. A row whose cell holds a column's ForRowDisable value has its check
- * box disabled.
+ * box disabled, and so is one that ListViewExtension.EnableSetter, when set, refuses.
  */
 using System;
 using System.ComponentModel;
@@ -55,7 +55,8 @@ namespace Valnovex.Spel.SPELWPFControls.ItemsGrid
                     checkBox.AddHandler(FrameworkElement.LoadedEvent, new RoutedEventHandler((s, e2) =>
                     {
                         var row = ((FrameworkElement)s).DataContext as object[];
-                        ((UIElement)s).IsEnabled = row == null || !disabling.Any(d => Equals(Convert.ToString(row[d.i]), d.ForRowDisableStructInst.Value));
+                        ((UIElement)s).IsEnabled = row == null || (!disabling.Any(d => Equals(Convert.ToString(row[d.i]), d.ForRowDisableStructInst.Value))
+                            && (ListViewExtension.EnableSetter == null || ListViewExtension.EnableSetter(row)));
                     }));
                     gridColumn.CellTemplate = new DataTemplate { VisualTree = checkBox };
                 }
