@@ -49,6 +49,23 @@ namespace Spel.Tests
         }
 
         [Fact]
+        public void ApplyReleasesTheCheckedDocumentsLocks()
+        {
+            LockedDocumentViewModel.UserRights = SPUserRightsValue.SPUserRightsFullControl;
+            LockedDocumentViewModel viewModel = Open();
+            Exception failure = null;
+            viewModel.ExceptionOccured += (sender, e) => failure = e.Exception;
+            viewModel.AllSelected = true;
+
+            viewModel.OnApplyBtnClickCommand.Execute(null);
+
+            Assert.Null(failure);
+            Assert.Empty(viewModel.Documents);
+            using (var command = new SqliteCommand("SELECT COUNT(*) FROM Document WHERE SP_LockedBy IS NOT NULL", Plant.Connection))
+                Assert.Equal(0L, command.ExecuteScalar());
+        }
+
+        [Fact]
         public void ApplyNeedsACheckedDocumentAndFullControl()
         {
             LockedDocumentViewModel.UserRights = SPUserRightsValue.SPUserRightsFullControl;
