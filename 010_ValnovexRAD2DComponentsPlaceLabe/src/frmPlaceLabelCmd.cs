@@ -154,7 +154,8 @@ namespace Valnovex.RAD2D.Components.PlaceLabelCmd
                 // AppPath and SPCompName are set here and used by the later GetString lookups.
                 m_objSPResource = new SPRes();
 
-                m_objSPResource.AppPath = @"R:\rad2d\bin";
+                // The engine's folder, where its resource components are (as the other commands read it).
+                m_objSPResource.AppPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
                 m_objSPResource.SPCompName = "igrPlaceLabel_";
             }
             catch (Exception exc)
@@ -261,7 +262,7 @@ namespace Valnovex.RAD2D.Components.PlaceLabelCmd
 					// control.
 					objTextBox = this.m_objSheet.TextBoxes.Add(e.x, e.y,e.z);
 
-                    bool bEditMode = objTextBox.Edit;                                                                  
+                    var bEditMode = objTextBox.Edit;                                                                  
                     
                     // Both flags are passed by reference; if the dispatch leaves them unset they
                     // stay false, giving a box with no border or shadow.
@@ -275,9 +276,9 @@ namespace Valnovex.RAD2D.Components.PlaceLabelCmd
                     // height after it.
                     objTextBox.Text = "";
 
-					objTextBox.WidthLock = TextBoxLockConstants.txLockFixed;
-					objTextBox.HeightLock = TextBoxLockConstants.txLockFixed;
-					objTextBox.BorderType = TextBorderTypeConstants.txBorderRectangular;
+					objTextBox.WidthLock = TextBoxLockConstants.igTextBoxLockExactly;
+					objTextBox.HeightLock = TextBoxLockConstants.igTextBoxLockExactly;
+					objTextBox.BorderType = TextBorderTypeConstants.igTextBorderRectangle;
 
 					objTextBox.Border = bHasBorder;
 					objTextBox.Shadow = bHasShadow;

@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
+using Group = Valnovex.RAD2D.Group;
 using Valnovex.RAD2D;
 using IGraphics = Valnovex.Schematics.Graphics.IGraphicsCore;
 

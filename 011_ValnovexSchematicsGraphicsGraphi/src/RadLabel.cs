@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Valnovex.Schematics.Graphics.IGraphicsCore;
-using Valnovex.Schematics.Graphics.ActionCommand;
 using Valnovex.RAD2D;
 
 namespace Valnovex.Schematics.Graphics.GraphicsCore

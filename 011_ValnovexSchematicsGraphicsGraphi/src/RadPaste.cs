@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Valnovex.RAD2D;
-using Valnovex.RAD2D.COAPI;
 using Valnovex.Schematics.Graphics.IGraphicsCore;
 using Attribute = Valnovex.RAD2D.Attribute;
 

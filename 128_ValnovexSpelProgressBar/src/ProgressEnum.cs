@@ -17,7 +17,13 @@ namespace Valnovex.Spel.ProgressBar
     public enum OperationProgressOptions
     {
         None = 0,
-        Cancel = 1
+        Cancel = 1,
+        // 111 shows its notifier modally.
+        ShowingAsModal = 2,
+        // 045's names: no option, cancel allowed, a message shown with the progress.
+        Default = None,
+        Cancellable = Cancel,
+        Message = 4
     }
 
     /// <summary>
@@ -38,6 +44,8 @@ namespace Valnovex.Spel.ProgressBar
         NotStarted = 0,
         InProgress = 1,
         Finished = 2,
-        Canceled = 3
+        Canceled = 3,
+        // The name 111 checks for a stop the user asked for.
+        Stopping = Canceled
     }
 }

@@ -8,6 +8,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using Mono.Data.Sqlite;
 
@@ -118,8 +119,9 @@ namespace Valnovex.BELTEVIK.StandIn
         /// <summary>None: the stand-in plant has no projects.</summary>
         public ISPItem ActiveProject => null;
         public ISPItem ThePlant => throw new NotSupportedException();
-        public ISPEnumAttLists ISPEnumAttLists => throw new NotSupportedException();
-        public ISPTPViews ISPTPViews => throw new NotSupportedException();
+        public ISPEnumAttLists ISPEnumAttLists => new PlantEnumAttLists();
+        /// <summary>The plant's views: each table or view of the plant, by its name.</summary>
+        public ISPTPViews ISPTPViews => new PlantViews();
         public ISPItemRelationships Relationships => new PlantRelationships();
         public ISPItemTypes ISPItemTypes => new PlantItemTypes();
 
@@ -133,9 +135,10 @@ namespace Valnovex.BELTEVIK.StandIn
             return 0;
         }
 
+        /// <summary>As OpenConnection; a project named "structure!database" is its database.</summary>
         public int OpenConnection3(string sProjectNo, int lLocaleId, string sSiteServer, ref string sApplicationName, ref bool bEditMetaData, ref string sFormatFileName)
         {
-            return OpenConnection(sProjectNo, lLocaleId, ref sApplicationName, ref bEditMetaData, ref sFormatFileName);
+            return OpenConnection(sProjectNo.Substring(sProjectNo.IndexOf('!') + 1), lLocaleId, ref sApplicationName, ref bEditMetaData, ref sFormatFileName);
         }
 
         public void CloseConnection() { ApplicationName = null; }
@@ -203,8 +206,22 @@ namespace Valnovex.BELTEVIK.StandIn
             {
                 return Fail(e.Message);
             }
-            rCollectionObject = items;
+            rCollectionObject = AsComObject(items);
             return 0;
+        }
+
+        [DllImport("ole32.dll")]
+        private static extern IntPtr SpelHost_Foreign(IntPtr unknown);
+
+        /// <summary>
+        /// The collection as the native data pile hands its own out: a COM object, which callers
+        /// may release (through the COM runtime stand-in's forwarding object, stubs/native).
+        /// </summary>
+        private static ISPItems AsComObject(ISPItems items)
+        {
+            IntPtr unknown = Marshal.GetIUnknownForObject(items), foreign = SpelHost_Foreign(unknown);
+            try { return (ISPItems)Marshal.GetObjectForIUnknown(foreign); }
+            finally { Marshal.Release(foreign); Marshal.Release(unknown); }
         }
 
         /// <summary>
@@ -215,7 +232,7 @@ namespace Valnovex.BELTEVIK.StandIn
         private static string Query(ISPNavigation navigation, string columns, string additionalWhere, List<object> values, out string typeName)
         {
             ISPFilter filter = navigation.Filter;
-            typeName = Convert.ToString(filter != null ? filter.ItemType : navigation.ParentItemType);
+            typeName = Convert.ToString(filter != null ? filter.ItemType : (navigation.View as PlantView)?.Name ?? navigation.ParentItemType);
             if (!Plant.Columns(typeName).Contains(Plant.IdColumn))
                 throw new ArgumentException("Item type " + typeName + " is not in the plant.");
             var where = new List<string>();
@@ -274,8 +291,30 @@ namespace Valnovex.BELTEVIK.StandIn
             Plant.Relate(((PlantRelationship)Relationship).Name, LeftItem.ID, RightItem.ID);
             return 0;
         }
-        public int CopyFileToBLOB(ref string strFileName, ref ISPItem objISPItem, ref string strBLOBName) => throw new NotSupportedException();
-        public int CopyBLOBToFile(ref string strFileName, ref ISPItem objISPItem, ref string strBLOBName) => throw new NotSupportedException();
+        /// <summary>Writes the file into the item's BLOB: the column of that name in its item type's table.</summary>
+        public int CopyFileToBLOB(ref string strFileName, ref ISPItem objISPItem, ref string strBLOBName)
+        {
+            try
+            {
+                Plant.Command("UPDATE " + Plant.Quote(objISPItem.ItemType.Name) + " SET " + Plant.Quote(strBLOBName) + " = @p0 WHERE " + Plant.Quote(Plant.IdColumn) + " = @p1",
+                    File.ReadAllBytes(strFileName), objISPItem.ID).ExecuteNonQuery();
+                return 0;
+            }
+            catch (Exception e) when (e is IOException || e is SqliteException) { return Fail(e.Message); }
+        }
+
+        /// <summary>Writes the item's BLOB (the column of that name in its item type's table) to the file.</summary>
+        public int CopyBLOBToFile(ref string strFileName, ref ISPItem objISPItem, ref string strBLOBName)
+        {
+            try
+            {
+                object data = Plant.Command("SELECT " + Plant.Quote(strBLOBName) + " FROM " + Plant.Quote(objISPItem.ItemType.Name) + " WHERE " + Plant.Quote(Plant.IdColumn) + " = @p0",
+                    objISPItem.ID).ExecuteScalar();
+                File.WriteAllBytes(strFileName, data as byte[] ?? new byte[0]);
+                return 0;
+            }
+            catch (Exception e) when (e is IOException || e is SqliteException) { return Fail(e.Message); }
+        }
 
         public void Dispose() { RollbackTrans(); }
 
@@ -330,7 +369,7 @@ namespace Valnovex.BELTEVIK.StandIn
         /// <summary>
         /// The SQL that reads the navigation's rows: SP_ID, then the layout's attributes; an
         /// attribute "RelType.Name" is Name of the item that the row's SP_RelID names, in item type
-        /// Type. The rows are taken with the filter's values as parameters into the temporary
+        /// Type ("Rel.Name": of any type). The rows are taken with the filter's values as parameters into the temporary
         /// table NavigationRows, which the SQL reads.
         /// </summary>
         int WelleLia._SPDataPile.FormQuery(ref ISPNavigation NavigationObject, ref string sqlout, ref WelleLia.AttMaps TCAtts, ref string sAdditionalWhere, ref bool bAlwaysGetID, ref bool bGroupByLayout, ref bool bParentIDs)
@@ -365,6 +404,14 @@ namespace Valnovex.BELTEVIK.StandIn
                 if (!column.StartsWith("SP_") || !column.EndsWith("ID") || column.Length <= 5) continue;
                 string relation = column.Substring(3, column.Length - 5);
                 string target = path.StartsWith(relation) ? path.Substring(relation.Length) : null;
+                if (target == string.Empty)
+                {
+                    // "Relation.Name" without a type: Name of the item, of whatever type, that the row's SP_RelationID names.
+                    string attribute = name.Substring(dot + 1);
+                    var items = Plant.ItemTypeNames().Where(n => Plant.Columns(n).Contains(attribute))
+                        .Select(n => "SELECT " + Plant.Quote(Plant.IdColumn) + ", " + Plant.Quote(attribute) + " FROM " + Plant.Quote(n));
+                    return "(SELECT " + Plant.Quote(attribute) + " FROM (" + string.Join(" UNION ALL ", items) + ") WHERE " + Plant.Quote(Plant.IdColumn) + " = t." + Plant.Quote(column) + ")";
+                }
                 if (!string.IsNullOrEmpty(target) && Plant.Columns(target).Contains(Plant.IdColumn))
                     return "(SELECT " + Plant.Quote(name.Substring(dot + 1)) + " FROM " + Plant.Quote(target) + " WHERE " + Plant.Quote(Plant.IdColumn) + " = t." + Plant.Quote(column) + ")";
             }

@@ -18,7 +18,17 @@ namespace SpelUtilities
         /// <summary>
         /// The name 117's DocumentBo uses for eDesc.
         /// </summary>
-        desc = eDesc
+        desc = eDesc,
+
+        /// <summary>
+        /// The name 054's gland synchronization uses for eAsc.
+        /// </summary>
+        Ascending = eAsc,
+
+        /// <summary>
+        /// The name 045's report uses for eAsc.
+        /// </summary>
+        oAscending = eAsc
     }
 
     /// <summary>
@@ -39,6 +49,17 @@ namespace SpelUtilities
         /// <summary>
         /// The name 117's DocumentBo uses for eNum.
         /// </summary>
-        numeric = eNum
+        numeric = eNum,
+
+        /// <summary>
+        /// The name 054's gland synchronization uses for eNum.
+        /// </summary>
+        Numeric = eNum,
+
+        /// <summary>
+        /// The names 045 uses for eAlfaNum: its item grid sorts by text, its report sorts tags.
+        /// </summary>
+        String = eAlfaNum,
+        stEnum = eAlfaNum
     }
 }
