@@ -164,13 +164,9 @@ namespace Valnovex.BELTEVIK.StandIn
 
         public PlantAttributions(string itemType)
         {
-<<<<<<< HEAD
             List<string> measured = Plant.MeasuredColumns(itemType);
             m_attributions = Plant.Columns(itemType).Select((c, i) => (ISPAttribution)new PlantAttribution { Name = c, DisplayName = c, Index = i, ItemTypeName = itemType,
-                ItemType = measured.Contains(c) ? SPEnumAttributionType.SPEnumAttrTypeInput : 0 }).ToList();
-=======
-            m_attributions = Plant.Columns(itemType).Select((c, i) => (ISPAttribution)new PlantAttribution { Name = c, DisplayName = c, Index = i, ItemTypeName = itemType, ISPEnumAtts = PlantEnumAttLists.Of(c) }).ToList();
->>>>>>> main
+                ItemType = measured.Contains(c) ? SPEnumAttributionType.SPEnumAttrTypeInput : 0, ISPEnumAtts = PlantEnumAttLists.Of(c) }).ToList();
         }
 
         public ISPAttribution this[object vntIndexKey] => vntIndexKey is string name
@@ -225,19 +221,14 @@ namespace Valnovex.BELTEVIK.StandIn
 
         public string AttName { get => (string)Attribution.Name; set => Attribution.Name = value; }
         public ISPAttribution Attribution { get; set; }
-<<<<<<< HEAD
-        public int Index { get; set; }
-        /// <summary>The number of a measured value entered with its unit ("90 kW" gives 90).</summary>
-        public double SIValue => Value is string text ? Convert.ToDouble(text.Split(' ')[0], System.Globalization.CultureInfo.InvariantCulture) : Convert.ToDouble(Value);
-=======
         /// <summary>A select list attribute's index: the number its column stores (0 when it stores none).</summary>
         public int Index
         {
             get => int.TryParse(Convert.ToString(m_value, System.Globalization.CultureInfo.InvariantCulture), out int index) ? index : 0;
             set => m_value = (long)value;
         }
-        public double SIValue => Convert.ToDouble(Value);
->>>>>>> main
+        /// <summary>The number of a measured value entered with its unit ("90 kW" gives 90).</summary>
+        public double SIValue => Value is string text ? Convert.ToDouble(text.Split(' ')[0], System.Globalization.CultureInfo.InvariantCulture) : Convert.ToDouble(Value);
 
         private PlantEnumeratedAttributes List => Attribution.ISPEnumAtts as PlantEnumeratedAttributes;
 

@@ -44,14 +44,12 @@ INSERT INTO Revision VALUES ('R0002', 'D0001', 2, 'B');
 CREATE TABLE Representation (SP_ID TEXT PRIMARY KEY, SP_DocumentID TEXT, SP_PlantItemID TEXT, SP_RepresentationClass INTEGER, SP_DirtyCount INTEGER DEFAULT 0);
 INSERT INTO Representation VALUES ('P0001', 'D0001', 'T0001', 329, 0);
 INSERT INTO Representation VALUES ('P0002', 'D0002', 'M0001', 10, 1);
-<<<<<<< HEAD
 -- Plant options (OptionSettings codes): the ETAP project this plant retrieves from, the folder of
 -- earlier retrieves' files and the attribute map file (relative to the folder SpelHost runs in).
 CREATE TABLE PlantSettings (Code INTEGER PRIMARY KEY, Value TEXT);
 INSERT INTO PlantSettings VALUES (1573, '/tmp/Plant1Etap');
 INSERT INTO PlantSettings VALUES (1574, 'Plant1');
 INSERT INTO PlantSettings VALUES (1575, '001_ValnovexSpelEtap/src/ETAP_AttributesMapping.xml');
-=======
 -- Typical CBD drawings (view RefCBDDrawing), each file in its SP_DocStorage BLOB.
 CREATE TABLE RefCBDDrawing (SP_ID TEXT PRIMARY KEY, Name TEXT, ItemTypeName TEXT DEFAULT 'RefCBDDrawing', SP_DocStorage BLOB);
 INSERT INTO RefCBDDrawing (SP_ID, Name, SP_DocStorage) VALUES ('CBD01', 'Motor starter', X'53504531');
@@ -81,4 +79,3 @@ CREATE TABLE RefItemTypeStorage (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, ItemTypeN
 INSERT INTO RefItemTypeStorage (SP_ID, ItemTag) VALUES ('RT001', 'Cable');
 CREATE TABLE RefSynchPropertyList (SP_ID TEXT PRIMARY KEY, SP_PropertyName TEXT, SP_SynchFlag TEXT, SP_ItemType TEXT, ItemTypeName TEXT DEFAULT 'RefSynchPropertyList');
 INSERT INTO RefSynchPropertyList (SP_ID, SP_PropertyName, SP_SynchFlag, SP_ItemType) VALUES ('RS001', 'Length', '1', 'Cable');
->>>>>>> main
