@@ -343,6 +343,13 @@ namespace Valnovex.Spel.Threads
             {
                 return;
             }
+            // On the application model thread itself (SaveTasks reports a failed save there) a
+            // waiting raise could never run, so the handlers run at once.
+            if (bWaitForEventToReturn && SynchronizationContext.Current == this.ApplicationModelAsyncOp.SynchronizationContext)
+            {
+                eh.DynamicInvoke(sender, e);
+                return;
+            }
 
             // For calls that do not wait, Signal stays null and sKey stays empty. The dispatcher
             // uses exactly these two values to decide whether to record args and whether to
@@ -367,9 +374,6 @@ namespace Valnovex.Spel.Threads
             if (bWaitForEventToReturn)
             {
                 // Blocks the calling thread until the dispatcher's finally block sets the signal.
-                // When called on the application model thread itself, the posted message cannot
-                // run while that thread is blocked, so waiting raises have to come from the worker
-                // thread.
                 Signal.WaitOne();
                 // An entry holding null marks a handler that threw, and in that case the original
                 // args are kept. Either way the entry is removed, so the collection does not grow

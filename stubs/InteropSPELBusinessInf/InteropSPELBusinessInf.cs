@@ -143,8 +143,9 @@ namespace InteropSPELBusinessInf
 
         public int DeleteItems(ISPItems items, bool permanent)
         {
+            // By position: a collection created through its coclass (SPItemsClass) enumerates here only through its indexer.
             var all = new List<ISPItem>();
-            foreach (ISPItem item in items) all.Add(item);
+            for (int i = 1; i <= items.Count; i++) all.Add(items[i]);
             foreach (ISPItem item in all)
                 if (DeleteItem(item, permanent, "") != 0) return 1;
             return 0;
@@ -178,6 +179,9 @@ namespace InteropSPELBusinessInf
                     object navigation = Navigation(Convert.ToString(Param(inParams, "xml"))), missing = Type.Missing;
                     outParams = new VBA.CollectionClass();
                     outParams.Add(ref navigation, ref missing, ref missing, ref missing);
+                    return 0;
+                case "ExecuteSQL":
+                    Plant.Command(Convert.ToString(Param(inParams, "k"))).ExecuteNonQuery();
                     return 0;
                 case "DisconnectCableWired":
                     string column = "SP_ConnectionSide" + Convert.ToInt32(Param(inParams, "CableSide")) + "ID";
@@ -319,8 +323,15 @@ namespace InteropSPELBusinessInf
             factory.GetSubject().Notify(notification);
         }
 
-        private static Type ComClass(string clsid) => typeof(BOCommonClass).Assembly.GetTypes().FirstOrDefault(t => t.IsClass && !t.IsImport
+        private static Type ComClass(string clsid) => Types().FirstOrDefault(t => t.IsClass && !t.IsImport
             && t.GetCustomAttributes(typeof(GuidAttribute), false).Length > 0 && t.GUID == new Guid(clsid));
+
+        /// <summary>The library's types that load here (its WPF screens' need WPF, which Mono lacks).</summary>
+        private static Type[] Types()
+        {
+            try { return typeof(BOCommonClass).Assembly.GetTypes(); }
+            catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
+        }
 
         private int Fail(string message)
         {

@@ -28,6 +28,7 @@ namespace Valnovex.BELTEVIK.StandIn
         public static PlantDataPile Open(string plantFile)
         {
             string script = File.ReadAllText(plantFile);
+            SqliteFunction.RegisterFunction(typeof(GetDateFunction));
             var connection = new SqliteConnection("Data Source=:memory:");
             connection.Open();
             using (var command = new SqliteCommand(script, connection))
@@ -84,6 +85,13 @@ namespace Valnovex.BELTEVIK.StandIn
         }
     }
 
+    /// <summary>SQL Server's GetDate(), the current date and time, which the SQL written for that database calls.</summary>
+    [SqliteFunction(Name = "GetDate", Arguments = 0, FuncType = FunctionType.Scalar)]
+    public class GetDateFunction : SqliteFunction
+    {
+        public override object Invoke(object[] args) => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+    }
+
     [ComVisible(true), Guid("5D8AB739-7379-4C4B-AE94-F58F33DCC3D6"), ClassInterface(ClassInterfaceType.None)]
     public class PlantDataPile : WelleLia.SPDataPile
     {
@@ -105,7 +113,8 @@ namespace Valnovex.BELTEVIK.StandIn
         public string DataDictionaryVersion => throw new NotSupportedException();
         public string CodelistVersion => throw new NotSupportedException();
         public string FormatVersion => throw new NotSupportedException();
-        public ISPDatabaseType DatabaseType => throw new NotSupportedException();
+        /// <summary>SQL Server's: the plant's database answers GetDate() (see GetDateFunction).</summary>
+        public ISPDatabaseType DatabaseType => ISPDatabaseType.SP_SQLServer;
         /// <summary>None: the stand-in plant has no projects.</summary>
         public ISPItem ActiveProject => null;
         public ISPItem ThePlant => throw new NotSupportedException();

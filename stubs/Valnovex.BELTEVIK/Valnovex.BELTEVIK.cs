@@ -709,6 +709,7 @@ namespace Valnovex.BELTEVIK
     public enum ISPDatabaseType
     {
         SP_Oracle,
+        SP_SQLServer,
     }
 
     public enum ISPWorkSharePlantType

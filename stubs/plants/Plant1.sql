@@ -44,3 +44,28 @@ INSERT INTO Revision VALUES ('R0002', 'D0001', 2, 'B');
 CREATE TABLE Representation (SP_ID TEXT PRIMARY KEY, SP_DocumentID TEXT, SP_PlantItemID TEXT, SP_RepresentationClass INTEGER, SP_DirtyCount INTEGER DEFAULT 0);
 INSERT INTO Representation VALUES ('P0001', 'D0001', 'T0001', 329, 0);
 INSERT INTO Representation VALUES ('P0002', 'D0002', 'M0001', 10, 1);
+-- Synchronisation tasks (017): item types Task, TaskItemProperty, TaskDependency; the code's own SQL
+-- writes to their tables under the T_ names (views here, whose triggers insert into the tables).
+CREATE TABLE Task (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAULT 'Task', UPDATECOUNT INTEGER, SP_TaskName TEXT, SP_DestinationApplication TEXT,
+  SP_TaskStatus INTEGER, SP_TaskType INTEGER, SP_SourceApplication TEXT, SP_SourceItemTag TEXT, SP_DestinationItemTag TEXT, SP_ItemType TEXT,
+  SP_SourceUID TEXT, SP_Ignored INTEGER, SP_SourceDocument TEXT, SP_IsDeleted INTEGER, SP_CreatedBy TEXT, SP_CreatedDate TEXT, SP_DestinationSPID TEXT);
+CREATE VIEW T_Task AS SELECT * FROM Task;
+CREATE TRIGGER T_TaskInsert INSTEAD OF INSERT ON T_Task BEGIN
+  INSERT INTO Task (SP_ID, UPDATECOUNT, SP_TaskName, SP_DestinationApplication, SP_TaskStatus, SP_TaskType, SP_SourceApplication, SP_SourceItemTag,
+    SP_DestinationItemTag, SP_ItemType, SP_SourceUID, SP_Ignored, SP_SourceDocument, SP_IsDeleted, SP_CreatedBy, SP_CreatedDate)
+  VALUES (NEW.SP_ID, NEW.UPDATECOUNT, NEW.SP_TaskName, NEW.SP_DestinationApplication, NEW.SP_TaskStatus, NEW.SP_TaskType, NEW.SP_SourceApplication,
+    NEW.SP_SourceItemTag, NEW.SP_DestinationItemTag, NEW.SP_ItemType, NEW.SP_SourceUID, NEW.SP_Ignored, NEW.SP_SourceDocument, NEW.SP_IsDeleted,
+    NEW.SP_CreatedBy, NEW.SP_CreatedDate);
+END;
+CREATE TABLE TaskItemProperty (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAULT 'TaskItemProperty', UPDATECOUNT INTEGER, SP_IsActive INTEGER,
+  SP_PropertyName TEXT, SP_NewValue TEXT, SP_OldValue TEXT, SP_NewNumericValue REAL, SP_TaskID TEXT, SP_Ignored INTEGER, SP_RelateTaskID TEXT);
+CREATE VIEW T_TaskItemProperty AS SELECT * FROM TaskItemProperty;
+CREATE TRIGGER T_TaskItemPropertyInsert INSTEAD OF INSERT ON T_TaskItemProperty BEGIN
+  INSERT INTO TaskItemProperty (SP_ID, UPDATECOUNT, SP_IsActive, SP_PropertyName, SP_NewValue, SP_OldValue, SP_NewNumericValue, SP_TaskID, SP_Ignored, SP_RelateTaskID)
+  VALUES (NEW.SP_ID, NEW.UPDATECOUNT, NEW.SP_IsActive, NEW.SP_PropertyName, NEW.SP_NewValue, NEW.SP_OldValue, NEW.SP_NewNumericValue, NEW.SP_TaskID, NEW.SP_Ignored, NEW.SP_RelateTaskID);
+END;
+CREATE TABLE TaskDependency (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAULT 'TaskDependency', UPDATECOUNT INTEGER, SP_ParentTaskID TEXT, SP_ChildTaskID TEXT);
+CREATE VIEW T_TaskDependency AS SELECT * FROM TaskDependency;
+CREATE TRIGGER T_TaskDependencyInsert INSTEAD OF INSERT ON T_TaskDependency BEGIN
+  INSERT INTO TaskDependency (SP_ID, UPDATECOUNT, SP_ParentTaskID, SP_ChildTaskID) VALUES (NEW.SP_ID, NEW.UPDATECOUNT, NEW.SP_ParentTaskID, NEW.SP_ChildTaskID);
+END;

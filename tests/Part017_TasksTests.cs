@@ -1,0 +1,114 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Valnovex.BELTEVIK.StandIn;
+using Valnovex.Spel.Tasks;
+using Factory = Valnovex.Spel.ApplicationManager.Factory;
+using Xunit;
+
+namespace Spel.Tests
+{
+    public class Part017_TasksTests : IDisposable
+    {
+        private static readonly string PlantFile = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/plants/Plant1.sql"));
+
+        public Part017_TasksTests()
+        {
+            SpelHost.ComRuntime.Register();
+            Plant.Open(PlantFile);
+            Valnovex.Spel.Observer.SubjectFactory.Initialize();
+            Factory.Initialize();
+        }
+
+        public void Dispose() => Factory.Terminate();
+
+        private static object Scalar(string sql) => new Mono.Data.Sqlite.SqliteCommand(sql, Plant.Connection).ExecuteScalar();
+
+        private static Task NewTask(string name, string sourceUID)
+        {
+            var task = new Task(TaskType.Update, "SPEL", "ETAP", "Motor", name, "M-101", "M-101", sourceUID);
+            task.TaskAttributes.Add(new TaskAttribute(task, null, true, "75", "90", "RatedPower"));
+            return task;
+        }
+
+        // As 001's RetrieveEtap.BeginSaveTasks does: the tasks go to SaveTasks on its thread, each in its transaction.
+        private static SaveTasks Save(TasksCollection tasks)
+        {
+            UseUIThread();
+            var save = new SaveTasks(tasks, Factory.GetAppMgr());
+            Run(save);
+            return save;
+        }
+
+        [Fact]
+        public void TasksSaveWithTheirAttributesAndDependenciesAndShowInTheViewer()
+        {
+            Task parent = NewTask("Bus update", "UID-BUS");
+            Task child = NewTask("Motor update", "UID-M1");
+            child.ParentTasks.Add(parent);
+            var tasks = new TasksCollection { child, parent };
+
+            Save(tasks);
+
+            Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM Task WHERE SP_IsDeleted = 1 AND SP_TaskStatus = 1 AND SP_CreatedDate IS NOT NULL"));
+            Assert.Equal("90", Scalar("SELECT SP_NewValue FROM TaskItemProperty WHERE SP_TaskID = '" + child.TaskID + "'"));
+            Assert.Equal(parent.TaskID, Scalar("SELECT SP_ParentTaskID FROM TaskDependency WHERE SP_ChildTaskID = '" + child.TaskID + "'"));
+
+            using (var form = new Form())
+            {
+                var view = new DisplayTasks { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                // As 001's debug window does: one row a task.
+                foreach (Task task in tasks) view.AddTaskToList(task);
+                Application.DoEvents();
+                ListView list = FindList(view);
+                Assert.Equal(2, list.Items.Count);
+            }
+        }
+
+        [Fact]
+        public void AFailingTaskIsRolledBackAndReported()
+        {
+            Task broken = NewTask(null, "UID-X");
+            Exception reported = null;
+            UseUIThread();
+            var save = new SaveTasks(new TasksCollection { broken }, Factory.GetAppMgr());
+            save.ExceptionOccured += (s, e) => reported = e.ThreadException;
+            Run(save);
+
+            Assert.IsType<SaveTaskException>(reported);
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM Task"));
+            Assert.False(Factory.GetAppMgr().TransactionInProgress);
+        }
+
+        // The host's UI thread: SaveTasks posts each save there.
+        private static void UseUIThread()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        }
+
+        private static void Run(SaveTasks save)
+        {
+            bool done = false;
+            save.ThreadCompleted += (s, e) => done = true;
+            save.WrappedThread.IsBackground = true;
+            save.WrappedThread.Start();
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!done && DateTime.Now < end) Application.DoEvents();
+            Assert.True(done);
+        }
+
+        private static ListView FindList(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is ListView list && list.Name == "lvTasks") return list;
+                ListView found = FindList(control);
+                if (found != null) return found;
+            }
+            return null;
+        }
+    }
+}
