@@ -13,7 +13,6 @@ using Valnovex.RAD2D;
 using Valnovex.Schematics.Graphics.IGraphicsCore;
 using Valnovex.Schematics.Common;
 using Valnovex.Schematics.Graphics.Localization;
-using Valnovex.BELTEVIK.Diagnostics;
 
 namespace Valnovex.Schematics.Graphics.GraphicsCore
 {

@@ -1541,7 +1541,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         {
             try
             {
-                Add(X, Y, 0.0, Text, GraphicsCoreResourceManager.GetString(GraphicsCoreResourceKeys.DEFAULT_FONT_NAME), Convert.ToDouble(GraphicsCoreResourceManager.DefaultFont.Size), false, false, false, Color, HorizontalJustification.Left, VerticalJustification.Baseline);
+                Add(X, Y, 0.0, Text, GraphicsCoreResourceManager.GetString(ResourceConstants.FontName), Convert.ToDouble(GraphicsCoreResourceManager.DefaultFont.Size), false, false, false, Color, HorizontalJustification.Left, VerticalJustification.Baseline);
             }
             catch (Exception e)
             {

@@ -13,7 +13,6 @@ using System;
 using Valnovex.RAD2D;
 using System.Linq;
 using Valnovex.Schematics.Graphics.IGraphicsCore;
-using Valnovex.Schematics.Graphics.ActionCommand;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Valnovex.Schematics.Graphics.GraphicsCore

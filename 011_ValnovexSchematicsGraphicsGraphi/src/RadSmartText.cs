@@ -13,7 +13,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Valnovex.RAD2D;
 using Valnovex.Schematics.Graphics.IGraphicsCore;
-using Valnovex.Schematics.Persistent;
 using Attribute = Valnovex.RAD2D.Attribute;
 
 
