@@ -266,6 +266,17 @@ namespace Valnovex.BELTEVIK.StandIn
                         part += " @p" + values.Count;
                         values.Add(criterion.get_ValueAttribute());
                     }
+                    else if (op == "IN(" || op == "IN")
+                    {
+                        // A list in the value, closed by the bracket the operator opens: "1,2)".
+                        var items = new List<string>();
+                        foreach (string item in criterion.get_ValueAttribute().Trim().TrimStart('(').TrimEnd(')').Split(','))
+                        {
+                            items.Add("@p" + values.Count);
+                            values.Add(item.Trim());
+                        }
+                        part = Plant.Quote(criterion.SourceAttributeName) + " IN (" + string.Join(", ", items) + ")";
+                    }
                     else throw new ArgumentException("Operator " + op + " is not known.");
                     Join(parts, criterion.Conjunctive, part);
                 }

@@ -98,3 +98,18 @@ CREATE VIEW T_TaskDependency AS SELECT * FROM TaskDependency;
 CREATE TRIGGER T_TaskDependencyInsert INSTEAD OF INSERT ON T_TaskDependency BEGIN
   INSERT INTO TaskDependency (SP_ID, UPDATECOUNT, SP_ParentTaskID, SP_ChildTaskID) VALUES (NEW.SP_ID, NEW.UPDATECOUNT, NEW.SP_ParentTaskID, NEW.SP_ChildTaskID);
 END;
+-- "Same as" links of plant items to other tools' items (061): M-101 is correlated, and an open
+-- update task of another tool is aimed at it.
+ALTER TABLE Motor ADD COLUMN SP_SameAsUID TEXT;
+ALTER TABLE Motor ADD COLUMN SP_SameAsUID1 TEXT;
+ALTER TABLE Motor ADD COLUMN SP_SameAsUID2 TEXT;
+ALTER TABLE Motor ADD COLUMN SP_SameAsUID3 TEXT;
+ALTER TABLE Motor ADD COLUMN SP_SameAsUID4 TEXT;
+ALTER TABLE Motor ADD COLUMN SP_SameAsUID5 TEXT;
+ALTER TABLE Motor ADD COLUMN SP_SameAsUID6 TEXT;
+ALTER TABLE Motor ADD COLUMN SP_SameAsUID7 TEXT;
+ALTER TABLE Motor ADD COLUMN SP_SameAsUID8 TEXT;
+ALTER TABLE Motor ADD COLUMN SP_SameAsUID9 TEXT;
+UPDATE Motor SET SP_SameAsUID = 'ETAP-M101', SP_SameAsUID3 = 'PID-M101' WHERE SP_ID = 'M0001';
+INSERT INTO Task (SP_ID, SP_TaskName, SP_TaskStatus, SP_TaskType, SP_SourceItemTag, SP_DestinationSPID) VALUES ('TK001', 'M-101 update', 1, 3, 'M-101', 'M0001');
+INSERT INTO TaskItemProperty (SP_ID, SP_TaskID, SP_PropertyName, SP_OldValue, SP_NewValue) VALUES ('TP001', 'TK001', 'SP_SameAsUID', 'ETAP-M101', NULL);

@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+using Valnovex.BELTEVIK.StandIn;
+using Valnovex.Spel.cmdSameAs;
+using Factory = Valnovex.Spel.ApplicationManager.Factory;
+using Xunit;
+
+namespace Spel.Tests
+{
+    public class Part061_SameAsTests : IDisposable
+    {
+        private static readonly string PlantFile = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/plants/Plant1.sql"));
+
+        public Part061_SameAsTests()
+        {
+            SpelHost.ComRuntime.Register();
+            Plant.Open(PlantFile);
+            Valnovex.Spel.Observer.SubjectFactory.Initialize();
+            Factory.Initialize();
+        }
+
+        public void Dispose() => Factory.Terminate();
+
+        private static object Scalar(string sql) => new Mono.Data.Sqlite.SqliteCommand(sql, Plant.Connection).ExecuteScalar();
+
+        [Fact]
+        public void RemoveSameAsUncorrelatesTheItemAndTurnsItsOpenTaskIntoACreate()
+        {
+            IRemoveSameAs remove = new RemoveSameAs();
+
+            Assert.True(remove.RemoveSameAsFromItem("M0001", "M-101"));
+
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM Motor WHERE SP_ID = 'M0001' AND (IFNULL(SP_SameAsUID, '') <> '' OR IFNULL(SP_SameAsUID3, '') <> '')"));
+            Assert.Equal(2L, Scalar("SELECT SP_TaskType FROM Task WHERE SP_ID = 'TK001'"));
+            Assert.Equal("M-101", Scalar("SELECT SP_NewValue FROM TaskItemProperty WHERE SP_TaskID = 'TK001' AND SP_PropertyName = 'ItemTag'"));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TaskItemProperty WHERE SP_PropertyName = 'SP_SameAsUID'"));
+            Assert.False(Factory.GetAppMgr().TransactionInProgress);
+        }
+
+        [Fact]
+        public void AnItemWithoutLinksIsRolledBackAndReported()
+        {
+            // Cables carry no SP_SameAsUID attributes: clearing them fails and nothing is kept.
+            Assert.False(new RemoveSameAs().RemoveSameAsFromItem("C0001", "C-101"));
+            Assert.False(Factory.GetAppMgr().TransactionInProgress);
+        }
+    }
+}
