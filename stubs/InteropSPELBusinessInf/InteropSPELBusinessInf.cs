@@ -191,6 +191,9 @@ namespace InteropSPELBusinessInf
                     outParams = new VBA.CollectionClass();
                     outParams.Add(ref navigation, ref missing, ref missing, ref missing);
                     return 0;
+                case "ExecuteSQL":
+                    Plant.Command(Convert.ToString(Param(inParams, "k"))).ExecuteNonQuery();
+                    return 0;
                 case "DisconnectCableWired":
                     string column = "SP_ConnectionSide" + Convert.ToInt32(Param(inParams, "CableSide")) + "ID";
                     if (!Plant.Columns("Cable").Contains(column)) return Fail("Cables have no " + column + ".");
