@@ -185,21 +185,21 @@ namespace Valnovex.Spel.DrawingTemplateManager
             // Picks the sheet to edit in the background section: a sheet named "Electrical
             // Background" first, then "SPElectBack", otherwise the first sheet (sheet indexes
             // start at 1); a section with no sheets gives null.
-            if (radDocument.Sections.get_Item(backGroundSectionName).Sheets.Count > 0)
+            if (radDocument.Sections[backGroundSectionName].Sheets.Count > 0)
             {
 
-                if (radDocument.Sections.get_Item(backGroundSectionName).Sheets.get_Item("Electrical Background") != null)
+                if (radDocument.Sections[backGroundSectionName].Sheets["Electrical Background"] != null)
                 {
-                    backGroundSheet = radDocument.Sections.get_Item(backGroundSectionName).Sheets.get_Item("Electrical Background");
+                    backGroundSheet = radDocument.Sections[backGroundSectionName].Sheets["Electrical Background"];
                 }
 
-                else if (radDocument.Sections.get_Item(backGroundSectionName).Sheets.get_Item("SPElectBack") != null)
+                else if (radDocument.Sections[backGroundSectionName].Sheets["SPElectBack"] != null)
                 {
-                    backGroundSheet = radDocument.Sections.get_Item(backGroundSectionName).Sheets.get_Item("SPElectBack");
+                    backGroundSheet = radDocument.Sections[backGroundSectionName].Sheets["SPElectBack"];
                 }
                 else
                 {
-                    backGroundSheet = radDocument.Sections.get_Item(backGroundSectionName).Sheets.get_Item(1);
+                    backGroundSheet = radDocument.Sections[backGroundSectionName].Sheets[1];
                 }
             }
             else
@@ -235,7 +235,7 @@ namespace Valnovex.Spel.DrawingTemplateManager
             // activeSheetIndex keeps the caller's value.
             for (int sheetNumber = 1; sheetNumber <= activeSection.Sheets.Count; sheetNumber++)
             {
-                if (activeSection.Sheets.get_Item(sheetNumber).Name.Equals(radDocument.ActiveSheet.Name))
+                if (activeSection.Sheets[sheetNumber].Name.Equals(radDocument.ActiveSheet.Name))
                 {
                     activeSheetIndex = sheetNumber;
                     break;

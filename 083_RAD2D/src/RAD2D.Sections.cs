@@ -1,11 +1,12 @@
 namespace Valnovex.RAD2D.Interop.RAD2D
 {
     using System;
+    using System.Collections;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
     [ComImport, Guid("1CAA8632-186C-11D0-97CE-080036CAF901"), TypeLibType((short) 0x1000), InterfaceType((short) 2)]
-    public interface Sections
+    public interface Sections : IEnumerable
     {
         /// <summary>
         /// This is the enumerator slot, DispId -4, as in the other collections here.

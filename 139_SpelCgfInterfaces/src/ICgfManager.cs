@@ -16,6 +16,8 @@ namespace SpelCgfInterfaces
         bool CancelApplicationExit { get; set; }
         IStatusValidation StatusValidation { get; set; }
         ICgfActions CgfActions { get; set; }
+        [ComVisible(false)]
+        IApplication CgfApplication { get; }
         void ItemAssociatedNotify(ICompositeItem item, string documentId);
         void ItemDissociatedNotify(ICompositeItem item, string documentId);
         void Close();

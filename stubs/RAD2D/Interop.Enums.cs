@@ -23,7 +23,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
     public enum TextJustificationConstants { }
     public enum TextPlacementTypeConstants { }
     public enum TextPropertyConstants { }
-    public enum TextSelectConstants { }
+    public enum TextSelectConstants { igTxtSelectAll = 5 }
     public enum TextSizeTypeConstants { }
     public enum TextVerticalAlignmentConstants { }
     public enum VariableTableChangedConstants { }

@@ -53,7 +53,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         TextBoxLockConstants WidthLock { get; set; }
     }
 
-    public partial interface TextBoxes
+    public partial interface TextBoxes : System.Collections.IEnumerable
     {
         TextBox Add(double x1, double y1, object z1);
         TextBox AddByHtWdAng(double x1, double y1, double z1, double height, double width, double angle);
