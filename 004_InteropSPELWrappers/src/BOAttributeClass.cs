@@ -242,6 +242,7 @@ namespace InteropSPELWrappers
         extern Valnovex.BELTEVIK.ISPAttribution Valnovex.BELTEVIK.ISPAttribute.Attribution { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         extern int Valnovex.BELTEVIK.ISPAttribute.Index { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         extern double Valnovex.BELTEVIK.ISPAttribute.SIValue { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern Valnovex.BELTEVIK.ISPFormat Valnovex.BELTEVIK.ISPAttribute.Format { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         extern object Valnovex.BELTEVIK.ISPAttribute.Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -22,6 +22,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using IGraphicsCore = Valnovex.Schematics.Graphics.IGraphicsCore;
+using Factory = Valnovex.Spel.ApplicationManager.Factory;
 namespace CgfEntity
 {
     /// <summary>

@@ -6,7 +6,8 @@
  * plant has no projects; the items buffer flag and the active operating case's name are kept per
  * connection, in the one pool of the run that every ConnectionPoolClass reaches, as the host's.
  * ConnectToPlant gives each plant and site server a new connection ID on that plant;
- * the pool is counted and indexed by those IDs, and KillConnection drops one.
+ * the pool is counted and indexed by those IDs, and KillConnection drops one. A connection's
+ * service request GetPBSProperty reads a property of an item's plant breakdown structure.
  */
 using System.Collections.Generic;
 using Valnovex.BELTEVIK.StandIn;
@@ -46,6 +47,7 @@ namespace InteropSPELCOInf
         void BeginTrans();
         void Commit();
         void RollBack();
+        int ServiceRequest(string serviceName, ref VBA.Collection inParams, ref VBA.Collection outParams);
     }
 }
 
@@ -97,6 +99,37 @@ namespace InteropSPELCO
             public void BeginTrans() => Plant.DataPile.BeginTrans();
             public void Commit() => Plant.DataPile.CommitTrans();
             public void RollBack() => Plant.DataPile.RollbackTrans();
+
+            /// <summary>
+            /// GetPBSProperty (in "ID", "ItemType", "Property"): adds to the outputs the property of
+            /// the item of that type met from the item ID up its SP_PlantGroupID chain; none when
+            /// no such item or property is found.
+            /// </summary>
+            public int ServiceRequest(string serviceName, ref VBA.Collection inParams, ref VBA.Collection outParams)
+            {
+                if (serviceName != "GetPBSProperty")
+                    return -1;
+                string type = System.Convert.ToString(inParams["ItemType"]), property = System.Convert.ToString(inParams["Property"]);
+                var seen = new HashSet<string>();
+                for (var item = InteropSPELBusinessInf.BOCommonClass.Find(System.Convert.ToString(inParams["ID"])); item != null && seen.Add(item.ID); item = InteropSPELBusinessInf.BOCommonClass.Find(System.Convert.ToString(Attribute(item, "SP_PlantGroupID")?.Value)))
+                {
+                    if (item.ItemType.Name != type)
+                        continue;
+                    object value = Attribute(item, property)?.Value, missing = System.Type.Missing;
+                    if (value != null)
+                        outParams.Add(ref value, ref missing, ref missing, ref missing);
+                    break;
+                }
+                return 0;
+            }
+
+            private static Valnovex.BELTEVIK.ISPAttribute Attribute(Valnovex.BELTEVIK.ISPItem item, string name)
+            {
+                foreach (Valnovex.BELTEVIK.ISPAttribute attribute in (System.Collections.IEnumerable)item.Attributes)
+                    if (string.Equals(attribute.AttName, name, System.StringComparison.OrdinalIgnoreCase))
+                        return attribute;
+                return null;
+            }
         }
     }
 }

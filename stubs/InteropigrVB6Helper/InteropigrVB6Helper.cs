@@ -3,7 +3,8 @@
  * empty VBA.Collection (the VBA stand-in in stubs/VBA) for .NET code to fill and pass to VB6 code.
  * HelperClass is the library's COM coclass, so the caller's Marshal.FinalReleaseComObject finds a
  * COM object; `new HelperClass()` reaches the managed Helper below through the COM runtime stand-in
- * (stubs/native), which answers for the CLSID both carry.
+ * (stubs/native), which answers for the CLSID both carry. CollectionHelper fills such a collection
+ * by key for .NET code and reads it back.
  */
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -32,5 +33,18 @@ namespace InteropigrVB6Helper
         {
             return new VBA.Collection();
         }
+    }
+
+    public class CollectionHelper
+    {
+        public VBA.Collection VB6Collection { get; } = new VBA.Collection();
+
+        public void Add2(object item, string key)
+        {
+            object keyValue = key, missing = System.Type.Missing;
+            VB6Collection.Add(ref item, ref keyValue, ref missing, ref missing);
+        }
+
+        public object this[object index] => VB6Collection.Item(ref index);
     }
 }

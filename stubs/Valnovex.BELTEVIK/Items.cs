@@ -227,6 +227,9 @@ namespace Valnovex.BELTEVIK.StandIn
         }
         public double SIValue => Convert.ToDouble(Value);
 
+        /// <summary>The plant keeps no display formats: values show as they are stored.</summary>
+        public ISPFormat Format => null;
+
         private PlantEnumeratedAttributes List => Attribution.ISPEnumAtts as PlantEnumeratedAttributes;
 
         /// <summary>What the column stores.</summary>

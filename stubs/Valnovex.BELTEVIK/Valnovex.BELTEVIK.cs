@@ -32,6 +32,7 @@ namespace Valnovex.BELTEVIK
         ISPAttribution Attribution { get; set; }
         int Index { get; set; }
         double SIValue { get; }
+        ISPFormat Format { get; }
     }
 
     [ComImport, Guid("ED2B20E5-7F14-5910-B0FD-00996D0E78D6"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -303,6 +304,7 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("5B46BD81-BBE2-5091-8C12-292C71194562"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPFormat
     {
+        string get_FormatUnit(string Value);
     }
 
     [ComImport, Guid("37E4B2C3-CFC3-51D8-9861-816E0669AF66"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
