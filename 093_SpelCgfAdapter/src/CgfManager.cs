@@ -26,10 +26,11 @@ using Valnovex.Schematics.Graphics.IGraphicsCore;
 using Valnovex.Spel.Logging;
 using Valnovex.Spel.Observer;
 using Valnovex.Spel.PlantSettings;
-using BELTEVIK = Valnovex.BELTEVIK;
 
 namespace SpelCgfAdapter
 {
+    using BELTEVIK = Valnovex.BELTEVIK;
+
     /// <summary>
     ///     Class for manage the communication between the Docement and the GraphicsRuntime 
     /// </summary>

@@ -22,7 +22,7 @@ namespace SpelCgfAdapter
     using Valnovex.Spel.ApplicationManager;
     using Valnovex.Spel.BO;
     using Valnovex.Spel.BO.Common;
-    using Valnovex.Spel.BO.Factory;
+    using static Valnovex.Spel.BO.Factory;
     using Valnovex.Spel.DocumentStatus;
     using Valnovex.Spel.Logging;
     using Valnovex.Spel.SpelItems;

@@ -1,7 +1,8 @@
 /*
- * Supplies the SymbolDefinition table name to the inherited PersistentGraphic persistence and adds
- * no behavior of its own.
+ * Supplies the SymbolDefinition table name to the inherited PersistentGraphic persistence; its rows
+ * become symbol definitions of the document's application.
  */
+using System;
 using Valnovex.Schematics.Graphics.IGraphicsCore;
 
 namespace SpelCgfAdapter
@@ -17,6 +18,22 @@ namespace SpelCgfAdapter
         protected override string TableName
         {
             get { return "SymbolDefinition"; }
+        }
+
+        /// <summary>
+        /// A symbol definition is a child of the application, as CgfManager.PlaceSymbol makes one.
+        /// </summary>
+        /// <exception cref="System.ArgumentNullException">if the document is null.</exception>
+        protected override IGraphic GraphicFactory(IDocument document)
+        {
+            if (document != null)
+            {
+                return document.Application.NewChild(GraphicDocumentType.SymbolDefinition);
+            }
+            else
+            {
+                throw new ArgumentNullException(nameof(document));
+            }
         }
     }
 }

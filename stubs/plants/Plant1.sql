@@ -73,3 +73,5 @@ CREATE TABLE RefItemTypeStorage (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, ItemTypeN
 INSERT INTO RefItemTypeStorage (SP_ID, ItemTag) VALUES ('RT001', 'Cable');
 CREATE TABLE RefSynchPropertyList (SP_ID TEXT PRIMARY KEY, SP_PropertyName TEXT, SP_SynchFlag TEXT, SP_ItemType TEXT, ItemTypeName TEXT DEFAULT 'RefSynchPropertyList');
 INSERT INTO RefSynchPropertyList (SP_ID, SP_PropertyName, SP_SynchFlag, SP_ItemType) VALUES ('RS001', 'Length', '1', 'Cable');
+CREATE TABLE ItemTypeSymbol (ItemTypeName TEXT, DocumentType TEXT, SymbolPath TEXT, Style TEXT, Color INTEGER, Width REAL, LinearPattern TEXT);
+INSERT INTO ItemTypeSymbol VALUES ('Motor', 'ispCmptDocument_SLD', 'Symbols\Motor.sym', 'Normal', 255, 0.35, 'Solid');
