@@ -14,10 +14,6 @@ using Valnovex.RAD2D;
 using Valnovex.RAD2D.Components.Connector;
 using Valnovex.RAD2D.Components.SmartLabel;
 using Valnovex.Schematics.Common;
-using Valnovex.Schematics.Common.UI.Localization;
-using Valnovex.Schematics.Graphics.ActionCommand.Messages;
-using Valnovex.Schematics.Graphics.Common;
-using Valnovex.Schematics.Graphics.Globalization;
 using Valnovex.Schematics.Graphics.IGraphicsCore;
 
 namespace Valnovex.Schematics.Graphics.GraphicsCore

@@ -14,7 +14,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using Valnovex.RAD2D;
 using Valnovex.RAD2D.Components.SmartLabel;
-using Valnovex.Schematics.Common.ExceptionHandling;
 using Valnovex.Schematics.Graphics.IGraphicsCore;
 using Valnovex.Schematics.Graphics.Localization;
 using RadLayers = Valnovex.RAD2D.Layers;
@@ -32,7 +31,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         /// Read once per type. A differentiation layer is named as its source layer's name followed
         /// by this suffix, and the suffix is also how such layers are recognised and mapped back.
         /// </summary>
-        private static readonly string s_differentiationLayerSuffix = GraphicsCoreResourceManager.GetString(LocalizationKeys.DifferentiationLayerSuffix);
+        private static readonly string s_differentiationLayerSuffix = GraphicsCoreResourceManager.GetString(ResourceConstants.NonAssociatedGraphicsLayerNameSuffix);
         /// <summary>
         /// Taken from the singleton when the sheet is built; it supplies the style for
         /// differentiation layers and the event listeners.
