@@ -19,7 +19,9 @@ namespace Valnovex.Spel.DocumentStatus
 {
     public enum DocumentStatusTypes
     {
-        Writable = 0, AsBuildLocked = 1, AccessRigtsReadOnly = 2, LockedByUser = 3
+        Writable = 0, AsBuildLocked = 1, AccessRigtsReadOnly = 2, LockedByUser = 3,
+        // The name 093 compares a lock attempt's status with: a writable document.
+        DOCUMENT_STATUS_UNLOCKED = Writable
     }
 
     public class DocumentStatusUtils

@@ -1,11 +1,11 @@
 /*
  * Saves one drawing through the inherited save-as action: Initialize puts the stored id alone in
  * the base document list before base setup, and on any failure stops the action and rethrows.
+ * SaveAsActionRunner starts that action for the application's active drawing.
  */
 using System;
 using Valnovex.Schematics.Graphics.GraphicsCore;
 using Valnovex.Schematics.Graphics.IGraphicsCore;
-using RadNetAutomation;
 using Valnovex.Spel.RadComponents;
 
 namespace Valnovex.Spel.SaveAsLegacyDocument
@@ -14,6 +14,18 @@ namespace Valnovex.Spel.SaveAsLegacyDocument
     {
         public SaveAsActionRunner()
         {
+        }
+
+        /// <summary>
+        /// Starts the legacy save-as of the active drawing; without one, nothing is saved.
+        /// </summary>
+        public void Run(IApplication application)
+        {
+            IGraphic document = application.ActiveDocument;
+            if (document != null)
+            {
+                application.ActionManager.StartAction(new SaveAsLegacyDrawingAction(document.SPID));
+            }
         }
 
     }

@@ -190,6 +190,8 @@ namespace Valnovex.Spel.Logging
         BatchCreateMultipleItems=23,
         CompositeDrawingConversion=24,
         // The name 111's new multiple items uses for its log.
-        Event = BatchCreateMultipleItems
+        Event = BatchCreateMultipleItems,
+        // The name 078's drawing conversion logs its faulty items under.
+        ERROR = CompositeDrawingConversion
     }
 }

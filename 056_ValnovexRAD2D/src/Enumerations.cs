@@ -160,6 +160,11 @@ namespace Valnovex.RAD2D
         igObjectCell = 103,
         igObjectCText = 104,
         igObjectComplex = 105,
+        RAD2D_ARROWHEAD = 106,
+        // Names 078 uses for kinds named above.
+        RAD2D_UNDEF = igUnknownType,
+        RAD2D_DOCUMENT = igDocument,
+        RAD2D_POINT = igPoint2d,
     }
 
     /// <summary>

@@ -24,10 +24,11 @@ using Valnovex.Spel.Logging;
 using Valnovex.RAD2D;
 using Valnovex.BELTEVIK;
 using Valnovex.RAD2D.Components.Connector;
-using SpelBaseCommand;
 using SpelCgfAdapter;
 using SpelCgfInterfaces;
 using SpelUtilities;
+using Valnovex.RAD2D.Exceptions;
+using Factory = Valnovex.Spel.ApplicationManager.Factory;
 
 
 namespace SpelDrawingConverter
@@ -68,7 +69,7 @@ namespace SpelDrawingConverter
         /// </summary>
         private ICgfManager CgfManager
         {
-            get { return CgfAdapter.CgfManager.Manager; }            
+            get { return SpelCgfAdapter.CgfManager.Manager; }            
         }
 
         /// <summary>
@@ -234,7 +235,7 @@ namespace SpelDrawingConverter
                 {
                     // The same collection variable is refilled by reference for every section in
                     // turn.
-                    section.SectionSheets(ref sectionSheets);
+                    section.SectionSheets(out sectionSheets);
 
                     if (sectionSheets.Any(s => s.Name == sheet.Name))
                     {
@@ -263,7 +264,7 @@ namespace SpelDrawingConverter
 
             _targetSheet.Activate();
             Collection<RADObject> copiedItems = new Collection<RADObject>();
-            _targetSheet.Paste(ref copiedItems);
+            _targetSheet.Paste(out copiedItems);
 
             DrawingObjectBase objCopied = copiedItems.FirstOrDefault(o => o.Type == ((RADObject)sourceObject).Type) as DrawingObjectBase;
             source.SelectSet.RemoveAll();            
@@ -290,11 +291,11 @@ namespace SpelDrawingConverter
 
             _targetSheet.Activate();
             Collection<RADObject> copiedItems = new Collection<RADObject>();
-            _targetSheet.Paste(ref copiedItems);
+            _targetSheet.Paste(out copiedItems);
 
             DependencyObject objCopied = copiedItems.FirstOrDefault(o => o is DependencyObject) as DependencyObject;
             source.SelectSet.RemoveAll();
-            return objCopied as Connector;
+            return objCopied == null ? null : (Connector)objCopied;
         }
 
         /// <summary>
@@ -771,21 +772,21 @@ namespace SpelDrawingConverter
             double angle1, angle2;
             int index1, index2;
 
-            DrawingObjectBase targetSide1 = GetConnectorTarget(connector, side1, ConnectorEndConstant.RAD_CONNECTOR_END_1, out point1, out angle1, out index1);
+            DrawingObjectBase targetSide1 = GetConnectorTarget(connector, side1, ConnectorEndConstant.igStart, out point1, out angle1, out index1);
             if (targetSide1 == null)
             {
                 targetSide1 = GetGraphicByPosition(_targetSheet, point1.x, point1.y);
             }
 
-            DrawingObjectBase targetSide2 = GetConnectorTarget(connector, side2, ConnectorEndConstant.RAD_CONNECTOR_END_2, out point2, out angle2, out index2);
+            DrawingObjectBase targetSide2 = GetConnectorTarget(connector, side2, ConnectorEndConstant.igEnd, out point2, out angle2, out index2);
             if (targetSide2 == null)
             {
                 targetSide2 = GetGraphicByPosition(_targetSheet, point2.x, point2.y);
             }
 
             Connector copiedConnector = CopyRadObject(connector);
-            ConnectConnectorSide(copiedConnector, ConnectorEndConstant.RAD_CONNECTOR_END_1, point1, angle1, index1, targetSide1);
-            ConnectConnectorSide(copiedConnector, ConnectorEndConstant.RAD_CONNECTOR_END_2, point2, angle2, index2, targetSide2);
+            ConnectConnectorSide(copiedConnector, ConnectorEndConstant.igStart, point1, angle1, index1, targetSide1);
+            ConnectConnectorSide(copiedConnector, ConnectorEndConstant.igEnd, point2, angle2, index2, targetSide2);
         }
 
         /// <summary>
@@ -837,7 +838,7 @@ namespace SpelDrawingConverter
             LocateTree tree = null;
             LocateNodes leafNodes = null;
 
-            sheet.Locate(x, y, aperture, filter, ref tree);
+            sheet.Locate(x, y, aperture, filter, out tree);
             leafNodes = tree.LeafNodes;
 
             foreach (RADObject o in leafNodes)

@@ -22,7 +22,7 @@ namespace SpelCgfAdapter
     using Valnovex.Spel.ApplicationManager;
     using Valnovex.Spel.BO;
     using Valnovex.Spel.BO.Common;
-    using static Valnovex.Spel.BO.Factory;
+    using Factory = Valnovex.Spel.ApplicationManager.Factory;
     using Valnovex.Spel.DocumentStatus;
     using Valnovex.Spel.Logging;
     using Valnovex.Spel.SpelItems;
@@ -372,7 +372,7 @@ namespace SpelCgfAdapter
             }
             else
             {
-                boCommon = BOFactory.OpenBO("ICommon", connection);
+                boCommon = Valnovex.Spel.BO.Factory.BOFactory.OpenBO("ICommon", connection);
             }
             var navigationXml = new NavigationXML();
             navigationXml.ItemType("Representation");
@@ -386,7 +386,7 @@ namespace SpelCgfAdapter
             navigationXml.AddFilterItem("SP_PlantItemID", "!=", string.Empty, NavigationConjunctions.NavigationConjunctionAnd, "NonEmptyPlantItemID");
             navigationXml.AddCompoundFilter("EmptyPlantItemID", NavigationConjunctions.NavigationConjunctionNone, "PlantItemID");
             navigationXml.AddFilterItem("SP_PlantItemID", "=", string.Empty, NavigationConjunctions.NavigationConjunctionNone, "EmptyPlantItemID");
-            navigationXml.AddFilterItem("SP_RepresentationClass", "=", ((int)RepresentationClasses.Connector).ToString(), NavigationConjunctions.NavigationConjunctionNone, "EmptyPlantItemID");
+            navigationXml.AddFilterItem("SP_RepresentationClass", "=", ((int)RepresentaionClass.Connector).ToString(), NavigationConjunctions.NavigationConjunctionNone, "EmptyPlantItemID");
             // These layout columns are the only attributes read below, including the joined
             // PlantItem.ItemTypeName.
             navigationXml.AddLayoutItem("SP_GraphicID");
@@ -417,7 +417,7 @@ namespace SpelCgfAdapter
                                                                                 new XAttribute("RadName", nodeGraphicOid),
                                                                                 new XAttribute("GraphicOID", graphicOid)));
                 }
-                else if (item.Attributes["SP_RepresentationClass"].Index == (int)RepresentationClasses.Connector)
+                else if (item.Attributes["SP_RepresentationClass"].Index == (int)RepresentaionClass.Connector)
                 {
                     // A connector without a plant item takes the ID and type of its parent
                     // representation, found by SP_ParentID in the same result set, but keeps its
@@ -625,7 +625,7 @@ namespace SpelCgfAdapter
             string lockedBy = string.Empty;
             string currentUser = CgfManager.Manager.StatusValidation.GetCurrentUser();
             DocumentStatusUtils documentStatusUtils = new DocumentStatusUtils();
-            DocumentStatusTypes status = documentStatusUtils.GetDocumentStatus(document.ID, ref lockedBy);
+            DocumentStatusTypes status = documentStatusUtils.GetDocumentStatus(document.ID, out lockedBy);
 
             if ((status == DocumentStatusTypes.DOCUMENT_STATUS_UNLOCKED) && (string.IsNullOrEmpty(lockedBy)))
             {
@@ -710,22 +710,22 @@ namespace SpelCgfAdapter
             switch (spelItem.GetItemTypeName())
             {
                 case "SLDDrawing":
-                    isComposite = (spelItem.Attributes["DocumentSubType"].Index == (int)DocSubType.DRWG_SLDSUBTYPE_COMPOSITESHEET) ? true : false;
+                    isComposite = (spelItem.Attributes["DocumentSubType"].Index == (int)DocumentSubType.CompositeSld) ? true : false;
                     break;
                 case "WiringDrawing":
-                    isComposite = (spelItem.Attributes["DocumentSubType"].Index == (int)DocSubType.DRWG_WIRING_COMPOSITE) ? true : false;
+                    isComposite = (spelItem.Attributes["DocumentSubType"].Index == (int)DocumentSubType.CompositeWiring) ? true : false;
                     break;
                 case "CBDDrawing":
-                    isComposite = (spelItem.Attributes["DocumentSubType"].Index == (int)DocSubType.DRWG_CBD_COMPOSITE) ? true : false;
+                    isComposite = (spelItem.Attributes["DocumentSubType"].Index == (int)DocumentSubType.CompositeCbd) ? true : false;
                     break;
                 case "SchematicDrawing":
-                    isComposite = (spelItem.Attributes["DocumentSubType"].Index == (int)DocSubType.DRWG_SCHEMATIC_COMPOSITE) ? true : false;
+                    isComposite = (spelItem.Attributes["DocumentSubType"].Index == (int)DocumentSubType.CompositeSchematic) ? true : false;
                     break;
                 case "MiscellaneousDrawing":
-                    isComposite = (spelItem.Attributes["DocumentSubType"].Index == (int)DocSubType.DRWG_WIRING_MISC_COMPOSITE) ? true : false;
+                    isComposite = (spelItem.Attributes["DocumentSubType"].Index == (int)DocumentSubType.CompositeMiscellaneous) ? true : false;
                     break;
                 case "PDBLayoutDrawing":
-                    isComposite = (spelItem.Attributes["DocumentSubType"].Index == (int)DocSubType.DRWG_ELECTRICAL_LAYOUT) ? true : false;
+                    isComposite = (spelItem.Attributes["DocumentSubType"].Index == (int)DocumentSubType.CompositePdb) ? true : false;
                     break;
             }
             return isComposite;

@@ -8,6 +8,7 @@ namespace SpelCgfAdapter
     using Valnovex.BELTEVIK;
     using Valnovex.Spel.ApplicationManager;
     using Valnovex.Spel.BO;
+    using Factory = Valnovex.Spel.ApplicationManager.Factory;
     using SpelUtilities;
     using CgfEntity;
 

@@ -14,6 +14,7 @@ using System.Linq;
 using Valnovex.Schematics.Graphics.IGraphicsCore;
 using Valnovex.Spel.ApplicationManager;
 using Valnovex.Spel.BO;
+using Factory = Valnovex.Spel.ApplicationManager.Factory;
 using Valnovex.Spel.Logging;
 using Valnovex.BELTEVIK;
 using SpelUtilities;

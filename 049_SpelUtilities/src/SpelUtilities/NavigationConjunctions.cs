@@ -8,5 +8,5 @@ using SpelUtilities.Collections.Generic;
 
 namespace SpelUtilities
 {
-    public enum NavigationConjunctions { eAnd = -1, eOr = 0, and = eAnd, And = eAnd, AND = eAnd, andNotGrouped = eAnd, or = eOr, Or = eOr, OR = eOr, None = eOr, NONE = eAnd, ncNull = eOr, ncle = eAnd, conjAND = eAnd, XML_AND = eAnd }
+    public enum NavigationConjunctions { eAnd = -1, eOr = 0, and = eAnd, And = eAnd, AND = eAnd, andNotGrouped = eAnd, or = eOr, Or = eOr, OR = eOr, None = eOr, NONE = eAnd, ncNull = eOr, ncle = eAnd, conjAND = eAnd, XML_AND = eAnd, NavigationConjunctionAnd = eAnd, NavigationConjunctionNone = eOr, AndWithAlias = eAnd, OpenBrace = eOr }
 }
