@@ -37,19 +37,19 @@ namespace SpelCgfAdapter
             _statusValidation = statusValidation;
 
             // per parameter type
-            _application.ActionManager.RegisterActionParameter(ParameterNames.ApplicationItem, "SpelCgfAdapter.Actions.AssociatePlantItemParameter", "SpelCgfAdapter");
+            _application.ActionManager.RegisterActionParameter(ParameterNames.ApplicationItem, "SpelCgfAdapter.Actions.AssociatePlantItemParameter", "Spel");
             // Each registration binds a parameter name to a class by its full type name and
             // assembly name given as strings. If any class in SpelCgfAdapter.Actions is renamed or
             // moved, these strings no longer match it, and no compiler error points this out.
-            _application.ActionManager.RegisterActionParameter(ParameterNames.DDApplicationItem, "SpelCgfAdapter.Actions.AssociateDragDropParameter", "SpelCgfAdapter");
-            _application.ActionManager.RegisterActionParameter(ParameterNames.DDSymbolDefinition, "SpelCgfAdapter.Actions.AssociateDragDropSymbolParameter", "SpelCgfAdapter");
-            _application.ActionManager.RegisterActionParameter(ParameterNames.SelectedDocuments, "SpelCgfAdapter.Actions.PrintSelectedDocumentsParameter", "SpelCgfAdapter");
-            _application.ActionManager.RegisterActionParameter(ParameterNames.DirtyState, "SpelCgfAdapter.Actions.DocumentsDirtyStateParameter", "SpelCgfAdapter");
-            _application.ActionManager.RegisterActionParameter(ParameterNames.SelectedSymbolDefinition, "SpelCgfAdapter.Actions.SelectedSymbolDefinitionParameter", "SpelCgfAdapter");
-            _application.ActionManager.RegisterActionParameter(ParameterNames.FileExtension, "SpelCgfAdapter.Actions.SaveAsExtensionsParameter", "SpelCgfAdapter");
-            _application.ActionManager.RegisterActionParameter(ParameterNames.ApplicationItemID, "SpelCgfAdapter.Actions.ApplicationItemParameter", "SpelCgfAdapter");
-            _application.ActionManager.RegisterActionParameter(ParameterNames.ApplyStyle, "SpelCgfAdapter.Actions.SymbolStyleParameter", "SpelCgfAdapter");
-            _application.ActionManager.RegisterActionParameter(ParameterNames.NonAssociatedStyle, "SpelCgfAdapter.Actions.NonAssociatedStyleParameter", "SpelCgfAdapter");
+            _application.ActionManager.RegisterActionParameter(ParameterNames.DDApplicationItem, "SpelCgfAdapter.Actions.AssociateDragDropParameter", "Spel");
+            _application.ActionManager.RegisterActionParameter(ParameterNames.DDSymbolDefinition, "SpelCgfAdapter.Actions.AssociateDragDropSymbolParameter", "Spel");
+            _application.ActionManager.RegisterActionParameter(ParameterNames.SelectedDocuments, "SpelCgfAdapter.Actions.PrintSelectedDocumentsParameter", "Spel");
+            _application.ActionManager.RegisterActionParameter(ParameterNames.DirtyState, "SpelCgfAdapter.Actions.DocumentsDirtyStateParameter", "Spel");
+            _application.ActionManager.RegisterActionParameter(ParameterNames.SelectedSymbolDefinition, "SpelCgfAdapter.Actions.SelectedSymbolDefinitionParameter", "Spel");
+            _application.ActionManager.RegisterActionParameter(ParameterNames.FileExtension, "SpelCgfAdapter.Actions.SaveAsExtensionsParameter", "Spel");
+            _application.ActionManager.RegisterActionParameter(ParameterNames.ApplicationItemID, "SpelCgfAdapter.Actions.ApplicationItemParameter", "Spel");
+            _application.ActionManager.RegisterActionParameter(ParameterNames.ApplyStyle, "SpelCgfAdapter.Actions.SymbolStyleParameter", "Spel");
+            _application.ActionManager.RegisterActionParameter(ParameterNames.NonAssociatedStyle, "SpelCgfAdapter.Actions.NonAssociatedStyleParameter", "Spel");
         }
 
         /////////////////////////////////////////////////////////////////////////////////////

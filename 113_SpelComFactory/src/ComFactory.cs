@@ -31,7 +31,7 @@ namespace SpelComFactory
       if (_manager == null)
       {
         //Get the type of the .Net CGFManger
-        var t = Type.GetType("SpelCgfAdapter.CgfManager,SpelCgfAdapter");
+        var t = Type.GetType("SpelCgfAdapter.CgfManager,Spel");
         // If the type or its property cannot be found, nothing is cached, null is returned, and
         // the next call tries again.
         if (t != null)
