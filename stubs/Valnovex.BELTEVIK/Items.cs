@@ -230,6 +230,9 @@ namespace Valnovex.BELTEVIK.StandIn
         /// <summary>The number of a measured value entered with its unit ("90 kW" gives 90).</summary>
         public double SIValue => Value is string text ? Convert.ToDouble(text.Split(' ')[0], System.Globalization.CultureInfo.InvariantCulture) : Convert.ToDouble(Value);
 
+        /// <summary>The plant keeps no display formats: values show as they are stored.</summary>
+        public ISPFormat Format => null;
+
         private PlantEnumeratedAttributes List => Attribution.ISPEnumAtts as PlantEnumeratedAttributes;
 
         /// <summary>What the column stores.</summary>

@@ -119,3 +119,5 @@ ALTER TABLE Motor ADD COLUMN SP_SameAsUID9 TEXT;
 UPDATE Motor SET SP_SameAsUID = 'ETAP-M101', SP_SameAsUID3 = 'PID-M101' WHERE SP_ID = 'M0001';
 INSERT INTO Task (SP_ID, SP_TaskName, SP_TaskStatus, SP_TaskType, SP_SourceItemTag, SP_DestinationSPID) VALUES ('TK001', 'M-101 update', 1, 3, 'M-101', 'M0001');
 INSERT INTO TaskItemProperty (SP_ID, SP_TaskID, SP_PropertyName, SP_OldValue, SP_NewValue) VALUES ('TP001', 'TK001', 'SP_SameAsUID', 'ETAP-M101', NULL);
+CREATE TABLE ItemTypeSymbol (ItemTypeName TEXT, DocumentType TEXT, SymbolPath TEXT, Style TEXT, Color INTEGER, Width REAL, LinearPattern TEXT);
+INSERT INTO ItemTypeSymbol VALUES ('Motor', 'ispCmptDocument_SLD', 'Symbols\Motor.sym', 'Normal', 255, 0.35, 'Solid');
