@@ -169,7 +169,7 @@ namespace Valnovex.RAD2D
       /// <exception cref="Valnovex.RAD2D.Exceptions.Rad2dStalePointerException">The object is no longer valid</exception>
       /// <exception cref="Valnovex.RAD2D.Exceptions.Rad2dNoValueException">A requested value for a property does not currently exist</exception>
       /// <exception cref="Valnovex.RAD2D.Exceptions.Rad2dNullReturned">An interface returned null instead of a valid object</exception>
-      public object ControlDispatch
+      public dynamic ControlDispatch
       {
           // The COM property returns an object whose kind varies, and this getter unwraps it
           // before returning. If HandleRADError returns after a failure, the caller gets oCtrl,

@@ -82,6 +82,31 @@ namespace Valnovex.RAD2D
         }
 
         /// <summary>
+        /// A copy of the element, moved by the given distances, wrapped as the engine reports it.
+        /// </summary>
+        public virtual DrawingObjectBase Duplicate(double XDistance, double YDistance)
+        {
+            DrawingObjectBase oCopy = null;
+            if (m_bIsLogging == true)
+            {
+                m_log.LogFunctionStart("DrawingObjectBaseEx.Duplicate", this, 2);
+            }
+            try
+            {
+                oCopy = (DrawingObjectBase)ApplicationStarter.WrapperCacheManager.GetWrappedObject(((dynamic)ComRadObject).Duplicate(XDistance, YDistance));
+            }
+            catch (Exception e)
+            {
+                HandleRADError(e, "Error in DrawingObjectBaseEx.Duplicate wrapper method");
+            }
+            if (m_bIsLogging == true)
+            {
+                m_log.LogFunctionEnd("DrawingObjectBaseEx.Duplicate");
+            }
+            return oCopy;
+        }
+
+        /// <summary>
         /// Moves the key point at index to (x, y, z). Does nothing on a read-only wrapper.
         /// </summary>
         public virtual void SetKeyPoint(int index, double x, double y, double z)

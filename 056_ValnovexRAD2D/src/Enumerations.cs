@@ -575,6 +575,15 @@ namespace Valnovex.RAD2D
         igSaveAs2004DWG = 8,
         igSaveAs2007DWG = 16,
         igSaveAs2010DWG = 32,
+        // Named by 073's save-as command; their engine numbers are in no file.
+        RADNormal = 64,
+        igSaveNothing = 65,
+        igSaveToNative = 66,
+        igSaveToAutocadR14 = 67,
+        igSaveToAutocadR15 = 68,
+        igSaveToAutocadR16 = 69,
+        igSaveToPDF = 70,
+        igSaveAsSymbol = 71,
     }
 
     /// <summary>
@@ -595,6 +604,8 @@ namespace Valnovex.RAD2D
         igFrameCrops = 1,
         igFrameChangesSize = 2,
         igObjectScaled = 3,
+        // Named by 073's save-as command; its engine number is in no file.
+        igSizeToExternalFileExtents = 4,
     }
 
     /// <summary>
@@ -677,6 +688,8 @@ namespace Valnovex.RAD2D
         igDesignStyleUnits = 12,
         igViewStyleUnits = 13,
         igDrawingStyleUnits = 14,
+        // Named by 073's save-as command; its engine number is in no file.
+        igPhotographicStyleWorkingUnits = 15,
     }
 
     /// <summary>

@@ -298,7 +298,9 @@ namespace Valnovex.RAD2D
 		igDialogBarStyleDisplayAdjacent=8,
 		igDialogBarStyleNoBorder=16,
 		igDialogBarStyleShowCaption=32,
-		igDialogBarStyleAddControlsToRight=64
+		igDialogBarStyleAddControlsToRight=64,
+		// Named by 073's save-as command; its engine number is in no file.
+		igDialogBarStyleFloating=128
 	}
 	#endregion  // Enum DialogBarStyleConstants
 

@@ -71,7 +71,7 @@ namespace Valnovex.RAD2D.Components.SaveAs
         /// The window that was active when PreprocessFile ran the plug-in. SaveAsEx reactivates and
         /// clears it after the save, so focus returns there even if the plug-in switched windows.
         /// </summary>
-        private Components.SheetWindow m_objOrigWindow;
+        private SheetWindow m_objOrigWindow;
 
         #endregion
 

@@ -624,7 +624,7 @@ namespace Valnovex.RAD2D.Components.SaveAs
                                     bWantsDialogBar = true;
                                     // Creates a floating, undocked bar of 250 by 250 with the
                                     // product help file attached.
-                                    m_objDialogBar = oDialogs.Add(objResource.GetString(1005), DockingFlagsConstants.igNoDocking, DockingLocationConstants.igDockNone, DialogBarStyleConstants.igDialogBarStyleFloating, (int)dWidth, (int)dHeight, CRegistryUtilities.GetHelpFileNameFromRegistry(MSaveAs.m_objRADApp.ProgID), 0);
+                                    m_objDialogBar = oDialogs.Add(objResource.GetString(1005), DockingFlagsConstants.igNotDockable, DockingLocationConstants.igFloat, DialogBarStyleConstants.igDialogBarStyleFloating, (int)dWidth, (int)dHeight, CRegistryUtilities.GetHelpFileNameFromRegistry(MSaveAs.m_objRADApp.ProgID), 0);
                                     if (!(m_objDialogBar == null))
                                     {
                                         if (bWantsDialogBar)
@@ -717,11 +717,11 @@ namespace Valnovex.RAD2D.Components.SaveAs
                     switch (strExt.ToUpper())
                     {
                         case "MICROSTATION V7":
-                            m_enuSaveToMode = SaveAsFilterType.igSaveToMicrostationV7;
+                            m_enuSaveToMode = SaveAsFilterType.igSaveAsV7DGN;
                             strExt = "DGN";
                             break;
                         case "MICROSTATION V8":
-                            m_enuSaveToMode = SaveAsFilterType.igSaveToMicrostationV10;
+                            m_enuSaveToMode = SaveAsFilterType.igSaveAsV8DGN;
                             strExt = "DGN";
                             break;
                         case "DWG 2010":

@@ -499,8 +499,8 @@ namespace Valnovex.RAD2D.Components.SaveAs
                         objSmartFrame.Update();
                         dUnitScale = 1;
                         bReplace = false;
-                        objSmartFrame.GetOrigin(ref dOriginX, ref dOriginY);
-                        objSmartFrame.GetTranslation(ref dOffsetX, ref dOffsetY, ref dScaleX, ref dScaleY);
+                        objSmartFrame.GetOrigin(out dOriginX, out dOriginY);
+                        objSmartFrame.GetTranslation(out dOffsetX, out dOffsetY, out dScaleX, out dScaleY);
                         // The size mode is switched so that the frame follows the extents of its
                         // external file once the source changes.
                         objSmartFrame.Style.SizeMode = SizeModeConstants.igSizeToExternalFileExtents;
@@ -533,7 +533,7 @@ namespace Valnovex.RAD2D.Components.SaveAs
                                 bIsDuplicate = true;
                                 AppendNameToSmartFrameDescription(ref objDuplicate, ref strDescrip, ref bIsDuplicate);
                                 strFileName = (string)colLinksAlreadyProcessed[nIndex];
-                                objDuplicate.ChangeSource(OLEInsertionTypeConstant.igOLEInsertTypeLinkFile, strFileName, false);
+                                objDuplicate.ChangeSource(OLEInsertionTypeConstant.igOLELinked, strFileName, false);
                                 bReplace = true;
                                 strFileName = null;
                             }
@@ -580,7 +580,7 @@ namespace Valnovex.RAD2D.Components.SaveAs
                                         // original only for AutoCAD targets.
                                         File.Copy(strLink, strOriginalFileName, true);
                                         strFileName = strOriginalFileName;
-                                        objSmartFrame.ChangeSource(OLEInsertionTypeConstant.igOLEInsertTypeLinkFile, strFileName, false);
+                                        objSmartFrame.ChangeSource(OLEInsertionTypeConstant.igOLELinked, strFileName, false);
                                         // Both lists grow together, keeping the moniker and its
                                         // output file at the same index.
                                         colLinkMonikers.Add(strMoniker);
@@ -715,7 +715,7 @@ namespace Valnovex.RAD2D.Components.SaveAs
                                         bIsDuplicate = true;
                                         AppendNameToSmartFrameDescription(ref objDuplicate, ref strDescrip, ref bIsDuplicate);
 
-                                        objDuplicate.ChangeSource(OLEInsertionTypeConstant.igOLEInsertTypeLinkFile, strLinkName, false);
+                                        objDuplicate.ChangeSource(OLEInsertionTypeConstant.igOLELinked, strLinkName, false);
                                         bReplace = true;
                                         // Recorded under the original moniker, so later frames
                                         // linking the same file take the duplicate branch above.
@@ -748,7 +748,7 @@ namespace Valnovex.RAD2D.Components.SaveAs
 
                             bool currentSetting3 = objApplication.DisplayDocumentFilesInRecentFiles;
                             objApplication.DisplayDocumentFilesInRecentFiles = false;
-                            objSmartFrame.CreateDocumentFromEmbed(strOriginalFileName, ref strFileName, true);
+                            objSmartFrame.CreateDocumentFromEmbed(strOriginalFileName, out strFileName, true);
                             objApplication.DisplayDocumentFilesInRecentFiles = currentSetting3;
 
                             // An empty returned name means nothing was extracted, and the frame is
@@ -760,7 +760,7 @@ namespace Valnovex.RAD2D.Components.SaveAs
                                 if ((strFileName.Substring(strFileName.Length - 3).ToUpper() == sForeignFileExt.ToUpper()))
                                 {
                                     // replace with external link
-                                    objSmartFrame.ChangeSource(OLEInsertionTypeConstant.igOLEInsertTypeLinkFile, strFileName, false);
+                                    objSmartFrame.ChangeSource(OLEInsertionTypeConstant.igOLELinked, strFileName, false);
                                     bReplace = true;
                                     // add monikers to ArrayList
                                     colLinkMonikers.Add(strOriginalFileName);
@@ -845,12 +845,12 @@ namespace Valnovex.RAD2D.Components.SaveAs
                                     // remaining on disk.
                                     if (sForeignFileExt.ToUpper() == "DGN" | bIsAutoCAD)
                                     {
-                                        objDuplicate.ChangeSource(OLEInsertionTypeConstant.igOLEInsertTypeLinkFile, strFileName, false);
+                                        objDuplicate.ChangeSource(OLEInsertionTypeConstant.igOLELinked, strFileName, false);
 
                                     }
                                     else
                                     {
-                                        objDuplicate.ChangeSource(OLEInsertionTypeConstant.igOLEInsertTypeFile, strFileName, false);
+                                        objDuplicate.ChangeSource(OLEInsertionTypeConstant.igOLEEmbedded, strFileName, false);
                                         colEmbedFilenames.Add(strFileName);
                                     }
                                     bReplace = true;
@@ -1183,9 +1183,9 @@ namespace Valnovex.RAD2D.Components.SaveAs
                                 for (j = 0; j < objSmartLabel.WatchCount; j++)
                                 {
                                     objWatch = (DrawingObjectBase)objSmartLabel.GetWatch(j);
-                                    if (objWatch.Type != DrawingObjectConstants.igGroup)
+                                    if (objWatch.Type != ObjectType.igGroup)
                                     {
-                                        if (objWatch.Type == DrawingObjectConstants.igSmartFrame)
+                                        if (objWatch.Type == ObjectType.igSmartFrame2d)
                                         {
                                             objSmartFrame = (SmartFrame2d)objWatch;
                                             break;
@@ -1268,9 +1268,9 @@ namespace Valnovex.RAD2D.Components.SaveAs
                                 for (j = 0; j < objSmartLabel.WatchCount; j++)
                                 {
                                     objWatch = (DrawingObjectBase)objSmartLabel.GetWatch(j);
-                                    if (objWatch.Type != DrawingObjectConstants.igGroup)
+                                    if (objWatch.Type != ObjectType.igGroup)
                                     {
-                                        if (objWatch.Type == DrawingObjectConstants.igSmartFrame)
+                                        if (objWatch.Type == ObjectType.igSmartFrame2d)
                                         {
                                             objSmartFrame = (SmartFrame2d)objWatch;
                                             break;
@@ -1290,15 +1290,15 @@ namespace Valnovex.RAD2D.Components.SaveAs
                                     // dupcopy objects for replacement
                                     objStyle = objSmartFrame.Style;
                                     // synchronize style
-                                    ((DrawingObjectBase)objSmartFrame).Range(ref dStartX, ref dEndX, ref dStartY, ref dEndY);
+                                    ((DrawingObjectBase)objSmartFrame).Range(out dStartX, out dEndX, out dStartY, out dEndY);
                                     // Range, origin, translation, clipping boundary and crops are
                                     // captured from the source frame before the replacement is
                                     // built, so the replacement can take the same geometry.
-                                    objSmartFrame.GetOrigin(ref dOriginX, ref dOriginY);
-                                    objSmartFrame.GetTranslation(ref dOffsetX, ref dOffsetY, ref dScaleX, ref dScaleY);
-                                    if ((objSmartFrame.ShapeOption == FrameShapeConstants.igFrameShapeClipped))
+                                    objSmartFrame.GetOrigin(out dOriginX, out dOriginY);
+                                    objSmartFrame.GetTranslation(out dOffsetX, out dOffsetY, out dScaleX, out dScaleY);
+                                    if ((objSmartFrame.ShapeOption == FrameShapeConstants.igBoundaryFrame))
                                     {
-                                        objSmartFrame.GetClippingBoundary(ref objBoundary);
+                                        objSmartFrame.GetClippingBoundary(out objBoundary);
                                     }
 
                                     dTop = objSmartFrame.CropTop;
@@ -1331,8 +1331,8 @@ namespace Valnovex.RAD2D.Components.SaveAs
                                     {
                                         objSrcDuplicate = objSmartFrame;
                                         // get only the layer display that needs to presevernced
-                                        objSrcDuplicate.GetLayerDisplay("DetailViewData", ref bDetailEnvelopeFound);
-                                        ((DrawingObjectBase)objSrcDuplicate).Range(ref dVisibleMinX, ref dVisibleMaxX, ref dVisibleMinY, ref dVisibleMaxY);
+                                        objSrcDuplicate.GetLayerDisplay("DetailViewData", out bDetailEnvelopeFound);
+                                        ((DrawingObjectBase)objSrcDuplicate).Range(out dVisibleMinX, out dVisibleMaxX, out dVisibleMinY, out dVisibleMaxY);
                                         objDuplicate.BorderVisible = objSrcDuplicate.BorderVisible;
                                         objDuplicate.BorderColor = objSrcDuplicate.BorderColor;
                                         objDuplicate.BorderWidth = objSrcDuplicate.BorderWidth;
@@ -1351,9 +1351,9 @@ namespace Valnovex.RAD2D.Components.SaveAs
                                         }
                                         objDuplicate.SetLayerDisplay("DetailViewData", false);
 
-                                        objDuplicate.GetOrigin(ref dOriginX, ref dOriginY);
-                                        objDuplicate.GetLayerDisplay("DetailViewData", ref bDetailEnvelopeFound);
-                                        ((DrawingObjectBase)objDuplicate).Range(ref dVisibleMinX, ref dVisibleMaxX, ref dVisibleMinY, ref dVisibleMaxY);
+                                        objDuplicate.GetOrigin(out dOriginX, out dOriginY);
+                                        objDuplicate.GetLayerDisplay("DetailViewData", out bDetailEnvelopeFound);
+                                        ((DrawingObjectBase)objDuplicate).Range(out dVisibleMinX, out dVisibleMaxX, out dVisibleMinY, out dVisibleMaxY);
                                         objDuplicate.Update();
                                         // The counter advances only when a replacement is made,
                                         // which keeps it in step with the positions in

@@ -31,6 +31,13 @@ namespace Valnovex.RAD2D.Components.FenceLocate
     }
 
     /// <summary>
+    /// The mask type of LocateFilter's mask fields; nothing reads or sets them.
+    /// </summary>
+    public struct OMaskFilter
+    {
+    }
+
+    /// <summary>
     /// All members are static, so the loader, the constants and the g_ fields are shared by every
     /// caller in the process.
     /// </summary>
@@ -367,9 +374,9 @@ namespace Valnovex.RAD2D.Components.FenceLocate
         static internal Valnovex.RAD2D.Components.SPResource.SPRes g_objResource;
         static internal Application g_objRADApp;
         /// <summary>
-        /// Being a struct field, its default has all lists null. Changing a copy's scalar members
-        /// leaves this field unchanged, while changes to its lists are shared with the copy.
+        /// The engine's locate filter (Application.CreateLocateFilter): null until the command
+        /// creates it; the types the fence picks up are added to it.
         /// </summary>
-        static internal LocateFilter g_objLocateFilter;
+        static internal Valnovex.RAD2D.LocateFilter g_objLocateFilter;
     }
 }
