@@ -16,6 +16,10 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         /// <summary>
         /// Defines macro status to information
         /// </summary>
-        INFO = 2
+        INFO = 2,
+        /// <summary>
+        /// Defines a caught exception
+        /// </summary>
+        EXCEPTION = 3
     }
 }
