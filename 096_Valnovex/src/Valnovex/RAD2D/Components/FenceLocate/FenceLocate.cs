@@ -275,13 +275,13 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 			{
 				//Inside Fence
 				m_bInsideOnly = true;
-				igMouse1.FenceLocateMode = MacroControls.MouseCtrl.LocateFenceModeConstants.raiLocateFenceModeInside;
+				igMouse1.FenceLocateMode = MacroControls.MouseCtrl.LocateFenceModeConstants.igLocateFenceInside;
 			}
 			else
 			{
 				//Overlap Fence
 				m_bInsideOnly = false;
-				igMouse1.FenceLocateMode = MacroControls.MouseCtrl.LocateFenceModeConstants.raiLocateFenceModeOverlap;
+				igMouse1.FenceLocateMode = MacroControls.MouseCtrl.LocateFenceModeConstants.igLocateFenceOverlap;
 			}
 			// The same current-user key path, built from the application's ProgID and environment,
 			// is rebuilt in every handler that stores a mode.
@@ -307,13 +307,13 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 			{
 				//TopDown
 				m_bTopDown = true;
-				igMouse1.LocateMethod = MacroControls.MouseCtrl.LocateMethodConstants.raiTopDown;
+				igMouse1.LocateMethod = MacroControls.MouseCtrl.LocateMethodConstants.igLocateTopDownMethod;
 			}
 			else
 			{
 				//BottomUp
 				m_bTopDown = false;
-				igMouse1.LocateMethod = MacroControls.MouseCtrl.LocateMethodConstants.raiBottomUp;
+				igMouse1.LocateMethod = MacroControls.MouseCtrl.LocateMethodConstants.igLocateBottomUpMethod;
 			}
 			sRegistryPath = "SOFTWARE\\Pelrenor\\Applications\\" + MFenceLocate.g_objRADApp.ProgID + "\\Environments\\" + MFenceLocate.g_objRADApp.Environment + "\\SmartSelect\\Modes";
 			if (m_bTopDown)
@@ -529,8 +529,8 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 				igMouse1.WantsWrappers(false);
 				m_bDuringFencePlacement = false;
 
-				m_oHilite = MFenceLocate.g_objRADApp.AddHighlightList(HighlightTypeConstants.RAHT_LOCATE);
-				m_oHiliteAsSelected = MFenceLocate.g_objRADApp.AddHighlightList(HighlightTypeConstants.RAHT_SELECT);
+				m_oHilite = MFenceLocate.g_objRADApp.AddHighlightList(HighlightTypeConstants.igHighlightStandard);
+				m_oHiliteAsSelected = MFenceLocate.g_objRADApp.AddHighlightList(HighlightTypeConstants.igHighlightSelected);
 				// Without the selection highlight list the command cannot show results, so it ends
 				// at once.
 				if (m_oHiliteAsSelected == null)
@@ -672,14 +672,14 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 							//Inside Fence
 							ibgFenceMode.CurSel = 0;
 							m_bInsideOnly = true;
-							igMouse1.FenceLocateMode = MacroControls.MouseCtrl.LocateFenceModeConstants.raiLocateFenceModeInside;
+							igMouse1.FenceLocateMode = MacroControls.MouseCtrl.LocateFenceModeConstants.igLocateFenceInside;
 						}
 						else
 						{
 							//Overlap Fence
 							ibgFenceMode.CurSel = 1;
 							m_bInsideOnly = false;
-							igMouse1.FenceLocateMode = MacroControls.MouseCtrl.LocateFenceModeConstants.raiLocateFenceModeOverlap;
+							igMouse1.FenceLocateMode = MacroControls.MouseCtrl.LocateFenceModeConstants.igLocateFenceOverlap;
 						}
 					}
 					//
@@ -697,14 +697,14 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 							//TopDown
 							ibgLocateMode.CurSel = 0;
 							m_bTopDown = true;
-							igMouse1.LocateMethod = MacroControls.MouseCtrl.LocateMethodConstants.raiTopDown;
+							igMouse1.LocateMethod = MacroControls.MouseCtrl.LocateMethodConstants.igLocateTopDownMethod;
 						}
 						else
 						{
 							//BottomUp
 							ibgLocateMode.CurSel = 1;
 							m_bTopDown = false;
-							igMouse1.LocateMethod = MacroControls.MouseCtrl.LocateMethodConstants.raiBottomUp;
+							igMouse1.LocateMethod = MacroControls.MouseCtrl.LocateMethodConstants.igLocateBottomUpMethod;
 						}
 					}
 					oRegistryModeKey.Close();
@@ -1728,7 +1728,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 			// A new collection on each move means the preview and the chain that a click commits
 			// always belong to the current cursor position.
 			m_colSelectSet = new Collection<DrawingObjectBase>();
-			MFenceLocate.g_objRADApp.ActiveDocument.ActiveSheet.Locate(X, Y, m_dRadius, MFenceLocate.g_objLocateFilter, ref oTree);
+			MFenceLocate.g_objRADApp.ActiveDocument.ActiveSheet.Locate(X, Y, m_dRadius, MFenceLocate.g_objLocateFilter, out oTree);
 			if (oTree != null)
 			{
 				oMouseHitNodes = oTree.LeafNodes;
@@ -1736,7 +1736,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 				{
 					if (oMouseHitNodes.Count == 1)
 					{
-						oElement = oMouseHitNodes[0];
+						oElement = (DrawingObjectBase)oMouseHitNodes[0];
 						if (oElement != null)
 						{
 							AddToChain(ref oElement);
@@ -1773,7 +1773,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 			double dY1 = 0;
 			double dY2 = 0;
 			bool blnMoreThanOneEndFound = false;
-			MFenceLocate.g_objRADApp.ActiveDocument.ActiveSheet.Locate(dX, dY, m_dRadius, MFenceLocate.g_objLocateFilter, ref oTree);
+			MFenceLocate.g_objRADApp.ActiveDocument.ActiveSheet.Locate(dX, dY, m_dRadius, MFenceLocate.g_objLocateFilter, out oTree);
 			if (oTree != null)
 			{
 				oMouseHitNodes = oTree.LeafNodes;
@@ -1912,6 +1912,22 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 				}
 			}
 			return path;
+		}
+
+		/// <summary>
+		/// The end and start points of oElement, as its GetEndPoint and GetStartPoint give them. An
+		/// element that has neither leaves the points as they were.
+		/// </summary>
+		private void GetEndStartPoints(ref DrawingObjectBase oElement, ref double dEndX, ref double dEndY, ref double dStartX, ref double dStartY)
+		{
+			try
+			{
+				((dynamic)oElement).GetEndPoint(out dEndX, out dEndY);
+				((dynamic)oElement).GetStartPoint(out dStartX, out dStartY);
+			}
+			catch (Microsoft.CSharp.RuntimeBinder.RuntimeBinderException)
+			{
+			}
 		}
 
 		/// <summary>
@@ -2054,9 +2070,9 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 				//calculate the searchradius from the tolerance setting
 				//and the current zoom value.
 				//
-				itfMyActiveWindow.DeviceToModel(0, 0, ref dAppX, ref dAppY);
+				itfMyActiveWindow.DeviceToModel(0, 0, out dAppX, out dAppY);
 				iRadiusInPixel = oApplication.SmartSketchCursorToleranceZone;
-				itfMyActiveWindow.DeviceToModel(iRadiusInPixel, 0, ref dAppRadiusX, ref dAppRadiusY);
+				itfMyActiveWindow.DeviceToModel(iRadiusInPixel, 0, out dAppRadiusX, out dAppRadiusY);
 				x = dAppRadiusX - dAppX;
 			}
 			itfMyActiveWindow = null;
@@ -2122,7 +2138,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 					return;
 				m_objFenceRect.DefineBy2Points(dPoints[0], dPoints[1], dPoints[2], dPoints[3]);
 				m_objDynDisplay.Clear();
-				m_objDynDisplay.AddGeometry(m_objFenceRect, MFenceLocate.g_objRADApp.OptionsColorHandle, DynamicsLineWeightConstants.RADLW_PRIMARY, DynamicsLineStyleConstants.RADLW_SOLID);
+				m_objDynDisplay.AddGeometry(m_objFenceRect, MFenceLocate.g_objRADApp.OptionsColorHandle, DynamicsLineWeightConstants.igDynamicsLineWeightThin, DynamicsLineStyleConstants.igDynamicsLineStyleSolid);
 				m_objDynDisplay.EndAdd();
 				MFenceLocate.g_objRADApp.DrawDisplayLists();
 			}
@@ -2164,7 +2180,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 				int nPtCount = (int)(nCount1 * 0.5);
 				m_objFenceGeom.DefineByPoints(nPtCount, Points);
 				m_objDynDisplay.Clear();
-				m_objDynDisplay.AddGeometry(m_objFenceGeom, MFenceLocate.g_objRADApp.OptionsColorHandle, DynamicsLineWeightConstants.RADLW_PRIMARY, DynamicsLineStyleConstants.RADLW_SOLID);
+				m_objDynDisplay.AddGeometry(m_objFenceGeom, MFenceLocate.g_objRADApp.OptionsColorHandle, DynamicsLineWeightConstants.igDynamicsLineWeightThin, DynamicsLineStyleConstants.igDynamicsLineStyleSolid);
 				m_objDynDisplay.EndAdd();
 				MFenceLocate.g_objRADApp.DrawDisplayLists();
 			}
@@ -2414,7 +2430,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 					//call the Fence Locate method for AECC command
 					//
 
-					MFenceLocate.g_objRADApp.ActiveDocument.ActiveSheet.FenceLocate(m_dPoints[0], m_dPoints[1], m_dPoints[2], m_dPoints[3], m_bInsideOnly, MFenceLocate.g_objLocateFilter, ref oTree);
+					MFenceLocate.g_objRADApp.ActiveDocument.ActiveSheet.FenceLocate(m_dPoints[0], m_dPoints[1], m_dPoints[2], m_dPoints[3], m_bInsideOnly, MFenceLocate.g_objLocateFilter, out oTree);
 					if (oTree == null)
 					{
 						throw new ArgumentNullException("LocateTree object returned from Sheet.FenceLocate method is null.");
@@ -2427,7 +2443,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 						for (i = 0; i < oMouseHitNodes.Count; i++)
 						{
 							short tempForVar = (short)i;
-							oElement = oMouseHitNodes[tempForVar];
+							oElement = (DrawingObjectBase)oMouseHitNodes[tempForVar];
 							// An empty dictionary, or one with 21 or more types, counts as no
 							// filter, and every hit is kept.
 							if (MFenceLocate.g_colValidObjectTypes.Count == 0 || MFenceLocate.g_colValidObjectTypes.Count >= 21)
@@ -2528,7 +2544,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 						for (i = 0; i < oMouseHitNodes.Count; i++)
 						{
 							short tempForVar2 = (short)i;
-							oElement = oMouseHitNodes[tempForVar2];
+							oElement = (DrawingObjectBase)oMouseHitNodes[tempForVar2];
 
 							//
 							//get the labels first, and delete the non labels which
@@ -2563,7 +2579,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 						for (i = 0; i < oMouseHitNodes.Count; i++)
 						{
 							short tempForVar3 = (short)i;
-							oElement = oMouseHitNodes[tempForVar3];
+							oElement = (DrawingObjectBase)oMouseHitNodes[tempForVar3];
 							//
 							//if no filter is specified
 							//
@@ -2892,7 +2908,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 						//
 						//Perform the SmartSelect on current chain
 						//
-						MFenceLocate.g_objRADApp.ActiveDocument.ActiveSheet.FenceLocateEx((int)(0.5 * m_nCount), m_dPoints, m_bInsideOnly, MFenceLocate.g_objLocateFilter, ref oTree);
+						MFenceLocate.g_objRADApp.ActiveDocument.ActiveSheet.FenceLocateEx((int)(0.5 * m_nCount), m_dPoints, m_bInsideOnly, MFenceLocate.g_objLocateFilter, out oTree);
 						if (oTree == null)
 						{
 							throw new ArgumentNullException("LocateTree object returned from Sheet.FenceLocateEx method is null.");
@@ -2905,7 +2921,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 								for (i = 0; i < oMouseHitNodes.Count; i++)
 								{
 									short tempForVar4 = (short)i;
-									oElement = oMouseHitNodes[tempForVar4];
+									oElement = (DrawingObjectBase)oMouseHitNodes[tempForVar4];
 									if (MFenceLocate.g_colValidObjectTypes.Count == 0 || MFenceLocate.g_colValidObjectTypes.Count >= 21)
 									{
 										colElementsFound.Add(oElement);
@@ -3008,7 +3024,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 							for (i = 0; i < oMouseHitNodes.Count; i++)
 							{
 								short tempForVar5 = (short)i;
-								oElement = oMouseHitNodes[tempForVar5];
+								oElement = (DrawingObjectBase)oMouseHitNodes[tempForVar5];
 
 								//
 								//get the labels first, and delete the non labels which
@@ -3041,7 +3057,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 							for (i = 0; i < oMouseHitNodes.Count; i++)
 							{
 								short tempForVar6 = (short)i;
-								oElement = oMouseHitNodes[tempForVar6];
+								oElement = (DrawingObjectBase)oMouseHitNodes[tempForVar6];
 								//
 								//if no filter is specified
 								//
