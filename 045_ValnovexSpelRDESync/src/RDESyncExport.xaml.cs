@@ -34,14 +34,11 @@ namespace Valnovex.Spel.RDESync
     using Pelrenor.Items.MainItem;
     using System.Windows.Threading;
     using System.Windows.Media;
-    using Valnovex.Spel.Framework;
-    using Valnovex.ProgressBar;
     using System.Xml.Linq;
     using Valnovex.Spel.RDESync.SyncBO;
     using Valnovex.Spel.ProgressBar;
     using Valnovex.BELTEVIK;
     using System.ComponentModel;
-    using Constants = Valnovex.Spel.RDESync.Constants;
 
     /// <summary>
     /// Represents the RDESync Export UI
@@ -88,7 +85,7 @@ namespace Valnovex.Spel.RDESync
         /// <summary>
         /// The item exporter
         /// </summary>
-        private Exporter m_exporter;
+        private SyncBO.Exporter m_exporter;
 
         /// <summary>
         /// The session changed flag
