@@ -45,7 +45,9 @@ namespace Valnovex.RAD2D
         /// </summary>
         igAttrTypeArray = 0x2000,  /*<  this is ored with the basic type */
         igAttrTypeGeometry = 12,
-        igAttrTypeObject = 13
+        igAttrTypeObject = 13,
+        // A name the code uses that the members above don't name; it has a value of its own.
+        RAD_ATTRIB_TYPE_LONGTEXT = 19
     }
 
     /// <summary>

@@ -111,5 +111,60 @@ namespace Valnovex.RAD2D
                 m_log.LogFunctionEnd("DrawingObjectBaseEx.SetKeyPoint");
             }
         }
+
+        /// <summary>
+        /// Moves the element by the distance from the first point to the second.
+        /// </summary>
+        public virtual void Move(double XFrom, double YFrom, double XTo, double YTo)
+        {
+            CallCom("Move", () => ((dynamic)ComRadObject).Move(XFrom, YFrom, XTo, YTo));
+        }
+
+        /// <summary>
+        /// Rotates the element by the angle (radians) about the point.
+        /// </summary>
+        public virtual void Rotate(double Angle, double x, double y)
+        {
+            CallCom("Rotate", () => ((dynamic)ComRadObject).Rotate(Angle, x, y));
+        }
+
+        /// <summary>
+        /// Mirrors the element about the line through the two points; the flag goes to the engine as given.
+        /// </summary>
+        public virtual void Mirror(double x1, double y1, double x2, double y2, bool Copy)
+        {
+            CallCom("Mirror", () => ((dynamic)ComRadObject).Mirror(x1, y1, x2, y2, Copy));
+        }
+
+        /// <summary>
+        /// Applies the transform to the element.
+        /// </summary>
+        public virtual void Transform(Transform objTransform)
+        {
+            CallCom("Transform", () => ((dynamic)ComRadObject).Transform(InteropUtils.NetWrapperToCOM(objTransform)));
+        }
+
+        /// <summary>
+        /// One COM call in the pattern of the members above: optional log, the call, HandleRADError.
+        /// </summary>
+        private void CallCom(string name, System.Action call)
+        {
+            if (m_bIsLogging == true)
+            {
+                m_log.LogFunctionStart("DrawingObjectBaseEx." + name, this, 1);
+            }
+            try
+            {
+                call();
+            }
+            catch (Exception e)
+            {
+                HandleRADError(e, "Error in DrawingObjectBaseEx." + name + " wrapper method");
+            }
+            if (m_bIsLogging == true)
+            {
+                m_log.LogFunctionEnd("DrawingObjectBaseEx." + name);
+            }
+        }
     }
 }

@@ -160,6 +160,13 @@ namespace Valnovex.RAD2D
         igObjectCell = 103,
         igObjectCText = 104,
         igObjectComplex = 105,
+        ALL_OBJECT_TYPES = 106,
+        BoundedLine = 107,
+        drwObjectTypePlantItemSymbol = 108,
+        SHAPE_2D_TYPE = 109,
+        eLabel = 110,
+        // The smart label's type, as 109's SmartLabelClassConstants.igSmartLabel2d gives it.
+        igSmartLabel2d = -694205729,
     }
 
     /// <summary>
@@ -677,6 +684,8 @@ namespace Valnovex.RAD2D
         igDesignStyleUnits = 12,
         igViewStyleUnits = 13,
         igDrawingStyleUnits = 14,
+        // A name the code uses that the members above don't name; it has a value of its own.
+        V_DocumentUnits = 15,
     }
 
     /// <summary>
@@ -687,6 +696,8 @@ namespace Valnovex.RAD2D
         igParameterTypeString = 0,
         igParameterTypeUomValue = 1,
         igParameterTypeInvalid = 2,
+        // A name the code uses that the members above don't name; it has a value of its own.
+        Point = 3,
     }
 
     /// <summary>

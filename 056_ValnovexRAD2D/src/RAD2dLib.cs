@@ -193,7 +193,9 @@ namespace Valnovex.RAD2D
 	public enum ConnectAttachmentBehaviorConstants
 	{
 		igConnectPointFixed=0,
-		igConnectPointAutoShape=1
+		igConnectPointAutoShape=1,
+		// A name the code uses that the members above don't name; it has a value of its own.
+		eConnectAttachmentAdaptToStaticObject=2
 	}
 	#endregion  // Enum ConnectAttachmentBehaviorConstants
 
@@ -1046,7 +1048,10 @@ namespace Valnovex.RAD2D
 	public enum DynamicsLineStyleConstants
 	{
 		igDynamicsLineStyleSolid=0,
-		igDynamicsLineStyleDashed=1
+		igDynamicsLineStyleDashed=1,
+		// Below: names the code uses for styles the members above don't name; each has a value of its own.
+		dsDotted3=2,
+		dsDemolish=3
 	}
 	#endregion  // Enum DynamicsLineStyleConstants
 
@@ -1055,7 +1060,9 @@ namespace Valnovex.RAD2D
 	{
 		igDynamicsLineWeightThin=0,
 		igDynamicsLineWeightThick=1,
-		igDynamicsLineWeightHeavy=2
+		igDynamicsLineWeightHeavy=2,
+		// A name the code uses that the members above don't name; it has a value of its own.
+		dsAutoLineWeight=3
 	}
 	#endregion  // Enum DynamicsLineWeightConstants
 
@@ -1099,7 +1106,10 @@ namespace Valnovex.RAD2D
 		igEventCut=6,
 		igEventCopy=7,
 		igEventPaste=8,
-		igEventDelete=9
+		igEventDelete=9,
+		// Below: names the code uses for events the members above don't name; each has a value of its own.
+		EvCOMMAND_AID=10,
+		EvINFOCUS=11
 	}
 	#endregion  // Enum EventType
 
@@ -1265,7 +1275,8 @@ namespace Valnovex.RAD2D
 		igHighlightSelected=3,
 		// Below: names the code uses for types the members above don't name; each has a value of its own.
 		HighlightTypeBlinkForeground=4,
-		VOLATILE=5
+		VOLATILE=5,
+		HighlightVertex=6
 	}
 	#endregion  // Enum HighlightTypeConstants
 
@@ -1313,7 +1324,9 @@ namespace Valnovex.RAD2D
 		igKeyPointPointOnly=64,
 		igKeyPointNonDefining=16384,
 		igKeyPointCallback=32768,
-		igNullKeyPoint=0
+		igNullKeyPoint=0,
+		// A name the code uses for a key point the members above don't name; it has a value of its own.
+		eKeyPointBoundingboxMidleft=128
 	}
 	#endregion  // Enum KeyPointType
 

@@ -421,10 +421,10 @@ namespace Valnovex.RAD2D.Components
 	
      			// Required for drag and drop
      			String csDragnDrop = "igrSymbolPlace412.CDragNDrop";
-                MSymbolLabel.g_Application.SetEventAction(ObjectType.ALL_OBJECT_TYPES, EventType.EvCOMMAND_AID, ActionType.ACTION_CUSTOM, csDragnDrop);
+                MSymbolLabel.g_Application.SetEventAction(ObjectType.ALL_OBJECT_TYPES, EventType.EvCOMMAND_AID, ActionType.igActionMacroByProgID, csDragnDrop);
                 // Registers a named custom action for in-focus events on 2D symbols, alongside the
                 // command-aid action for all object types above.
-                MSymbolLabel.g_Application.SetEventAction(ObjectType.SYMBOL2D, EventType.EvINFOCUS , ActionType.ACTION_CUSTOM, "igrSymbolModify412.ucModify" );
+                MSymbolLabel.g_Application.SetEventAction(ObjectType.igSymbol2d, EventType.EvINFOCUS , ActionType.igActionMacroByProgID, "igrSymbolModify412.ucModify" );
 
 				
 				MSymbolLabel.g_GeometryServices = MSymbolLabel.g_Application.GeometryServices;

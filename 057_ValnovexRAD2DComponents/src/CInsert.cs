@@ -466,11 +466,11 @@ namespace Valnovex.RAD2D.Components
                         // left there.
                         if (MGraphics.PointIsKeyPoint(GeometryWatch, X, Y))
                         {
-                            objSmartLabel.SetConnectPoint(Valnovex.RAD2D.Components.SmartLabel.LabelConnectPointType.LabelConnectPointStartPoint, MSymbolLabel.g_dDragToX, MSymbolLabel.g_dDragToY);
+                            objSmartLabel.SetConnectPoint(Valnovex.RAD2D.Components.SmartLabel.LabelConnectPointType.igConnectByKeyPoint, MSymbolLabel.g_dDragToX, MSymbolLabel.g_dDragToY);
                         }
                         else
                         {
-                            objSmartLabel.SetConnectPoint(Valnovex.RAD2D.Components.SmartLabel.LabelConnectPointType.LabelConnectPointPointOnElement, MSymbolLabel.g_dDragToX, MSymbolLabel.g_dDragToY);
+                            objSmartLabel.SetConnectPoint(Valnovex.RAD2D.Components.SmartLabel.LabelConnectPointType.igConnectOnElement, MSymbolLabel.g_dDragToX, MSymbolLabel.g_dDragToY);
                         }
                     }
                     else

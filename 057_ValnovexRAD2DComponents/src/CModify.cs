@@ -211,7 +211,7 @@ namespace Valnovex.RAD2D.Components
                     // pre-alignment angle.
                     MSymbolLabel.g_SymbolBehaviors.DisplayDynamics = false;
                     MSymbolLabel.g_Symbol = objGraphic;
-                    MSymbolLabel.g_dAngle = MSymbolLabel.g_Symbol.Angle;
+                    MSymbolLabel.g_dAngle = ((dynamic)MSymbolLabel.g_Symbol).Angle;
                     MSymbolLabel.g_dPreAlignmentAngle = MSymbolLabel.g_dAngle;
                 }
                 
@@ -328,18 +328,18 @@ namespace Valnovex.RAD2D.Components
                 // to prevent executing the GetType().InvokeMember stuff if its a Smartlabel or Dimension type of dynamics
                 // doesnt work to access a smart label because it doesnt have a "PROG_ID" attribute
                 iHardware = MSymbolLabel.GetTypeOfDynamic(MSymbolLabel.g_Symbol);
-                // For these two type codes Range is called with ref arguments, and for every other
-                // type with out arguments. In both cases the result is the symbol's extent box.
+                // For these two type codes and for every other type, Range gives the symbol's
+                // extent box through out arguments.
                 if ((int)iHardware == -694205729 || (int)iHardware == -773244111)
                 { // {C3738EEB-89FE-4710-9B9C-A3C965465153} = dim type and {798B428E-3C70-4907-8F14-F931D1ECBCBB} = smart label type
-                    MSymbolLabel.g_Symbol.Range(ref dSymbolRangeMinX,
-                                           ref dSymbolRangeMinY,
-                                           ref dSymbolRangeMaxX,
-                                           ref dSymbolRangeMaxY);
+                    ((dynamic)MSymbolLabel.g_Symbol).Range(out dSymbolRangeMinX,
+                                           out dSymbolRangeMinY,
+                                           out dSymbolRangeMaxX,
+                                           out dSymbolRangeMaxY);
                 }
                 else
                 {
-                    MSymbolLabel.g_Symbol.Range(out dSymbolRangeMinX,
+                    ((dynamic)MSymbolLabel.g_Symbol).Range(out dSymbolRangeMinX,
                                              out dSymbolRangeMinY,
                                              out dSymbolRangeMaxX,
                                              out dSymbolRangeMaxY);
@@ -352,7 +352,7 @@ namespace Valnovex.RAD2D.Components
                                                      dSymbolRangeMaxX,
                                                      dSymbolRangeMaxY);
 
-                dDrawingAngle = MSymbolLabel.g_Symbol.Angle;
+                dDrawingAngle = ((dynamic)MSymbolLabel.g_Symbol).Angle;
 
                 m_geomMirrorAxis1 = MSymbolLabel.g_GeometryServices.CreateLineGeometry2d();
                 m_geomMirrorAxis2 = MSymbolLabel.g_GeometryServices.CreateLineGeometry2d();
@@ -689,14 +689,14 @@ namespace Valnovex.RAD2D.Components
                     iType = MSymbolLabel.GetTypeOfDynamic(MSymbolLabel.g_Symbol);
                     if (iType == -694205729 || iType == -773244111)
                     { // {C3738EEB-89FE-4710-9B9C-A3C965465153} = dim type and {798B428E-3C70-4907-8F14-F931D1ECBCBB} = smart label type
-                        MSymbolLabel.g_Symbol.Range(ref dUnusedX,
-                                               ref dUnusedY,
-                                               ref dUnusedX2,
-                                               ref dUnusedY2);
+                        ((dynamic)MSymbolLabel.g_Symbol).Range(out dUnusedX,
+                                               out dUnusedY,
+                                               out dUnusedX2,
+                                               out dUnusedY2);
                     }
                     else
                     {
-                        MSymbolLabel.g_Symbol.Range(out dUnusedX,
+                        ((dynamic)MSymbolLabel.g_Symbol).Range(out dUnusedX,
                                                  out dUnusedY,
                                                  out dUnusedX2,
                                                  out dUnusedY2);
@@ -773,7 +773,7 @@ namespace Valnovex.RAD2D.Components
                     CreateRotateAxes();
                     DrawRotateAxes();
                     MSymbolLabel.g_DynamicsHelper.EndDynamics();
-                    MSymbolLabel.g_DynamicsHelper.StartDynamics(MSymbolLabel.g_Symbol,
+                    MSymbolLabel.g_DynamicsHelper.StartDynamics((RADObject)MSymbolLabel.g_Symbol,
                                                                 m_dPivotPointX,
                                                                 m_dPivotPointY);
                 }
@@ -820,7 +820,7 @@ namespace Valnovex.RAD2D.Components
                     m_geomDynamicRotateAxis.Angle = dAngleToDraw;
                     DrawRotateAxes();
                     dAngleDegFormatted = MGraphics.AngleRange(dAngleToDraw);
-                    dynamicsDisplayRotateText = objStringResources.GetString(115) + " " + MSymbolLabel.g_Application.ActiveDocument.FormatUnit(UnitTypeConstants.dsAngle, dAngleDegFormatted);
+                    dynamicsDisplayRotateText = objStringResources.GetString(115) + " " + MSymbolLabel.g_Application.ActiveDocument.FormatUnit(UnitTypeConstants.igUnitAngle, dAngleDegFormatted);
                     statusBarText = dynamicsDisplayRotateText + "";
                 }
                 else
@@ -840,7 +840,7 @@ namespace Valnovex.RAD2D.Components
                     DrawRotateAxes();
                     m_dRotateAmount = dMouseDifference - m_dOriginalSymbolAngle;
                     dAngleDegFormatted = MGraphics.AngleRange(dMouseDifference);
-                    dynamicsDisplayRotate2Text = MSymbolLabel.g_Application.ActiveDocument.FormatUnit(UnitTypeConstants.dsAngle, dAngleDegFormatted);
+                    dynamicsDisplayRotate2Text = MSymbolLabel.g_Application.ActiveDocument.FormatUnit(UnitTypeConstants.igUnitAngle, dAngleDegFormatted);
                     dynamicsDisplayRotateText = objStringResources.GetString(115);
                     dynamicsDisplayRotateText = dynamicsDisplayRotateText + " " + dynamicsDisplayRotate2Text;
                     statusBarText = dynamicsDisplayRotateText + "";
@@ -848,7 +848,7 @@ namespace Valnovex.RAD2D.Components
                 // The second text line shows the current step size. It is formatted from
                 // dRotationRadians directly, while the first line uses the AngleRange result.
                 dynamicsDisplayRotate2Text = objStringResources.GetString(116);
-                dynamicsDisplayRotate2Text = dynamicsDisplayRotate2Text + " " + MSymbolLabel.g_Application.ActiveDocument.FormatUnit(UnitTypeConstants.dsAngle, dRotationRadians);
+                dynamicsDisplayRotate2Text = dynamicsDisplayRotate2Text + " " + MSymbolLabel.g_Application.ActiveDocument.FormatUnit(UnitTypeConstants.igUnitAngle, dRotationRadians);
                 statusBarText = statusBarText + ", " + dynamicsDisplayRotate2Text;
                 // With several drag points, the text for resource 117 is put in front of the
                 // status, separated by a tab.
@@ -863,9 +863,9 @@ namespace Valnovex.RAD2D.Components
                 AdjustCoordinates(X, Y, out dUnusedY, out dAngleRadians, System.Convert.ToInt16(0), System.Convert.ToInt16(20));
                 AdjustCoordinates(X, Y, out dUnusedY, out dStepAngle, System.Convert.ToInt16(0), System.Convert.ToInt16(35));
                 m_DynamicCursorText.AddText(X, dAngleRadians, 0, dynamicsDisplayRotateText, "Arial", 9, true, false, false, System.Drawing.ColorTranslator.FromOle(System.Convert.ToInt32(MSymbolLabel.g_Application.OptionsColorHighlight)),
-                                             TextHorizontalJustificationConstants.dsTextHLeft, TextVerticalJustificationConstants.dsTextVBottom, false);
+                                             TextHorizontalJustificationConstants.igHorizontalTextLeft, TextVerticalJustificationConstants.igVerticalTextBottom, false);
                 m_DynamicCursorText.AddText(X, dStepAngle, 0, dynamicsDisplayRotate2Text, "Arial", 9, true, false, false, System.Drawing.ColorTranslator.FromOle(System.Convert.ToInt32(MSymbolLabel.g_Application.OptionsColorHighlight)),
-                                            TextHorizontalJustificationConstants.dsTextHLeft, TextVerticalJustificationConstants.dsTextVBottom, false);
+                                            TextHorizontalJustificationConstants.igHorizontalTextLeft, TextVerticalJustificationConstants.igVerticalTextBottom, false);
                 m_DynamicCursorText.EndAdd();
             }
             catch (System.Exception ex)
@@ -1013,9 +1013,9 @@ namespace Valnovex.RAD2D.Components
                 // All three points are turned into window pixels so the bands do not depend on
                 // zoom. The measure is how much farther the cursor is from the pivot than the
                 // start point was.
-                MSymbolLabel.g_Application.ActiveWindow.ModelToWindow(m_dPivotPointX, m_dPivotPointY, ref prevPointinWindowCoordinatesX, ref prevPointinWindowCoordinatesY);
-                MSymbolLabel.g_Application.ActiveWindow.ModelToWindow(prevX, prevY, ref prevPointinWindowCoordinatesX2, ref prevPointinWindowCoordinatesY2);
-                MSymbolLabel.g_Application.ActiveWindow.ModelToWindow(X, Y, ref currPointinWindowCoordinatesX, ref currPointinWindowCoordinatesY);
+                MSymbolLabel.g_Application.ActiveWindow.ModelToWindow(m_dPivotPointX, m_dPivotPointY, out prevPointinWindowCoordinatesX, out prevPointinWindowCoordinatesY);
+                MSymbolLabel.g_Application.ActiveWindow.ModelToWindow(prevX, prevY, out prevPointinWindowCoordinatesX2, out prevPointinWindowCoordinatesY2);
+                MSymbolLabel.g_Application.ActiveWindow.ModelToWindow(X, Y, out currPointinWindowCoordinatesX, out currPointinWindowCoordinatesY);
                 prevPointinWindowDistance = DistanceBetweenPoints(prevPointinWindowCoordinatesX, prevPointinWindowCoordinatesY, prevPointinWindowCoordinatesX2, prevPointinWindowCoordinatesY2);
                 currPointinWindowDistance = DistanceBetweenPoints(prevPointinWindowCoordinatesX, prevPointinWindowCoordinatesY, currPointinWindowCoordinatesX, currPointinWindowCoordinatesY);
                 changePointinWindowDistance = currPointinWindowDistance - prevPointinWindowDistance;
@@ -1120,10 +1120,10 @@ namespace Valnovex.RAD2D.Components
                 // coordinates, the pixel offsets are added, and the result is converted back. The
                 // output is therefore snapped to a pixel position, and 0 offsets return the point
                 // rounded to its pixel.
-                MSymbolLabel.g_Application.ActiveWindow.ModelToWindow(X, Y, ref iWindowX, ref iWindowY);
+                MSymbolLabel.g_Application.ActiveWindow.ModelToWindow(X, Y, out iWindowX, out iWindowY);
                 iWindowX = iWindowX + iPixelsX;
                 iWindowY = iWindowY + iPixelsY;
-                MSymbolLabel.g_Application.ActiveWindow.WindowToModel(iWindowX, iWindowY, ref dAdjustedX, ref dAdjustedY);
+                MSymbolLabel.g_Application.ActiveWindow.WindowToModel(iWindowX, iWindowY, out dAdjustedX, out dAdjustedY);
             }
             catch (System.Exception ex)
             {
@@ -1316,7 +1316,7 @@ namespace Valnovex.RAD2D.Components
                 MSymbolLabel.g_Symbol = MSymbolLabel.g_Application.ActiveSelectSet[0];
                 // Save the symbols current angle, this will be saved to our undo buffer if the
                 // move is completed succesfully
-                m_dOriginalSymbolAngle = MSymbolLabel.g_Symbol.angle;
+                m_dOriginalSymbolAngle = ((dynamic)MSymbolLabel.g_Symbol).Angle;
                 // Rotate uses drag point 1, while the mirror command uses 0. CreateRotateAxes
                 // reads this index to place the pivot.
                 MGraphics.FindAllDragPoints(MSymbolLabel.g_Symbol, MSymbolLabel.g_Application, out MSymbolLabel.g_DragPoints, out MSymbolLabel.g_iNumDragPoints);
@@ -1334,7 +1334,7 @@ namespace Valnovex.RAD2D.Components
                 // set the dynamics helper to use the symbol, because we might not want to use dynamic versions of the symbol in the display
                 // rather versions of the symbol that are rotated a fixed amount, to give us a cleaner display
                 // dynamics with each rotate angle not the "dynamic" symbol (which would mirror the symbol as you rotate it).
-                MSymbolLabel.g_DynamicsHelper.StartDynamics(MSymbolLabel.g_Symbol, m_dPivotPointX, m_dPivotPointY);
+                MSymbolLabel.g_DynamicsHelper.StartDynamics((RADObject)MSymbolLabel.g_Symbol, m_dPivotPointX, m_dPivotPointY);
             }
             catch (System.Exception ex)
             {
@@ -1795,14 +1795,14 @@ namespace Valnovex.RAD2D.Components
             {
                 // The duplicate replaces g_Symbol, so later moves and places act on the new copy
                 // and not on the original.
-                MSymbolLabel.g_Symbol = MSymbolLabel.g_Symbol.Duplicate(X, Y);
+                MSymbolLabel.g_Symbol = ((dynamic)MSymbolLabel.g_Symbol).Duplicate(X, Y);
                 placedGraphic = null;
                 MSymbolLabel.PlaceSymbol(out placedGraphic, false, true);
                 placedGraphic = null;
                 // The select list is cleared so that only the new duplicate is marked for
                 // selection afterwards.
                 CSymbolLabel.ClearObjectsToSelect();
-                m_objSymbolLabel.AddObjectToSelect(MSymbolLabel.g_Symbol);
+                CSymbolLabel.AddObjectToSelect(MSymbolLabel.g_Symbol);
             }
             catch (System.Exception ex)
             {

@@ -227,14 +227,14 @@ namespace Valnovex.RAD2D.Components
                                     // where it started. The extents read in between are the
                                     // axis-aligned box of the unrotated pose.
                                     symbolobj.Rotate(-1.0 * dRangeAngle, 0.0, 0.0);
-                                    symbolobj.Range(ref uleft, ref lbottom, ref rright, ref ttop);
+                                    symbolobj.Range(out uleft, out lbottom, out rright, out ttop);
                                     symbolobj.Rotate(dRangeAngle, 0.0, 0.0);
                                 }
                                 else
                                 {
                                     smartlabelobj = (SmartLabel.SmartLabel)objGraphic;
                                     smartlabelobj.Rotate(-1.0 * dRangeAngle, 0.0, 0.0);
-                                    smartlabelobj.Range(ref uleft, ref lbottom, ref rright, ref ttop);
+                                    smartlabelobj.Range(out uleft, out lbottom, out rright, out ttop);
                                     smartlabelobj.Rotate(dRangeAngle, 0.0, 0.0);
                                 }
 
@@ -441,14 +441,14 @@ namespace Valnovex.RAD2D.Components
                         objConnector = (Connector.Connector)obj;
                         kptTemp = 0;
                         htTemp = 0;
-                        objConnector.GetKeyPoint(i, ref tempX, ref tempY, ref tempZ, ref kptTemp, ref htTemp);
+                        objConnector.GetKeyPoint(i, out tempX, out tempY, out tempZ, out kptTemp, out htTemp);
                         tempType = kptTemp;
                         tempHandle = htTemp;
                     }
                     else
                     {
                         objBase = (DrawingObjectBase)obj;
-                        objBase.GetKeyPoint(i, ref tempX, ref tempY, ref tempZ, ref tempType, ref tempHandle);
+                        objBase.GetKeyPoint(i, out tempX, out tempY, out tempZ, out tempType, out tempHandle);
                     }
 
                     bMatch = PointsEqual(dPointX, dPointY, tempX, tempY);
@@ -1026,7 +1026,7 @@ namespace Valnovex.RAD2D.Components
 
                 // FindAllDragPoints sorts drag points by this value, and every point made here
                 // starts at 0.
-                tempAttrib = tempAttSet.Add(STR_Order, AttributeTypeConstants.RAD_ATTRIB_TYPE_INT);
+                tempAttrib = tempAttSet.Add(STR_Order, AttributeTypeConstants.igAttrTypeInteger);
                 tempAttrib.SetValue<int>(0);
 
                 // Default is declared as long text but no value is assigned here.
@@ -1281,7 +1281,7 @@ namespace Valnovex.RAD2D.Components
                             // Existing defaults that are not text are never overwritten, and a
                             // text default that already holds characters keeps them. Only a text
                             // default with zero length takes the item's ItemValue.
-                            if (defaultAttrSetObj[i].AttributeType == AttributeTypeConstants.RAD_ATTRIB_TYPE_TEXT)
+                            if (defaultAttrSetObj[i].AttributeType == AttributeTypeConstants.igAttrTypeString)
                             {
                                 string tempvalue;
                                 tempvalue = (string)defaultAttrSetObj[i].GetValue();
@@ -1303,7 +1303,7 @@ namespace Valnovex.RAD2D.Components
                             if (itemformat == "Fixed" || itemformat == "Standard" || itemformat == "Scientific" || itemformat == "Percent" ||
                                     itemformat.Contains(".") == true)
                             {
-                                tempAttr = defaultAttrSetObj.Add(propertyname, AttributeTypeConstants.RAD_ATTRIB_TYPE_DOUBLE);
+                                tempAttr = defaultAttrSetObj.Add(propertyname, AttributeTypeConstants.igAttrTypeDouble);
                                 double templong = 0.0;
                                 // Parsing uses the current culture. Text that does not parse
                                 // stores 0.0 rather than failing; for example, ItemValue "n/a"
@@ -1317,7 +1317,7 @@ namespace Valnovex.RAD2D.Components
                             }
                             else if (itemformat == "Yes/No" || itemformat == "True/False" || itemformat == "On/Off")
                             {
-                                tempAttr = defaultAttrSetObj.Add(propertyname, AttributeTypeConstants.RAD_ATTRIB_TYPE_BOOL);
+                                tempAttr = defaultAttrSetObj.Add(propertyname, AttributeTypeConstants.igAttrTypeBoolean);
                                 // Only no, false, off, null and 0, in any letter case, give false;
                                 // any other text, such as "maybe" or "yes", gives true.
                                 if (propertyvalue.ToLower() == "no"
@@ -1344,7 +1344,7 @@ namespace Valnovex.RAD2D.Components
                                 // backslash, minus or plus lands here as int, so a format such as
                                 // "hh:mm" also becomes int. A value such as "3.5" fails
                                 // int.TryParse and stores 0.
-                                tempAttr = defaultAttrSetObj.Add(propertyname, AttributeTypeConstants.RAD_ATTRIB_TYPE_INT);
+                                tempAttr = defaultAttrSetObj.Add(propertyname, AttributeTypeConstants.igAttrTypeInteger);
                                 int templong = 0;
                                 if (int.TryParse(propertyvalue, out templong) == false)
                                 {
@@ -1358,7 +1358,7 @@ namespace Valnovex.RAD2D.Components
                                 // Currency is tested after the symbol patterns, but the word
                                 // itself contains none of those characters, so it still reaches
                                 // this branch.
-                                tempAttr = defaultAttrSetObj.Add(propertyname, AttributeTypeConstants.RAD_ATTRIB_TYPE_DECIMAL);
+                                tempAttr = defaultAttrSetObj.Add(propertyname, AttributeTypeConstants.igAttrTypeDecimal);
                                 decimal templong = new decimal(0);
                                 if (decimal.TryParse(propertyvalue, out templong) == false)
                                 {
@@ -1370,7 +1370,7 @@ namespace Valnovex.RAD2D.Components
                             else  //default to string
                             {
                                 // The fallback keeps the raw ItemValue text as it is.
-                                tempAttr = defaultAttrSetObj.Add(propertyname, AttributeTypeConstants.RAD_ATTRIB_TYPE_TEXT);
+                                tempAttr = defaultAttrSetObj.Add(propertyname, AttributeTypeConstants.igAttrTypeString);
                                 tempAttr.SetValue<string>(propertyvalue);
                             }
                         }
@@ -1815,10 +1815,10 @@ namespace Valnovex.RAD2D.Components
                             relation2DTemp = (Relation2d)oRelationships[i];
                             if (IsRelationType((int)relation2DTemp.Type) == true)
                             {
-                                relation2DTemp.GetRelatedObjectCount(ref iRelatedObjCount);
+                                relation2DTemp.GetRelatedObjectCount(out iRelatedObjCount);
                                 for (j = 0; j < iRelatedObjCount; j++)
                                 {
-                                    relation2DTemp.GetRelatedObject(j, ref objRVal, ref iAssocType);
+                                    relation2DTemp.GetRelatedObject(j, out objRVal, out iAssocType);
 
                                     // Each related object's parent is compared by reference with
                                     // the connector. A relation whose member belongs to this very
@@ -1900,9 +1900,9 @@ namespace Valnovex.RAD2D.Components
                         // The To end fills sObjSource and the From end fills eObjSource.
                         // rObjParent is passed by ref to both calls and reset between them; only
                         // the source objects are used afterwards.
-                        oConn.GetConnectObject(ConnectorEndConstant.debConnectTo, ref sObjSource, ref iConnectIndex, ref rObjParent);
+                        oConn.GetConnectObject(ConnectorEndConstant.igStart, out sObjSource, out iConnectIndex, out rObjParent);
                         rObjParent = null;
-                        oConn.GetConnectObject(ConnectorEndConstant.debConnectFrom, ref eObjSource, ref iConnectIndex, ref rObjParent);
+                        oConn.GetConnectObject(ConnectorEndConstant.igEnd, out eObjSource, out iConnectIndex, out rObjParent);
 
                         if (sObjSource != null)
                         {   //check the next level of the source graphic
@@ -2407,7 +2407,7 @@ namespace Valnovex.RAD2D.Components
                         // crossing segment's direction picks the closest A-angle on the chosen
                         // point, and the owner is passed along. Other ends attach with index 0 and
                         // no owner.
-                        bHorizontalVertical = tempCon2.get_HorizontalVertical(ConnectorEndConstant.debConnectTo);
+                        bHorizontalVertical = tempCon2.get_HorizontalVertical(ConnectorEndConstant.igStart);
                         if (bHorizontalVertical)
                         {
                             tempAngleLine = (LineGeometry2d)geomSvs.CreateLineGeometry2d();
@@ -2416,7 +2416,7 @@ namespace Valnovex.RAD2D.Components
                             //Determine the closest angle for the connector at this location
                             k = GetAngleIndex(ref tempCon2, pointsArray[j], tempAngleLine.Angle);
                             tempCon2.SetConnectObject(
-                                    ConnectorEndConstant.debConnectTo,
+                                    ConnectorEndConstant.igStart,
                                     (RADObject)pointsArray[j],
                                     k,
                                     (RADObject)oSourceEnd1);
@@ -2424,7 +2424,7 @@ namespace Valnovex.RAD2D.Components
                         else
                         {
                             tempCon2.SetConnectObject(
-                                    ConnectorEndConstant.debConnectTo,
+                                    ConnectorEndConstant.igStart,
                                     (RADObject)pointsArray[j],
                                     0,
                                     null);
@@ -2473,7 +2473,7 @@ namespace Valnovex.RAD2D.Components
                                 ref iNumPoints,
                                 ref pointsArray);
 
-                        bHorizontalVertical = tempCon1.get_HorizontalVertical(ConnectorEndConstant.debConnectFrom);
+                        bHorizontalVertical = tempCon1.get_HorizontalVertical(ConnectorEndConstant.igEnd);
                         if (bHorizontalVertical)
                         {
                             // The angle line from the start case may still exist, so it is
@@ -2486,7 +2486,7 @@ namespace Valnovex.RAD2D.Components
 
                             k = GetAngleIndex(ref tempCon1, pointsArray[j], tempAngleLine.Angle);
                             tempCon1.SetConnectObject(
-                                    ConnectorEndConstant.debConnectFrom, //ConnectFrom, since split at end of connector
+                                    ConnectorEndConstant.igEnd, //ConnectFrom, since split at end of connector
                                     (RADObject)pointsArray[j],
                                     k,
                                     (RADObject)oSourceEnd1);
@@ -2494,7 +2494,7 @@ namespace Valnovex.RAD2D.Components
                         else
                         {
                             tempCon1.SetConnectObject(
-                                    ConnectorEndConstant.debConnectFrom, //ConnectFrom, since split at end of connector
+                                    ConnectorEndConstant.igEnd, //ConnectFrom, since split at end of connector
                                     (RADObject)pointsArray[j],
                                     0,
                                     null);
@@ -2758,11 +2758,11 @@ namespace Valnovex.RAD2D.Components
                 else
                 {
                     //calculate drag cursor tolerance
-                    temp.DeviceToModel(0, 0, ref dX, ref dY);
+                    temp.DeviceToModel(0, 0, out dX, out dY);
                     // Only the horizontal axis is measured, so a view with different x and y
                     // scales gives the x tolerance.
                     iLocateTolerance = appObj.SmartSketchCursorToleranceZone;
-                    temp.DeviceToModel(iLocateTolerance, 0, ref x0, ref y1);
+                    temp.DeviceToModel(iLocateTolerance, 0, out x0, out y1);
                     Final = x0 - dX;
                 }
             }

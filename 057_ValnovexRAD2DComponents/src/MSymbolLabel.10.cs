@@ -18,7 +18,7 @@ namespace Valnovex.RAD2D.Components
 {
     public partial class MSymbolLabel : RADObject
     {
-        internal bool FindLeafGraphicIndex(object objGraphic, ref int index, bool bGeomTypesOnly = true)
+        internal static bool FindLeafGraphicIndex(object objGraphic, ref int index, bool bGeomTypesOnly = true)
         {
             int i = 0;
             bool found = true;
@@ -46,7 +46,7 @@ namespace Valnovex.RAD2D.Components
 
                     if (objGraphic == m_objTopGraphicTargets[i])
                     {
-                        int graphicType = (int)(this as dynamic).GetTypeOfDynamic(m_objLeafGraphicTargets[i]);
+                        int graphicType = GetTypeOfDynamic(m_objLeafGraphicTargets[i]);
                         if (bGeomTypesOnly)
                             found = MGraphics.HasGeometryType(graphicType);
 

@@ -343,7 +343,7 @@ namespace Valnovex.RAD2D.Components
                 {
                     throw new Exception("MSymbolLabel.DragSmartLabel: has null g_Symbol");
                 }
-                label = g_Symbol;
+                label = (SmartLabel.SmartLabel)g_Symbol;
 
                 // Skipped when double-click labelling is on, unless parallel alignment is also on.
                 if (!g_SymbolBehaviors.DoubleClickLabel || g_SymbolBehaviors.AlignParallel)
@@ -379,11 +379,11 @@ namespace Valnovex.RAD2D.Components
                             // there; any other position connects as arbitrary at the same x, y.
                             if (MGraphics.PointIsKeyPoint(object_Renamed, x, y))
                             {
-                                label.SetConnectPoint(LabelConnectPointType.ConnectToKeypoint, x, y);
+                                label.SetConnectPoint(LabelConnectPointType.igConnectByKeyPoint, x, y);
                             }
                             else
                             {
-                                label.SetConnectPoint(LabelConnectPointType.ConnectToArbitrary, x, y);
+                                label.SetConnectPoint(LabelConnectPointType.igConnectOnElement, x, y);
                             }
                         }
                     }

@@ -91,7 +91,7 @@ namespace Valnovex.RAD2D.Components
                         {
                             // If wrapping the symbol fails, objTrueTopGraphic stays null, and
                             // every candidate in the loop below is then treated as valid.
-                            g_objOuterApplication.GetWrapperFromRADObject(g_Symbol, out objTrueTopGraphic);
+                            ((dynamic)g_objOuterApplication).GetWrapperFromRADObject(g_Symbol, out objTrueTopGraphic);
                         }
                         catch (Exception e)
                         {
@@ -106,7 +106,7 @@ namespace Valnovex.RAD2D.Components
                             bIsValid = false;
                             try
                             {
-                                g_objOuterApplication.GetWrapperFromRADObject(m_objTopGraphicTargets[i], out objLabelOrMultiLabel);
+                                ((dynamic)g_objOuterApplication).GetWrapperFromRADObject(m_objTopGraphicTargets[i], out objLabelOrMultiLabel);
                             }
                             catch (Exception e)
                             {
@@ -179,7 +179,7 @@ namespace Valnovex.RAD2D.Components
                         {
                             // A MultiLabel is resolved to the symbol that outputs it. When it has
                             // no owner, the MultiLabel itself becomes the top graphic.
-                            objTopGraphic = FindSymbolOutput(m_objTopGraphicTargets[iTargetIndex]);
+                            objTopGraphic = FindSymbolOutput((SmartLabel.SmartLabel)m_objTopGraphicTargets[iTargetIndex]);
                             if (objTopGraphic == null)
                             {
                                 objTopGraphic = m_objTopGraphicTargets[iTargetIndex];    //  MultiLabel is not owned
@@ -287,7 +287,7 @@ namespace Valnovex.RAD2D.Components
                         }
                         else
                         {
-                            objTopGraphic = FindSymbolOutput(m_objTopGraphicTargets[iTargetIndex]);
+                            objTopGraphic = FindSymbolOutput((SmartLabel.SmartLabel)m_objTopGraphicTargets[iTargetIndex]);
                         }
 
                         if (objTopGraphic == null)

@@ -249,10 +249,10 @@ namespace Valnovex.RAD2D.Components
                                         // Classic output also writes user properties to g_Symbol
                                         // itself and consolidates its attributes, while the
                                         // behaviours go onto the new label.
-                                        if (g_SymbolBehaviors.Output == eSymOutput.Classic)
+                                        if (g_SymbolBehaviors.Output == eSymOutput.LEAVE_AS_SYMBOL)
                                         {
-                                            g_SymbolBehaviors.WriteUserProperties(g_Symbol);
-                                            g_SymbolBehaviors.ConsolidateAttributes(g_Symbol);
+                                            g_SymbolBehaviors.WriteUserProperties((dynamic)g_Symbol);
+                                            g_SymbolBehaviors.ConsolidateAttributes((dynamic)g_Symbol);
                                         }
 
                                         if (bAddSymbolToSelectSet)
@@ -285,12 +285,12 @@ namespace Valnovex.RAD2D.Components
                             // returned.
                             if (iCommand == cTypeSmartLabel)
                             {
-                                if (g_Symbol.IsAttributeSetPresent("_Behaviors") == true)
+                                if (((dynamic)g_Symbol).IsAttributeSetPresent("_Behaviors") == true)
                                 {
                                     if (bAddSymbolToSelectSet)
                                     {
                                         CSymbolLabel.ClearObjectsToSelect();
-                                        SLabel.AddObjectToSelect(g_Symbol);
+                                        CSymbolLabel.AddObjectToSelect(g_Symbol);
                                     }
 
                                     if (bLabelHasSmartText)
@@ -299,7 +299,7 @@ namespace Valnovex.RAD2D.Components
                                     }
                                     else
                                     {
-                                        objPlacedSymbol = g_Symbol;
+                                        objPlacedSymbol = (RADObject)g_Symbol;
                                         g_SymbolBehaviors.WriteBehaviors((Valnovex.RAD2D.Components.SmartLabel.SmartLabel)objPlacedSymbol);
                                     }
                                     bSmartLabelHandled = true;
@@ -314,7 +314,7 @@ namespace Valnovex.RAD2D.Components
                         {
                             //Behaviors are already written to the existing smart label
                         }
-                        else if (g_SymbolBehaviors.Output == eSymOutput.Classic)
+                        else if (g_SymbolBehaviors.Output == eSymOutput.LEAVE_AS_SYMBOL)
                         {
                             // Classic output: behaviours go to the smart label if one was created,
                             // otherwise to g_Symbol. User properties always go to g_Symbol.
@@ -324,10 +324,10 @@ namespace Valnovex.RAD2D.Components
                             }
                             else
                             {
-                                g_SymbolBehaviors.WriteBehaviors(g_Symbol);
+                                g_SymbolBehaviors.WriteBehaviors((dynamic)g_Symbol);
                             }
 
-                            g_SymbolBehaviors.WriteUserProperties(g_Symbol);
+                            g_SymbolBehaviors.WriteUserProperties((dynamic)g_Symbol);
                             // Attribute consolidation applies only when g_Symbol is a
                             // cTypeSymbol2d, since the cast below requires a Symbol2d.
                             iCommand = GetTypeOfDynamic(g_Symbol);
@@ -345,7 +345,7 @@ namespace Valnovex.RAD2D.Components
                                 if (objPlacedSmartLabel != null)
                                     CSymbolLabel.AddObjectToSelect(objPlacedSmartLabel);
                                 else
-                                    SLabel.AddObjectToSelect(g_Symbol);
+                                    CSymbolLabel.AddObjectToSelect(g_Symbol);
                             }
 
                             if (objPlacedSmartLabel != null)
@@ -354,10 +354,10 @@ namespace Valnovex.RAD2D.Components
                             }
                             else
                             {
-                                objPlacedSymbol = g_Symbol;
+                                objPlacedSymbol = (RADObject)g_Symbol;
                             }
                         }
-                        else if (g_SymbolBehaviors.Output == eSymOutput.Complex)
+                        else if (g_SymbolBehaviors.Output == eSymOutput.CONVERT_TO_GROUP)
                         {
                             // Complex output: a created smart label is finished like in the label
                             // path; otherwise the whole symbol is kept together as one group.
@@ -381,7 +381,7 @@ namespace Valnovex.RAD2D.Components
                                 g_iNumDragPoints = 0;
 
                                 //Keep the symbol as one group
-                                objCollection = g_Symbol.Convert;
+                                objCollection = ((dynamic)g_Symbol).Convert();
                                 if (bAddSymbolToSelectSet)
                                 {
                                     CSymbolLabel.ClearObjectsToSelect();
@@ -394,7 +394,7 @@ namespace Valnovex.RAD2D.Components
                                 objCollection = null;
                             }
                         }
-                        else if (g_SymbolBehaviors.Output == eSymOutput.Simple)
+                        else if (g_SymbolBehaviors.Output == eSymOutput.CONVERT_AND_UNGROUP)
                         {
                             // Simple output with a smart label: the layer is set whenever the
                             // symbol does not handle its own layers, with no command-state check
@@ -435,8 +435,8 @@ namespace Valnovex.RAD2D.Components
                                 // HandlesSymbolLayers is read before Convert and stored in shared
                                 // state. It decides below whether each member is moved to the
                                 // active layer.
-                                g_HandlesSymbolLayers = g_Symbol.HandlesSymbolLayers;
-                                objCollection = g_Symbol.Convert;
+                                g_HandlesSymbolLayers = ((dynamic)g_Symbol).HandlesSymbolLayers;
+                                objCollection = ((dynamic)g_Symbol).Convert();
 
                                 // The document selection is emptied before members are examined,
                                 // separately from the CSymbolLabel select list.
@@ -485,7 +485,7 @@ namespace Valnovex.RAD2D.Components
                                         if (bAddSymbolToSelectSet)
                                         {
                                             CSymbolLabel.ClearObjectsToSelect();
-                                            SLabel.AddObjectToSelect(objCollectionMember);
+                                            CSymbolLabel.AddObjectToSelect(objCollectionMember);
                                         }
 
                                         iNumLeafs++;
@@ -523,7 +523,7 @@ namespace Valnovex.RAD2D.Components
                                                 if (bAddSymbolToSelectSet)
                                                 {
                                                     CSymbolLabel.ClearObjectsToSelect();
-                                                    SLabel.AddObjectToSelect(objCollectionMember);
+                                                    CSymbolLabel.AddObjectToSelect(objCollectionMember);
                                                 }
                                                 bProcessedLabel = true;
                                             }
@@ -574,7 +574,7 @@ namespace Valnovex.RAD2D.Components
                                                     // 08/24/2011 - TR-CP202795 - Fixed case where symbol was not event put in the selectset
                                                     CSymbolLabel.ClearObjectsToSelect();
                                                 }
-                                                SLabel.AddObjectToSelect(objCollectionMember);
+                                                CSymbolLabel.AddObjectToSelect(objCollectionMember);
                                             }
                                         }
                                     }

@@ -260,7 +260,7 @@ namespace Valnovex.RAD2D.Components {
                             g_DynamicsHelper.EndDynamics();
                             // Dynamics restart at the chosen drag point with the symbol's current
                             // angle, so the symbol is now held by the new handle.
-                            g_DynamicsHelper.StartDynamicsCollection(m_collSymbolDynamics, xPos, yPos, ((dynamic)g_Symbol).angle);
+                            g_DynamicsHelper.StartDynamicsCollection(m_collSymbolDynamics, xPos, yPos, ((dynamic)g_Symbol).Angle);
                         }
                     }
                 }

@@ -188,7 +188,7 @@ namespace Valnovex.RAD2D.Components
                                     {
                                         GetDragPointXY(g_iCurrentDragPoint, out dFromX, out dFromY);
                                         g_DynamicsHelper.EndDynamics();
-                                        g_DynamicsHelper.StartDynamicsCollection(m_collSymbolDynamics, dFromX, dFromY, g_Symbol.angle);
+                                        g_DynamicsHelper.StartDynamicsCollection(m_collSymbolDynamics, dFromX, dFromY, ((dynamic)g_Symbol).Angle);
                                     }
                                     else
                                     {
@@ -332,7 +332,7 @@ namespace Valnovex.RAD2D.Components
                                 {
                                     GetDragPointXY(g_iCurrentDragPoint, out dFromX, out dFromY);
                                     g_DynamicsHelper.EndDynamics();
-                                    g_DynamicsHelper.StartDynamicsCollection(m_collSymbolDynamics, dFromX, dFromY, g_Symbol.angle);
+                                    g_DynamicsHelper.StartDynamicsCollection(m_collSymbolDynamics, dFromX, dFromY, ((dynamic)g_Symbol).Angle);
                                 }
                                 else
                                 {
@@ -366,7 +366,7 @@ namespace Valnovex.RAD2D.Components
                             if (bDisplayLeaderlineBitmap)
                             {
                                 m_DynamicLeaderlineCursor.AddImage(g_dDragToX, g_dDragToY, g_LeaderlineBitmap,
-                                                                   BitmapJustificationConstants.igRADJustBottomLeft);
+                                                                   BitmapJustificationConstants.igBottomLeft);
                                 m_DynamicLeaderlineCursor.EndAdd();
                             }
                             else
@@ -439,7 +439,7 @@ namespace Valnovex.RAD2D.Components
                 // the application's highlight color, so it marks the exact drop point even when
                 // that is not under the mouse.
                 m_DynamicClosestDropPoint.AddImage(g_dDragToX, g_dDragToY, g_BitmapSolidCircle,
-                                                   BitmapJustificationConstants.igRADJustCenter,
+                                                   BitmapJustificationConstants.igVCenterCenter,
                                                    null, Color.White, g_Application.OptionsColorHighlight);
                 // EndAdd closes the batch of images; the marker is drawn on the screen when
                 // DragSymbol calls DrawDisplayLists.

@@ -105,7 +105,7 @@ namespace Valnovex.RAD2D.Components
                                 //*******************
                                 // 3d body symbol, get the symbol output to snap to.
                                 //*******************
-                                objTarget = FindSymbolOutput(m_objTopGraphicTargets[i]);
+                                objTarget = FindSymbolOutput((SmartLabel.SmartLabel)m_objTopGraphicTargets[i]);
                                 // FindSymbolOutput can return null, and the symbol itself is then
                                 // used, so a 3d body always yields a target.
                                 if (objTarget == null)
@@ -130,7 +130,7 @@ namespace Valnovex.RAD2D.Components
                     if (lastTopType == -694205729)
                     {
                         // 3d body symbol.
-                        objTarget = FindSymbolOutput(m_objTopGraphicTargets[g_iNumTargets]);
+                        objTarget = FindSymbolOutput((SmartLabel.SmartLabel)m_objTopGraphicTargets[g_iNumTargets]);
                         if (objTarget == null)
                         {
                             objTarget = m_objTopGraphicTargets[g_iNumTargets];
@@ -174,7 +174,7 @@ namespace Valnovex.RAD2D.Components
                                 {
                                     // A failure is logged and swallowed, which leaves the wrapper
                                     // null and sends the code to the accept branch below.
-                                    g_objOuterApplication.GetWrapperFromRADObject(g_Symbol, out objTargetWrapper);
+                                    ((dynamic)g_objOuterApplication).GetWrapperFromRADObject(g_Symbol, out objTargetWrapper);
                                 }
                                 catch (Exception e)
                                 {
@@ -182,7 +182,7 @@ namespace Valnovex.RAD2D.Components
                                 }
                                 try
                                 {
-                                    g_objOuterApplication.GetWrapperFromRADObject(objTarget, out objDropTargetWrapper);
+                                    ((dynamic)g_objOuterApplication).GetWrapperFromRADObject(objTarget, out objDropTargetWrapper);
                                 }
                                 catch (Exception e)
                                 {
@@ -269,7 +269,7 @@ namespace Valnovex.RAD2D.Components
                             //********************************************
                             // Compute the angle for placement.
                             //********************************************
-                            if (!g_SymbolBehaviors.IsLabel & !g_Symbol.IsAttributeSetPresent(STR__DetailEnvelope))
+                            if (!g_SymbolBehaviors.IsLabel & !((dynamic)g_Symbol).IsAttributeSetPresent(STR__DetailEnvelope))
                             {
                                 // The angle is computed only for symbols that are neither labels
                                 // nor carry the detail-envelope attribute set; labels and

@@ -45,20 +45,20 @@ namespace Valnovex.RAD2D.Components
       try
       {
         Int32 Type = GetTypeOfDynamic(objGraphic);
-        if(Type == (Int32)ObjectType.SYMBOL2D)
+        if(Type == (Int32)ObjectType.igSymbol2d)
         {
           Symbol2d Symbol = (Symbol2d)objGraphic;
-          foreach(Point2d P in Symbol.DrawingObjectsByType(ObjectType.POINT2D))
+          foreach(Point2d P in Symbol.DrawingObjectsByType(ObjectType.igPoint2d))
           {
             CheckForDropPoint(P);
           }
         }
-        else if(Type == (Int32)ObjectType.GROUP)
+        else if(Type == (Int32)ObjectType.igGroup)
         {
           Group G = (Group)objGraphic;
           foreach(DrawingObjectBase dObj in G)
           {
-            if(dObj.Type == ObjectType.POINT2D)
+            if(dObj.Type == ObjectType.igPoint2d)
             {
               CheckForDropPoint((Point2d)dObj);
             }
@@ -71,7 +71,7 @@ namespace Valnovex.RAD2D.Components
           foreach(object o in ((dynamic)objGraphic).DrawingObjects)
           {
             Type = GetTypeOfDynamic(o);
-            if(Type == (Int32)ObjectType.POINT2D)
+            if(Type == (Int32)ObjectType.igPoint2d)
             {
               CheckForDropPoint((Point2d)o);
             }
@@ -187,7 +187,7 @@ namespace Valnovex.RAD2D.Components
           m_DynamicDropPoints.AddImage(g_DropPoints[idx].pointObj.x,
                                        g_DropPoints[idx].pointObj.y,
                                        (Image)g_BitmapHollowCircle,
-                                       BitmapJustificationConstants.RASTER_JUSTIFY_CENTER_BOTTOM,
+                                       BitmapJustificationConstants.igBottomCenter,
                                        null,
                                        Color.White,
                                        g_Application.OptionsColorHighlight);
@@ -234,7 +234,7 @@ namespace Valnovex.RAD2D.Components
         m_DynamicClosestDropPoint.AddImage(g_dDragToX,
                                              g_dDragToY,
                                              (Image)g_BitmapBullseye,
-                                             BitmapJustificationConstants.RASTER_JUSTIFY_CENTER_BOTTOM,
+                                             BitmapJustificationConstants.igBottomCenter,
                                              null,
                                              Color.White,
                                              g_Application.OptionsColorHighlight);
@@ -311,7 +311,7 @@ namespace Valnovex.RAD2D.Components
             break;
           case iCommandState.CMD_SINGLECLICK:
           case 0:
-            if(iTypeOfObject == (Int32)ObjectType.SYMBOL2D)
+            if(iTypeOfObject == (Int32)ObjectType.igSymbol2d)
             {
               Symbol2d Symbol = (Symbol2d)objGraphic;
               g_HandlesSymbolLayers = Symbol.HandlesSymbolLayers;
@@ -417,7 +417,7 @@ namespace Valnovex.RAD2D.Components
             GetDragPointXY(g_iCurrentDragPoint,out x,out y);
 
             // Dynamics start at that drag point's coordinates, using the symbol's current angle.
-            g_DynamicsHelper.StartDynamicsCollection(m_collSymbolDynamics,x,y,((dynamic)g_Symbol).angle);
+            g_DynamicsHelper.StartDynamicsCollection(m_collSymbolDynamics,x,y,((dynamic)g_Symbol).Angle);
           }
         }
 
@@ -429,6 +429,40 @@ namespace Valnovex.RAD2D.Components
       if(Logger.m_log.IsLogging())
       {
         Logger.m_log.LogFunctionEnd("MSymbolLabel.InitializeSymbol");
+      }
+    }
+
+    // Lists in g_RelatedObjects the objects that the symbol's relations tie to it (the symbol
+    // itself left out, each once), and their number in g_iNumRelatedObjects.
+    internal static void GetRelatedObjects(object objSymbol)
+    {
+      g_RelatedObjects = new System.Collections.Generic.List<Object>();
+      g_iNumRelatedObjects = 0;
+      try
+      {
+        if(!MGraphics.HasRelationships(GetTypeOfDynamic(objSymbol)))
+          return;
+        Relationships2d oRelationships = ((dynamic)objSymbol).Relationships;
+        for(int i = 0;i < oRelationships.Count;i++)
+        {
+          Relation2d oRelation = oRelationships[i] as Relation2d;
+          if(oRelation == null || !MGraphics.IsRelationType((int)oRelation.Type))
+            continue;
+          int iCount, iKeypoint;
+          object objRelated;
+          oRelation.GetRelatedObjectCount(out iCount);
+          for(int j = 0;j < iCount;j++)
+          {
+            oRelation.GetRelatedObject(j, out objRelated, out iKeypoint);
+            if(objRelated != null && objRelated != objSymbol && !g_RelatedObjects.Contains(objRelated))
+              g_RelatedObjects.Add(objRelated);
+          }
+        }
+        g_iNumRelatedObjects = g_RelatedObjects.Count;
+      }
+      catch(Exception exc)
+      {
+        Logger.HandleRADError(exc,"Error in MSymbolLabel.GetRelatedObjects");
       }
     }
   }

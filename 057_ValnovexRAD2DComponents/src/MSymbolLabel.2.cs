@@ -64,7 +64,7 @@ namespace Valnovex.RAD2D.Components
                     iType = GetTypeOfDynamic(m_objLeafGraphicTargets[iIndex]);
                     // Invariant: slots 0 to iNumNewTargets minus one hold the non-text entries
                     // found so far, in their original order.
-                    if (iType == (int)RADObject.ObjectTypes.eTextBox)
+                    if (iType == (int)ObjectType.igTextBox)
                     {
                         int iTargetIndex;
                         // The search takes the first later non-text entry, which keeps the
@@ -75,7 +75,7 @@ namespace Valnovex.RAD2D.Components
                             // If this is not text, swap it with the text
                             // We are assuming that that the leaf graphic and top graphic have the smae type
                             int iDummyType = GetTypeOfDynamic(m_objLeafGraphicTargets[iTargetIndex]);
-                            if (iDummyType != (int)RADObject.ObjectTypes.eTextBox)
+                            if (iDummyType != (int)ObjectType.igTextBox)
                             {
                                 // The displaced text entry moves to iTargetIndex, where the outer
                                 // loop meets it again and pushes it further back.
@@ -184,7 +184,7 @@ namespace Valnovex.RAD2D.Components
                     GetTargetObjects(ref objCloseTarget1, ref objCloseTarget2, false);
                     switch (GetTypeOfDynamic(objCloseTarget1))
                     {
-                        case (int)RADObject.ObjectTypes.eSmartLabel:
+                        case (int)ObjectType.igSmartLabel2d:
                             SmartLabel.SmartLabel l_SmartLabel = (SmartLabel.SmartLabel)objCloseTarget1;
                             int iSymbolType = GetTypeOfDynamic(MSymbolLabel.g_Symbol);
 
@@ -195,7 +195,7 @@ namespace Valnovex.RAD2D.Components
 
                             // Identify the preferred AttributeSet and graphic from the watches
                             // of the target label.
-                            if (iSymbolType == (int)RADObject.ObjectTypes.eSmartLabel)
+                            if (iSymbolType == (int)ObjectType.igSmartLabel2d)
                             {
                                 // iSymbolType already showed that g_Symbol is a SmartLabel, so
                                 // this cast views the dragged symbol itself.
@@ -212,7 +212,7 @@ namespace Valnovex.RAD2D.Components
                                     {
                                         RADObject l_objThisCountIterationTemp1 = l_SmartLabel.GetWatch(iB);
 
-                                        if ((int)l_objThisCountIterationTemp1.Type == (int)RADObject.ObjectTypes.eAttributeSet)
+                                        if ((int)l_objThisCountIterationTemp1.Type == (int)ObjectType.igAttributeSet)
                                         {
                                             m_attrSetPreferredObj = (AttributeSet)(object)l_objThisCountIterationTemp1;
                                         }
@@ -231,7 +231,7 @@ namespace Valnovex.RAD2D.Components
                                     {
                                         RADObject l_objThisCountIterationTemp1 = l_SmartLabel.GetWatch(iB);
 
-                                        if ((int)l_objThisCountIterationTemp1.Type == (int)RADObject.ObjectTypes.eAttributeSet)
+                                        if ((int)l_objThisCountIterationTemp1.Type == (int)ObjectType.igAttributeSet)
                                         {
                                             attrSetCloseTarget1 = (AttributeSet)(object)l_objThisCountIterationTemp1;
                                         }
@@ -245,7 +245,7 @@ namespace Valnovex.RAD2D.Components
                                     {
                                         RADObject l_objThisCountIterationTemp2 = l_SmartLabelTemp.GetWatch(iA);
 
-                                        if ((int)l_objThisCountIterationTemp2.Type == (int)RADObject.ObjectTypes.eAttributeSet)
+                                        if ((int)l_objThisCountIterationTemp2.Type == (int)ObjectType.igAttributeSet)
                                         {
                                             attrSetCloseAS2 = (AttributeSet)(object)l_objThisCountIterationTemp2;
                                         }
@@ -277,7 +277,7 @@ namespace Valnovex.RAD2D.Components
                                 {
                                     RADObject l_objThisCountIterationTemp1 = l_SmartLabel.GetWatch(iB);
 
-                                    if ((int)l_objThisCountIterationTemp1.Type == (int)RADObject.ObjectTypes.eAttributeSet)
+                                    if ((int)l_objThisCountIterationTemp1.Type == (int)ObjectType.igAttributeSet)
                                     {
                                         m_attrSetPreferredObj = (AttributeSet)(object)l_objThisCountIterationTemp1;
                                     }
@@ -289,13 +289,13 @@ namespace Valnovex.RAD2D.Components
                             }
 
                             // Decide whether the symbol can be stacked onto the target label.
-                            if (iSymbolType == (int)RADObject.ObjectTypes.eLabel)
+                            if (iSymbolType == (int)ObjectType.eLabel)
                             {
                                 // A plain label symbol is always stacked, whatever the target
                                 // watches.
                                 bStackIt = true;
                             }
-                            else if (iSymbolType == (int)RADObject.ObjectTypes.eSmartLabel)
+                            else if (iSymbolType == (int)ObjectType.igSmartLabel2d)
                             {
                                 SmartLabel.SmartLabel l_SmartLabelTemp = (SmartLabel.SmartLabel)MSymbolLabel.g_Symbol;
 
@@ -312,7 +312,7 @@ namespace Valnovex.RAD2D.Components
                                     {
                                         RADObject l_objThisCountIterationTemp2 = l_SmartLabelTemp.GetWatch(iA);
 
-                                        if ((int)l_objThisCountIterationTemp2.Type == (int)RADObject.ObjectTypes.eAttributeSet)
+                                        if ((int)l_objThisCountIterationTemp2.Type == (int)ObjectType.igAttributeSet)
                                         {
                                             attrSetCloseAS2 = (AttributeSet)(object)l_objThisCountIterationTemp2;
                                         }
@@ -592,7 +592,7 @@ namespace Valnovex.RAD2D.Components
                         // Any running dynamics are ended and restarted from the anchor X1,Y1 at
                         // the symbol's own angle, so the feedback jumps to the chosen corner.
                         g_DynamicsHelper.EndDynamics();
-                        g_DynamicsHelper.StartDynamicsCollection(m_collSymbolDynamics, X1, Y1, MSymbolLabel.g_Symbol.angle);
+                        g_DynamicsHelper.StartDynamicsCollection(m_collSymbolDynamics, X1, Y1, ((dynamic)MSymbolLabel.g_Symbol).Angle);
                     }
                     else
                     {

@@ -45,7 +45,9 @@ namespace Valnovex.RAD2D.Components
             /// apart from plain drag-and-drop (0) and stamp (1).
             /// </summary>
             CMD_DRAGNDROP_LEADERLINE_PLACE = 7,
-            CMD_DRAGNDROP_LEADERLINE_STAMP = 8
+            CMD_DRAGNDROP_LEADERLINE_STAMP = 8,
+            // A name the code uses that the members above don't name; it has a value of its own.
+            CMD_ROUTE = 9
         }
         public enum iLockState
         {

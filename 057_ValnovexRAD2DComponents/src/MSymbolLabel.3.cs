@@ -40,14 +40,14 @@ namespace Valnovex.RAD2D.Components
                 if (bMakeVisible == true)
                 {
                     // See if the symbol contains a shape
-                    if (GetTypeOfDynamic(xObject) == (int)RADObjectsEnum.SMARTLABEL_TYPE)
+                    if (GetTypeOfDynamic(xObject) == (int)ObjectType.igSmartLabel2d)
                     {
                         // Only the first entry of DrawingObjects is checked. A shape at any later
                         // index is left as it is.
                         SmartLabel.SmartLabel xSmartLabel = (SmartLabel.SmartLabel)objGraphic;
 
                         // If so, see if the shape is a shape
-                        if (GetTypeOfDynamic(xSmartLabel.DrawingObjects[0]) == (int)RADObjectsEnum.SHAPE_2D_TYPE)
+                        if (GetTypeOfDynamic(xSmartLabel.DrawingObjects[0]) == (int)ObjectType.SHAPE_2D_TYPE)
                         {
                             // Set it to be visible
                             Symbol2d xSymbol = (Symbol2d)xSmartLabel.DrawingObjects[0];
@@ -96,8 +96,8 @@ namespace Valnovex.RAD2D.Components
             Double dTargetX = 0.0;
             Double dTargetY = 0.0;
             Double dTargetZ = 0.0;
-            KeyPointType xAttachKeyType = KeyPointType.eKeyPointOther;
-            HandleType iHandleType = HandleType.eHandleNone;
+            KeyPointType xAttachKeyType = KeyPointType.igNullKeyPoint;
+            HandleType iHandleType = HandleType.igHandleNone;
             leaderlineObj = null;
 
             Logger.m_log.LogFunctionStart("MSymbolLabel.SetupLeaderline");
@@ -109,7 +109,7 @@ namespace Valnovex.RAD2D.Components
                 // smart label.
                 if (g_iNumTargets != 0)
                 {
-                    if (GetTypeOfDynamic(g_Symbol) == (int)RADObjectsEnum.SMARTLABEL_TYPE)
+                    if (GetTypeOfDynamic(g_Symbol) == (int)ObjectType.igSmartLabel2d)
                     {
                         SmartLabel.SmartLabel xSymbolLabel = (SmartLabel.SmartLabel)g_Symbol;
 
@@ -134,12 +134,12 @@ namespace Valnovex.RAD2D.Components
                                 // The first text item in DrawingObjects becomes the label output
                                 // object. If there is none, dTargetX/Y/Z stay 0.0 and
                                 // m_textBoxLabelOutputObj keeps its earlier value.
-                                if ((Int32)item.Type == (Int32)RADObjectsEnum.TEXT_2D_TYPE)
+                                if ((Int32)item.Type == (Int32)ObjectType.igTextBox)
                                 {
                                     m_textBoxLabelOutputObj = (TextBox)item;
                                     // The bounding-box mid-left point of the text box is where the
                                     // leader ends on the label. It is written into dTargetX/Y/Z.
-                                    m_textBoxLabelOutputObj.GetKeyPoint((int)KeyPointType.eKeyPointBoundingboxMidleft, ref dTargetX, ref dTargetY, ref dTargetZ, ref xAttachKeyType, ref iHandleType);
+                                    m_textBoxLabelOutputObj.GetKeyPoint((int)KeyPointType.eKeyPointBoundingboxMidleft, out dTargetX, out dTargetY, out dTargetZ, out xAttachKeyType, out iHandleType);
                                     break;
                                 }
                             }
@@ -154,7 +154,7 @@ namespace Valnovex.RAD2D.Components
                             // --------------------------------------------------------------------
                             // Determine whether we are dealing with a 2d drawing object (including leader lines).
                             // --------------------------------------------------------------------                
-                            if (GetTypeOfDynamic(m_objPreferredLeafGraphic) == (Int32)RADObjectsEnum.LEADER_2D_TYPE)
+                            if (GetTypeOfDynamic(m_objPreferredLeafGraphic) == (Int32)ObjectType.igLeader)
                             {
                                 // A leader is never attached to another leader. In that case the
                                 // shared m_leaderlineObj is cleared and the method returns false.

@@ -32,7 +32,7 @@ namespace Valnovex.RAD2D.Components
             // Parameters are logged only when logging is on.
             if (ErrorLogger.Logger.m_log.IsLogging())
             {
-                ErrorLogger.Logger.m_log.LogFunctionStart(ErrorLogger.csm_strModule + "TerminateSymbol");
+                ErrorLogger.Logger.m_log.LogFunctionStart("MSymbolLabel.TerminateSymbol");
                 ErrorLogger.Logger.m_log.LogParameter("System.Boolean", bDeleteSymbol);
                 ErrorLogger.Logger.m_log.LogParameter<Valnovex.RAD2D.Layer>("object", collCleanupLayers);
             }
@@ -58,7 +58,7 @@ namespace Valnovex.RAD2D.Components
                     m_objLeafGraphicTargets.Clear();
                     //Now clean up the symbol if we need to
                     if (bDeleteSymbol)
-                        g_Symbol.Delete();
+                        ((dynamic)g_Symbol).Delete();
                 }
                 //Clean up the symbol object
                 g_Symbol = null;
@@ -94,10 +94,10 @@ namespace Valnovex.RAD2D.Components
             {
                 // A failure is logged through the shared handler and not rethrown; steps after the
                 // failing one are skipped, but the function end is still logged.
-                ErrorLogger.Logger.HandleRADError(ex, "Error in " + ErrorLogger.csm_strModule + "TerminateSymbol"); ;
+                ErrorLogger.Logger.HandleRADError(ex, "Error in " + "MSymbolLabel.TerminateSymbol"); ;
             }
             if (ErrorLogger.Logger.m_log.IsLogging())
-                ErrorLogger.Logger.m_log.LogFunctionEnd(ErrorLogger.csm_strModule + "TerminateSymbol");
+                ErrorLogger.Logger.m_log.LogFunctionEnd("MSymbolLabel.TerminateSymbol");
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace Valnovex.RAD2D.Components
 
             if (ErrorLogger.Logger.m_log.IsLogging())
             {
-                ErrorLogger.Logger.m_log.LogFunctionStart(ErrorLogger.csm_strModule + "GetSmartMouseAdjustedPoint");
+                ErrorLogger.Logger.m_log.LogFunctionStart("MSymbolLabel.GetSmartMouseAdjustedPoint");
                 ErrorLogger.Logger.m_log.LogParameter("object", objCurve);
                 ErrorLogger.Logger.m_log.LogParameter("System.Double", X);
                 ErrorLogger.Logger.m_log.LogParameter("System.Double", Y);
@@ -176,7 +176,7 @@ namespace Valnovex.RAD2D.Components
             }
             catch (Exception ex)
             {
-                ErrorLogger.Logger.HandleRADError(ex, "Error in " + ErrorLogger.csm_strModule + "GetSmartMouseAdjustedPoint");
+                ErrorLogger.Logger.HandleRADError(ex, "Error in " + "MSymbolLabel.GetSmartMouseAdjustedPoint");
             }
             finally
             {
@@ -189,7 +189,7 @@ namespace Valnovex.RAD2D.Components
             }
             objCurveDetails = null;
             if (ErrorLogger.Logger.m_log.IsLogging())
-                ErrorLogger.Logger.m_log.LogFunctionEnd(ErrorLogger.csm_strModule + "GetSmartMouseAdjustedPoint");
+                ErrorLogger.Logger.m_log.LogFunctionEnd("MSymbolLabel.GetSmartMouseAdjustedPoint");
         }
     }
 }

@@ -49,8 +49,8 @@ namespace Valnovex.RAD2D.Components
                 {
                     // Null entries are skipped. The type is read through RADObject.Type and
                     // compared as an integer, so only objects reporting exactly
-                    // ObjectType.Symbol2d match.
-                    if (del == null || (int)((RADObject)del).Type != (int)ObjectType.Symbol2d)
+                    // ObjectType.igSymbol2d match.
+                    if (del == null || (int)((RADObject)del).Type != (int)ObjectType.igSymbol2d)
                     {
                         continue;
                     }
@@ -112,13 +112,13 @@ namespace Valnovex.RAD2D.Components
                 iType = GetTypeOfDynamic(objGraphic);
                 pSymbolObj = null;
 
-                // Check for ObjectType.Symbol2d 
-                if (iType == (int)ObjectType.Symbol2d)
+                // Check for ObjectType.igSymbol2d 
+                if (iType == (int)ObjectType.igSymbol2d)
                 {
                     pSymbolObj = (Symbol2d)objGraphic; 
                 }
-                // Then check for ObjectType.SmartLabel
-                else if (iType == (int)ObjectType.SmartLabel)
+                // Then check for ObjectType.igSmartLabel2d
+                else if (iType == (int)ObjectType.igSmartLabel2d)
                 {
                     // A smart label with no symbol child yields null here, which the check below
                     // turns into a logged error.
@@ -200,13 +200,13 @@ namespace Valnovex.RAD2D.Components
                 int dynamicType = GetTypeOfDynamic(objGraphic);
                 Symbol2d pSymbolObj = null;
 
-                // Check for ObjectType.Symbol2d
-                if (dynamicType == (int)ObjectType.Symbol2d)
+                // Check for ObjectType.igSymbol2d
+                if (dynamicType == (int)ObjectType.igSymbol2d)
                 {
                     pSymbolObj = (Symbol2d)objGraphic;
                 }
-                // Then check for ObjectType.SmartLabel
-                else if (dynamicType == (int)ObjectType.SmartLabel)
+                // Then check for ObjectType.igSmartLabel2d
+                else if (dynamicType == (int)ObjectType.igSmartLabel2d)
                 {
                     pSymbolObj = (Symbol2d)MSymbolLabel.FindSymbolOutput((SmartLabel.SmartLabel)objGraphic);
                 }
@@ -358,7 +358,7 @@ namespace Valnovex.RAD2D.Components
                         // The old preview is ended before the new one starts with the recomputed
                         // angles and the symbol's current Angle.
                         g_DynamicsHelper.EndDynamics();
-                        g_DynamicsHelper.StartDynamicsCollection(m_collSymbolDynamics, dAngleSymbol, dZAngle, g_Symbol.Angle);
+                        g_DynamicsHelper.StartDynamicsCollection(m_collSymbolDynamics, dAngleSymbol, dZAngle, ((dynamic)g_Symbol).Angle);
                     }
                 }
             }

@@ -90,8 +90,8 @@ namespace Valnovex.RAD2D.Components
                         // on either end stops the loop. If neither end hits, the climb carries on
                         // from the connector's own parent.
                         Connector.Connector connectorObj = (Connector.Connector)objParent;
-                        connectorObj.GetConnectObject(ConnectorEndConstant.relLeftEnd, ref objLeft, ref iAux, ref objTmpAux);
-                        connectorObj.GetConnectObject(ConnectorEndConstant.relRightEnd, ref objRight, ref iAux, ref objTmpAux);
+                        connectorObj.GetConnectObject(ConnectorEndConstant.igStart, out objLeft, out iAux, out objTmpAux);
+                        connectorObj.GetConnectObject(ConnectorEndConstant.igEnd, out objRight, out iAux, out objTmpAux);
                         if (objLeft != null)
                         {
                             //Look in the left side
@@ -158,7 +158,7 @@ namespace Valnovex.RAD2D.Components
                     {
                         // The symbol's wrapper is fetched once for all targets. A failure is
                         // logged and leaves objCurve null.
-                        g_objOuterApplication.GetWrapperFromRADObject(g_Symbol, out objCurve);
+                        ((dynamic)g_objOuterApplication).GetWrapperFromRADObject(g_Symbol, out objCurve);
                     }
                     catch (Exception)
                     {
@@ -181,7 +181,7 @@ namespace Valnovex.RAD2D.Components
                                 try
                                 {
                                     aTmpTarget = null;
-                                    g_objOuterApplication.GetWrapperFromRADObject(m_objLeafGraphicTargets[i], out aTmpTarget);
+                                    ((dynamic)g_objOuterApplication).GetWrapperFromRADObject(m_objLeafGraphicTargets[i], out aTmpTarget);
                                 }
                                 catch (Exception)
                                 {

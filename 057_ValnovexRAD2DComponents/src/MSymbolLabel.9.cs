@@ -72,14 +72,14 @@ namespace Valnovex.RAD2D.Components
                         else
                         {
                             smartLabelObj.LockedToGeometry = false;
-                            smartLabelObj.ComputeType = LabelComputeType.COMPUTE_PER_TARGET;
+                            smartLabelObj.ComputeType = LabelComputeType.igByElement;
                         }
                         // A plant-item symbol target gets its connect point, and a watch if glued,
                         // directly. Every other target type first goes through watch pruning and a
                         // loop check.
                         switch (GetTypeOfDynamic(g_Symbol))
                         {
-                            case (int)Valnovex.RAD2D.enumDrawingObjectTypes.drwObjectTypePlantItemSymbol:
+                            case (int)ObjectType.drwObjectTypePlantItemSymbol:
                                 //
                                 // symbol is locked - 
                                 //       if attach point is a keypoint then connect to the keypoint, 
@@ -87,13 +87,13 @@ namespace Valnovex.RAD2D.Components
                                 //
                                 if (MGraphics.PointIsKeyPoint(objTarget, g_dDragToX, g_dDragToY))
                                 {
-                                    smartLabelObj.SetConnectPoint(LabelConnectPointType.CONNECT_POINT_TYPE_KEY_POINT,
+                                    smartLabelObj.SetConnectPoint(LabelConnectPointType.igConnectByKeyPoint,
                                                                   g_dDragToX,
                                                                   g_dDragToY);
                                 }
                                 else
                                 {
-                                    smartLabelObj.SetConnectPoint(LabelConnectPointType.CONNECT_POINT_TYPE_USER_DEFINED,
+                                    smartLabelObj.SetConnectPoint(LabelConnectPointType.igConnectOnElement,
                                                                   g_dDragToX,
                                                                   g_dDragToY);
                                 }
@@ -119,7 +119,7 @@ namespace Valnovex.RAD2D.Components
                                         // Walks the watches from the last index down to zero. A
                                         // watch on a Symbol2d is cleared only when attrSetToWatch
                                         // is given; a watch on any other type is always cleared.
-                                        if (GetTypeOfDynamic(objWatchObject) == (int)enumDrawingObjectTypes.drwObjectTypeSymbol2d)
+                                        if (GetTypeOfDynamic(objWatchObject) == (int)ObjectType.igSymbol2d)
                                         {
                                             if (attrSetToWatch != null)
                                             {
@@ -135,13 +135,13 @@ namespace Valnovex.RAD2D.Components
                                     // lies on a keypoint of the target, as in the plant-item case.
                                     if (MGraphics.PointIsKeyPoint(objTarget, g_dDragToX, g_dDragToY))
                                     {
-                                        smartLabelObj.SetConnectPoint(LabelConnectPointType.CONNECT_POINT_TYPE_KEY_POINT,
+                                        smartLabelObj.SetConnectPoint(LabelConnectPointType.igConnectByKeyPoint,
                                                                       g_dDragToX,
                                                                       g_dDragToY);
                                     }
                                     else
                                     {
-                                        smartLabelObj.SetConnectPoint(LabelConnectPointType.CONNECT_POINT_TYPE_USER_DEFINED,
+                                        smartLabelObj.SetConnectPoint(LabelConnectPointType.igConnectOnElement,
                                                                       g_dDragToX,
                                                                       g_dDragToY);
                                     }
@@ -274,7 +274,7 @@ namespace Valnovex.RAD2D.Components
         /// <param name="objGraphic"></param>
         /// <param name="bMirrorSymbol">If true, mirror the symbol</param>
         /// <param name="bForPlacement"></param>
-        internal void MoveSymbol(object objGraphic,
+        internal static void MoveSymbol(object objGraphic,
                             bool bMirrorSymbol,
                             bool bForPlacement = false)
         {
@@ -296,11 +296,11 @@ namespace Valnovex.RAD2D.Components
                 // Only smart labels and plant-item symbols are handled. Any other type throws into
                 // the catch, and nothing is moved.
                 iObjectType = GetTypeOfDynamic(objGraphic);
-                if (iObjectType == (int)enumDrawingObjectTypes.drwObjectTypeSmartLabel)
+                if (iObjectType == (int)ObjectType.igSmartLabel2d)
                 {
                     oLabelGraphic = (SmartLabel.SmartLabel)objGraphic;
                 }
-                else if (iObjectType == (int)enumDrawingObjectTypes.drwObjectTypePlantItemSymbol)
+                else if (iObjectType == (int)ObjectType.drwObjectTypePlantItemSymbol)
                 {
                     oSymbolGraphic = (Symbol2d)objGraphic;
                 }
@@ -334,7 +334,7 @@ namespace Valnovex.RAD2D.Components
                     // mirrored through a mirror transform, and a symbol through the line's start
                     // point and end point.
                     oLine = g_GeometryServices.CreateLineGeometry2d();
-                    if (iObjectType == (int)enumDrawingObjectTypes.drwObjectTypeSmartLabel)
+                    if (iObjectType == (int)ObjectType.igSmartLabel2d)
                     {
                         oLine.DefineByPointAngleLength(g_dFromX, g_dFromY, oLabelGraphic.Angle, 1.0);
                         oTrans = g_GeometryServices.CreateTransform();
@@ -350,7 +350,7 @@ namespace Valnovex.RAD2D.Components
                         oSymbolGraphic.Mirror(g_dFromX, g_dFromY, dTo1X, dTo1Y, false);
                     }
                 }
-                if (iObjectType == (int)enumDrawingObjectTypes.drwObjectTypeSmartLabel)
+                if (iObjectType == (int)ObjectType.igSmartLabel2d)
                 {
                     // move the object
                     oLabelGraphic.Move(g_dFromX, g_dFromY, g_dDragToX, g_dDragToY);
@@ -372,7 +372,7 @@ namespace Valnovex.RAD2D.Components
                 dRotationAngle = (g_dAngle - g_dPreviousAngle);
                 if (!MGraphics.AlmostEqual(dRotationAngle, 0, (1.0E-06)))
                 {
-                    if (iObjectType == (int)enumDrawingObjectTypes.drwObjectTypeSmartLabel)
+                    if (iObjectType == (int)ObjectType.igSmartLabel2d)
                     {
                         oLabelGraphic.Rotate(dRotationAngle, g_dDragToX, g_dDragToY);
                     }

@@ -118,7 +118,7 @@ namespace Valnovex.RAD2D.Components
                        {
                            // Smart labels and other symbols are cast to different types, and each
                            // type supplies its own Rotate and Angle.
-                           if (GetTypeOfDynamic(g_Symbol) == (int)ObjectType.DB_SMART_LABEL)
+                           if (GetTypeOfDynamic(g_Symbol) == (int)ObjectType.igSmartLabel2d)
                            {
                                SmartLabel.SmartLabel smartLabel;
                                smartLabel = (SmartLabel.SmartLabel)g_Symbol;
@@ -336,44 +336,44 @@ namespace Valnovex.RAD2D.Components
                            // resource ID. Objects whose Type cannot be read get 0 and are skipped.
                            resID = MSymbolLabel.GetTypeOfDynamic(drawingObject);
 
-                           if (resID == (int)ResourceID.IDS_TextBox)
+                           if (resID == (int)ObjectType.igTextBox)
                            {
                                // x, y, z hold key point 0 before the justification changes; dragX,
                                // dragY, dragZ hold it afterwards.
                                double x = 0d, y = 0d, z = 0d, dragX = 0d, dragY = 0d, dragZ = 0d;
                                // These starting values exist only so the variables can be passed
                                // by ref; GetKeyPoint overwrites them.
-                               KeyPointType keyPointType = KeyPointType.eBorderKeyPt;
-                               HandleType handleType = HandleType.eBorderKeyPt;                      
+                               KeyPointType keyPointType = KeyPointType.igNullKeyPoint;
+                               HandleType handleType = HandleType.igHandleNone;                      
                                TextBox textBox = (TextBox)drawingObject;
-                               ((DrawingObjectBase)textBox).GetKeyPoint(0, ref x, ref y, ref z, ref keyPointType, ref handleType);
+                               ((DrawingObjectBase)textBox).GetKeyPoint(0, out x, out y, out z, out keyPointType, out handleType);
 
                                // Horizontal justification follows the left or right side of the
-                               // quadrant. Vertical justification is txVJCLowerLeft for the lower
-                               // quadrants and txVJCUpperLeft for the upper ones. Any other
+                               // quadrant. Vertical justification is igVerticalTextBottom for the lower
+                               // quadrants and igVerticalTextTop for the upper ones. Any other
                                // quadrant leaves the box as it was.
                                switch (m_iQuadrant)
                                {
                                    case iQuadrant.LOWER_LEFT:
-                                       textBox.HorizontalJustification = TextHorizontalJustificationConstants.txHJCLeft;
-                                       textBox.VerticalJustification = TextVerticalJustificationConstants.txVJCLowerLeft;
+                                       textBox.HorizontalJustification = TextHorizontalJustificationConstants.igHorizontalTextLeft;
+                                       textBox.VerticalJustification = TextVerticalJustificationConstants.igVerticalTextBottom;
                                        break;
                                    case iQuadrant.LOWER_RIGHT:
-                                       textBox.HorizontalJustification = TextHorizontalJustificationConstants.txHJCRight;
-                                       textBox.VerticalJustification = TextVerticalJustificationConstants.txVJCLowerLeft;
+                                       textBox.HorizontalJustification = TextHorizontalJustificationConstants.igHorizontalTextRight;
+                                       textBox.VerticalJustification = TextVerticalJustificationConstants.igVerticalTextBottom;
                                        break;
                                    case iQuadrant.UPPER_LEFT:
-                                       textBox.HorizontalJustification = TextHorizontalJustificationConstants.txHJCLeft;
-                                       textBox.VerticalJustification = TextVerticalJustificationConstants.txVJCUpperLeft;
+                                       textBox.HorizontalJustification = TextHorizontalJustificationConstants.igHorizontalTextLeft;
+                                       textBox.VerticalJustification = TextVerticalJustificationConstants.igVerticalTextTop;
                                        break;
                                    case iQuadrant.UPPER_RIGHT:
-                                       textBox.HorizontalJustification = TextHorizontalJustificationConstants.txHJCRight;
-                                       textBox.VerticalJustification = TextVerticalJustificationConstants.txVJCUpperLeft;
+                                       textBox.HorizontalJustification = TextHorizontalJustificationConstants.igHorizontalTextRight;
+                                       textBox.VerticalJustification = TextVerticalJustificationConstants.igVerticalTextTop;
                                        break;
 
 
                                }
-                               ((DrawingObjectBase)textBox).GetKeyPoint(0, ref dragX, ref dragY, ref dragZ, ref keyPointType, ref handleType);
+                               ((DrawingObjectBase)textBox).GetKeyPoint(0, out dragX, out dragY, out dragZ, out keyPointType, out handleType);
                                // Changing justification can shift where key point 0 lies, so the
                                // box is moved back by the difference. If the key point was at (2,
                                // 3) before and (5, 3) after, the move is (-3, 0), which restores

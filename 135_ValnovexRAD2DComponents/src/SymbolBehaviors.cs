@@ -72,6 +72,9 @@ namespace Valnovex.RAD2D.Components
         /// </summary>
         LEAVE_AS_SYMBOL = 0,
         CONVERT_TO_GROUP,
-        CONVERT_AND_UNGROUP
+        CONVERT_AND_UNGROUP,
+        // Below: names 057 uses for outputs the members above don't name; each has a value of its own.
+        eOutputAttributes = 3,
+        eOutputAll = 4
     }
 }

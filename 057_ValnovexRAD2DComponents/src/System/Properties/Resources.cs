@@ -1,13 +1,13 @@
 /*
  * Gives typed access to bitmap images embedded in this assembly under the resource name
- * "System.Properties.Resources". Every image property reads through the ResourceManager property,
+ * "Valnovex.RAD2D.Components.Properties.Resources". Every image property reads through the ResourceManager property,
  * which builds one manager on first use and keeps it in a static field for all later reads. Each
  * lookup passes the shared Culture value, so setting Culture changes which variant every later
  * read returns. No call order is required, because the manager is created on demand.
  */
-namespace System.Properties
+namespace Valnovex.RAD2D.Components.Properties
 {
-    [Diagnostics.DebuggerNonUserCode, CodeDom.Compiler.GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     internal class Resources
     {
         /// <summary>
@@ -20,7 +20,7 @@ namespace System.Properties
         /// Null by default, and a null culture makes the manager resolve images against the
         /// thread's current UI culture.
         /// </summary>
-        private static Globalization.CultureInfo resourceCulture;
+        private static System.Globalization.CultureInfo resourceCulture;
 
         /// <summary>
         /// Has nothing to set up because every member is static.
@@ -29,8 +29,8 @@ namespace System.Properties
         {
         }
 
-        [ComponentModel.EditorBrowsable(ComponentModel.EditorBrowsableState.Advanced)]
-        internal static Globalization.CultureInfo Culture
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static System.Globalization.CultureInfo Culture
         {
             get { return resourceCulture; }
             // Changes only reads made after it; a bitmap already returned keeps the culture it was
@@ -139,7 +139,7 @@ namespace System.Properties
             get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bmp210", resourceCulture); }
         }
 
-        [ComponentModel.EditorBrowsable(ComponentModel.EditorBrowsableState.Advanced)]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static System.Resources.ResourceManager ResourceManager
         {
             get
@@ -150,7 +150,7 @@ namespace System.Properties
                 {
                     // The base name is not checked here; if it does not match an embedded
                     // resource, the exception surfaces at the first GetObject call.
-                    System.Resources.ResourceManager manager = new System.Resources.ResourceManager("System.Properties.Resources", typeof(Resources).Assembly);
+                    System.Resources.ResourceManager manager = new System.Resources.ResourceManager("Valnovex.RAD2D.Components.Properties.Resources", typeof(Resources).Assembly);
                     resourceMan = manager;
                 }
                 // Returns the cached manager, so reads after the first skip construction.

@@ -76,5 +76,10 @@ namespace Valnovex.RAD2D.Components.SmartLabel
     /// As with compute types, a zero-initialized value of this enum names no member.
     /// </summary>
     igResetConnectPoint = 3,
+
+    /// <summary>
+    /// A name the code uses that the members above don't name; it has a value of its own.
+    /// </summary>
+    LabelConnectPointClosestPoint = 4,
   }
 }
