@@ -14,7 +14,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using Valnovex.RAD2D;
 using Valnovex.Schematics.Graphics;
-using Valnovex.Schematics.Graphics.GraphicsCore.Command.Transform;
 using Valnovex.Schematics.Graphics.IGraphicsCore;
 
 namespace Valnovex.Schematics.Graphics.GraphicsCore

@@ -14,8 +14,10 @@ using System.IO;
 using System.Linq;
 using Valnovex.RAD2D;
 using Valnovex.RAD2D.Components.DocProperties;
-using Valnovex.SP3D.Graphics.Common.Events;
 using Valnovex.Schematics.Graphics.IGraphicsCore;
+using PDFResolutionConstants = Valnovex.Schematics.Graphics.IGraphicsCore.PDFResolutionConstants;
+using PDFColorModeConstants = Valnovex.Schematics.Graphics.IGraphicsCore.PDFColorModeConstants;
+using PDFJpegCompressionConstants = Valnovex.Schematics.Graphics.IGraphicsCore.PDFJpegCompressionConstants;
 
 namespace Valnovex.Schematics.Graphics.GraphicsCore
 {
@@ -815,6 +817,32 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         }
 
         public override void LoadPrintParams()
+        {
+        }
+
+        /// <summary>
+        /// A symbol file has no sheets to delete, add or unlock, and nothing to focus; an object's
+        /// top owner is the object itself.
+        /// </summary>
+        public override void DeleteSelectedSheets()
+        {
+        }
+
+        internal override void Focus(IGraphic2D graphic, bool isZoomRequired)
+        {
+        }
+
+        internal override object GetTopOwner(object anObject, bool disposeSentChild = true)
+        {
+            return anObject;
+        }
+
+        internal override GraphicSheet NewSheet(string sheetName)
+        {
+            return null;
+        }
+
+        internal override void UnLockLayerOnActiveSheet(string layerName)
         {
         }
 

@@ -9,6 +9,9 @@
  */
 using Valnovex.RAD2D;
 using Valnovex.Schematics.Graphics.IGraphicsCore;
+using PDFResolutionConstants = Valnovex.Schematics.Graphics.IGraphicsCore.PDFResolutionConstants;
+using PDFColorModeConstants = Valnovex.Schematics.Graphics.IGraphicsCore.PDFColorModeConstants;
+using PDFJpegCompressionConstants = Valnovex.Schematics.Graphics.IGraphicsCore.PDFJpegCompressionConstants;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -455,6 +458,77 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         internal override void UnLockLayerOnActiveSheet(string layerName)
         {
             throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Walks up the owners of the given object and returns the topmost one below the document,
+        /// as RadDocument does.
+        /// </summary>
+        internal override dynamic GetTopOwner(object anObject, bool releaseSentChild = true)
+        {
+            try
+            {
+                Valnovex.RAD2D.Document doc = VisualGraphic as Valnovex.RAD2D.Document;
+                if (doc != null)
+                {
+                    RADObject radObject = (anObject as RADObject).Parent as RADObject;
+                    while ((radObject.Parent as RADObject).Type != ObjectType.rdDocument)
+                    {
+                        anObject = radObject;
+                        radObject = radObject.Parent as RADObject;
+                    }
+                }
+                return anObject;
+            }
+            catch (Exception ex)
+            {
+                Logger.Log(ex, 1);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// A template reports no sheets (see AbsTemplate), so none is selected.
+        /// </summary>
+        public override string[] GetSelectedSheets()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Like printing, the export and save-as of a template do nothing, and both print dialogs
+        /// return true without showing anything.
+        /// </summary>
+        public override void SaveAsPDF(string Filename, bool Bookmarks, PDFResolutionConstants Resolution, PDFColorModeConstants ColorMode,
+            PDFJpegCompressionConstants JpegCompression)
+        {
+        }
+
+        public override void SaveAsPDF(string Filename, bool Bookmarks, PDFResolutionConstants Resolution, PDFColorModeConstants ColorMode,
+            PDFJpegCompressionConstants JpegCompression, string[] Sheets)
+        {
+        }
+
+        public override void SaveAs(string Filename)
+        {
+        }
+
+        public override void SaveAs(string Filename, string[] Sheets)
+        {
+        }
+
+        public override bool DisplayPrintPropertiesDialog()
+        {
+            return true;
+        }
+
+        public override bool DisplayPrintSettingsDialog()
+        {
+            return true;
+        }
+
+        public override void LoadPrintParams()
+        {
         }
         #endregion
     }
