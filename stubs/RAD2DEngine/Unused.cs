@@ -40,7 +40,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public string FLocMSTNReferences { get { throw Unused(); } set { throw Unused(); } }
         public string FLocUserTemplates { get { throw Unused(); } set { throw Unused(); } }
         public Fonts Fonts { get { throw Unused(); } }
-        public GeometryServices GeometryServices { get { throw Unused(); } }
         public int Height { get { throw Unused(); } set { throw Unused(); } }
         public int HWnd { get { throw Unused(); } set { throw Unused(); } }
         public bool InplaceActive { get { throw Unused(); } set { throw Unused(); } }
@@ -59,7 +58,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool OptionsGeneralUpdateAutoLinksAtOpen { get { throw Unused(); } set { throw Unused(); } }
         public double OptionsGridBrightness { get { throw Unused(); } set { throw Unused(); } }
         public double OptionsMinimumGridSize { get { throw Unused(); } set { throw Unused(); } }
-        public string ProgID { get { throw Unused(); } }
         public double ReferenceFileScale { get { throw Unused(); } }
         public int RunningCommand { get { throw Unused(); } }
         public bool ScreenUpdating { get { throw Unused(); } set { throw Unused(); } }
@@ -114,7 +112,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void RunMacro(string strFileName) { throw Unused(); }
         public void RunManagedMacro(string FileName, string ClassName, string ArgList) { throw Unused(); }
         public void SetCommandCheck(int CmdID, bool Check) { throw Unused(); }
-        public void SetEventAction(ObjectType ObjectType, EventType EventType, ActionType ActionType, string ActionID, object CodeBase, object DLLName) { throw Unused(); }
         public void SetManagedEventAction(ObjectType ObjectType, EventType EventType, string fileName, string commandName, string argList) { throw Unused(); }
         public void SetPinPointOrigin(double x, double y) { throw Unused(); }
         public void SetPinPointTarget(double x, double y) { throw Unused(); }
