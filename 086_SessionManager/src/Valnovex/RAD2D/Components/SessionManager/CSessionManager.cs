@@ -451,7 +451,8 @@ namespace Valnovex.RAD2D.Components.SessionManager
                     // The application path and the component name prefix tell the reader where and
                     // under what name to find its resources. They must be set before GetString is
                     // called.
-                    objSPR.AppPath = "R:\\rad2d\\bin";
+                    // The engine's folder, where its resource components are (as the other commands read it).
+                    objSPR.AppPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
                     objSPR.SPCompName = "igrSSCResources_";
                     // The result of resource string 1003 becomes DefaultAttrSetName. If GetString
                     // throws, the exception goes to the catch block below and the name keeps its
