@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Valnovex.RAD2D;
 using Valnovex.RAD2D.Components.DynamicsHelper;
@@ -11,6 +12,30 @@ namespace Spel.Tests
         public class LayeredElement
         {
             public string Layer { get; set; }
+        }
+
+        /// <summary>The outline of a line on a sheet follows the drag: moved, then turned about the
+        /// drag point, while the line itself stays; ending the dynamics clears the outline.</summary>
+        [Fact]
+        public void DragOutlineFollowsTheMovedPointsAndLeavesTheLine()
+        {
+            Application app = Rad2dEngineApi.Started.RADApplication;
+            var engine = (Valnovex.RAD2D.Interop.RAD2D.StandIns.EngineRADApplication)InteropUtils.NetWrapperToCOM(app);
+            Line2d line = app.Documents.Add().Sheets[0].Lines2d.AddBy2Points(0, 0, 10, 0);
+            var helper = new CDynamicsHelper();
+            helper.Initialize(app);
+            var display = engine.DynamicsDisplays.Last();
+
+            helper.StartDynamics(line, 0, 0);
+            Assert.Equal(new[] { "line 0 0 10 0" }, display.Shown);
+            helper.MoveTo(5, 5);
+            Assert.Equal(new[] { "line 5 5 15 5" }, display.Shown);
+            helper.RotateTo(Math.PI / 2);
+            Assert.Equal(new[] { "line 5 5 5 15" }, display.Shown);
+            Assert.Equal("line 0 0 10 0", InteropUtils.NetWrapperToCOM(line).ToString());
+
+            helper.EndDynamics();
+            Assert.Empty(display.Shown);
         }
 
         [Fact]

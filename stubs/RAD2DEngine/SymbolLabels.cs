@@ -1,8 +1,11 @@
 /*
  * Stand-in for the native 2D drawing engine: what the symbol-label add-in (057) asks of the
  * application when it installs: the event actions it registers (kept, in order, as the engine
- * would run them), its geometry services and its ProgID.
+ * would run them), its geometry services and its ProgID; and what the drag outline (100) draws
+ * with: line geometries that move, rotate and mirror, a transform, and the dynamics display that
+ * keeps the geometries added since it was last cleared.
  */
+using System;
 using System.Collections.Generic;
 
 namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
@@ -12,6 +15,20 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         /// <summary>The event actions registered, one line each: object type, event, action type, action id.</summary>
         public readonly List<string> EventActions = new List<string>();
         private EngineGeometryServices m_oGeometryServices;
+        /// <summary>The dynamics displays handed out, in order.</summary>
+        public readonly List<EngineDynamicsDisplay2d> DynamicsDisplays = new List<EngineDynamicsDisplay2d>();
+
+        public ColorConstants OptionsColorHighlight { get; set; }
+
+        public DynamicsDisplay2d AddDynamicsDisplay2d
+        {
+            get
+            {
+                EngineDynamicsDisplay2d display = new EngineDynamicsDisplay2d { App = this };
+                DynamicsDisplays.Add(display);
+                return display;
+            }
+        }
 
         public string ProgID { get { return "RAD2D.Application"; } }
         public GeometryServices GeometryServices { get { return m_oGeometryServices ?? (m_oGeometryServices = new EngineGeometryServices { App = this }); } }
@@ -31,12 +48,117 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public EllipseGeometry2d CreateEllipseGeometry2d() { throw Unused(); }
         public EllipticalArcGeometry2d CreateEllipticalArcGeometry2d() { throw Unused(); }
         public bool CreateGeometryFromFile(string File, ref int numObjs, ref object objArray) { throw Unused(); }
-        public LineGeometry2d CreateLineGeometry2d() { throw Unused(); }
+        public LineGeometry2d CreateLineGeometry2d() { return new EngineLineGeometry2d(); }
         public LineStringGeometry2d CreateLineStringGeometry2d() { throw Unused(); }
         public PointGeometry2d CreatePointGeometry2d(double x, double y) { throw Unused(); }
         public RectangleGeometry2d CreateRectangleGeometry2d() { throw Unused(); }
-        public Transform CreateTransform() { throw Unused(); }
+        public Transform CreateTransform() { return new EngineTransform(); }
         public Vector CreateVector() { throw Unused(); }
         public bool WriteGeometryToFile(object oToSend, string file) { throw Unused(); }
+    }
+
+    public partial class EngineLine2d
+    {
+        /// <summary>A copy of the line as a geometry: changing it leaves the line as it is.</summary>
+        public LineGeometry2d GetGeometry()
+        {
+            EngineLineGeometry2d geometry = new EngineLineGeometry2d();
+            geometry.DefineBy2Points(X1, Y1, X2, Y2);
+            return geometry;
+        }
+    }
+
+    /// <summary>A line between two points that the dynamics move, rotate and mirror.</summary>
+    public class EngineLineGeometry2d : LineGeometry2d
+    {
+        public double X1, Y1, X2, Y2;
+
+        public ObjectType Type { get { return ObjectType.igLineGeometry2d; } }
+        public bool TreatAsInfinite { get; set; }
+        public double Angle { get { return Math.Atan2(Y2 - Y1, X2 - X1); } set { DefineByPointAngleLength(X1, Y1, value, Math.Sqrt((X2 - X1) * (X2 - X1) + (Y2 - Y1) * (Y2 - Y1))); } }
+        public void DefineBy2Points(double x1, double y1, double x2, double y2) { X1 = x1; Y1 = y1; X2 = x2; Y2 = y2; }
+        public void DefineByPointAngleLength(double x, double y, double angle, double length) { DefineBy2Points(x, y, x + length * Math.Cos(angle), y + length * Math.Sin(angle)); }
+        public void GetStartPoint(ref double x, ref double y) { x = X1; y = Y1; }
+        public void GetEndPoint(ref double x, ref double y) { x = X2; y = Y2; }
+        public void GetEndPoints(ref double x1, ref double y1, ref double x2, ref double y2) { x1 = X1; y1 = Y1; x2 = X2; y2 = Y2; }
+        public void SetStartPoint(double x, double y) { X1 = x; Y1 = y; }
+        public void SetEndPoint(double x, double y) { X2 = x; Y2 = y; }
+
+        public void Move(double xFrom, double yFrom, double xTo, double yTo)
+        {
+            DefineBy2Points(X1 + xTo - xFrom, Y1 + yTo - yFrom, X2 + xTo - xFrom, Y2 + yTo - yFrom);
+        }
+
+        public void Rotate(double angle, double x, double y)
+        {
+            double c = Math.Cos(angle), s = Math.Sin(angle);
+            DefineBy2Points(x + (X1 - x) * c - (Y1 - y) * s, y + (X1 - x) * s + (Y1 - y) * c, x + (X2 - x) * c - (Y2 - y) * s, y + (X2 - x) * s + (Y2 - y) * c);
+        }
+
+        /// <summary>Reflects both points about the (infinite) axis line.</summary>
+        public void Mirror(LineGeometry2d axis)
+        {
+            EngineLineGeometry2d a = (EngineLineGeometry2d)axis;
+            double dx = a.X2 - a.X1, dy = a.Y2 - a.Y1, d = dx * dx + dy * dy;
+            Func<double, double, double[]> reflect = (x, y) =>
+            {
+                double t = ((x - a.X1) * dx + (y - a.Y1) * dy) / d;
+                return new[] { 2 * (a.X1 + t * dx) - x, 2 * (a.Y1 + t * dy) - y };
+            };
+            double[] p1 = reflect(X1, Y1), p2 = reflect(X2, Y2);
+            DefineBy2Points(p1[0], p1[1], p2[0], p2[1]);
+        }
+
+        public bool ExtendToPoint(double x, double y, bool start) { throw new NotImplementedException(); }
+        public void Intersect(LineGeometry2d comLineGeometry2dOther, ref int intNumPoints, ref object pointArray, ref object isOverlappedArray) { throw new NotImplementedException(); }
+        public bool IsParallel(LineGeometry2d LineGeometry2dO) { throw new NotImplementedException(); }
+        public bool Transform(Transform T, object arg1) { throw new NotImplementedException(); }
+    }
+
+    /// <summary>A transform the dynamics keep; none of its definitions is asked for by a job.</summary>
+    public class EngineTransform : Transform
+    {
+        public bool IsValid { get; set; }
+        public bool HasRotation { get; set; }
+        public bool HasReflection { get; set; }
+        public bool IsInvertible { get; set; }
+        public ObjectType Type { get { return ObjectType.igTransform; } set { } }
+        public void DefineByMove2d(double dx, double dy) { throw new NotImplementedException(); }
+        public void DefineByRotate2d(double Angle, double x, double y) { throw new NotImplementedException(); }
+        public void DefineByScale2d(double scale, double x, double y) { throw new NotImplementedException(); }
+        public void DefineByMirror2d(LineGeometry2d line) { throw new NotImplementedException(); }
+        public void DefineByMove(double dx, double dy, double dz) { throw new NotImplementedException(); }
+        public void DefineByRotate(double Angle, Vector Vector, object x, object y, object z) { throw new NotImplementedException(); }
+        public void DefineByScale(double scale, double x, double y, double z) { throw new NotImplementedException(); }
+        public void DefineByMirror(Vector normal, double x, double y, double z) { throw new NotImplementedException(); }
+        public void DefineByIsometricView(IsometricViewConstants view) { throw new NotImplementedException(); }
+        public Transform Duplicate() { throw new NotImplementedException(); }
+        public Transform Multiply(Transform xform2) { throw new NotImplementedException(); }
+        public bool IsEqual(Transform xform2) { throw new NotImplementedException(); }
+        public Transform GetInverse() { throw new NotImplementedException(); }
+        public void Get4x4Matrix(ref object matrix) { throw new NotImplementedException(); }
+        public void Set4x4Matrix(object matrix) { throw new NotImplementedException(); }
+    }
+
+    /// <summary>The outline drawn while dragging: the geometries added since the last Clear, as lines of text.</summary>
+    public class EngineDynamicsDisplay2d : EngineObject, DynamicsDisplay2d
+    {
+        public readonly List<string> Shown = new List<string>();
+
+        public ObjectType Type { get { return ObjectType.igDynamicsDisplay2d; } set { } }
+        public int Priority { get { return 0; } }
+        public void Clear() { Shown.Clear(); }
+        public void EndAdd() { }
+
+        public void AddGeometry(object GeometryObj, ColorConstants Color, DynamicsLineWeightConstants Weight, DynamicsLineStyleConstants LineStyle)
+        {
+            EngineLineGeometry2d line = (EngineLineGeometry2d)GeometryObj;
+            Shown.Add(string.Format(System.Globalization.CultureInfo.InvariantCulture, "line {0:0.###} {1:0.###} {2:0.###} {3:0.###}", line.X1, line.Y1, line.X2, line.Y2));
+        }
+
+        public void SetWindow(SheetWindow Window) { throw Unused(); }
+        public void AddImage(double x, double y, stdole.StdPicture Image, BitmapJustificationConstants Justification, object ImageMask, object TransparentColor, object ForeColor, object BackColor) { throw Unused(); }
+        public void AddText(double x, double y, double Angle, string Text, string fontname, double Size, bool IsBold, bool IsItalic, bool IsUnderlined, ColorConstants Color, TextHorizontalJustificationConstants HorizontalJustification, TextVerticalJustificationConstants VerticalJustification, object UsePaperUnitStyle) { throw Unused(); }
+        public void AddHandle(double x, double y, HandleStyleConstants Style) { throw Unused(); }
     }
 }

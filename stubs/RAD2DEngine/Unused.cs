@@ -5,7 +5,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     public partial class EngineRADApplication
     {
         public object ActiveWindow { get { throw Unused(); } }
-        public DynamicsDisplay2d AddDynamicsDisplay2d { get { throw Unused(); } }
         public AddIns AddIns { get { throw Unused(); } }
         public int ApplicationType { get { throw Unused(); } }
         public StatusBar AppStatusBar { get { throw Unused(); } }
@@ -49,7 +48,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public Menus Menus { get { throw Unused(); } }
         public ColorConstants OptionsColorDisabledElement { get { throw Unused(); } set { throw Unused(); } }
         public ColorConstants OptionsColorHandle { get { throw Unused(); } set { throw Unused(); } }
-        public ColorConstants OptionsColorHighlight { get { throw Unused(); } set { throw Unused(); } }
         public ColorConstants OptionsColorOwnerGroup { get { throw Unused(); } set { throw Unused(); } }
         public ColorConstants OptionsColorSelectedElement { get { throw Unused(); } set { throw Unused(); } }
         public ColorConstants OptionsColorSheet { get { throw Unused(); } set { throw Unused(); } }
@@ -275,7 +273,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void CornerTrim(double xKeep, double yKeep, object oComTargetObj, double xTargetKeep, double yTargetKeep) { throw Unused(); }
         public void Extend(double x, double y, object oComTargetObj) { throw Unused(); }
         public bool get_IsAttributeSetPresent(string sAttributeSetName) { throw Unused(); }
-        public LineGeometry2d GetGeometry() { throw Unused(); }
         public void GetKeyPoint(int index, ref double x, ref double y, ref double z, ref KeyPointType oKeyPointType, ref HandleType oHandleType) { throw Unused(); }
         public void GetSegmentedStyle(int index, ref double x1, ref double y1, ref double x2, ref double y2, ref LinearStyle oLinearStyle) { throw Unused(); }
         public void GetSegmentedStyleByParameter(int index, ref double p1, ref double p2, ref LinearStyle oLinearStyle) { throw Unused(); }
