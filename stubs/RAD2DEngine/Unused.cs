@@ -21,7 +21,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool ConstraintShowPerpendicular { get { throw Unused(); } set { throw Unused(); } }
         public bool ConstraintShowPointOnElement { get { throw Unused(); } set { throw Unused(); } }
         public bool ConstraintShowTangent { get { throw Unused(); } set { throw Unused(); } }
-        public LocateFilter CreateLocateFilter { get { throw Unused(); } }
         public bool CTRLDragOverride { get { throw Unused(); } set { throw Unused(); } }
         public DialogBars DialogBars { get { throw Unused(); } }
         public bool DimensionCreateVisualCueMode { get { throw Unused(); } set { throw Unused(); } }
@@ -118,7 +117,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void SetReferenceFileScaleSelect(ReferenceFileScaleConstants intervalScaleConstant) { throw Unused(); }
         public void SetTaggedTxtData(string strStgName, string strStreamName, string strData) { throw Unused(); }
         public void SetTaggedTxtFileName(string strRADFileName) { throw Unused(); }
-        public HighlightList AddHighlightList(HighlightTypeConstants Type) { throw Unused(); }
     }
 
     public partial class EngineDocuments
@@ -242,10 +240,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void AddDocumentObjects(Document oNativeDocument, int count, object[] oObjectsArray, ref int outCount, ref object oOutputObjectsDO) { throw Unused(); }
         public void CreateSymbolDefinition(int arg1, object[] objectsArrayDrawingObject, double dblxOrigin, double dblyOrigin, string strSymbolPath, bool blnHandleSymbolLayer) { throw Unused(); }
         public void CreateViewFilterSet(object arg1, ref ViewFilterSet oComViewFilterSet) { throw Unused(); }
-        public void FenceLocate(double x1, double y1, double x2, double y2, bool insideOnly, LocateFilter comRadObject, ref LocateTree o2dLocateTree) { throw Unused(); }
         public void FenceLocateEx(int numPoints, ref double[] pointArray, bool insideOnly, LocateFilter comRadObject, ref LocateTree o2dLocateTree) { throw Unused(); }
         public bool get_IsAttributeSetPresent(string sAttributeSet) { throw Unused(); }
-        public void Locate(double dblx, double dbly, double dblRadius, LocateFilter comRadObject, ref LocateTree o2dLocateTree) { throw Unused(); }
         public void Paste(ref object oObjectCount, ref object outputObjectsPointer) { throw Unused(); }
         public void SaveToPDF(string fileName, bool bookMarks, PDFResolutionConstants pDFResolutionConst, PDFColorModeConstants pDFColorModeConst, PDFJpegCompressionConstants pDFJpegCompressionConst, bool isAppend) { throw Unused(); }
         public DependencyObjects TagDependencyObjects(string serverClsidStr) { throw Unused(); }

@@ -1,0 +1,151 @@
+/*
+ * Stand-in for the native 2D drawing engine: locating a sheet's elements under a point (within a
+ * radius) or by a fence, as the locate helpers (072, 115) ask, through a locate filter of object
+ * types (none: every type); and the highlight lists that show what was found. A sheet's elements
+ * stand side by side (no groups), so each one found is a leaf of the locate tree.
+ */
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
+{
+    public partial class EngineRADApplication
+    {
+        /// <summary>The highlight lists handed out, in order.</summary>
+        public readonly List<EngineHighlightList> HighlightLists = new List<EngineHighlightList>();
+
+        public LocateFilter CreateLocateFilter { get { return new EngineLocateFilter(); } }
+
+        public HighlightList AddHighlightList(HighlightTypeConstants Type)
+        {
+            EngineHighlightList list = new EngineHighlightList();
+            HighlightLists.Add(list);
+            return list;
+        }
+    }
+
+    public partial class EngineSheet
+    {
+        /// <summary>The elements the filter passes whose nearest point is within the radius of (x, y).</summary>
+        public void Locate(double dblx, double dbly, double dblRadius, LocateFilter comRadObject, ref LocateTree o2dLocateTree)
+        {
+            o2dLocateTree = new EngineLocateTree(Elements.Where(e => Passes(comRadObject, e) && Distance(e, dblx, dbly) <= dblRadius));
+        }
+
+        /// <summary>The elements the filter passes that lie inside the fence, or, unless insideOnly, cross it.</summary>
+        public void FenceLocate(double x1, double y1, double x2, double y2, bool insideOnly, LocateFilter comRadObject, ref LocateTree o2dLocateTree)
+        {
+            double minX = Math.Min(x1, x2), maxX = Math.Max(x1, x2), minY = Math.Min(y1, y2), maxY = Math.Max(y1, y2);
+            o2dLocateTree = new EngineLocateTree(Elements.Where(e =>
+            {
+                double[] b = Box(e);
+                bool inside = b[0] >= minX && b[2] <= maxX && b[1] >= minY && b[3] <= maxY;
+                bool touches = b[0] <= maxX && b[2] >= minX && b[1] <= maxY && b[3] >= minY;
+                return Passes(comRadObject, e) && (insideOnly ? inside : touches);
+            }));
+        }
+
+        private static bool Passes(LocateFilter filter, EngineObject element)
+        {
+            EngineLocateFilter types = filter as EngineLocateFilter;
+            return types == null || types.Items.Count == 0 || types.Items.Any(t => Convert.ToInt32(t) == (int)((dynamic)element).Type);
+        }
+
+        /// <summary>The element's extent: min x, min y, max x, max y.</summary>
+        private static double[] Box(EngineObject element)
+        {
+            EngineLine2d line = element as EngineLine2d;
+            if (line != null) return new[] { Math.Min(line.X1, line.X2), Math.Min(line.Y1, line.Y2), Math.Max(line.X1, line.X2), Math.Max(line.Y1, line.Y2) };
+            EngineCircle2d circle = element as EngineCircle2d;
+            if (circle != null) return new[] { circle.X - circle.Radius, circle.Y - circle.Radius, circle.X + circle.Radius, circle.Y + circle.Radius };
+            EngineTextBox text = (EngineTextBox)element;
+            return new[] { text.X, text.Y, text.X, text.Y };
+        }
+
+        /// <summary>How far (x, y) is from the element's nearest point.</summary>
+        private static double Distance(EngineObject element, double x, double y)
+        {
+            EngineLine2d line = element as EngineLine2d;
+            if (line != null)
+            {
+                double dx = line.X2 - line.X1, dy = line.Y2 - line.Y1, d = dx * dx + dy * dy;
+                double t = d == 0 ? 0 : Math.Max(0, Math.Min(1, ((x - line.X1) * dx + (y - line.Y1) * dy) / d));
+                return Math.Sqrt(Math.Pow(line.X1 + t * dx - x, 2) + Math.Pow(line.Y1 + t * dy - y, 2));
+            }
+            EngineCircle2d circle = element as EngineCircle2d;
+            if (circle != null) return Math.Abs(Math.Sqrt(Math.Pow(circle.X - x, 2) + Math.Pow(circle.Y - y, 2)) - circle.Radius);
+            EngineTextBox text = (EngineTextBox)element;
+            return Math.Sqrt(Math.Pow(text.X - x, 2) + Math.Pow(text.Y - y, 2));
+        }
+    }
+
+    /// <summary>The object types to locate; empty: every type.</summary>
+    public class EngineLocateFilter : LocateFilter
+    {
+        internal readonly List<object> Items = new List<object>();
+
+        public object _NewEnum { get { return GetEnumerator(); } set { } }
+        public object Application { get; set; }
+        public int Count { get { return Items.Count; } set { } }
+        public ObjectType Type { get { return ObjectType.igLocateFilter; } set { } }
+        public void Add(object Filter) { Items.Add(Filter); }
+        public void Clear() { Items.Clear(); }
+        public object get__Item(object index) { return Items[Convert.ToInt32(index) - 1]; }
+        public object this[object index] { get { return get__Item(index); } }
+        public IEnumerator GetEnumerator() { return Items.GetEnumerator(); }
+    }
+
+    /// <summary>The elements found; each is a leaf, with no parent but the tree's root.</summary>
+    public class EngineLocateTree : LocateTree
+    {
+        private readonly EngineLocateNodes m_oFound;
+
+        internal EngineLocateTree(IEnumerable<EngineObject> found)
+        {
+            m_oFound = new EngineLocateNodes(found.Cast<object>().ToList());
+        }
+
+        public object Application { get; set; }
+        public LocateNodes LeafNodes { get { return m_oFound; } set { } }
+        public ObjectType Type { get { return ObjectType.igLocateTree; } set { } }
+        public LocateNodes GetChildren(object ParentObject) { return ParentObject == null ? m_oFound : new EngineLocateNodes(new List<object>()); }
+        public bool IsLeaf(object Object) { return true; }
+        public bool IsInside(object Object) { throw new NotImplementedException(); }
+        public bool IsLocal(object Object) { throw new NotImplementedException(); }
+    }
+
+    /// <summary>Located nodes; items count from 1.</summary>
+    public class EngineLocateNodes : LocateNodes
+    {
+        private readonly List<object> m_oItems;
+
+        internal EngineLocateNodes(List<object> items)
+        {
+            m_oItems = items;
+        }
+
+        public object _NewEnum { get { return GetEnumerator(); } set { } }
+        public object Application { get; set; }
+        public int Count { get { return m_oItems.Count; } set { } }
+        public object get__Item(short index) { return m_oItems[index - 1]; }
+        public object this[short index] { get { return get__Item(index); } }
+        public IEnumerator GetEnumerator() { return m_oItems.GetEnumerator(); }
+    }
+
+    /// <summary>What is highlighted, in the order added.</summary>
+    public class EngineHighlightList : HighlightList
+    {
+        public readonly List<object> Items = new List<object>();
+
+        public ObjectType Type { get { return ObjectType.igHighlightList; } }
+        public int GetColor { get { throw new NotImplementedException(); } }
+        public int Priority { get { throw new NotImplementedException(); } }
+        public void Add(object comRadObject) { Items.Add(comRadObject); }
+        public void Remove(object comRadObject) { Items.Remove(comRadObject); }
+        public void Clear() { Items.Clear(); }
+        public void SetColor(bool blnUseNewValue, ColorConstants fc) { throw new NotImplementedException(); }
+        public void SetWindow(SheetWindow rad2dsheetwindow) { throw new NotImplementedException(); }
+    }
+}
