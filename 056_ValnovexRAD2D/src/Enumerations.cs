@@ -209,6 +209,13 @@ namespace Valnovex.RAD2D
         rcxWeldSymbol = 146,
         rcxvalveBody = 147,
         rcxvalveSoftware = 148,
+        ALL_OBJECT_TYPES = 149,
+        BoundedLine = 150,
+        drwObjectTypePlantItemSymbol = 151,
+        SHAPE_2D_TYPE = 152,
+        eLabel = 153,
+        // The smart label's type, as 109's SmartLabelClassConstants.igSmartLabel2d gives it.
+        igSmartLabel2d = -694205729,
     }
 
     /// <summary>
@@ -739,6 +746,8 @@ namespace Valnovex.RAD2D
         igDrawingStyleUnits = 14,
         // Named by 073's save-as command; its engine number is in no file.
         igPhotographicStyleWorkingUnits = 15,
+        // A name the code uses that the members above don't name; it has a value of its own.
+        V_DocumentUnits = 16,
     }
 
     /// <summary>
@@ -749,6 +758,8 @@ namespace Valnovex.RAD2D
         igParameterTypeString = 0,
         igParameterTypeUomValue = 1,
         igParameterTypeInvalid = 2,
+        // A name the code uses that the members above don't name; it has a value of its own.
+        Point = 3,
     }
 
     /// <summary>
