@@ -72,6 +72,7 @@ namespace Spel.Tests
         public void AFailingTaskIsRolledBackAndReported()
         {
             Task broken = NewTask(null, "UID-X");
+            object tasks = Scalar("SELECT COUNT(*) FROM Task");
             Exception reported = null;
             UseUIThread();
             var save = new SaveTasks(new TasksCollection { broken }, Factory.GetAppMgr());
@@ -79,7 +80,7 @@ namespace Spel.Tests
             Run(save);
 
             Assert.IsType<SaveTaskException>(reported);
-            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM Task"));
+            Assert.Equal(tasks, Scalar("SELECT COUNT(*) FROM Task"));
             Assert.False(Factory.GetAppMgr().TransactionInProgress);
         }
 

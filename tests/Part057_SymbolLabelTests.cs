@@ -31,7 +31,7 @@ namespace Spel.Tests
             addIn.Install(api, null);
 
             Assert.True(addIn.IsInstalled);
-            Assert.Equal(new[] { "106 10 1 igrSymbolPlace412.CDragNDrop", "1906059870 11 1 igrSymbolModify412.ucModify" }, engine.EventActions.Skip(registered));
+            Assert.Equal(new[] { (int)Valnovex.RAD2D.ObjectType.ALL_OBJECT_TYPES + " 10 1 igrSymbolPlace412.CDragNDrop", "1906059870 11 1 igrSymbolModify412.ucModify" }, engine.EventActions.Skip(registered));
             Assert.True((bool)Shared("g_bAllowArcCirclePointAsWatch"));
             Assert.NotNull(Shared("g_SymbolBehaviors"));
             Assert.NotNull(Shared("g_LockedBitmap"));
