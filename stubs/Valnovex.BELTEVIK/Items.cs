@@ -165,8 +165,8 @@ namespace Valnovex.BELTEVIK.StandIn
         public PlantAttributions(string itemType)
         {
             List<string> measured = Plant.MeasuredColumns(itemType);
-            m_attributions = Plant.Columns(itemType).Select((c, i) => (ISPAttribution)new PlantAttribution { Name = c, DisplayName = c, Index = i, ItemTypeName = itemType, ISPEnumAtts = PlantEnumAttLists.Of(c),
-                ItemType = measured.Contains(c) ? SPEnumAttributionType.SPEnumAttrTypeInput : 0 }).ToList();
+            m_attributions = Plant.Columns(itemType).Select((c, i) => (ISPAttribution)new PlantAttribution { Name = c, DisplayName = c, Index = i, ItemTypeName = itemType,
+                ItemType = measured.Contains(c) ? SPEnumAttributionType.SPEnumAttrTypeInput : 0, ISPEnumAtts = PlantEnumAttLists.Of(c) }).ToList();
         }
 
         public ISPAttribution this[object vntIndexKey] => vntIndexKey is string name
@@ -229,6 +229,9 @@ namespace Valnovex.BELTEVIK.StandIn
         }
         /// <summary>The number of a measured value entered with its unit ("90 kW" gives 90).</summary>
         public double SIValue => Value is string text ? Convert.ToDouble(text.Split(' ')[0], System.Globalization.CultureInfo.InvariantCulture) : Convert.ToDouble(Value);
+
+        /// <summary>The plant keeps no display formats: values show as they are stored.</summary>
+        public ISPFormat Format => null;
 
         private PlantEnumeratedAttributes List => Attribution.ISPEnumAtts as PlantEnumeratedAttributes;
 
