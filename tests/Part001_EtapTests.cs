@@ -33,6 +33,8 @@ namespace Spel.Tests
             Directory.Delete(m_folder, true);
         }
 
+        private static object Scalar(string sql) => new Mono.Data.Sqlite.SqliteCommand(sql, Plant.Connection).ExecuteScalar();
+
         private string Export(string file, string pdeAttributes, string components)
         {
             file = Path.Combine(m_folder, file);
@@ -79,6 +81,18 @@ namespace Spel.Tests
             Assert.Equal("M-301", created.TaskAttributes["ItemTag"].NewValue);
             Assert.Equal("30 kW", created.TaskAttributes["RatedPower"].NewValue);
             Assert.Equal("IndMotor", created.TaskAttributes["SP_3PDBID"].NewValue);
+
+            // Saved to the plant's tasks, each with its attributes.
+            SaveTasks save = retrieve.BeginSaveTasks(null);
+            var failures = new System.Collections.Generic.List<string>();
+            save.ExceptionOccured += (s, e) => { lock (failures) failures.Add(e.ThreadException.Message + " " + e.ThreadException.InnerException?.Message); };
+            save.WrappedThread.Join();
+            // Each task's save is posted to the creating thread's context: wait for them.
+            for (int i = 0; i < 50 && (long)Scalar("SELECT COUNT(*) FROM Task WHERE SP_SourceApplication = 'ETAP'") < 3; i++) Thread.Sleep(100);
+            Assert.Empty(failures);
+            Assert.Equal(Valnovex.Spel.Threads.enmThreadCompletionStatus.eCompletedNormally, save.CompletionStatus);
+            Assert.Equal(3L, Scalar("SELECT COUNT(*) FROM Task WHERE SP_SourceApplication = 'ETAP' AND SP_TaskName IN ('M-101', 'M-102', 'M-301')"));
+            Assert.Equal("90 kW", Scalar("SELECT p.SP_NewValue FROM TaskItemProperty p JOIN Task t ON p.SP_TaskID = t.SP_ID WHERE t.SP_TaskName = 'M-101' AND p.SP_PropertyName = 'RatedPower'"));
 
             retrieve.SaveXml();
             Assert.True(File.Exists(Path.Combine(m_folder, "Etap", "EtapRetrieve_2.xml")));
