@@ -59,7 +59,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool OptionsGeneralUpdateAutoLinksAtOpen { get { throw Unused(); } set { throw Unused(); } }
         public double OptionsGridBrightness { get { throw Unused(); } set { throw Unused(); } }
         public double OptionsMinimumGridSize { get { throw Unused(); } set { throw Unused(); } }
-        public string ProgID { get { throw Unused(); } }
         public double ReferenceFileScale { get { throw Unused(); } }
         public int RunningCommand { get { throw Unused(); } }
         public bool ScreenUpdating { get { throw Unused(); } set { throw Unused(); } }
@@ -197,7 +196,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void PrintOut(object DeviceName, object NumCopies, object Orientation, object PaperSize, object OutputType, object OutputFileName) { throw Unused(); }
         public void PurgeSupportOnlyList() { throw Unused(); }
         public void RefreshTaggedText() { throw Unused(); }
-        public void SaveAsEx(string name, SaveAsFilterType versionType) { throw Unused(); }
         public void SaveAsPDF(string strPdfPath, bool blnBookMarks, PDFResolutionConstants PDFResolutionConst, PDFColorModeConstants PDFColorModeConst, PDFJpegCompressionConstants PDFJpegCompressionConst, int intSheetArraySize, string[] strSheetNames) { throw Unused(); }
         public void SaveCopyAs(string Name, object OldApp, RadPlatformConstants OldAppRadPlatformVer) { throw Unused(); }
         public void Update() { throw Unused(); }
