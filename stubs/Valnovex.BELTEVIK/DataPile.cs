@@ -29,6 +29,7 @@ namespace Valnovex.BELTEVIK.StandIn
         public static PlantDataPile Open(string plantFile)
         {
             string script = File.ReadAllText(plantFile);
+            SqliteFunction.RegisterFunction(typeof(GetDateFunction));
             var connection = new SqliteConnection("Data Source=:memory:");
             connection.Open();
             using (var command = new SqliteCommand(script, connection))
@@ -83,6 +84,22 @@ namespace Valnovex.BELTEVIK.StandIn
                 while (reader.Read()) columns.Add(reader.GetString(1));
             return columns;
         }
+
+        /// <summary>The columns declared REAL: measured values, entered with their unit.</summary>
+        internal static List<string> MeasuredColumns(string table)
+        {
+            var columns = new List<string>();
+            using (var reader = Command("PRAGMA table_info(" + Quote(table) + ")").ExecuteReader())
+                while (reader.Read()) if (string.Equals(reader.GetString(2), "REAL", StringComparison.OrdinalIgnoreCase)) columns.Add(reader.GetString(1));
+            return columns;
+        }
+    }
+
+    /// <summary>SQL Server's GetDate(), the current date and time, which the SQL written for that database calls.</summary>
+    [SqliteFunction(Name = "GetDate", Arguments = 0, FuncType = FunctionType.Scalar)]
+    public class GetDateFunction : SqliteFunction
+    {
+        public override object Invoke(object[] args) => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
     }
 
     [ComVisible(true), Guid("5D8AB739-7379-4C4B-AE94-F58F33DCC3D6"), ClassInterface(ClassInterfaceType.None)]
@@ -106,7 +123,8 @@ namespace Valnovex.BELTEVIK.StandIn
         public string DataDictionaryVersion => throw new NotSupportedException();
         public string CodelistVersion => throw new NotSupportedException();
         public string FormatVersion => throw new NotSupportedException();
-        public ISPDatabaseType DatabaseType => throw new NotSupportedException();
+        /// <summary>SQL Server's: the plant's database answers GetDate() (see GetDateFunction).</summary>
+        public ISPDatabaseType DatabaseType => ISPDatabaseType.SP_SQLServer;
         /// <summary>None: the stand-in plant has no projects.</summary>
         public ISPItem ActiveProject => null;
         public ISPItem ThePlant => throw new NotSupportedException();
@@ -256,6 +274,17 @@ namespace Valnovex.BELTEVIK.StandIn
                     {
                         part += " @p" + values.Count;
                         values.Add(criterion.get_ValueAttribute());
+                    }
+                    else if (op == "IN(" || op == "IN")
+                    {
+                        // A list in the value, closed by the bracket the operator opens: "1,2)".
+                        var items = new List<string>();
+                        foreach (string item in criterion.get_ValueAttribute().Trim().TrimStart('(').TrimEnd(')').Split(','))
+                        {
+                            items.Add("@p" + values.Count);
+                            values.Add(item.Trim());
+                        }
+                        part = Plant.Quote(criterion.SourceAttributeName) + " IN (" + string.Join(", ", items) + ")";
                     }
                     else throw new ArgumentException("Operator " + op + " is not known.");
                     Join(parts, criterion.Conjunctive, part);
