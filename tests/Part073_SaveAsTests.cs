@@ -11,7 +11,7 @@ namespace Spel.Tests
     // SaveAsBehavior key, the plug-in one that the key names ("assembly path,type name").
     public class Part073_SaveAsTests
     {
-        private const string BehaviorKey = @"SOFTWARE\Pelrenor\Applications\RAD2DEngine.Application\Environments\Sketch\SaveAsBehavior";
+        private const string BehaviorKey = @"SOFTWARE\Pelrenor\Applications\RAD2D.Application\Environments\Sketch\SaveAsBehavior";
 
         public class VetoingPlugIn : CSaveAsInf
         {
