@@ -29,7 +29,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool DisplayRecentFiles { get { throw Unused(); } set { throw Unused(); } }
         public int DisplayRecentFilesCount { get { throw Unused(); } set { throw Unused(); } }
         public bool DisplaySymbolFilesInRecentFiles { get { throw Unused(); } set { throw Unused(); } }
-        public string Environment { get { throw Unused(); } set { throw Unused(); } }
         public Environments Environments { get { throw Unused(); } }
         public FilePropertiesTabConstants FilePropertiesDialogTabs { get { throw Unused(); } set { throw Unused(); } }
         public string FLocACADReferences { get { throw Unused(); } set { throw Unused(); } }

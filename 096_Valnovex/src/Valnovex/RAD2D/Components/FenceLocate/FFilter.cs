@@ -148,7 +148,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 
             // OpenSubKey returns null when the environment key does not exist, and then nothing is
             // written; this method creates only SmartSelect, never the path above it.
-            objRegistryCU = Registry.CurrentUser.OpenSubKey(strPath);
+            objRegistryCU = Registry.CurrentUser.OpenSubKey(strPath, true);
 
             if (objRegistryCU != null)
             {
