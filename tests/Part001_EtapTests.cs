@@ -99,6 +99,42 @@ namespace Spel.Tests
         }
 
         [Fact]
+        public void RetrieveCommandTakesTheChosenFileRunsItsStagesAndCloses()
+        {
+            string export = Export("export.xml", "MappingVersion=\"1\"", M101 + M301);
+            string message = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
+                {
+                    var controls = form.Controls.Cast<System.Windows.Forms.Control>();
+                    if (form.Text == "Open")
+                    {
+                        // The file dialog: type the export's path and open it.
+                        controls.OfType<System.Windows.Forms.ComboBox>().First(c => c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = export;
+                        controls.OfType<System.Windows.Forms.Button>().First(b => b.Text.Contains("Open")).PerformClick();
+                    }
+                    else if (form.GetType().Name.Contains("MessageBox"))
+                    {
+                        message = form.Text;
+                        form.Close();
+                    }
+                }
+            };
+            timer.Start();
+            SynchronizationContext.SetSynchronizationContext(null);
+            new cmdRetrieveEtapNET.RetrieveEtapCommand().Run();
+            timer.Stop();
+
+            // Saved: the success message under the dialog's caption, the tasks in the plant and the
+            // file in the history folder.
+            Assert.Equal("Retrieve ETAP", message);
+            Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM Task WHERE SP_SourceApplication = 'ETAP' AND SP_TaskName IN ('M-101', 'M-301')"));
+            Assert.True(File.Exists(Path.Combine(m_folder, "Etap", "EtapRetrieve_1.xml")));
+        }
+
+        [Fact]
         public void APartialPublishDeletesNothingAndIsNotKept()
         {
             Export("Etap/EtapRetrieve_1.xml", "MappingVersion=\"1\"", M101 + M102);

@@ -248,9 +248,9 @@ namespace Valnovex.BELTEVIK.StandIn
     {
         private readonly List<ISPAttribute> m_attributes = new List<ISPAttribute>();
 
-        /// <summary>The attribute at a 1-based position, or by name.</summary>
+        /// <summary>The attribute at a 1-based position, or by name (nothing when the item has no such attribute).</summary>
         public ISPAttribute this[object vntIndexKey] => vntIndexKey is string name
-            ? m_attributes.FirstOrDefault(a => string.Equals(a.AttName, name, StringComparison.OrdinalIgnoreCase)) ?? throw new ArgumentException("No attribute " + name + ".")
+            ? m_attributes.FirstOrDefault(a => string.Equals(a.AttName, name, StringComparison.OrdinalIgnoreCase))
             : m_attributes[Convert.ToInt32(vntIndexKey) - 1];
 
         public int Count => m_attributes.Count;
