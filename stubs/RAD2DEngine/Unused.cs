@@ -244,7 +244,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool get_IsAttributeSetPresent(string sAttributeSet) { throw Unused(); }
         public void Paste(ref object oObjectCount, ref object outputObjectsPointer) { throw Unused(); }
         public void SaveToPDF(string fileName, bool bookMarks, PDFResolutionConstants pDFResolutionConst, PDFColorModeConstants pDFColorModeConst, PDFJpegCompressionConstants pDFJpegCompressionConst, bool isAppend) { throw Unused(); }
-        public DependencyObjects TagDependencyObjects(string serverClsidStr) { throw Unused(); }
     }
 
     public partial class EngineLines2d
