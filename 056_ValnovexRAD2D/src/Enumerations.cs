@@ -160,11 +160,61 @@ namespace Valnovex.RAD2D
         igObjectCell = 103,
         igObjectCText = 104,
         igObjectComplex = 105,
-        ALL_OBJECT_TYPES = 106,
-        BoundedLine = 107,
-        drwObjectTypePlantItemSymbol = 108,
-        SHAPE_2D_TYPE = 109,
-        eLabel = 110,
+        RAD2D_ARROWHEAD = 106,
+        // Names 078 uses for kinds named above.
+        RAD2D_UNDEF = igUnknownType,
+        RAD2D_DOCUMENT = igDocument,
+        RAD2D_POINT = igPoint2d,
+        // Named by 096's fence filter: the plant, annotation, architecture and piping/structure
+        // object types of the applications on the engine; their engine numbers are in no file.
+        Annotation_2D_DIMENSION = 107,
+        Annotation_2D_POINT_GROUP = 108,
+        Annotation_3D_TEXT = 109,
+        Annotation_BALLOON = 110,
+        Annotation_DIMENSION3D = 111,
+        Annotation_LEADER = 112,
+        Annotation_LEADER_LINE = 113,
+        Annotation_LEADER_TEXT = 114,
+        Annotation_SKETCH3D_VIEW = 115,
+        Annotation_SYMBOL = 116,
+        Annotation_TABLE = 117,
+        Annotation_TAG = 118,
+        Annotation_TAG_LEADER = 119,
+        Annotation_TAG_LEADER_TEXT = 120,
+        Annotation_VIEWBOX = 121,
+        Architecture_BUILDING = 122,
+        Architecture_BUILDING_PART = 123,
+        Architecture_BUILDING_SHELL_PART = 124,
+        BUSINESS_OBJECT = 125,
+        PLANT = 126,
+        REF_DATA = 127,
+        SKETCH_GRAPHIC = 128,
+        rcxBeam = 129,
+        rcxElbow = 130,
+        rcxFBeamRep = 131,
+        rcxFBeamSymbol = 132,
+        rcxInstrument = 133,
+        rcxLabel = 134,
+        rcxPipe = 135,
+        rcxPipingComponent = 136,
+        rcxPlate = 137,
+        rcxReducer = 138,
+        rcxRiser = 139,
+        rcxSmartFrame = 140,
+        rcxTee = 141,
+        rcxUBeamRep = 142,
+        rcxUBeamSymbol = 143,
+        rcxUnion = 144,
+        rcxWeldBody = 145,
+        rcxWeldSymbol = 146,
+        rcxvalveBody = 147,
+        rcxvalveSoftware = 148,
+        // Names 057 uses for kinds the members above don't name; each has a value of its own.
+        ALL_OBJECT_TYPES = 149,
+        BoundedLine = 150,
+        drwObjectTypePlantItemSymbol = 151,
+        SHAPE_2D_TYPE = 152,
+        eLabel = 153,
         // The smart label's type, as 109's SmartLabelClassConstants.igSmartLabel2d gives it.
         igSmartLabel2d = -694205729,
     }
@@ -582,6 +632,15 @@ namespace Valnovex.RAD2D
         igSaveAs2004DWG = 8,
         igSaveAs2007DWG = 16,
         igSaveAs2010DWG = 32,
+        // Named by 073's save-as command; their engine numbers are in no file.
+        RADNormal = 64,
+        igSaveNothing = 65,
+        igSaveToNative = 66,
+        igSaveToAutocadR14 = 67,
+        igSaveToAutocadR15 = 68,
+        igSaveToAutocadR16 = 69,
+        igSaveToPDF = 70,
+        igSaveAsSymbol = 71,
     }
 
     /// <summary>
@@ -602,6 +661,8 @@ namespace Valnovex.RAD2D
         igFrameCrops = 1,
         igFrameChangesSize = 2,
         igObjectScaled = 3,
+        // Named by 073's save-as command; its engine number is in no file.
+        igSizeToExternalFileExtents = 4,
     }
 
     /// <summary>
@@ -684,8 +745,10 @@ namespace Valnovex.RAD2D
         igDesignStyleUnits = 12,
         igViewStyleUnits = 13,
         igDrawingStyleUnits = 14,
+        // Named by 073's save-as command; its engine number is in no file.
+        igPhotographicStyleWorkingUnits = 15,
         // A name the code uses that the members above don't name; it has a value of its own.
-        V_DocumentUnits = 15,
+        V_DocumentUnits = 16,
     }
 
     /// <summary>

@@ -32,6 +32,7 @@ namespace Valnovex.BELTEVIK
         ISPAttribution Attribution { get; set; }
         int Index { get; set; }
         double SIValue { get; }
+        ISPFormat Format { get; }
     }
 
     [ComImport, Guid("ED2B20E5-7F14-5910-B0FD-00996D0E78D6"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -303,6 +304,7 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("5B46BD81-BBE2-5091-8C12-292C71194562"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPFormat
     {
+        string get_FormatUnit(string Value);
     }
 
     [ComImport, Guid("37E4B2C3-CFC3-51D8-9861-816E0669AF66"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -713,6 +715,7 @@ namespace Valnovex.BELTEVIK
     public enum ISPDatabaseType
     {
         SP_Oracle,
+        SP_SQLServer,
     }
 
     public enum ISPWorkSharePlantType
@@ -739,9 +742,10 @@ namespace Valnovex.BELTEVIK
     {
     }
 
+    /// <summary>From 1: an attribution of none of these kinds (plain text or number) is 0.</summary>
     public enum SPEnumAttributionType
     {
-        SPEnumAttrTypeInput,
+        SPEnumAttrTypeInput = 1,
         spenumattributionEnumeratedAttribution,
         SP3D_UOM,
         SP3D_INDEX,
