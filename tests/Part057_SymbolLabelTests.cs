@@ -40,5 +40,28 @@ namespace Spel.Tests
             Assert.False(addIn.IsInstalled);
             Assert.Null(Shared("g_Application"));
         }
+
+        /// <summary>With the add-in installed and its server started, the label engine finds the
+        /// graphics near a point on the active sheet, as a label being dragged there would.</summary>
+        [Fact]
+        public void TheLabelEngineLocatesTheObjectsNearAPoint()
+        {
+            WrapperApplication api = Rad2dEngineApi.Started;
+            Sheet sheet = Part072_LocateHelperTests.SheetWithThreeElements().ActiveDocument.ActiveSheet;
+            var addIn = new CAddIn();
+            addIn.Install(api, null);
+            CDelegate.CallServerInitialize();
+
+            System.Collections.Generic.List<object> tops, leaves;
+            int found = CSymbolLabel.LocateObjects(5, 0, out tops, out leaves);
+            object top, leaf;
+            CSymbolLabel.LocateBestObject(5, 0, out top, out leaf);
+            addIn.UnInstall(api, null);
+
+            Assert.Equal(2, found);
+            Assert.Equal(new[] { (int)ObjectType.igLine2d, (int)ObjectType.igCircle2d }, leaves.Select(o => (int)((DrawingObjectBase)o).Type));
+            Assert.NotNull(top);
+            Assert.Equal(0, CSymbolLabel.LocateObjects(30, 0, out tops, out leaves));
+        }
     }
 }

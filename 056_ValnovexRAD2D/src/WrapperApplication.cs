@@ -65,6 +65,15 @@ namespace Valnovex.RAD2D
             return equal;
         }
 
+        /// <summary>
+        /// The .NET wrapper of an engine object (add-ins ask it of the application they were given);
+        /// a wrapper passed in is its own.
+        /// </summary>
+        public void GetWrapperFromRADObject(object radObject, out object wrapper)
+        {
+            wrapper = radObject is RADObject ? radObject : InteropUtils.COMToNetWrapper(radObject);
+        }
+
 		#region public properties
 		public Application RADApplication
 		{

@@ -42,9 +42,11 @@ namespace Valnovex.RAD2D.Components
             // init 
             short siCounter = 0;
 
-            // The count starts again at zero for every locate and goes up once for each pair added
-            // to the two target lists, so it tells how many targets this call found.
+            // The count and the two target lists start again for every locate; the count goes up
+            // once for each pair added, so it tells how many targets this call found.
             g_iNumTargets = 0;
+            m_objTopGraphicTargets = new System.Collections.Generic.List<object>();
+            m_objLeafGraphicTargets = new System.Collections.Generic.List<object>();
 
             try
             {

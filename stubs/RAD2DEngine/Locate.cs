@@ -2,7 +2,8 @@
  * Stand-in for the native 2D drawing engine: locating a sheet's elements under a point (within a
  * radius) or by a fence, as the locate helpers (072, 115) ask, through a locate filter of object
  * types (none: every type); and the highlight lists that show what was found. A sheet's elements
- * stand side by side (no groups), so each one found is a leaf of the locate tree.
+ * stand side by side (no groups), so each one found is a leaf of the locate tree, and its parent,
+ * where a locate climbs to the top owner, is its sheet.
  */
 using System;
 using System.Collections;
@@ -79,6 +80,21 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             EngineTextBox text = (EngineTextBox)element;
             return Math.Sqrt(Math.Pow(text.X - x, 2) + Math.Pow(text.Y - y, 2));
         }
+    }
+
+    public partial class EngineLine2d
+    {
+        public object Parent { get { return OnSheet; } }
+    }
+
+    public partial class EngineCircle2d
+    {
+        public object Parent { get { return OnSheet; } }
+    }
+
+    public partial class EngineTextBox
+    {
+        public object Parent { get { return OnSheet; } }
     }
 
     /// <summary>The object types to locate; empty: every type.</summary>

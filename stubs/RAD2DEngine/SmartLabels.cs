@@ -58,6 +58,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
         public ObjectType Type { get { return (ObjectType)SmartLabelClassConstants.igSmartLabel2d; } }
         public string Layer { get; set; } = "Default";
+        public object Parent { get { return OnSheet; } }
         public string get_Key(bool arg0) { return RoadMap; }
         public double Angle { get; set; }
         public LabelComputeType ComputeType { get; set; } = LabelComputeType.igFixed;
