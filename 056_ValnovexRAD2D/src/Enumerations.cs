@@ -209,7 +209,6 @@ namespace Valnovex.RAD2D
         rcxWeldSymbol = 146,
         rcxvalveBody = 147,
         rcxvalveSoftware = 148,
-        // Names 057 uses for kinds the members above don't name; each has a value of its own.
         ALL_OBJECT_TYPES = 149,
         BoundedLine = 150,
         drwObjectTypePlantItemSymbol = 151,
