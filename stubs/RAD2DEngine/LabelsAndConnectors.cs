@@ -1,13 +1,15 @@
 /*
- * Stand-in for the native 2D drawing engine: the smart labels and connectors that a sheet's tagged
- * dependency objects (the smart-label or connector server's CLSID) add, as 109's and 129's wrappers
+ * Stand-in for the native 2D drawing engine: the smart labels, connectors and glue points that a
+ * sheet's tagged dependency objects (their server's CLSID) add, as 109's, 129's and 112's wrappers
  * and 057's add-in read and write them: a label's origin, angle, connect point, compute type, flags
- * and the elements it watches; a connector's vertices and what each of its ends connects to.
+ * and the elements it watches; a connector's vertices and what each of its ends connects to; the
+ * element a glue point watches and the one glued to it, with its orientation.
  */
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Valnovex.RAD2D.Components.Connector;
+using Valnovex.RAD2D.Components.RadNetGluePnt;
 using Valnovex.RAD2D.Components.SmartLabel;
 using Label = Valnovex.RAD2D.Interop.Components.SmartLabel.SmartLabel;
 
@@ -34,15 +36,16 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             m_sServerClsid = serverClsid;
         }
 
-        private List<EngineObject> Items { get { return OnSheet.Elements.Where(e => IsSmartLabelServer ? e is EngineSmartLabel : IsConnectorServer && e is EngineConnector).ToList(); } }
+        private List<EngineObject> Items { get { return OnSheet.Elements.Where(e => IsSmartLabelServer ? e is EngineSmartLabel : IsConnectorServer ? e is EngineConnector : IsGluePointServer && e is EngineGluePoint).ToList(); } }
         private bool IsSmartLabelServer { get { return new Guid(m_sServerClsid) == new Guid(SmartLabelClassConstants.SmartLabelClass); } }
         private bool IsConnectorServer { get { return new Guid(m_sServerClsid) == new Guid(ConnectorClassConstants.ConnectorClass); } }
+        private bool IsGluePointServer { get { return new Guid(m_sServerClsid) == new Guid(GluePointConstants.GluePointClass); } }
         public object Application { get { return App; } }
         public object Parent { get { return OnSheet; } }
         public int Count { get { return Items.Count; } }
         public object this[object index] { get { return Items[Convert.ToInt32(index) - 1]; } }
 
-        /// <summary>A new object of the server on the sheet: the engine here serves smart labels and connectors.</summary>
+        /// <summary>A new object of the server on the sheet: the engine here serves smart labels, connectors and glue points.</summary>
         public object Add()
         {
             if (IsSmartLabelServer)
@@ -52,6 +55,10 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             if (IsConnectorServer)
             {
                 return OnSheet.Place(new EngineConnector());
+            }
+            if (IsGluePointServer)
+            {
+                return OnSheet.Place(new EngineGluePoint());
             }
             throw Unused();
         }
@@ -202,5 +209,40 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public double get_EndAngle(ConnectorEndConstant WhichEnd) { throw Unused(); }
         public void set_DiagonalMoveBehavior(ConnectorEndConstant WhichEnd, ConnectorMoveConstant Value) { throw Unused(); }
         public void set_EndAngle(ConnectorEndConstant WhichEnd, double Value) { throw Unused(); }
+    }
+
+    /// <summary>A glue point: the element it watches and the one glued to it.</summary>
+    public class EngineGluePoint : EngineObject, Valnovex.RAD2D.Interop.Components.GluePoint.GluePoint
+    {
+        private object m_oWatchObject;
+
+        public ObjectType Type { get { return (ObjectType)GluePointConstants.igGluePoint2d; } }
+        public string Layer { get; set; } = "Default";
+        public object Parent { get { return OnSheet; } }
+        public string get_Key(bool arg0) { return RoadMap; }
+        public object DepObject { get; set; }
+        public OrientationConstants Orientation { get; set; }
+        public bool DoScale { get; set; }
+
+        public void SetDepObject(object DependentObject, OrientationConstants Relative) { DepObject = DependentObject; Orientation = Relative; }
+        public void ClearDepObject() { DepObject = null; }
+        public void SetWatchObject(object WatchObject) { m_oWatchObject = WatchObject; }
+        public void GetWatchObject(ref object WatchObject, ref object WatchComponent) { WatchObject = m_oWatchObject; WatchComponent = null; }
+        public void ClearWatchObject() { m_oWatchObject = null; }
+
+        public object AttributeSets { get { throw Unused(); } set { throw Unused(); } }
+        public int ComponentMemberKey { get { throw Unused(); } }
+        public void Copy() { throw Unused(); }
+        public void Cut() { throw Unused(); }
+        public double DepAngle { get { throw Unused(); } }
+        public object Document { get { throw Unused(); } set { throw Unused(); } }
+        public void GetDepMirrorState(ref bool Mirror) { throw Unused(); }
+        public void GetDepOrigin(ref double x, ref double y) { throw Unused(); }
+        public int Index { get { throw Unused(); } set { throw Unused(); } }
+        public void MirrorDep(double x1, double y1, double x2, double y2) { throw Unused(); }
+        public void MoveDep(double XFrom, double YFrom, double XTo, double YTo) { throw Unused(); }
+        public void OnReplace(object OldObj, object NewObj1, object NewObj2) { throw Unused(); }
+        public void RotateDep(double Angle) { throw Unused(); }
+        public void WillSnapTo(double XCurr, double YCurr, ref double XNew, ref double YNew) { throw Unused(); }
     }
 }
