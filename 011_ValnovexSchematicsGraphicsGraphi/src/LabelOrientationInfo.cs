@@ -131,8 +131,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 {
                     return false;
                 }
-                return ((geometryBaseEx.Type == Valnovex.RAD2D.GraphicType.radGraphicLineString2d)
-                        || (geometryBaseEx.Type == Valnovex.RAD2D.GraphicType.radGraphicCompositeCurve2d));
+                return ((geometryBaseEx.Type == Valnovex.RAD2D.ObjectType.igLineStringGeometry2d)
+                        || (geometryBaseEx.Type == Valnovex.RAD2D.ObjectType.igComplexString2d));
             }
             finally
             {

@@ -425,7 +425,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     // null), the drop moves on to the next action. When the parameter is replaced,
                     // the same action gets the drop again with its new parameter. When the
                     // parameter is unchanged, the walk stops.
-                    case DragDropEventConstants.igDropDrop:
+                    case DragDropEventConstants.igDrop:
                         DisposeRadHighlighter();
 
                         #region Actual ActionProc of DragDrop
@@ -472,7 +472,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         #endregion //Actual ActionProc of DragDrop
                         break;
 
-                    case DragDropEventConstants.igDropDragOver:
+                    case DragDropEventConstants.igDragOver:
                         // Cleared on every drag-over, so only the target under the current point
                         // stays lit.
                         RadHighlighter.Clear();
@@ -521,7 +521,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         InternalRemoveAbortedActions(); // remove the drop action
                         break;
 
-                    case DragDropEventConstants.igDropDragEnter:
+                    case DragDropEventConstants.igDragEnter:
                         // Stays true for the whole drag. Only the igDropFinished branch sets it
                         // back to false.
                         ApplicationEventsStatus.DragDropActive = true; // set DragDrop flag
@@ -561,7 +561,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         InternalRemoveAbortedActions(); // remove the drop action
                         break;
 
-                    case DragDropEventConstants.igDropDragLeave:
+                    case DragDropEventConstants.igDragLeave:
                         // Leaving the canvas removes the highlight entirely. The next drag-over
                         // recreates the highlighter through the property.
                         DisposeRadHighlighter();
@@ -669,7 +669,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
             try
             {
-                if (vloConstant == ValidateLocatedObjectConstants.igMouseClick)
+                if (vloConstant == ValidateLocatedObjectConstants.igPauseLocate)
                 {
                     // Once a tooltip is shown, further click validations are ignored until a
                     // non-click validation clears the flag.

@@ -214,7 +214,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         private static Valnovex.RAD2D.Application GetRadApplication()
         {
             var cgfApplication = GraphicsSingleton.GetInstance().Application;
-            var app = cgfApplication as RadApplication;
+            var app = cgfApplication as radApplication;
             if (app == null)
             {
                 var msg = new InvalidOperationException("cgfApplication is null");

@@ -248,12 +248,12 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             // A null side is skipped, so that end stays free.
             if (connectioninfo.GraphicSide1 != null)
             {
-                this.SetConnectedObject(connectioninfo.GraphicSide1, connectioninfo.Vertices.First(), ConnectorEndConstant.e_sTART_POINT);
+                this.SetConnectedObject(connectioninfo.GraphicSide1, connectioninfo.Vertices.First(), ConnectorEndConstant.igStart);
             }
 
             if (connectioninfo.GraphicSide2 != null)
             {
-                this.SetConnectedObject(connectioninfo.GraphicSide2, connectioninfo.Vertices.Last(), ConnectorEndConstant.e_sTOP_POINT);
+                this.SetConnectedObject(connectioninfo.GraphicSide2, connectioninfo.Vertices.Last(), ConnectorEndConstant.igEnd);
             }
         }
 
@@ -304,10 +304,10 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             // the end is atan2(-10,0) = -π/2, which becomes 3π/2.
             int lastIndex = connectioninfo.Vertices.Count - 1;
             var startAngle = GetAngle(connectioninfo.Vertices[0], connectioninfo.Vertices[1]);
-            this.RadConnectorEntity.EndAngle[ConnectorEndConstant.e_sTART_POINT] = startAngle;
+            this.RadConnectorEntity.set_EndAngle(ConnectorEndConstant.igStart, startAngle);
 
             var endAngle = GetAngle(connectioninfo.Vertices[lastIndex], connectioninfo.Vertices[lastIndex - 1]);
-            this.RadConnectorEntity.EndAngle[ConnectorEndConstant.e_sTOP_POINT] = endAngle;
+            this.RadConnectorEntity.set_EndAngle(ConnectorEndConstant.igEnd, endAngle);
         }
 
         private static double GetAngle(IVertexPoint start, IVertexPoint end)

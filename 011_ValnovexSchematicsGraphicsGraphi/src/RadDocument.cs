@@ -288,7 +288,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         /// <param name="anObject"></param>
         /// <returns></returns>
         [SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
-        internal override object GetTopOwner(object anObject, bool releaseSentChild = true)
+        internal override dynamic GetTopOwner(object anObject, bool releaseSentChild = true)
         {
             // Returns the ancestor of the given engine object whose parent sits directly under the
             // document, i.e. the top-level drawing object on its sheet. For a leaf inside group G
@@ -307,7 +307,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     Valnovex.RAD2D.RADObject radObject = (anObject as Valnovex.RAD2D.RADObject).Parent as Valnovex.RAD2D.RADObject;
                     RADObject tmpParentRadObj = radObject.Parent as RADObject;
                     ObjectType thisType = tmpParentRadObj.Type;
-                    while (thisType != Valnovex.RAD2D.ObjectType.rdDocument)
+                    while (thisType != Valnovex.RAD2D.ObjectType.igDocument)
                     {
                         anObject = radObject;
 
@@ -1460,17 +1460,17 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     // Converts the tolerance zone from device pixels to model units by mapping (0,
                     // 0) and (z, 0); if they map to x 0.100 and 0.1025, the tolerance is 0.0025.
                     // Without an active window the tolerance stays 0.
-                    sheetWindow.DeviceToModel(0, 0, ref x1, ref y1);
+                    sheetWindow.DeviceToModel(0, 0, out x1, out y1);
 
                     z = radApplication.SmartSketchCursorToleranceZone;
 
-                    sheetWindow.DeviceToModel(z, 0, ref x2, ref y2);
+                    sheetWindow.DeviceToModel(z, 0, out x2, out y2);
 
                     //RAD applies tolerance to the X cordinate of (x,y).  So we remove it.
                     tolerance = x2 - x1;
                 }
 
-                sheet.Locate(x, y, tolerance, locateFilter, ref radLocateTree);
+                sheet.Locate(x, y, tolerance, locateFilter, out radLocateTree);
 
                 radLocateNodes = radLocateTree.LeafNodes;
 

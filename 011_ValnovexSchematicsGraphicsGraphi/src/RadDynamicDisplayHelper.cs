@@ -210,7 +210,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 }
                 catch (Exception e)
                 {
-                    Logger.Log(e, MessageType.LogSiteEnum.UI);
+                    Logger.Log(e);
                     throw;
                 }
             }
@@ -248,7 +248,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }
@@ -288,7 +288,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }
@@ -318,7 +318,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }
@@ -342,8 +342,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             _connector.Visible = false;
 
             // Make both ends horizontal stretchable.
-            _connector.set_HorizontalVertical(ConnectorEndConstant.momConnectorEndConst_Begin, true);
-            _connector.set_HorizontalVertical(ConnectorEndConstant.momConnectorEndConst_End, true);
+            _connector.set_HorizontalVertical(ConnectorEndConstant.igStart, true);
+            _connector.set_HorizontalVertical(ConnectorEndConstant.igEnd, true);
 
             // Sets the starting vertices right away so that the first StretchTo has a start point
             // to route from.
@@ -372,7 +372,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             // Flat coordinate layout: x and y of the begin point, then x and y of the end point.
             double[] vertices = { pointX, pointY, pointX, pointY };
 
-            ConnectorVertexStatusConstant[] status = { ConnectorVertexStatusConstant.momConnectorVertexStatusConst_FixBegin, ConnectorVertexStatusConstant.momConnectorVertexStatusConst_FixEnd };
+            ConnectorVertexStatusConstant[] status = { ConnectorVertexStatusConstant.igFixed, ConnectorVertexStatusConstant.igFixed };
 
 
             Object radVertecies = vertices;
@@ -476,7 +476,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
             double[] vertices = { tempBeginX, tempBeginY, tempEndX, tempEndY };
 
-            ConnectorVertexStatusConstant[] statuses = { ConnectorVertexStatusConstant.momConnectorVertexStatusConst_FixBegin, ConnectorVertexStatusConstant.momConnectorVertexStatusConst_FixEnd };
+            ConnectorVertexStatusConstant[] statuses = { ConnectorVertexStatusConstant.igFixed, ConnectorVertexStatusConstant.igFixed };
 
             RadConnectorVertexCount = 2;
             RadConnectorVertices = vertices;
@@ -493,7 +493,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         {
             if (graphicToConnectTo == null)
             {
-                _connector.SetDynamicEndPosition(ConnectorEndConstant.momConnectorEndConst_End, SNAP_DISTANCE, x, y);
+                _connector.SetDynamicEndPosition(ConnectorEndConstant.igEnd, SNAP_DISTANCE, x, y);
                 return;
             }
 
@@ -504,7 +504,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 RADObject componentToConnectTo = hoveredGraphic.VisualGraphic;
 
                 _connector.SetDynamicConnectObjectByPosition(
-                    ConnectorEndConstant.momConnectorEndConst_End,
+                    ConnectorEndConstant.igEnd,
                     componentToConnectTo,
                     componentToConnectTo,  // Also use the component for Extended Object.
                     x,
@@ -519,7 +519,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         /// </summary>
         private void KLUDGE_ForceLastVertexAsFixed()
         {
-            ((Int32[])RadConnectorStatuses)[RadConnectorVertexCount - 1] = (int)ConnectorVertexStatusConstant.momConnectorVertexStatusConst_FixEnd;
+            ((Int32[])RadConnectorStatuses)[RadConnectorVertexCount - 1] = (int)ConnectorVertexStatusConstant.igFixed;
         }
 
         /// <summary>
@@ -547,7 +547,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 {
                     X = vertices[vertexIndex],
                     Y = vertices[vertexIndex + 1],
-                    VertexStatus = statuses[vertexPointIndex]
+                    VertexStatus = (VertexStatus)statuses[vertexPointIndex]
                 };
 
                 vertexPoints.Add(vertexPoint);
@@ -667,7 +667,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }
@@ -721,7 +721,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }
@@ -740,7 +740,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }
@@ -816,7 +816,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }
@@ -876,7 +876,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }
@@ -889,7 +889,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }
@@ -913,7 +913,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }
@@ -930,7 +930,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }
@@ -981,7 +981,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }
@@ -1039,7 +1039,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }
@@ -1244,7 +1244,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }
@@ -1316,7 +1316,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }
@@ -1359,7 +1359,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 Symbols2d symbols = sheet.Symbols;
 
                 // The final false is passed to the insertion call as given.
-                Symbol2d symbol = symbols.Add(OLEInsertionTypeConstant.oitAIFileName, fileName, -10, -10, false);
+                Symbol2d symbol = symbols.Add(OLEInsertionTypeConstant.igOLELinked, fileName, -10, -10, false);
 
                 if (symbol == null)
                 {
@@ -1385,7 +1385,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         /// </summary>
         protected static void AddGeometry(Object geometry)
         {
-            AddGeometry(geometry, Color.Red, DynamicsLineWeightConstants.momDynamicsLineWeightConst_Unspecified, DynamicsLineStyleConstants.momDynamicsLineStyleConst_Undefined);
+            AddGeometry(geometry, Color.Red, DynamicsLineWeightConstants.igDynamicsLineWeightThin, DynamicsLineStyleConstants.igDynamicsLineStyleSolid);
         }
 
         /// <summary>
@@ -1465,7 +1465,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 RADObject geometry = CreateTransientGeometry(x, y, geometryType);
                 if (geometry == null)
                 {
-                    Logger.Log(MessageType.INFO, "Transient geometry is not created", MessageType.LogSiteEnum.UI);
+                    Logger.Log(MessageType.INFO, "Transient geometry is not created");
                     return;
                 }
                 _currentSymbolGeometry.Add(geometry);
@@ -1477,7 +1477,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }
@@ -1496,7 +1496,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }
@@ -1528,7 +1528,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }
@@ -1545,7 +1545,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }
@@ -1562,7 +1562,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }
@@ -1574,12 +1574,12 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         {
             try
             {
-                Bitmap indicator = IndicatorManager.GetIndicator(indicatorType);
+                Bitmap indicator = (Bitmap)IndicatorManager.GetIndicator(indicatorType);
                 Add(X, Y, indicator, justification);
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }
@@ -1599,7 +1599,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception e)
             {
-                Logger.Log(e, MessageType.LogSiteEnum.UI);
+                Logger.Log(e);
                 throw;
             }
         }

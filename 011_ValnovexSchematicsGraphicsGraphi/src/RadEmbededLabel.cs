@@ -164,7 +164,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             SmartLabel.CopyWithGraphicWatch = true;
             // Edge-location computing is chosen here. SetConnectionPoint then supplies the point
             // the label is computed against.
-            SmartLabel.ComputeType = LabelComputeType.LabelComputeType_EdgeLocation;
+            SmartLabel.ComputeType = LabelComputeType.igByElement;
         }
 
         /// <summary>
@@ -190,14 +190,14 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 {
                     // A connector contributes its key point.
                     RadConnector.GetKeyPoint(objGraphics, out ptX, out ptY);
-                    SmartLabel.SetConnectPoint(LabelConnectPointType.LabelConnectPointType_Connector, ptX, ptY);
+                    SmartLabel.SetConnectPoint(LabelConnectPointType.igConnectByKeyPoint, ptX, ptY);
                 }
                 else if (graphic.GraphicType == GraphicTypes.Symbol)
                 {
                     // A symbol contributes its origin, so the label anchors where the symbol is
                     // placed.
                     RadSymbol.GetOrigin(objGraphics, out ptX, out ptY);
-                    SmartLabel.SetConnectPoint(LabelConnectPointType.LabelConnectPointType_Symbol, ptX, ptY);
+                    SmartLabel.SetConnectPoint(LabelConnectPointType.igConnectOnElement, ptX, ptY);
                 }
             }
         }

@@ -33,7 +33,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 if (_highlightList == null)
                 {
                     RAD2D.Application radApp = RadServices.GetRadApplication().VisualGraphic;
-                    _highlightList = radApp.AddHighlightList(HighlightTypeConstants.radHighlightSystem);
+                    _highlightList = radApp.AddHighlightList(HighlightTypeConstants.igHighlightStandard);
                 }
                 // Clearing first replaces any earlier highlight. A graphic that is not a Graphic2D
                 // therefore clears the highlight without adding anything.

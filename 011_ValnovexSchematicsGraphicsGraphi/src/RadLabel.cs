@@ -80,7 +80,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         /// <summary>
         /// RAD2D object instance
         /// </summary>
-        public override Object VisualGraphic
+        public override dynamic VisualGraphic
         {
             // Layer unlocking, Delete and GetSymbol all act on this smart label.
             get { return RadEmbededLabel.SmartLabel; }
@@ -421,7 +421,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             // is none.
             foreach (var drawingObject in VisualGraphic.DrawingObjects)
             {
-                if ((ObjectType)drawingObject.Type == ObjectType.Symbol)
+                if ((ObjectType)drawingObject.Type == ObjectType.igSymbol2d)
                 {
                     return (Symbol2d)drawingObject;
                 }

@@ -24,7 +24,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 // error.
                 if (igMouse != null)
                 {
-                    igMouse.MousePointer = (MSComctlLib.MousePointerConstants)mousePointer;
+                    igMouse.MousePointer = (Valnovex.RAD2D.MacroControls.MouseCtrl.MousePointerConstants)mousePointer;
                 }
             }
             catch (Exception ex)

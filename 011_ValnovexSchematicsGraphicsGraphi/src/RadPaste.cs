@@ -329,7 +329,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         /// </summary>
         private void SelectPasted(IGraphics pastedGraphics, IList<DrawingObjectBase> pastedDumbGraphics)
         {
-            SelectSet radSelectSet = null;
+            Valnovex.RAD2D.SelectSet radSelectSet = null;
             List<DrawingObjectBase> entitiesToSelect = null;
             List<DrawingObjectBase> entitiesToRelease = null;
             entitiesToSelect = GetRADTopOwnersToSelect(pastedDumbGraphics, out entitiesToRelease);
@@ -501,7 +501,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         /// <summary>
         /// Returns null when the document is not a GraphicDocument or has no visual document.
         /// </summary>
-        private SelectSet GetRADSelectSet()
+        private Valnovex.RAD2D.SelectSet GetRADSelectSet()
         {
             var document = _document as GraphicDocument;
             Document radDocument = null;

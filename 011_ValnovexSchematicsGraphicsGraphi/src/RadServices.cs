@@ -442,7 +442,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
                         // The start object is only the fallback answer; any enclosing symbol
                         // recorded in the loop replaces it.
-                        if ((ObjectType)((dynamic)visualGraphic).Type == ObjectType.aeSymbol2d)
+                        if ((ObjectType)((dynamic)visualGraphic).Type == ObjectType.igSymbol2d)
                         {
                             rootSymbol = (dynamic)visualGraphic;
                         }
@@ -451,14 +451,14 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
                         // The loop stops when the next parent is the document, so the level
                         // directly below the document is never checked as a symbol.
-                        while (type != ObjectType.aeDocument)
+                        while (type != ObjectType.igDocument)
                         {
                             visualGraphic = parent;
                             parent = parent.Parent;
                             parentNext = parent.Parent;
                             type = parentNext.Type;
 
-                            if ((ObjectType)((dynamic)visualGraphic).Type == ObjectType.aeSymbol2d)
+                            if ((ObjectType)((dynamic)visualGraphic).Type == ObjectType.igSymbol2d)
                             {
                                 lstSymbols.Add((dynamic)visualGraphic);
                             }
@@ -499,9 +499,9 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             RADObject parent = ((dynamic)visualGraphic).Parent;
             var type = parent.Type;
 
-            while (type != ObjectType.aeSymbol2d)
+            while (type != ObjectType.igSymbol2d)
             {
-                if (type == ObjectType.aeDocument)
+                if (type == ObjectType.igDocument)
                 {
                     return null;
                 }
@@ -513,7 +513,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             var child = parent.Parent;
             type = child.Type;
 
-            while (type != ObjectType.aeDocument)
+            while (type != ObjectType.igDocument)
             {
                 if (child is DependencyObject)
                 {
@@ -548,9 +548,9 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             RADObject parentNext = parent.Parent;
             var type = parentNext.Type;
 
-            while (type != ObjectType.aeDocument)
+            while (type != ObjectType.igDocument)
             {
-                if (parent.Type == ObjectType.aeSymbol2d)
+                if (parent.Type == ObjectType.igSymbol2d)
                 {
                     id = GraphicServices.GetName(parent) + "_" + id;
                 }
@@ -653,7 +653,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
             if (attribute == null && attributeSet != null)
             {
-                attribute = attributeSet.Add(attributeName, AttributeTypeConstants.aeString);
+                attribute = attributeSet.Add(attributeName, AttributeTypeConstants.igAttrTypeString);
             }
 
             if (attribute != null)
@@ -885,7 +885,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             else
             {
                 document.CalculateOn();
-                radApplication.RunCommand(CommandConstants.aeViewRefresh);
+                radApplication.RunCommand(CommandConstants.igcmdWindowRefresh);
             }
         }
 
@@ -1001,7 +1001,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
             if (radApp != null)
             {
-                radApp.RunCommand(CommandConstants.aeViewRefresh);
+                radApp.RunCommand(CommandConstants.igcmdWindowRefresh);
             }
         }
 
@@ -1168,7 +1168,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     {
                         // SectionSheets fills lstSheet through the ref argument with the sheets of
                         // this section.
-                        section.SectionSheets(ref lstSheet);
+                        section.SectionSheets(out lstSheet);
 
                         for (int j = 0; j < lstSheet.Count; j++)
                         {
@@ -1385,7 +1385,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
                     switch ((int)item.Type)
                     {
-                        case (int)ObjectType.aeText:
+                        case (int)ObjectType.igTextBox:
                             var txt = item as TextBox;
 
                             if (!string.IsNullOrEmpty(txt.Text) && txt.Text.Contains("xml version"))
@@ -1428,7 +1428,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
                     switch ((int)item.Type)
                     {
-                        case (int)ObjectType.aeText:
+                        case (int)ObjectType.igTextBox:
                             var txt = item as TextBox;
 
                             if (!string.IsNullOrEmpty(txt.Text) && txt.Text.Contains("xml version"))

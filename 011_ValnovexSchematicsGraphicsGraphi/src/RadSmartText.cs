@@ -317,7 +317,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         int posGListEnd = FormatString.IndexOf("</F>", posGListStart) + "</F>".Length;
 
                         FormatString = FormatString.Substring(0, posGListEnd)
-                               + Environment.NewLine
+                               + System.Environment.NewLine
                                + FormatString.Substring(posGListEnd);
 
                     }
@@ -387,7 +387,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 start = tbText.IndexOf(oldValue, start, StringComparison.Ordinal);
                 if (start == -1) { return; }
 
-                edit.SetSelect(start, start + oldValue.Length, TextSelectConstants.recSelectSetStart);
+                edit.SetSelect(start, start + oldValue.Length, TextSelectConstants.igTextSelectRange);
 
                 var isUnderlined = edit.UnderLine;
                 if (isUnderlined)
@@ -417,7 +417,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
                 if (txtRange == null) return;
 
-                txtRange.SetSelect(start, start + length, TextSelectConstants.recSelectSetStart);
+                txtRange.SetSelect(start, start + length, TextSelectConstants.igTextSelectRange);
 
                 if (isUnderline)
                 {

@@ -26,7 +26,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         ///     If the symbol is not bound yet, its top symbol is looked up on the document and bound
         ///     before the visual graphic is returned
         /// </summary>
-        public override object VisualGraphic
+        public override dynamic VisualGraphic
         {
             // Binding is done on the topmost symbol, not on this one, because InternalBind rebinds
             // the whole child tree beneath it.
@@ -45,7 +45,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                             var doc = Document as AbsDocument;
                             if (doc != null)
                             {
-                                DrawingObjectBase newMap = doc.FindGraphicOnDocument(group);
+                                DrawingObjectBase newMap = doc.FindGraphicOnDocument(group) as DrawingObjectBase;
                                 // The top symbol is bound only when it is a RadSymbol and the
                                 // document found a matching graphic; otherwise the base getter
                                 // returns whatever is already stored.
@@ -206,7 +206,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             int childCount = drawingObjs.Count > 0 ? drawingObjs.Count : 1;
             object childs = new GeometryServices[childCount];
             int childCnt = 0;
-            symbol2d.GetGeometryServiceObjects(ref childCnt, ref childs);
+            symbol2d.GetGeometryServiceObjects(out childCnt, out childs);
 
             return childs as IList<RADObject>;
         }
@@ -324,11 +324,11 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
                         // The symbol is added as a dragged symbol at the given sheet coordinates,
                         // and the new Symbol2d is returned directly.
-                        return symbols2d.Add(InsertionType: OLEInsertionTypeConstant.mosDraggedSymbol,
-                                             SymbolName: symbolDefinitionFileName,
-                                             X: xCoord,
-                                             Y: yCoord,
-                                             fOverrideActiveLevel: isTemplate);
+                        return symbols2d.Add(OLEInsertionTypeConstant.igOLELinked,
+                                             symbolDefinitionFileName,
+                                             xCoord,
+                                             yCoord,
+                                             isTemplate);
                     }
                 }
                 catch (Exception ex)

@@ -76,7 +76,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 }
                 catch(Exception ex)
                 {
-                    Logger.Log(ex, Valnovex.SP3D.Graphics.Common.Events.LogMessageType.Exception);
+                    Logger.Log(ex, MessageType.EXCEPTION);
                     return false;
                 }
 
@@ -101,7 +101,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     Symbol2d symbol2d = null;
                     try
                     {
-                        customDocProps.OpenDocument(Filename, AccessConstant.igDocPropsFileRead);
+                        customDocProps.OpenDocument(Filename, AccessConstant.igReadOnly);
                         if (customDocProps.Count == 0) { return true; }
                         var itemType = customDocProps[ITEM_TYPE];
                         if(itemType == null) {return true;}
@@ -134,7 +134,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     }
                     catch(Exception ex)
                     {
-                        Logger.Log(ex, Valnovex.SP3D.Graphics.Common.Events.LogMessageType.Exception);
+                        Logger.Log(ex, MessageType.EXCEPTION);
                         return true;
                     }
                     finally
@@ -199,7 +199,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 CustomDocProp labeledItemType = null;
                 try
                 {
-                    customDocProps.OpenDocument(Filename, AccessConstant.igDocPropsFileRead);
+                    customDocProps.OpenDocument(Filename, AccessConstant.igReadOnly);
                     itemType = customDocProps[ITEM_TYPE];
                     representationClassProperty = customDocProps[REPRESENTATION_CLASS];
                     labeledItemType = customDocProps[LABELED_ITEM_TYPE];
@@ -221,7 +221,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 }
                 catch (Exception ex)
                 {
-                    Logger.Log(ex, LogMessageType.Exception);
+                    Logger.Log(ex, MessageType.EXCEPTION);
                     throw new SymbolNotValidException(ex.Message);
                 }
                 finally
@@ -485,7 +485,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 }
                 catch (NullReferenceException ex)
                 {
-                    Logger.Log(ex, LogMessageType.Exception);
+                    Logger.Log(ex, MessageType.EXCEPTION);
                     value = defaultValue;
                 }
             }
@@ -679,7 +679,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 }
                 catch (Exception ex)
                 {
-                    Logger.Log(ex, Valnovex.SP3D.Graphics.Common.Events.LogMessageType.Exception);
+                    Logger.Log(ex, MessageType.EXCEPTION);
                     throw;
                 }
 
@@ -714,7 +714,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception ex)
             {
-                Logger.Log(ex, Valnovex.SP3D.Graphics.Common.Events.LogMessageType.Exception);
+                Logger.Log(ex, MessageType.EXCEPTION);
                 throw;
             }
         }
@@ -736,7 +736,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (Exception ex)
             {
-                Logger.Log(ex, LogMessageType.Exception);
+                Logger.Log(ex, MessageType.EXCEPTION);
                 throw;
             }
         }

@@ -407,7 +407,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             {
                 // Whatever the factory returns for the type, including null, is passed back
                 // unchanged.
-                IGraphic2D Graphic2D = this.GraphicFactory.CreateGraphic(Graphic2DType);
+                IGraphic2D Graphic2D = GraphicFactory.CreateGraphic(Graphic2DType);
 
                 if (Graphic2D != null)
                 {
@@ -472,7 +472,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 if (doc != null)
                 {
                     RADObject radObject = (anObject as RADObject).Parent as RADObject;
-                    while ((radObject.Parent as RADObject).Type != ObjectType.rdDocument)
+                    while ((radObject.Parent as RADObject).Type != ObjectType.igDocument)
                     {
                         anObject = radObject;
                         radObject = radObject.Parent as RADObject;

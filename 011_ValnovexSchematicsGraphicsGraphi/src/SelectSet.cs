@@ -232,7 +232,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 // Selected text nodes bring in every associated graphic that has one of them as a
                 // direct child.
                 totalEntityList.AddRange(GetAssociatedParentOf(Graphic2DType.TextNode));
-                foreach (var entity in totalEntityList)
+                foreach (IGraphic entity in totalEntityList)
                 {
                     var appItem = entity.ApplicationItem;
                     // SPID is read without a null check, so every graphic gathered above must
@@ -746,7 +746,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             else if (gidCount == 1)
             {
                 // Exactly one graphic has this GID, so a direct lookup is used.
-                graphic2D = doc.FindGraphicByGid(itemName);
+                graphic2D = doc.FindGraphicByGid(itemName, true);
                 if (graphic2D == null)
                 {
                     return;
@@ -755,7 +755,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             else
             {
                 // Several graphics share the GID, so the nested lookup chooses the one to flag.
-                graphic2D = doc.FindGraphicByNestedGid(itemName);
+                graphic2D = doc.FindGraphicByNestedGid(itemName, true);
             }
 
             if (graphic2D != null)
