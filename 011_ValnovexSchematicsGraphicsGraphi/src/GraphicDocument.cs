@@ -977,7 +977,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         /// Looks only at AbsSymbol entries and returns the first match in cache order. With the
         /// flag set, entries marked for deletion are skipped.
         /// </summary>
-        internal Graphic2D FindGraphicByNestedGid(string nestedGid, bool CheckMarkAsDeleteFlag)
+        internal Graphic2D FindGraphicByNestedGid(string nestedGid, bool CheckMarkAsDeleteFlag = false)
         {
             if (CheckMarkAsDeleteFlag)
             {
@@ -1022,7 +1022,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         /// Matching is ordinal and case-sensitive; a null or empty name never matches. With the
         /// flag set, graphics marked for deletion are skipped.
         /// </summary>
-        internal Graphic2D FindGraphicByGid (string graphicName, bool CheckMarkAsDeleteFlag)
+        internal Graphic2D FindGraphicByGid (string graphicName, bool CheckMarkAsDeleteFlag = false)
         {
             if (CheckMarkAsDeleteFlag)
             {
