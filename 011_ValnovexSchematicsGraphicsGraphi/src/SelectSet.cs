@@ -746,7 +746,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             else if (gidCount == 1)
             {
                 // Exactly one graphic has this GID, so a direct lookup is used.
-                graphic2D = doc.FindGraphicByGid(itemName, true);
+                graphic2D = doc.FindGraphicByGid(itemName);
                 if (graphic2D == null)
                 {
                     return;
@@ -755,7 +755,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             else
             {
                 // Several graphics share the GID, so the nested lookup chooses the one to flag.
-                graphic2D = doc.FindGraphicByNestedGid(itemName, true);
+                graphic2D = doc.FindGraphicByNestedGid(itemName);
             }
 
             if (graphic2D != null)
