@@ -29,7 +29,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool DisplayRecentFiles { get { throw Unused(); } set { throw Unused(); } }
         public int DisplayRecentFilesCount { get { throw Unused(); } set { throw Unused(); } }
         public bool DisplaySymbolFilesInRecentFiles { get { throw Unused(); } set { throw Unused(); } }
-        public string Environment { get { throw Unused(); } set { throw Unused(); } }
         public Environments Environments { get { throw Unused(); } }
         public FilePropertiesTabConstants FilePropertiesDialogTabs { get { throw Unused(); } set { throw Unused(); } }
         public string FLocACADReferences { get { throw Unused(); } set { throw Unused(); } }
@@ -190,7 +189,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void PrintOut(object DeviceName, object NumCopies, object Orientation, object PaperSize, object OutputType, object OutputFileName) { throw Unused(); }
         public void PurgeSupportOnlyList() { throw Unused(); }
         public void RefreshTaggedText() { throw Unused(); }
-        public void SaveAsEx(string name, SaveAsFilterType versionType) { throw Unused(); }
         public void SaveAsPDF(string strPdfPath, bool blnBookMarks, PDFResolutionConstants PDFResolutionConst, PDFColorModeConstants PDFColorModeConst, PDFJpegCompressionConstants PDFJpegCompressionConst, int intSheetArraySize, string[] strSheetNames) { throw Unused(); }
         public void SaveCopyAs(string Name, object OldApp, RadPlatformConstants OldAppRadPlatformVer) { throw Unused(); }
         public void Update() { throw Unused(); }
