@@ -1,6 +1,5 @@
 /*
- * Declares the shared types used around item building. These are a generic delegate that reads one
- * property value from an object, a relation class with its list type, the implementor kinds, and
+ * Declares the shared types used around item building. These are a relation class with its list type, the implementor kinds, and
  * the interface that implementors follow. BuildItemMode is the switch ItemsRepository reads:
  * Partial limits a query's layout to SP_ID and ItemTypeName, apart from two item types, while Full
  * adds no layout. SimpleItemInfoImplementor gets all behaviour from ItemInfoImplementor and only
@@ -14,14 +13,7 @@ using Pelrenor.Items.MainItem.ItemsRelations;
 using Valnovex.BELTEVIK;
 namespace Pelrenor.Items.MainItem
 {
-    /// <summary>
-    /// Represents a delegate to forn-fill properties of a IRRelation object with values
-    /// </summary>
-    /// <typeparam name="TObject">TObject</typeparam>
-    /// <typeparam name="TProperty">TProperty</typeparam>
-    /// <param name="value">value</param>
-    /// <returns>TProperty</returns>
-    public delegate TProperty GetPropertyValue<TObject, TProperty>(TObject value);
+    // GetPropertyValue<,> is declared once, in OnDemandDictionary.cs beside its user.
 
     /// <summary>
     /// Represents a class for handling a relation between main and related objects

@@ -32,6 +32,10 @@ namespace WelleLia
     public interface SPDataPile : _SPDataPile, Valnovex.BELTEVIK.ISPDataPile
     {
         object m_SPConnections { get; }
+        Entities Entities { get; }
+        RDBRelations RDBRelations { get; }
+        CorrelAtts CorrelAtts { get; }
+        RDBAttributes gRDBAttributes { get; }
     }
 
     [ComImport, Guid("E73D8229-99DF-52BC-A36F-F01185C4C845"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual)]
@@ -267,6 +271,7 @@ namespace WelleLia
     [ComImport, Guid("3A619E70-58DE-5B6F-A8BC-6609B5020869")]
     public interface RDBRelations
     {
+        System.Collections.IEnumerator GetEnumerator();
     }
 
     [ComImport, Guid("082D3E7F-E088-5F75-A190-5EFF3FE680D4")]
@@ -277,16 +282,19 @@ namespace WelleLia
     [ComImport, Guid("C53EF140-2F45-5202-8FF6-86FE82599597")]
     public interface Entities
     {
+        System.Collections.IEnumerator GetEnumerator();
     }
 
     [ComImport, Guid("D25393E4-F85C-5A87-A8AA-6E69A17A0409")]
     public interface CorrelAtts
     {
+        System.Collections.IEnumerator GetEnumerator();
     }
 
     [ComImport, Guid("F1A761FE-A205-5B8E-9F36-E6B23D6DAE84")]
     public interface RDBAttributes
     {
+        System.Collections.IEnumerator GetEnumerator();
     }
 
     [ComImport, Guid("791CDD40-2F9D-51A4-BB45-A4C48226EF4A")]
@@ -309,4 +317,30 @@ namespace WelleLia
     {
     }
 
+
+    /// <summary>A table of the plant's database (name T_ and the item type).</summary>
+    public interface Entity
+    {
+        string Name { get; }
+        int EntityNumber { get; }
+    }
+
+    /// <summary>A relation of two entities: the correlated attributes it joins on, its type (e.g. SUBCLASS).</summary>
+    public interface RDBRelation
+    {
+        int relnumber { get; }
+        int SourceEntity { get; }
+        int DestEntity { get; }
+        int SourceCoratt { get; }
+        int DestCoratt { get; }
+        string RelationType { get; }
+        bool OneToOne { get; }
+    }
+
+    /// <summary>An attribute that relations correlate on, by its attribute number.</summary>
+    public interface CorrelAtt
+    {
+        int CorrelatingAtt { get; }
+        int AttributeNumber { get; }
+    }
 }

@@ -1181,6 +1181,10 @@ public class SPDataPileClass : _SPDataPile, SPDataPile, ISPDataPile, ISPCollect,
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     extern void Valnovex.BELTEVIK.ISPBufferedData.Dispose();
     extern object SPDataPile.m_SPConnections { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern Entities SPDataPile.Entities { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern RDBRelations SPDataPile.RDBRelations { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern CorrelAtts SPDataPile.CorrelAtts { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    extern RDBAttributes SPDataPile.gRDBAttributes { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     extern Valnovex.BELTEVIK.ISPItem Valnovex.BELTEVIK.ISPDataPile.ActiveProject { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     extern string Valnovex.BELTEVIK.ISPDataPile.ApplicationName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     extern string Valnovex.BELTEVIK.ISPDataPile.CodelistVersion { [MethodImpl(MethodImplOptions.InternalCall)] get; }

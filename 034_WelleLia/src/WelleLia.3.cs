@@ -289,6 +289,7 @@ namespace WelleLia
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void Valnovex.BELTEVIK.ISPTPAttributeNET.Dispose();
+        extern object Valnovex.BELTEVIK.ISPTPAttributeNET.Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
     }
     
     /// <summary>

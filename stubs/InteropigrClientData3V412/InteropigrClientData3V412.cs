@@ -30,4 +30,11 @@ namespace InteropigrClientData3V412
     public interface _SPAttributeSetup
     {
     }
+
+    /// <summary>An attribute of the data dictionary: its number and name.</summary>
+    public interface RDBAttribute
+    {
+        int ID { get; }
+        string AttName { get; }
+    }
 }

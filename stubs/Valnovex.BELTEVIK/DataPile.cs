@@ -124,6 +124,10 @@ namespace Valnovex.BELTEVIK.StandIn
         public ISPTPViews ISPTPViews => new PlantViews();
         public ISPItemRelationships Relationships => new PlantRelationships();
         public ISPItemTypes ISPItemTypes => new PlantItemTypes();
+        public WelleLia.Entities Entities => throw new NotSupportedException();
+        public WelleLia.RDBRelations RDBRelations => throw new NotSupportedException();
+        public WelleLia.CorrelAtts CorrelAtts => throw new NotSupportedException();
+        public WelleLia.RDBAttributes gRDBAttributes => throw new NotSupportedException();
 
         /// <summary>Opens the project named: 0 when it is the open plant, 1 with LastErrorMessage otherwise.</summary>
         public int OpenConnection(string sProjectNo, int lLocaleId, ref string sApplicationName, ref bool bEditMetaData, ref string sFormatFileName)

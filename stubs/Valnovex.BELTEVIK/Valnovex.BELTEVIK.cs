@@ -93,6 +93,10 @@ namespace Valnovex.BELTEVIK
         void Dispose();
     }
 
+    public interface ISPCriterionNET
+    {
+    }
+
     [ComImport, Guid("D9F64B42-C4CD-5A3C-A23B-5E15A98DE18A"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPCriterion
     {
@@ -558,6 +562,7 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("7EB08B02-ACDB-533C-814C-A5B6BA69903C"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPTPAttributeNET
     {
+        object Name { get; set; }
         int Index { get;set;}
         int AttributeID { get;set;}
         void Dispose();
@@ -645,6 +650,7 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("67A5628F-BDB6-5396-BF8F-63A9C690DF38"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPTPView
     {
+        string Name { get; }
         ISPAttributions Attribution { get; }
     }
 
