@@ -79,7 +79,7 @@ namespace Spel.Tests
             Run(save);
 
             Assert.IsType<SaveTaskException>(reported);
-            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM Task"));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM Task WHERE SP_SourceUID = 'UID-X'"));
             Assert.False(Factory.GetAppMgr().TransactionInProgress);
         }
 

@@ -113,3 +113,10 @@ ALTER TABLE Motor ADD COLUMN SP_SameAsUID9 TEXT;
 UPDATE Motor SET SP_SameAsUID = 'ETAP-M101', SP_SameAsUID3 = 'PID-M101' WHERE SP_ID = 'M0001';
 INSERT INTO Task (SP_ID, SP_TaskName, SP_TaskStatus, SP_TaskType, SP_SourceItemTag, SP_DestinationSPID) VALUES ('TK001', 'M-101 update', 1, 3, 'M-101', 'M0001');
 INSERT INTO TaskItemProperty (SP_ID, SP_TaskID, SP_PropertyName, SP_OldValue, SP_NewValue) VALUES ('TP001', 'TK001', 'SP_SameAsUID', 'ETAP-M101', NULL);
+-- Power distribution boards with their buses and cells (037's typical circuits are placed in them).
+CREATE TABLE PowerDistributionBoard (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, ItemTypeName TEXT DEFAULT 'PowerDistributionBoard');
+INSERT INTO PowerDistributionBoard (SP_ID, ItemTag) VALUES ('PDB01', 'MCC-1');
+ALTER TABLE Bus ADD COLUMN SP_PowerDistributionBoardID TEXT;
+UPDATE Bus SET SP_PowerDistributionBoardID = 'PDB01' WHERE SP_ID = 'B0001';
+CREATE TABLE Cell (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, ItemTypeName TEXT DEFAULT 'Cell', SP_BusID TEXT, CellFunction INTEGER);
+INSERT INTO Cell (SP_ID, ItemTag, SP_BusID, CellFunction) VALUES ('CL001', 'MCC-1-A1', 'B0001', 1);
