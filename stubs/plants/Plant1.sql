@@ -44,6 +44,12 @@ INSERT INTO Revision VALUES ('R0002', 'D0001', 2, 'B');
 CREATE TABLE Representation (SP_ID TEXT PRIMARY KEY, SP_DocumentID TEXT, SP_PlantItemID TEXT, SP_RepresentationClass INTEGER, SP_DirtyCount INTEGER DEFAULT 0);
 INSERT INTO Representation VALUES ('P0001', 'D0001', 'T0001', 329, 0);
 INSERT INTO Representation VALUES ('P0002', 'D0002', 'M0001', 10, 1);
+-- Plant options (OptionSettings codes): the ETAP project this plant retrieves from, the folder of
+-- earlier retrieves' files and the attribute map file (relative to the folder SpelHost runs in).
+CREATE TABLE PlantSettings (Code INTEGER PRIMARY KEY, Value TEXT);
+INSERT INTO PlantSettings VALUES (1573, '/tmp/Plant1Etap');
+INSERT INTO PlantSettings VALUES (1574, 'Plant1');
+INSERT INTO PlantSettings VALUES (1575, '001_ValnovexSpelEtap/src/ETAP_AttributesMapping.xml');
 -- Typical CBD drawings (view RefCBDDrawing), each file in its SP_DocStorage BLOB.
 CREATE TABLE RefCBDDrawing (SP_ID TEXT PRIMARY KEY, Name TEXT, ItemTypeName TEXT DEFAULT 'RefCBDDrawing', SP_DocStorage BLOB);
 INSERT INTO RefCBDDrawing (SP_ID, Name, SP_DocStorage) VALUES ('CBD01', 'Motor starter', X'53504531');
@@ -120,3 +126,5 @@ ALTER TABLE Bus ADD COLUMN SP_PowerDistributionBoardID TEXT;
 UPDATE Bus SET SP_PowerDistributionBoardID = 'PDB01' WHERE SP_ID = 'B0001';
 CREATE TABLE Cell (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, ItemTypeName TEXT DEFAULT 'Cell', SP_BusID TEXT, CellFunction INTEGER);
 INSERT INTO Cell (SP_ID, ItemTag, SP_BusID, CellFunction) VALUES ('CL001', 'MCC-1-A1', 'B0001', 1);
+CREATE TABLE ItemTypeSymbol (ItemTypeName TEXT, DocumentType TEXT, SymbolPath TEXT, Style TEXT, Color INTEGER, Width REAL, LinearPattern TEXT);
+INSERT INTO ItemTypeSymbol VALUES ('Motor', 'ispCmptDocument_SLD', 'Symbols\Motor.sym', 'Normal', 255, 0.35, 'Solid');
