@@ -130,5 +130,11 @@ namespace Pelrenor.Items.MainItem
         /// All attributes
         /// </summary>
         Full,
+        // The names 065 uses: its exporter's item (full), a model item by SP_ID, the full item,
+        // and an item read only to follow its relations.
+        MainItem = Full,
+        ModelItem = Partial,
+        All = Full,
+        OnlyRelations = Partial,
     }
 }

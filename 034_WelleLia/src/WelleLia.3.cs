@@ -376,6 +376,7 @@ namespace WelleLia
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern IEnumerator Valnovex.BELTEVIK.ISPTPAttributes.GetEnumerator();
 
+        extern Valnovex.BELTEVIK.ISPTPAttribute Valnovex.BELTEVIK.ISPTPAttributes.this[[In(), MarshalAs(UnmanagedType.Struct)] object vntIndexKey] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern bool Valnovex.BELTEVIK.ISPTPAttributes.Add([In(), Out(), MarshalAs(UnmanagedType.Interface)] ref Valnovex.BELTEVIK.ISPTPAttribute rSPTPAttribute);
 

@@ -21,6 +21,7 @@ using Pelrenor.Items.MainItem.PlantNavigation;
 
 using WelleLia;
 using SpelUtilities;
+using General = Pelrenor.Items.MainItem.General;
 
 using SpelPackages.Import;
 

@@ -16,6 +16,7 @@ using WelleLia;
 using SpelPackages.Import;
 using Pelrenor.Items.MainItem;
 using SpelUtilities;
+using General = Pelrenor.Items.MainItem.General;
 using Valnovex.Spel.ProgressBar;
 
 
@@ -584,6 +585,8 @@ namespace SpelPackages
     public enum ProcessCriteria : short
     {
         Insert = 1,
+        // The name the importer checks.
+        InsertOperation = Insert,
         Update = 2,
         Delete = 4,
     }

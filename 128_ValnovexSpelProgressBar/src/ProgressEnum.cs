@@ -46,6 +46,9 @@ namespace Valnovex.Spel.ProgressBar
         Finished = 2,
         Canceled = 3,
         // The name 111 checks for a stop the user asked for.
-        Stopping = Canceled
+        Stopping = Canceled,
+        // The names 065 checks for the same stop.
+        OperationCanceled = Canceled,
+        UserCanceled = Canceled
     }
 }

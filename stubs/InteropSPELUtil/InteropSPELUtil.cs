@@ -1,5 +1,6 @@
 /*
- * Stand-in for the host's SPELUtil type library (InteropSPELUtil): BuildNavigateXML builds the XML
+ * Stand-in for the host's SPELUtil type library (InteropSPELUtil): ErrorLog (at the end) logs an
+ * error through the error log component; BuildNavigateXML builds the XML
  * text of a navigation query, which the data layer reads to find items. The document it keeps:
  *   <Navigation ItemType="T" ReadOnly="False" UseReadOnlyItems="False">
  *     <Filter>                      filter items and compound filters, nested by parent name
@@ -144,6 +145,30 @@ namespace InteropSPELUtil
         private XmlElement Add(XmlElement parent, string name)
         {
             return (XmlElement)parent.AppendChild(m_doc.CreateElement(name));
+        }
+    }
+}
+
+namespace InteropSPELUtil
+{
+    /// <summary>
+    /// The host's error log (SPELUtil's ErrorLog coclass): SPELLogError hands the message to the
+    /// error log component's stand-in, which appends it to its log file.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("6F1C2A57-93B4-4E0D-A8C2-5D7E1B3F9A64"), System.Runtime.InteropServices.CoClass(typeof(ErrorLogClass))]
+    public interface ErrorLog
+    {
+        void SPELLogError(string strMessage);
+    }
+
+    public class ErrorLogClass : ErrorLog
+    {
+        public void SPELLogError(string strMessage)
+        {
+            string noText = "";
+            int noNumber = 0;
+            bool handled = false;
+            new InteropigrErrorLog412.ErrorLogClass().LogError("SPELUtil", strMessage, ref noText, ref noNumber, ref noNumber, ref noText, ref noNumber, ref noNumber, ref handled);
         }
     }
 }

@@ -116,6 +116,10 @@ namespace Valnovex.BELTEVIK.StandIn
 
         public IEnumerator GetEnumerator() => m_attributes.GetEnumerator();
 
+        /// <summary>The attribute at the position (from 1) or of the name given.</summary>
+        public ISPTPAttribute this[object vntIndexKey] =>
+            vntIndexKey is string name ? m_attributes.Find(a => Convert.ToString(a.Name) == name) : m_attributes[Convert.ToInt32(vntIndexKey) - 1];
+
         public bool Add(ref ISPTPAttribute rSPTPAttribute)
         {
             m_attributes.Add(rSPTPAttribute);
@@ -201,9 +205,9 @@ namespace Valnovex.BELTEVIK.StandIn
     }
 
     /// <summary>One criterion: SourceAttributeName Operator value.</summary>
-    public class PlantCriterion : ISPCriterion
+    public class PlantCriterion : ISPCriterion, ISPCriterionNET
     {
-        private readonly string m_value;
+        private string m_value;
 
         public PlantCriterion() { }
 
@@ -227,6 +231,7 @@ namespace Valnovex.BELTEVIK.StandIn
 
         public string get_ValueAttribute() => m_value;
         public string get_ValueDisplayString() => m_value;
+        public void let_ValueAttribute(string p_Value) => m_value = p_Value;
         public void let_Conjunctive(object p_Value) => Conjunctive = p_Value;
         public double SIValue => throw new NotSupportedException();
     }

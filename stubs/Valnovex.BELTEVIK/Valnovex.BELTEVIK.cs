@@ -75,6 +75,8 @@ namespace Valnovex.BELTEVIK
     {
         int CopyFileToBLOB([MarshalAs(UnmanagedType.BStr)] [In()] ref string strFileName, [MarshalAs(UnmanagedType.Interface)] [In()] ref ISPItem objISPItem, [MarshalAs(UnmanagedType.BStr)] [In()] ref string strBLOBName);
         int CopyFileToBLOBAndDeleteFile([MarshalAs(UnmanagedType.BStr)] [In()] ref string strFileName, [MarshalAs(UnmanagedType.Interface)] [In()] ref ISPItem objISPItem, [MarshalAs(UnmanagedType.BStr)] [In()] ref string strBLOBName);
+        int Add(ref ISPItem objISPItem, ref string strErrorMessage);
+        int Flush(ref string strErrorMessage, ref bool bCommitDBTransaction);
         void Dispose();
     }
 
@@ -96,6 +98,7 @@ namespace Valnovex.BELTEVIK
 
     public interface ISPCriterionNET
     {
+        void let_ValueAttribute(string p_Value);
     }
 
     [ComImport, Guid("D9F64B42-C4CD-5A3C-A23B-5E15A98DE18A"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -573,6 +576,7 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("7C034EAE-BD58-5EF3-870B-F9D5C76F5142"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPTPAttributes
     {
+        ISPTPAttribute this[object vntIndexKey] { get; }
         IEnumerator GetEnumerator();
         bool Add(ref ISPTPAttribute rSPTPAttribute);
     }

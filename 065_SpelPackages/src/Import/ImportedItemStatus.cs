@@ -10,6 +10,8 @@ namespace SpelPackages.Import
     public enum ImportedItemStatus: short
     {
         NotImported = 0,
+        // The name the importer checks before it inserts an item.
+        Initial = NotImported,
         Imported    = 1,
     }
 }
