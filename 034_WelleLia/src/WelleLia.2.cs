@@ -354,6 +354,11 @@ namespace WelleLia
     [ClassInterface(ClassInterfaceType.None)]
     public class SPItemRelationshipClass : _SPItemRelationship, SPItemRelationship, Valnovex.BELTEVIK.ISPItemRelationship
     {
+        extern string Valnovex.BELTEVIK.ISPItemRelationship.Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern string Valnovex.BELTEVIK.ISPItemRelationship.LeftItemTypeName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern string Valnovex.BELTEVIK.ISPItemRelationship.RightItemTypeName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern Valnovex.BELTEVIK.ISPItemRelationshipMultiplicity Valnovex.BELTEVIK.ISPItemRelationship.Multiplicity { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [SpecialName]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void set_Multiplicity([In] Valnovex.BELTEVIK.ISPItemRelationshipMultiplicity __MIDL__ISPItemRelationship0001);

@@ -123,7 +123,7 @@ namespace Valnovex.Spel.RDESync
             // Exporter must exist before LocalizeWindow, because every caption is read from its
             // resource table.
             InitializeComponent();
-            m_exporter = new Exporter(RDESync.ConnectionId);
+            m_exporter = new SyncBO.Exporter(RDESync.ConnectionId);
             m_reporter = new ReportEngine();
             LocalizeWindow();
 
@@ -220,7 +220,7 @@ namespace Valnovex.Spel.RDESync
                 EnableControls(false);
                 // The previous Exporter and its grid rows are replaced by one that reads the
                 // chosen package.
-                m_exporter = new Exporter(SessionPath, true);
+                m_exporter = new SyncBO.Exporter(SessionPath, true);
                 SessionPath = dlg.FileName;
                 m_bSessionChanged = false;
                 // Setting IsChecked in code does not raise Click, so OnSelectAllRefClickImp does
@@ -354,7 +354,7 @@ namespace Valnovex.Spel.RDESync
                 // can still be read.
                 if (ReferenceEquals(m_exporter, null))
                 {
-                    m_exporter = new Exporter(SessionPath, true);
+                    m_exporter = new SyncBO.Exporter(SessionPath, true);
                 }
                 outDoc = m_exporter.GetPackageXml();
                 var selectedItemsPackage = (XmlElement)outDoc.SelectSingleNode("//SelectedItems");
@@ -1037,7 +1037,7 @@ namespace Valnovex.Spel.RDESync
         /// </summary>
         private void OnLogBtnClickImp(object sender, RoutedEventArgs e)
         {
-            string strLogFilePath = General.GetLogFilePath(Constants.IMPORT_MODE);
+            string strLogFilePath = Pelrenor.Items.MainItem.General.GetLogFilePath(Constants.IMPORT_MODE);
             if (strLogFilePath != string.Empty)
             {
                 var pInfo = new ProcessStartInfo(strLogFilePath);

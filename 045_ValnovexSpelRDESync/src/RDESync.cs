@@ -15,6 +15,7 @@ using Valnovex.Spel.BO.Common;
 using static Valnovex.Spel.BO.Factory;
 using Valnovex.Spel.RDESync.Utils;
 using Pelrenor.Items.MainItem;
+using MainItem = Pelrenor.Items.MainItem;
 using SPELStarter;
 
 namespace Valnovex.Spel.RDESync

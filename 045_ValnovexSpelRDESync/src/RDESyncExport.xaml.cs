@@ -130,7 +130,7 @@ namespace Valnovex.Spel.RDESync
             this.InitializeComponent();
             // The exporter takes the connection id held on RDESync, and its GetGlobalResource is
             // the source of every localized string and message in this window.
-            this.m_exporter = new Exporter(RDESync.ConnectionId);
+            this.m_exporter = new SyncBO.Exporter(RDESync.ConnectionId);
             this.m_reporter = new ReportEngine();
             // Starts the grid store empty so handlers that walk GridContent.Rows before any folder
             // is chosen simply find no rows.

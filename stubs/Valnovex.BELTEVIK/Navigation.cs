@@ -83,15 +83,39 @@ namespace Valnovex.BELTEVIK.StandIn
         public int FilterItems(ref ISPItems inISPItems, ref ISPItems outISPItems) => throw new NotSupportedException();
     }
 
-    /// <summary>The plant's relationships: any name relates two items (see Plant.Relate).</summary>
+    /// <summary>
+    /// The plant's relationships: any name relates two items (see Plant.Relate); the definitions
+    /// are the rows of the plant's ItemRelationshipDefinition table, when it has one.
+    /// </summary>
     public class PlantRelationships : ISPItemRelationships
     {
-        public ISPItemRelationship this[object vntIndexKey] => new PlantRelationship { Name = Convert.ToString(vntIndexKey) };
+        public ISPItemRelationship this[object vntIndexKey]
+        {
+            get
+            {
+                string name = Convert.ToString(vntIndexKey);
+                foreach (PlantRelationship definition in this) if (definition.Name == name) return definition;
+                return new PlantRelationship { Name = name };
+            }
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            var definitions = new List<ISPItemRelationship>();
+            if (Plant.Columns("ItemRelationshipDefinition").Count == 0) return definitions.GetEnumerator();
+            using (var reader = Plant.Command("SELECT Name, LeftItemTypeName, RightItemTypeName, Multiplicity FROM ItemRelationshipDefinition").ExecuteReader())
+                while (reader.Read())
+                    definitions.Add(new PlantRelationship { Name = reader.GetString(0), LeftItemTypeName = reader.GetString(1), RightItemTypeName = reader.GetString(2), Multiplicity = (ISPItemRelationshipMultiplicity)reader.GetInt32(3) });
+            return definitions.GetEnumerator();
+        }
     }
 
     public class PlantRelationship : ISPItemRelationship
     {
         public string Name { get; set; }
+        public string LeftItemTypeName { get; set; }
+        public string RightItemTypeName { get; set; }
+        public ISPItemRelationshipMultiplicity Multiplicity { get; set; }
     }
 
     /// <summary>A navigation's layout: the attributes its rows hold, in order.</summary>

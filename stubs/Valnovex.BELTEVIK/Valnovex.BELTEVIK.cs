@@ -349,12 +349,17 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("9F11E619-99E1-5994-9B7E-3986CB195CD2"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPItemRelationship
     {
+        string Name { get; }
+        string LeftItemTypeName { get; }
+        string RightItemTypeName { get; }
+        ISPItemRelationshipMultiplicity Multiplicity { get; }
     }
 
     [ComImport, Guid("E1C02FF2-4FA2-5B06-BC05-6512ACD87E3E"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPItemRelationships
     {
         ISPItemRelationship this[object vntIndexKey] { get; }
+        IEnumerator GetEnumerator();
     }
 
     [ComImport, Guid("7CE7D01D-6A3D-5534-8B76-AEF62FEBF17C"), InterfaceType(ComInterfaceType.InterfaceIsDual)]

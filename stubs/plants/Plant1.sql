@@ -128,3 +128,7 @@ CREATE TABLE Cell (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, ItemTypeName TEXT DEFAU
 INSERT INTO Cell (SP_ID, ItemTag, SP_BusID, CellFunction) VALUES ('CL001', 'MCC-1-A1', 'B0001', 1);
 CREATE TABLE ItemTypeSymbol (ItemTypeName TEXT, DocumentType TEXT, SymbolPath TEXT, Style TEXT, Color INTEGER, Width REAL, LinearPattern TEXT);
 INSERT INTO ItemTypeSymbol VALUES ('Motor', 'ispCmptDocument_SLD', 'Symbols\Motor.sym', 'Normal', 255, 0.35, 'Solid');
+-- Relationship definitions (the data pile's Relationships): a Ref item type and the item type
+-- whose table holds it, in the column the name ends with; Multiplicity 0 is "many".
+CREATE TABLE ItemRelationshipDefinition (Name TEXT, LeftItemTypeName TEXT, RightItemTypeName TEXT, Multiplicity INTEGER);
+INSERT INTO ItemRelationshipDefinition VALUES ('Cable.SP_RefEquipmentID', 'RefCable', 'Cable', 0), ('Cable.SP_RefGlandSide1ID', 'RefGland', 'Cable', 0);

@@ -1,0 +1,44 @@
+using System.Linq;
+using System.Xml;
+using SpelPackages.Import;
+using SpelPackages.ImportInterface;
+using Xunit;
+
+namespace Spel.Tests
+{
+    public class Part065_PackagesTests
+    {
+        private const string Package =
+            "<Export><Items>" +
+            "<Item SP_ID='RC001' ItemTypeName='RefCable' ItemInfoType='MainItem'><Attributes ItemTag='NYY-3x2.5' CableFormation='3x2.5'/>" +
+            "<Relations><Relation SourceSPID='RC001' DestSPID='RG001'><RelationType SourceEntity='12' SourceAttribute='SP_RefGlandSide1ID' DestEntity='11' DestAttribute='SP_ID' SourceEntityName='T_RefCable' DestEntityName='T_RefGland'/></Relation></Relations></Item>" +
+            "<Item SP_ID='RG001' ItemTypeName='RefGland' ItemInfoType='SimpleItem'><Attributes ItemTag='GL-M20'/></Item>" +
+            "</Items><SelectedItems><Items><Item SP_ID='RC001' IsSelected='True'/><Item SP_ID='RG001' IsSelected='False'/><Item SP_ID='XX' IsSelected='True'/></Items></SelectedItems></Export>";
+
+        // The import's first step: the package's items, with their attributes and relations, are read
+        // back through 024's item model, and only the items chosen (and present) are selected.
+        [Fact]
+        public void PackageItemsAreReadBackWithTheirRelationsAndOnlyChosenItemsSelected()
+        {
+            var doc = new XmlDocument();
+            doc.LoadXml(Package);
+            var reader = new ImportXmlReader(doc);
+            reader.LoadItems();
+
+            Assert.Equal(2, reader.Count);
+            Assert.Equal(new[] { "RC001" }, reader.SelectedKeys.ToArray());
+            ImportedItem cable = reader["RC001"];
+            Assert.Equal(SpelPackages.Import.ItemInfoType.MainItem, cable.ItemInfoType);
+            Assert.Equal("3x2.5", cable.Attributes["CableFormation"].Value);
+            Assert.Equal("RG001", cable.Relations.Single().DestSPID);
+            Assert.Equal("T_RefCable->T_RefGland", cable.Relations.Single().ToString());
+            Assert.Equal(SpelPackages.Import.ItemInfoType.SimpleItem, reader["RG001"].ItemInfoType);
+
+            // Written again, the item reads the same.
+            var written = new XmlDocument();
+            XmlNode node = written.AppendChild(written.CreateElement("Item"));
+            cable.ToXml(node, true, false);
+            Assert.Equal(doc.SelectSingleNode("Export/Items/Item").OuterXml.Replace("'", "\"").Replace(" ItemInfoType=\"MainItem\"", ""), node.OuterXml);
+        }
+    }
+}
