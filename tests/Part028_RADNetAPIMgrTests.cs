@@ -67,6 +67,27 @@ namespace Spel.Tests
         }
 
         [Fact]
+        public void ReleaseNetAPIReleasesTheEngineApplicationAndTheHostExitsCleanly()
+        {
+            string host = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/SpelHost/bin/Debug/net48/SpelHost.exe"));
+            var start = new System.Diagnostics.ProcessStartInfo("mono", "\"" + host + "\" Valnovex.RAD2D.RADNetAPIMgr.RADNetIFace InitializeNetAPI=@engine GetNetAPIObject ReleaseNetAPI")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            };
+            using (var run = System.Diagnostics.Process.Start(start))
+            {
+                string output = run.StandardOutput.ReadToEnd();
+                run.StandardError.ReadToEnd();
+                run.WaitForExit();
+
+                Assert.Contains("ReleaseNetAPI -> (nothing)", output);
+                Assert.Equal(0, run.ExitCode);
+            }
+        }
+
+        [Fact]
         public void ASecondEngineApplicationIsRefused()
         {
             Assert.NotNull(Rad2dEngineApi.Started);

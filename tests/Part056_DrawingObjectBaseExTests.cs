@@ -63,6 +63,31 @@ namespace Spel.Tests
         }
     }
 
+    public class Part056_SelectSetTests
+    {
+        [Fact]
+        public void TheDocumentsSelectSetAddsGivesBackAndRemovesTheSelectedElements()
+        {
+            Valnovex.RAD2D.Document document = Rad2dEngineApi.Started.RADApplication.Documents.Add();
+            Valnovex.RAD2D.Sheet sheet = document.Sheets[0];
+            Valnovex.RAD2D.Line2d line = sheet.Lines2d.AddBy2Points(0, 0, 3, 4);
+            Valnovex.RAD2D.Circle2d circle = sheet.Circles2d.AddByCenterRadius(1, 1, 2);
+            Valnovex.RAD2D.SelectSet selected = document.SelectSet;
+
+            selected.Add(line);
+            selected.Add(circle);
+            selected.Add(line);
+            Assert.Equal(2, selected.Count);
+            Assert.Same(line, selected[0]);
+            Assert.Same(circle, selected[1]);
+            selected.Remove(line);
+            Assert.Same(circle, selected[0]);
+            selected.RemoveAll();
+            Assert.Equal(0, selected.Count);
+            document.Close(false);
+        }
+    }
+
     public class Part056_ApplicationEventsTests
     {
         [Fact]
@@ -86,11 +111,9 @@ namespace Spel.Tests
             app.EventObject.BeforeSheetDelete -= onDelete;
             app.EventObject.BeforeDocumentClose -= onClose;
             Assert.Equal(new[] { "delete Sheet1", "close " + engineDocument.Name }, seen);
-            Assert.NotSame(sheet, Valnovex.RAD2D.InteropUtils.COMToNetWrapper(engineSheet));
-            Assert.NotSame(other, Valnovex.RAD2D.InteropUtils.COMToNetWrapper(engineDocument));
-            // The dropped wrappers release the engine's objects as COM objects when finalized; these are managed.
-            GC.SuppressFinalize(sheet);
-            GC.SuppressFinalize(other);
+            // The dropped wrappers are disposed: they released their engine objects and hold none.
+            Assert.Null(Valnovex.RAD2D.InteropUtils.NetWrapperToCOM(sheet, false));
+            Assert.Null(Valnovex.RAD2D.InteropUtils.NetWrapperToCOM(other, false));
         }
     }
 }

@@ -6,7 +6,9 @@
  * fill. Every connection reaches the one plant of the run. An option never set reads as empty;
  * with no plant open the calls answer a nonzero status. The option comes as either enum (102
  * passes its own, 045 this library's) and counts by its number; user preferences are kept beside
- * the options in table UserPreferences.
+ * the options in table UserPreferences. As the server hands it out it is a COM object (its callers
+ * release it): PlantSettingClass extends the coclass PlantSettingCoClass, which the COM runtime
+ * stand-in (stubs/native) creates as PlantSettingServer.
  */
 using System;
 using System.Runtime.InteropServices;
@@ -34,7 +36,17 @@ namespace InteropSpelPlantSettings
         void GetUserPreference(int ConnectionID, UserPreferences Preference, ref string Value);
     }
 
-    public class PlantSettingClass : PlantSetting
+    [ComImport, Guid("6B2E9F41-3C7D-4A58-B1E6-0D9A7C4F2E15")]
+    public class PlantSettingCoClass
+    {
+    }
+
+    [ComVisible(true), Guid("6B2E9F41-3C7D-4A58-B1E6-0D9A7C4F2E15"), ClassInterface(ClassInterfaceType.None)]
+    public class PlantSettingServer
+    {
+    }
+
+    public class PlantSettingClass : PlantSettingCoClass, PlantSetting
     {
         private const int E_NOPLANT = 1;
 

@@ -51,7 +51,10 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
     public partial class EngineLine2d : EngineObject, Line2d
     {
-        internal double X1, Y1, X2, Y2;
+        internal double X1 { get; set; }
+        internal double Y1 { get; set; }
+        internal double X2 { get; set; }
+        internal double Y2 { get; set; }
 
         public ObjectType Type { get { return ObjectType.igLine2d; } }
         public string Layer { get; set; } = "Default";
@@ -83,7 +86,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
     public partial class EngineCircle2d : EngineObject, Circle2d
     {
-        internal double X, Y;
+        internal double X { get; set; }
+        internal double Y { get; set; }
 
         public ObjectType Type { get { return ObjectType.igCircle2d; } }
         public string Layer { get; set; } = "Default";
@@ -114,7 +118,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
     public partial class EngineTextBox : EngineObject, TextBox
     {
-        internal double X, Y;
+        internal double X { get; set; }
+        internal double Y { get; set; }
 
         public ObjectType Type { get { return ObjectType.igTextBox; } }
         public string Layer { get; set; } = "Default";

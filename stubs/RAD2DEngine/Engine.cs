@@ -4,7 +4,8 @@
  * the engine's automation interfaces (Valnovex.RAD2D.Interop.RAD2D) with the members the jobs
  * call; the others throw NotImplementedException (Unused.cs). A document saves to and opens from
  * a plain text file, one sheet or element a line. Closing a document and deleting a sheet raise
- * the engine's application events and the bridge's notifications (RADNetBridge.cs).
+ * the engine's application events and the bridge's notifications (RADNetBridge.cs). Its objects
+ * are COM objects, as the engine hands them out (see EngineObject).
  */
 using System;
 using System.Collections.Generic;
@@ -15,13 +16,18 @@ using System.Runtime.InteropServices;
 
 namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 {
-    /// <summary>What every engine object knows: its application, document, sheet and id there.</summary>
-    public abstract class EngineObject
+    /// <summary>
+    /// What every engine object knows: its application, document, sheet and id there. As the engine
+    /// hands them out they are COM objects (their callers release them): EngineObject extends the
+    /// coclass EngineObjectCoClass, which the COM runtime stand-in (stubs/native) creates as
+    /// EngineObjectServer.
+    /// </summary>
+    public abstract class EngineObject : EngineObjectCoClass
     {
-        internal EngineRADApplication App;
-        internal EngineDocument Doc;
-        internal EngineSheet OnSheet;
-        internal int Id;
+        internal EngineRADApplication App { get; set; }
+        internal EngineDocument Doc { get; set; }
+        internal EngineSheet OnSheet { get; set; }
+        internal int Id { get; set; }
 
         /// <summary>The object's key in its document: its sheet's key, a space and its id.</summary>
         internal virtual string RoadMap { get { return OnSheet.Key + " " + Id; } }
@@ -32,10 +38,37 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             Doc.SelectSet.Add(this);
         }
 
+        /// <summary>
+        /// The object itself: Mono hands a COM object's callers a proxy of it, and its own members
+        /// see the object; through either, Self is the object.
+        /// </summary>
+        internal EngineObject Self { get { return this; } }
+
+        /// <summary>An engine object is itself, through its proxy or not, released or not.</summary>
+        public override bool Equals(object obj)
+        {
+            return obj is EngineObject && ReferenceEquals(Self, ((EngineObject)obj).Self);
+        }
+
+        public override int GetHashCode()
+        {
+            return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this);
+        }
+
         protected static Exception Unused()
         {
             return new NotImplementedException("The 2D engine stand-in does not do this.");
         }
+    }
+
+    [ComImport, Guid("0E7B2C55-6A1D-4F3E-9B27-58C4D1A0E613")]
+    public class EngineObjectCoClass
+    {
+    }
+
+    [ComVisible(true), Guid("0E7B2C55-6A1D-4F3E-9B27-58C4D1A0E613"), ClassInterface(ClassInterfaceType.None)]
+    public class EngineObjectServer
+    {
     }
 
     /// <summary>
@@ -43,7 +76,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     /// its CLSID creates. The drawing object model hangs on its RADApplication.
     /// </summary>
     [Guid("5D1C0C1E-7A43-4E0B-9C55-2D0E6B1A4F21"), ClassInterface(ClassInterfaceType.None)]
-    public class EngineApplication
+    public class EngineApplication : EngineObjectCoClass
     {
         private readonly EngineRADApplication m_oRADApplication = new EngineRADApplication();
 
@@ -56,7 +89,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         private readonly EngineDocuments m_oDocuments;
         private readonly EngineApplicationEvents m_oEvents = new EngineApplicationEvents();
         /// <summary>The bridge attached to this application, told of closed documents and deleted sheets.</summary>
-        internal RADNetBridgeServer Bridge;
+        internal RADNetBridgeServer Bridge { get; set; }
 
         internal EngineRADApplication()
         {
@@ -81,8 +114,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     public partial class EngineDocuments : EngineObject, Documents
     {
         private static int s_iLastStorage;
-        internal readonly List<EngineDocument> Items = new List<EngineDocument>();
-        internal EngineDocument Active;
+        internal List<EngineDocument> Items { get; } = new List<EngineDocument>();
+        internal EngineDocument Active { get; set; }
 
         internal EngineDocuments(EngineRADApplication app)
         {
@@ -152,7 +185,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         private readonly EngineSelectSet m_oSelectSet;
         private int m_iLastId;
         /// <summary>The document's storage pointer value, by which the bridge and the .NET API know it.</summary>
-        internal readonly int Storage;
+        internal int Storage { get; }
 
         internal EngineDocument(EngineRADApplication app, int storage)
         {
@@ -217,7 +250,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             }
             EngineDocuments documents = (EngineDocuments)App.Documents;
             documents.Items.Remove(this);
-            if (documents.Active == this)
+            if (Equals(documents.Active))
             {
                 documents.Active = documents.Items.LastOrDefault();
             }
@@ -273,8 +306,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
     public partial class EngineSheets : EngineObject, Sheets
     {
-        internal readonly List<EngineSheet> Items = new List<EngineSheet>();
-        internal EngineSheet Active;
+        internal List<EngineSheet> Items { get; } = new List<EngineSheet>();
+        internal EngineSheet Active { get; set; }
 
         internal EngineSheets(EngineDocument document)
         {
@@ -305,7 +338,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     public partial class EngineSheet : EngineObject, Sheet
     {
         /// <summary>The sheet's 2D elements, in the order they were placed.</summary>
-        internal readonly List<EngineObject> Elements = new List<EngineObject>();
+        internal List<EngineObject> Elements { get; } = new List<EngineObject>();
 
         internal EngineSheet(EngineDocument document, int id)
         {
@@ -351,7 +384,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             App.Events.Raise(sink => sink.SheetDeleting(this));
             EngineSheets sheets = (EngineSheets)Doc.Sheets;
             sheets.Items.Remove(this);
-            if (sheets.Active == this)
+            if (Equals(sheets.Active))
             {
                 sheets.Active = sheets.Items.LastOrDefault();
             }

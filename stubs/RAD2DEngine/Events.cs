@@ -10,7 +10,7 @@ using System.Runtime.InteropServices.ComTypes;
 
 namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 {
-    public class EngineApplicationEvents : ApplicationEvents, IConnectionPointContainer, IConnectionPoint
+    public class EngineApplicationEvents : EngineObjectCoClass, ApplicationEvents, IConnectionPointContainer, IConnectionPoint
     {
         private readonly SortedDictionary<int, DIApplicationEventsEvents> m_oSinks = new SortedDictionary<int, DIApplicationEventsEvents>();
         private int m_iLastCookie;

@@ -24,11 +24,17 @@ namespace SpelHost
 
         private static Factory s_factory;
 
+        [DllImport("ole32.dll")]
+        private static extern IntPtr SpelHost_Foreign(IntPtr unknown);
+
+        [DllImport("ole32.dll")]
+        private static extern void SpelHost_Detach();
+
         /// <summary>Registers the factory where the COM runtime stand-in is mapped; elsewhere nothing.</summary>
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void RegisterOnLoad()
         {
-            try { Register(); }
+            try { Register(); AppDomain.CurrentDomain.DomainUnload += (sender, e) => SpelHost_Detach(); }
             catch (DllNotFoundException) { }
             catch (EntryPointNotFoundException) { }
         }
@@ -41,13 +47,28 @@ namespace SpelHost
             SpelHost_SetFactory(s_factory);
         }
 
+        private static System.Collections.Generic.IEnumerable<Type> Types()
+        {
+            return AppDomain.CurrentDomain.GetAssemblies()
+                .SelectMany(a => { try { return a.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } });
+        }
+
         /// <summary>The managed class standing for a CLSID, or null.</summary>
         public static Type FindClass(Guid clsid)
         {
-            return AppDomain.CurrentDomain.GetAssemblies()
-                .SelectMany(a => { try { return a.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
+            return Types()
                 .FirstOrDefault(t => t.IsClass && !t.IsAbstract && !t.IsImport && t.GUID == clsid
                     && t.GetCustomAttributes(typeof(GuidAttribute), false).Length > 0);
+        }
+
+        /// <summary>
+        /// Whether a stand-in extends the [ComImport] coclass of the CLSID: that stand-in is a COM
+        /// object whose server is the class created here; handed out as a foreign object (stubs/native),
+        /// it is found again by that object when it comes back through a COM call.
+        /// </summary>
+        private static bool Extended(Guid clsid)
+        {
+            return Types().Any(t => t.BaseType != null && t.BaseType.IsImport && t.BaseType.GUID == clsid);
         }
 
         private static int Create(ref Guid clsid, ref Guid iid, out IntPtr ppv)
@@ -58,6 +79,12 @@ namespace SpelHost
                 Type type = FindClass(clsid);
                 if (type == null) return REGDB_E_CLASSNOTREG;
                 IntPtr unknown = Marshal.GetIUnknownForObject(Activator.CreateInstance(type));
+                if (Extended(clsid))
+                {
+                    IntPtr foreign = SpelHost_Foreign(unknown);
+                    Marshal.Release(unknown);
+                    unknown = foreign;
+                }
                 try { return Marshal.QueryInterface(unknown, ref iid, out ppv); }
                 finally { Marshal.Release(unknown); }
             }

@@ -67,6 +67,10 @@ void CoTaskMemFree(void *p) { free(p); }
 typedef struct foreign { void **vtable; void *inner; int32_t refs; struct foreign *next; } foreign;
 
 static foreign *live;
+static int detached;
+
+/* Called as the managed side unloads: from then on the inner objects are gone and are not released. */
+void SpelHost_Detach(void) { detached = 1; }
 static pthread_mutex_t live_lock = PTHREAD_MUTEX_INITIALIZER;
 
 typedef HRESULT (*qi_fn)(void *self, const GUID *iid, void **ppv);
@@ -118,7 +122,7 @@ static uint32_t foreign_release(foreign *self)
     pthread_mutex_unlock(&live_lock);
     if (refs == 0)
     {
-        ((ref_fn)(*(void ***)self->inner)[2])(self->inner);
+        if (!detached) ((ref_fn)(*(void ***)self->inner)[2])(self->inner);
         free(self);
     }
     return (uint32_t)refs;
