@@ -232,7 +232,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 // Selected text nodes bring in every associated graphic that has one of them as a
                 // direct child.
                 totalEntityList.AddRange(GetAssociatedParentOf(Graphic2DType.TextNode));
-                foreach (var entity in totalEntityList)
+                foreach (IGraphic entity in totalEntityList)
                 {
                     var appItem = entity.ApplicationItem;
                     // SPID is read without a null check, so every graphic gathered above must

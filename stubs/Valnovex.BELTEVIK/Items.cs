@@ -34,7 +34,7 @@ namespace Valnovex.BELTEVIK.StandIn
                 ISPAttribute attribute = new PlantAttribute(attribution, value);
                 m_attributes.Add(ref attribute);
             }
-            AccessMask = m_attributes.Has("AccessMask") ? Convert.ToInt32(m_attributes["AccessMask"].Value) : (int)SPUserRightsValue.SPUserRightsFullControl;
+            AccessMask = m_attributes.Has("AccessMask") && !Convert.IsDBNull(m_attributes["AccessMask"].Value) ? Convert.ToInt32(m_attributes["AccessMask"].Value) : (int)SPUserRightsValue.SPUserRightsFullControl;
         }
 
         public string ID { get; set; }
@@ -164,7 +164,9 @@ namespace Valnovex.BELTEVIK.StandIn
 
         public PlantAttributions(string itemType)
         {
-            m_attributions = Plant.Columns(itemType).Select((c, i) => (ISPAttribution)new PlantAttribution { Name = c, DisplayName = c, Index = i, ItemTypeName = itemType, ISPEnumAtts = PlantEnumAttLists.Of(c) }).ToList();
+            List<string> measured = Plant.MeasuredColumns(itemType);
+            m_attributions = Plant.Columns(itemType).Select((c, i) => (ISPAttribution)new PlantAttribution { Name = c, DisplayName = c, Index = i, ItemTypeName = itemType,
+                ItemType = measured.Contains(c) ? SPEnumAttributionType.SPEnumAttrTypeInput : 0, ISPEnumAtts = PlantEnumAttLists.Of(c) }).ToList();
         }
 
         public ISPAttribution this[object vntIndexKey] => vntIndexKey is string name
@@ -225,7 +227,11 @@ namespace Valnovex.BELTEVIK.StandIn
             get => int.TryParse(Convert.ToString(m_value, System.Globalization.CultureInfo.InvariantCulture), out int index) ? index : 0;
             set => m_value = (long)value;
         }
-        public double SIValue => Convert.ToDouble(Value);
+        /// <summary>The number of a measured value entered with its unit ("90 kW" gives 90).</summary>
+        public double SIValue => Value is string text ? Convert.ToDouble(text.Split(' ')[0], System.Globalization.CultureInfo.InvariantCulture) : Convert.ToDouble(Value);
+
+        /// <summary>The plant keeps no display formats: values show as they are stored.</summary>
+        public ISPFormat Format => null;
 
         private PlantEnumeratedAttributes List => Attribution.ISPEnumAtts as PlantEnumeratedAttributes;
 
@@ -242,9 +248,9 @@ namespace Valnovex.BELTEVIK.StandIn
     {
         private readonly List<ISPAttribute> m_attributes = new List<ISPAttribute>();
 
-        /// <summary>The attribute at a 1-based position, or by name.</summary>
+        /// <summary>The attribute at a 1-based position, or by name (nothing when the item has no such attribute).</summary>
         public ISPAttribute this[object vntIndexKey] => vntIndexKey is string name
-            ? m_attributes.FirstOrDefault(a => string.Equals(a.AttName, name, StringComparison.OrdinalIgnoreCase)) ?? throw new ArgumentException("No attribute " + name + ".")
+            ? m_attributes.FirstOrDefault(a => string.Equals(a.AttName, name, StringComparison.OrdinalIgnoreCase))
             : m_attributes[Convert.ToInt32(vntIndexKey) - 1];
 
         public int Count => m_attributes.Count;

@@ -32,6 +32,7 @@ namespace Valnovex.BELTEVIK
         ISPAttribution Attribution { get; set; }
         int Index { get; set; }
         double SIValue { get; }
+        ISPFormat Format { get; }
     }
 
     [ComImport, Guid("ED2B20E5-7F14-5910-B0FD-00996D0E78D6"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -91,6 +92,10 @@ namespace Valnovex.BELTEVIK
     public interface ISPCollect
     {
         void Dispose();
+    }
+
+    public interface ISPCriterionNET
+    {
     }
 
     [ComImport, Guid("D9F64B42-C4CD-5A3C-A23B-5E15A98DE18A"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -303,6 +308,7 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("5B46BD81-BBE2-5091-8C12-292C71194562"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPFormat
     {
+        string get_FormatUnit(string Value);
     }
 
     [ComImport, Guid("37E4B2C3-CFC3-51D8-9861-816E0669AF66"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -558,6 +564,7 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("7EB08B02-ACDB-533C-814C-A5B6BA69903C"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPTPAttributeNET
     {
+        object Name { get; set; }
         int Index { get;set;}
         int AttributeID { get;set;}
         void Dispose();
@@ -645,6 +652,7 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("67A5628F-BDB6-5396-BF8F-63A9C690DF38"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPTPView
     {
+        string Name { get; }
         ISPAttributions Attribution { get; }
     }
 
@@ -713,6 +721,7 @@ namespace Valnovex.BELTEVIK
     public enum ISPDatabaseType
     {
         SP_Oracle,
+        SP_SQLServer,
     }
 
     public enum ISPWorkSharePlantType
@@ -739,9 +748,10 @@ namespace Valnovex.BELTEVIK
     {
     }
 
+    /// <summary>From 1: an attribution of none of these kinds (plain text or number) is 0.</summary>
     public enum SPEnumAttributionType
     {
-        SPEnumAttrTypeInput,
+        SPEnumAttrTypeInput = 1,
         spenumattributionEnumeratedAttribution,
         SP3D_UOM,
         SP3D_INDEX,

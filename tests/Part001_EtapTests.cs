@@ -1,0 +1,163 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Valnovex.BELTEVIK.StandIn;
+using Valnovex.Spel.Etap;
+using Valnovex.Spel.PlantSettings;
+using Valnovex.Spel.Tasks;
+using Xunit;
+using Factory = Valnovex.Spel.ApplicationManager.Factory;
+
+namespace Spel.Tests
+{
+    public class Part001_EtapTests : IDisposable
+    {
+        private static readonly string PlantFile = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/plants/Plant1.sql"));
+        private readonly string m_folder = Path.Combine(Path.GetTempPath(), "Part001_" + Guid.NewGuid().ToString("N"));
+
+        public Part001_EtapTests()
+        {
+            SpelHost.ComRuntime.Register();
+            Plant.Open(PlantFile);
+            Valnovex.Spel.Observer.SubjectFactory.Initialize();
+            Factory.Initialize();
+            Directory.CreateDirectory(Path.Combine(m_folder, "Etap"));
+            PlantSetting.SetOptionSettings(m_folder, OptionSettings.RetrieveEtapStorageFolder);
+            PlantSetting.SetOptionSettings(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ETAP_AttributesMapping.xml"), OptionSettings.RetrieveEtapMapXmlFile);
+        }
+
+        public void Dispose()
+        {
+            Factory.Terminate();
+            Directory.Delete(m_folder, true);
+        }
+
+        private static object Scalar(string sql) => new Mono.Data.Sqlite.SqliteCommand(sql, Plant.Connection).ExecuteScalar();
+
+        private string Export(string file, string pdeAttributes, string components)
+        {
+            file = Path.Combine(m_folder, file);
+            File.WriteAllText(file, "<PDE ProjectName=\"Plant1\" " + pdeAttributes + "><COMPONENTS>" + components + "</COMPONENTS></PDE>");
+            return file;
+        }
+
+        private static RetrieveEtap NewRetrieve()
+        {
+            // The workers report through an AsyncOperation of the creating thread's context, as
+            // the host's UI thread gives them; xunit's own context would wait for those operations.
+            SynchronizationContext.SetSynchronizationContext(null);
+            return new RetrieveEtap();
+        }
+
+        private const string M101 = "<IndMotor ID=\"M-101\" IID=\"101\" GUID_SPEL=\"M0001\" Description=\"Feed pump motor\" KW=\"90\" />";
+        private const string M102 = "<IndMotor ID=\"M-102\" IID=\"102\" GUID_SPEL=\"M0002\" Description=\"Cooling fan motor\" KW=\"15\" />";
+        private const string M301 = "<IndMotor ID=\"M-301\" IID=\"301\" Description=\"Conveyor motor\" KW=\"30\" />";
+
+        [Fact]
+        public void RetrieveBuildsTasksForNewChangedAndDeletedItemsAndKeepsTheFile()
+        {
+            // The previous retrieve held M-102, which this export no longer lists.
+            Export("Etap/EtapRetrieve_1.xml", "MappingVersion=\"1\"", M101.Replace("90", "75") + M102);
+            var retrieve = NewRetrieve();
+            retrieve.ExportedFileName = Export("export.xml", "MappingVersion=\"1\"", M101 + M301);
+
+            retrieve.BuildDeleteTasks();
+            retrieve.BuildCreateAndUpdateTasks(1);
+
+            Task[] tasks = retrieve.CreatedTasks.Cast<Task>().ToArray();
+            Task deleted = tasks.Single(t => t.TaskType == TaskType.Delete);
+            Assert.Equal("M-102", deleted.TaskName);
+            Assert.Equal("M0002", deleted.OriginalPlantItem.ID);
+
+            Task changed = tasks.Single(t => t.TaskType == TaskType.Update);
+            Assert.Equal("M0001", changed.OriginalPlantItem.ID);
+            Assert.Equal("90 kW", changed.TaskAttributes["RatedPower"].NewValue);
+            // Unchanged values are not written again.
+            Assert.False(changed.TaskAttributes.ContainsKey("Description"));
+
+            Task created = tasks.Single(t => t.TaskType == TaskType.Create);
+            Assert.Equal("Motor", created.ItemType);
+            Assert.Equal("M-301", created.TaskAttributes["ItemTag"].NewValue);
+            Assert.Equal("30 kW", created.TaskAttributes["RatedPower"].NewValue);
+            Assert.Equal("IndMotor", created.TaskAttributes["SP_3PDBID"].NewValue);
+
+            // Saved to the plant's tasks, each with its attributes.
+            SaveTasks save = retrieve.BeginSaveTasks(null);
+            var failures = new System.Collections.Generic.List<string>();
+            save.ExceptionOccured += (s, e) => { lock (failures) failures.Add(e.ThreadException.Message + " " + e.ThreadException.InnerException?.Message); };
+            save.WrappedThread.Join();
+            // Each task's save is posted to the creating thread's context: wait for them.
+            for (int i = 0; i < 50 && (long)Scalar("SELECT COUNT(*) FROM Task WHERE SP_SourceApplication = 'ETAP'") < 3; i++) Thread.Sleep(100);
+            Assert.Empty(failures);
+            Assert.Equal(Valnovex.Spel.Threads.enmThreadCompletionStatus.eCompletedNormally, save.CompletionStatus);
+            Assert.Equal(3L, Scalar("SELECT COUNT(*) FROM Task WHERE SP_SourceApplication = 'ETAP' AND SP_TaskName IN ('M-101', 'M-102', 'M-301')"));
+            Assert.Equal("90 kW", Scalar("SELECT p.SP_NewValue FROM TaskItemProperty p JOIN Task t ON p.SP_TaskID = t.SP_ID WHERE t.SP_TaskName = 'M-101' AND p.SP_PropertyName = 'RatedPower'"));
+
+            retrieve.SaveXml();
+            Assert.True(File.Exists(Path.Combine(m_folder, "Etap", "EtapRetrieve_2.xml")));
+        }
+
+        [Fact]
+        public void RetrieveCommandTakesTheChosenFileRunsItsStagesAndCloses()
+        {
+            string export = Export("export.xml", "MappingVersion=\"1\"", M101 + M301);
+            string message = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
+                {
+                    var controls = form.Controls.Cast<System.Windows.Forms.Control>();
+                    if (form.Text == "Open")
+                    {
+                        // The file dialog: type the export's path and open it.
+                        controls.OfType<System.Windows.Forms.ComboBox>().First(c => c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = export;
+                        controls.OfType<System.Windows.Forms.Button>().First(b => b.Text.Contains("Open")).PerformClick();
+                    }
+                    else if (form.GetType().Name.Contains("MessageBox"))
+                    {
+                        message = form.Text;
+                        form.Close();
+                    }
+                }
+            };
+            timer.Start();
+            SynchronizationContext.SetSynchronizationContext(null);
+            new cmdRetrieveEtapNET.RetrieveEtapCommand().Run();
+            timer.Stop();
+
+            // Saved: the success message under the dialog's caption, the tasks in the plant and the
+            // file in the history folder.
+            Assert.Equal("Retrieve ETAP", message);
+            Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM Task WHERE SP_SourceApplication = 'ETAP' AND SP_TaskName IN ('M-101', 'M-301')"));
+            Assert.True(File.Exists(Path.Combine(m_folder, "Etap", "EtapRetrieve_1.xml")));
+        }
+
+        [Fact]
+        public void APartialPublishDeletesNothingAndIsNotKept()
+        {
+            Export("Etap/EtapRetrieve_1.xml", "MappingVersion=\"1\"", M101 + M102);
+            var retrieve = NewRetrieve();
+            retrieve.ExportedFileName = Export("export.xml", "MappingVersion=\"1\" PartialExported=\"1\"", M101);
+
+            retrieve.BuildDeleteTasks();
+            retrieve.SaveXml();
+
+            Assert.Empty(retrieve.CreatedTasks.Cast<Task>());
+            Assert.False(File.Exists(Path.Combine(m_folder, "Etap", "EtapRetrieve_2.xml")));
+        }
+
+        [Fact]
+        public void AFileOfAnotherProjectOrMappingVersionIsRefused()
+        {
+            var retrieve = NewRetrieve();
+            string other = Export("other.xml", "MappingVersion=\"1\"", M101);
+            File.WriteAllText(other, File.ReadAllText(other).Replace("Plant1", "Plant9"));
+            var refused = Assert.Throws<ArgumentException>(() => retrieve.ExportedFileName = other);
+            Assert.Equal(SpelUtilities.Resource.GetResource(SpelUtilities.ResourcesCompNames.ETAPNET).GetString(SpelUtilities.ETAPNETKeys.ERROR2_3), refused.Message);
+
+            Assert.Throws<InvalidMappingVersionException>(() => retrieve.ExportedFileName = Export("v2.xml", "MappingVersion=\"2\"", M101));
+        }
+    }
+}
