@@ -7,9 +7,6 @@ using Xunit;
 
 namespace Spel.Tests
 {
-    // The engine's collections are COM objects that Find releases as it passes them; the engine
-    // stand-in's are managed objects, which Marshal.ReleaseComObject refuses, so these cases stop
-    // before a release: the first set matches, or an argument is null.
     public class Part026_RadComponentsTests
     {
         private class Set : AttributeSet
@@ -34,6 +31,24 @@ namespace Spel.Tests
             public AttributeSet this[object index] { get { return m_sets[(int)index]; } }
             public ObjectType Type { get { return default(ObjectType); } }
             public IEnumerator GetEnumerator() { return m_sets.GetEnumerator(); }
+        }
+
+        [Fact]
+        public void FindLooksUpATextBoxsAttributeSetAndItsAttributeByNameIgnoringCase()
+        {
+            Valnovex.RAD2D.Document document = Rad2dEngineApi.Started.RADApplication.Documents.Add();
+            var textBox = (TextBox)Valnovex.RAD2D.InteropUtils.NetWrapperToCOM(document.Sheets[0].TextBoxes.Add(0, 0, null));
+            AttributeSets sets = textBox.AttributeSets;
+            sets.Add("Revision");
+            AttributeSet titleBlock = sets.Add("TitleBlock");
+            titleBlock.Add("Number", AttributeTypeConstants.igAttrTypeString);
+            titleBlock.Add("Field", AttributeTypeConstants.igAttrTypeString).Value = "SheetNumber";
+
+            AttributeSet found = sets.Find("titleblock");
+            Assert.Same(titleBlock, found);
+            Assert.Equal("SheetNumber", found.Find("FIELD").Value);
+            Assert.Null(sets.Find("Legend"));
+            document.Close(false);
         }
 
         [Fact]

@@ -15,7 +15,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     public partial class EngineRADApplication
     {
         /// <summary>The highlight lists handed out, in order.</summary>
-        public readonly List<EngineHighlightList> HighlightLists = new List<EngineHighlightList>();
+        public List<EngineHighlightList> HighlightLists { get; } = new List<EngineHighlightList>();
 
         public LocateFilter CreateLocateFilter { get { return new EngineLocateFilter(); } }
 

@@ -13,10 +13,10 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     public partial class EngineRADApplication
     {
         /// <summary>The event actions registered, one line each: object type, event, action type, action id.</summary>
-        public readonly List<string> EventActions = new List<string>();
+        public List<string> EventActions { get; } = new List<string>();
         private EngineGeometryServices m_oGeometryServices;
         /// <summary>The dynamics displays handed out, in order.</summary>
-        public readonly List<EngineDynamicsDisplay2d> DynamicsDisplays = new List<EngineDynamicsDisplay2d>();
+        public List<EngineDynamicsDisplay2d> DynamicsDisplays { get; } = new List<EngineDynamicsDisplay2d>();
 
         public ColorConstants OptionsColorHighlight { get; set; }
 
@@ -143,7 +143,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     /// <summary>The outline drawn while dragging: the geometries added since the last Clear, as lines of text.</summary>
     public class EngineDynamicsDisplay2d : EngineObject, DynamicsDisplay2d
     {
-        public readonly List<string> Shown = new List<string>();
+        public List<string> Shown { get; } = new List<string>();
 
         public ObjectType Type { get { return ObjectType.igDynamicsDisplay2d; } set { } }
         public int Priority { get { return 0; } }

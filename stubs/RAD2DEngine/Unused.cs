@@ -324,7 +324,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
     public partial class EngineTextBox
     {
-        public AttributeSets AttributeSets { get { throw Unused(); } }
         public bool Border { get { throw Unused(); } set { throw Unused(); } }
         public ColorConstants BorderLineColor { get { throw Unused(); } set { throw Unused(); } }
         public string BorderLineStyle { get { throw Unused(); } set { throw Unused(); } }
