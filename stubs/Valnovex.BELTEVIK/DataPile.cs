@@ -171,13 +171,24 @@ namespace Valnovex.BELTEVIK.StandIn
 
         /// <summary>
         /// Fills a collection with the items of the navigation's item type (its filter's, else its
-        /// parent item type) that pass the filter's criteria and the additional where clause.
+        /// parent item type) that pass the filter's criteria and the additional where clause; the
+        /// layout's attributes of related items ("Relation.Name") come as attributes of that name.
         /// </summary>
         public int CreateCollection(ref ISPNavigation NavigationObject, ref ISPItems rCollectionObject, ref string sAdditionalWhere, ref bool bParentIDs)
         {
             var values = new List<object>();
             string sql, typeName;
-            try { sql = Query(NavigationObject, "*", sAdditionalWhere, values, out typeName); }
+            try
+            {
+                sql = Query(NavigationObject, "*", sAdditionalWhere, values, out typeName);
+                string columns = "t.*";
+                if (NavigationObject.Layout != null)
+                    foreach (ISPTPAttribute attribute in NavigationObject.Layout.Attributes)
+                        if (Convert.ToString(attribute.Name).Contains("."))
+                            columns += ", " + Column(typeName, Convert.ToString(attribute.Name)) + " AS " + Plant.Quote(Convert.ToString(attribute.Name));
+                values.Clear();
+                sql = Query(NavigationObject, columns, sAdditionalWhere, values, out typeName);
+            }
             catch (ArgumentException e) { return Fail(e.Message); }
             var type = new PlantItemType(typeName);
             var items = rCollectionObject as PlantItems ?? new PlantItems();

@@ -34,6 +34,13 @@ namespace Valnovex.BELTEVIK.StandIn
                 ISPAttribute attribute = new PlantAttribute(attribution, value);
                 m_attributes.Add(ref attribute);
             }
+            // A related item's attribute that the navigation's layout asked for ("Relation.Name").
+            if (row != null)
+                foreach (var related in row.Where(e => e.Key.Contains(".")))
+                {
+                    ISPAttribute attribute = new PlantAttribute(new PlantAttribution { Name = related.Key, ItemTypeName = type.Name }, related.Value);
+                    m_attributes.Add(ref attribute);
+                }
             AccessMask = m_attributes.Has("AccessMask") ? Convert.ToInt32(m_attributes["AccessMask"].Value) : (int)SPUserRightsValue.SPUserRightsFullControl;
         }
 
