@@ -5,7 +5,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     public partial class EngineRADApplication
     {
         public object ActiveWindow { get { throw Unused(); } }
-        public DynamicsDisplay2d AddDynamicsDisplay2d { get { throw Unused(); } }
         public AddIns AddIns { get { throw Unused(); } }
         public int ApplicationType { get { throw Unused(); } }
         public StatusBar AppStatusBar { get { throw Unused(); } }
@@ -22,7 +21,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool ConstraintShowPerpendicular { get { throw Unused(); } set { throw Unused(); } }
         public bool ConstraintShowPointOnElement { get { throw Unused(); } set { throw Unused(); } }
         public bool ConstraintShowTangent { get { throw Unused(); } set { throw Unused(); } }
-        public LocateFilter CreateLocateFilter { get { throw Unused(); } }
         public bool CTRLDragOverride { get { throw Unused(); } set { throw Unused(); } }
         public DialogBars DialogBars { get { throw Unused(); } }
         public bool DimensionCreateVisualCueMode { get { throw Unused(); } set { throw Unused(); } }
@@ -40,7 +38,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public string FLocMSTNReferences { get { throw Unused(); } set { throw Unused(); } }
         public string FLocUserTemplates { get { throw Unused(); } set { throw Unused(); } }
         public Fonts Fonts { get { throw Unused(); } }
-        public GeometryServices GeometryServices { get { throw Unused(); } }
         public int Height { get { throw Unused(); } set { throw Unused(); } }
         public int HWnd { get { throw Unused(); } set { throw Unused(); } }
         public bool InplaceActive { get { throw Unused(); } set { throw Unused(); } }
@@ -50,7 +47,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public Menus Menus { get { throw Unused(); } }
         public ColorConstants OptionsColorDisabledElement { get { throw Unused(); } set { throw Unused(); } }
         public ColorConstants OptionsColorHandle { get { throw Unused(); } set { throw Unused(); } }
-        public ColorConstants OptionsColorHighlight { get { throw Unused(); } set { throw Unused(); } }
         public ColorConstants OptionsColorOwnerGroup { get { throw Unused(); } set { throw Unused(); } }
         public ColorConstants OptionsColorSelectedElement { get { throw Unused(); } set { throw Unused(); } }
         public ColorConstants OptionsColorSheet { get { throw Unused(); } set { throw Unused(); } }
@@ -59,7 +55,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool OptionsGeneralUpdateAutoLinksAtOpen { get { throw Unused(); } set { throw Unused(); } }
         public double OptionsGridBrightness { get { throw Unused(); } set { throw Unused(); } }
         public double OptionsMinimumGridSize { get { throw Unused(); } set { throw Unused(); } }
-        public string ProgID { get { throw Unused(); } }
         public double ReferenceFileScale { get { throw Unused(); } }
         public int RunningCommand { get { throw Unused(); } }
         public bool ScreenUpdating { get { throw Unused(); } set { throw Unused(); } }
@@ -114,7 +109,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void RunMacro(string strFileName) { throw Unused(); }
         public void RunManagedMacro(string FileName, string ClassName, string ArgList) { throw Unused(); }
         public void SetCommandCheck(int CmdID, bool Check) { throw Unused(); }
-        public void SetEventAction(ObjectType ObjectType, EventType EventType, ActionType ActionType, string ActionID, object CodeBase, object DLLName) { throw Unused(); }
         public void SetManagedEventAction(ObjectType ObjectType, EventType EventType, string fileName, string commandName, string argList) { throw Unused(); }
         public void SetPinPointOrigin(double x, double y) { throw Unused(); }
         public void SetPinPointTarget(double x, double y) { throw Unused(); }
@@ -123,7 +117,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void SetReferenceFileScaleSelect(ReferenceFileScaleConstants intervalScaleConstant) { throw Unused(); }
         public void SetTaggedTxtData(string strStgName, string strStreamName, string strData) { throw Unused(); }
         public void SetTaggedTxtFileName(string strRADFileName) { throw Unused(); }
-        public HighlightList AddHighlightList(HighlightTypeConstants Type) { throw Unused(); }
     }
 
     public partial class EngineDocuments
@@ -247,10 +240,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void AddDocumentObjects(Document oNativeDocument, int count, object[] oObjectsArray, ref int outCount, ref object oOutputObjectsDO) { throw Unused(); }
         public void CreateSymbolDefinition(int arg1, object[] objectsArrayDrawingObject, double dblxOrigin, double dblyOrigin, string strSymbolPath, bool blnHandleSymbolLayer) { throw Unused(); }
         public void CreateViewFilterSet(object arg1, ref ViewFilterSet oComViewFilterSet) { throw Unused(); }
-        public void FenceLocate(double x1, double y1, double x2, double y2, bool insideOnly, LocateFilter comRadObject, ref LocateTree o2dLocateTree) { throw Unused(); }
         public void FenceLocateEx(int numPoints, ref double[] pointArray, bool insideOnly, LocateFilter comRadObject, ref LocateTree o2dLocateTree) { throw Unused(); }
         public bool get_IsAttributeSetPresent(string sAttributeSet) { throw Unused(); }
-        public void Locate(double dblx, double dbly, double dblRadius, LocateFilter comRadObject, ref LocateTree o2dLocateTree) { throw Unused(); }
         public void Paste(ref object oObjectCount, ref object outputObjectsPointer) { throw Unused(); }
         public void SaveToPDF(string fileName, bool bookMarks, PDFResolutionConstants pDFResolutionConst, PDFColorModeConstants pDFColorModeConst, PDFJpegCompressionConstants pDFJpegCompressionConst, bool isAppend) { throw Unused(); }
         public DependencyObjects TagDependencyObjects(string serverClsidStr) { throw Unused(); }
@@ -278,7 +269,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void CornerTrim(double xKeep, double yKeep, object oComTargetObj, double xTargetKeep, double yTargetKeep) { throw Unused(); }
         public void Extend(double x, double y, object oComTargetObj) { throw Unused(); }
         public bool get_IsAttributeSetPresent(string sAttributeSetName) { throw Unused(); }
-        public LineGeometry2d GetGeometry() { throw Unused(); }
         public void GetKeyPoint(int index, ref double x, ref double y, ref double z, ref KeyPointType oKeyPointType, ref HandleType oHandleType) { throw Unused(); }
         public void GetSegmentedStyle(int index, ref double x1, ref double y1, ref double x2, ref double y2, ref LinearStyle oLinearStyle) { throw Unused(); }
         public void GetSegmentedStyleByParameter(int index, ref double p1, ref double p2, ref LinearStyle oLinearStyle) { throw Unused(); }
