@@ -1,6 +1,8 @@
 using System.Reflection;
 using RADNetLoader413;
 using Valnovex.RAD2D;
+using Valnovex.Schematics.Graphics.GraphicsCore;
+using Valnovex.Schematics.Graphics.IGraphicsCore;
 using Valnovex.Spel.RadComponents;
 using Xunit;
 
@@ -22,6 +24,20 @@ namespace Spel.Tests
 
             Assert.Same(api.RADApplication, RadApplicationHolder.RadNetApplication);
             loader.UnloadAssembly();
+        }
+
+        [Fact]
+        public void CgfAddinLoadedByTheEngineGivesTheGraphicsCoreItsApplication()
+        {
+            object engineApplication = typeof(WrapperApplication).GetField("m_oComRadWrapperApplication", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Rad2dEngineApi.Started);
+            var loader = new RadAddInLoader();
+            Assert.True(loader.InitializeAssembly("Spel.dll", "Valnovex.Spel.Addins.CgfAddin"));
+            Assert.Equal("SPELCgfAddin", loader.Name);
+
+            loader.InitializeApplication(ref engineApplication);
+
+            IGraphicsServer server = new GraphicsServer();
+            Assert.Equal(IApplicationTypes.AppTypeR2D, server.Application.Type);
         }
     }
 }
