@@ -28,7 +28,7 @@ namespace Spel.Tests
         [Fact]
         public void ADocumentLockedByAnotherUserIsLockedByUserAndNamesTheHolder()
         {
-            using (var command = new SqliteCommand("ALTER TABLE Document ADD COLUMN SP_LockedBy TEXT; UPDATE Document SET SP_LockedBy = 'OTHER\\Planner DESK-7' WHERE SP_ID = 'D0002'", Plant.Connection))
+            using (var command = new SqliteCommand("UPDATE Document SET SP_LockedBy = 'OTHER\\Planner DESK-7' WHERE SP_ID = 'D0002'", Plant.Connection))
                 command.ExecuteNonQuery();
 
             string description;

@@ -2,12 +2,15 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
+using System.Threading;
 using System.Xml.Linq;
 using RADNetLoader413;
 using SpelCgfAdapter;
 using SpelCgfInterfaces;
 using Valnovex.BELTEVIK.StandIn;
 using Valnovex.RAD2D;
+using Valnovex.Schematics.Graphics.IGraphicsCore;
 using Factory = Valnovex.Spel.ApplicationManager.Factory;
 using Xunit;
 
@@ -63,6 +66,52 @@ namespace Spel.Tests
             Assert.False(status.HasActiveDocument());
             Assert.False(status.IsLockedDocument());
             Assert.False(status.IsAvailableForAssociate());
+        }
+
+        /// <summary>
+        /// The plant's template folder with a one-sheet template, where the manager looks for it (set
+        /// as on "PlantReconnected", which reaches the manager through the first test's application manager).
+        /// </summary>
+        private static string TemplateFolder(ICgfManager manager)
+        {
+            SynchronizationContext.SetSynchronizationContext(null);
+            string templates = Path.Combine(Path.GetTempPath(), "templates");
+            Directory.CreateDirectory(templates);
+            File.WriteAllText(Path.Combine(templates, "Single line.spe"), "sheet Sheet1\n");
+            manager.CgfApplication.ApplicationConfiguration.TemplatePath = templates + "\\";
+            return templates;
+        }
+
+        private static object Scalar(string sql)
+        {
+            using (var command = new Mono.Data.Sqlite.SqliteCommand(sql, Plant.Connection))
+                return command.ExecuteScalar();
+        }
+
+        [Fact]
+        public void ADrawingIsCreatedOpenedSavedToItsItemClosedReopenedFromItAndDeleted()
+        {
+            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
+            TemplateFolder(manager);
+            var item = Factory.GetBOCommon().RetrieveItem("Document", "D0003");
+
+            Assert.True(manager.Create(item.wrappedISPItem));
+            Assert.Equal("SLD-003", manager.Open("D0003", true));
+            Assert.Equal("SLD-003", manager.GetActiveDocument().ItemTag);
+
+            manager.Save();
+            Assert.Equal("sheet Sheet1", Encoding.ASCII.GetString((byte[])Scalar("SELECT SP_DocStorage FROM Document WHERE SP_ID = 'D0003'")).Trim());
+            manager.Close(true);
+            Assert.False(manager.StatusValidation.HasActiveDocument());
+
+            // The drawing comes back from the item's storage.
+            Scalar("UPDATE Document SET SP_DocStorage = CAST('sheet Sheet1\nsheet Sheet2\n' AS BLOB) WHERE SP_ID = 'D0003'");
+            manager.Open("D0003", true);
+            string file = ((Valnovex.Schematics.Graphics.GraphicsCore.GraphicDocument)manager.CgfApplication.ActiveDocument).GraphicFileObj.FullFileName;
+            Assert.Equal("sheet Sheet1\nsheet Sheet2\n", File.ReadAllText(file));
+            manager.Close(true);
+            manager.Delete("D0003");
+            Assert.Equal(0, manager.CgfApplication.Childs.Count);
         }
     }
 }

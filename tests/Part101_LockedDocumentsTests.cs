@@ -20,7 +20,7 @@ namespace Spel.Tests
             Plant.Open(PlantFile);
             Valnovex.Spel.Observer.SubjectFactory.Initialize();
             Factory.Initialize();
-            using (var command = new SqliteCommand("ALTER TABLE Document ADD COLUMN SP_LockedBy TEXT; UPDATE Document SET SP_LockedBy = 'OTHER\\Planner DESK-7'", Plant.Connection))
+            using (var command = new SqliteCommand("UPDATE Document SET SP_LockedBy = 'OTHER\\Planner DESK-7'", Plant.Connection))
                 command.ExecuteNonQuery();
         }
 
@@ -37,7 +37,7 @@ namespace Spel.Tests
         [Fact]
         public void TheViewModelListsTheLockedDocumentsWithTheirHolders()
         {
-            using (var command = new SqliteCommand("UPDATE Document SET SP_LockedBy = NULL WHERE SP_ID = 'D0002'", Plant.Connection))
+            using (var command = new SqliteCommand("UPDATE Document SET SP_LockedBy = NULL WHERE SP_ID <> 'D0001'", Plant.Connection))
                 command.ExecuteNonQuery();
 
             LockedDocumentViewModel viewModel = Open();

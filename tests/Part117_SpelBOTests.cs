@@ -109,7 +109,7 @@ namespace Spel.Tests
 
             Assert.Equal(Environment.MachineName, documents.RetrieveGeneralTitleBlockValue("SiteName"));
             Assert.Equal("Normal", documents.RetrieveGeneralTitleBlockValue("activeoperatingcasename"));
-            Assert.Equal(string.Empty, documents.RetrieveGeneralTitleBlockValue("PlantName"));
+            Assert.Equal("Plant1", documents.RetrieveGeneralTitleBlockValue("PlantName"));
             Assert.Equal(string.Empty, documents.RetrieveGeneralTitleBlockValue("Revision"));
             Assert.Equal(string.Empty, documents.RetrieveGeneralTitleBlockValue(null));
         }

@@ -258,7 +258,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             {
                 App.Bridge.OnDocumentClose(Storage);
             }
-            App.Events.Raise(sink => sink.AfterDocumentClosed(FullName ?? Name));
+            App.Events.Raise(sink => sink.AfterDocumentClosed(Name));
         }
 
         private void Write(string fileName)

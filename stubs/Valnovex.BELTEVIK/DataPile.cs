@@ -126,8 +126,23 @@ namespace Valnovex.BELTEVIK.StandIn
         /// <summary>SQL Server's: the plant's database answers GetDate() (see GetDateFunction).</summary>
         public ISPDatabaseType DatabaseType => ISPDatabaseType.SP_SQLServer;
         /// <summary>None: the stand-in plant has no projects.</summary>
-        public ISPItem ActiveProject => null;
-        public ISPItem ThePlant => throw new NotSupportedException();
+        /// <summary>The plant keeps no projects: the active one is the plant itself.</summary>
+        public ISPItem ActiveProject => ThePlant;
+
+        /// <summary>The plant: the row of the plant file's Plant table (null when it has none).</summary>
+        public ISPItem ThePlant
+        {
+            get
+            {
+                if (Plant.Columns("Plant").Count == 0) return null;
+                using (var reader = Plant.Command("SELECT * FROM Plant").ExecuteReader())
+                {
+                    if (!reader.Read()) return null;
+                    var row = Enumerable.Range(0, reader.FieldCount).ToDictionary(reader.GetName, reader.GetValue);
+                    return new PlantItem(new PlantItemType("Plant"), Convert.ToString(row[Plant.IdColumn]), row) { ISPDataPile = this };
+                }
+            }
+        }
         public ISPEnumAttLists ISPEnumAttLists => new PlantEnumAttLists();
         /// <summary>The plant's views: each table or view of the plant, by its name.</summary>
         public ISPTPViews ISPTPViews => new PlantViews();

@@ -31,9 +31,20 @@ CREATE VIEW PlantItem AS SELECT SP_ID, ItemTag, ItemTypeName FROM Motor UNION AL
   UNION ALL SELECT SP_ID, ItemTag, ItemTypeName FROM Transformer UNION ALL SELECT SP_ID, ItemTag, ItemTypeName FROM Bus;
 -- Drawings (documents), their revisions, and the representations of items on them
 -- (SP_RepresentationClass 329 a symbol, 340 a connector; SP_DirtyCount > 0 when out of date).
-CREATE TABLE Document (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, Name TEXT, ItemTypeName TEXT DEFAULT 'Document', SP_DirtyCount INTEGER DEFAULT 0);
-INSERT INTO Document (SP_ID, ItemTag, Name) VALUES ('D0001', 'SLD-001', 'Main single line');
-INSERT INTO Document (SP_ID, ItemTag, Name) VALUES ('D0002', 'SLD-002', 'Motor feeders');
+-- The plant itself (the data pile's ThePlant and, with no projects, its ActiveProject).
+CREATE TABLE Plant (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, Name TEXT, ItemTypeName TEXT DEFAULT 'Plant');
+INSERT INTO Plant (SP_ID, ItemTag, Name) VALUES ('PL001', 'Plant1', 'Plant1');
+-- A drawing's template file (in the LayoutTemplatesFolder option's folder), lock, versions and file;
+-- D0003 is a composite single line drawing (DocumentSubType 3), which opens in the drawing manager.
+CREATE TABLE Document (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, Name TEXT, ItemTypeName TEXT DEFAULT 'Document', SP_DirtyCount INT DEFAULT 0,
+  Template TEXT, SP_LockedBy TEXT, SP_FormatVersion TEXT, SP_SelectListVersion TEXT, SP_IsTemplateDirty INT DEFAULT 0, SP_DocStorage BLOB, DocumentSubType INT);
+INSERT INTO Document (SP_ID, ItemTag, Name, Template) VALUES ('D0001', 'SLD-001', 'Main single line', 'Single line.spe');
+INSERT INTO Document (SP_ID, ItemTag, Name, Template) VALUES ('D0002', 'SLD-002', 'Motor feeders', 'Single line.spe');
+INSERT INTO Document (SP_ID, ItemTag, Name, Template, ItemTypeName, DocumentSubType) VALUES ('D0003', 'SLD-003', 'Feeders', 'Single line.spe', 'SLDDrawing', 3);
+CREATE VIEW SLDDrawing AS SELECT * FROM Document WHERE ItemTypeName = 'SLDDrawing';
+CREATE TRIGGER SLDDrawingUpdate INSTEAD OF UPDATE ON SLDDrawing BEGIN UPDATE Document SET SP_DirtyCount = NEW.SP_DirtyCount, SP_LockedBy = NEW.SP_LockedBy,
+  SP_FormatVersion = NEW.SP_FormatVersion, SP_SelectListVersion = NEW.SP_SelectListVersion, SP_IsTemplateDirty = NEW.SP_IsTemplateDirty,
+  SP_DocStorage = NEW.SP_DocStorage WHERE SP_ID = OLD.SP_ID; END;
 -- Documents' files as BLOBs, keyed by document (no SP_ID column: not an item type).
 CREATE TABLE DocumentFile (DocumentID TEXT PRIMARY KEY, FileData BLOB);
 INSERT INTO DocumentFile (DocumentID) VALUES ('D0001');
