@@ -113,5 +113,20 @@ namespace Spel.Tests
             manager.Delete("D0003");
             Assert.Equal(0, manager.CgfApplication.Childs.Count);
         }
+
+        [Fact]
+        public void StatusValidationAnswersForAnOpenDrawing()
+        {
+            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
+            TemplateFolder(manager);
+            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
+            manager.Close(true);
+
+            manager.Open("D0003", true);
+            Assert.True(manager.StatusValidation.HasActiveDocument());
+            Assert.False(manager.StatusValidation.IsLockedDocument());
+            Assert.False(manager.StatusValidation.IsAvailableForAssociate());
+            manager.Close(true);
+        }
     }
 }
