@@ -15,6 +15,7 @@ using System.Linq;
 using Valnovex.Spel.WPF.Utilities;
 using Valnovex.Spel.OutOfDateUtility;
 using Microsoft.Office.Interop.Excel;
+using Common = Valnovex.Spel.OutOfDateUtility.Common;
 
 using ProgressBarLogging = Valnovex.Spel.ProgressBar;
 

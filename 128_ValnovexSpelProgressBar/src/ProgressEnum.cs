@@ -46,6 +46,8 @@ namespace Valnovex.Spel.ProgressBar
         Finished = 2,
         Canceled = 3,
         // The name 111 checks for a stop the user asked for.
-        Stopping = Canceled
+        Stopping = Canceled,
+        // The name 039 checks for a cancel the user asked for.
+        Cancelling = Canceled
     }
 }

@@ -67,7 +67,14 @@ namespace Valnovex.Spel.OutOfDateUtility.Common
         ChangeInUoM = 8,
         ModificationOfLablel = 9,
         MissingLabels = 10,
-        ChangeInSymbology = 11
+        ChangeInSymbology = 11,
+        // The names 039 reads for the six categories its drawing sheets show, in its columns' order.
+        Pipe = ModificationOfSymbols,
+        HgrNonIso = MissingSymbols,
+        Hgr = ModificationOfLablel,
+        HgrIso = MissingLabels,
+        CableTray = ChangeInCustomSymbol,
+        ConduitRun = ChangeInSymbology
     }
 
     /// <summary>

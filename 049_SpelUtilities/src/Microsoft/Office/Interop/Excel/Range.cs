@@ -18,7 +18,7 @@ namespace Microsoft.Office.Interop.Excel
     /// </summary>
     [ComImport, TypeIdentifier, Guid("00020846-0000-0000-C000-000000000046")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    public interface Range : IEnumerable
+    public partial interface Range : IEnumerable
     {
         /// <summary>
         /// Fits row heights or column widths to their contents, so call it after the values are

@@ -11,10 +11,10 @@ namespace Microsoft.Office.Interop.Excel
 {
     [ComImport, TypeIdentifier, Guid("000208D7-0000-0000-C000-000000000046")]
     
-    public interface Sheets : IEnumerable
+    public partial interface Sheets : IEnumerable
     {
         [IndexerName("_Default")]
-        object this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
+        dynamic this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
         {
             [DispId(0)]
             [return: MarshalAs(UnmanagedType.IDispatch)]

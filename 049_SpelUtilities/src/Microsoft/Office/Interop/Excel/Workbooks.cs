@@ -10,7 +10,7 @@ namespace Microsoft.Office.Interop.Excel
 {
     [ComImport, Guid("000208DB-0000-0000-C000-000000000046"), TypeIdentifier]
     
-    public interface Workbooks : IEnumerable
+    public partial interface Workbooks : IEnumerable
     {
         [LCIDConversion(1)]
         [DispId(181)]
