@@ -4,7 +4,8 @@
  * stand-in's, opened by SpelHost --plant): the connection is 1 while a plant is open, transactions
  * are the plant's, and as a business object (InteropSPELBusinessInf) it retrieves, creates, saves
  * and deletes the plant's items. The selection is what ShowInPropGridSPID shows, the contexts those
- * SetContext sets, and SendMessage publishes a "SpelSystemMessage" notification through the
+ * SetContext sets; it answers the "GetActiveCBDItems" notification with the plant items on the
+ * active diagram (here the selected drawing's representations), and SendMessage publishes a "SpelSystemMessage" notification through the
  * observer hub (InData StrMsgID, StrParam, VarParam), as the host does. RADApplication is the
  * engine application the host sets when it loads one. State is the host's: one for the process.
  * As the host hands it out it is a COM object (its callers release it): AppMgrClass extends the
@@ -55,9 +56,31 @@ namespace InteropSPELAppMgrInf
         private static readonly HashSet<string> s_contexts = new HashSet<string>();
         private readonly IBOCommon _bo = new BOCommonClass();
 
+        private static Valnovex.Spel.Observer.ISubject s_answering;
+
         public AppMgrClass()
         {
             _bo.PlantConnection(ConnectionID);
+            var subject = new Valnovex.Spel.Observer.SubjectFactory().GetSubject();
+            if (subject != s_answering)
+            {
+                subject.Register("GetActiveCBDItems", AnswerActiveCBDItems);
+                s_answering = subject;
+            }
+        }
+
+        /// <summary>ItemsXML: Root/Item[@ID1] for each plant item represented on the active diagram;
+        /// no answer when no drawing is active.</summary>
+        private static void AnswerActiveCBDItems(Valnovex.Spel.Observer.Notification notification)
+        {
+            ISPItem drawing = s_selection.FirstOrDefault();
+            if (drawing == null) return;
+            var root = new System.Xml.Linq.XElement("Root");
+            using (var reader = Plant.Command("SELECT DISTINCT SP_PlantItemID FROM Representation WHERE SP_DocumentID = @p0 AND SP_PlantItemID IS NOT NULL", drawing.ID).ExecuteReader())
+            {
+                while (reader.Read()) root.Add(new System.Xml.Linq.XElement("Item", new System.Xml.Linq.XAttribute("ID1", reader.GetString(0))));
+            }
+            notification.OutData["ItemsXML"] = root.ToString();
         }
 
         /// <summary>The engine application the host loaded, or null.</summary>

@@ -8,6 +8,10 @@
  * BookN.txt in the temporary folder). Formats are kept on the range object they were set on.
  * A workbook of more than one sheet is saved with a line [Name] (or [Name] hidden) before each
  * sheet's rows; Workbooks.Open reads such a file back (039's report template is one).
+ * The application, workbooks, sheets and worksheets are COM objects, as Excel hands them out (their
+ * callers release them): they extend the coclass ExcelObjectCoClass, which the COM runtime
+ * stand-in (stubs/native) creates as ExcelObjectServer. Mono reaches such objects through a proxy
+ * that passes calls but not fields, so what one reads of another is a property.
  */
 using System;
 using System.Collections;
@@ -109,7 +113,17 @@ namespace Microsoft.Office.Interop.Excel
         object Color { get; set; }
     }
 
-    public class ApplicationClass : Application
+    [ComImport, Guid("6A0E3C52-81D4-4B7A-9F26-3E5B8C1D7A90")]
+    public class ExcelObjectCoClass
+    {
+    }
+
+    [ComVisible(true), Guid("6A0E3C52-81D4-4B7A-9F26-3E5B8C1D7A90"), ClassInterface(ClassInterfaceType.None)]
+    public class ExcelObjectServer
+    {
+    }
+
+    public class ApplicationClass : ExcelObjectCoClass, Application
     {
         private readonly WorkbooksClass m_books = new WorkbooksClass();
         private bool m_visible;
@@ -143,7 +157,7 @@ namespace Microsoft.Office.Interop.Excel
         private WorksheetClass ActiveSheet { get { return m_books.Active.Sheets.Active; } }
     }
 
-    public class WorkbooksClass : Workbooks
+    public class WorkbooksClass : ExcelObjectCoClass, Workbooks
     {
         private readonly List<WorkbookClass> m_books = new List<WorkbookClass>();
         private int m_count;
@@ -180,10 +194,10 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class WorkbookClass : Workbook
+    public class WorkbookClass : ExcelObjectCoClass, Workbook
     {
-        internal readonly SheetsClass Sheets = new SheetsClass();
-        internal readonly string Name;
+        internal SheetsClass Sheets { get; } = new SheetsClass();
+        internal string Name { get; }
 
         public Sheets Worksheets { get { return Sheets; } }
 
@@ -239,7 +253,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class SheetsClass : Sheets
+    public class SheetsClass : ExcelObjectCoClass, Sheets
     {
         private readonly List<WorksheetClass> m_sheets = new List<WorksheetClass>();
 
@@ -279,14 +293,14 @@ namespace Microsoft.Office.Interop.Excel
         public IEnumerator GetEnumerator() { return m_sheets.GetEnumerator(); }
     }
 
-    public class WorksheetClass : Worksheet
+    public class WorksheetClass : ExcelObjectCoClass, Worksheet
     {
         internal const int MaxRows = 1048576, MaxColumns = 16384;
         private readonly SheetsClass m_sheets;
-        internal readonly Dictionary<Tuple<int, int>, object> Values = new Dictionary<Tuple<int, int>, object>();
-        internal Range Selection;
+        internal Dictionary<Tuple<int, int>, object> Values { get; } = new Dictionary<Tuple<int, int>, object>();
+        internal Range Selection { get; set; }
         /// <summary>Hyperlinks by their anchor cell: the address and the place in the workbook they lead to.</summary>
-        internal readonly Dictionary<Tuple<int, int>, Tuple<string, string>> Links = new Dictionary<Tuple<int, int>, Tuple<string, string>>();
+        internal Dictionary<Tuple<int, int>, Tuple<string, string>> Links { get; } = new Dictionary<Tuple<int, int>, Tuple<string, string>>();
 
         internal WorksheetClass(SheetsClass sheets, string name)
         {

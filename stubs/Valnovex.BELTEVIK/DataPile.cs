@@ -121,8 +121,9 @@ namespace Valnovex.BELTEVIK.StandIn
         public string DatabaseVersion => Plant.Open().ServerVersion;
         public string DataDictionaryName => throw new NotSupportedException();
         public string DataDictionaryVersion => throw new NotSupportedException();
-        public string CodelistVersion => throw new NotSupportedException();
-        public string FormatVersion => throw new NotSupportedException();
+        /// <summary>The plant's code list and format versions, from its PlantVersion table.</summary>
+        public string CodelistVersion => Convert.ToString(Plant.Command("SELECT Value FROM PlantVersion WHERE Name = @p0", "CodelistVersion").ExecuteScalar());
+        public string FormatVersion => Convert.ToString(Plant.Command("SELECT Value FROM PlantVersion WHERE Name = @p0", "FormatVersion").ExecuteScalar());
         /// <summary>SQL Server's: the plant's database answers GetDate() (see GetDateFunction).</summary>
         public ISPDatabaseType DatabaseType => ISPDatabaseType.SP_SQLServer;
         /// <summary>None: the stand-in plant has no projects.</summary>

@@ -128,3 +128,22 @@ CREATE TABLE Cell (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, ItemTypeName TEXT DEFAU
 INSERT INTO Cell (SP_ID, ItemTag, SP_BusID, CellFunction) VALUES ('CL001', 'MCC-1-A1', 'B0001', 1);
 CREATE TABLE ItemTypeSymbol (ItemTypeName TEXT, DocumentType TEXT, SymbolPath TEXT, Style TEXT, Color INTEGER, Width REAL, LinearPattern TEXT);
 INSERT INTO ItemTypeSymbol VALUES ('Motor', 'ispCmptDocument_SLD', 'Symbols\Motor.sym', 'Normal', 255, 0.35, 'Solid');
+-- Out-of-date drawings (126): a drawing's subtype (3 to 8 are checked), dirty flags and the code
+-- list and format versions it was saved with; the representations (no symbol files or graphics
+-- in this plant); the representation kinds under the T_ names its SQL reads (SP_RepresentationClass 329 symbol,
+-- 330 connector, 336 label, 356 smart text); the plant's own versions.
+ALTER TABLE Document ADD COLUMN DocumentSubType INTEGER;
+ALTER TABLE Document ADD COLUMN SP_IsTemplateDirty INTEGER DEFAULT 0;
+ALTER TABLE Document ADD COLUMN SP_SelectListVersion TEXT;
+ALTER TABLE Document ADD COLUMN SP_FormatVersion TEXT;
+CREATE VIEW T_Document AS SELECT * FROM Document;
+CREATE VIEW T_Representation AS SELECT SP_ID, SP_DocumentID, SP_PlantItemID, SP_RepresentationClass, SP_DirtyCount,
+  NULL AS SP_SymbolName, NULL AS SP_FileLastModifiedTime, NULL AS SP_GraphicID, NULL AS SP_ParentID FROM Representation;
+CREATE VIEW T_Symbol AS SELECT SP_ID FROM Representation WHERE SP_RepresentationClass = 329;
+CREATE VIEW T_Connector AS SELECT SP_ID FROM Representation WHERE SP_RepresentationClass = 330;
+CREATE VIEW T_LabelPersist AS SELECT SP_ID FROM Representation WHERE SP_RepresentationClass = 336;
+CREATE VIEW T_SmartText AS SELECT SP_ID FROM Representation WHERE SP_RepresentationClass = 356;
+CREATE VIEW T_PlantItem AS SELECT SP_ID, ItemTag FROM PlantItem;
+CREATE VIEW T_ModelItem AS SELECT SP_ID, ItemTypeName FROM PlantItem;
+CREATE TABLE PlantVersion (Name TEXT PRIMARY KEY, Value TEXT);
+INSERT INTO PlantVersion VALUES ('CodelistVersion', '2'), ('FormatVersion', '2');
