@@ -48,6 +48,9 @@ namespace Valnovex.Spel.ProgressBar
         // The name 111 checks for a stop the user asked for.
         Stopping = Canceled,
         // The name 039 checks for a cancel the user asked for.
-        Cancelling = Canceled
+        Cancelling = Canceled,
+        // The names 065 checks for the same stop.
+        OperationCanceled = Canceled,
+        UserCanceled = Canceled
     }
 }

@@ -83,15 +83,39 @@ namespace Valnovex.BELTEVIK.StandIn
         public int FilterItems(ref ISPItems inISPItems, ref ISPItems outISPItems) => throw new NotSupportedException();
     }
 
-    /// <summary>The plant's relationships: any name relates two items (see Plant.Relate).</summary>
+    /// <summary>
+    /// The plant's relationships: any name relates two items (see Plant.Relate); the definitions
+    /// are the rows of the plant's ItemRelationshipDefinition table, when it has one.
+    /// </summary>
     public class PlantRelationships : ISPItemRelationships
     {
-        public ISPItemRelationship this[object vntIndexKey] => new PlantRelationship { Name = Convert.ToString(vntIndexKey) };
+        public ISPItemRelationship this[object vntIndexKey]
+        {
+            get
+            {
+                string name = Convert.ToString(vntIndexKey);
+                foreach (PlantRelationship definition in this) if (definition.Name == name) return definition;
+                return new PlantRelationship { Name = name };
+            }
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            var definitions = new List<ISPItemRelationship>();
+            if (Plant.Columns("ItemRelationshipDefinition").Count == 0) return definitions.GetEnumerator();
+            using (var reader = Plant.Command("SELECT Name, LeftItemTypeName, RightItemTypeName, Multiplicity FROM ItemRelationshipDefinition").ExecuteReader())
+                while (reader.Read())
+                    definitions.Add(new PlantRelationship { Name = reader.GetString(0), LeftItemTypeName = reader.GetString(1), RightItemTypeName = reader.GetString(2), Multiplicity = (ISPItemRelationshipMultiplicity)reader.GetInt32(3) });
+            return definitions.GetEnumerator();
+        }
     }
 
     public class PlantRelationship : ISPItemRelationship
     {
         public string Name { get; set; }
+        public string LeftItemTypeName { get; set; }
+        public string RightItemTypeName { get; set; }
+        public ISPItemRelationshipMultiplicity Multiplicity { get; set; }
     }
 
     /// <summary>A navigation's layout: the attributes its rows hold, in order.</summary>
@@ -115,6 +139,10 @@ namespace Valnovex.BELTEVIK.StandIn
         }
 
         public IEnumerator GetEnumerator() => m_attributes.GetEnumerator();
+
+        /// <summary>The attribute at the position (from 1) or of the name given.</summary>
+        public ISPTPAttribute this[object vntIndexKey] =>
+            vntIndexKey is string name ? m_attributes.Find(a => Convert.ToString(a.Name) == name) : m_attributes[Convert.ToInt32(vntIndexKey) - 1];
 
         public bool Add(ref ISPTPAttribute rSPTPAttribute)
         {
@@ -201,9 +229,9 @@ namespace Valnovex.BELTEVIK.StandIn
     }
 
     /// <summary>One criterion: SourceAttributeName Operator value.</summary>
-    public class PlantCriterion : ISPCriterion
+    public class PlantCriterion : ISPCriterion, ISPCriterionNET
     {
-        private readonly string m_value;
+        private string m_value;
 
         public PlantCriterion() { }
 
@@ -227,6 +255,7 @@ namespace Valnovex.BELTEVIK.StandIn
 
         public string get_ValueAttribute() => m_value;
         public string get_ValueDisplayString() => m_value;
+        public void let_ValueAttribute(string p_Value) => m_value = p_Value;
         public void let_Conjunctive(object p_Value) => Conjunctive = p_Value;
         public double SIValue => throw new NotSupportedException();
     }

@@ -75,6 +75,8 @@ namespace Valnovex.BELTEVIK
     {
         int CopyFileToBLOB([MarshalAs(UnmanagedType.BStr)] [In()] ref string strFileName, [MarshalAs(UnmanagedType.Interface)] [In()] ref ISPItem objISPItem, [MarshalAs(UnmanagedType.BStr)] [In()] ref string strBLOBName);
         int CopyFileToBLOBAndDeleteFile([MarshalAs(UnmanagedType.BStr)] [In()] ref string strFileName, [MarshalAs(UnmanagedType.Interface)] [In()] ref ISPItem objISPItem, [MarshalAs(UnmanagedType.BStr)] [In()] ref string strBLOBName);
+        int Add(ref ISPItem objISPItem, ref string strErrorMessage);
+        int Flush(ref string strErrorMessage, ref bool bCommitDBTransaction);
         void Dispose();
     }
 
@@ -96,6 +98,7 @@ namespace Valnovex.BELTEVIK
 
     public interface ISPCriterionNET
     {
+        void let_ValueAttribute(string p_Value);
     }
 
     [ComImport, Guid("D9F64B42-C4CD-5A3C-A23B-5E15A98DE18A"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -346,12 +349,17 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("9F11E619-99E1-5994-9B7E-3986CB195CD2"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPItemRelationship
     {
+        string Name { get; }
+        string LeftItemTypeName { get; }
+        string RightItemTypeName { get; }
+        ISPItemRelationshipMultiplicity Multiplicity { get; }
     }
 
     [ComImport, Guid("E1C02FF2-4FA2-5B06-BC05-6512ACD87E3E"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPItemRelationships
     {
         ISPItemRelationship this[object vntIndexKey] { get; }
+        IEnumerator GetEnumerator();
     }
 
     [ComImport, Guid("7CE7D01D-6A3D-5534-8B76-AEF62FEBF17C"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -573,6 +581,7 @@ namespace Valnovex.BELTEVIK
     [ComImport, Guid("7C034EAE-BD58-5EF3-870B-F9D5C76F5142"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISPTPAttributes
     {
+        ISPTPAttribute this[object vntIndexKey] { get; }
         IEnumerator GetEnumerator();
         bool Add(ref ISPTPAttribute rSPTPAttribute);
     }
