@@ -122,5 +122,93 @@ namespace Spel.Tests
             }
             Assert.IsType<ActionRefresh>(Factory("GetRegisteredAction", ActionNames.Refresh));
         }
+        // An action of the host's own, as 093 registers its actions: it records that it ran and
+        // listens to the application's events, answering BeforeApplicationExit with Cancel.
+        public class RecordingAction : BaseAction, IApplicationEvents
+        {
+            public static int Executed;
+            public int ExitsAsked;
+
+            public RecordingAction()
+            {
+                ID = ActionNames.RefreshFromDb;
+            }
+
+            public override void Execute()
+            {
+                Executed++;
+            }
+
+            void IApplicationEvents.BeforeApplicationExit(IGraphics Documents, out bool Cancel)
+            {
+                ExitsAsked++;
+                Cancel = true;
+            }
+        }
+
+        private static Valnovex.RAD2D.Interop.RAD2D.StandIns.EngineRADApplication Engine()
+        {
+            return (Valnovex.RAD2D.Interop.RAD2D.StandIns.EngineRADApplication)Valnovex.RAD2D.InteropUtils.NetWrapperToCOM(Rad2dEngineApi.Started.RADApplication);
+        }
+
+        [Fact]
+        public void EngineEventsReachTheBoundApplicationsListeners()
+        {
+            IApplication application = CreateBoundApplication();
+            var listener = new RecordingAction();
+            var engine = Engine();
+            int documents = engine.Documents.Count;
+            application.AddCompositeEventListener(listener);
+            try
+            {
+                // The engine asks before it quits; the listener's Cancel keeps its documents open.
+                engine.Quit();
+            }
+            finally
+            {
+                application.RemoveEventListner(listener);
+            }
+
+            Assert.True(listener.ExitsAsked > 0);
+            Assert.Equal(documents, engine.Documents.Count);
+        }
+
+        [Fact]
+        public void StartActionRunsTheRegisteredAction()
+        {
+            IApplication application = CreateBoundApplication();
+            int executed = RecordingAction.Executed;
+            application.ActionManager.RegisterAction(ActionNames.RefreshFromDb, typeof(RecordingAction).FullName, typeof(RecordingAction).Assembly.GetName().Name);
+            try
+            {
+                application.ActionManager.StartAction(ActionNames.RefreshFromDb);
+            }
+            finally
+            {
+                Factory("UnRegisterAction", ActionNames.RefreshFromDb);
+            }
+
+            Assert.Equal(executed + 1, RecordingAction.Executed);
+        }
+
+        // As a placement does: keep the engine's snapping aids, switch them off, put them back.
+        [Fact]
+        public void SettingsSwitchSmartSketchOffAndRestoreThePreservedHints()
+        {
+            CreateBoundApplication();
+            var engine = Engine();
+            engine.ConstraintShowEndPoint = true;
+            engine.ConstraintShowTangent = false;
+            IApplicationSettings settings = ApplicationSettingsFactory.ApplicationSettingsInstance;
+
+            settings.Preserve();
+            settings.GridSnapEnabled = ApplicationSettingsConstants.Disabled;
+            settings.SmartSketchEnabled = ApplicationSettingsConstants.Disabled;
+            Assert.False(engine.ConstraintShowEndPoint);
+
+            settings.RestorePreserved();
+            Assert.True(engine.ConstraintShowEndPoint);
+            Assert.False(engine.ConstraintShowTangent);
+        }
     }
 }

@@ -4,7 +4,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 {
     public partial class EngineRADApplication
     {
-        public object ActiveWindow { get { throw Unused(); } }
         public AddIns AddIns { get { throw Unused(); } }
         public int ApplicationType { get { throw Unused(); } }
         public StatusBar AppStatusBar { get { throw Unused(); } }
@@ -12,15 +11,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public string Caption { get { throw Unused(); } set { throw Unused(); } }
         public Commands Commands { get { throw Unused(); } }
         public string CompanyName { get { throw Unused(); } }
-        public bool ConstraintShowCenterPoint { get { throw Unused(); } set { throw Unused(); } }
-        public bool ConstraintShowEndPoint { get { throw Unused(); } set { throw Unused(); } }
-        public bool ConstraintShowHorzVertical { get { throw Unused(); } set { throw Unused(); } }
-        public bool ConstraintShowIntersection { get { throw Unused(); } set { throw Unused(); } }
-        public bool ConstraintShowMidPoint { get { throw Unused(); } set { throw Unused(); } }
-        public bool ConstraintShowParallel { get { throw Unused(); } set { throw Unused(); } }
-        public bool ConstraintShowPerpendicular { get { throw Unused(); } set { throw Unused(); } }
-        public bool ConstraintShowPointOnElement { get { throw Unused(); } set { throw Unused(); } }
-        public bool ConstraintShowTangent { get { throw Unused(); } set { throw Unused(); } }
         public bool CTRLDragOverride { get { throw Unused(); } set { throw Unused(); } }
         public DialogBars DialogBars { get { throw Unused(); } }
         public bool DimensionCreateVisualCueMode { get { throw Unused(); } set { throw Unused(); } }
@@ -38,7 +28,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public string FLocUserTemplates { get { throw Unused(); } set { throw Unused(); } }
         public Fonts Fonts { get { throw Unused(); } }
         public int Height { get { throw Unused(); } set { throw Unused(); } }
-        public int HWnd { get { throw Unused(); } set { throw Unused(); } }
         public bool InplaceActive { get { throw Unused(); } set { throw Unused(); } }
         public bool Interactive { get { throw Unused(); } set { throw Unused(); } }
         public int Left { get { throw Unused(); } set { throw Unused(); } }
@@ -100,7 +89,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool IsCommandActive(int CmdID) { throw Unused(); }
         public bool IsObjectInDocument(object interfaceOfObject, Document doc) { throw Unused(); }
         public string LoadStringFromResource(int StringID) { throw Unused(); }
-        public void Quit() { throw Unused(); }
         public void RemoveAssemblySearchPath(string PathToAssemblies) { throw Unused(); }
         public void RemoveCategory(string Name) { throw Unused(); }
         public void RemoveTaggedTxtData(string strStgName, string strStreamName) { throw Unused(); }
