@@ -47,6 +47,8 @@ namespace Valnovex.Spel.ProgressBar
         Canceled = 3,
         // The name 111 checks for a stop the user asked for.
         Stopping = Canceled,
+        // The name 039 checks for a cancel the user asked for.
+        Cancelling = Canceled,
         // The names 065 checks for the same stop.
         OperationCanceled = Canceled,
         UserCanceled = Canceled
