@@ -144,13 +144,9 @@ INSERT INTO ItemTypeSymbol VALUES ('Motor', 'ispCmptDocument_SLD', 'Symbols\Moto
 CREATE TABLE ItemRelationshipDefinition (Name TEXT, LeftItemTypeName TEXT, RightItemTypeName TEXT, Multiplicity INTEGER);
 INSERT INTO ItemRelationshipDefinition VALUES ('Cable.SP_RefEquipmentID', 'RefCable', 'Cable', 0), ('Cable.SP_RefGlandSide1ID', 'RefGland', 'Cable', 0);
 -- Out-of-date drawings (126): a drawing's subtype (3 to 8 are checked), dirty flags and the code
--- list and format versions it was saved with; the representations (no symbol files or graphics
+-- list and format versions it was saved with (columns of Document, above); the representations (no symbol files or graphics
 -- in this plant); the representation kinds under the T_ names its SQL reads (SP_RepresentationClass 329 symbol,
 -- 330 connector, 336 label, 356 smart text); the plant's own versions.
-ALTER TABLE Document ADD COLUMN DocumentSubType INTEGER;
-ALTER TABLE Document ADD COLUMN SP_IsTemplateDirty INTEGER DEFAULT 0;
-ALTER TABLE Document ADD COLUMN SP_SelectListVersion TEXT;
-ALTER TABLE Document ADD COLUMN SP_FormatVersion TEXT;
 CREATE VIEW T_Document AS SELECT * FROM Document;
 CREATE VIEW T_Representation AS SELECT SP_ID, SP_DocumentID, SP_PlantItemID, SP_RepresentationClass, SP_DirtyCount,
   NULL AS SP_SymbolName, NULL AS SP_FileLastModifiedTime, NULL AS SP_GraphicID, NULL AS SP_ParentID FROM Representation;
