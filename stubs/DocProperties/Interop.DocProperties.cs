@@ -1,9 +1,9 @@
 // Stand-in for the engine's document-properties component type library
 // (Valnovex.RAD2D.Interop.Components.DocProperties): the custom-property collection, one custom
 // property and the summary information of a drawing or symbol file, with the members that 077's
-// wrappers call, as they call them; the access mode is 077's AccessConstant. Declarations only: the
-// native server that reads and writes a file's property sets is not here, so `new` on these
-// coclasses finds no class (their CLSIDs, absent from the code, are this stand-in's own).
+// wrappers call, as they call them; the access mode is 077's AccessConstant. `new` on these
+// coclasses reaches the server stand-in under their CLSIDs (DocPropertiesServer.cs) through the COM
+// runtime stand-in (stubs/native); the CLSIDs, absent from the code, are this stand-in's own.
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Valnovex.RAD2D.Components.DocProperties;
