@@ -67,5 +67,33 @@ namespace Spel.Tests
                 Assert.Empty(functions.Items);
             }
         }
+
+        // The place-label command hands the engine's application to the ribbon: it lists the
+        // engine's fonts and the label sets (the default one and each schema added). It runs on
+        // to the unit and border buttons (ActiveX controls, which can't be created here).
+        [Fact]
+        public void SetAppListsTheEnginesFontsAndTheLabelSets()
+        {
+            Valnovex.RAD2D.Application app = Rad2dEngineApi.Started.RADApplication;
+            Valnovex.RAD2D.Document document = app.Documents.Add();
+            string xsd = Path.Combine(Path.GetTempPath(), "Part099_TitleBlock.xsd");
+            File.WriteAllText(xsd, Schema);
+            try
+            {
+                using (var ribbon = new PlaceLabel())
+                {
+                    ribbon.AddSchema(xsd, "TitleBlock", "TitleStream", true);
+
+                    Assert.Equal(0, ribbon.SetApp(app));
+
+                    Assert.Equal(System.Drawing.FontFamily.Families.Select(f => f.Name), Field<ComboBox>(ribbon, "cboFonts").Items.Cast<string>());
+                    Assert.Equal("TitleBlock", Field<ComboBox>(ribbon, "cboLabelSet").Items.Cast<string>().Last());
+                }
+            }
+            finally
+            {
+                document.Close(false);
+            }
+        }
     }
 }

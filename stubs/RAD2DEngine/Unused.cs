@@ -4,13 +4,11 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 {
     public partial class EngineRADApplication
     {
-        public object ActiveWindow { get { throw Unused(); } }
         public AddIns AddIns { get { throw Unused(); } }
         public int ApplicationType { get { throw Unused(); } }
         public StatusBar AppStatusBar { get { throw Unused(); } }
         public bool BrowserDisplayed { get { throw Unused(); } }
         public string Caption { get { throw Unused(); } set { throw Unused(); } }
-        public Commands Commands { get { throw Unused(); } }
         public string CompanyName { get { throw Unused(); } }
         public bool ConstraintShowCenterPoint { get { throw Unused(); } set { throw Unused(); } }
         public bool ConstraintShowEndPoint { get { throw Unused(); } set { throw Unused(); } }
@@ -22,7 +20,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool ConstraintShowPointOnElement { get { throw Unused(); } set { throw Unused(); } }
         public bool ConstraintShowTangent { get { throw Unused(); } set { throw Unused(); } }
         public bool CTRLDragOverride { get { throw Unused(); } set { throw Unused(); } }
-        public DialogBars DialogBars { get { throw Unused(); } }
         public bool DimensionCreateVisualCueMode { get { throw Unused(); } set { throw Unused(); } }
         public bool DisplayAlerts { get { throw Unused(); } set { throw Unused(); } }
         public bool DisplayDocumentFilesInRecentFiles { get { throw Unused(); } set { throw Unused(); } }
@@ -36,7 +33,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public string FLocMacros { get { throw Unused(); } set { throw Unused(); } }
         public string FLocMSTNReferences { get { throw Unused(); } set { throw Unused(); } }
         public string FLocUserTemplates { get { throw Unused(); } set { throw Unused(); } }
-        public Fonts Fonts { get { throw Unused(); } }
         public int Height { get { throw Unused(); } set { throw Unused(); } }
         public int HWnd { get { throw Unused(); } set { throw Unused(); } }
         public bool InplaceActive { get { throw Unused(); } set { throw Unused(); } }
@@ -149,7 +145,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public ReadoutUnitModeConstants DistanceUnitMode { get { throw Unused(); } set { throw Unused(); } }
         public DocumentOpenTypeConstants DocumentOpenType { get { throw Unused(); } }
         public long DocumentType { get { throw Unused(); } }
-        public FillStyles FillStyles { get { throw Unused(); } }
         public HatchPatternStyles HatchPatternStyles { get { throw Unused(); } }
         public bool IsDocumentDirty { get { throw Unused(); } }
         public bool IsNative { get { throw Unused(); } }
@@ -157,9 +152,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool IsNWArrowExpandButtonAllowed { get { throw Unused(); } set { throw Unused(); } }
         public bool IsNWArrowManipulationAllowed { get { throw Unused(); } set { throw Unused(); } }
         public string Keywords { get { throw Unused(); } set { throw Unused(); } }
-        public LinearPatterns LinearPatterns { get { throw Unused(); } }
-        public LinearStyles LinearStyles { get { throw Unused(); } }
-        public PointStyles PointStyles { get { throw Unused(); } }
         public Printer Printer { get { throw Unused(); } set { throw Unused(); } }
         public bool Readonly { get { throw Unused(); } set { throw Unused(); } }
         public bool SaveOnClose { get { throw Unused(); } set { throw Unused(); } }
@@ -227,7 +219,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public Rectangles2d Rectangles2d { get { throw Unused(); } }
         public Relations2d Relations2d { get { throw Unused(); } }
         public Section Section { get { throw Unused(); } }
-        public SheetSetup SheetSetup { get { throw Unused(); } }
         public SimpleDependencyObjects SimpleDependencyObjects { get { throw Unused(); } }
         public SimpleGraphicsBags SimpleGraphicsBags { get { throw Unused(); } }
         public SmartFrames2d SmartFrames2d { get { throw Unused(); } }

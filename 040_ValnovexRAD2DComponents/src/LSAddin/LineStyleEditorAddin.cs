@@ -177,7 +177,7 @@ namespace Valnovex.RAD2D.Components.LSAddin
 
 			// The sizes are narrowed to short. In the default unchecked context, a value above
 			// 32767 keeps only its low 16 bits.
-			DialogbarControl oDlgBarControl = m_oDlgBar.Controls.AddManaged("LSControl.dll", "Valnovex.RAD2D.Components.LSControl.LSEditControl", (short)lwidth, (short)lheight);
+			DialogbarControl oDlgBarControl = m_oDlgBar.Controls.AddManaged("Spel.dll", "Valnovex.RAD2D.Components.LSControl.LSEditControl", (short)lwidth, (short)lheight);
 
 			//Set the reference to the RADApplication object so that 
 			//it can be properly QI'ed from the unmanaged code

@@ -276,7 +276,7 @@ namespace Valnovex.RAD2D.Components.LSAddin
 
                     // The editor control is loaded by assembly file and full type name, so both
                     // strings must match the deployed control.
-                    pLSDialogbarControl = pDB.Controls.AddManaged("LSControl.dll",
+                    pLSDialogbarControl = pDB.Controls.AddManaged("Spel.dll",
                                                                   "Valnovex.RAD2D.Components.LSControl.LSEditControl",
                                                                   (short)xWidth,
                                                                   (short)yHeight);
