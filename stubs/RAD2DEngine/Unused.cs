@@ -10,15 +10,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool BrowserDisplayed { get { throw Unused(); } }
         public string Caption { get { throw Unused(); } set { throw Unused(); } }
         public string CompanyName { get { throw Unused(); } }
-        public bool ConstraintShowCenterPoint { get { throw Unused(); } set { throw Unused(); } }
-        public bool ConstraintShowEndPoint { get { throw Unused(); } set { throw Unused(); } }
-        public bool ConstraintShowHorzVertical { get { throw Unused(); } set { throw Unused(); } }
-        public bool ConstraintShowIntersection { get { throw Unused(); } set { throw Unused(); } }
-        public bool ConstraintShowMidPoint { get { throw Unused(); } set { throw Unused(); } }
-        public bool ConstraintShowParallel { get { throw Unused(); } set { throw Unused(); } }
-        public bool ConstraintShowPerpendicular { get { throw Unused(); } set { throw Unused(); } }
-        public bool ConstraintShowPointOnElement { get { throw Unused(); } set { throw Unused(); } }
-        public bool ConstraintShowTangent { get { throw Unused(); } set { throw Unused(); } }
         public bool CTRLDragOverride { get { throw Unused(); } set { throw Unused(); } }
         public bool DimensionCreateVisualCueMode { get { throw Unused(); } set { throw Unused(); } }
         public bool DisplayAlerts { get { throw Unused(); } set { throw Unused(); } }
@@ -34,7 +25,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public string FLocMSTNReferences { get { throw Unused(); } set { throw Unused(); } }
         public string FLocUserTemplates { get { throw Unused(); } set { throw Unused(); } }
         public int Height { get { throw Unused(); } set { throw Unused(); } }
-        public int HWnd { get { throw Unused(); } set { throw Unused(); } }
         public bool InplaceActive { get { throw Unused(); } set { throw Unused(); } }
         public bool Interactive { get { throw Unused(); } set { throw Unused(); } }
         public int Left { get { throw Unused(); } set { throw Unused(); } }
@@ -96,7 +86,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool IsCommandActive(int CmdID) { throw Unused(); }
         public bool IsObjectInDocument(object interfaceOfObject, Document doc) { throw Unused(); }
         public string LoadStringFromResource(int StringID) { throw Unused(); }
-        public void Quit() { throw Unused(); }
         public void RemoveAssemblySearchPath(string PathToAssemblies) { throw Unused(); }
         public void RemoveCategory(string Name) { throw Unused(); }
         public void RemoveTaggedTxtData(string strStgName, string strStreamName) { throw Unused(); }
@@ -315,7 +304,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
     public partial class EngineTextBox
     {
-        public AttributeSets AttributeSets { get { throw Unused(); } }
         public bool Border { get { throw Unused(); } set { throw Unused(); } }
         public ColorConstants BorderLineColor { get { throw Unused(); } set { throw Unused(); } }
         public string BorderLineStyle { get { throw Unused(); } set { throw Unused(); } }

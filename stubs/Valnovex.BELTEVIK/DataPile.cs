@@ -121,8 +121,9 @@ namespace Valnovex.BELTEVIK.StandIn
         public string DatabaseVersion => Plant.Open().ServerVersion;
         public string DataDictionaryName => throw new NotSupportedException();
         public string DataDictionaryVersion => throw new NotSupportedException();
-        public string CodelistVersion => throw new NotSupportedException();
-        public string FormatVersion => throw new NotSupportedException();
+        /// <summary>The plant's code list and format versions, from its PlantVersion table.</summary>
+        public string CodelistVersion => Convert.ToString(Plant.Command("SELECT Value FROM PlantVersion WHERE Name = @p0", "CodelistVersion").ExecuteScalar());
+        public string FormatVersion => Convert.ToString(Plant.Command("SELECT Value FROM PlantVersion WHERE Name = @p0", "FormatVersion").ExecuteScalar());
         /// <summary>SQL Server's: the plant's database answers GetDate() (see GetDateFunction).</summary>
         public ISPDatabaseType DatabaseType => ISPDatabaseType.SP_SQLServer;
         /// <summary>None: the stand-in plant has no projects.</summary>
@@ -193,13 +194,24 @@ namespace Valnovex.BELTEVIK.StandIn
 
         /// <summary>
         /// Fills a collection with the items of the navigation's item type (its filter's, else its
-        /// parent item type) that pass the filter's criteria and the additional where clause.
+        /// parent item type) that pass the filter's criteria and the additional where clause; the
+        /// layout's attributes of related items ("Relation.Name") come as attributes of that name.
         /// </summary>
         public int CreateCollection(ref ISPNavigation NavigationObject, ref ISPItems rCollectionObject, ref string sAdditionalWhere, ref bool bParentIDs)
         {
             var values = new List<object>();
             string sql, typeName;
-            try { sql = Query(NavigationObject, "*", sAdditionalWhere, values, out typeName); }
+            try
+            {
+                sql = Query(NavigationObject, "*", sAdditionalWhere, values, out typeName);
+                string columns = "t.*";
+                if (NavigationObject.Layout != null)
+                    foreach (ISPTPAttribute attribute in NavigationObject.Layout.Attributes)
+                        if (Convert.ToString(attribute.Name).Contains("."))
+                            columns += ", " + Column(typeName, Convert.ToString(attribute.Name)) + " AS " + Plant.Quote(Convert.ToString(attribute.Name));
+                values.Clear();
+                sql = Query(NavigationObject, columns, sAdditionalWhere, values, out typeName);
+            }
             catch (ArgumentException e) { return Fail(e.Message); }
             var type = new PlantItemType(typeName);
             var items = rCollectionObject as PlantItems ?? new PlantItems();
