@@ -24,7 +24,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     /// <summary>The commands added to the application's menus, counted from 1.</summary>
     public partial class EngineCommands : EngineObject, Commands
     {
-        internal readonly List<Command> Items = new List<Command>();
+        internal List<Command> Items { get; } = new List<Command>();
 
         internal EngineCommands(EngineRADApplication app)
         {
@@ -46,7 +46,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     /// <summary>The application's dialog bars, counted from 1, or by name.</summary>
     public partial class EngineDialogBars : EngineObject, DialogBars, IEnumerable
     {
-        internal readonly List<EngineDialogBar> Items = new List<EngineDialogBar>();
+        internal List<EngineDialogBar> Items { get; } = new List<EngineDialogBar>();
 
         internal EngineDialogBars(EngineRADApplication app)
         {
@@ -120,7 +120,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
     public partial class EngineDialogbarControls : EngineObject, DialogbarControls
     {
-        internal readonly List<EngineDialogbarControl> Items = new List<EngineDialogbarControl>();
+        internal List<EngineDialogbarControl> Items { get; } = new List<EngineDialogbarControl>();
         private readonly EngineDialogBar m_oBar;
 
         internal EngineDialogbarControls(EngineDialogBar bar)

@@ -16,7 +16,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     /// <summary>A document's styles of one kind, by name or by number counted from 1.</summary>
     public abstract class EngineStyles<T> : EngineObject, IEnumerable where T : EngineStyle
     {
-        internal readonly List<T> Items = new List<T>();
+        internal List<T> Items { get; } = new List<T>();
 
         protected EngineStyles(EngineDocument document)
         {

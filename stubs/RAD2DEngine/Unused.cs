@@ -304,22 +304,17 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
     public partial class EngineTextBox
     {
-        public bool Border { get { throw Unused(); } set { throw Unused(); } }
         public ColorConstants BorderLineColor { get { throw Unused(); } set { throw Unused(); } }
         public string BorderLineStyle { get { throw Unused(); } set { throw Unused(); } }
         public int BorderLineTransparency { get { throw Unused(); } set { throw Unused(); } }
         public double BorderLineWidth { get { throw Unused(); } set { throw Unused(); } }
         public double BorderOffset { get { throw Unused(); } set { throw Unused(); } }
-        public TextBorderTypeConstants BorderType { get { throw Unused(); } set { throw Unused(); } }
         public double BottomMargin { get { throw Unused(); } set { throw Unused(); } }
-        public TextEdit Edit { get { throw Unused(); } }
         public bool Fill { get { throw Unused(); } set { throw Unused(); } }
         public ColorConstants FillColor { get { throw Unused(); } set { throw Unused(); } }
         public int FillTransparency { get { throw Unused(); } set { throw Unused(); } }
         public TextFlowDirectionConstants FlowDirection { get { throw Unused(); } set { throw Unused(); } }
         public TextFlowOrientationConstants FlowOrientation { get { throw Unused(); } set { throw Unused(); } }
-        public double Height { get { throw Unused(); } set { throw Unused(); } }
-        public TextBoxLockConstants HeightLock { get { throw Unused(); } set { throw Unused(); } }
         public TextHorizontalJustificationConstants HorizontalJustification { get { throw Unused(); } set { throw Unused(); } }
         public TextJustificationConstants Justification { get { throw Unused(); } set { throw Unused(); } }
         public double LeftMargin { get { throw Unused(); } set { throw Unused(); } }
@@ -329,15 +324,12 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public TextPlacementTypeConstants PlacementType { get { throw Unused(); } set { throw Unused(); } }
         public double RightMargin { get { throw Unused(); } set { throw Unused(); } }
         public double RotationAngle { get { throw Unused(); } set { throw Unused(); } }
-        public bool Shadow { get { throw Unused(); } set { throw Unused(); } }
         public double ShadowOffset { get { throw Unused(); } set { throw Unused(); } }
         public TextAlignmentConstants TextBoxAlignment { get { throw Unused(); } set { throw Unused(); } }
         public double TopMargin { get { throw Unused(); } set { throw Unused(); } }
         public StyleUnitsConstants Units { get { throw Unused(); } set { throw Unused(); } }
         public TextVerticalAlignmentConstants VerticalAlignment { get { throw Unused(); } set { throw Unused(); } }
         public TextVerticalJustificationConstants VerticalJustification { get { throw Unused(); } set { throw Unused(); } }
-        public double Width { get { throw Unused(); } set { throw Unused(); } }
-        public TextBoxLockConstants WidthLock { get { throw Unused(); } set { throw Unused(); } }
         public bool get_IsAttributeSetPresent(string sAttributeSetName) { throw Unused(); }
         public string get_Name(bool recurseFlag) { throw Unused(); }
         public void GetKeyPoint(int index, ref double x, ref double y, ref double z, ref KeyPointType kpType_com, ref HandleType handleType_com) { throw Unused(); }

@@ -1,0 +1,78 @@
+/*
+ * Stand-in for the native 2D drawing engine: what a placed text box keeps beside its origin and
+ * text (Elements.cs): its size and how it holds it, its border and shadow; and its editor, the
+ * object through which the engine edits the box's characters.
+ */
+namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
+{
+    public partial class EngineTextBox
+    {
+        public double Width { get; set; }
+        public double Height { get; set; }
+        public TextBoxLockConstants WidthLock { get; set; }
+        public TextBoxLockConstants HeightLock { get; set; }
+        public TextBorderTypeConstants BorderType { get; set; }
+        public bool Border { get; set; }
+        public bool Shadow { get; set; }
+        public TextEdit Edit { get { return new EngineTextEdit(this); } }
+    }
+
+    /// <summary>A text box's editor: its characters are the box's text.</summary>
+    public partial class EngineTextEdit : EngineObject, TextEdit
+    {
+        private readonly EngineTextBox m_oTextBox;
+
+        internal EngineTextEdit(EngineTextBox textBox)
+        {
+            App = textBox.App;
+            Doc = textBox.Doc;
+            m_oTextBox = textBox;
+        }
+
+        public string Characters { get { return m_oTextBox.Text; } set { m_oTextBox.Text = value; } }
+        public bool IsEmpty { get { return string.IsNullOrEmpty(m_oTextBox.Text); } }
+
+        public void Clear()
+        {
+            m_oTextBox.Text = "";
+        }
+    }
+
+    // The members that no job calls: each throws NotImplementedException (as in Unused.cs).
+    public partial class EngineTextEdit
+    {
+        public double AfterSpacing { get { throw Unused(); } set { throw Unused(); } }
+        public double AspectRatio { get { throw Unused(); } set { throw Unused(); } }
+        public double BeforeSpacing { get { throw Unused(); } set { throw Unused(); } }
+        public bool Bold { get { throw Unused(); } set { throw Unused(); } }
+        public ColorConstants Color { get { throw Unused(); } set { throw Unused(); } }
+        public void Copy() { throw Unused(); }
+        public void Cut() { throw Unused(); }
+        public double FirstLineIndent { get { throw Unused(); } set { throw Unused(); } }
+        public string Font { get { throw Unused(); } set { throw Unused(); } }
+        public void GetLineLeading(ref double lineSpacingValue, ref LeadingTypeConstants ltc) { throw Unused(); }
+        public void GetSelect(ref int startSelect, ref int endSelect) { throw Unused(); }
+        public void GetTextSize(ref double textSize, ref TextSizeTypeConstants ts) { throw Unused(); }
+        public TextHorizontalAlignmentConstants HorizontalAlignment { get { throw Unused(); } set { throw Unused(); } }
+        public int InsertIndex { get { throw Unused(); } set { throw Unused(); } }
+        public void IsPropertyShared(TextPropertyConstants tProperty, ref bool pbShared) { throw Unused(); }
+        public bool Italic { get { throw Unused(); } set { throw Unused(); } }
+        public int Language { get { throw Unused(); } set { throw Unused(); } }
+        public double LeftIndent { get { throw Unused(); } set { throw Unused(); } }
+        public double LineSpacing { get { throw Unused(); } set { throw Unused(); } }
+        public string Name { get { throw Unused(); } set { throw Unused(); } }
+        public bool Number { get { throw Unused(); } set { throw Unused(); } }
+        public TextAlignmentConstants ParagraphAlignment { get { throw Unused(); } set { throw Unused(); } }
+        public void Paste() { throw Unused(); }
+        public bool PointInsideBox(double x, double y, double z) { throw Unused(); }
+        public double RightIndent { get { throw Unused(); } set { throw Unused(); } }
+        public void SetLineLeading(double lineSpacingValue, LeadingTypeConstants ltc) { throw Unused(); }
+        public void SetSelect(int start, int end, TextSelectConstants tsc) { throw Unused(); }
+        public void SetTextSize(double textSize, TextSizeTypeConstants tstc) { throw Unused(); }
+        public bool SubScript { get { throw Unused(); } set { throw Unused(); } }
+        public bool SuperScript { get { throw Unused(); } set { throw Unused(); } }
+        public double TextSize { get { throw Unused(); } set { throw Unused(); } }
+        public bool UnderLine { get { throw Unused(); } set { throw Unused(); } }
+        public double VerticalPosition { get { throw Unused(); } set { throw Unused(); } }
+    }
+}
