@@ -9,10 +9,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public StatusBar AppStatusBar { get { throw Unused(); } }
         public bool BrowserDisplayed { get { throw Unused(); } }
         public string Caption { get { throw Unused(); } set { throw Unused(); } }
-        public Commands Commands { get { throw Unused(); } }
         public string CompanyName { get { throw Unused(); } }
         public bool CTRLDragOverride { get { throw Unused(); } set { throw Unused(); } }
-        public DialogBars DialogBars { get { throw Unused(); } }
         public bool DimensionCreateVisualCueMode { get { throw Unused(); } set { throw Unused(); } }
         public bool DisplayAlerts { get { throw Unused(); } set { throw Unused(); } }
         public bool DisplayDocumentFilesInRecentFiles { get { throw Unused(); } set { throw Unused(); } }
@@ -26,7 +24,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public string FLocMacros { get { throw Unused(); } set { throw Unused(); } }
         public string FLocMSTNReferences { get { throw Unused(); } set { throw Unused(); } }
         public string FLocUserTemplates { get { throw Unused(); } set { throw Unused(); } }
-        public Fonts Fonts { get { throw Unused(); } }
         public int Height { get { throw Unused(); } set { throw Unused(); } }
         public bool InplaceActive { get { throw Unused(); } set { throw Unused(); } }
         public bool Interactive { get { throw Unused(); } set { throw Unused(); } }
@@ -137,7 +134,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public ReadoutUnitModeConstants DistanceUnitMode { get { throw Unused(); } set { throw Unused(); } }
         public DocumentOpenTypeConstants DocumentOpenType { get { throw Unused(); } }
         public long DocumentType { get { throw Unused(); } }
-        public FillStyles FillStyles { get { throw Unused(); } }
         public HatchPatternStyles HatchPatternStyles { get { throw Unused(); } }
         public bool IsDocumentDirty { get { throw Unused(); } }
         public bool IsNative { get { throw Unused(); } }
@@ -145,9 +141,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool IsNWArrowExpandButtonAllowed { get { throw Unused(); } set { throw Unused(); } }
         public bool IsNWArrowManipulationAllowed { get { throw Unused(); } set { throw Unused(); } }
         public string Keywords { get { throw Unused(); } set { throw Unused(); } }
-        public LinearPatterns LinearPatterns { get { throw Unused(); } }
-        public LinearStyles LinearStyles { get { throw Unused(); } }
-        public PointStyles PointStyles { get { throw Unused(); } }
         public Printer Printer { get { throw Unused(); } set { throw Unused(); } }
         public bool Readonly { get { throw Unused(); } set { throw Unused(); } }
         public bool SaveOnClose { get { throw Unused(); } set { throw Unused(); } }
@@ -215,7 +208,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public Rectangles2d Rectangles2d { get { throw Unused(); } }
         public Relations2d Relations2d { get { throw Unused(); } }
         public Section Section { get { throw Unused(); } }
-        public SheetSetup SheetSetup { get { throw Unused(); } }
         public SimpleDependencyObjects SimpleDependencyObjects { get { throw Unused(); } }
         public SimpleGraphicsBags SimpleGraphicsBags { get { throw Unused(); } }
         public SmartFrames2d SmartFrames2d { get { throw Unused(); } }
@@ -312,22 +304,17 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
     public partial class EngineTextBox
     {
-        public bool Border { get { throw Unused(); } set { throw Unused(); } }
         public ColorConstants BorderLineColor { get { throw Unused(); } set { throw Unused(); } }
         public string BorderLineStyle { get { throw Unused(); } set { throw Unused(); } }
         public int BorderLineTransparency { get { throw Unused(); } set { throw Unused(); } }
         public double BorderLineWidth { get { throw Unused(); } set { throw Unused(); } }
         public double BorderOffset { get { throw Unused(); } set { throw Unused(); } }
-        public TextBorderTypeConstants BorderType { get { throw Unused(); } set { throw Unused(); } }
         public double BottomMargin { get { throw Unused(); } set { throw Unused(); } }
-        public TextEdit Edit { get { throw Unused(); } }
         public bool Fill { get { throw Unused(); } set { throw Unused(); } }
         public ColorConstants FillColor { get { throw Unused(); } set { throw Unused(); } }
         public int FillTransparency { get { throw Unused(); } set { throw Unused(); } }
         public TextFlowDirectionConstants FlowDirection { get { throw Unused(); } set { throw Unused(); } }
         public TextFlowOrientationConstants FlowOrientation { get { throw Unused(); } set { throw Unused(); } }
-        public double Height { get { throw Unused(); } set { throw Unused(); } }
-        public TextBoxLockConstants HeightLock { get { throw Unused(); } set { throw Unused(); } }
         public TextHorizontalJustificationConstants HorizontalJustification { get { throw Unused(); } set { throw Unused(); } }
         public TextJustificationConstants Justification { get { throw Unused(); } set { throw Unused(); } }
         public double LeftMargin { get { throw Unused(); } set { throw Unused(); } }
@@ -337,15 +324,12 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public TextPlacementTypeConstants PlacementType { get { throw Unused(); } set { throw Unused(); } }
         public double RightMargin { get { throw Unused(); } set { throw Unused(); } }
         public double RotationAngle { get { throw Unused(); } set { throw Unused(); } }
-        public bool Shadow { get { throw Unused(); } set { throw Unused(); } }
         public double ShadowOffset { get { throw Unused(); } set { throw Unused(); } }
         public TextAlignmentConstants TextBoxAlignment { get { throw Unused(); } set { throw Unused(); } }
         public double TopMargin { get { throw Unused(); } set { throw Unused(); } }
         public StyleUnitsConstants Units { get { throw Unused(); } set { throw Unused(); } }
         public TextVerticalAlignmentConstants VerticalAlignment { get { throw Unused(); } set { throw Unused(); } }
         public TextVerticalJustificationConstants VerticalJustification { get { throw Unused(); } set { throw Unused(); } }
-        public double Width { get { throw Unused(); } set { throw Unused(); } }
-        public TextBoxLockConstants WidthLock { get { throw Unused(); } set { throw Unused(); } }
         public bool get_IsAttributeSetPresent(string sAttributeSetName) { throw Unused(); }
         public string get_Name(bool recurseFlag) { throw Unused(); }
         public void GetKeyPoint(int index, ref double x, ref double y, ref double z, ref KeyPointType kpType_com, ref HandleType handleType_com) { throw Unused(); }
