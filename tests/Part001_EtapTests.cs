@@ -103,6 +103,7 @@ namespace Spel.Tests
         {
             string export = Export("export.xml", "MappingVersion=\"1\"", M101 + M301);
             string message = null;
+            bool clicking = false;
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
@@ -111,9 +112,15 @@ namespace Spel.Tests
                     var controls = form.Controls.Cast<System.Windows.Forms.Control>();
                     if (form.Text == "Open")
                     {
-                        // The file dialog: type the export's path and open it.
+                        // The file dialog: type the export's path and open it (after this tick: a message the
+                        // dialog shows must meet the next tick, and Mono fires no tick while one runs).
                         controls.OfType<System.Windows.Forms.ComboBox>().First(c => c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = export;
-                        controls.OfType<System.Windows.Forms.Button>().First(b => b.Text.Contains("Open")).PerformClick();
+                        var open = controls.OfType<System.Windows.Forms.Button>().First(b => b.Text.Contains("Open"));
+                        if (!clicking)
+                        {
+                            clicking = true;
+                            form.BeginInvoke((Action)(() => { clicking = false; open.PerformClick(); }));
+                        }
                     }
                     else if (form.GetType().Name.Contains("MessageBox"))
                     {
