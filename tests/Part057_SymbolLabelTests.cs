@@ -1,8 +1,10 @@
 using System.Linq;
 using System.Reflection;
 using Microsoft.Win32;
+using OpenMcdf;
 using Valnovex.RAD2D;
 using Valnovex.RAD2D.Components;
+using Valnovex.RAD2D.Components.DocProperties;
 using Valnovex.RAD2D.Interop.RAD2D.StandIns;
 using Xunit;
 
@@ -62,6 +64,59 @@ namespace Spel.Tests
             Assert.Equal(new[] { (int)ObjectType.igLine2d, (int)ObjectType.igCircle2d }, leaves.Select(o => (int)((DrawingObjectBase)o).Type));
             Assert.NotNull(top);
             Assert.Equal(0, CSymbolLabel.LocateObjects(30, 0, out tops, out leaves));
+        }
+
+        /// <summary>A symbol file: a structured-storage file with the symbol's graphics (a line
+        /// and a circle about its origin) and the given custom document properties.</summary>
+        internal static string SymbolFile(params object[] nameValues)
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "part057_" + System.Guid.NewGuid().ToString("N") + ".sym");
+            using (RootStorage root = RootStorage.Create(file, OpenMcdf.Version.V3, StorageModeFlags.None))
+            using (CfbStream stream = root.CreateStream("Graphics"))
+            {
+                byte[] graphics = System.Text.Encoding.UTF8.GetBytes("line -2 0 2 0\ncircle 0 1 1\n");
+                stream.Write(graphics, 0, graphics.Length);
+            }
+            var props = new CustomDocProps();
+            props.OpenDocument(file, AccessConstant.igReadWrite);
+            for (int i = 0; i < nameValues.Length; i += 2)
+                props.Add((string)nameValues[i], nameValues[i + 1]);
+            props.CloseDocument();
+            return file;
+        }
+
+        /// <summary>A symbol placed from a file on a new sheet, through the .NET API.</summary>
+        internal static Symbol2d PlacedSymbol(string file, double x, double y)
+        {
+            Sheet sheet = Rad2dEngineApi.Started.RADApplication.Documents.Add().Sheets[0];
+            return sheet.Symbols.Add(OLEInsertionTypeConstant.igOLELinked, file, x, y, false);
+        }
+
+        /// <summary>Inserting a placed symbol reads its file's behaviours and writes those that
+        /// differ from the defaults onto the symbol, with its user properties, as the add-in does
+        /// for a symbol dropped on a sheet.</summary>
+        [Fact]
+        public void SymbolInsertWritesTheFilesBehavioursAndUserPropertiesOntoTheSymbol()
+        {
+            object api = Rad2dEngineApi.Started;
+            string file = SymbolFile("_RotateStep", 45.0, "_CanMirror", false, "Maker", "Acme");
+            Symbol2d symbol = PlacedSymbol(file, 10, 20);
+            object graphic = symbol;
+            var addIn = new CAddIn();
+            addIn.Install(api, null);
+
+            CInsert.SymbolInsert(ref api, file, ref graphic);
+            addIn.UnInstall(api, null);
+
+            Assert.Same(symbol, graphic);
+            Assert.True(symbol.IsAttributeSetPresent("_Behaviors"));
+            AttributeSet behaviors = symbol.AttributeSets["_Behaviors"];
+            Assert.Equal(45.0, System.Convert.ToDouble(behaviors["_RotateStep"].GetValue()));
+            Assert.False(System.Convert.ToBoolean(behaviors["_CanMirror"].GetValue()));
+            Assert.Equal("Acme", symbol.AttributeSets["StandardAttributeSet"]["Maker"].GetValue());
+            double x, y;
+            symbol.GetOrigin(out x, out y);
+            Assert.Equal(new[] { 10.0, 20.0 }, new[] { x, y });
         }
     }
 }

@@ -54,7 +54,7 @@ namespace Valnovex.RAD2D.Components
                 // g_Symbol is assigned before GetOrigin is called on it with the shared drag
                 // coordinates, so the placement that follows works on this symbol.
                 MSymbolLabel.g_Symbol = objGraphic;
-                ((dynamic) MSymbolLabel.g_Symbol).GetOrigin(MSymbolLabel.g_dDragToX, MSymbolLabel.g_dDragToY);
+                ((dynamic) MSymbolLabel.g_Symbol).GetOrigin(out MSymbolLabel.g_dDragToX, out MSymbolLabel.g_dDragToY);
                 // The cast requires objGraphic to be a Symbol2d; any other object throws here and
                 // ends the insert in the catch.
                 MSymbolLabel.g_SymbolBehaviors.ReadSymbolProperties(strSymbolFilename, (Valnovex.RAD2D.Symbol2d) objGraphic);
@@ -108,7 +108,7 @@ namespace Valnovex.RAD2D.Components
                 MSymbolLabel.ServerActivate();
                 MSymbolLabel.g_SymbolBehaviors.DisplayDynamics = false;
                 MSymbolLabel.g_Symbol = objSymbol;
-                ((dynamic) MSymbolLabel.g_Symbol).GetOrigin(MSymbolLabel.g_dDragToX, MSymbolLabel.g_dDragToY);
+                ((dynamic) MSymbolLabel.g_Symbol).GetOrigin(out MSymbolLabel.g_dDragToX, out MSymbolLabel.g_dDragToY);
                 // The shared from point is made equal to the drag target passed to DragSymbol
                 // below, so start and target coordinates match.
                 MSymbolLabel.g_dFromX = MSymbolLabel.g_dDragToX;

@@ -50,7 +50,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public short SmartSketchCursorIntentZone { get { throw Unused(); } set { throw Unused(); } }
         public short SmartSketchCursorToleranceZone { get { throw Unused(); } set { throw Unused(); } }
         public bool SolverEventsEnabled { get { throw Unused(); } set { throw Unused(); } }
-        public string StatusBar { get { throw Unused(); } set { throw Unused(); } }
         public bool StatusBarVisible { get { throw Unused(); } set { throw Unused(); } }
         public SymbolPropertiesTabConstants SymbolPropertiesDialogTabs { get { throw Unused(); } set { throw Unused(); } }
         public ToolBars ToolBars { get { throw Unused(); } }
@@ -211,7 +210,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public SimpleDependencyObjects SimpleDependencyObjects { get { throw Unused(); } }
         public SimpleGraphicsBags SimpleGraphicsBags { get { throw Unused(); } }
         public SmartFrames2d SmartFrames2d { get { throw Unused(); } }
-        public Symbols Symbols { get { throw Unused(); } }
         public TransformServices TransformsServices { get { throw Unused(); } }
         public bool Visible { get { throw Unused(); } set { throw Unused(); } }
         public void Activate() { throw Unused(); }

@@ -1,0 +1,364 @@
+/*
+ * Stand-in for the native 2D drawing engine: symbols. A sheet's Symbols place a symbol file at a
+ * point; the symbol is a 2D element of the sheet that holds the file's graphics as its members, its
+ * attribute sets, and moves, rotates, mirrors, scales, duplicates and deletes with its members.
+ * A symbol file is a structured-storage file (as the engine's are: its document properties carry
+ * the symbol's behaviours) whose "Graphics" stream holds the symbol's elements one a line, as a
+ * document file does (see EngineDocument.Load), about the symbol's origin at 0,0; a plain text file
+ * of such lines is read the same way.
+ */
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
+using OpenMcdf;
+
+namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
+{
+    public partial class EngineRADApplication
+    {
+        /// <summary>The status bar's text (the stand-in shows it nowhere).</summary>
+        public string StatusBar { get; set; }
+    }
+
+    public partial class EngineSheet
+    {
+        public Symbols Symbols { get { return new EngineSymbols(this); } }
+    }
+
+    public class EngineSymbols : EngineElements<EngineSymbol2d>, Symbols
+    {
+        internal EngineSymbols(EngineSheet sheet) : base(sheet) { }
+
+        public object Parent { get { return OnSheet; } }
+        public Symbol2d this[object index] { get { return Item(index); } }
+
+        /// <summary>Places the symbol file's graphics with the file's origin at x, y.</summary>
+        public Symbol2d Add(int arg1, string filePath, double x, double y, object arg5, bool bHandle, object missing, object missing2)
+        {
+            if (!File.Exists(filePath))
+            {
+                throw new COMException("File not found: " + filePath, unchecked((int)0x80070002));
+            }
+            EngineSymbol2d symbol = OnSheet.Place(new EngineSymbol2d { SourceDoc = Path.GetFullPath(filePath), OLEType = (OLEInsertionTypeConstant)arg1 });
+            foreach (string line in ReadGraphics(filePath))
+            {
+                symbol.AddMember(line);
+            }
+            symbol.Transform((px, py) => new[] { px + x, py + y });
+            return symbol;
+        }
+
+        private static string[] ReadGraphics(string filePath)
+        {
+            try
+            {
+                using (RootStorage root = RootStorage.OpenRead(filePath))
+                {
+                    CfbStream stream;
+                    if (!root.TryOpenStream("Graphics", out stream))
+                    {
+                        return new string[0];
+                    }
+                    using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
+                    {
+                        return reader.ReadToEnd().Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                    }
+                }
+            }
+            catch (OpenMcdf.FileFormatException)
+            {
+                return File.ReadAllLines(filePath);
+            }
+        }
+    }
+
+    /// <summary>
+    /// A placed symbol: its origin, angle, scale and reflection, and its members, kept in sheet
+    /// coordinates; every change of place moves the members along.
+    /// </summary>
+    public partial class EngineSymbol2d : EngineObject, Symbol2d
+    {
+        private double m_dX, m_dY, m_dAngle, m_dScale = 1;
+        private readonly List<EngineObject> m_oMembers = new List<EngineObject>();
+        private EngineAttributeSets m_oAttributeSets = new EngineAttributeSets();
+
+        public ObjectType Type { get { return ObjectType.igSymbol2d; } }
+        public string Layer { get; set; } = "Default";
+        public object Parent { get { return OnSheet; } }
+        public object Application { get { return App; } }
+        public Document Document { get { return Doc; } }
+        public string SourceDoc { get; internal set; }
+        /// <summary>How the symbol was placed: linked to its file or embedded.</summary>
+        public OLEInsertionTypeConstant OLEType { get; internal set; }
+        public string DefinitionName { get { return Path.GetFileNameWithoutExtension(SourceDoc); } }
+        public bool IsMirrored { get; private set; }
+        public int Index { get { return OnSheet.Elements.IndexOf(this) + 1; } }
+        /// <summary>The symbol's persist key (its id in the document), or with flag its key on its sheet.</summary>
+        public string get_Key(bool flag) { return flag ? RoadMap : Id.ToString(CultureInfo.InvariantCulture); }
+        public AttributeSets AttributeSets { get { return m_oAttributeSets; } }
+        public bool get_IsAttributeSetPresent(string name) { return m_oAttributeSets.Cast<AttributeSet>().Any(s => s.SetName == name); }
+        public DrawingObjects DrawingObjects { get { return new EngineDrawingObjects(this, m_oMembers); } }
+        public DrawingObjects DrawingObjectsByType(int arg1) { return new EngineDrawingObjects(this, m_oMembers.Where(m => (int)((dynamic)m).Type == arg1)); }
+
+        /// <summary>Adds a member written as a document file writes an element (line, circle or text).</summary>
+        internal void AddMember(string line)
+        {
+            string[] words = line.Split(' ');
+            Func<int, double> number = i => double.Parse(words[i + 1], CultureInfo.InvariantCulture);
+            EngineObject member;
+            switch (words[0])
+            {
+                case "line":
+                    member = new EngineLine2d { X1 = number(0), Y1 = number(1), X2 = number(2), Y2 = number(3) };
+                    break;
+                case "circle":
+                    member = new EngineCircle2d { X = number(0), Y = number(1), Radius = number(2) };
+                    break;
+                case "text":
+                    member = new EngineTextBox { X = number(0), Y = number(1), Text = line.Split(new[] { ' ' }, 4).ElementAtOrDefault(3) ?? "" };
+                    break;
+                default:
+                    return;
+            }
+            member.App = App;
+            member.Doc = Doc;
+            member.OnSheet = OnSheet;
+            member.Id = Doc.NextId();
+            m_oMembers.Add(member);
+        }
+
+        /// <summary>Maps the origin and every member's points through the given point map.</summary>
+        internal void Transform(Func<double, double, double[]> map)
+        {
+            double[] origin = map(m_dX, m_dY);
+            m_dX = origin[0];
+            m_dY = origin[1];
+            foreach (EngineObject member in m_oMembers)
+            {
+                EngineLine2d line = member as EngineLine2d;
+                EngineCircle2d circle = member as EngineCircle2d;
+                EngineTextBox text = member as EngineTextBox;
+                if (line != null)
+                {
+                    double[] start = map(line.X1, line.Y1), end = map(line.X2, line.Y2);
+                    line.SetStartPoint(start[0], start[1]);
+                    line.SetEndPoint(end[0], end[1]);
+                }
+                else if (circle != null)
+                {
+                    double[] center = map(circle.X, circle.Y);
+                    circle.SetCenterPoint(center[0], center[1]);
+                }
+                else if (text != null)
+                {
+                    double[] at = map(text.X, text.Y);
+                    text.SetOrigin(at[0], at[1], 0);
+                }
+            }
+        }
+
+        public void GetOrigin(out double x, out double y) { x = m_dX; y = m_dY; }
+
+        public void SetOrigin(double x, double y)
+        {
+            Move(m_dX, m_dY, x, y);
+        }
+
+        public void Move(double XFrom, double YFrom, double XTo, double YTo)
+        {
+            Transform((x, y) => new[] { x + XTo - XFrom, y + YTo - YFrom });
+        }
+
+        /// <summary>Turns the symbol by an angle (radians) about a point.</summary>
+        public void Rotate(double Angle, double x0, double y0)
+        {
+            double c = Math.Cos(Angle), s = Math.Sin(Angle);
+            Transform((x, y) => new[] { x0 + (x - x0) * c - (y - y0) * s, y0 + (x - x0) * s + (y - y0) * c });
+            m_dAngle += Angle;
+        }
+
+        /// <summary>The symbol's angle about its origin; setting it turns the symbol there.</summary>
+        public double Angle
+        {
+            get { return m_dAngle; }
+            set { Rotate(value - m_dAngle, m_dX, m_dY); }
+        }
+
+        /// <summary>
+        /// Reflects the symbol (or, with Copy, a duplicate of it) about the line through the two
+        /// points: its angle becomes twice the line's less its own, and it is mirrored once more.
+        /// </summary>
+        public void Mirror(double x1, double y1, double x2, double y2, bool Copy)
+        {
+            EngineSymbol2d symbol = Copy ? (EngineSymbol2d)Duplicate(0, 0) : this;
+            double dx = x2 - x1, dy = y2 - y1, d = dx * dx + dy * dy;
+            symbol.Transform((x, y) =>
+            {
+                double t = ((x - x1) * dx + (y - y1) * dy) / d;
+                return new[] { 2 * (x1 + t * dx) - x, 2 * (y1 + t * dy) - y };
+            });
+            symbol.m_dAngle = 2 * Math.Atan2(dy, dx) - symbol.m_dAngle;
+            symbol.IsMirrored = !symbol.IsMirrored;
+        }
+
+        /// <summary>The symbol's scale; setting it scales the symbol about its origin.</summary>
+        public double ScaleFactor
+        {
+            get { return m_dScale; }
+            set { ScaleObject(value / m_dScale); }
+        }
+
+        public void ScaleObject(double factor)
+        {
+            Transform((x, y) => new[] { m_dX + (x - m_dX) * factor, m_dY + (y - m_dY) * factor });
+            foreach (EngineCircle2d circle in m_oMembers.OfType<EngineCircle2d>())
+            {
+                circle.Radius *= factor;
+            }
+            m_dScale *= factor;
+        }
+
+        /// <summary>A copy of the symbol, with its members and attribute sets, placed at the given offset.</summary>
+        public object Duplicate(double XDistance, double YDistance)
+        {
+            EngineSymbol2d copy = OnSheet.Place(new EngineSymbol2d { SourceDoc = SourceDoc, OLEType = OLEType, Layer = Layer, IsMirrored = IsMirrored });
+            copy.m_dX = m_dX;
+            copy.m_dY = m_dY;
+            copy.m_dAngle = m_dAngle;
+            copy.m_dScale = m_dScale;
+            foreach (EngineObject member in m_oMembers)
+            {
+                copy.AddMember(member.ToString());
+            }
+            foreach (AttributeSet set in m_oAttributeSets)
+            {
+                AttributeSet twin = copy.m_oAttributeSets.Add(set.SetName);
+                foreach (Attribute attribute in set)
+                {
+                    twin.Add(attribute.Name, attribute.AttributeType).Value = attribute.Value;
+                }
+            }
+            copy.Move(0, 0, XDistance, YDistance);
+            return copy;
+        }
+
+        public void Delete()
+        {
+            OnSheet.Elements.Remove(this);
+        }
+
+        /// <summary>The box around the members (the origin alone when there are none).</summary>
+        public void Range(out double xMinimum, out double yMinimum, out double xMaximum, out double yMaximum)
+        {
+            List<double[]> points = new List<double[]> { new[] { m_dX, m_dY } };
+            foreach (EngineObject member in m_oMembers)
+            {
+                EngineLine2d line = member as EngineLine2d;
+                EngineCircle2d circle = member as EngineCircle2d;
+                EngineTextBox text = member as EngineTextBox;
+                if (line != null)
+                {
+                    points.Add(new[] { line.X1, line.Y1 });
+                    points.Add(new[] { line.X2, line.Y2 });
+                }
+                else if (circle != null)
+                {
+                    points.Add(new[] { circle.X - circle.Radius, circle.Y - circle.Radius });
+                    points.Add(new[] { circle.X + circle.Radius, circle.Y + circle.Radius });
+                }
+                else if (text != null)
+                {
+                    points.Add(new[] { text.X, text.Y });
+                }
+            }
+            if (m_oMembers.Count > 0)
+            {
+                points.RemoveAt(0);
+            }
+            xMinimum = points.Min(p => p[0]);
+            yMinimum = points.Min(p => p[1]);
+            xMaximum = points.Max(p => p[0]);
+            yMaximum = points.Max(p => p[1]);
+        }
+
+        public Actions Actions { get { throw Unused(); } }
+        public string ActiveRepresentation { get { throw Unused(); } set { throw Unused(); } }
+        public bool AllowRotationByConstraints { get { throw Unused(); } set { throw Unused(); } }
+        public string AlternatePath { get { throw Unused(); } set { throw Unused(); } }
+        public bool Autophase { get { throw Unused(); } set { throw Unused(); } }
+        public string Class { get { throw Unused(); } }
+        public bool ContentsLocatable { get { throw Unused(); } set { throw Unused(); } }
+        public Group Convert() { throw Unused(); }
+        public int DashGapCount { get { throw Unused(); } }
+        public string DashName { get { throw Unused(); } set { throw Unused(); } }
+        public double DashStrokePercent { get { throw Unused(); } set { throw Unused(); } }
+        public void DoVerb(object verb) { throw Unused(); }
+        public string get_ObjectVerbs(int index) { throw Unused(); }
+        public string get_RepresentationName(int index) { throw Unused(); }
+        public void GetDashGap(int dashCount, out double[] dashes) { throw Unused(); }
+        public void GetGeometryServiceObjects(out int numObjects, out object oDOTemp) { throw Unused(); }
+        public void GetInitialRange(out double xMinimum, out double yMinimum, out double xMaximum, out double yMaximum) { throw Unused(); }
+        public void GetKeyPoint(int index, out double x, out double y, out double z, out KeyPointType oNativeKeyPointType, out HandleType oNativeHandleType) { throw Unused(); }
+        public object GetMemberFromKey(int memberKey) { throw Unused(); }
+        public int GetMemberKey(object comObject) { throw Unused(); }
+        public void GetRotations(out double xx, out double xy, out double yx, out double yy) { throw Unused(); }
+        public Transform GetTransform() { throw Unused(); }
+        public bool HandlesSymbolLayers { get { throw Unused(); } }
+        public bool HasAvailableServer { get { throw Unused(); } }
+        public int HelpContextID { get { throw Unused(); } }
+        public string HelpFile { get { throw Unused(); } }
+        public void InitSymbol2dParameters() { throw Unused(); }
+        public ColorConstants LinearColor { get { throw Unused(); } set { throw Unused(); } }
+        public string LinearName { get { throw Unused(); } set { throw Unused(); } }
+        public LinearStyle LinearStyle { get { throw Unused(); } set { throw Unused(); } }
+        public bool NestedDisplay { get { throw Unused(); } set { throw Unused(); } }
+        public object Object { get { throw Unused(); } }
+        public int ObjectVerbsCount { get { throw Unused(); } }
+        public Relationships2d Relationships { get { throw Unused(); } }
+        public int RepresentationCount { get { throw Unused(); } }
+        public bool ScaleFactorLock { get { throw Unused(); } set { throw Unused(); } }
+        public void SetDashGap(int dashCount, double[] dashes) { throw Unused(); }
+        public void SetRotations(double xx, double xy, double yx, double yy) { throw Unused(); }
+        public Symbol2dParameters Symbol2dParameters { get { throw Unused(); } }
+        public StyleUnitsConstants Units { get { throw Unused(); } }
+        public void Update() { throw Unused(); }
+        public OLEUpdateOptionConstant UpdateOptions { get { throw Unused(); } set { throw Unused(); } }
+        public void UseActiveStyle(int forFutureUse) { throw Unused(); }
+        public bool UsePhotographicStyleScale { get { throw Unused(); } set { throw Unused(); } }
+        public bool UseSymbolLayer { get { throw Unused(); } set { throw Unused(); } }
+        public double Width { get { throw Unused(); } set { throw Unused(); } }
+    }
+
+    /// <summary>A symbol's members (or some of them), counted from 1.</summary>
+    public class EngineDrawingObjects : EngineObject, DrawingObjects
+    {
+        private readonly List<EngineObject> m_oItems;
+        private readonly EngineSymbol2d m_oParent;
+
+        internal EngineDrawingObjects(EngineSymbol2d parent, IEnumerable<EngineObject> items)
+        {
+            App = parent.App;
+            Doc = parent.Doc;
+            OnSheet = parent.OnSheet;
+            m_oParent = parent;
+            m_oItems = items.ToList();
+        }
+
+        public object _NewEnum { get { return GetEnumerator(); } set { throw Unused(); } }
+        public object Application { get { return App; } set { throw Unused(); } }
+        public int Count { get { return m_oItems.Count; } set { throw Unused(); } }
+        public object Parent { get { return m_oParent; } set { throw Unused(); } }
+        public object this[object index] { get { return m_oItems[System.Convert.ToInt32(index) - 1]; } }
+        public object get__Item(object index) { return this[index]; }
+
+        public IEnumerator GetEnumerator()
+        {
+            return m_oItems.GetEnumerator();
+        }
+    }
+}
