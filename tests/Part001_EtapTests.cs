@@ -104,28 +104,29 @@ namespace Spel.Tests
             string export = Export("export.xml", "MappingVersion=\"1\"", M101 + M301);
             string message = null;
             bool clicking = false;
+            // Mono's file dialog opens in the desktop folder and refuses every file while that folder is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
                 foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
                 {
                     var controls = form.Controls.Cast<System.Windows.Forms.Control>();
-                    if (form.Text == "Open")
+                    if (form.GetType().Name.Contains("MessageBox"))
                     {
-                        // The file dialog: type the export's path and open it (after this tick: a message the
-                        // dialog shows must meet the next tick, and Mono fires no tick while one runs).
-                        controls.OfType<System.Windows.Forms.ComboBox>().First(c => c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = export;
-                        var open = controls.OfType<System.Windows.Forms.Button>().First(b => b.Text.Contains("Open"));
-                        if (!clicking)
-                        {
-                            clicking = true;
-                            form.BeginInvoke((Action)(() => { clicking = false; open.PerformClick(); }));
-                        }
-                    }
-                    else if (form.GetType().Name.Contains("MessageBox"))
-                    {
+                        // A message: the command's, or the file dialog's (also captioned "Open"), which a
+                        // later tick answers by opening the file again.
                         message = form.Text;
                         form.Close();
+                    }
+                    else if (form.Text == "Open" && !clicking)
+                    {
+                        // The file dialog: type the export's path and open it after this tick, as Mono fires
+                        // no tick while one runs and the dialog may answer with a message.
+                        controls.OfType<System.Windows.Forms.ComboBox>().First(c => c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = export;
+                        var open = controls.OfType<System.Windows.Forms.Button>().First(b => b.Text.Contains("Open"));
+                        clicking = true;
+                        form.BeginInvoke((Action)(() => { clicking = false; open.PerformClick(); }));
                     }
                 }
             };

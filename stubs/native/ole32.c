@@ -120,12 +120,9 @@ static uint32_t foreign_release(foreign *self)
         for (foreign **at = &live; *at != NULL; at = &(*at)->next)
             if (*at == self) { *at = self->next; break; }
     pthread_mutex_unlock(&live_lock);
-    if (refs == 0)
-    {
-        if (!detached) ((ref_fn)(*(void ***)self->inner)[2])(self->inner);
-        free(self);
-    }
-    return (uint32_t)refs;
+    /* The object is not freed: a wrapper's finalizer that releases late still finds it. */
+    if (refs == 0 && !detached) ((ref_fn)(*(void ***)self->inner)[2])(self->inner);
+    return (uint32_t)(refs < 0 ? 0 : refs);
 }
 
 static void *foreign_vtable[FOREIGN_SLOTS];
