@@ -69,7 +69,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     }
 
     /// <summary>A line between two points that the dynamics move, rotate and mirror.</summary>
-    public class EngineLineGeometry2d : LineGeometry2d
+    public class EngineLineGeometry2d : EngineObject, LineGeometry2d
     {
         public double X1, Y1, X2, Y2;
 
@@ -98,7 +98,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         /// <summary>Reflects both points about the (infinite) axis line.</summary>
         public void Mirror(LineGeometry2d axis)
         {
-            EngineLineGeometry2d a = (EngineLineGeometry2d)axis;
+            EngineLineGeometry2d a = (EngineLineGeometry2d)((EngineObject)axis).Self;
             double dx = a.X2 - a.X1, dy = a.Y2 - a.Y1, d = dx * dx + dy * dy;
             Func<double, double, double[]> reflect = (x, y) =>
             {
@@ -116,7 +116,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     }
 
     /// <summary>A transform the dynamics keep; none of its definitions is asked for by a job.</summary>
-    public class EngineTransform : Transform
+    public class EngineTransform : EngineObject, Transform
     {
         public bool IsValid { get; set; }
         public bool HasRotation { get; set; }
@@ -152,7 +152,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
         public void AddGeometry(object GeometryObj, ColorConstants Color, DynamicsLineWeightConstants Weight, DynamicsLineStyleConstants LineStyle)
         {
-            EngineLineGeometry2d line = (EngineLineGeometry2d)GeometryObj;
+            EngineLineGeometry2d line = (EngineLineGeometry2d)((EngineObject)GeometryObj).Self;
             Shown.Add(string.Format(System.Globalization.CultureInfo.InvariantCulture, "line {0:0.###} {1:0.###} {2:0.###} {3:0.###}", line.X1, line.Y1, line.X2, line.Y2));
         }
 

@@ -96,7 +96,9 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         /// <summary>How the symbol was placed: linked to its file or embedded.</summary>
         public OLEInsertionTypeConstant OLEType { get; internal set; }
         public string DefinitionName { get { return Path.GetFileNameWithoutExtension(SourceDoc); } }
-        public bool IsMirrored { get; private set; }
+        internal bool IsMirrored { get; private set; }
+        /// <summary>A symbol from a file has its graphics alone, no other representations.</summary>
+        public int RepresentationCount { get { return 0; } }
         public int Index { get { return OnSheet.Elements.IndexOf(this) + 1; } }
         /// <summary>The symbol's persist key (its id in the document), or with flag its key on its sheet.</summary>
         public string get_Key(bool flag) { return flag ? RoadMap : Id.ToString(CultureInfo.InvariantCulture); }
@@ -320,7 +322,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public object Object { get { throw Unused(); } }
         public int ObjectVerbsCount { get { throw Unused(); } }
         public Relationships2d Relationships { get { throw Unused(); } }
-        public int RepresentationCount { get { throw Unused(); } }
         public bool ScaleFactorLock { get { throw Unused(); } set { throw Unused(); } }
         public void SetDashGap(int dashCount, double[] dashes) { throw Unused(); }
         public void SetRotations(double xx, double xy, double yx, double yy) { throw Unused(); }
