@@ -400,11 +400,11 @@ namespace Valnovex.RAD2D.Components
 
                 // draw the dynamic display axes using the 2 geometry objects just defined
                 m_DynamicAxis.AddGeometry(m_geomMirrorAxis1,
-                                          System.Drawing.ColorTranslator.FromOle(System.Convert.ToInt32(MSymbolLabel.g_Application.OptionsColorDisabledElement)),
+                                          MSymbolLabel.g_Application.OptionsColorDisabledElement,
                                           DynamicsLineWeightConstants.dsAutoLineWeight,
                                           DynamicsLineStyleConstants.dsDotted3);
                 m_DynamicAxis.AddGeometry(m_geomMirrorAxis2,
-                                          System.Drawing.ColorTranslator.FromOle(System.Convert.ToInt32(MSymbolLabel.g_Application.OptionsColorDisabledElement)),
+                                          MSymbolLabel.g_Application.OptionsColorDisabledElement,
                                           DynamicsLineWeightConstants.dsAutoLineWeight,
                                           DynamicsLineStyleConstants.dsDotted3);
                 m_geomMirrorAxis3 = null;
@@ -521,11 +521,11 @@ namespace Valnovex.RAD2D.Components
                 dynaHelper.StartDynamics((RADObject)objGraphic, m_dAxisCenterX, m_dAxisCenterY);
                 m_DynamicAxis.Clear();
                 m_DynamicAxis.AddGeometry(m_geomMirrorAxis1,
-                                          System.Drawing.ColorTranslator.FromOle(System.Convert.ToInt32(MSymbolLabel.g_Application.OptionsColorDisabledElement)),
+                                          MSymbolLabel.g_Application.OptionsColorDisabledElement,
                                           DynamicsLineWeightConstants.dsAutoLineWeight,
                                           DynamicsLineStyleConstants.dsDotted3);
                 m_DynamicAxis.AddGeometry(m_geomMirrorAxis2,
-                                          System.Drawing.ColorTranslator.FromOle(System.Convert.ToInt32(MSymbolLabel.g_Application.OptionsColorDisabledElement)),
+                                          MSymbolLabel.g_Application.OptionsColorDisabledElement,
                                           DynamicsLineWeightConstants.dsAutoLineWeight,
                                           DynamicsLineStyleConstants.dsDotted3);
                 if (m_bMirrorY)
@@ -538,11 +538,11 @@ namespace Valnovex.RAD2D.Components
                     m_DynamicAxis.Clear();
 
                     m_DynamicAxis.AddGeometry(m_geomMirrorAxis1,
-                                              System.Drawing.ColorTranslator.FromOle(System.Convert.ToInt32(MSymbolLabel.g_Application.OptionsColorDisabledElement)),
+                                              MSymbolLabel.g_Application.OptionsColorDisabledElement,
                                               DynamicsLineWeightConstants.dsAutoLineWeight,
                                               DynamicsLineStyleConstants.dsDemolish);
                     m_DynamicAxis.AddGeometry(m_geomMirrorAxis2,
-                                              System.Drawing.ColorTranslator.FromOle(System.Convert.ToInt32(MSymbolLabel.g_Application.OptionsColorDisabledElement)),
+                                              MSymbolLabel.g_Application.OptionsColorDisabledElement,
                                               DynamicsLineWeightConstants.dsAutoLineWeight,
                                               DynamicsLineStyleConstants.dsDotted3);
                 }
@@ -557,11 +557,11 @@ namespace Valnovex.RAD2D.Components
                                                      + ((dynamic)objGraphic).Angle);
                         m_DynamicAxis.Clear();
                         m_DynamicAxis.AddGeometry(m_geomMirrorAxis1,
-                                                  System.Drawing.ColorTranslator.FromOle(System.Convert.ToInt32(MSymbolLabel.g_Application.OptionsColorDisabledElement)),
+                                                  MSymbolLabel.g_Application.OptionsColorDisabledElement,
                                                   DynamicsLineWeightConstants.dsAutoLineWeight,
                                                   DynamicsLineStyleConstants.dsDotted3);
                         m_DynamicAxis.AddGeometry(m_geomMirrorAxis2,
-                                                  System.Drawing.ColorTranslator.FromOle(System.Convert.ToInt32(MSymbolLabel.g_Application.OptionsColorDisabledElement)),
+                                                  MSymbolLabel.g_Application.OptionsColorDisabledElement,
                                                   DynamicsLineWeightConstants.dsAutoLineWeight,
                                                   DynamicsLineStyleConstants.dsDemolish);
                     }
@@ -572,11 +572,11 @@ namespace Valnovex.RAD2D.Components
                                                      + ((dynamic)objGraphic).Angle);
                         m_DynamicAxis.Clear();
                         m_DynamicAxis.AddGeometry(m_geomMirrorAxis1,
-                                                  System.Drawing.ColorTranslator.FromOle(System.Convert.ToInt32(MSymbolLabel.g_Application.OptionsColorDisabledElement)),
+                                                  MSymbolLabel.g_Application.OptionsColorDisabledElement,
                                                   DynamicsLineWeightConstants.dsAutoLineWeight,
                                                   DynamicsLineStyleConstants.dsDemolish);
                         m_DynamicAxis.AddGeometry(m_geomMirrorAxis2,
-                                                  System.Drawing.ColorTranslator.FromOle(System.Convert.ToInt32(MSymbolLabel.g_Application.OptionsColorDisabledElement)),
+                                                  MSymbolLabel.g_Application.OptionsColorDisabledElement,
                                                   DynamicsLineWeightConstants.dsAutoLineWeight,
                                                   DynamicsLineStyleConstants.dsDemolish);
                     }
@@ -862,9 +862,9 @@ namespace Valnovex.RAD2D.Components
                 // stacked at those heights at the cursor's X.
                 AdjustCoordinates(X, Y, out dUnusedY, out dAngleRadians, System.Convert.ToInt16(0), System.Convert.ToInt16(20));
                 AdjustCoordinates(X, Y, out dUnusedY, out dStepAngle, System.Convert.ToInt16(0), System.Convert.ToInt16(35));
-                m_DynamicCursorText.AddText(X, dAngleRadians, 0, dynamicsDisplayRotateText, "Arial", 9, true, false, false, System.Drawing.ColorTranslator.FromOle(System.Convert.ToInt32(MSymbolLabel.g_Application.OptionsColorHighlight)),
+                m_DynamicCursorText.AddText(X, dAngleRadians, 0, dynamicsDisplayRotateText, "Arial", 9, true, false, false, MSymbolLabel.g_Application.OptionsColorHighlight,
                                              TextHorizontalJustificationConstants.igHorizontalTextLeft, TextVerticalJustificationConstants.igVerticalTextBottom, false);
-                m_DynamicCursorText.AddText(X, dStepAngle, 0, dynamicsDisplayRotate2Text, "Arial", 9, true, false, false, System.Drawing.ColorTranslator.FromOle(System.Convert.ToInt32(MSymbolLabel.g_Application.OptionsColorHighlight)),
+                m_DynamicCursorText.AddText(X, dStepAngle, 0, dynamicsDisplayRotate2Text, "Arial", 9, true, false, false, MSymbolLabel.g_Application.OptionsColorHighlight,
                                             TextHorizontalJustificationConstants.igHorizontalTextLeft, TextVerticalJustificationConstants.igVerticalTextBottom, false);
                 m_DynamicCursorText.EndAdd();
             }
@@ -1067,11 +1067,11 @@ namespace Valnovex.RAD2D.Components
                 // m_geomDynamicRotateAxis.Angle.
                 m_DynamicAxis.Clear();
                 m_DynamicAxis.AddGeometry(m_geomDynamicRotateAxis,
-                                          System.Drawing.ColorTranslator.FromOle(System.Convert.ToInt32(MSymbolLabel.g_Application.OptionsColorDisabledElement)),
+                                          MSymbolLabel.g_Application.OptionsColorDisabledElement,
                                           DynamicsLineWeightConstants.dsAutoLineWeight,
                                           DynamicsLineStyleConstants.dsDotted3);
                 m_DynamicAxis.AddGeometry(m_geomZeroAxis,
-                                          System.Drawing.ColorTranslator.FromOle(System.Convert.ToInt32(MSymbolLabel.g_Application.OptionsColorDisabledElement)),
+                                          MSymbolLabel.g_Application.OptionsColorDisabledElement,
                                           DynamicsLineWeightConstants.dsAutoLineWeight,
                                           DynamicsLineStyleConstants.dsDotted3);
                 m_DynamicAxis.EndAdd();

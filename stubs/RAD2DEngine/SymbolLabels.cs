@@ -40,7 +40,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     }
 
     /// <summary>The engine's geometry services; the add-in only holds them at install.</summary>
-    public class EngineGeometryServices : EngineObject, GeometryServices
+    public partial class EngineGeometryServices : EngineObject, GeometryServices
     {
         public ArcGeometry2d CreateArcGeometry2d() { throw Unused(); }
         public BSplineCurveGeometry2d CreateBSplineCurveGeometry2d() { throw Unused(); }
@@ -53,7 +53,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public PointGeometry2d CreatePointGeometry2d(double x, double y) { throw Unused(); }
         public RectangleGeometry2d CreateRectangleGeometry2d() { throw Unused(); }
         public Transform CreateTransform() { return new EngineTransform(); }
-        public Vector CreateVector() { throw Unused(); }
         public bool WriteGeometryToFile(object oToSend, string file) { throw Unused(); }
     }
 
@@ -69,7 +68,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     }
 
     /// <summary>A line between two points that the dynamics move, rotate and mirror.</summary>
-    public class EngineLineGeometry2d : EngineObject, LineGeometry2d
+    public partial class EngineLineGeometry2d : EngineObject, LineGeometry2d
     {
         public double X1, Y1, X2, Y2;
 

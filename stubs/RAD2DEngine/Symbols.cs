@@ -5,7 +5,8 @@
  * A symbol file is a structured-storage file (as the engine's are: its document properties carry
  * the symbol's behaviours) whose "Graphics" stream holds the symbol's elements one a line, as a
  * document file does (see EngineDocument.Load), about the symbol's origin at 0,0; a plain text file
- * of such lines is read the same way.
+ * of such lines is read the same way. The modify commands' mirror axes are line geometries
+ * that give their length, project a point and give their normal, a vector.
  */
 using System;
 using System.Collections;
@@ -23,6 +24,11 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     {
         /// <summary>The status bar's text (the stand-in shows it nowhere).</summary>
         public string StatusBar { get; set; }
+        /// <summary>The colour of elements shown disabled (the modify commands' axes).</summary>
+        public ColorConstants OptionsColorDisabledElement { get; set; }
+
+        /// <summary>Redraws the dynamics displays: the stand-in shows none, so there is nothing to draw.</summary>
+        public void DrawDisplayLists() { }
     }
 
     public partial class EngineSheet
@@ -361,5 +367,52 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         {
             return m_oItems.GetEnumerator();
         }
+    }
+
+    public partial class EngineLineGeometry2d
+    {
+        public double Length { get { return Math.Sqrt((X2 - X1) * (X2 - X1) + (Y2 - Y1) * (Y2 - Y1)); } }
+
+        /// <summary>The foot of the perpendicular from a point, and its parameter (0 at the start, 1 at the end).</summary>
+        public void ProjectPoint(double x, double y, ref double xP, ref double yP, ref double param)
+        {
+            double dx = X2 - X1, dy = Y2 - Y1;
+            param = ((x - X1) * dx + (y - Y1) * dy) / (dx * dx + dy * dy);
+            xP = X1 + param * dx;
+            yP = Y1 + param * dy;
+        }
+
+        /// <summary>The unit normal, to the left of the line's direction.</summary>
+        public Vector GetNormal(double param)
+        {
+            return new EngineVector { dx = (Y1 - Y2) / Length, dy = (X2 - X1) / Length };
+        }
+    }
+
+    public partial class EngineGeometryServices
+    {
+        public Vector CreateVector() { return new EngineVector(); }
+    }
+
+    public class EngineVector : EngineObject, Vector
+    {
+        public ObjectType Type { get { return ObjectType.igVector; } }
+        public double dx { get; set; }
+        public double dy { get; set; }
+        public double dz { get; set; }
+        public double DotProduct(Vector vect2_internal) { return dx * vect2_internal.dx + dy * vect2_internal.dy + dz * vect2_internal.dz; }
+        public double Length { get { return Math.Sqrt(dx * dx + dy * dy + dz * dz); } set { throw Unused(); } }
+        public double Angle { get { throw Unused(); } set { throw Unused(); } }
+        public Vector CrossProduct(Vector comRadObject) { throw Unused(); }
+        public void DefineByComponents(double dx, double dy, object dz) { throw Unused(); }
+        public Vector Difference(Vector comRadObject) { throw Unused(); }
+        public Vector Duplicate() { throw Unused(); }
+        public Vector GetPerpVector() { throw Unused(); }
+        public bool IsEqual(Vector internalVect2) { throw Unused(); }
+        public bool IsValid { get { throw Unused(); } }
+        public Vector MultByScalar(double scalar) { throw Unused(); }
+        public void Normalize() { throw Unused(); }
+        public Vector Sum(Vector comRadObject) { throw Unused(); }
+        public bool Transform(Transform arg1, ref object newObject) { throw Unused(); }
     }
 }

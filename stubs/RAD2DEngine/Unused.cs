@@ -30,7 +30,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public int Left { get { throw Unused(); } set { throw Unused(); } }
         public bool MaintainRelationships { get { throw Unused(); } set { throw Unused(); } }
         public Menus Menus { get { throw Unused(); } }
-        public ColorConstants OptionsColorDisabledElement { get { throw Unused(); } set { throw Unused(); } }
         public ColorConstants OptionsColorHandle { get { throw Unused(); } set { throw Unused(); } }
         public ColorConstants OptionsColorOwnerGroup { get { throw Unused(); } set { throw Unused(); } }
         public ColorConstants OptionsColorSelectedElement { get { throw Unused(); } set { throw Unused(); } }
@@ -71,7 +70,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void AppendAssemblySearchPath(string PathToAssemblies) { throw Unused(); }
         public void ClearRecentFiles() { throw Unused(); }
         public void CompleteTaggedTxt(int blnSaveChanges) { throw Unused(); }
-        public void DrawDisplayLists() { throw Unused(); }
         public void DumpFile(string RADFileName, int DumpType) { throw Unused(); }
         public void EnableCommand(int CmdID, bool EnableFlag) { throw Unused(); }
         public void GetAssemblySearchPaths(ref object assemblyPaths) { throw Unused(); }
