@@ -34,17 +34,21 @@ namespace SpelHost
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void RegisterOnLoad()
         {
-            try { Register(); AppDomain.CurrentDomain.DomainUnload += (sender, e) => SpelHost_Detach(); }
+            try { Register(); }
             catch (DllNotFoundException) { }
             catch (EntryPointNotFoundException) { }
         }
 
-        /// <summary>Registers the factory with the COM runtime stand-in; once is enough.</summary>
+        /// <summary>
+        /// Registers the factory with the COM runtime stand-in; once is enough. As the domain unloads, Mono
+        /// frees its COM wrappers of managed objects in any order, so the stand-in stops releasing them.
+        /// </summary>
         public static void Register()
         {
             if (s_factory != null) return;
             s_factory = Create;
             SpelHost_SetFactory(s_factory);
+            AppDomain.CurrentDomain.DomainUnload += (sender, e) => SpelHost_Detach();
         }
 
         private static System.Collections.Generic.IEnumerable<Type> Types()
