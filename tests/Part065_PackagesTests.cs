@@ -1,5 +1,10 @@
+using System;
+using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Xml;
+using SpelPackages;
+using Valnovex.BELTEVIK.StandIn;
 using SpelPackages.Import;
 using SpelPackages.ImportInterface;
 using Xunit;
@@ -39,6 +44,29 @@ namespace Spel.Tests
             XmlNode node = written.AppendChild(written.CreateElement("Item"));
             cable.ToXml(node, true, false);
             Assert.Equal(doc.SelectSingleNode("Export/Items/Item").OuterXml.Replace("'", "\"").Replace(" ItemInfoType=\"MainItem\"", ""), node.OuterXml);
+        }
+
+        private static readonly string Plants = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/plants"));
+
+        // As 045's export window calls it: the chosen reference cable goes into a package with the
+        // glands it names and what relates to them.
+        [Fact]
+        public void ChosenReferenceItemsAreExportedToAPackage()
+        {
+            SpelHost.ComRuntime.Register();
+            Plant.Open(Path.Combine(Plants, "Plant1.sql"));
+            string folder = Path.Combine(Path.GetTempPath(), "Part065"), package = Path.Combine(folder, "Package.zip");
+            Directory.CreateDirectory(folder);
+            var sync = new SyncItems();
+
+            Assert.Equal(0, sync.ExportRefItems("<Root><PBS Name='Plant1'/><Items><Item SP_ID='RC001' ItemType='RefCable'/></Items></Root>", Plant.DataPile, package, null));
+
+            var doc = new XmlDocument();
+            using (ZipArchive zip = ZipFile.OpenRead(package))
+            using (Stream xml = zip.GetEntry("RDESyncPackage.xml").Open()) doc.Load(xml);
+            Assert.Equal("MainItem", doc.SelectSingleNode("Export/Items/Item[@SP_ID='RC001']/@ItemInfoType").Value);
+            Assert.Equal("RG001", doc.SelectSingleNode("Export/Items/Item[@SP_ID='RC001']/Relations/Relation/@DestSPID").Value);
+            Assert.NotNull(doc.SelectSingleNode("Export/Root/PBS[@Name='Plant1']"));
         }
     }
 }

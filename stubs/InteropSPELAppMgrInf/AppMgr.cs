@@ -4,7 +4,8 @@
  * stand-in's, opened by SpelHost --plant): the connection is 1 while a plant is open, transactions
  * are the plant's, and as a business object (InteropSPELBusinessInf) it retrieves, creates, saves
  * and deletes the plant's items. The selection is what ShowInPropGridSPID shows, the contexts those
- * SetContext sets; it answers the "GetActiveCBDItems" notification with the plant items on the
+ * SetContext sets; as the PBO container (SPELPBOInf.IPBOCommon) it serves the parallel-equipment
+ * business object of its connection, which 005's COM factory opens; it answers the "GetActiveCBDItems" notification with the plant items on the
  * active diagram (here the selected drawing's representations), and SendMessage publishes a "SpelSystemMessage" notification through the
  * observer hub (InData StrMsgID, StrParam, VarParam), as the host does. RADApplication is the
  * engine application the host sets when it loads one. State is the host's: one for the process.
@@ -50,11 +51,12 @@ namespace InteropSPELAppMgrInf
     }
 
     [ComVisible(true), ProgId("SPELAppMgr.AppMgr"), ClassInterface(ClassInterfaceType.None)]
-    public class AppMgrClass : AppMgrCoClass, IAppMgr, IBOCommon
+    public class AppMgrClass : AppMgrCoClass, IAppMgr, IBOCommon, SPELPBOInf.IPBOCommon
     {
         private static readonly List<ISPItem> s_selection = new List<ISPItem>();
         private static readonly HashSet<string> s_contexts = new HashSet<string>();
         private readonly IBOCommon _bo = new BOCommonClass();
+        private SPELPBOInf.IPBOCommon _pbo;
 
         private static Valnovex.Spel.Observer.ISubject s_answering;
 
@@ -158,5 +160,22 @@ namespace InteropSPELAppMgrInf
         public int GetChildren(string SP_ID, ref string itemsXml) => _bo.GetChildren(SP_ID, ref itemsXml);
         public int GetParents(string SP_ID, ref string itemsXml) => _bo.GetParents(SP_ID, ref itemsXml);
         public int DuplicateItem(string sTemplate, string itemId, DuplicationMethod duplicationMethod, ref ISPItem item, object arg1, object arg2, object arg3, object arg4, int flags) => _bo.DuplicateItem(sTemplate, itemId, duplicationMethod, ref item, arg1, arg2, arg3, arg4, flags);
+
+        // The PBO container: the parallel-equipment business object of the application's connection.
+        private SPELPBOInf.IPBOCommon Pbo => _pbo ?? (_pbo = new SPELBOFactory.BOFactory().OpenPBO(ConnectionID));
+        public ISPItem CreateNewParallelItem(string SP_ID1, string SP_ID2, SPELPBOInf.ElectricalFlowDirection direction) => Pbo.CreateNewParallelItem(SP_ID1, SP_ID2, direction);
+        public ISPItem CreateNewParallelJoin(string parallelEquipmentID, string SP_ID1, string SP_ID2) => Pbo.CreateNewParallelJoin(parallelEquipmentID, SP_ID1, SP_ID2);
+        public bool IsParallelEquipment(string SP_ID) => Pbo.IsParallelEquipment(SP_ID);
+        public bool IsInParallelBranch(string SP_ID) => Pbo.IsInParallelBranch(SP_ID);
+        public void DeleteParallelItem(string SP_ID1, string SP_ID2, SPELPBOInf.ElectricalFlowDirection direction) => Pbo.DeleteParallelItem(SP_ID1, SP_ID2, direction);
+        public void DeleteParallelJoin(string SP_ID1, string SP_ID2) => Pbo.DeleteParallelJoin(SP_ID1, SP_ID2);
+        public SPELExceptionsNET.IException LastException => Pbo.LastException;
+        public SPELPBOInf.IParallelEquipmentsNavigator ReadAllChains() => Pbo.ReadAllChains();
+        public SPELPBOInf.IParallelEquipmentsNavigator ReadChainOfItem(string spid, bool onlyNeighbours) => Pbo.ReadChainOfItem(spid, onlyNeighbours);
+        public SPELPBOInf.IParallelEquipmentsNavigator ReadChainOfItems(VBA.Collection SP_IDs, bool onlyNeighbours) => Pbo.ReadChainOfItems(SP_IDs, onlyNeighbours);
+        public VBA.Collection GetAllowedParallelJoinTypes() => Pbo.GetAllowedParallelJoinTypes();
+        int SPELPBOInf.IPBOCommon.ConnectionID { get => Pbo.ConnectionID; set => Pbo.ConnectionID = value; }
+        public VBA.Collection GetAllowedParallelTypes() => Pbo.GetAllowedParallelTypes();
+        public VBA.Collection GetAllowedParallelTypesForType(string itemTypeName) => Pbo.GetAllowedParallelTypesForType(itemTypeName);
     }
 }

@@ -149,10 +149,10 @@ namespace Valnovex.BELTEVIK.StandIn
         public ISPTPViews ISPTPViews => new PlantViews();
         public ISPItemRelationships Relationships => new PlantRelationships();
         public ISPItemTypes ISPItemTypes => new PlantItemTypes();
-        public WelleLia.Entities Entities => throw new NotSupportedException();
-        public WelleLia.RDBRelations RDBRelations => throw new NotSupportedException();
-        public WelleLia.CorrelAtts CorrelAtts => throw new NotSupportedException();
-        public WelleLia.RDBAttributes gRDBAttributes => throw new NotSupportedException();
+        public WelleLia.Entities Entities => PlantMetadata.Entities();
+        public WelleLia.RDBRelations RDBRelations => PlantMetadata.Relations();
+        public WelleLia.CorrelAtts CorrelAtts => PlantMetadata.CorrelAtts();
+        public WelleLia.RDBAttributes gRDBAttributes => PlantMetadata.RDBAttributes();
 
         /// <summary>Opens the project named: 0 when it is the open plant, 1 with LastErrorMessage otherwise.</summary>
         public int OpenConnection(string sProjectNo, int lLocaleId, ref string sApplicationName, ref bool bEditMetaData, ref string sFormatFileName)
@@ -299,7 +299,7 @@ namespace Valnovex.BELTEVIK.StandIn
                 {
                     string op = Convert.ToString(criterion.Operator).Trim().ToUpperInvariant();
                     if (op == "!=") op = "<>";
-                    string part = Plant.Quote(criterion.SourceAttributeName) + " " + op;
+                    string name = criterion.SourceAttributeName, part = (name.Contains(".") ? Column(Convert.ToString(filter.ItemType), name) : Plant.Quote(name)) + " " + op;
                     if (op == "IS NULL" || op == "IS NOT NULL") { }
                     else if (Array.IndexOf(new[] { "=", "<>", "<", ">", "<=", ">=", "LIKE" }, op) >= 0)
                     {

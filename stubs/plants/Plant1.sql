@@ -37,10 +37,12 @@ INSERT INTO Plant (SP_ID, ItemTag, Name) VALUES ('PL001', 'Plant1', 'Plant1');
 -- A drawing's template file (in the LayoutTemplatesFolder option's folder), lock, versions and file;
 -- D0003 is a composite single line drawing (DocumentSubType 3), which opens in the drawing manager.
 CREATE TABLE Document (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, Name TEXT, ItemTypeName TEXT DEFAULT 'Document', SP_DirtyCount INT DEFAULT 0,
-  Template TEXT, SP_LockedBy TEXT, SP_FormatVersion TEXT, SP_SelectListVersion TEXT, SP_IsTemplateDirty INT DEFAULT 0, SP_DocStorage BLOB, DocumentSubType INT);
+  Template TEXT, SP_LockedBy TEXT, SP_FormatVersion TEXT, SP_SelectListVersion TEXT, SP_IsTemplateDirty INT DEFAULT 0, SP_DocStorage BLOB, DocumentSubType INT, DocumentType TEXT);
 INSERT INTO Document (SP_ID, ItemTag, Name, Template) VALUES ('D0001', 'SLD-001', 'Main single line', 'Single line.spe');
 INSERT INTO Document (SP_ID, ItemTag, Name, Template) VALUES ('D0002', 'SLD-002', 'Motor feeders', 'Single line.spe');
 INSERT INTO Document (SP_ID, ItemTag, Name, Template, ItemTypeName, DocumentSubType) VALUES ('D0003', 'SLD-003', 'Feeders', 'Single line.spe', 'SLDDrawing', 3);
+-- D0004 is a control block diagram (DocumentType 1011): TR-3 and TR-4 are on it.
+INSERT INTO Document (SP_ID, ItemTag, Name, DocumentType) VALUES ('D0004', 'CBD-001', 'Transformer controls', '1011');
 CREATE VIEW SLDDrawing AS SELECT * FROM Document WHERE ItemTypeName = 'SLDDrawing';
 CREATE TRIGGER SLDDrawingUpdate INSTEAD OF UPDATE ON SLDDrawing BEGIN UPDATE Document SET SP_DirtyCount = NEW.SP_DirtyCount, SP_LockedBy = NEW.SP_LockedBy,
   SP_FormatVersion = NEW.SP_FormatVersion, SP_SelectListVersion = NEW.SP_SelectListVersion, SP_IsTemplateDirty = NEW.SP_IsTemplateDirty,
@@ -55,6 +57,8 @@ INSERT INTO Revision VALUES ('R0002', 'D0001', 2, 'B');
 CREATE TABLE Representation (SP_ID TEXT PRIMARY KEY, SP_DocumentID TEXT, SP_PlantItemID TEXT, SP_RepresentationClass INTEGER, SP_DirtyCount INTEGER DEFAULT 0);
 INSERT INTO Representation VALUES ('P0001', 'D0001', 'T0001', 329, 0);
 INSERT INTO Representation VALUES ('P0002', 'D0002', 'M0001', 10, 1);
+INSERT INTO Representation VALUES ('P0010', 'D0004', 'T0003', 329, 0);
+INSERT INTO Representation VALUES ('P0011', 'D0004', 'T0004', 329, 0);
 -- Plant options (OptionSettings codes): the ETAP project this plant retrieves from, the folder of
 -- earlier retrieves' files and the attribute map file (relative to the folder SpelHost runs in).
 CREATE TABLE PlantSettings (Code INTEGER PRIMARY KEY, Value TEXT);
