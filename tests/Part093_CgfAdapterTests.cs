@@ -72,12 +72,12 @@ namespace Spel.Tests
         /// The plant's template folder with a one-sheet template, where the manager looks for it (set
         /// as on "PlantReconnected", which reaches the manager through the first test's application manager).
         /// </summary>
-        private static string TemplateFolder(ICgfManager manager)
+        private static string TemplateFolder(ICgfManager manager, string taggedText = "")
         {
             SynchronizationContext.SetSynchronizationContext(null);
             string templates = Path.Combine(Path.GetTempPath(), "templates");
             Directory.CreateDirectory(templates);
-            File.WriteAllText(Path.Combine(templates, "Single line.spe"), "sheet Sheet1\n");
+            File.WriteAllText(Path.Combine(templates, "Single line.spe"), "sheet Sheet1\n" + taggedText);
             manager.CgfApplication.ApplicationConfiguration.TemplatePath = templates + "\\";
             return templates;
         }
@@ -127,6 +127,89 @@ namespace Spel.Tests
             Assert.False(manager.StatusValidation.IsLockedDocument());
             Assert.False(manager.StatusValidation.IsAvailableForAssociate());
             manager.Close(true);
+        }
+
+        [Fact]
+        public void StatusValidationAnswersForADrawingLockedByAnotherUser()
+        {
+            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
+            TemplateFolder(manager);
+            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
+            manager.Close(true);
+            Scalar("UPDATE Document SET SP_LockedBy = 'OTHER\\Planner DESK-7' WHERE SP_ID = 'D0003'");
+
+            manager.Open("D0003", true);
+            Assert.True(manager.StatusValidation.HasActiveDocument());
+            Assert.True(manager.StatusValidation.IsLockedDocument());
+            Assert.False(manager.StatusValidation.IsAvailableForMultiPlacement());
+            manager.Close(true);
+        }
+
+        /// <summary>030: the title block's fields, kept in the drawing's tagged text, are filled from the drawing's item and the plant on open.</summary>
+        [Fact]
+        public void TheTitleBlockIsFilledFromTheDrawingItemOnOpen()
+        {
+            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
+            TemplateFolder(manager, "tagged TaggedTxtData\tdocument\t<label><field stream=\"document\" select=\"/document/Name\"/></label>\n"
+                + "tagged TaggedTxtData\tgeneral\t<label><field stream=\"general\" select=\"/general/PlantName\"/></label>\n");
+            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
+            manager.Close(true);
+            // The drawing's item changed since (the plant counts it dirty).
+            Scalar("UPDATE Document SET Name = 'Feeders A', SP_DirtyCount = 1 WHERE SP_ID = 'D0003'");
+
+            manager.Open("D0003", true);
+            string file = ((Valnovex.Schematics.Graphics.GraphicsCore.GraphicDocument)manager.CgfApplication.ActiveDocument).GraphicFileObj.FullFileName;
+            string[] tagged = File.ReadAllLines(file).Where(l => l.StartsWith("tagged")).ToArray();
+            manager.Close(true);
+
+            Assert.Equal(new[] { "tagged TaggedTxtData\tdocument\t<?xml version=\"1.0\"?><document><Name>Feeders A</Name></document>", "tagged TaggedTxtData\tgeneral\t<?xml version=\"1.0\"?><general><PlantName>Plant1</PlantName></general>" }, tagged);
+        }
+
+        /// <summary>Stands for the graphics core's action of its class's name: records that it was started.</summary>
+        public class Recorded : Valnovex.Schematics.Graphics.GraphicsCore.BaseAction
+        {
+            public static readonly System.Collections.Generic.List<string> Started = new System.Collections.Generic.List<string>();
+            public override void Start(params IBaseActionParameter[] ActionParams) { Started.Add(GetType().Name); }
+        }
+        public class BatchPrint : Recorded { } public class BatchSaveAs : Recorded { } public class Copy : Recorded { } public class Cut : Recorded { }
+        public class DeleteSheet : Recorded { } public class ExplodeNonSmartSymbols : Recorded { } public class Paste : Recorded { } public class PasteSpecial : Recorded { }
+        public class SaveAs : Recorded { } public class SmartSelect : Recorded { } public class Associate : Recorded { } public class Dissociate : Recorded { }
+        public class DeassociateWithNested : Recorded { } public class Group : Recorded { } public class Ungroup : Recorded { } public class FindInDrawing : Recorded { }
+
+        /// <summary>
+        /// 125 and 022: each drawing command, on its hidden form (022's BaseCommand), starts its action on the open drawing
+        /// when the host initializes it; associating, dissociating, grouping and ungrouping wait for a selection.
+        /// 133's "find in drawing" reaches the manager through 113's ComFactory.
+        /// </summary>
+        [Fact]
+        public void EachDrawingCommandStartsItsActionOnTheOpenDrawing()
+        {
+            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
+            TemplateFolder(manager);
+            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
+            var names = GetType().GetNestedTypes().Where(t => t.BaseType == typeof(Recorded)).Select(t => t.Name).ToArray();
+            foreach (string name in names)
+                manager.CgfApplication.ActionManager.RegisterAction((ActionNames)Enum.Parse(typeof(ActionNames), name), typeof(Recorded).FullName.Replace("Recorded", name), "Spel.Tests");
+            Recorded.Started.Clear();
+            try
+            {
+                foreach (var command in new Valnovex.Spel.Commands.BaseCommand[] { new CompositeDocumentCommands.AssociateByFindCommand(), new CompositeDocumentCommands.BatchPrint(),
+                    new CompositeDocumentCommands.BatchSaveAs(), new CompositeDocumentCommands.Copy(), new CompositeDocumentCommands.Cut(), new CompositeDocumentCommands.DeleteSheets(),
+                    new CompositeDocumentCommands.DissociateCommand(), new CompositeDocumentCommands.DissociateWithInternals(), new CompositeDocumentCommands.ExplodeNonSmartSymbol(),
+                    new CompositeDocumentCommands.GroupCommand(), new CompositeDocumentCommands.Paste(), new CompositeDocumentCommands.PasteSpecial(),
+                    new CompositeDocumentCommands.SaveAs(), new CompositeDocumentCommands.SmartSelection(), new CompositeDocumentCommands.UngroupCommand(), new SpelCommandsNet.FindInDrawing() })
+                    using (command)
+                        command.Command_Initialize(null);
+            }
+            finally
+            {
+                foreach (string name in names)
+                    manager.CgfApplication.ActionManager.UnRegisterAction((ActionNames)Enum.Parse(typeof(ActionNames), name));
+                manager.CgfApplication.ActionManager.StopActualActions();
+                manager.Close(true);
+            }
+
+            Assert.Equal(new[] { "BatchPrint", "BatchSaveAs", "Copy", "Cut", "DeleteSheet", "ExplodeNonSmartSymbols", "Paste", "PasteSpecial", "SaveAs", "SmartSelect", "FindInDrawing" }, Recorded.Started);
         }
     }
 }

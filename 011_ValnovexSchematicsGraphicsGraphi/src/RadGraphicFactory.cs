@@ -127,8 +127,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     Graphic2D = new RadSmartText();
                     break;
                 case agCGObjLab.Graphic2DType.Label:
-                    // Label objects get radShape, while Text objects get RadLabel.
-                    Graphic2D = new radShape();
+                    Graphic2D = new RadLabel();
                     break;
                 case agCGObjLab.Graphic2DType.Group:
                     Graphic2D = new RadGroup();

@@ -91,7 +91,8 @@ namespace InteropSPELCO
         {
             public Valnovex.BELTEVIK.ISPDataPile DataPile => Plant.DataPile;
             public string ActiveCaseName { get; set; } = string.Empty;
-            public bool HasProjects => false;
+            /// <summary>The plant has projects when its plant file holds a Project table with rows.</summary>
+            public bool HasProjects => Plant.Columns("Project").Count > 0 && System.Convert.ToInt32(Plant.Command("SELECT COUNT(*) FROM Project").ExecuteScalar()) > 0;
             public bool UseItemsBuffer { get; set; } = true;
             public string PlantName { get; set; } = string.Empty;
             public string SiteServer { get; set; } = string.Empty;

@@ -90,6 +90,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         private readonly EngineApplicationEvents m_oEvents = new EngineApplicationEvents();
         /// <summary>The bridge attached to this application, told of closed documents and deleted sheets.</summary>
         internal RADNetBridgeServer Bridge { get; set; }
+        /// <summary>The top-level application object this one hangs on, which its documents answer as their Application.</summary>
+        internal EngineApplication TopLevel { get; set; }
 
         internal EngineRADApplication()
         {
@@ -197,7 +199,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         }
 
         internal override string RoadMap { get { return Storage.ToString(); } }
-        public object Application { get { return App; } }
+        public object Application { get { return (object)App.TopLevel ?? App; } }
         public object Parent { get { return App.Documents; } }
         public ObjectType Type { get { return ObjectType.igDocument; } }
         public string FullName { get; set; }
@@ -273,6 +275,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
                         writer.WriteLine(element.ToString());
                     }
                 }
+                TaggedText.Write(writer, Tagged);
             }
         }
 
@@ -298,6 +301,9 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
                         break;
                     case "text":
                         sheet.TextBoxes.Add(number(0), number(1), null).Text = rest.Split(new[] { ' ' }, 3)[2];
+                        break;
+                    case "tagged":
+                        TaggedText.Read(rest, Tagged);
                         break;
                 }
             }

@@ -57,6 +57,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             EngineApplication topLevel = pWrapperApplication as EngineApplication;
             m_oApplication = topLevel != null ? (EngineRADApplication)topLevel.RADApplication : ((EngineObject)pWrapperApplication).App;
             m_oApplication.Bridge = this;
+            m_oApplication.TopLevel = topLevel ?? m_oApplication.TopLevel;
             return m_oApplication;
         }
 

@@ -71,24 +71,19 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool AddStandardCommand(int CmdID, string CmdCLSID, bool IsActiveInPlace, CommandTypeConstants UIActiveType, string argList, string DLLName, object HelpFile) { throw Unused(); }
         public void AppendAssemblySearchPath(string PathToAssemblies) { throw Unused(); }
         public void ClearRecentFiles() { throw Unused(); }
-        public void CompleteTaggedTxt(int blnSaveChanges) { throw Unused(); }
         public void DrawDisplayLists() { throw Unused(); }
         public void DumpFile(string RADFileName, int DumpType) { throw Unused(); }
-        public void EnableCommand(int CmdID, bool EnableFlag) { throw Unused(); }
         public void GetAssemblySearchPaths(ref object assemblyPaths) { throw Unused(); }
         public Action GetEventAction(ObjectType obType, EventType EvType) { throw Unused(); }
         public void GetPinPointOrigin(ref double x, ref double y) { throw Unused(); }
         public void GetPinPointTarget(ref double x, ref double y) { throw Unused(); }
         public void GetReferenceFileScaleSettings(ref ReferenceFileScaleModeConstants intervalScaleMode, ref ReferenceFileScaleConstants intervalScaleConstant, ref double intervalActiveFileDist, ref double intervalReferenceFileDist, ref double intervalActiveFileDistCustom, ref double intervalReferenceFileDistCustom, ref ReferenceFileScaleUnitConstants intervalUnits) { throw Unused(); }
-        public string GetTaggedTxtData(string strStgName, string strStreamName) { throw Unused(); }
-        public object GetTaggedTxtStreamNames(string strStgName, ref object storageName) { throw Unused(); }
         public void InvokeEventAction(object Object, EventType eventType) { throw Unused(); }
         public bool IsCommandActive(int CmdID) { throw Unused(); }
         public bool IsObjectInDocument(object interfaceOfObject, Document doc) { throw Unused(); }
         public string LoadStringFromResource(int StringID) { throw Unused(); }
         public void RemoveAssemblySearchPath(string PathToAssemblies) { throw Unused(); }
         public void RemoveCategory(string Name) { throw Unused(); }
-        public void RemoveTaggedTxtData(string strStgName, string strStreamName) { throw Unused(); }
         public void RunCommand(CommandConstants comCommand) { throw Unused(); }
         public void RunMacro(string strFileName) { throw Unused(); }
         public void RunManagedMacro(string FileName, string ClassName, string ArgList) { throw Unused(); }
@@ -99,8 +94,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void SetReferenceFileScaleCoincident() { throw Unused(); }
         public void SetReferenceFileScaleCustom(double ActiveFileDist, double ReferenceFileDist, ReferenceFileScaleUnitConstants unitScaleConstant) { throw Unused(); }
         public void SetReferenceFileScaleSelect(ReferenceFileScaleConstants intervalScaleConstant) { throw Unused(); }
-        public void SetTaggedTxtData(string strStgName, string strStreamName, string strData) { throw Unused(); }
-        public void SetTaggedTxtFileName(string strRADFileName) { throw Unused(); }
     }
 
     public partial class EngineDocuments
@@ -169,7 +162,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public double ParseUnit(UnitTypeConstants UnitType, string InputUnits) { throw Unused(); }
         public void PrintOut(object DeviceName, object NumCopies, object Orientation, object PaperSize, object OutputType, object OutputFileName) { throw Unused(); }
         public void PurgeSupportOnlyList() { throw Unused(); }
-        public void RefreshTaggedText() { throw Unused(); }
         public void SaveAsPDF(string strPdfPath, bool blnBookMarks, PDFResolutionConstants PDFResolutionConst, PDFColorModeConstants PDFColorModeConst, PDFJpegCompressionConstants PDFJpegCompressionConst, int intSheetArraySize, string[] strSheetNames) { throw Unused(); }
         public void SaveCopyAs(string Name, object OldApp, RadPlatformConstants OldAppRadPlatformVer) { throw Unused(); }
         public void Update() { throw Unused(); }
