@@ -12,6 +12,11 @@ namespace Spel.Tests
 {
     public class Part057_SymbolLabelTests
     {
+        /// <summary>The one add-in of the run, as the engine keeps one: a dropped instance's
+        /// finalizer uninstalls it, which would clear the label engine's shared state under a
+        /// later test.</summary>
+        private static readonly CAddIn AddIn = new CAddIn();
+
         private static object Shared(string name)
         {
             return typeof(MSymbolLabel).GetField(name, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
@@ -28,7 +33,7 @@ namespace Spel.Tests
             using (var key = Registry.LocalMachine.CreateSubKey(@"Software\Pelrenor\Applications\RAD2D.Application\Environments\Sketch\SymbolLabelBehavior"))
                 key.SetValue("AllowArcCirclePoint", "1");
             int registered = engine.EventActions.Count;
-            var addIn = new CAddIn();
+            var addIn = AddIn;
 
             addIn.Install(api, null);
 
@@ -50,7 +55,7 @@ namespace Spel.Tests
         {
             WrapperApplication api = Rad2dEngineApi.Started;
             Sheet sheet = Part072_LocateHelperTests.SheetWithThreeElements().ActiveDocument.ActiveSheet;
-            var addIn = new CAddIn();
+            var addIn = AddIn;
             addIn.Install(api, null);
             CDelegate.CallServerInitialize();
 
@@ -102,7 +107,7 @@ namespace Spel.Tests
             string file = SymbolFile("_RotateStep", 45.0, "_CanMirror", false, "Maker", "Acme");
             Symbol2d symbol = PlacedSymbol(file, 10, 20);
             object graphic = symbol;
-            var addIn = new CAddIn();
+            var addIn = AddIn;
             addIn.Install(api, null);
 
             CInsert.SymbolInsert(ref api, file, ref graphic);
@@ -114,6 +119,77 @@ namespace Spel.Tests
             Assert.Equal(45.0, System.Convert.ToDouble(behaviors["_RotateStep"].GetValue()));
             Assert.False(System.Convert.ToBoolean(behaviors["_CanMirror"].GetValue()));
             Assert.Equal("Acme", symbol.AttributeSets["StandardAttributeSet"]["Maker"].GetValue());
+            double x, y;
+            symbol.GetOrigin(out x, out y);
+            Assert.Equal(new[] { 10.0, 20.0 }, new[] { x, y });
+        }
+
+        /// <summary>The add-in installed over a new sheet with a symbol placed from a file at
+        /// (10, 20) and selected, as the modify commands find it.</summary>
+        private static Symbol2d SelectedSymbol(CAddIn addIn, params object[] behaviours)
+        {
+            addIn.Install(Rad2dEngineApi.Started, null);
+            Symbol2d symbol = PlacedSymbol(SymbolFile(behaviours), 10, 20);
+            Rad2dEngineApi.Started.RADApplication.ActiveDocument.SelectSet.Add(symbol);
+            return symbol;
+        }
+
+        /// <summary>Rotating: the symbol turns about the drag point by the angle the cursor swept
+        /// from where the command started.</summary>
+        [Fact]
+        public void RotateTurnsTheSelectedSymbolByTheSweptAngle()
+        {
+            var addIn = AddIn;
+            Symbol2d symbol = SelectedSymbol(addIn);
+            object api = Rad2dEngineApi.Started;
+            double x = 15, y = 20;
+            var modify = new CModify();
+
+            modify.SymbolRotateInitialize(ref api, ref x, ref y);
+            modify.SymbolRotate(10, 25);
+            modify.SymbolRotateTerminate(true);
+            addIn.UnInstall(api, null);
+
+            Assert.Equal(System.Math.PI / 2, symbol.Angle, 6);
+        }
+
+        /// <summary>Mirroring: a cursor taken across the axis through the drag point (the origin)
+        /// square to the symbol mirrors the symbol about it, which turns it half round.</summary>
+        [Fact]
+        public void MirrorReflectsTheSelectedSymbolAcrossTheCrossedAxis()
+        {
+            var addIn = AddIn;
+            Symbol2d symbol = SelectedSymbol(addIn);
+            object api = Rad2dEngineApi.Started;
+            double x = 12, y = 22;
+            var modify = new CModify();
+
+            modify.SymbolMirrorInitialize(ref api, ref x, ref y);
+            modify.SymbolMirror(8, 22);
+            modify.SymbolMirrorTerminate(true);
+            addIn.UnInstall(api, null);
+
+            Assert.Equal(System.Math.PI, symbol.Angle, 6);
+        }
+
+        /// <summary>Duplicating: a copy of the selected symbol is placed on the sheet and the
+        /// original stays where it was. (Where the copy lands is the drag target, which needs
+        /// the sheet window's backdrop: the stand-in shows no window.)</summary>
+        [Fact]
+        public void DuplicatePlacesACopyOfTheSelectedSymbolAtTheOffset()
+        {
+            var addIn = AddIn;
+            Symbol2d symbol = SelectedSymbol(addIn);
+            object api = Rad2dEngineApi.Started;
+            var modify = new CModify();
+
+            modify.SymbolMoveInitialize(ref api);
+            modify.SymbolDuplicate(5, 0);
+            modify.SymbolMoveTerminate();
+            addIn.UnInstall(api, null);
+
+            Symbols2d symbols = Rad2dEngineApi.Started.RADApplication.ActiveDocument.ActiveSheet.Symbols;
+            Assert.Equal(2, symbols.Count);
             double x, y;
             symbol.GetOrigin(out x, out y);
             Assert.Equal(new[] { 10.0, 20.0 }, new[] { x, y });

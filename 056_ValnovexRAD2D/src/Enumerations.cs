@@ -211,7 +211,8 @@ namespace Valnovex.RAD2D
         rcxvalveSoftware = 148,
         ALL_OBJECT_TYPES = 149,
         BoundedLine = 150,
-        drwObjectTypePlantItemSymbol = 151,
+        // A plant item's symbol is a symbol: the type the engine gives it.
+        drwObjectTypePlantItemSymbol = igSymbol2d,
         SHAPE_2D_TYPE = 152,
         eLabel = 153,
         // The smart label's type, as 109's SmartLabelClassConstants.igSmartLabel2d gives it.

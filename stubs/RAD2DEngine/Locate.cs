@@ -77,6 +77,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             }
             EngineCircle2d circle = element as EngineCircle2d;
             if (circle != null) return Math.Abs(Math.Sqrt(Math.Pow(circle.X - x, 2) + Math.Pow(circle.Y - y, 2)) - circle.Radius);
+            EngineSymbol2d symbol = element as EngineSymbol2d;
+            if (symbol != null) return symbol.Members.Select(member => Distance(member, x, y)).DefaultIfEmpty(double.MaxValue).Min();
             EngineTextBox text = (EngineTextBox)element;
             return Math.Sqrt(Math.Pow(text.X - x, 2) + Math.Pow(text.Y - y, 2));
         }

@@ -95,6 +95,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
         public ObjectType Type { get { return ObjectType.igSymbol2d; } }
         public string Layer { get; set; } = "Default";
+        public bool Visible { get; set; } = true;
         public object Parent { get { return OnSheet; } }
         public object Application { get { return App; } }
         public Document Document { get { return Doc; } }
@@ -103,8 +104,11 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public OLEInsertionTypeConstant OLEType { get; internal set; }
         public string DefinitionName { get { return Path.GetFileNameWithoutExtension(SourceDoc); } }
         internal bool IsMirrored { get; private set; }
+        internal List<EngineObject> Members { get { return m_oMembers; } }
         /// <summary>A symbol from a file has its graphics alone, no other representations.</summary>
         public int RepresentationCount { get { return 0; } }
+        /// <summary>Its graphics are on the symbol's own layer: it brings no layers of its own.</summary>
+        public bool HandlesSymbolLayers { get { return false; } }
         public int Index { get { return OnSheet.Elements.IndexOf(this) + 1; } }
         /// <summary>The symbol's persist key (its id in the document), or with flag its key on its sheet.</summary>
         public string get_Key(bool flag) { return flag ? RoadMap : Id.ToString(CultureInfo.InvariantCulture); }
@@ -203,7 +207,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         /// </summary>
         public void Mirror(double x1, double y1, double x2, double y2, bool Copy)
         {
-            EngineSymbol2d symbol = Copy ? (EngineSymbol2d)Duplicate(0, 0) : this;
+            EngineSymbol2d symbol = Copy ? (EngineSymbol2d)((EngineSymbol2d)Duplicate(0, 0)).Self : this;
             double dx = x2 - x1, dy = y2 - y1, d = dx * dx + dy * dy;
             symbol.Transform((x, y) =>
             {
@@ -234,7 +238,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         /// <summary>A copy of the symbol, with its members and attribute sets, placed at the given offset.</summary>
         public object Duplicate(double XDistance, double YDistance)
         {
-            EngineSymbol2d copy = OnSheet.Place(new EngineSymbol2d { SourceDoc = SourceDoc, OLEType = OLEType, Layer = Layer, IsMirrored = IsMirrored });
+            EngineSymbol2d copy = (EngineSymbol2d)OnSheet.Place(new EngineSymbol2d { SourceDoc = SourceDoc, OLEType = OLEType, Layer = Layer, IsMirrored = IsMirrored }).Self;
             copy.m_dX = m_dX;
             copy.m_dY = m_dY;
             copy.m_dAngle = m_dAngle;
@@ -316,7 +320,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public int GetMemberKey(object comObject) { throw Unused(); }
         public void GetRotations(out double xx, out double xy, out double yx, out double yy) { throw Unused(); }
         public Transform GetTransform() { throw Unused(); }
-        public bool HandlesSymbolLayers { get { throw Unused(); } }
         public bool HasAvailableServer { get { throw Unused(); } }
         public int HelpContextID { get { throw Unused(); } }
         public string HelpFile { get { throw Unused(); } }
