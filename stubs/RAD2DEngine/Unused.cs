@@ -69,11 +69,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool AddStandardCommand(int CmdID, string CmdCLSID, bool IsActiveInPlace, CommandTypeConstants UIActiveType, string argList, string DLLName, object HelpFile) { throw Unused(); }
         public void AppendAssemblySearchPath(string PathToAssemblies) { throw Unused(); }
         public void ClearRecentFiles() { throw Unused(); }
-<<<<<<< HEAD
-        public void CompleteTaggedTxt(int blnSaveChanges) { throw Unused(); }
-=======
-        public void DrawDisplayLists() { throw Unused(); }
->>>>>>> main
         public void DumpFile(string RADFileName, int DumpType) { throw Unused(); }
         public void GetAssemblySearchPaths(ref object assemblyPaths) { throw Unused(); }
         public Action GetEventAction(ObjectType obType, EventType EvType) { throw Unused(); }
