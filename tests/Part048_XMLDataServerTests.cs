@@ -52,5 +52,25 @@ namespace Spel.Tests
             Assert.Equal(2, table.Rows.Count);
             Assert.Equal("16A", table.Rows[1]["Rating"]);
         }
+
+        /// <summary>A symbol's update from the table: the row of the key value gives its cells to
+        /// the symbol's standard attributes that the map names (the symbol has no parameters).</summary>
+        [Fact]
+        public void UpdateWritesTheRowsCellsIntoTheSymbolsAttributes()
+        {
+            Valnovex.RAD2D.Application app = Rad2dEngineApi.Started.RADApplication;
+            string file = Part057_SymbolLabelTests.SymbolFile("SizeAttr", "-", "RatingAttr", "-");
+            Valnovex.RAD2D.Symbol2d symbol = Part057_SymbolLabelTests.PlacedSymbol(file, 0, 0);
+            var behaviors = new Valnovex.RAD2D.Components.CSymbolBehaviors();
+            behaviors.Initialize(app);
+            behaviors.ReadSymbolProperties(file, symbol);
+            behaviors.WriteUserProperties(symbol);
+
+            Open().UpdateSymbolWithLookupTableValue("S2", symbol, app);
+
+            Valnovex.RAD2D.AttributeSet standard = symbol.AttributeSets["StandardAttributeSet"];
+            Assert.Equal("S2", standard["SizeAttr"].GetValue());
+            Assert.Equal("16A", standard["RatingAttr"].GetValue());
+        }
     }
 }

@@ -109,6 +109,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public int RepresentationCount { get { return 0; } }
         /// <summary>Its graphics are on the symbol's own layer: it brings no layers of its own.</summary>
         public bool HandlesSymbolLayers { get { return false; } }
+        /// <summary>A symbol file here defines no parameters: the symbol has none.</summary>
+        public Symbol2dParameters Symbol2dParameters { get { return new EngineSymbol2dParameters { App = App, Doc = Doc, OnSheet = OnSheet }; } }
         public int Index { get { return OnSheet.Elements.IndexOf(this) + 1; } }
         /// <summary>The symbol's persist key (its id in the document), or with flag its key on its sheet.</summary>
         public string get_Key(bool flag) { return flag ? RoadMap : Id.ToString(CultureInfo.InvariantCulture); }
@@ -334,7 +336,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool ScaleFactorLock { get { throw Unused(); } set { throw Unused(); } }
         public void SetDashGap(int dashCount, double[] dashes) { throw Unused(); }
         public void SetRotations(double xx, double xy, double yx, double yy) { throw Unused(); }
-        public Symbol2dParameters Symbol2dParameters { get { throw Unused(); } }
         public StyleUnitsConstants Units { get { throw Unused(); } }
         public void Update() { throw Unused(); }
         public OLEUpdateOptionConstant UpdateOptions { get { throw Unused(); } set { throw Unused(); } }
@@ -370,6 +371,15 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         {
             return m_oItems.GetEnumerator();
         }
+    }
+
+    public class EngineSymbol2dParameters : EngineObject, Symbol2dParameters
+    {
+        public int Count { get { return 0; } }
+        public object Parent { get { throw Unused(); } }
+        public Symbol2dParameter this[object index] { get { throw new ArgumentOutOfRangeException("index"); } }
+        public void Calculate() { }
+        public IEnumerator GetEnumerator() { return new Symbol2dParameter[0].GetEnumerator(); }
     }
 
     public partial class EngineLineGeometry2d
