@@ -210,5 +210,29 @@ namespace Spel.Tests
             Assert.True(engine.ConstraintShowEndPoint);
             Assert.False(engine.ConstraintShowTangent);
         }
+
+        // As a placement does with grid snap: the drawing's window keeps it, the settings switch it
+        // and put the preserved value back.
+        [Fact]
+        public void GridSnapIsSwitchedOnTheActiveDrawingsWindowAndRestored()
+        {
+            CreateBoundApplication();
+            var engine = Engine();
+            IApplicationSettings settings = ApplicationSettingsFactory.ApplicationSettingsInstance;
+            var drawing = engine.Documents.Add(null, null, null);
+            try
+            {
+                settings.Preserve();
+                settings.GridSnapEnabled = ApplicationSettingsConstants.SettingEnable;
+                Assert.True(((Valnovex.RAD2D.Interop.RAD2D.SheetWindow)engine.ActiveWindow).Backdrop.GridSnapTo);
+
+                settings.RestorePreserved();
+                Assert.False(((Valnovex.RAD2D.Interop.RAD2D.SheetWindow)engine.ActiveWindow).Backdrop.GridSnapTo);
+            }
+            finally
+            {
+                drawing.Close(false);
+            }
+        }
     }
 }

@@ -2029,9 +2029,9 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     return;
 
                 //init things
-                Valnovex.RAD2D.PDFResolutionConstants resultRes = (Valnovex.RAD2D.PDFResolutionConstants)Enum.Parse(typeof(Valnovex.RAD2D.PDFResolutionConstants), Resolution.ToString());
-                Valnovex.RAD2D.PDFColorModeConstants resultCM = (Valnovex.RAD2D.PDFColorModeConstants)Enum.Parse(typeof(Valnovex.RAD2D.PDFColorModeConstants), ColorMode.ToString());
-                Valnovex.RAD2D.PDFJpegCompressionConstants resultJC = (Valnovex.RAD2D.PDFJpegCompressionConstants)Enum.Parse(typeof(Valnovex.RAD2D.PDFJpegCompressionConstants), JpegCompression.ToString());
+                Valnovex.RAD2D.PDFResolutionConstants resultRes = (Valnovex.RAD2D.PDFResolutionConstants)(int)Resolution;
+                Valnovex.RAD2D.PDFColorModeConstants resultCM = (Valnovex.RAD2D.PDFColorModeConstants)(int)ColorMode;
+                Valnovex.RAD2D.PDFJpegCompressionConstants resultJC = (Valnovex.RAD2D.PDFJpegCompressionConstants)(int)JpegCompression;
 
                 System.IO.FileInfo fileinfo = new System.IO.FileInfo(Filename);
                 string path = fileinfo.FullName;

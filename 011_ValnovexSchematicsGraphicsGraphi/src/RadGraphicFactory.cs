@@ -126,13 +126,14 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 case agCGObjLab.Graphic2DType.SmartText:
                     Graphic2D = new RadSmartText();
                     break;
-                case agCGObjLab.Graphic2DType.Label:
-                    // Label objects get radShape, while Text objects get RadLabel.
+                case agCGObjLab.Graphic2DType.Shape:
+                    // Shape objects get radShape, while Label and Text objects get RadLabel.
                     Graphic2D = new radShape();
                     break;
                 case agCGObjLab.Graphic2DType.Group:
                     Graphic2D = new RadGroup();
                     break;
+                case agCGObjLab.Graphic2DType.Label:
                 case agCGObjLab.Graphic2DType.Text:
                     Graphic2D = new RadLabel();
                     break;

@@ -15,6 +15,11 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         private EngineAttributeSets m_oAttributeSets;
 
         public AttributeSets AttributeSets { get { return m_oAttributeSets ?? (m_oAttributeSets = new EngineAttributeSets()); } }
+
+        public bool get_IsAttributeSetPresent(string sAttributeSetName)
+        {
+            return m_oAttributeSets != null && m_oAttributeSets.Contains(sAttributeSetName);
+        }
     }
 
     public class EngineAttributeSets : EngineObject, AttributeSets
@@ -35,6 +40,11 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void Remove(string attributeSetName)
         {
             m_oItems.Remove(this[attributeSetName]);
+        }
+
+        internal bool Contains(string attributeSetName)
+        {
+            return m_oItems.Any(s => s.SetName == attributeSetName);
         }
 
         public IEnumerator GetEnumerator()

@@ -3,7 +3,8 @@
  * application object that keeps its documents, sheets and 2D elements in memory and implements
  * the engine's automation interfaces (Valnovex.RAD2D.Interop.RAD2D) with the members the jobs
  * call; the others throw NotImplementedException (Unused.cs). A document saves to and opens from
- * a plain text file, one sheet or element a line. Closing a document and deleting a sheet raise
+ * a plain text file, one sheet or element a line, a sheet of a section other than "Working" after
+ * a line naming the section ("section" or "background" and its name). Closing a document and deleting a sheet raise
  * the engine's application events and the bridge's notifications (RADNetBridge.cs). Its objects
  * are COM objects, as the engine hands them out (see EngineObject).
  */
@@ -212,9 +213,9 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             return ++m_iLastId;
         }
 
-        internal EngineSheet AddSheet(string name)
+        internal EngineSheet AddSheet(string name, string section = null)
         {
-            return (EngineSheet)m_oSheets.Add(name, null, null, null);
+            return (EngineSheet)m_oSheets.Add(name, section, null, null);
         }
 
         public void Save()
@@ -226,10 +227,14 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             Write(FullName);
         }
 
+        /// <summary>Writes the document to the file; a file of another type is an export, and the document keeps its own.</summary>
         public void SaveAs(string name)
         {
             Write(name);
-            FullName = System.IO.Path.GetFullPath(name);
+            if (FullName == null || System.IO.Path.GetExtension(name) == System.IO.Path.GetExtension(FullName))
+            {
+                FullName = System.IO.Path.GetFullPath(name);
+            }
         }
 
         /// <summary>
@@ -265,8 +270,14 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         {
             using (StreamWriter writer = new StreamWriter(fileName))
             {
+                string section = "Working";
                 foreach (EngineSheet sheet in m_oSheets.Items)
                 {
+                    if (sheet.InSection.Name != section)
+                    {
+                        section = sheet.InSection.Name;
+                        writer.WriteLine((sheet.InSection.Background ? "background " : "section ") + section);
+                    }
                     writer.WriteLine("sheet " + sheet.Name);
                     foreach (EngineObject element in sheet.Elements)
                     {
@@ -280,6 +291,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         internal void Load(string fileName)
         {
             EngineSheet sheet = null;
+            string section = null;
             foreach (string line in File.ReadAllLines(fileName))
             {
                 string[] words = line.Split(new[] { ' ' }, 2);
@@ -287,8 +299,13 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
                 Func<int, double> number = i => double.Parse(rest.Split(' ')[i], CultureInfo.InvariantCulture);
                 switch (words[0])
                 {
+                    case "section":
+                    case "background":
+                        section = rest;
+                        SectionNamed(section).Background = words[0] == "background";
+                        break;
                     case "sheet":
-                        sheet = AddSheet(rest);
+                        sheet = AddSheet(rest, section);
                         break;
                     case "line":
                         sheet.Lines2d.AddBy2Points(number(0), number(1), number(2), number(3));
@@ -329,6 +346,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         {
             EngineSheet sheet = new EngineSheet(Doc, Doc.NextId());
             sheet.Name = string.IsNullOrEmpty(name) ? "Sheet" + (Items.Count + 1) : name;
+            sheet.InSection = Doc.SectionNamed(sSectionName as string ?? "Working");
             Items.Add(sheet);
             Active = sheet;
             return sheet;

@@ -2,7 +2,7 @@
  * Stand-in for the native 2D drawing engine: the application members that the schematic graphics
  * core (011) reads when it binds to the engine and runs its actions: the main window's handle (a
  * plain number, as the engine has no window here), the smart-sketch hints that placement switches
- * off and back on, the active sheet window (none: the stand-in shows no windows) and Quit, which
+ * off and back on, the active sheet window (the active document's, SheetWindow.cs) and Quit, which
  * asks the event sinks before the engine closes its documents.
  */
 using System.Linq;
@@ -16,8 +16,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         /// <summary>The main window's handle: a fixed number, as the stand-in has no window.</summary>
         public int HWnd { get { return m_iHWnd; } set { m_iHWnd = value; } }
 
-        /// <summary>No sheet window is active: the stand-in shows its documents in none.</summary>
-        public object ActiveWindow { get { return null; } }
+        /// <summary>The active document's sheet window; none without a document.</summary>
+        public object ActiveWindow { get { return m_oDocuments.Active == null ? null : m_oDocuments.Active.Window; } }
 
         // The smart-sketch hints: which relations the engine would show while placing.
         public bool ConstraintShowCenterPoint { get; set; }

@@ -1,8 +1,11 @@
 /*
  * Stand-in for the native 2D drawing engine: what a placed text box keeps beside its origin and
  * text (Elements.cs): its size and how it holds it, its border and shadow; and its editor, the
- * object through which the engine edits the box's characters.
+ * object through which the engine edits the box's characters: the characters selected (from 1,
+ * end included), or all of them when none are.
  */
+using System;
+
 namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 {
     public partial class EngineTextBox
@@ -15,6 +18,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool Border { get; set; }
         public bool Shadow { get; set; }
         public TextEdit Edit { get { return new EngineTextEdit(this); } }
+        /// <summary>The first and last character selected for the next edit, or null.</summary>
+        internal int[] Selection { get; set; }
     }
 
     /// <summary>A text box's editor: its characters are the box's text.</summary>
@@ -29,7 +34,22 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             m_oTextBox = textBox;
         }
 
-        public string Characters { get { return m_oTextBox.Text; } set { m_oTextBox.Text = value; } }
+        public string Characters
+        {
+            get { return m_oTextBox.Text; }
+            set
+            {
+                string text = m_oTextBox.Text ?? "";
+                int[] selection = m_oTextBox.Selection ?? new[] { 1, text.Length };
+                m_oTextBox.Text = text.Substring(0, selection[0] - 1) + value + text.Substring(Math.Min(selection[1], text.Length));
+                m_oTextBox.Selection = null;
+            }
+        }
+
+        public void SetSelect(int start, int end, TextSelectConstants tsc)
+        {
+            m_oTextBox.Selection = tsc == TextSelectConstants.igTxtSelectAll ? null : new[] { start, end };
+        }
         public bool IsEmpty { get { return string.IsNullOrEmpty(m_oTextBox.Text); } }
 
         public void Clear()
@@ -67,7 +87,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool PointInsideBox(double x, double y, double z) { throw Unused(); }
         public double RightIndent { get { throw Unused(); } set { throw Unused(); } }
         public void SetLineLeading(double lineSpacingValue, LeadingTypeConstants ltc) { throw Unused(); }
-        public void SetSelect(int start, int end, TextSelectConstants tsc) { throw Unused(); }
         public void SetTextSize(double textSize, TextSizeTypeConstants tstc) { throw Unused(); }
         public bool SubScript { get { throw Unused(); } set { throw Unused(); } }
         public bool SuperScript { get { throw Unused(); } set { throw Unused(); } }

@@ -42,7 +42,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public double OptionsMinimumGridSize { get { throw Unused(); } set { throw Unused(); } }
         public double ReferenceFileScale { get { throw Unused(); } }
         public int RunningCommand { get { throw Unused(); } }
-        public bool ScreenUpdating { get { throw Unused(); } set { throw Unused(); } }
         public string SerialNumber { get { throw Unused(); } }
         public bool ShowAlignmentIndicator { get { throw Unused(); } set { throw Unused(); } }
         public bool ShowRelationHandle { get { throw Unused(); } set { throw Unused(); } }
@@ -71,7 +70,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool AddStandardCommand(int CmdID, string CmdCLSID, bool IsActiveInPlace, CommandTypeConstants UIActiveType, string argList, string DLLName, object HelpFile) { throw Unused(); }
         public void AppendAssemblySearchPath(string PathToAssemblies) { throw Unused(); }
         public void ClearRecentFiles() { throw Unused(); }
-        public void CompleteTaggedTxt(int blnSaveChanges) { throw Unused(); }
         public void DrawDisplayLists() { throw Unused(); }
         public void DumpFile(string RADFileName, int DumpType) { throw Unused(); }
         public void EnableCommand(int CmdID, bool EnableFlag) { throw Unused(); }
@@ -80,15 +78,12 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void GetPinPointOrigin(ref double x, ref double y) { throw Unused(); }
         public void GetPinPointTarget(ref double x, ref double y) { throw Unused(); }
         public void GetReferenceFileScaleSettings(ref ReferenceFileScaleModeConstants intervalScaleMode, ref ReferenceFileScaleConstants intervalScaleConstant, ref double intervalActiveFileDist, ref double intervalReferenceFileDist, ref double intervalActiveFileDistCustom, ref double intervalReferenceFileDistCustom, ref ReferenceFileScaleUnitConstants intervalUnits) { throw Unused(); }
-        public string GetTaggedTxtData(string strStgName, string strStreamName) { throw Unused(); }
-        public object GetTaggedTxtStreamNames(string strStgName, ref object storageName) { throw Unused(); }
         public void InvokeEventAction(object Object, EventType eventType) { throw Unused(); }
         public bool IsCommandActive(int CmdID) { throw Unused(); }
         public bool IsObjectInDocument(object interfaceOfObject, Document doc) { throw Unused(); }
         public string LoadStringFromResource(int StringID) { throw Unused(); }
         public void RemoveAssemblySearchPath(string PathToAssemblies) { throw Unused(); }
         public void RemoveCategory(string Name) { throw Unused(); }
-        public void RemoveTaggedTxtData(string strStgName, string strStreamName) { throw Unused(); }
         public void RunCommand(CommandConstants comCommand) { throw Unused(); }
         public void RunMacro(string strFileName) { throw Unused(); }
         public void RunManagedMacro(string FileName, string ClassName, string ArgList) { throw Unused(); }
@@ -99,8 +94,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void SetReferenceFileScaleCoincident() { throw Unused(); }
         public void SetReferenceFileScaleCustom(double ActiveFileDist, double ReferenceFileDist, ReferenceFileScaleUnitConstants unitScaleConstant) { throw Unused(); }
         public void SetReferenceFileScaleSelect(ReferenceFileScaleConstants intervalScaleConstant) { throw Unused(); }
-        public void SetTaggedTxtData(string strStgName, string strStreamName, string strData) { throw Unused(); }
-        public void SetTaggedTxtFileName(string strRADFileName) { throw Unused(); }
     }
 
     public partial class EngineDocuments
@@ -110,7 +103,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
     public partial class EngineDocument
     {
-        public Section ActiveSection { get { throw Unused(); } }
         public PrecisionConstants AngleDecimalPrecision { get { throw Unused(); } set { throw Unused(); } }
         public PrecisionConstants AngleFractionalPrecision { get { throw Unused(); } set { throw Unused(); } }
         public ReadoutUnitConstants AngleUnit { get { throw Unused(); } set { throw Unused(); } }
@@ -141,10 +133,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool IsNWArrowExpandButtonAllowed { get { throw Unused(); } set { throw Unused(); } }
         public bool IsNWArrowManipulationAllowed { get { throw Unused(); } set { throw Unused(); } }
         public string Keywords { get { throw Unused(); } set { throw Unused(); } }
-        public Printer Printer { get { throw Unused(); } set { throw Unused(); } }
         public bool Readonly { get { throw Unused(); } set { throw Unused(); } }
         public bool SaveOnClose { get { throw Unused(); } set { throw Unused(); } }
-        public Sections Sections { get { throw Unused(); } }
         public SmartFrame2dStyles SmartFrame2dStyles { get { throw Unused(); } }
         public StyleResources StyleResources { get { throw Unused(); } }
         public string Subject { get { throw Unused(); } set { throw Unused(); } }
@@ -156,9 +146,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public Variables Variables { get { throw Unused(); } }
         public bool WasDocumentConverted { get { throw Unused(); } set { throw Unused(); } }
         public DocumentWindows Windows { get { throw Unused(); } }
-        public void Activate() { throw Unused(); }
-        public void CalculateOff() { throw Unused(); }
-        public void CalculateOn() { throw Unused(); }
         public void CalculateOnGeomReplaced() { throw Unused(); }
         public void ClearCachedRanges() { throw Unused(); }
         public void EditProperties() { throw Unused(); }
@@ -169,17 +156,13 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public double ParseUnit(UnitTypeConstants UnitType, string InputUnits) { throw Unused(); }
         public void PrintOut(object DeviceName, object NumCopies, object Orientation, object PaperSize, object OutputType, object OutputFileName) { throw Unused(); }
         public void PurgeSupportOnlyList() { throw Unused(); }
-        public void RefreshTaggedText() { throw Unused(); }
         public void SaveAsPDF(string strPdfPath, bool blnBookMarks, PDFResolutionConstants PDFResolutionConst, PDFColorModeConstants PDFColorModeConst, PDFJpegCompressionConstants PDFJpegCompressionConst, int intSheetArraySize, string[] strSheetNames) { throw Unused(); }
-        public void SaveCopyAs(string Name, object OldApp, RadPlatformConstants OldAppRadPlatformVer) { throw Unused(); }
         public void Update() { throw Unused(); }
     }
 
     public partial class EngineSheets
     {
-        public void GetBackgroundFlag(string sectionName, ref bool background) { throw Unused(); }
         public void Rename(string oldName, string newName) { throw Unused(); }
-        public void SetBackgroundFlag(string sectionName, bool background) { throw Unused(); }
     }
 
     public partial class EngineSheet
@@ -201,27 +184,23 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public Groups Groups { get { throw Unused(); } }
         public int index { get { throw Unused(); } }
         public LayerGroups LayerGroups { get { throw Unused(); } }
-        public Layers Layers { get { throw Unused(); } }
         public Leaders Leaders { get { throw Unused(); } }
         public LineStrings2d LineStrings2d { get { throw Unused(); } }
         public Points2d Points2d { get { throw Unused(); } }
         public Rectangles2d Rectangles2d { get { throw Unused(); } }
         public Relations2d Relations2d { get { throw Unused(); } }
-        public Section Section { get { throw Unused(); } }
         public SimpleDependencyObjects SimpleDependencyObjects { get { throw Unused(); } }
         public SimpleGraphicsBags SimpleGraphicsBags { get { throw Unused(); } }
         public SmartFrames2d SmartFrames2d { get { throw Unused(); } }
         public Symbols Symbols { get { throw Unused(); } }
         public TransformServices TransformsServices { get { throw Unused(); } }
         public bool Visible { get { throw Unused(); } set { throw Unused(); } }
-        public void Activate() { throw Unused(); }
         public void AddDocumentObjects(Document oNativeDocument, int count, object[] oObjectsArray, ref int outCount, ref object oOutputObjectsDO) { throw Unused(); }
         public void CreateSymbolDefinition(int arg1, object[] objectsArrayDrawingObject, double dblxOrigin, double dblyOrigin, string strSymbolPath, bool blnHandleSymbolLayer) { throw Unused(); }
         public void CreateViewFilterSet(object arg1, ref ViewFilterSet oComViewFilterSet) { throw Unused(); }
         public void FenceLocateEx(int numPoints, ref double[] pointArray, bool insideOnly, LocateFilter comRadObject, ref LocateTree o2dLocateTree) { throw Unused(); }
         public bool get_IsAttributeSetPresent(string sAttributeSet) { throw Unused(); }
         public void Paste(ref object oObjectCount, ref object outputObjectsPointer) { throw Unused(); }
-        public void SaveToPDF(string fileName, bool bookMarks, PDFResolutionConstants pDFResolutionConst, PDFColorModeConstants pDFColorModeConst, PDFJpegCompressionConstants pDFJpegCompressionConst, bool isAppend) { throw Unused(); }
     }
 
     public partial class EngineLines2d
@@ -330,7 +309,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public StyleUnitsConstants Units { get { throw Unused(); } set { throw Unused(); } }
         public TextVerticalAlignmentConstants VerticalAlignment { get { throw Unused(); } set { throw Unused(); } }
         public TextVerticalJustificationConstants VerticalJustification { get { throw Unused(); } set { throw Unused(); } }
-        public bool get_IsAttributeSetPresent(string sAttributeSetName) { throw Unused(); }
         public string get_Name(bool recurseFlag) { throw Unused(); }
         public void GetKeyPoint(int index, ref double x, ref double y, ref double z, ref KeyPointType kpType_com, ref HandleType handleType_com) { throw Unused(); }
         public void Range(ref double x1, ref double y1, ref double x2, ref double y2) { throw Unused(); }

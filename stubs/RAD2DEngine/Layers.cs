@@ -1,0 +1,79 @@
+/*
+ * Stand-in for the native 2D drawing engine: a sheet's layers, each shown or hidden and locatable
+ * or not, one of them active ("Default", made with the sheet). The active-layer flag says whether
+ * only the active layer is shown. Layers are kept in memory (not in the document's file). Items
+ * count from 1 or go by name.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
+{
+    public partial class EngineSheet
+    {
+        private EngineLayers m_oLayers;
+
+        public Layers Layers { get { return m_oLayers ?? (m_oLayers = new EngineLayers(this)); } }
+    }
+
+    public class EngineLayers : EngineObject, Layers
+    {
+        internal List<EngineLayer> Items { get; } = new List<EngineLayer>();
+        internal EngineLayer Active { get; set; }
+
+        internal EngineLayers(EngineSheet sheet)
+        {
+            App = sheet.App;
+            Doc = sheet.Doc;
+            OnSheet = sheet;
+            Active = (EngineLayer)Add("Default");
+        }
+
+        internal override string RoadMap { get { return OnSheet.Key + " L"; } }
+        public object Application { get { return App; } }
+        public Sheet Parent { get { return OnSheet; } }
+        public int Count { get { return Items.Count; } }
+        public Layer ActiveLayer { get { return Active; } }
+        public bool ActiveLayerFlag { get; set; }
+        public Layer this[object index] { get { return index is string ? Items.First(l => l.Name == (string)index) : Items[Convert.ToInt32(index) - 1]; } }
+
+        /// <summary>A new layer, shown and locatable.</summary>
+        public Layer Add(string Name)
+        {
+            EngineLayer layer = new EngineLayer(this) { Name = Name, Display = true, Locate = true };
+            Items.Add(layer);
+            return layer;
+        }
+    }
+
+    public class EngineLayer : EngineObject, Layer
+    {
+        private readonly EngineLayers m_oLayers;
+
+        internal EngineLayer(EngineLayers layers)
+        {
+            m_oLayers = layers;
+            App = layers.App;
+            Doc = layers.Doc;
+            OnSheet = layers.OnSheet;
+            Id = Doc.NextId();
+        }
+
+        public string Name { get; set; }
+        public bool Display { get; set; }
+        public bool Locate { get; set; }
+        public ObjectType Type { get { return ObjectType.igLayer; } }
+
+        public void Activate()
+        {
+            m_oLayers.Active = this;
+        }
+
+        public string Description { get { throw Unused(); } set { throw Unused(); } }
+        public ColorConstants DisplayColor { get { throw Unused(); } set { throw Unused(); } }
+        public string DisplayLineStyle { get { throw Unused(); } set { throw Unused(); } }
+        public double DisplayWidth { get { throw Unused(); } set { throw Unused(); } }
+        public bool IsEmpty { get { throw Unused(); } }
+    }
+}

@@ -1,0 +1,151 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using RADNetLoader413;
+using SpelCgfAdapter;
+using SpelCgfInterfaces;
+using Valnovex.BELTEVIK.StandIn;
+using Valnovex.Schematics.Graphics.IGraphicsCore;
+using Factory = Valnovex.Spel.ApplicationManager.Factory;
+using WrapperApplication = Valnovex.RAD2D.WrapperApplication;
+using Xunit;
+
+namespace Spel.Tests
+{
+    /// <summary>
+    /// The graphics core's documents as the program joins them: the engine has loaded the graphics
+    /// add-in, which binds the core to the engine, and the drawing manager (093) gives the core its
+    /// persistence; a drawing made from a template with two working sheets and a background sheet.
+    /// </summary>
+    public class Part011_DocumentsTests : IDisposable
+    {
+        private static readonly string PlantFile = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/plants/Plant1.sql"));
+        private readonly string m_sFolder = Path.Combine(Path.GetTempPath(), "Part011_" + Guid.NewGuid().ToString("N"));
+        private readonly ICgfManager m_oManager;
+        private readonly IGraphicDocument m_oDrawing;
+
+        public Part011_DocumentsTests()
+        {
+            SpelHost.ComRuntime.Register();
+            Plant.Open(PlantFile);
+            Valnovex.Spel.Observer.SubjectFactory.Initialize();
+            Factory.Initialize();
+            object engineApplication = typeof(WrapperApplication).GetField("m_oComRadWrapperApplication", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Rad2dEngineApi.Started);
+            var loader = new RadAddInLoader();
+            Assert.True(loader.InitializeAssembly("Spel.dll", "Valnovex.Spel.Addins.CgfAddin"));
+            loader.InitializeApplication(ref engineApplication);
+
+            SynchronizationContext.SetSynchronizationContext(null);
+            Directory.CreateDirectory(m_sFolder);
+            m_oManager = new SpelComFactory.ComFactory().GetCgfManager();
+            m_oManager.CgfApplication.ApplicationConfiguration.TemplatePath = Template("sheet Sheet1\nsheet Sheet2\nbackground Backgrounds\nsheet Electrical Background\n");
+            Assert.True(m_oManager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
+            m_oManager.Close(true);
+            m_oManager.Open("D0003", true);
+            m_oDrawing = m_oManager.CgfApplication.ActiveDocument;
+        }
+
+        public void Dispose()
+        {
+            m_oManager.Close(true);
+            m_oManager.Delete("D0003");
+            Factory.Terminate();
+            Directory.Delete(m_sFolder, true);
+        }
+
+        /// <summary>The template folder, with the drawing's template "Single line.spe" written in it.</summary>
+        private string Template(string sheets)
+        {
+            string templates = Path.Combine(m_sFolder, "templates");
+            Directory.CreateDirectory(templates);
+            File.WriteAllText(Path.Combine(templates, "Single line.spe"), sheets);
+            return templates + "\\";
+        }
+
+        private string InFolder(string fileName)
+        {
+            return Path.Combine(m_sFolder, fileName);
+        }
+
+        [Fact]
+        public void SaveAsWritesTheDrawingToAFileOrEachSheetToItsOwnFile()
+        {
+            m_oDrawing.SaveAs(InFolder("copy.spe"));
+            Assert.Equal("sheet Sheet1\nsheet Sheet2\nbackground Backgrounds\nsheet Electrical Background\n", File.ReadAllText(InFolder("copy.spe")));
+
+            // Formats that hold one sheet get a file per sheet asked for, named after it.
+            m_oDrawing.SaveAs(InFolder("plan.dwg"), new[] { "Sheet2" });
+            Assert.True(File.Exists(InFolder("plan_Sheet2.dwg")));
+            Assert.False(File.Exists(InFolder("plan_Sheet1.dwg")));
+
+            // Only working sheets can be asked for.
+            Assert.Throws<InvalidOperationException>(() => m_oDrawing.SaveAs(InFolder("back.dwg"), new[] { "Electrical Background" }));
+        }
+
+        [Fact]
+        public void SaveAsPdfWritesTheWorkingSheetsWithTheSettingsAsked()
+        {
+            m_oDrawing.SaveAsPDF(InFolder("plan.pdf"), true, PDFResolutionConstants.compress_PDF_600, PDFColorModeConstants.compress_PDF_Gray, PDFJpegCompressionConstants.compress_PDF_Medium_Quality_Jpeg);
+
+            Assert.Equal(new[] { "%PDF resolution 600 colormode 1 jpegcompression 3 bookmarks True", "page Sheet1", "page Sheet2" }, File.ReadAllLines(InFolder("plan.pdf")));
+        }
+
+        [Fact]
+        public void PrintSendsEachWorkingSheetToThePrintFileCollatedOrNot()
+        {
+            IPrintParams print = m_oManager.CgfApplication.PrintParams;
+            print.PrintToFile = true;
+            print.PrintToFileName = InFolder("print.prn");
+            print.PrintSelection = PrintSelection.ActiveSheet;
+            print.Copies = 2;
+            try
+            {
+                print.Collate = true;
+                m_oDrawing.Print();
+                Assert.Equal(new[] { "page Sheet1", "page Sheet2", "page Sheet1", "page Sheet2" }, File.ReadAllLines(print.PrintToFileName));
+
+                File.Delete(print.PrintToFileName);
+                print.Collate = false;
+                m_oDrawing.Print();
+                Assert.Equal(new[] { "page Sheet1", "page Sheet1", "page Sheet2", "page Sheet2" }, File.ReadAllLines(print.PrintToFileName));
+            }
+            finally
+            {
+                print.PrintToFile = false;
+                print.Copies = 1;
+            }
+        }
+
+        // An application event listener that cancels every sheet deletion.
+        public class SheetDeleteCanceller : Valnovex.Schematics.Graphics.GraphicsCore.BaseAction, IApplicationEvents
+        {
+            void IApplicationEvents.BeforeSheetDelete(string sheetName, out bool Cancel)
+            {
+                Cancel = true;
+            }
+        }
+
+        [Fact]
+        public void DeleteSelectedSheetsDeletesTheSheetsSelectedInTheWindowUnlessAListenerCancels()
+        {
+            var engine = (Valnovex.RAD2D.Interop.RAD2D.Application)Valnovex.RAD2D.InteropUtils.NetWrapperToCOM(Rad2dEngineApi.Started.RADApplication);
+            var window = (Valnovex.RAD2D.Interop.RAD2D.SheetWindow)engine.ActiveWindow;
+            window.SelectSheet(engine.ActiveDocument.Sheets["Sheet2"], true);
+            var canceller = new SheetDeleteCanceller();
+            m_oManager.CgfApplication.AddCompositeEventListener(canceller);
+            try
+            {
+                m_oDrawing.DeleteSelectedSheets();
+            }
+            finally
+            {
+                m_oManager.CgfApplication.RemoveEventListner(canceller);
+            }
+            Assert.Equal(new[] { "Sheet1", "Sheet2" }, m_oDrawing.GetSheets());
+
+            m_oDrawing.DeleteSelectedSheets();
+            Assert.Equal(new[] { "Sheet1" }, m_oDrawing.GetSheets());
+        }
+    }
+}
