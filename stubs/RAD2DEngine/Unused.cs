@@ -41,7 +41,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public double OptionsMinimumGridSize { get { throw Unused(); } set { throw Unused(); } }
         public double ReferenceFileScale { get { throw Unused(); } }
         public int RunningCommand { get { throw Unused(); } }
-        public bool ScreenUpdating { get { throw Unused(); } set { throw Unused(); } }
         public string SerialNumber { get { throw Unused(); } }
         public bool ShowAlignmentIndicator { get { throw Unused(); } set { throw Unused(); } }
         public bool ShowRelationHandle { get { throw Unused(); } set { throw Unused(); } }
@@ -100,7 +99,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
     public partial class EngineDocument
     {
-        public Section ActiveSection { get { throw Unused(); } }
         public PrecisionConstants AngleDecimalPrecision { get { throw Unused(); } set { throw Unused(); } }
         public PrecisionConstants AngleFractionalPrecision { get { throw Unused(); } set { throw Unused(); } }
         public ReadoutUnitConstants AngleUnit { get { throw Unused(); } set { throw Unused(); } }
@@ -131,10 +129,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool IsNWArrowExpandButtonAllowed { get { throw Unused(); } set { throw Unused(); } }
         public bool IsNWArrowManipulationAllowed { get { throw Unused(); } set { throw Unused(); } }
         public string Keywords { get { throw Unused(); } set { throw Unused(); } }
-        public Printer Printer { get { throw Unused(); } set { throw Unused(); } }
         public bool Readonly { get { throw Unused(); } set { throw Unused(); } }
         public bool SaveOnClose { get { throw Unused(); } set { throw Unused(); } }
-        public Sections Sections { get { throw Unused(); } }
         public SmartFrame2dStyles SmartFrame2dStyles { get { throw Unused(); } }
         public StyleResources StyleResources { get { throw Unused(); } }
         public string Subject { get { throw Unused(); } set { throw Unused(); } }
@@ -146,9 +142,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public Variables Variables { get { throw Unused(); } }
         public bool WasDocumentConverted { get { throw Unused(); } set { throw Unused(); } }
         public DocumentWindows Windows { get { throw Unused(); } }
-        public void Activate() { throw Unused(); }
-        public void CalculateOff() { throw Unused(); }
-        public void CalculateOn() { throw Unused(); }
         public void CalculateOnGeomReplaced() { throw Unused(); }
         public void ClearCachedRanges() { throw Unused(); }
         public void EditProperties() { throw Unused(); }
@@ -160,15 +153,12 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void PrintOut(object DeviceName, object NumCopies, object Orientation, object PaperSize, object OutputType, object OutputFileName) { throw Unused(); }
         public void PurgeSupportOnlyList() { throw Unused(); }
         public void SaveAsPDF(string strPdfPath, bool blnBookMarks, PDFResolutionConstants PDFResolutionConst, PDFColorModeConstants PDFColorModeConst, PDFJpegCompressionConstants PDFJpegCompressionConst, int intSheetArraySize, string[] strSheetNames) { throw Unused(); }
-        public void SaveCopyAs(string Name, object OldApp, RadPlatformConstants OldAppRadPlatformVer) { throw Unused(); }
         public void Update() { throw Unused(); }
     }
 
     public partial class EngineSheets
     {
-        public void GetBackgroundFlag(string sectionName, ref bool background) { throw Unused(); }
         public void Rename(string oldName, string newName) { throw Unused(); }
-        public void SetBackgroundFlag(string sectionName, bool background) { throw Unused(); }
     }
 
     public partial class EngineSheet
@@ -190,26 +180,22 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public Groups Groups { get { throw Unused(); } }
         public int index { get { throw Unused(); } }
         public LayerGroups LayerGroups { get { throw Unused(); } }
-        public Layers Layers { get { throw Unused(); } }
         public Leaders Leaders { get { throw Unused(); } }
         public LineStrings2d LineStrings2d { get { throw Unused(); } }
         public Points2d Points2d { get { throw Unused(); } }
         public Rectangles2d Rectangles2d { get { throw Unused(); } }
         public Relations2d Relations2d { get { throw Unused(); } }
-        public Section Section { get { throw Unused(); } }
         public SimpleDependencyObjects SimpleDependencyObjects { get { throw Unused(); } }
         public SimpleGraphicsBags SimpleGraphicsBags { get { throw Unused(); } }
         public SmartFrames2d SmartFrames2d { get { throw Unused(); } }
         public TransformServices TransformsServices { get { throw Unused(); } }
         public bool Visible { get { throw Unused(); } set { throw Unused(); } }
-        public void Activate() { throw Unused(); }
         public void AddDocumentObjects(Document oNativeDocument, int count, object[] oObjectsArray, ref int outCount, ref object oOutputObjectsDO) { throw Unused(); }
         public void CreateSymbolDefinition(int arg1, object[] objectsArrayDrawingObject, double dblxOrigin, double dblyOrigin, string strSymbolPath, bool blnHandleSymbolLayer) { throw Unused(); }
         public void CreateViewFilterSet(object arg1, ref ViewFilterSet oComViewFilterSet) { throw Unused(); }
         public void FenceLocateEx(int numPoints, ref double[] pointArray, bool insideOnly, LocateFilter comRadObject, ref LocateTree o2dLocateTree) { throw Unused(); }
         public bool get_IsAttributeSetPresent(string sAttributeSet) { throw Unused(); }
         public void Paste(ref object oObjectCount, ref object outputObjectsPointer) { throw Unused(); }
-        public void SaveToPDF(string fileName, bool bookMarks, PDFResolutionConstants pDFResolutionConst, PDFColorModeConstants pDFColorModeConst, PDFJpegCompressionConstants pDFJpegCompressionConst, bool isAppend) { throw Unused(); }
     }
 
     public partial class EngineLines2d
@@ -318,7 +304,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public StyleUnitsConstants Units { get { throw Unused(); } set { throw Unused(); } }
         public TextVerticalAlignmentConstants VerticalAlignment { get { throw Unused(); } set { throw Unused(); } }
         public TextVerticalJustificationConstants VerticalJustification { get { throw Unused(); } set { throw Unused(); } }
-        public bool get_IsAttributeSetPresent(string sAttributeSetName) { throw Unused(); }
         public string get_Name(bool recurseFlag) { throw Unused(); }
         public void GetKeyPoint(int index, ref double x, ref double y, ref double z, ref KeyPointType kpType_com, ref HandleType handleType_com) { throw Unused(); }
         public void Range(ref double x1, ref double y1, ref double x2, ref double y2) { throw Unused(); }
