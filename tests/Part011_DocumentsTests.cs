@@ -97,6 +97,8 @@ namespace Spel.Tests
             IPrintParams print = m_oManager.CgfApplication.PrintParams;
             print.PrintToFile = true;
             print.PrintToFileName = InFolder("print.prn");
+            // A device as the print dialog gives one (056's printer logs the name it is given when its log is on).
+            print.DeviceName = "Printer";
             print.PrintSelection = PrintSelection.ActiveSheet;
             print.Copies = 2;
             try
