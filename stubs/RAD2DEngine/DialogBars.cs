@@ -79,13 +79,12 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     public partial class EngineDialogBar : EngineObject, DialogBar
     {
         private readonly EngineDialogBars m_oBars;
-        private readonly EngineDialogbarControls m_oControls;
+        internal List<EngineDialogbarControl> ControlItems { get; } = new List<EngineDialogbarControl>();
 
         internal EngineDialogBar(EngineDialogBars bars)
         {
             App = bars.App;
             m_oBars = bars;
-            m_oControls = new EngineDialogbarControls(this);
         }
 
         public object Application { get { return App; } }
@@ -93,7 +92,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public ObjectType Type { get { return ObjectType.igDialogBar; } }
         public string Name { get; set; }
         public string Caption { get; set; }
-        public DialogbarControls Controls { get { return m_oControls; } }
+        /// <summary>A new collection object over the bar's controls at each read (each caller releases its own).</summary>
+        public DialogbarControls Controls { get { return new EngineDialogbarControls(this); } }
         public DockingLocationConstants DockedLocation { get; internal set; }
         public bool IsFloating { get { return DockedLocation == 0; } }
         public bool Visible { get; set; }
@@ -104,13 +104,13 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public int x { get; internal set; }
         public int y { get; internal set; }
         /// <summary>The bar is as wide as its widest control and as high as its controls together.</summary>
-        public int Width { get { return m_oControls.Items.Select(c => c.Width).DefaultIfEmpty().Max(); } }
-        public int Height { get { return m_oControls.Items.Sum(c => c.Height); } }
+        public int Width { get { return ControlItems.Select(c => c.Width).DefaultIfEmpty().Max(); } }
+        public int Height { get { return ControlItems.Sum(c => c.Height); } }
 
         /// <summary>Deletes the bar's controls, then the bar.</summary>
         public void Delete()
         {
-            foreach (EngineDialogbarControl control in m_oControls.Items.ToList())
+            foreach (EngineDialogbarControl control in ControlItems.ToList())
             {
                 control.Delete();
             }
@@ -120,13 +120,14 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
     public partial class EngineDialogbarControls : EngineObject, DialogbarControls
     {
-        internal List<EngineDialogbarControl> Items { get; } = new List<EngineDialogbarControl>();
+        internal List<EngineDialogbarControl> Items { get; }
         private readonly EngineDialogBar m_oBar;
 
         internal EngineDialogbarControls(EngineDialogBar bar)
         {
             App = bar.App;
             m_oBar = bar;
+            Items = bar.ControlItems;
         }
 
         public object Application { get { return App; } set { throw Unused(); } }

@@ -1,0 +1,53 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Valnovex.RAD2D;
+using Valnovex.RAD2D.Components.LSAddin;
+using Valnovex.RAD2D.Components.LSControl;
+using Xunit;
+
+namespace Spel.Tests
+{
+    public class Part040_LSAddinTests
+    {
+        // The add-in loader calls Install with the wrapper application; the add-in adds its dialog
+        // bar, the engine hosts the style editor panel there through the .NET loader, and the
+        // panel gets the application. UIUnInitialize deletes the bar again.
+        [Fact]
+        public void InstallPutsTheStyleEditorPanelInItsDialogBar()
+        {
+            WrapperApplication app = Rad2dEngineApi.Started;
+            Document document = app.RADApplication.Documents.Add();
+            var addin = new LineStyleEditorAddin();
+            try
+            {
+                addin.Install(app, document);
+
+                Assert.True(addin.IsInstalled);
+                DialogBar bar = app.RADApplication.DialogBars.Single();
+                var panel = (LSEditControl)bar.Controls.Cast<DialogbarControl>().Single().ControlDispatch;
+                Assert.Same(app.RADApplication, typeof(LSEditControl).GetField("m_oRADApplication", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel));
+                addin.UIUnInitialize(app, document, false);
+                Assert.Equal(0, app.RADApplication.DialogBars.Count);
+                Assert.True(panel.IsDisposed);
+                // The panel stays on the application's events (until the application exits): taken off.
+                ApplicationEvents events = app.RADApplication.EventObject;
+                foreach (EventInfo e in typeof(ApplicationEvents).GetEvents())
+                {
+                    MethodInfo handler = typeof(LSEditControl).GetMethod("m_oApplicationEvents_" + e.Name.Replace("Resources", "Resource"), BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (handler != null)
+                        e.RemoveEventHandler(events, System.Delegate.CreateDelegate(e.EventHandlerType, panel, handler));
+                }
+            }
+            finally
+            {
+                document.Close(false);
+                // The add-in's resource reader is static: released here, not by its finalizer at
+                // unload, when the COM runtime stand-in is gone.
+                FieldInfo resources = typeof(LineStyleEditorAddin).Assembly.GetType("Valnovex.RAD2D.Components.LSAddin.MStyleEditorAddin").GetField("m_oSPRes", BindingFlags.Static | BindingFlags.NonPublic);
+                ((System.IDisposable)resources.GetValue(null))?.Dispose();
+                resources.SetValue(null, null);
+            }
+        }
+    }
+}
