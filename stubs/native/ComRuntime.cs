@@ -48,8 +48,17 @@ namespace SpelHost
             if (s_factory != null) return;
             s_factory = Create;
             SpelHost_SetFactory(s_factory);
-            AppDomain.CurrentDomain.DomainUnload += (sender, e) => SpelHost_Detach();
+            AppDomain.CurrentDomain.DomainUnload += (sender, e) =>
+            {
+                SpelHost_Detach();
+                // The wrappers of [ComImport] coclasses hold the servers' interfaces themselves, which
+                // Mono may free first: a process whose work domain unloads (the test host) ends here.
+                if (!AppDomain.CurrentDomain.IsDefaultAppDomain()) _exit(Environment.ExitCode);
+            };
         }
+
+        [DllImport("libc")]
+        private static extern void _exit(int status);
 
         private static System.Collections.Generic.IEnumerable<Type> Types()
         {
