@@ -50,15 +50,13 @@ namespace SpelHost
             SpelHost_SetFactory(s_factory);
             AppDomain.CurrentDomain.DomainUnload += (sender, e) =>
             {
+                // The wrappers of [ComImport] coclasses hold the servers' interfaces themselves: those no
+                // longer used release them now, while the servers live.
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
                 SpelHost_Detach();
-                // The wrappers of [ComImport] coclasses hold the servers' interfaces themselves, which
-                // Mono may free first: a process whose work domain unloads (the test host) ends here.
-                if (!AppDomain.CurrentDomain.IsDefaultAppDomain()) _exit(Environment.ExitCode);
             };
         }
-
-        [DllImport("libc")]
-        private static extern void _exit(int status);
 
         private static System.Collections.Generic.IEnumerable<Type> Types()
         {
