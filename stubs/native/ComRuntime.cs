@@ -89,7 +89,11 @@ namespace SpelHost
             {
                 Type type = FindClass(clsid);
                 if (type == null) return REGDB_E_CLASSNOTREG;
-                IntPtr unknown = Marshal.GetIUnknownForObject(Activator.CreateInstance(type));
+                object server = Activator.CreateInstance(type);
+                IntPtr unknown = Marshal.GetIUnknownForObject(server);
+                // A coclass's wrapper holds this server's interface itself: Mono frees that interface when it
+                // finalizes the server, which a domain's unload does in any order, before the wrapper releases it.
+                GC.SuppressFinalize(server);
                 if (Extended(clsid))
                 {
                     IntPtr foreign = SpelHost_Foreign(unknown);
