@@ -194,5 +194,26 @@ namespace Spel.Tests
             symbol.GetOrigin(out x, out y);
             Assert.Equal(new[] { 10.0, 20.0 }, new[] { x, y });
         }
+
+        /// <summary>Moving: the selected symbol, dragged by its origin, is placed at the cursor,
+        /// against the sheet window's backdrop.</summary>
+        [Fact]
+        public void MoveTakesTheSelectedSymbolToWhereItIsPlaced()
+        {
+            var addIn = AddIn;
+            Symbol2d symbol = SelectedSymbol(addIn);
+            object api = Rad2dEngineApi.Started;
+            var modify = new CModify();
+
+            modify.SymbolMoveInitialize(ref api);
+            modify.SymbolMove(X: 15, Y: 20);
+            modify.SymbolPlace(15, 20);
+            modify.SymbolMoveTerminate();
+            addIn.UnInstall(api, null);
+
+            double x, y;
+            symbol.GetOrigin(out x, out y);
+            Assert.Equal(new[] { 15.0, 20.0 }, new[] { x, y });
+        }
     }
 }
