@@ -165,6 +165,35 @@ namespace Spel.Tests
             Assert.Equal(new[] { "tagged TaggedTxtData\tdocument\t<?xml version=\"1.0\"?><document><Name>Feeders A</Name></document>", "tagged TaggedTxtData\tgeneral\t<?xml version=\"1.0\"?><general><PlantName>Plant1</PlantName></general>" }, tagged);
         }
 
+        /// <summary>
+        /// A symbol file placed on the open drawing and associated with a plant item is saved with the
+        /// drawing (the engine's document and the plant's Symbol row) and comes back on reopening.
+        /// </summary>
+        [Fact]
+        public void APlacedSymbolAssociatedWithAPlantItemIsSavedAndReopenedWithTheDrawing()
+        {
+            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
+            TemplateFolder(manager);
+            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
+            manager.Close(true);
+            manager.Open("D0003", true);
+            string symbolFile = Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer");
+
+            IGraphic graphic = manager.PlaceSymbol("SLD-003", symbolFile, 10, 20);
+            manager.AssociateItem(graphic, "T0001");
+            manager.Save();
+            manager.Close(true);
+
+            manager.Open("D0003", true);
+            ISymbol symbol = manager.CgfApplication.ActiveDocument.Childs.OfType<ISymbol>().Single();
+            string file = ((Valnovex.Schematics.Graphics.GraphicsCore.GraphicDocument)manager.CgfApplication.ActiveDocument).GraphicFileObj.FullFileName;
+            string[] lines = File.ReadAllLines(file);
+            manager.Close(true);
+
+            Assert.Equal(new[] { graphic.GID, "T0001", "TR-1" }, new[] { symbol.GID, symbol.ApplicationItem.SPID, symbol.ApplicationItem.Name });
+            Assert.Equal(new[] { "sheet Sheet1", "symbol 10 20 0 1 " + graphic.GID + " " + symbolFile }, lines);
+        }
+
         /// <summary>Stands for the graphics core's action of its class's name: records that it was started.</summary>
         public class Recorded : Valnovex.Schematics.Graphics.GraphicsCore.BaseAction
         {

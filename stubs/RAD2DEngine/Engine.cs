@@ -4,7 +4,7 @@
  * the engine's automation interfaces (Valnovex.RAD2D.Interop.RAD2D) with the members the jobs
  * call; the others throw NotImplementedException (Unused.cs). A document saves to and opens from
  * a plain text file, one sheet or element a line, a sheet of a section other than "Working" after
- * a line naming the section ("section" or "background" and its name). Closing a document and deleting a sheet raise
+ * a line naming the section ("section" or "background" and its name). Saving a document to its own file, closing it and deleting a sheet raise
  * the engine's application events and the bridge's notifications (RADNetBridge.cs). Its objects
  * are COM objects, as the engine hands them out (see EngineObject).
  */
@@ -226,16 +226,26 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             {
                 throw new COMException("The document has no file name: use SaveAs.", unchecked((int)0x80004005));
             }
-            Write(FullName);
+            SaveAs(FullName);
         }
 
         /// <summary>Writes the document to the file; a file of another type is an export, and the document keeps its own.</summary>
         public void SaveAs(string name)
         {
+            bool keep = FullName == null || System.IO.Path.GetExtension(name) == System.IO.Path.GetExtension(FullName), cancel = false;
+            if (keep)
+            {
+                App.Events.Raise(sink => sink.BeforeDocumentSave(this, out cancel, !name.Equals(FullName)));
+            }
+            if (cancel)
+            {
+                return;
+            }
             Write(name);
-            if (FullName == null || System.IO.Path.GetExtension(name) == System.IO.Path.GetExtension(FullName))
+            if (keep)
             {
                 FullName = System.IO.Path.GetFullPath(name);
+                App.Events.Raise(sink => sink.DocumentSaved(this));
             }
         }
 
@@ -318,6 +328,12 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
                         break;
                     case "text":
                         sheet.TextBoxes.Add(number(0), number(1), null).Text = rest.Split(new[] { ' ' }, 3)[2];
+                        break;
+                    case "symbol":
+                        ((EngineSymbols)sheet.Symbols).Load(rest);
+                        break;
+                    case "group":
+                        sheet.Groups.AddByObjects(rest.Split(' ').Length, rest.Split(' ').Select(i => (object)sheet.Elements[int.Parse(i)]).ToArray(), false);
                         break;
                     case "tagged":
                         TaggedText.Read(rest, Tagged);

@@ -38,7 +38,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public Symbols Symbols { get { return new EngineSymbols(this); } }
     }
 
-    public class EngineSymbols : EngineElements<EngineSymbol2d>, Symbols
+    public partial class EngineSymbols : EngineElements<EngineSymbol2d>, Symbols
     {
         internal EngineSymbols(EngineSheet sheet) : base(sheet) { }
 
@@ -309,7 +309,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool Autophase { get { throw Unused(); } set { throw Unused(); } }
         public string Class { get { throw Unused(); } }
         public bool ContentsLocatable { get { throw Unused(); } set { throw Unused(); } }
-        public Group Convert() { throw Unused(); }
         public int DashGapCount { get { throw Unused(); } }
         public string DashName { get { throw Unused(); } set { throw Unused(); } }
         public double DashStrokePercent { get { throw Unused(); } set { throw Unused(); } }

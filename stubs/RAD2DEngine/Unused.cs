@@ -177,7 +177,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public DrawingObjects DrawingObjects { get { throw Unused(); } }
         public Ellipses2d Ellipses2d { get { throw Unused(); } }
         public EllipticalArcs2d EllipticalArcs2d { get { throw Unused(); } }
-        public Groups Groups { get { throw Unused(); } }
         public int index { get { throw Unused(); } }
         public LayerGroups LayerGroups { get { throw Unused(); } }
         public Leaders Leaders { get { throw Unused(); } }

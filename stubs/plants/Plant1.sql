@@ -141,6 +141,11 @@ ALTER TABLE Bus ADD COLUMN SP_PowerDistributionBoardID TEXT;
 UPDATE Bus SET SP_PowerDistributionBoardID = 'PDB01' WHERE SP_ID = 'B0001';
 CREATE TABLE Cell (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, ItemTypeName TEXT DEFAULT 'Cell', SP_BusID TEXT, CellFunction INTEGER);
 INSERT INTO Cell (SP_ID, ItemTag, SP_BusID, CellFunction) VALUES ('CL001', 'MCC-1-A1', 'B0001', 1);
+-- Symbols placed on drawings (the drawing manager's representations): the sheet and graphic that
+-- show an item, its symbol file and behaviours (SP_IsMirrorable, SP_IsRotatable: 2 yes, 1 no).
+CREATE TABLE Symbol (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAULT 'Symbol', SP_DocumentID TEXT, SP_PlantItemID TEXT, SP_SheetIndex TEXT, SP_GraphicID TEXT,
+  SP_DirtyCount INT DEFAULT 0, SP_SymbolName TEXT, SP_RepresentedItemType TEXT, SP_ParentID TEXT, SP_FileLastModifiedTime TEXT, SP_IsMirrorable INT,
+  SP_IsRotatable INT, SP_RepresentationClass INT DEFAULT 329);
 CREATE TABLE ItemTypeSymbol (ItemTypeName TEXT, DocumentType TEXT, SymbolPath TEXT, Style TEXT, Color INTEGER, Width REAL, LinearPattern TEXT);
 INSERT INTO ItemTypeSymbol VALUES ('Motor', 'ispCmptDocument_SLD', 'Symbols\Motor.sym', 'Normal', 255, 0.35, 'Solid');
 -- Relationship definitions (the data pile's Relationships): a Ref item type and the item type
