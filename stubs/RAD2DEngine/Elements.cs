@@ -124,7 +124,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public ObjectType Type { get { return ObjectType.igTextBox; } }
         public string Layer { get; set; } = "Default";
         public string Text { get; set; }
-        public string get_Key(bool arg1) { return RoadMap; }
+        public string get_Key(bool arg1) { return arg1 ? RoadMap : Id.ToString(CultureInfo.InvariantCulture); }
         public void GetOrigin(ref double x, ref double y, ref double z) { x = X; y = Y; z = 0; }
         public void SetOrigin(double x, double y, double z) { X = x; Y = y; }
 

@@ -2,7 +2,8 @@
  * Stand-in for the native 2D drawing engine: what a placed text box keeps beside its origin and
  * text (Elements.cs): its size and how it holds it, its border and shadow; and its editor, the
  * object through which the engine edits the box's characters: the characters selected (from 1,
- * end included), or all of them when none are.
+ * end included; a start before the first character selects from the first), or all of them when
+ * none are.
  */
 using System;
 
@@ -18,6 +19,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool Border { get; set; }
         public bool Shadow { get; set; }
         public TextEdit Edit { get { return new EngineTextEdit(this); } }
+        public Document Document { get { return Doc; } }
         /// <summary>The first and last character selected for the next edit, or null.</summary>
         internal int[] Selection { get; set; }
     }
@@ -41,7 +43,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             {
                 string text = m_oTextBox.Text ?? "";
                 int[] selection = m_oTextBox.Selection ?? new[] { 1, text.Length };
-                m_oTextBox.Text = text.Substring(0, selection[0] - 1) + value + text.Substring(Math.Min(selection[1], text.Length));
+                m_oTextBox.Text = text.Substring(0, Math.Max(selection[0] - 1, 0)) + value + text.Substring(Math.Min(selection[1], text.Length));
                 m_oTextBox.Selection = null;
             }
         }
