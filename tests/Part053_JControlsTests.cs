@@ -15,7 +15,7 @@ namespace Spel.Tests
         /// Stands in for the native control behind a wrapper's ocx: records each call on the
         /// control's interface and keeps the properties set.
         /// </summary>
-        private class ControlProxy : RealProxy
+        internal class ControlProxy : RealProxy
         {
             public readonly List<string> Calls = new List<string>();
             public readonly Dictionary<string, object> Properties = new Dictionary<string, object>();

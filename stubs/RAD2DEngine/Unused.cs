@@ -26,7 +26,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public string FLocUserTemplates { get { throw Unused(); } set { throw Unused(); } }
         public int Height { get { throw Unused(); } set { throw Unused(); } }
         public bool InplaceActive { get { throw Unused(); } set { throw Unused(); } }
-        public bool Interactive { get { throw Unused(); } set { throw Unused(); } }
         public int Left { get { throw Unused(); } set { throw Unused(); } }
         public bool MaintainRelationships { get { throw Unused(); } set { throw Unused(); } }
         public Menus Menus { get { throw Unused(); } }
@@ -50,7 +49,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool SolverEventsEnabled { get { throw Unused(); } set { throw Unused(); } }
         public bool StatusBarVisible { get { throw Unused(); } set { throw Unused(); } }
         public SymbolPropertiesTabConstants SymbolPropertiesDialogTabs { get { throw Unused(); } set { throw Unused(); } }
-        public ToolBars ToolBars { get { throw Unused(); } }
         public int Top { get { throw Unused(); } set { throw Unused(); } }
         public int UsableHeight { get { throw Unused(); } }
         public int UsableWidth { get { throw Unused(); } }
@@ -75,12 +73,10 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void GetPinPointTarget(ref double x, ref double y) { throw Unused(); }
         public void GetReferenceFileScaleSettings(ref ReferenceFileScaleModeConstants intervalScaleMode, ref ReferenceFileScaleConstants intervalScaleConstant, ref double intervalActiveFileDist, ref double intervalReferenceFileDist, ref double intervalActiveFileDistCustom, ref double intervalReferenceFileDistCustom, ref ReferenceFileScaleUnitConstants intervalUnits) { throw Unused(); }
         public void InvokeEventAction(object Object, EventType eventType) { throw Unused(); }
-        public bool IsCommandActive(int CmdID) { throw Unused(); }
         public bool IsObjectInDocument(object interfaceOfObject, Document doc) { throw Unused(); }
         public string LoadStringFromResource(int StringID) { throw Unused(); }
         public void RemoveAssemblySearchPath(string PathToAssemblies) { throw Unused(); }
         public void RemoveCategory(string Name) { throw Unused(); }
-        public void RunCommand(CommandConstants comCommand) { throw Unused(); }
         public void RunMacro(string strFileName) { throw Unused(); }
         public void RunManagedMacro(string FileName, string ClassName, string ArgList) { throw Unused(); }
         public void SetCommandCheck(int CmdID, bool Check) { throw Unused(); }
