@@ -46,6 +46,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public ObjectType Type { get { return ObjectType.igSheetWindow; } }
         /// <summary>Whether placed points snap to the grid (the backdrop's setting).</summary>
         internal bool GridSnapTo { get; set; }
+        internal bool GridDisplay { get; set; }
         /// <summary>The window's backdrop: a new object each time, as its callers release each one they get.</summary>
         public Backdrop Backdrop { get { return new EngineBackdrop(this); } }
         public Sheet ActiveSheet { get { return Doc.ActiveSheet; } set { value.Activate(); } }
@@ -95,6 +96,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
         internal override string RoadMap { get { return "W B"; } }
         public bool GridSnapTo { get { return m_oWindow.GridSnapTo; } set { m_oWindow.GridSnapTo = value; } }
+        public bool GridDisplay { get { return m_oWindow.GridDisplay; } set { m_oWindow.GridDisplay = value; } }
     }
 
     // The members that no job calls: each throws NotImplementedException (as in Unused.cs).
@@ -152,7 +154,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public ColorConstants CustomSheetColor { get { throw Unused(); } set { throw Unused(); } }
         public DynamicGridSpacingConstants DynamicGridSpacing { get { throw Unused(); } set { throw Unused(); } }
         public ColorConstants GridColor { get { throw Unused(); } set { throw Unused(); } }
-        public bool GridDisplay { get { throw Unused(); } set { throw Unused(); } }
         public GridTypeConstants GridType { get { throw Unused(); } set { throw Unused(); } }
         public ColorConstants MarginColor { get { throw Unused(); } set { throw Unused(); } }
         public bool MarginDisplay { get { throw Unused(); } set { throw Unused(); } }
