@@ -194,6 +194,34 @@ namespace Spel.Tests
             Assert.Equal(new[] { "sheet Sheet1", "symbol 10 20 0 1 " + graphic.GID + " " + symbolFile }, lines);
         }
 
+        /// <summary>011's graphics core as the manager drives it: a placed symbol is associated, refreshed, dissociated, and deleted with its engine symbol.</summary>
+        [Fact]
+        public void APlacedSymbolIsAssociatedRefreshedDissociatedAndDeleted()
+        {
+            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
+            TemplateFolder(manager);
+            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
+            manager.Close(true);
+            manager.Open("D0003", true);
+            IGraphic symbol = manager.PlaceSymbol("SLD-003", Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer"), 10, 20);
+            try
+            {
+                manager.AssociateItem(symbol, "T0001");
+                manager.RefreshDocument(true);
+                Assert.Equal("TR-1", symbol.ApplicationItem.Name);
+                symbol.Dissociate();
+                Assert.False(symbol.IsAssociated);
+                symbol.Delete();
+                manager.Save();
+                Assert.Empty(manager.CgfApplication.ActiveDocument.Childs.Cast<IGraphic>());
+                Assert.Equal(new[] { "sheet Sheet1" }, File.ReadAllLines(((Valnovex.Schematics.Graphics.GraphicsCore.GraphicDocument)manager.CgfApplication.ActiveDocument).GraphicFileObj.FullFileName));
+            }
+            finally
+            {
+                manager.Close(true);
+            }
+        }
+
         /// <summary>Stands for the graphics core's action of its class's name: records that it was started.</summary>
         public class Recorded : Valnovex.Schematics.Graphics.GraphicsCore.BaseAction
         {

@@ -115,9 +115,20 @@ namespace SpelCgfAdapter
             Cancel = false;
         }
 
+        /// <summary>
+        /// The items of the graphics being dissociated, with their drawings, taken before the
+        /// graphics drop them.
+        /// </summary>
+        private System.Collections.Generic.List<System.Tuple<SpelCgfInterfaces.ICompositeItem, string>> _dissociating;
+
         public void BeforeGraphicsDissociated(IGraphics Graphics, out bool Cancel)
         {
             Cancel = false;
+            _dissociating = new System.Collections.Generic.List<System.Tuple<SpelCgfInterfaces.ICompositeItem, string>>();
+            foreach (IGraphic graphic in Graphics)
+            {
+                _dissociating.Add(System.Tuple.Create(CompositeItem.ConvertToCompositeItem(graphic.ApplicationItem), DocumentId(graphic)));
+            }
         }
 
         public void BeforeGraphicsRefresh(IGraphics Graphics, out bool Cancel)
@@ -164,10 +175,11 @@ namespace SpelCgfAdapter
 
         public void GraphicsDissociated(IGraphics Graphics)
         {
-            foreach (IGraphic graphic in Graphics)
+            foreach (var item in _dissociating ?? new System.Collections.Generic.List<System.Tuple<SpelCgfInterfaces.ICompositeItem, string>>())
             {
-                CgfManager.Manager.ItemDissociatedNotify(CompositeItem.ConvertToCompositeItem(graphic.ApplicationItem), DocumentId(graphic));
+                CgfManager.Manager.ItemDissociatedNotify(item.Item1, item.Item2);
             }
+            _dissociating = null;
         }
 
         public void GraphicsRefreshed(IGraphics graphic)

@@ -392,7 +392,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public string Key { get { return "S" + Id; } }
         public string Name { get; set; }
         public object Application { get { return App; } }
-        public object Parent { get { return Doc.Sheets; } }
+        public object Parent { get { return Doc; } }
         public Document Document { get { return Doc; } }
         public ObjectType Type { get { return ObjectType.igSheet; } }
         public Lines2d Lines2d { get { return new EngineLines2d(this); } }

@@ -3,7 +3,7 @@
  * document's selection or of the elements handed in; a group is an element of the sheet whose
  * members stay elements of the sheet; ungrouping drops the group and leaves its members, deleting
  * it deletes them too. A placed symbol converts into a group of its graphics, which then stand on
- * the sheet in its place. Lines, circles and text boxes delete themselves from their sheet.
+ * the sheet in its place. A sheet's drawing objects are its elements that no group holds. Lines, circles and text boxes delete themselves from their sheet.
  */
 using System;
 using System.Collections;
@@ -16,6 +16,12 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     public partial class EngineSheet
     {
         public Groups Groups { get { return new EngineGroups(this); } }
+
+        /// <summary>The sheet's elements that no group holds.</summary>
+        public DrawingObjects DrawingObjects
+        {
+            get { return new EngineDrawingObjects(this, Elements.Where(e => !Elements.OfType<EngineGroup>().Any(g => g.Members.Contains(e)))); }
+        }
     }
 
     public class EngineGroups : EngineElements<EngineGroup>, Groups
@@ -58,6 +64,9 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         internal List<EngineObject> Members { get; } = new List<EngineObject>();
 
         public ObjectType Type { get { return ObjectType.igGroup; } }
+        public object Parent { get { return OnSheet; } }
+        public object Application { get { return App; } }
+        public Document Document { get { return Doc; } }
         public string Layer { get; set; } = "Default";
         public bool Visible { get; set; } = true;
         public string Name { get { return m_sName ?? "Group" + Id; } set { m_sName = value; } }

@@ -350,9 +350,9 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     public class EngineDrawingObjects : EngineObject, DrawingObjects
     {
         private readonly List<EngineObject> m_oItems;
-        private readonly EngineSymbol2d m_oParent;
+        private readonly EngineObject m_oParent;
 
-        internal EngineDrawingObjects(EngineSymbol2d parent, IEnumerable<EngineObject> items)
+        internal EngineDrawingObjects(EngineObject parent, IEnumerable<EngineObject> items)
         {
             App = parent.App;
             Doc = parent.Doc;

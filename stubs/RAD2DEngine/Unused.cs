@@ -170,7 +170,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public ComplexStrings2d ComplexStrings2d { get { throw Unused(); } }
         public Curves2d Curves2d { get { throw Unused(); } }
         public Dimensions Dimensions { get { throw Unused(); } }
-        public DrawingObjects DrawingObjects { get { throw Unused(); } }
         public Ellipses2d Ellipses2d { get { throw Unused(); } }
         public EllipticalArcs2d EllipticalArcs2d { get { throw Unused(); } }
         public int index { get { throw Unused(); } }
