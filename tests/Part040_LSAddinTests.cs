@@ -49,5 +49,40 @@ namespace Spel.Tests
                 resources.SetValue(null, null);
             }
         }
+
+        // Defining a point style's graphic: the command duplicates the selected elements and groups
+        // the copies on the active sheet; the group becomes the style's graphic. (The command form's
+        // command control can't be created here: its command is started as Initialize does, past
+        // the control's checks.)
+        [Fact]
+        public void DefinePointStyleGroupsCopiesOfTheSelection()
+        {
+            WrapperApplication app = Rad2dEngineApi.Started;
+            Document document = app.RADApplication.Documents.Add();
+            var form = new FDefinePointStyle();
+            try
+            {
+                Sheet sheet = document.ActiveSheet;
+                Group dot = sheet.Groups.AddByObjects(new System.Collections.ObjectModel.Collection<DrawingObjectBase> { sheet.Circles2d.AddByCenterRadius(0, 0, 0.1) }, false);
+                PointStyle style = document.PointStyles.Add("Dot", dot);
+                sheet.Lines2d.AddBy2Points(0, 0, 2, 0).Select();
+                sheet.Circles2d.AddByCenterRadius(1, 1, 0.5).Select();
+                typeof(FDefinePointStyle).GetField("m_oApp", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, app.RADApplication);
+                typeof(FDefinePointStyle).GetField("m_oPointStyle", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, style);
+
+                typeof(FDefinePointStyle).GetMethod("CreateAndTestNewGraphic", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+
+                // The new graphic waits for the user's click; the style keeps its graphic until then.
+                var group = (Group)typeof(FDefinePointStyle).GetField("m_oNewGraphic", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                Assert.Equal(new[] { "igLine2d", "igCircle2d" }, group.Select(member => member.Type.ToString()));
+                Assert.Equal(new[] { "igGroup", "igLine2d", "igCircle2d", "igGroup" }, sheet.DrawingObjects.Cast<DrawingObjectBase>().Select(o => o.Type.ToString()));
+                Assert.Equal(dot.Name(false), ((Group)style.Graphic).Name(false));
+            }
+            finally
+            {
+                form.Dispose();
+                document.Close(false);
+            }
+        }
     }
 }

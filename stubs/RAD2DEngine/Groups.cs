@@ -3,7 +3,10 @@
  * document's selection or of the elements handed in; a group is an element of the sheet whose
  * members stay elements of the sheet; ungrouping drops the group and leaves its members, deleting
  * it deletes them too. A placed symbol converts into a group of its graphics, which then stand on
- * the sheet in its place. A sheet's drawing objects are its elements that no group holds. Lines, circles and text boxes delete themselves from their sheet.
+ * the sheet in its place. A sheet's drawing objects are its elements that no group holds. Lines,
+ * circles and text boxes delete themselves from their sheet and duplicate themselves on it. No
+ * element here draws with a point style (linear styles have no terminators in this stand-in), so
+ * none is in use.
  */
 using System;
 using System.Collections;
@@ -217,15 +220,30 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     public partial class EngineLine2d
     {
         public void Delete() { OnSheet.Elements.Remove(this); }
+
+        public object Duplicate(double XDistance, double YDistance)
+        {
+            return OnSheet.Place(new EngineLine2d { X1 = X1 + XDistance, Y1 = Y1 + YDistance, X2 = X2 + XDistance, Y2 = Y2 + YDistance, Layer = Layer });
+        }
     }
 
     public partial class EngineCircle2d
     {
         public void Delete() { OnSheet.Elements.Remove(this); }
+
+        public object Duplicate(double XDistance, double YDistance)
+        {
+            return OnSheet.Place(new EngineCircle2d { X = X + XDistance, Y = Y + YDistance, Radius = Radius, Layer = Layer });
+        }
     }
 
     public partial class EngineTextBox
     {
         public void Delete() { OnSheet.Elements.Remove(this); }
+
+        public object Duplicate(double XDistance, double YDistance)
+        {
+            return OnSheet.Place(new EngineTextBox { X = X + XDistance, Y = Y + YDistance, Text = Text, Layer = Layer });
+        }
     }
 }

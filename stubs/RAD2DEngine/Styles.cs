@@ -294,7 +294,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
     public partial class EnginePointStyle
     {
-        public bool IsStyleUsed { get { throw Unused(); } }
+        public bool IsStyleUsed { get { return false; } }
         public object CopyGraphicToSheet(Sheet comSheet) { throw Unused(); }
         public bool IsGivenStyleUsed(object comRadObj) { throw Unused(); }
         public stdole.StdPicture GetPreview(int width, int height) { throw Unused(); }
