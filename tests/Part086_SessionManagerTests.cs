@@ -37,5 +37,21 @@ namespace Spel.Tests
             Assert.Equal(5, CSessionManager.FileSaveFilterIndex);
             CSessionManager.UnInstall(api, null);
         }
+
+        /// <summary>The application the installed add-in keeps is the one another component
+        /// (114's fit command) asks for its help file.</summary>
+        [Fact]
+        public void TheFitCommandFindsItsHelpFileThroughTheApplicationTheAddInKeeps()
+        {
+            WrapperApplication api = Rad2dEngineApi.Started;
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\Pelrenor\Applications\" + api.RADApplication.ProgID + @"\Help\HelpFile"))
+                key.SetValue("", "Sketch.chm");
+            var fit = new Valnovex.RAD2D.Components.RADNetFit.CFit();
+            Assert.Null(fit.HelpFileName);
+
+            CSessionManager.Install(api, null);
+            Assert.Equal("Sketch.chm", fit.HelpFileName);
+            CSessionManager.UnInstall(api, null);
+        }
     }
 }
