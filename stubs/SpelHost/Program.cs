@@ -5,7 +5,9 @@
  * arguments converted to the parameter types, and prints what each call returns.
  * --plant FILE first opens that plant file as the data pile the host hands to what asks for one.
  * As the host does, it starts the managed side with SPELStarter.Starter's Initialize and ends it
- * with UnInstall. An argument @engine passes the 2D engine stand-in's application object (one a run).
+ * with UnInstall. An argument @engine passes the 2D engine stand-in's application object (one a run);
+ * @api passes it once the engine has started its .NET API (028's RADNetIFace), as the engine does
+ * before it loads add-ins.
  * A class whose constructor takes arguments is named with them: Class=arg,arg...
  * Usage: mono SpelHost.exe [--plant FILE] <ProgId-or-class[=arg,arg...]> [Member[=arg,arg...]]...
  */
@@ -47,6 +49,7 @@ namespace SpelHost
             }
             finally
             {
+                if (s_oNetApi != null) s_oNetApi.ReleaseNetAPI();
                 starter.UnInstall();
             }
         }
@@ -143,10 +146,13 @@ namespace SpelHost
         }
 
         private static object s_oEngine;
+        private static Valnovex.RAD2D.RADNetAPIMgr.RADNetIFace s_oNetApi;
 
         private static object Convert(string text, Type type)
         {
             if (text == "@engine") return s_oEngine ?? (s_oEngine = new Valnovex.RAD2D.Interop.RAD2D.StandIns.EngineApplication());
+            if (text == "@api" && s_oNetApi == null) (s_oNetApi = new Valnovex.RAD2D.RADNetAPIMgr.RADNetIFace()).InitializeNetAPI(Convert("@engine", type));
+            if (text == "@api") return Convert("@engine", type);
             if (type == typeof(string) || type == typeof(object)) return text;
             if (type.IsEnum) return Enum.Parse(type, text, true);
             return System.Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
