@@ -38,7 +38,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public Symbols Symbols { get { return new EngineSymbols(this); } }
     }
 
-    public class EngineSymbols : EngineElements<EngineSymbol2d>, Symbols
+    public partial class EngineSymbols : EngineElements<EngineSymbol2d>, Symbols
     {
         internal EngineSymbols(EngineSheet sheet) : base(sheet) { }
 
@@ -309,7 +309,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool Autophase { get { throw Unused(); } set { throw Unused(); } }
         public string Class { get { throw Unused(); } }
         public bool ContentsLocatable { get { throw Unused(); } set { throw Unused(); } }
-        public Group Convert() { throw Unused(); }
         public int DashGapCount { get { throw Unused(); } }
         public string DashName { get { throw Unused(); } set { throw Unused(); } }
         public double DashStrokePercent { get { throw Unused(); } set { throw Unused(); } }
@@ -351,9 +350,9 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     public class EngineDrawingObjects : EngineObject, DrawingObjects
     {
         private readonly List<EngineObject> m_oItems;
-        private readonly EngineSymbol2d m_oParent;
+        private readonly EngineObject m_oParent;
 
-        internal EngineDrawingObjects(EngineSymbol2d parent, IEnumerable<EngineObject> items)
+        internal EngineDrawingObjects(EngineObject parent, IEnumerable<EngineObject> items)
         {
             App = parent.App;
             Doc = parent.Doc;
