@@ -1,0 +1,104 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using RADNetLoader413;
+using SpelCgfAdapter;
+using SpelCgfInterfaces;
+using Valnovex.BELTEVIK.StandIn;
+using Valnovex.RAD2D;
+using Valnovex.Spel.DrawingTemplateManager;
+using Factory = Valnovex.Spel.ApplicationManager.Factory;
+using Xunit;
+
+namespace Spel.Tests
+{
+    /// <summary>
+    /// 081's template manager as the host calls it on the drawing that the drawing manager (093,
+    /// reached through 113's ComFactory) has open.
+    /// </summary>
+    public class Part081_TemplateManagerTests : IDisposable
+    {
+        private static readonly string PlantFile = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/plants/Plant1.sql"));
+        private readonly ICgfManager _manager;
+
+        public Part081_TemplateManagerTests()
+        {
+            SpelHost.ComRuntime.Register();
+            Plant.Open(PlantFile);
+            Valnovex.Spel.Observer.SubjectFactory.Initialize();
+            Factory.Initialize();
+            object engineApplication = typeof(WrapperApplication).GetField("m_oComRadWrapperApplication", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Rad2dEngineApi.Started);
+            var loader = new RadAddInLoader();
+            Assert.True(loader.InitializeAssembly("Spel.dll", "Valnovex.Spel.Addins.CgfAddin"));
+            loader.InitializeApplication(ref engineApplication);
+            // The host hands its application manager the engine it loaded.
+            InteropSPELAppMgrInf.AppMgrClass.Engine = ((Valnovex.RAD2D.Interop.RAD2D.StandIns.EngineApplication)engineApplication).RADApplication;
+            _manager = new SpelComFactory.ComFactory().GetCgfManager();
+        }
+
+        public void Dispose()
+        {
+            if (_manager.StatusValidation.HasActiveDocument())
+                _manager.Close(true);
+            Factory.Terminate();
+        }
+
+        /// <summary>Opens D0003, made from a template whose text is given.</summary>
+        private Valnovex.RAD2D.Interop.RAD2D.Document Open(string template)
+        {
+            SynchronizationContext.SetSynchronizationContext(null);
+            string templates = Path.Combine(Path.GetTempPath(), "templates");
+            Directory.CreateDirectory(templates);
+            File.WriteAllText(Path.Combine(templates, "Single line.spe"), template);
+            _manager.CgfApplication.ApplicationConfiguration.TemplatePath = templates + "\\";
+            Assert.True(_manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
+            _manager.Close(true);
+            _manager.Open("D0003", true);
+            return Factory.GetAppMgr().RADApplication.ActiveDocument;
+        }
+
+        private const string TitleBlock = "background Border\nsheet SPElectBack\ntext 0 0 Sheet &sheet.number.1\ntext 0 1 of &SHEET.QUANTITY.1\ntext 0 2 &SHEET.NAME.1\nsection Working\nsheet Sheet1\nsheet Sheet2\n";
+
+        private static string[] Texts(Valnovex.RAD2D.Interop.RAD2D.Document document)
+        {
+            return document.Sections["Border"].Sheets[1].TextBoxes.Cast<Valnovex.RAD2D.Interop.RAD2D.TextBox>().Select(t => t.Text).ToArray();
+        }
+
+        /// <summary>
+        /// The host's pagination: the title block's macros on the background sheet get the active
+        /// sheet's number, the working section's sheet count and the sheet's name; on the next run,
+        /// with another sheet active, the boxes are found by the tag the first run left on them.
+        /// </summary>
+        [Fact]
+        public void PaginationWritesTheActiveSheetIntoTheTitleBlockAndFindsItAgainByItsTag()
+        {
+            var document = Open(TitleBlock);
+            ITemplateManager templateManager = new TemplateManager();
+
+            templateManager.UpdateConventionalTitleBlockPagination();
+            Assert.Equal(new[] { "2", "2", "Sheet2" }, Texts(document));
+
+            document.Sheets["Sheet1"].Activate();
+            templateManager.UpdateConventionalTitleBlockPagination();
+            Assert.Equal(new[] { "1", "2", "Sheet1" }, Texts(document));
+
+            // The drawing is still the engine's and the drawing manager's after the run released what it took.
+            _manager.Save();
+            Assert.Contains("text 0 2 Sheet1", File.ReadAllLines(((Valnovex.Schematics.Graphics.GraphicsCore.GraphicDocument)_manager.CgfApplication.ActiveDocument).GraphicFileObj.FullFileName));
+        }
+
+        /// <summary>While the background section itself is active, its title block is left as it is.</summary>
+        [Fact]
+        public void PaginationLeavesTheTitleBlockWhileTheBackgroundIsActive()
+        {
+            var document = Open(TitleBlock);
+            document.Sheets["SPElectBack"].Activate();
+
+            new TemplateManager().UpdateConventionalTitleBlockPagination();
+
+            Assert.Equal(new[] { "Sheet &sheet.number.1", "of &SHEET.QUANTITY.1", "&SHEET.NAME.1" }, Texts(document));
+        }
+    }
+}
