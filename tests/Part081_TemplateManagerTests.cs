@@ -33,6 +33,9 @@ namespace Spel.Tests
             var loader = new RadAddInLoader();
             Assert.True(loader.InitializeAssembly("Spel.dll", "Valnovex.Spel.Addins.CgfAddin"));
             loader.InitializeApplication(ref engineApplication);
+            var spelAddin = new RadAddInLoader();
+            Assert.True(spelAddin.InitializeAssembly("Spel.dll", "Valnovex.Spel.Addins.SpelAddin"));
+            spelAddin.InitializeApplication(ref engineApplication);
             // The host hands its application manager the engine it loaded.
             InteropSPELAppMgrInf.AppMgrClass.Engine = ((Valnovex.RAD2D.Interop.RAD2D.StandIns.EngineApplication)engineApplication).RADApplication;
             _manager = new SpelComFactory.ComFactory().GetCgfManager();
@@ -49,7 +52,7 @@ namespace Spel.Tests
         private Valnovex.RAD2D.Interop.RAD2D.Document Open(string template)
         {
             SynchronizationContext.SetSynchronizationContext(null);
-            string templates = Path.Combine(Path.GetTempPath(), "templates");
+            string templates = Path.Combine(Path.GetTempPath(), "Part081templates");
             Directory.CreateDirectory(templates);
             File.WriteAllText(Path.Combine(templates, "Single line.spe"), template);
             _manager.CgfApplication.ApplicationConfiguration.TemplatePath = templates + "\\";
@@ -99,6 +102,47 @@ namespace Spel.Tests
             new TemplateManager().UpdateConventionalTitleBlockPagination();
 
             Assert.Equal(new[] { "Sheet &sheet.number.1", "of &SHEET.QUANTITY.1", "&SHEET.NAME.1" }, Texts(document));
+        }
+
+        private const string Labels = "section Working\nsheet Sheet1\nsheet Sheet2\n"
+            + "tagged TaggedTxtData\tdocument\t<label><field stream=\"document\" select=\"/document/Name\"/></label>\n"
+            + "tagged TaggedTxtData\tDocument\t<label><field stream=\"Document\" select=\"/Document/SheetOrder\"/></label>\n";
+
+        /// <summary>The drawing's stored tagged text, as saved.</summary>
+        private string[] Saved()
+        {
+            _manager.Save();
+            return File.ReadAllLines(((Valnovex.Schematics.Graphics.GraphicsCore.GraphicDocument)_manager.CgfApplication.ActiveDocument).GraphicFileObj.FullFileName).Where(l => l.StartsWith("tagged")).ToArray();
+        }
+
+        /// <summary>The enterprise title block of the open drawing with the given id is filled from its item again.</summary>
+        [Fact]
+        public void ResolveEnterpriseMacroFillsTheTitleBlockFromTheDrawingsItem()
+        {
+            Open(Labels);
+            Scalar("UPDATE Document SET Name = 'Feeders A' WHERE SP_ID = 'D0003'");
+
+            new TemplateManager().ResolveEnterpriseMacro("D0003");
+
+            Assert.Contains("tagged TaggedTxtData\tdocument\t<?xml version=\"1.0\"?><document><Name>Feeders A</Name></document>", Saved());
+        }
+
+        /// <summary>The sheet label of the drawing's storage gets the active sheet's order.</summary>
+        [Fact]
+        public void UpdatePaginationWritesTheActiveSheetsOrderIntoTheSheetLabel()
+        {
+            var document = Open(Labels);
+            document.Sheets["Sheet1"].Activate();
+
+            new TemplateManager().UpdatePagination();
+
+            Assert.Contains("tagged TaggedTxtData\tDocument\t<?xml version=\"1.0\"?><Document><SheetOrder>1</SheetOrder></Document>", Saved());
+        }
+
+        private static object Scalar(string sql)
+        {
+            using (var command = new Mono.Data.Sqlite.SqliteCommand(sql, Plant.Connection))
+                return command.ExecuteScalar();
         }
     }
 }
