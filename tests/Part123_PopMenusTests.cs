@@ -144,5 +144,127 @@ namespace Spel.Tests
                 document.Close(false);
             }
         }
+
+        [Fact]
+        public void GeometryMenuForSeveralObjectsIsTheFirstAndADismissedMenuRunsNothing()
+        {
+            Document document = Rad2dEngineApi.Started.RADApplication.Documents.Add();
+            EngineRADApplication engine = Engine;
+            engine.CommandsRun.Clear();
+            try
+            {
+                document.SelectSet.Add(document.ActiveSheet.Lines2d.AddBy2Points(0, 0, 3, 4));
+                document.SelectSet.Add(document.ActiveSheet.Lines2d.AddBy2Points(1, 1, 2, 2));
+                MenuControl menu = NewMenu(0, 10101);
+                CommandControlFake control;
+                System.Action activate;
+                using (Started command = Create("GeomMenu", menu, out control, out activate))
+                {
+                    command.Initialize();
+                    activate();
+                    Assert.Contains("LoadMenu(8002,1024,0,)", menu.Calls);
+                    Assert.Empty(engine.CommandsRun);
+                    Assert.True(control.Done);
+
+                    // Not run yet, so the next activation shows the menu again; a line alone
+                    // (none of the ten typed menus) gets the first too.
+                    document.SelectSet.Remove(2);
+                    menu.Picked = 10101;
+                    menu.Calls.Clear();
+                    activate();
+                    Assert.Contains("LoadMenu(8002,1024,0,)", menu.Calls);
+                    Assert.Equal(new[] { 10101 }, engine.CommandsRun.Select(c => (int)c));
+                }
+            }
+            finally
+            {
+                document.Close(false);
+            }
+        }
+
+        [Fact]
+        public void DimensionMenuForAnOtherObjectLoadsTheElementMenuAndRunsThePick()
+        {
+            Document document = Rad2dEngineApi.Started.RADApplication.Documents.Add();
+            EngineRADApplication engine = Engine;
+            engine.CommandsRun.Clear();
+            try
+            {
+                document.SelectSet.Add(document.ActiveSheet.Lines2d.AddBy2Points(0, 0, 3, 4));
+                MenuControl menu = NewMenu(10101, 10101);
+                CommandControlFake control;
+                System.Action activate;
+                using (Started command = Create("AdimMenu", menu, out control, out activate))
+                {
+                    command.Initialize();
+                    activate();
+                    Assert.Contains("LoadMenu(9112,1024,0,)", menu.Calls);
+                    Assert.DoesNotContain(menu.Calls, c => c.StartsWith("CheckMenuItem"));
+                    Assert.Equal(new[] { 10101 }, engine.CommandsRun.Select(c => (int)c));
+                }
+            }
+            finally
+            {
+                document.Close(false);
+            }
+        }
+
+        [Fact]
+        public void ViewMenuTicksTheWindowsGridSettings()
+        {
+            Document document = Rad2dEngineApi.Started.RADApplication.Documents.Add();
+            EngineRADApplication engine = Engine;
+            engine.CommandsRun.Clear();
+            try
+            {
+                Backdrop backdrop = Rad2dEngineApi.Started.RADApplication.ActiveWindow.Backdrop;
+                backdrop.GridDisplay = true;
+                backdrop.GridSnapTo = false;
+                MenuControl menu = NewMenu(10205, 10205, 10206);
+                CommandControlFake control;
+                System.Action activate;
+                using (Started command = Create("ViewMenu", menu, out control, out activate))
+                {
+                    command.Initialize();
+                    activate();
+                    Assert.Contains("LoadMenu(8001,1024,0,)", menu.Calls);
+                    Assert.Contains("CheckMenuItem(10205,8)", menu.Calls);
+                    Assert.Contains("CheckMenuItem(10206,0)", menu.Calls);
+                    Assert.Equal(new[] { 10205 }, engine.CommandsRun.Select(c => (int)c));
+                }
+            }
+            finally
+            {
+                document.Close(false);
+            }
+        }
+
+        [Fact]
+        public void SheetTabMenuRunsTheApplicationsCommandForItsOwnItems()
+        {
+            Document document = Rad2dEngineApi.Started.RADApplication.Documents.Add();
+            EngineRADApplication engine = Engine;
+            engine.CommandsRun.Clear();
+            try
+            {
+                MenuControl menu = NewMenu(136, 136);
+                CommandControlFake control;
+                System.Action activate;
+                using (Started command = Create("SheetMenu", menu, out control, out activate))
+                {
+                    command.Initialize();
+                    activate();
+                    command.Initialize();
+                    menu.Picked = 10101;
+                    activate();
+                    Assert.Contains("LoadMenu(9229,1024,0,)", menu.Calls);
+                    Assert.Equal(new[] { 10400, 10101 }, engine.CommandsRun.Select(c => (int)c));
+                }
+            }
+            finally
+            {
+                document.Close(false);
+            }
+        }
     }
 }
