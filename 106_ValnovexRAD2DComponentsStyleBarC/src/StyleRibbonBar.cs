@@ -2453,7 +2453,7 @@ namespace Valnovex.RAD2D.Components.StyleBarCtrl
         private void RaiseOnLineStyleCreated(object sender, LineStyleCreatedEventArgs e)
         {
 
-            if (this.ColorChanged != null)
+            if (this.LineStyleCreated != null)
                 this.LineStyleCreated(sender, e);
         }
 
@@ -2982,6 +2982,7 @@ namespace Valnovex.RAD2D.Components.StyleBarCtrl
                                     LineStyleCreatedEventArgs lsca = new LineStyleCreatedEventArgs(this.m_strLineStyleName,
                                         this.igrColorPickerBtn.CurrentColor, objLinearStyle.Pattern != null ? objLinearStyle.Pattern.StyleName : null,
                                         this.WeightButton.CurrentValue);
+                                    this.RaiseOnLineStyleCreated(this, lsca);
                                 }
                             }
                             else
