@@ -68,5 +68,56 @@ namespace Spel.Tests
             Assert.Equal("RG001", doc.SelectSingleNode("Export/Items/Item[@SP_ID='RC001']/Relations/Relation/@DestSPID").Value);
             Assert.NotNull(doc.SelectSingleNode("Export/Root/PBS[@Name='Plant1']"));
         }
+
+        // As 045's windows call them: the cable chosen in Plant1 goes into a package, and the package,
+        // imported into Plant2, brings the cable and the glands it names.
+        [Fact]
+        public void AnExportedPackageImportsIntoAnotherPlantWithItsRelatedItems()
+        {
+            SpelHost.ComRuntime.Register();
+            string package = ExportFromPlant1("RC001");
+
+            Plant.Open(Path.Combine(Plants, "Plant2.sql"));
+            var doc = new XmlDocument();
+            using (ZipArchive zip = ZipFile.OpenRead(package))
+            using (Stream xml = zip.GetEntry("RDESyncPackage.xml").Open()) doc.Load(xml);
+            var sync = new SyncItems();
+
+            Assert.Equal(0, sync.ImportRefItems(doc, package, Plant.DataPile, null));
+
+            Assert.Equal("3x2.5", Scalar("SELECT CableFormation FROM RefCable WHERE SP_ID = 'RC001'"));
+            Assert.Equal("RG002", Scalar("SELECT SP_RefGlandSide2ID FROM RefCable WHERE SP_ID = 'RC001'"));
+            Assert.Equal("GL-M20", Scalar("SELECT group_concat(ItemTag) FROM RefGland"));
+        }
+
+        // 045's CommonUtils asks for the items related to an item: the gland the reference cable
+        // names, and what relates to that in turn (the cables using it, their other glands).
+        [Fact]
+        public void RelatedItemsOfAnItemAreTheItemsItsRelationsReach()
+        {
+            SpelHost.ComRuntime.Register();
+            Plant.Open(Path.Combine(Plants, "Plant1.sql"));
+
+            XmlDocument related = new SyncItems().GetRelatedItems("RC001", "RefCable", Plant.DataPile, false);
+
+            Assert.Equal("RG001", related.SelectSingleNode("Export/Items/Item[@SP_ID='RC001']/Relations/Relation/@DestSPID").Value);
+            Assert.Equal(new[] { "C0001", "C0002", "RC001", "RC002", "RG001", "RG002" },
+                related.SelectNodes("Export/Items/Item/@SP_ID").Cast<XmlNode>().Select(n => n.Value).OrderBy(v => v).ToArray());
+        }
+
+        private static string ExportFromPlant1(string id)
+        {
+            Plant.Open(Path.Combine(Plants, "Plant1.sql"));
+            string folder = Path.Combine(Path.GetTempPath(), "Part065"), package = Path.Combine(folder, "Import.zip");
+            Directory.CreateDirectory(folder);
+            string selection = "<SelectedItems><PBS Name='Plant1'/><Items><Item SP_ID='" + id + "' ItemType='RefCable' IsMandatory='False' IsSelected='True'/></Items></SelectedItems>";
+            Assert.Equal(0, new SyncItems().ExportRefItems(selection, Plant.DataPile, package, null));
+            return package;
+        }
+
+        private static string Scalar(string sql)
+        {
+            using (var command = new Mono.Data.Sqlite.SqliteCommand(sql, Plant.Connection)) return Convert.ToString(command.ExecuteScalar());
+        }
     }
 }

@@ -29,7 +29,7 @@ namespace WelleLia
     }
 
     [ComImport, Guid("55656B2B-3F24-4EE2-B19E-79D0CC39C29D"), CoClass(typeof(SPDataPileClass))]
-    public interface SPDataPile : _SPDataPile, Valnovex.BELTEVIK.ISPDataPile
+    public interface SPDataPile : _SPDataPile, Valnovex.BELTEVIK.ISPDataPile, Valnovex.BELTEVIK.ISPBufferedData
     {
         object m_SPConnections { get; }
         Entities Entities { get; }

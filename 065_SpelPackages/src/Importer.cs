@@ -314,7 +314,7 @@ namespace SpelPackages
 			ISPItem linkedItem = null;
 			ISPAttributes spAttributes = null;
 
-			dataPile.ItemFactory(ref createSpareItem, ref itemType, ref parentItem, ref linkedItem, ref spAttributes);
+			dataPile.ItemFactory(ref createSpareItem, ref itemType, ref linkedItem, ref parentItem, ref spAttributes);
 
 			foreach (ImportedAttribute impAttr in item.Attributes.Values)
 			{

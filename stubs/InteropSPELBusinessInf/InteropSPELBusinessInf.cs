@@ -332,7 +332,7 @@ namespace InteropSPELBusinessInf
             return false;
         }
 
-        private static string Message(ISPItem item) => (item as PlantItem)?.LastErrorMessage;
+        private static string Message(ISPItem item) => (item as ISPItemNET)?.LastErrorMessage;
 
         private static object Param(VBA.Collection parameters, object key) => parameters.Item(ref key);
 

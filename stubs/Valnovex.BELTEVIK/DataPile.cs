@@ -237,7 +237,7 @@ namespace Valnovex.BELTEVIK.StandIn
                     {
                         var row = new Dictionary<string, object>();
                         for (int i = 0; i < reader.FieldCount; i++) row[reader.GetName(i)] = reader.GetValue(i);
-                        ISPItem item = new PlantItem(type, Convert.ToString(row[Plant.IdColumn]), row) { ISPDataPile = this };
+                        ISPItem item = (ISPItem)AsComObject(new PlantItem(type, Convert.ToString(row[Plant.IdColumn]), row) { ISPDataPile = this });
                         string key = item.ID;
                         items.Add(ref item, ref key);
                     }
@@ -246,7 +246,7 @@ namespace Valnovex.BELTEVIK.StandIn
             {
                 return Fail(e.Message);
             }
-            rCollectionObject = AsComObject(items);
+            rCollectionObject = (ISPItems)AsComObject(items);
             return 0;
         }
 
@@ -254,13 +254,13 @@ namespace Valnovex.BELTEVIK.StandIn
         private static extern IntPtr SpelHost_Foreign(IntPtr unknown);
 
         /// <summary>
-        /// The collection as the native data pile hands its own out: a COM object, which callers
+        /// The collection or item as the native data pile hands its own out: a COM object, which callers
         /// may release (through the COM runtime stand-in's forwarding object, stubs/native).
         /// </summary>
-        private static ISPItems AsComObject(ISPItems items)
+        private static object AsComObject(object items)
         {
             IntPtr unknown = Marshal.GetIUnknownForObject(items), foreign = SpelHost_Foreign(unknown);
-            try { return (ISPItems)Marshal.GetObjectForIUnknown(foreign); }
+            try { return Marshal.GetObjectForIUnknown(foreign); }
             finally { Marshal.Release(foreign); Marshal.Release(unknown); }
         }
 
@@ -335,7 +335,39 @@ namespace Valnovex.BELTEVIK.StandIn
             parts.Add(part);
         }
 
-        public int CreateVariantArray(ref ISPNavigation NavigationObject, ref object vData, ref object vNames, ref string sAdditionalWhere, ref bool bGroupByLayout, ref bool bParentIDs) => throw new NotSupportedException();
+        /// <summary>
+        /// The navigation's items as a table, a column an item: row 0 its SP_ID, row 1 the item type
+        /// (the navigation's), then the layout's attributes in order, in vNames, where 024's
+        /// Navigation reads it; vData gets the SP_IDs.
+        /// </summary>
+        public int CreateVariantArray(ref ISPNavigation NavigationObject, ref object vData, ref object vNames, ref string sAdditionalWhere, ref bool bGroupByLayout, ref bool bParentIDs)
+        {
+            var values = new List<object>();
+            var names = new List<string> { Plant.IdColumn };
+            var rows = new List<object[]>();
+            try
+            {
+                Query(NavigationObject, "*", sAdditionalWhere, values, out string typeName);
+                if (NavigationObject.Layout != null)
+                    foreach (ISPTPAttribute attribute in NavigationObject.Layout.Attributes) names.Add(Convert.ToString(attribute.Name));
+                values.Clear();
+                string sql = Query(NavigationObject, string.Join(", ", names.Select(n => Column(typeName, n))), sAdditionalWhere, values, out typeName);
+                using (var reader = Plant.Command(sql, values.ToArray()).ExecuteReader())
+                    while (reader.Read()) rows.Add(Enumerable.Range(0, reader.FieldCount).Select(reader.GetValue).ToArray());
+                var data = new object[names.Count + 1, rows.Count];
+                for (int column = 0; column < rows.Count; column++)
+                {
+                    data[0, column] = rows[column][0];
+                    data[1, column] = typeName;
+                    for (int row = 1; row < names.Count; row++) data[row + 1, column] = rows[column][row];
+                }
+                vData = rows.Select(r => r[0]).ToArray();
+                vNames = data;
+            }
+            catch (Exception e) when (e is ArgumentException || e is SqliteException) { return Fail(e.Message); }
+            return 0;
+        }
+
         /// <summary>Relates the two items by the relationship: a row of the plant's ItemRelationship table.</summary>
         public int RelateISPItems(ref ISPItem LeftItem, ref ISPItem RightItem, ref ISPItemRelationship Relationship)
         {
@@ -480,5 +512,27 @@ namespace Valnovex.BELTEVIK.StandIn
             LastErrorMessage = message;
             return 1;
         }
+
+        private readonly List<ISPItem> m_buffered = new List<ISPItem>();
+
+        /// <summary>The buffered add: keeps the item for the next Flush, which writes it.</summary>
+        public int Add(ref ISPItem objISPItem, ref string strErrorMessage)
+        {
+            m_buffered.Add(objISPItem);
+            return 0;
+        }
+
+        /// <summary>Writes the buffered items, then commits the open transaction when asked; 1 with the message at the first that fails.</summary>
+        public int Flush(ref string strErrorMessage, ref bool bCommitDBTransaction)
+        {
+            var items = new List<ISPItem>(m_buffered);
+            m_buffered.Clear();
+            foreach (ISPItem item in items)
+                if (item.Commit() != 0) return Fail(strErrorMessage = (item as ISPItemNET)?.LastErrorMessage);
+            if (bCommitDBTransaction) CommitTrans();
+            return 0;
+        }
+
+        public int CopyFileToBLOBAndDeleteFile(ref string strFileName, ref ISPItem objISPItem, ref string strBLOBName) => throw new NotSupportedException();
     }
 }

@@ -67,6 +67,8 @@ namespace Valnovex.BELTEVIK.StandIn
         /// <summary>Writes a new item's row, or the changed attributes of a stored one; 0 when done.</summary>
         public int Commit()
         {
+            // A new item is written under its ID, which its creator may have set since.
+            if (m_new && m_attributes.Has(Plant.IdColumn)) m_attributes[Plant.IdColumn].Value = ID;
             var changed = m_attributes.Cast<PlantAttribute>().Where(a => m_new || a.Changed).ToList();
             if (changed.Count == 0) return 0;
             string table = Plant.Quote(ItemType.Name);

@@ -2,7 +2,8 @@
  * Stand-in for the data layer's navigation, filter and criteria (the native SPNavigation, SPFilter
  * and SPCriterions coclasses, answering under their CLSIDs): what the data pile's CreateCollection
  * reads to pick the item type and the criteria items must meet, with child filters for the
- * compound ones, and the layout whose attributes FormQuery's rows hold (see DataPile.cs).
+ * compound ones, and the layout (the native SPTPLayout and SPTPAttribute coclasses) whose attributes
+ * FormQuery's and CreateVariantArray's rows hold (see DataPile.cs).
  */
 using System;
 using System.Collections;
@@ -27,7 +28,8 @@ namespace Valnovex.BELTEVIK.StandIn
     public class PlantView : ISPTPView
     {
         public string Name { get; set; }
-        public ISPAttributions Attribution => throw new NotSupportedException();
+        /// <summary>The view's attributions: its table's or view's columns.</summary>
+        public ISPAttributions Attribution => new PlantAttributions(Name);
     }
 
     /// <summary>The plant's views, by name; GetViews finds nothing more to load.</summary>
@@ -118,9 +120,12 @@ namespace Valnovex.BELTEVIK.StandIn
         public ISPItemRelationshipMultiplicity Multiplicity { get; set; }
     }
 
-    /// <summary>A navigation's layout: the attributes its rows hold, in order.</summary>
+    /// <summary>A navigation's layout: the attributes its rows hold, in order (the native SPTPLayout coclass).</summary>
+    [ComVisible(true), Guid("C105EC72-E008-400B-9B86-1F37B680C119"), ClassInterface(ClassInterfaceType.None)]
     public class PlantLayout : ISPTPLayout
     {
+        public PlantLayout() : this(new string[0]) { }
+
         public PlantLayout(IEnumerable<string> names)
         {
             Attributes = new PlantLayoutAttributes(names);
@@ -151,10 +156,14 @@ namespace Valnovex.BELTEVIK.StandIn
         }
     }
 
-    public class PlantLayoutAttribute : ISPTPAttribute
+    /// <summary>One attribute of a layout (the native SPTPAttribute coclass).</summary>
+    [ComVisible(true), Guid("75F6FE41-5B2A-4EEF-BFC7-BEA676204533"), ClassInterface(ClassInterfaceType.None)]
+    public class PlantLayoutAttribute : ISPTPAttribute, ISPTPAttributeNET
     {
         public object Name { get; set; }
         public int AttributeID { get; set; }
+        public int Index { get; set; }
+        public void Dispose() { }
     }
 
     /// <summary>A filter's child filters (compound filters), in the order added.</summary>
