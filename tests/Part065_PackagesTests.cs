@@ -105,7 +105,7 @@ namespace Spel.Tests
                 related.SelectNodes("Export/Items/Item/@SP_ID").Cast<XmlNode>().Select(n => n.Value).OrderBy(v => v).ToArray());
         }
 
-        private static string ExportFromPlant1(string id)
+        internal static string ExportFromPlant1(string id)
         {
             Plant.Open(Path.Combine(Plants, "Plant1.sql"));
             string folder = Path.Combine(Path.GetTempPath(), "Part065"), package = Path.Combine(folder, "Import.zip");
@@ -115,7 +115,7 @@ namespace Spel.Tests
             return package;
         }
 
-        private static string Scalar(string sql)
+        internal static string Scalar(string sql)
         {
             using (var command = new Mono.Data.Sqlite.SqliteCommand(sql, Plant.Connection)) return Convert.ToString(command.ExecuteScalar());
         }

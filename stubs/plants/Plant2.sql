@@ -32,8 +32,10 @@ INSERT INTO RuleLogBuffer VALUES (1, 'M-102', 'Motor', 'RatedVoltage', 'Rated vo
 CREATE TABLE RefCBDDrawing (SP_ID TEXT PRIMARY KEY, Name TEXT, ItemTypeName TEXT DEFAULT 'RefCBDDrawing', SP_DocStorage BLOB);
 INSERT INTO RefCBDDrawing (SP_ID, Name) VALUES ('CBD01', 'Motor starter');
 INSERT INTO RefCBDDrawing (SP_ID, Name) VALUES ('CBD02', 'Feeder');
--- Reference data to import into (065): reference glands and cables, none yet; the plant's model
--- items and reference items by SP_ID and type (views ModelItem and RefModelItem).
+-- Reference data to import into (065, 045): the plant's row, reference glands and cables, none
+-- yet; the plant's model items and reference items by SP_ID and type (views ModelItem and RefModelItem).
+CREATE TABLE Plant (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, Name TEXT, ItemTypeName TEXT DEFAULT 'Plant');
+INSERT INTO Plant (SP_ID, ItemTag, Name) VALUES ('PL002', 'Plant2', 'Plant2');
 CREATE TABLE RefGland (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, ItemTypeName TEXT DEFAULT 'RefGland');
 CREATE TABLE RefCable (SP_ID TEXT PRIMARY KEY, ItemTag TEXT, CableFormation TEXT, SP_RefGlandSide1ID TEXT, SP_RefGlandSide2ID TEXT, ItemTypeName TEXT DEFAULT 'RefCable');
 CREATE VIEW ModelItem AS SELECT SP_ID, ItemTypeName FROM Motor UNION ALL SELECT SP_ID, ItemTypeName FROM OperatingCase UNION ALL SELECT SP_ID, ItemTypeName FROM EquipmentOperatingCase;
