@@ -105,6 +105,27 @@ namespace Spel.Tests
                 related.SelectNodes("Export/Items/Item/@SP_ID").Cast<XmlNode>().Select(n => n.Value).OrderBy(v => v).ToArray());
         }
 
+        // Each chosen item is imported in its own transaction: one the plant can't hold (no Cable
+        // here) is rolled back alone and the import reports partial success; an item already in the
+        // plant is not inserted again; and no data pile is a failure with its message.
+        [Fact]
+        public void ImportSkipsItemsThePlantHoldsAndRollsBackOnlyTheItemThatFails()
+        {
+            SpelHost.ComRuntime.Register();
+            Plant.Open(Path.Combine(Plants, "Plant2.sql"));
+            var doc = new XmlDocument();
+            doc.LoadXml(Package.Replace("<Item SP_ID='XX' IsSelected='True'/>", "<Item SP_ID='C9' IsSelected='True'/>")
+                .Replace("</Items><SelectedItems>", "<Item SP_ID='C9' ItemTypeName='Cable' ItemInfoType='MainItem'><Attributes ItemTag='C-900'/></Item></Items><SelectedItems>"));
+            var sync = new SyncItems();
+
+            Assert.Equal(1, sync.ImportRefItems(doc, null, Plant.DataPile, null));
+            Assert.Equal(0, sync.ImportRefItems(Package, null, Plant.DataPile, null));
+
+            Assert.Equal("RC001:NYY-3x2.5,RG001:GL-M20", Scalar("SELECT group_concat(SP_ID || ':' || ItemTag) FROM (SELECT SP_ID, ItemTag FROM RefCable UNION ALL SELECT SP_ID, ItemTag FROM RefGland)"));
+            Assert.Equal(2, sync.ImportRefItems(doc, null, "no data pile", null));
+            Assert.Equal("Invalid DataPile object", sync.LastErrorMessage);
+        }
+
         internal static string ExportFromPlant1(string id)
         {
             Plant.Open(Path.Combine(Plants, "Plant1.sql"));
