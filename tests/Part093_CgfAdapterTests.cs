@@ -222,6 +222,43 @@ namespace Spel.Tests
             }
         }
 
+        /// <summary>
+        /// Plant-data sync: a plant item that an open drawing shows is deleted; once the host reports
+        /// the committed transaction, the manager dissociates its graphics.
+        /// </summary>
+        [Fact]
+        public void DeletingAShownPlantItemDissociatesItsGraphicsWhenTheTransactionCommits()
+        {
+            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
+            TemplateFolder(manager);
+            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
+            manager.Close(true);
+            manager.Open("D0003", true);
+            IGraphic symbol = manager.PlaceSymbol("SLD-003", Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer"), 10, 20);
+            try
+            {
+                manager.AssociateItem(symbol, "T0001");
+                var subject = ((Valnovex.Spel.Observer.Com.ISubjectFactory)new Valnovex.Spel.Observer.SubjectFactory()).GetSubject();
+                var deleted = new Valnovex.Spel.Observer.Notification("PlantItemDeleted", "SPEL");
+                deleted.InData.Add("ItemID", "T0001");
+                deleted.InData.Add("ItemTypeName", "Transformer");
+                subject.Notify(deleted);
+                Assert.True(symbol.IsAssociated);
+
+                var committed = new Valnovex.Spel.Observer.Notification("SpelSystemMessage", "SPEL");
+                committed.InData.Add("StrMsgID", "TransactionCommited");
+                committed.InData.Add("StrParam", "");
+                committed.InData.Add("VarParam", null);
+                subject.Notify(committed);
+
+                Assert.False(symbol.IsAssociated);
+            }
+            finally
+            {
+                manager.Close(true);
+            }
+        }
+
         /// <summary>Stands for the graphics core's action of its class's name: records that it was started.</summary>
         public class Recorded : Valnovex.Schematics.Graphics.GraphicsCore.BaseAction
         {
