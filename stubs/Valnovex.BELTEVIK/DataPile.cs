@@ -4,6 +4,9 @@
  * (SQL text: each table with an SP_ID column is an item type, its columns the attributes, its rows
  * the items) into that database, and makes the data pile current for the host to hand on. The
  * DBConnect stand-in (SPConnect420) runs SQL on the same database, so both see the same data.
+ * As the host hands it out the data pile is a COM object (its callers release it): PlantDataPile
+ * extends the coclass PlantDataPileCoClass, which the COM runtime stand-in (stubs/native) creates
+ * as PlantDataPileServer.
  */
 using System;
 using System.Collections.Generic;
@@ -102,8 +105,18 @@ namespace Valnovex.BELTEVIK.StandIn
         public override object Invoke(object[] args) => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
     }
 
+    [ComImport, Guid("9C2E41B7-5D36-4A8F-B1E0-7F3A6C9D2E58")]
+    public class PlantDataPileCoClass
+    {
+    }
+
+    [ComVisible(true), Guid("9C2E41B7-5D36-4A8F-B1E0-7F3A6C9D2E58"), ClassInterface(ClassInterfaceType.None)]
+    public class PlantDataPileServer
+    {
+    }
+
     [ComVisible(true), Guid("5D8AB739-7379-4C4B-AE94-F58F33DCC3D6"), ClassInterface(ClassInterfaceType.None)]
-    public class PlantDataPile : WelleLia.SPDataPile
+    public class PlantDataPile : PlantDataPileCoClass, WelleLia.SPDataPile
     {
         private SqliteTransaction m_transaction;
         private VBA.Collection m_connections;

@@ -30,11 +30,19 @@ namespace SpelHost
         [DllImport("ole32.dll")]
         private static extern void SpelHost_Detach();
 
+        [DllImport("ole32.dll")]
+        private static extern void SpelHost_CoClassConstructor(string name);
+
         /// <summary>Registers the factory where the COM runtime stand-in is mapped; elsewhere nothing.</summary>
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void RegisterOnLoad()
         {
-            try { Register(); }
+            try
+            {
+                Register();
+                foreach (Type coclass in Types().Where(t => !t.IsImport && t.BaseType != null && t.BaseType.IsImport).Select(t => t.BaseType).Distinct())
+                    SpelHost_CoClassConstructor(coclass.FullName + "::.ctor");
+            }
             catch (DllNotFoundException) { }
             catch (EntryPointNotFoundException) { }
         }
@@ -82,6 +90,18 @@ namespace SpelHost
             return Types().Any(t => t.BaseType != null && t.BaseType.IsImport && t.BaseType.GUID == clsid);
         }
 
+        /// <summary>
+        /// A stand-in that extends a coclass is a COM object whose identity is that coclass's server;
+        /// created for its own CLSID, the object itself is handed out (its COM callable wrapper): the
+        /// object behind Mono's proxy of it.
+        /// </summary>
+        private static object Unwrapped(object instance)
+        {
+            if (!System.Runtime.Remoting.RemotingServices.IsTransparentProxy(instance) || !instance.GetType().GetCustomAttributes(typeof(ComVisibleAttribute), false).Any()) return instance;
+            object proxy = System.Runtime.Remoting.RemotingServices.GetRealProxy(instance);
+            return proxy.GetType().GetField("com_object", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(proxy);
+        }
+
         private static int Create(ref Guid clsid, ref Guid iid, out IntPtr ppv)
         {
             ppv = IntPtr.Zero;
@@ -89,7 +109,7 @@ namespace SpelHost
             {
                 Type type = FindClass(clsid);
                 if (type == null) return REGDB_E_CLASSNOTREG;
-                object server = Activator.CreateInstance(type);
+                object server = Unwrapped(Activator.CreateInstance(type));
                 IntPtr unknown = Marshal.GetIUnknownForObject(server);
                 // A coclass's wrapper holds this server's interface itself: Mono frees that interface when it
                 // finalizes the server, which a domain's unload does in any order, before the wrapper releases it.

@@ -45,6 +45,15 @@ HRESULT CoRegisterMessageFilter(void *filter, void **previous)
 
 void *SpelHost_GetMessageFilter(void) { return message_filter; }
 
+/*
+ * The constructor of a [ComImport] coclass that a stand-in extends: Mono calls it as an internal
+ * call from the stand-in's constructor (the COM object itself is made by CoCreateInstance), so it
+ * is registered here as one that does nothing; unregistered, Mono prints that it can't resolve it.
+ */
+extern void mono_add_internal_call(const char *name, const void *method) __attribute__((weak));
+static void coclass_constructor(void *self) { }
+void SpelHost_CoClassConstructor(const char *name) { if (mono_add_internal_call) mono_add_internal_call(name, (const void *)coclass_constructor); }
+
 HRESULT CoInitialize(void *reserved) { return S_OK; }
 HRESULT CoInitializeEx(void *reserved, uint32_t model) { return S_OK; }
 void CoUninitialize(void) { }
