@@ -20,8 +20,7 @@ namespace Spel.Tests
         }
 
         // As 065's Exporter builds it: the reference cable, the glands its sides name, and what
-        // relates to those in turn; the builder isn't disposed (its plant releases the data pile
-        // as a COM object).
+        // relates to those in turn; disposed, the builder and its plant release the data pile.
         [Fact]
         public void AnItemGraphIsBuiltForExportAndReadBackFromXml()
         {
@@ -40,6 +39,10 @@ namespace Spel.Tests
             Assert.Equal("RG001", gland.DestSPID);
             Assert.Equal("T_RefCable->T_RefGland", gland.ToString());
             Assert.Equal(new[] { "SP_RefGlandSide1ID", "SP_RefGlandSide2ID" }, cable.RelationsTypes.Select(t => t.SourceAttribute));
+
+            var plant = builder.Plant;
+            builder.Dispose();
+            Assert.Null(plant.DataPile);
         }
     }
 }

@@ -160,7 +160,7 @@ namespace Valnovex.BELTEVIK.StandIn
         public ISPEnumAttLists ISPEnumAttLists => new PlantEnumAttLists();
         /// <summary>The plant's views: each table or view of the plant, by its name.</summary>
         public ISPTPViews ISPTPViews => new PlantViews();
-        public ISPItemRelationships Relationships => new PlantRelationships();
+        public ISPItemRelationships Relationships => (ISPItemRelationships)AsComObject(new PlantRelationships());
         public ISPItemTypes ISPItemTypes => new PlantItemTypes();
         public WelleLia.Entities Entities => PlantMetadata.Entities();
         public WelleLia.RDBRelations RDBRelations => PlantMetadata.Relations();
@@ -250,7 +250,7 @@ namespace Valnovex.BELTEVIK.StandIn
                     {
                         var row = new Dictionary<string, object>();
                         for (int i = 0; i < reader.FieldCount; i++) row[reader.GetName(i)] = reader.GetValue(i);
-                        ISPItem item = new PlantItem(type, Convert.ToString(row[Plant.IdColumn]), row) { ISPDataPile = this };
+                        ISPItem item = (ISPItem)AsComObject(new PlantItem(type, Convert.ToString(row[Plant.IdColumn]), row) { ISPDataPile = this });
                         string key = item.ID;
                         items.Add(ref item, ref key);
                     }
@@ -259,7 +259,7 @@ namespace Valnovex.BELTEVIK.StandIn
             {
                 return Fail(e.Message);
             }
-            rCollectionObject = AsComObject(items);
+            rCollectionObject = (ISPItems)AsComObject(items);
             return 0;
         }
 
@@ -267,13 +267,13 @@ namespace Valnovex.BELTEVIK.StandIn
         private static extern IntPtr SpelHost_Foreign(IntPtr unknown);
 
         /// <summary>
-        /// The collection as the native data pile hands its own out: a COM object, which callers
+        /// A collection or item as the native data pile hands its own out: a COM object, which callers
         /// may release (through the COM runtime stand-in's forwarding object, stubs/native).
         /// </summary>
-        private static ISPItems AsComObject(ISPItems items)
+        internal static object AsComObject(object items)
         {
             IntPtr unknown = Marshal.GetIUnknownForObject(items), foreign = SpelHost_Foreign(unknown);
-            try { return (ISPItems)Marshal.GetObjectForIUnknown(foreign); }
+            try { return Marshal.GetObjectForIUnknown(foreign); }
             finally { Marshal.Release(foreign); Marshal.Release(unknown); }
         }
 

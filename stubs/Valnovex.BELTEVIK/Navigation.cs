@@ -94,7 +94,7 @@ namespace Valnovex.BELTEVIK.StandIn
             get
             {
                 string name = Convert.ToString(vntIndexKey);
-                foreach (PlantRelationship definition in this) if (definition.Name == name) return definition;
+                foreach (ISPItemRelationship definition in this) if (definition.Name == name) return definition;
                 return new PlantRelationship { Name = name };
             }
         }
@@ -105,7 +105,7 @@ namespace Valnovex.BELTEVIK.StandIn
             if (Plant.Columns("ItemRelationshipDefinition").Count == 0) return definitions.GetEnumerator();
             using (var reader = Plant.Command("SELECT Name, LeftItemTypeName, RightItemTypeName, Multiplicity FROM ItemRelationshipDefinition").ExecuteReader())
                 while (reader.Read())
-                    definitions.Add(new PlantRelationship { Name = reader.GetString(0), LeftItemTypeName = reader.GetString(1), RightItemTypeName = reader.GetString(2), Multiplicity = (ISPItemRelationshipMultiplicity)reader.GetInt32(3) });
+                    definitions.Add((ISPItemRelationship)PlantDataPile.AsComObject(new PlantRelationship { Name = reader.GetString(0), LeftItemTypeName = reader.GetString(1), RightItemTypeName = reader.GetString(2), Multiplicity = (ISPItemRelationshipMultiplicity)reader.GetInt32(3) }));
             return definitions.GetEnumerator();
         }
     }

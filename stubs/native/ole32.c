@@ -24,7 +24,43 @@ typedef HRESULT (*spel_factory)(const GUID *clsid, const GUID *iid, void **ppv);
 static spel_factory factory;
 static void *message_filter;
 
-void SpelHost_SetFactory(spel_factory f) { factory = f; }
+/*
+ * Mono's Marshal.FinalReleaseComObject releases until the count is 0, and an object already released
+ * answers -1, so a second final release of one object (which Windows' runtime lets be) never ends. The
+ * runtime's release of a COM object is replaced, as the factory is registered, by the same release
+ * answering 0 for an object already released.
+ */
+typedef struct mono_object mono_object;
+extern void mono_dangerous_add_raw_internal_call(const char *name, const void *method) __attribute__((weak));
+extern void *mono_object_get_class(mono_object *object);
+extern void *mono_class_get_field_from_name(void *klass, const char *name);
+extern void *mono_class_get_method_from_name(void *klass, const char *name, int count);
+extern void mono_field_get_value(mono_object *object, void *field, void *value);
+extern void mono_field_set_value(mono_object *object, void *field, void *value);
+extern mono_object *mono_runtime_invoke(void *method, void *object, void **params, mono_object **exc);
+extern void *mono_get_corlib(void);
+extern void *mono_class_from_name(void *image, const char *name_space, const char *name);
+
+static int32_t release_com_object(mono_object *object)
+{
+    mono_object *proxy = ((mono_object **)object)[2], *com_object; /* the transparent proxy's real proxy */
+    void *count_field = mono_class_get_field_from_name(mono_object_get_class(proxy), "ref_count");
+    int32_t count;
+    mono_field_get_value(proxy, count_field, &count);
+    if (count <= 0) return 0;
+    count--;
+    mono_field_set_value(proxy, count_field, &count);
+    if (count > 0) return count;
+    mono_field_get_value(proxy, mono_class_get_field_from_name(mono_object_get_class(proxy), "com_object"), &com_object);
+    mono_runtime_invoke(mono_class_get_method_from_name(mono_class_from_name(mono_get_corlib(), "System", "__ComObject"), "ReleaseInterfaces", 0), com_object, NULL, NULL);
+    return 0;
+}
+
+void SpelHost_SetFactory(spel_factory f)
+{
+    factory = f;
+    if (mono_dangerous_add_raw_internal_call) mono_dangerous_add_raw_internal_call("System.Runtime.InteropServices.Marshal::ReleaseComObjectInternal", (const void *)release_com_object);
+}
 
 HRESULT CoCreateInstance(const GUID *clsid, void *outer, uint32_t context, const GUID *iid, void **ppv)
 {
