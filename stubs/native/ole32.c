@@ -36,7 +36,7 @@ extern void *mono_object_get_class(mono_object *object);
 extern void *mono_class_get_field_from_name(void *klass, const char *name);
 extern void *mono_class_get_method_from_name(void *klass, const char *name, int count);
 extern void mono_field_get_value(mono_object *object, void *field, void *value);
-extern void mono_field_set_value(mono_object *object, void *field, void *value);
+extern uint32_t mono_field_get_offset(void *field);
 extern mono_object *mono_runtime_invoke(void *method, void *object, void **params, mono_object **exc);
 extern void *mono_get_corlib(void);
 extern void *mono_class_from_name(void *image, const char *name_space, const char *name);
@@ -44,13 +44,11 @@ extern void *mono_class_from_name(void *image, const char *name_space, const cha
 static int32_t release_com_object(mono_object *object)
 {
     mono_object *proxy = ((mono_object **)object)[2], *com_object; /* the transparent proxy's real proxy */
-    void *count_field = mono_class_get_field_from_name(mono_object_get_class(proxy), "ref_count");
-    int32_t count;
-    mono_field_get_value(proxy, count_field, &count);
-    if (count <= 0) return 0;
-    count--;
-    mono_field_set_value(proxy, count_field, &count);
-    if (count > 0) return count;
+    int32_t *count = (int32_t *)((char *)proxy + mono_field_get_offset(mono_class_get_field_from_name(mono_object_get_class(proxy), "ref_count")));
+    int32_t left = __atomic_load_n(count, __ATOMIC_SEQ_CST);
+    do if (left <= 0) return 0;
+    while (!__atomic_compare_exchange_n(count, &left, left - 1, 0, __ATOMIC_SEQ_CST, __ATOMIC_SEQ_CST));
+    if (left > 1) return left - 1;
     mono_field_get_value(proxy, mono_class_get_field_from_name(mono_object_get_class(proxy), "com_object"), &com_object);
     mono_runtime_invoke(mono_class_get_method_from_name(mono_class_from_name(mono_get_corlib(), "System", "__ComObject"), "ReleaseInterfaces", 0), com_object, NULL, NULL);
     return 0;
