@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using Valnovex.BELTEVIK;
 using Valnovex.BELTEVIK.StandIn;
 using Valnovex.Spel.ProgressBar;
@@ -40,6 +41,30 @@ namespace Spel.Tests
                 Assert.Equal(0, result);
                 Assert.Equal("NYY-3x2.5", Part065_PackagesTests.Scalar("SELECT ItemTag FROM RefCable WHERE SP_ID = 'RC001'"));
                 Assert.Equal("GL-M20", Part065_PackagesTests.Scalar("SELECT ItemTag FROM RefGland WHERE SP_ID = 'RG001'"));
+            }
+            finally
+            {
+                Factory.Terminate();
+            }
+        }
+
+        // The export window's mandatory check, with the business object RunExportData opens before
+        // the window (which can't show here): a reference cable that plant cables name is
+        // mandatory, one that none names isn't; each check releases the data pile it read.
+        [Fact]
+        public void AReferenceItemIsMandatoryWhenPlantItemsNameIt()
+        {
+            SpelHost.ComRuntime.Register();
+            Plant.Open(Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/plants/Plant1.sql")));
+            Valnovex.Spel.Observer.SubjectFactory.Initialize();
+            Factory.Initialize();
+            try
+            {
+                typeof(RDESync).GetProperty("BOCommon").SetValue(null, Valnovex.Spel.BO.Factory.BOFactory.OpenBO("ICommon", Factory.GetAppMgr().ConnectionID));
+                MethodInfo isMandatory = typeof(RDESync).Assembly.GetType("Valnovex.Spel.RDESync.SyncBO.MandatoryFunctionLib").GetMethod("IsMandatoryItem");
+
+                Assert.True((bool)isMandatory.Invoke(null, new object[] { "RC001", "RefCable" }));
+                Assert.False((bool)isMandatory.Invoke(null, new object[] { "RC002", "RefCable" }));
             }
             finally
             {
