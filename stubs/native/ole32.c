@@ -24,7 +24,41 @@ typedef HRESULT (*spel_factory)(const GUID *clsid, const GUID *iid, void **ppv);
 static spel_factory factory;
 static void *message_filter;
 
-void SpelHost_SetFactory(spel_factory f) { factory = f; }
+/*
+ * Mono's Marshal.FinalReleaseComObject releases until the count is 0, and an object already released
+ * answers -1, so a second final release of one object (which Windows' runtime lets be) never ends. The
+ * runtime's release of a COM object is replaced, as the factory is registered, by the same release
+ * answering 0 for an object already released.
+ */
+typedef struct mono_object mono_object;
+extern void mono_dangerous_add_raw_internal_call(const char *name, const void *method) __attribute__((weak));
+extern void *mono_object_get_class(mono_object *object);
+extern void *mono_class_get_field_from_name(void *klass, const char *name);
+extern void *mono_class_get_method_from_name(void *klass, const char *name, int count);
+extern void mono_field_get_value(mono_object *object, void *field, void *value);
+extern uint32_t mono_field_get_offset(void *field);
+extern mono_object *mono_runtime_invoke(void *method, void *object, void **params, mono_object **exc);
+extern void *mono_get_corlib(void);
+extern void *mono_class_from_name(void *image, const char *name_space, const char *name);
+
+static int32_t release_com_object(mono_object *object)
+{
+    mono_object *proxy = ((mono_object **)object)[2], *com_object; /* the transparent proxy's real proxy */
+    int32_t *count = (int32_t *)((char *)proxy + mono_field_get_offset(mono_class_get_field_from_name(mono_object_get_class(proxy), "ref_count")));
+    int32_t left = __atomic_load_n(count, __ATOMIC_SEQ_CST);
+    do if (left <= 0) return 0;
+    while (!__atomic_compare_exchange_n(count, &left, left - 1, 0, __ATOMIC_SEQ_CST, __ATOMIC_SEQ_CST));
+    if (left > 1) return left - 1;
+    mono_field_get_value(proxy, mono_class_get_field_from_name(mono_object_get_class(proxy), "com_object"), &com_object);
+    mono_runtime_invoke(mono_class_get_method_from_name(mono_class_from_name(mono_get_corlib(), "System", "__ComObject"), "ReleaseInterfaces", 0), com_object, NULL, NULL);
+    return 0;
+}
+
+void SpelHost_SetFactory(spel_factory f)
+{
+    factory = f;
+    if (mono_dangerous_add_raw_internal_call) mono_dangerous_add_raw_internal_call("System.Runtime.InteropServices.Marshal::ReleaseComObjectInternal", (const void *)release_com_object);
+}
 
 HRESULT CoCreateInstance(const GUID *clsid, void *outer, uint32_t context, const GUID *iid, void **ppv)
 {
@@ -44,6 +78,15 @@ HRESULT CoRegisterMessageFilter(void *filter, void **previous)
 }
 
 void *SpelHost_GetMessageFilter(void) { return message_filter; }
+
+/*
+ * The constructor of a [ComImport] coclass that a stand-in extends: Mono calls it as an internal
+ * call from the stand-in's constructor (the COM object itself is made by CoCreateInstance), so it
+ * is registered here as one that does nothing; unregistered, Mono prints that it can't resolve it.
+ */
+extern void mono_add_internal_call(const char *name, const void *method) __attribute__((weak));
+static void coclass_constructor(void *self) { }
+void SpelHost_CoClassConstructor(const char *name) { if (mono_add_internal_call) mono_add_internal_call(name, (const void *)coclass_constructor); }
 
 HRESULT CoInitialize(void *reserved) { return S_OK; }
 HRESULT CoInitializeEx(void *reserved, uint32_t model) { return S_OK; }
