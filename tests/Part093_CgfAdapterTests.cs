@@ -235,21 +235,21 @@ namespace Spel.Tests
             manager.Close(true);
             manager.Open("D0003", true);
             IGraphic symbol = manager.PlaceSymbol("SLD-003", Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer"), 10, 20);
+            // The host starts one observer subject for its process, which the manager registered on when it
+            // was made; each test class here starts its own: the notifications go to the manager's handlers
+            // as that subject and the application manager hand them on.
+            Action<string, object> notify = (handler, argument) => typeof(CgfManager).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(manager, argument is Valnovex.Spel.ComponentModel.MessageEventArgs ? new[] { null, argument } : new[] { argument });
             try
             {
                 manager.AssociateItem(symbol, "T0001");
-                var subject = ((Valnovex.Spel.Observer.Com.ISubjectFactory)new Valnovex.Spel.Observer.SubjectFactory()).GetSubject();
                 var deleted = new Valnovex.Spel.Observer.Notification("PlantItemDeleted", "SPEL");
                 deleted.InData.Add("ItemID", "T0001");
                 deleted.InData.Add("ItemTypeName", "Transformer");
-                subject.Notify(deleted);
+                notify("PlantItemDeletedNotification", deleted);
                 Assert.True(symbol.IsAssociated);
 
-                var committed = new Valnovex.Spel.Observer.Notification("SpelSystemMessage", "SPEL");
-                committed.InData.Add("StrMsgID", "TransactionCommited");
-                committed.InData.Add("StrParam", "");
-                committed.InData.Add("VarParam", null);
-                subject.Notify(committed);
+                notify("ApplicationManager_OnSpelSystemMessage", new Valnovex.Spel.ComponentModel.MessageEventArgs { StrMsgID = "TransactionCommited" });
 
                 Assert.False(symbol.IsAssociated);
             }
