@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
@@ -123,7 +122,7 @@ namespace Spel.Tests
                     command.Initialize();
                     activate();
 
-                    Assert.Equal("resourceFile", Assert.Single(menu.Properties.Keys.Where(k => k != "IsResourceAttached")));
+                    Assert.Equal("2d.drx", menu.Properties["resourceFile"]);
                     Assert.Contains("LoadMenu(8002,1024,8,)", menu.Calls);
                     // A scaled symbol loses the menu's last item; the inactive command is greyed.
                     Assert.Equal(new[] { 10101, 0, 10103 }, menu.ItemIds);
