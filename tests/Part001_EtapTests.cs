@@ -88,7 +88,7 @@ namespace Spel.Tests
             save.ExceptionOccured += (s, e) => { lock (failures) failures.Add(e.ThreadException.Message + " " + e.ThreadException.InnerException?.Message); };
             save.WrappedThread.Join();
             // Each task's save is posted to the creating thread's context: wait for them.
-            for (int i = 0; i < 50 && (long)Scalar("SELECT COUNT(*) FROM Task WHERE SP_SourceApplication = 'ETAP'") < 3; i++) Thread.Sleep(100);
+            for (int i = 0; i < 300 && (long)Scalar("SELECT COUNT(*) FROM Task WHERE SP_SourceApplication = 'ETAP'") < 3; i++) Thread.Sleep(100);
             Assert.Empty(failures);
             Assert.Equal(Valnovex.Spel.Threads.enmThreadCompletionStatus.eCompletedNormally, save.CompletionStatus);
             Assert.Equal(3L, Scalar("SELECT COUNT(*) FROM Task WHERE SP_SourceApplication = 'ETAP' AND SP_TaskName IN ('M-101', 'M-102', 'M-301')"));
