@@ -78,9 +78,8 @@ namespace Valnovex.Spel.SpelItems
                 {
                     // ReleaseComObject decrements the runtime callable wrapper's reference count,
                     // so other managed code holding the same COM object can lose access to it once
-                    // the count reaches zero. A managed item (a stand-in) has no wrapper to release.
-                    if (Marshal.IsComObject(_WrappedISPItem))
-                        Marshal.ReleaseComObject(_WrappedISPItem);
+                    // the count reaches zero.
+                    Marshal.ReleaseComObject(_WrappedISPItem);
 
                     // Cleared so that a repeated call skips the release.
                     this._WrappedISPItem = null;

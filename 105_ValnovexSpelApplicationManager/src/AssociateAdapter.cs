@@ -125,10 +125,8 @@ namespace Valnovex.Spel.ApplicationManager
                 if (!object.ReferenceEquals(_ComAssociate, null))
                 {
                     // FinalReleaseComObject drops the runtime callable wrapper's count to zero, so
-                    // any other .NET reference to this same COM object stops working too. A managed
-                    // associate (a stand-in) has no wrapper to release.
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(_ComAssociate))
-                        System.Runtime.InteropServices.Marshal.FinalReleaseComObject(_ComAssociate);
+                    // any other .NET reference to this same COM object stops working too.
+                    System.Runtime.InteropServices.Marshal.FinalReleaseComObject(_ComAssociate);
                     _ComAssociate = null;
                 }
             }

@@ -365,9 +365,21 @@ namespace InteropSPELBusinessInf
         }
     }
 
-    /// <summary>Associates items of the plant: relation "Association" from the child to its parent.</summary>
+    [ComImport, Guid("DADD8CFE-560D-4321-9869-D4C7B072BC10")]
+    public class AssociateCoClass
+    {
+    }
+
+    [ComVisible(true), Guid("DADD8CFE-560D-4321-9869-D4C7B072BC10"), ClassInterface(ClassInterfaceType.None)]
+    public class AssociateServer
+    {
+    }
+
+    /// <summary>Associates items of the plant: relation "Association" from the child to its parent.
+    /// As the host hands it out it is a COM object (its callers release it): it extends the coclass
+    /// AssociateCoClass, which the COM runtime stand-in (stubs/native) creates as AssociateServer.</summary>
     [ComVisible(true), ProgId("SPELBO.Associate"), ClassInterface(ClassInterfaceType.None)]
-    public class AssociateClass : IAssociate
+    public class AssociateClass : AssociateCoClass, IAssociate
     {
         private readonly BOCommonClass m_bo = new BOCommonClass();
 

@@ -216,7 +216,7 @@ namespace Valnovex.BELTEVIK.StandIn
                     if (attribute.AttName != Plant.IdColumn && ((PlantAttributes)item.Attributes).Has(attribute.AttName))
                         item.Attributes[attribute.AttName].Value = attribute.Value;
             if (bPersist && item.Commit() != 0) return Fail(item.LastErrorMessage);
-            oISPItem = item;
+            oISPItem = (ISPItem)AsComObject(item);
             return 0;
         }
 
