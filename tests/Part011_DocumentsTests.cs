@@ -149,5 +149,48 @@ namespace Spel.Tests
             m_oDrawing.DeleteSelectedSheets();
             Assert.Equal(new[] { "Sheet1" }, m_oDrawing.GetSheets());
         }
+
+        private static void Sql(string sql)
+        {
+            using (var command = new Mono.Data.Sqlite.SqliteCommand(sql, Plant.Connection))
+                command.ExecuteNonQuery();
+        }
+
+        // Records the template events the drawing raises.
+        public class TemplateListener : Valnovex.Schematics.Graphics.GraphicsCore.BaseAction, IApplicationEvents
+        {
+            public string Events = "";
+            void IApplicationEvents.BeforeApplyTemplate(IGraphicDocument document, out bool Cancel) { Events += "before "; Cancel = false; }
+            void IApplicationEvents.AfterApplyTemplate(IGraphicDocument document) { Events += "after"; }
+        }
+
+        /// <summary>
+        /// A drawing whose template changed since (the plant counts it template-dirty) gets the new
+        /// template on open: its working sheets take the template's sheets in order, with their
+        /// elements; sheets beyond the template's are added.
+        /// </summary>
+        [Fact]
+        public void OpenAppliesAChangedTemplateKeepingTheSheetsElements()
+        {
+            m_oManager.Close(true);
+            Sql("UPDATE Document SET SP_IsTemplateDirty = 1, SP_DocStorage = CAST('sheet Sheet1\nline 0 0 3 4\nsheet Sheet2\ncircle 1 1 2\n' AS BLOB) WHERE SP_ID = 'D0003'");
+            Template("sheet Overview\nbackground Backgrounds\nsheet Electrical Background\n");
+            var listener = new TemplateListener();
+            m_oManager.CgfApplication.AddCompositeEventListener(listener);
+            try
+            {
+                m_oManager.Open("D0003", true);
+            }
+            finally
+            {
+                m_oManager.CgfApplication.RemoveEventListner(listener);
+            }
+
+            IGraphicDocument drawing = m_oManager.CgfApplication.ActiveDocument;
+            Assert.Equal("before after", listener.Events);
+            Assert.Equal(new[] { "Overview", "Sheet2" }, drawing.GetSheets());
+            Assert.Equal("sheet Overview\nline 0 0 3 4\nbackground Backgrounds\nsheet Electrical Background\nsection Working\nsheet Sheet2\ncircle 1 1 2\n",
+                File.ReadAllText(((Valnovex.Schematics.Graphics.GraphicsCore.GraphicDocument)drawing).GraphicFileObj.FullFileName));
+        }
     }
 }

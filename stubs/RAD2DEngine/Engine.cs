@@ -293,9 +293,14 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         /// <summary>Reads the sheets and elements that Write wrote.</summary>
         internal void Load(string fileName)
         {
-            EngineSheet sheet = null;
+            LoadElements(null, File.ReadAllLines(fileName));
+        }
+
+        /// <summary>Reads sheets and elements from lines Write wrote; elements before any sheet line go on the sheet given.</summary>
+        internal void LoadElements(EngineSheet sheet, IEnumerable<string> lines)
+        {
             string section = null;
-            foreach (string line in File.ReadAllLines(fileName))
+            foreach (string line in lines)
             {
                 string[] words = line.Split(new[] { ' ' }, 2);
                 string rest = words.Length > 1 ? words[1] : "";

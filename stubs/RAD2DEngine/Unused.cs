@@ -195,7 +195,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void CreateViewFilterSet(object arg1, ref ViewFilterSet oComViewFilterSet) { throw Unused(); }
         public void FenceLocateEx(int numPoints, ref double[] pointArray, bool insideOnly, LocateFilter comRadObject, ref LocateTree o2dLocateTree) { throw Unused(); }
         public bool get_IsAttributeSetPresent(string sAttributeSet) { throw Unused(); }
-        public void Paste(ref object oObjectCount, ref object outputObjectsPointer) { throw Unused(); }
     }
 
     public partial class EngineLines2d
@@ -313,10 +312,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     public partial class EngineSelectSet
     {
         public object _NewEnum { get { throw Unused(); } set { throw Unused(); } }
-        public void Copy() { throw Unused(); }
         public void Cut() { throw Unused(); }
         public void Delete() { throw Unused(); }
-        public void AddAll() { throw Unused(); }
         public void AddObjects(object Objects, object Count) { throw Unused(); }
         public void RemoveObjects(object Objects, object Count) { throw Unused(); }
         public void Transform(Transform Transform, bool Copy) { throw Unused(); }
