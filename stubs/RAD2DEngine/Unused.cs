@@ -26,7 +26,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public string FLocUserTemplates { get { throw Unused(); } set { throw Unused(); } }
         public int Height { get { throw Unused(); } set { throw Unused(); } }
         public bool InplaceActive { get { throw Unused(); } set { throw Unused(); } }
-        public bool Interactive { get { throw Unused(); } set { throw Unused(); } }
         public int Left { get { throw Unused(); } set { throw Unused(); } }
         public bool MaintainRelationships { get { throw Unused(); } set { throw Unused(); } }
         public Menus Menus { get { throw Unused(); } }
@@ -50,7 +49,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool SolverEventsEnabled { get { throw Unused(); } set { throw Unused(); } }
         public bool StatusBarVisible { get { throw Unused(); } set { throw Unused(); } }
         public SymbolPropertiesTabConstants SymbolPropertiesDialogTabs { get { throw Unused(); } set { throw Unused(); } }
-        public ToolBars ToolBars { get { throw Unused(); } }
         public int Top { get { throw Unused(); } set { throw Unused(); } }
         public int UsableHeight { get { throw Unused(); } }
         public int UsableWidth { get { throw Unused(); } }
@@ -75,12 +73,10 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void GetPinPointTarget(ref double x, ref double y) { throw Unused(); }
         public void GetReferenceFileScaleSettings(ref ReferenceFileScaleModeConstants intervalScaleMode, ref ReferenceFileScaleConstants intervalScaleConstant, ref double intervalActiveFileDist, ref double intervalReferenceFileDist, ref double intervalActiveFileDistCustom, ref double intervalReferenceFileDistCustom, ref ReferenceFileScaleUnitConstants intervalUnits) { throw Unused(); }
         public void InvokeEventAction(object Object, EventType eventType) { throw Unused(); }
-        public bool IsCommandActive(int CmdID) { throw Unused(); }
         public bool IsObjectInDocument(object interfaceOfObject, Document doc) { throw Unused(); }
         public string LoadStringFromResource(int StringID) { throw Unused(); }
         public void RemoveAssemblySearchPath(string PathToAssemblies) { throw Unused(); }
         public void RemoveCategory(string Name) { throw Unused(); }
-        public void RunCommand(CommandConstants comCommand) { throw Unused(); }
         public void RunMacro(string strFileName) { throw Unused(); }
         public void RunManagedMacro(string FileName, string ClassName, string ArgList) { throw Unused(); }
         public void SetCommandCheck(int CmdID, bool Check) { throw Unused(); }
@@ -174,10 +170,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public ComplexStrings2d ComplexStrings2d { get { throw Unused(); } }
         public Curves2d Curves2d { get { throw Unused(); } }
         public Dimensions Dimensions { get { throw Unused(); } }
-        public DrawingObjects DrawingObjects { get { throw Unused(); } }
         public Ellipses2d Ellipses2d { get { throw Unused(); } }
         public EllipticalArcs2d EllipticalArcs2d { get { throw Unused(); } }
-        public Groups Groups { get { throw Unused(); } }
         public int index { get { throw Unused(); } }
         public LayerGroups LayerGroups { get { throw Unused(); } }
         public Leaders Leaders { get { throw Unused(); } }
@@ -189,7 +183,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public SimpleGraphicsBags SimpleGraphicsBags { get { throw Unused(); } }
         public SmartFrames2d SmartFrames2d { get { throw Unused(); } }
         public TransformServices TransformsServices { get { throw Unused(); } }
-        public bool Visible { get { throw Unused(); } set { throw Unused(); } }
         public void AddDocumentObjects(Document oNativeDocument, int count, object[] oObjectsArray, ref int outCount, ref object oOutputObjectsDO) { throw Unused(); }
         public void CreateSymbolDefinition(int arg1, object[] objectsArrayDrawingObject, double dblxOrigin, double dblyOrigin, string strSymbolPath, bool blnHandleSymbolLayer) { throw Unused(); }
         public void CreateViewFilterSet(object arg1, ref ViewFilterSet oComViewFilterSet) { throw Unused(); }

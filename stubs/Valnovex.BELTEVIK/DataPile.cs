@@ -4,6 +4,9 @@
  * (SQL text: each table with an SP_ID column is an item type, its columns the attributes, its rows
  * the items) into that database, and makes the data pile current for the host to hand on. The
  * DBConnect stand-in (SPConnect420) runs SQL on the same database, so both see the same data.
+ * As the host hands it out the data pile is a COM object (its callers release it): PlantDataPile
+ * extends the coclass PlantDataPileCoClass, which the COM runtime stand-in (stubs/native) creates
+ * as PlantDataPileServer.
  */
 using System;
 using System.Collections.Generic;
@@ -102,8 +105,18 @@ namespace Valnovex.BELTEVIK.StandIn
         public override object Invoke(object[] args) => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
     }
 
+    [ComImport, Guid("9C2E41B7-5D36-4A8F-B1E0-7F3A6C9D2E58")]
+    public class PlantDataPileCoClass
+    {
+    }
+
+    [ComVisible(true), Guid("9C2E41B7-5D36-4A8F-B1E0-7F3A6C9D2E58"), ClassInterface(ClassInterfaceType.None)]
+    public class PlantDataPileServer
+    {
+    }
+
     [ComVisible(true), Guid("5D8AB739-7379-4C4B-AE94-F58F33DCC3D6"), ClassInterface(ClassInterfaceType.None)]
-    public class PlantDataPile : WelleLia.SPDataPile
+    public class PlantDataPile : PlantDataPileCoClass, WelleLia.SPDataPile
     {
         private SqliteTransaction m_transaction;
         private VBA.Collection m_connections;
@@ -147,7 +160,7 @@ namespace Valnovex.BELTEVIK.StandIn
         public ISPEnumAttLists ISPEnumAttLists => new PlantEnumAttLists();
         /// <summary>The plant's views: each table or view of the plant, by its name.</summary>
         public ISPTPViews ISPTPViews => new PlantViews();
-        public ISPItemRelationships Relationships => new PlantRelationships();
+        public ISPItemRelationships Relationships => (ISPItemRelationships)AsComObject(new PlantRelationships());
         public ISPItemTypes ISPItemTypes => new PlantItemTypes();
         public WelleLia.Entities Entities => PlantMetadata.Entities();
         public WelleLia.RDBRelations RDBRelations => PlantMetadata.Relations();
@@ -237,7 +250,7 @@ namespace Valnovex.BELTEVIK.StandIn
                     {
                         var row = new Dictionary<string, object>();
                         for (int i = 0; i < reader.FieldCount; i++) row[reader.GetName(i)] = reader.GetValue(i);
-                        ISPItem item = new PlantItem(type, Convert.ToString(row[Plant.IdColumn]), row) { ISPDataPile = this };
+                        ISPItem item = (ISPItem)AsComObject(new PlantItem(type, Convert.ToString(row[Plant.IdColumn]), row) { ISPDataPile = this });
                         string key = item.ID;
                         items.Add(ref item, ref key);
                     }
@@ -246,7 +259,7 @@ namespace Valnovex.BELTEVIK.StandIn
             {
                 return Fail(e.Message);
             }
-            rCollectionObject = AsComObject(items);
+            rCollectionObject = (ISPItems)AsComObject(items);
             return 0;
         }
 
@@ -254,13 +267,13 @@ namespace Valnovex.BELTEVIK.StandIn
         private static extern IntPtr SpelHost_Foreign(IntPtr unknown);
 
         /// <summary>
-        /// The collection as the native data pile hands its own out: a COM object, which callers
+        /// A collection or item as the native data pile hands its own out: a COM object, which callers
         /// may release (through the COM runtime stand-in's forwarding object, stubs/native).
         /// </summary>
-        private static ISPItems AsComObject(ISPItems items)
+        internal static object AsComObject(object items)
         {
             IntPtr unknown = Marshal.GetIUnknownForObject(items), foreign = SpelHost_Foreign(unknown);
-            try { return (ISPItems)Marshal.GetObjectForIUnknown(foreign); }
+            try { return Marshal.GetObjectForIUnknown(foreign); }
             finally { Marshal.Release(foreign); Marshal.Release(unknown); }
         }
 
@@ -335,7 +348,39 @@ namespace Valnovex.BELTEVIK.StandIn
             parts.Add(part);
         }
 
-        public int CreateVariantArray(ref ISPNavigation NavigationObject, ref object vData, ref object vNames, ref string sAdditionalWhere, ref bool bGroupByLayout, ref bool bParentIDs) => throw new NotSupportedException();
+        /// <summary>
+        /// The navigation's items as a table, a column an item: row 0 its SP_ID, row 1 the item type
+        /// (the navigation's), then the layout's attributes in order, in vNames, where 024's
+        /// Navigation reads it; vData gets the SP_IDs.
+        /// </summary>
+        public int CreateVariantArray(ref ISPNavigation NavigationObject, ref object vData, ref object vNames, ref string sAdditionalWhere, ref bool bGroupByLayout, ref bool bParentIDs)
+        {
+            var values = new List<object>();
+            var names = new List<string> { Plant.IdColumn };
+            var rows = new List<object[]>();
+            try
+            {
+                Query(NavigationObject, "*", sAdditionalWhere, values, out string typeName);
+                if (NavigationObject.Layout != null)
+                    foreach (ISPTPAttribute attribute in NavigationObject.Layout.Attributes) names.Add(Convert.ToString(attribute.Name));
+                values.Clear();
+                string sql = Query(NavigationObject, string.Join(", ", names.Select(n => Column(typeName, n))), sAdditionalWhere, values, out typeName);
+                using (var reader = Plant.Command(sql, values.ToArray()).ExecuteReader())
+                    while (reader.Read()) rows.Add(Enumerable.Range(0, reader.FieldCount).Select(reader.GetValue).ToArray());
+                var data = new object[names.Count + 1, rows.Count];
+                for (int column = 0; column < rows.Count; column++)
+                {
+                    data[0, column] = rows[column][0];
+                    data[1, column] = typeName;
+                    for (int row = 1; row < names.Count; row++) data[row + 1, column] = rows[column][row];
+                }
+                vData = rows.Select(r => r[0]).ToArray();
+                vNames = data;
+            }
+            catch (Exception e) when (e is ArgumentException || e is SqliteException) { return Fail(e.Message); }
+            return 0;
+        }
+
         /// <summary>Relates the two items by the relationship: a row of the plant's ItemRelationship table.</summary>
         public int RelateISPItems(ref ISPItem LeftItem, ref ISPItem RightItem, ref ISPItemRelationship Relationship)
         {
@@ -480,5 +525,27 @@ namespace Valnovex.BELTEVIK.StandIn
             LastErrorMessage = message;
             return 1;
         }
+
+        private readonly List<ISPItem> m_buffered = new List<ISPItem>();
+
+        /// <summary>The buffered add: keeps the item for the next Flush, which writes it.</summary>
+        public int Add(ref ISPItem objISPItem, ref string strErrorMessage)
+        {
+            m_buffered.Add(objISPItem);
+            return 0;
+        }
+
+        /// <summary>Writes the buffered items, then commits the open transaction when asked; 1 with the message at the first that fails.</summary>
+        public int Flush(ref string strErrorMessage, ref bool bCommitDBTransaction)
+        {
+            var items = new List<ISPItem>(m_buffered);
+            m_buffered.Clear();
+            foreach (ISPItem item in items)
+                if (item.Commit() != 0) return Fail(strErrorMessage = (item as ISPItemNET)?.LastErrorMessage);
+            if (bCommitDBTransaction) CommitTrans();
+            return 0;
+        }
+
+        public int CopyFileToBLOBAndDeleteFile(ref string strFileName, ref ISPItem objISPItem, ref string strBLOBName) => throw new NotSupportedException();
     }
 }
