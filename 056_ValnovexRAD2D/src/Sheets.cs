@@ -250,10 +250,10 @@ namespace Valnovex.RAD2D
             if (m_bIsLogging)
             {
                 m_log.LogFunctionStart("Sheets.Add", this, 4);
-                m_log.LogParameter("In", "System.String", name.ToString());
-                m_log.LogParameter("In", "System.String", sSectionName.ToString());
-                m_log.LogParameter("In", "System.String", sInsertBefore.ToString());
-                m_log.LogParameter("In", "System.String", sInsertAfter.ToString());
+                m_log.LogParameter("In", "System.String", name);
+                m_log.LogParameter("In", "System.String", sSectionName);
+                m_log.LogParameter("In", "System.String", sInsertBefore);
+                m_log.LogParameter("In", "System.String", sInsertAfter);
             }
             // All four strings are forwarded unchanged, and nothing here checks that the named
             // section or sheets exist, so unknown names surface as COM exceptions handled below.
