@@ -192,5 +192,29 @@ namespace Spel.Tests
             Assert.Equal("sheet Overview\nline 0 0 3 4\nbackground Backgrounds\nsheet Electrical Background\nsection Working\nsheet Sheet2\ncircle 1 1 2\n",
                 File.ReadAllText(((Valnovex.Schematics.Graphics.GraphicsCore.GraphicDocument)drawing).GraphicFileObj.FullFileName));
         }
+
+        /// <summary>
+        /// Paste, as the drawing commands start it: what the engine copied (here a line drawn through
+        /// 056 and copied with the engine's own select set) is placed on the active sheet and selected.
+        /// </summary>
+        [Fact]
+        public void PasteActionPlacesTheCopiedElementsOnTheActiveSheet()
+        {
+            Valnovex.RAD2D.Document engineDrawing = Rad2dEngineApi.Started.RADApplication.ActiveDocument;
+            Valnovex.RAD2D.Sheet sheet1 = engineDrawing.Sheets[0];
+            sheet1.Lines2d.AddBy2Points(0, 0, 3, 4);
+            var copied = (Valnovex.RAD2D.Interop.RAD2D.SelectSet)Valnovex.RAD2D.InteropUtils.NetWrapperToCOM(engineDrawing.SelectSet);
+            sheet1.Activate();
+            copied.AddAll();
+            copied.Copy();
+            copied.RemoveAll();
+            Valnovex.RAD2D.Sheet sheet2 = engineDrawing.Sheets[1];
+            sheet2.Activate();
+
+            m_oManager.CgfApplication.ActionManager.StartAction(ActionNames.Paste);
+
+            Assert.Equal(1, sheet2.Lines2d.Count);
+            Assert.Equal(1, engineDrawing.SelectSet.Count);
+        }
     }
 }

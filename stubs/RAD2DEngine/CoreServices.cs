@@ -1,7 +1,7 @@
 /*
  * Stand-in for the native 2D drawing engine (see Engine.cs): the members the graphics core's
- * document and editing services call: selecting everything on the active sheet, and copying the
- * selection to the engine's clipboard and pasting it onto a sheet. The clipboard holds the
+ * document and editing services call: selecting everything on the active sheet or a list of
+ * elements, and copying the selection to the engine's clipboard and pasting it onto a sheet. The clipboard holds the
  * elements as their file lines (see EngineDocument.Load).
  */
 using System.Collections.Generic;
@@ -21,6 +21,15 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void AddAll()
         {
             foreach (EngineObject element in ((EngineSheet)Doc.ActiveSheet).Elements.ToList())
+            {
+                Add(element);
+            }
+        }
+
+        /// <summary>Adds the first Count elements of the array given.</summary>
+        public void AddObjects(object Objects, object Count)
+        {
+            foreach (object element in ((object[])Objects).Take(System.Convert.ToInt32(Count)))
             {
                 Add(element);
             }
