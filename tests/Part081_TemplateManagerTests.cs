@@ -115,6 +115,19 @@ namespace Spel.Tests
             return File.ReadAllLines(((Valnovex.Schematics.Graphics.GraphicsCore.GraphicDocument)_manager.CgfApplication.ActiveDocument).GraphicFileObj.FullFileName).Where(l => l.StartsWith("tagged")).ToArray();
         }
 
+        /// <summary>The enterprise label texts on the background sheet are written into the new drawing's storage.</summary>
+        [Fact]
+        public void CreateDocumentStorageKeepsTheBackgroundsEnterpriseLabelInTheDrawing()
+        {
+            Open("background Border\nsheet SPElectBack\ntext 0 0 <?xml version=\"1.0\"?><label><field stream=\"document\" select=\"/document/Name\"/></label>\nsection Working\nsheet Sheet1\n");
+            var storage = ((Valnovex.Schematics.Graphics.IGraphicsCore.IDocument)_manager.CgfApplication.ActiveDocument).DocumentStorage;
+            Assert.Equal(0, storage.Read().Childs.Count);
+
+            new TemplateManager().CreateDocumentStorage();
+
+            Assert.Equal(1, storage.Read().Childs.Count);
+        }
+
         /// <summary>The enterprise title block of the open drawing with the given id is filled from its item again.</summary>
         [Fact]
         public void ResolveEnterpriseMacroFillsTheTitleBlockFromTheDrawingsItem()

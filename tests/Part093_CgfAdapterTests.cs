@@ -268,5 +268,37 @@ namespace Spel.Tests
 
             Assert.Equal(new[] { "BatchPrint", "BatchSaveAs", "Copy", "Cut", "DeleteSheet", "ExplodeNonSmartSymbols", "Paste", "PasteSpecial", "SaveAs", "SmartSelect", "FindInDrawing" }, Recorded.Started);
         }
+
+        /// <summary>
+        /// Graphics selected on the drawing reach the graphics core's select set (through the engine's
+        /// selection event), which decides whether grouping and dissociating are offered.
+        /// </summary>
+        [Fact]
+        public void SelectedSymbolsCanBeGroupedAndAnAssociatedOneDissociated()
+        {
+            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
+            TemplateFolder(manager);
+            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
+            manager.Close(true);
+            manager.Open("D0003", true);
+            try
+            {
+                string symbolFile = Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer");
+                IGraphic first = manager.PlaceSymbol("SLD-003", symbolFile, 10, 20), second = manager.PlaceSymbol("SLD-003", symbolFile, 30, 20);
+                manager.AssociateItem(first, "T0001");
+                Assert.False(manager.StatusValidation.IsAvailableForGroup());
+
+                manager.CgfApplication.ActiveDocument.SelectSet.Add((IGraphic2D)first);
+                manager.CgfApplication.ActiveDocument.SelectSet.Add((IGraphic2D)second);
+
+                Assert.Equal(2, manager.CgfApplication.ActiveDocument.SelectSet.GraphicsCount);
+                Assert.True(manager.StatusValidation.IsAvailableForGroup());
+                Assert.True(manager.StatusValidation.IsAvailableForDissociate());
+            }
+            finally
+            {
+                manager.Close(true);
+            }
+        }
     }
 }

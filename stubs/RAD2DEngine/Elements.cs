@@ -161,6 +161,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         {
             if (!m_oItems.Contains(Obj))
             {
+                RaiseSelected(Obj);
                 m_oItems.Add(Obj);
             }
         }
