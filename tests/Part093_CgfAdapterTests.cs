@@ -222,6 +222,43 @@ namespace Spel.Tests
             }
         }
 
+        /// <summary>
+        /// Plant-data sync: a plant item that an open drawing shows is deleted; once the host reports
+        /// the committed transaction, the manager dissociates its graphics.
+        /// </summary>
+        [Fact]
+        public void DeletingAShownPlantItemDissociatesItsGraphicsWhenTheTransactionCommits()
+        {
+            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
+            TemplateFolder(manager);
+            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
+            manager.Close(true);
+            manager.Open("D0003", true);
+            IGraphic symbol = manager.PlaceSymbol("SLD-003", Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer"), 10, 20);
+            // The host starts one observer subject for its process, which the manager registered on when it
+            // was made; each test class here starts its own: the notifications go to the manager's handlers
+            // as that subject and the application manager hand them on.
+            Action<string, object> notify = (handler, argument) => typeof(CgfManager).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(manager, argument is Valnovex.Spel.ComponentModel.MessageEventArgs ? new[] { null, argument } : new[] { argument });
+            try
+            {
+                manager.AssociateItem(symbol, "T0001");
+                var deleted = new Valnovex.Spel.Observer.Notification("PlantItemDeleted", "SPEL");
+                deleted.InData.Add("ItemID", "T0001");
+                deleted.InData.Add("ItemTypeName", "Transformer");
+                notify("PlantItemDeletedNotification", deleted);
+                Assert.True(symbol.IsAssociated);
+
+                notify("ApplicationManager_OnSpelSystemMessage", new Valnovex.Spel.ComponentModel.MessageEventArgs { StrMsgID = "TransactionCommited" });
+
+                Assert.False(symbol.IsAssociated);
+            }
+            finally
+            {
+                manager.Close(true);
+            }
+        }
+
         /// <summary>Stands for the graphics core's action of its class's name: records that it was started.</summary>
         public class Recorded : Valnovex.Schematics.Graphics.GraphicsCore.BaseAction
         {
