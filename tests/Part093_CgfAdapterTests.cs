@@ -222,6 +222,35 @@ namespace Spel.Tests
             }
         }
 
+        /// <summary>Two placed symbols, selected, are grouped under one group of the drawing and ungrouped again.</summary>
+        [Fact]
+        public void SelectedSymbolsAreGroupedAndUngrouped()
+        {
+            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
+            TemplateFolder(manager);
+            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
+            manager.Close(true);
+            manager.Open("D0003", true);
+            string symbolFile = Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer");
+            IGraphic first = manager.PlaceSymbol("SLD-003", symbolFile, 10, 20), second = manager.PlaceSymbol("SLD-003", symbolFile, 40, 20);
+            try
+            {
+                ((IGraphic2D)first).Select();
+                ((IGraphic2D)second).Select();
+                IGroup group = manager.GroupSelectedItems();
+
+                Assert.Equal(new[] { group }, manager.CgfApplication.ActiveDocument.Childs.Cast<IGraphic>());
+                Assert.Equal(new[] { first, second }, group.Childs.Cast<IGraphic>());
+
+                manager.CgfApplication.ActiveDocument.SelectSet.UnGroup();
+                Assert.Equal(new[] { manager.CgfApplication.ActiveDocument, manager.CgfApplication.ActiveDocument }, new[] { ((IGraphic2D)first).Parent, ((IGraphic2D)second).Parent });
+            }
+            finally
+            {
+                manager.Close(true);
+            }
+        }
+
         /// <summary>
         /// Plant-data sync: a plant item that an open drawing shows is deleted; once the host reports
         /// the committed transaction, the manager dissociates its graphics.

@@ -1373,6 +1373,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     else
                         return null; //Should be null as rad is returning the parent when ever we deal with non drawing object.
                 case Graphic2DType.Label:
+                case Graphic2DType.Group:
                     return NewChild(graphic2DType);
                 case Graphic2DType.Primitive: //No support.
                 default:

@@ -169,7 +169,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             // GID.
             Graphic2DType graphicType = GraphicFactory.GetGraphic2DType(visualGraphic);
             if (graphicType != Graphic2DType.SmartText &&
-                graphicType != Graphic2DType.Label)
+                graphicType != Graphic2DType.Label && graphicType != Graphic2DType.Page)
             {
                 dynamic rootSymbol = GraphicServices.GetRootSymbol(visualGraphic);
                 if (rootSymbol != null &&

@@ -3,7 +3,6 @@ namespace Valnovex.Schematics.Graphics.IGraphicsCore
     public enum Graphic2DType
     {
         Callout,
-        RADGraphic2D,
         Label,
         Primitive,
         RadSheet,
@@ -34,6 +33,7 @@ namespace Valnovex.Schematics.Graphics.IGraphicsCore
         OA2DShape,
         graphic2dTypeSymbol = Symbol,
         graphic2dTypeConnector = Connector,
-        source_group = Group
+        source_group = Group,
+        RADGraphic2D = Page
     }
 }
