@@ -251,6 +251,46 @@ namespace Spel.Tests
             }
         }
 
+        /// <summary>A connector is placed between two placed symbols through the graphics core: the engine connector runs through the vertices and joins the drawing.</summary>
+        [Fact]
+        public void AConnectorIsPlacedBetweenTwoSymbols()
+        {
+            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
+            TemplateFolder(manager);
+            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
+            manager.Close(true);
+            manager.Open("D0003", true);
+            string symbolFile = Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer");
+            IGraphic first = manager.PlaceSymbol("SLD-003", symbolFile, 10, 20), second = manager.PlaceSymbol("SLD-003", symbolFile, 40, 20);
+            try
+            {
+                var definition = (ISymbolDefinition)manager.CgfApplication.NewChild(GraphicDocumentType.SymbolDefinition);
+                definition.Filename = symbolFile;
+                definition.Get();
+                var vertices = new[] { 10.0, 40.0 }.Select(x =>
+                {
+                    var vertex = (IVertexPoint)Activator.CreateInstance(typeof(Valnovex.Schematics.Graphics.GraphicsCore.ConnectionInfo).Assembly.GetType("Valnovex.Schematics.Graphics.GraphicsCore.VertexPoint"), true);
+                    vertex.X = x;
+                    vertex.Y = 20;
+                    return vertex;
+                }).ToList();
+                var connector = (IConnector)manager.CgfApplication.ActiveDocument.NewChild(Graphic2DType.Connector);
+                connector.Create();
+                connector.Place(definition, new Valnovex.Schematics.Graphics.GraphicsCore.ConnectionInfo(first, second, vertices));
+
+                var visual = (Valnovex.RAD2D.Components.Connector.Connector)((Valnovex.Schematics.Graphics.GraphicsCore.Graphic)connector).VisualGraphic;
+                int count = 0;
+                object points = null, statuses = null;
+                visual.GetVertices(ref count, ref points, ref statuses);
+                Assert.Equal(new[] { 10.0, 20, 40, 20 }, (double[])points);
+                Assert.Same(connector, manager.CgfApplication.ActiveDocument.Childs.Cast<IGraphic>().Last());
+            }
+            finally
+            {
+                manager.Close(true);
+            }
+        }
+
         /// <summary>
         /// Plant-data sync: a plant item that an open drawing shows is deleted; once the host reports
         /// the committed transaction, the manager dissociates its graphics.
