@@ -251,7 +251,7 @@ namespace Spel.Tests
             }
         }
 
-        /// <summary>A connector is placed between two placed symbols through the graphics core: the engine connector runs through the vertices and joins the drawing.</summary>
+        /// <summary>A connector is placed between two placed symbols through the graphics core: the engine connector runs through the vertices, joins the drawing, and its ends connect to the symbols.</summary>
         [Fact]
         public void AConnectorIsPlacedBetweenTwoSymbols()
         {
@@ -284,6 +284,15 @@ namespace Spel.Tests
                 visual.GetVertices(ref count, ref points, ref statuses);
                 Assert.Equal(new[] { 10.0, 20, 40, 20 }, (double[])points);
                 Assert.Same(connector, manager.CgfApplication.ActiveDocument.Childs.Cast<IGraphic>().Last());
+                // Each end connects to the closest geometry of its symbol (the symbol file's line), at its vertex.
+                var ends = new[] { Valnovex.RAD2D.Components.Connector.ConnectorEndConstant.igStart, Valnovex.RAD2D.Components.Connector.ConnectorEndConstant.igEnd }.Select(end =>
+                {
+                    RADObject connected, range;
+                    double x, y;
+                    visual.GetConnectObjectByPosition(end, out connected, out range, out x, out y);
+                    return connected.GetType().Name + " " + x + " " + y;
+                });
+                Assert.Equal(new[] { "Line2d 10 20", "Line2d 40 20" }, ends);
             }
             finally
             {

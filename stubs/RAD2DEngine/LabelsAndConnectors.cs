@@ -2,8 +2,9 @@
  * Stand-in for the native 2D drawing engine: the smart labels, connectors and glue points that a
  * sheet's tagged dependency objects (their server's CLSID) add, as 109's, 129's and 112's wrappers
  * and 057's add-in read and write them: a label's origin, angle, connect point, compute type, flags
- * and the elements it watches; a connector's vertices and what each of its ends connects to; the
- * element a glue point watches and the one glued to it, with its orientation.
+ * and the elements it watches; a connector's vertices, what each of its ends connects to (also at a
+ * position) and its end angles; the element a glue point watches and the one glued to it, with its
+ * orientation.
  */
 using System;
 using System.Collections.Generic;
@@ -128,6 +129,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         private readonly List<double[]> m_oVertices = new List<double[]>();
         private readonly object[][] m_oEnds = { new object[3], new object[3] };
         private readonly bool[] m_bHorizontalVertical = new bool[2];
+        private readonly double[][] m_dEndPositions = { new double[3], new double[3] };
 
         public ObjectType Type { get { return (ObjectType)ConnectorClassConstants.igConnector2d; } }
         public string Layer { get; set; } = "Default";
@@ -186,7 +188,24 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
         public void Copy() { throw Unused(); }
         public void Cut() { throw Unused(); }
-        public void GetConnectObjectByPosition(ConnectorEndConstant WhichEnd, ref object ConnectObject, ref object RangeObject, ref double x, ref double y) { throw Unused(); }
+
+        /// <summary>An end connected to an element at a position (and its angle there).</summary>
+        public void GetConnectObjectByPosition(ConnectorEndConstant WhichEnd, ref object ConnectObject, ref object RangeObject, ref double x, ref double y)
+        {
+            ConnectObject = m_oEnds[(int)WhichEnd][0];
+            RangeObject = m_oEnds[(int)WhichEnd][2];
+            x = m_dEndPositions[(int)WhichEnd][0];
+            y = m_dEndPositions[(int)WhichEnd][1];
+        }
+
+        public void SetConnectObjectByPosition(ConnectorEndConstant WhichEnd, object ConnectObject, object RangeObject, double x, double y)
+        {
+            SetConnectObject(WhichEnd, ConnectObject, 0, RangeObject);
+            m_dEndPositions[(int)WhichEnd] = new[] { x, y, m_dEndPositions[(int)WhichEnd][2] };
+        }
+
+        public double get_EndAngle(ConnectorEndConstant WhichEnd) { return m_dEndPositions[(int)WhichEnd][2]; }
+        public void set_EndAngle(ConnectorEndConstant WhichEnd, double Value) { m_dEndPositions[(int)WhichEnd][2] = Value; }
         public int KeyPointCount { get { throw Unused(); } }
         public double LeftRangeClearance { get { throw Unused(); } set { throw Unused(); } }
         public object LineString { get { throw Unused(); } }
@@ -196,7 +215,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public double RangeClearance { get { throw Unused(); } set { throw Unused(); } }
         public void ReadAngle(object ConnectObject, int Index, ref double Angle) { throw Unused(); }
         public double RightRangeClearance { get { throw Unused(); } set { throw Unused(); } }
-        public void SetConnectObjectByPosition(ConnectorEndConstant WhichEnd, object ConnectObject, object RangeObject, double x, double y) { throw Unused(); }
         public void SetDynamicConnectObject(ConnectorEndConstant WhichEnd, object ConnectObject, int Index, object RangeObject, double Angle) { throw Unused(); }
         public void SetDynamicConnectObjectByPosition(ConnectorEndConstant WhichEnd, object ConnectObject, object RangeObject, double x, double y, double Angle) { throw Unused(); }
         public void SetDynamicEndPosition(ConnectorEndConstant WhichEnd, double SnapDistance, double x, double y) { throw Unused(); }
@@ -206,9 +224,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void SetKeyPoint(int Index, double x, double y, double z) { throw Unused(); }
         public void Split(double x, double y, ref object LeftConnector, ref object RightConnector) { throw Unused(); }
         public ConnectorMoveConstant get_DiagonalMoveBehavior(ConnectorEndConstant WhichEnd) { throw Unused(); }
-        public double get_EndAngle(ConnectorEndConstant WhichEnd) { throw Unused(); }
         public void set_DiagonalMoveBehavior(ConnectorEndConstant WhichEnd, ConnectorMoveConstant Value) { throw Unused(); }
-        public void set_EndAngle(ConnectorEndConstant WhichEnd, double Value) { throw Unused(); }
     }
 
     /// <summary>A glue point: the element it watches and the one glued to it.</summary>
