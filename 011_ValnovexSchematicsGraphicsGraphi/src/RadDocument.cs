@@ -1357,8 +1357,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         {
             // Decides which graphic stands for an engine entity: a plain drawing object maps to
             // this document only when its parent's name equals this document's GID and otherwise
-            // to null, a label gets a new label child, and every other type, primitives included,
-            // gets a new generic child.
+            // to null, a label or a group gets a new child of its type, and every other type,
+            // primitives included, gets a new generic child.
             if (visualGraphic == null)  // pnid symbol should not have graphic, null for none graphic
             {
                 return null;

@@ -164,7 +164,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 }
             }
 
-            // The second case applies only to graphics that are not smart texts or labels. It
+            // The second case applies only to graphics that are not smart texts or labels (nor a
+            // sheet, whose walk up would pass the document). It
             // holds when their root symbol is a Symbol whose name differs from the graphic's own
             // GID.
             Graphic2DType graphicType = GraphicFactory.GetGraphic2DType(visualGraphic);
