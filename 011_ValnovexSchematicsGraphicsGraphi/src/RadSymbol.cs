@@ -164,12 +164,13 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 }
             }
 
-            // The second case applies only to graphics that are not smart texts or labels. It
+            // The second case applies only to graphics that are not smart texts or labels (nor a
+            // sheet, whose walk up would pass the document). It
             // holds when their root symbol is a Symbol whose name differs from the graphic's own
             // GID.
             Graphic2DType graphicType = GraphicFactory.GetGraphic2DType(visualGraphic);
             if (graphicType != Graphic2DType.SmartText &&
-                graphicType != Graphic2DType.Label)
+                graphicType != Graphic2DType.Label && graphicType != Graphic2DType.Page)
             {
                 dynamic rootSymbol = GraphicServices.GetRootSymbol(visualGraphic);
                 if (rootSymbol != null &&
