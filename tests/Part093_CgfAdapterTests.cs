@@ -259,6 +259,42 @@ namespace Spel.Tests
             }
         }
 
+        /// <summary>
+        /// Plant-data sync: a plant item that an open drawing shows is saved; once the host reports
+        /// the committed transaction, the manager refreshes its graphics from the plant.
+        /// </summary>
+        [Fact]
+        public void SavingAShownPlantItemRefreshesItsGraphicsWhenTheTransactionCommits()
+        {
+            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
+            TemplateFolder(manager);
+            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
+            manager.Close(true);
+            manager.Open("D0003", true);
+            IGraphic symbol = manager.PlaceSymbol("SLD-003", Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer"), 10, 20);
+            Action<string, object> notify = (handler, argument) => typeof(CgfManager).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(manager, argument is Valnovex.Spel.ComponentModel.MessageEventArgs ? new[] { null, argument } : new[] { argument });
+            try
+            {
+                manager.AssociateItem(symbol, "T0001");
+                var item = Factory.GetBOCommon().RetrieveItem("Transformer", "T0001").wrappedISPItem;
+                item.Attributes["ItemTag"].Value = "TR-9";
+                Assert.Equal(0, item.Commit());
+                var saved = new Valnovex.Spel.Observer.Notification("AfterSaveItem", "SPEL");
+                saved.InData.Add("item", item);
+                notify("PlantItemChangedNotification", saved);
+                Assert.Equal("TR-1", symbol.ApplicationItem.Name);
+
+                notify("ApplicationManager_OnSpelSystemMessage", new Valnovex.Spel.ComponentModel.MessageEventArgs { StrMsgID = "TransactionCommited" });
+
+                Assert.Equal("TR-9", symbol.ApplicationItem.Name);
+            }
+            finally
+            {
+                manager.Close(true);
+            }
+        }
+
         /// <summary>Stands for the graphics core's action of its class's name: records that it was started.</summary>
         public class Recorded : Valnovex.Schematics.Graphics.GraphicsCore.BaseAction
         {
