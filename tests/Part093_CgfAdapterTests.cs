@@ -222,6 +222,84 @@ namespace Spel.Tests
             }
         }
 
+        /// <summary>Two placed symbols, selected, are grouped under one group of the drawing and ungrouped again.</summary>
+        [Fact]
+        public void SelectedSymbolsAreGroupedAndUngrouped()
+        {
+            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
+            TemplateFolder(manager);
+            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
+            manager.Close(true);
+            manager.Open("D0003", true);
+            string symbolFile = Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer");
+            IGraphic first = manager.PlaceSymbol("SLD-003", symbolFile, 10, 20), second = manager.PlaceSymbol("SLD-003", symbolFile, 40, 20);
+            try
+            {
+                ((IGraphic2D)first).Select();
+                ((IGraphic2D)second).Select();
+                IGroup group = manager.GroupSelectedItems();
+
+                Assert.Equal(new[] { group }, manager.CgfApplication.ActiveDocument.Childs.Cast<IGraphic>());
+                Assert.Equal(new[] { first, second }, group.Childs.Cast<IGraphic>());
+
+                manager.CgfApplication.ActiveDocument.SelectSet.UnGroup();
+                Assert.Equal(new[] { manager.CgfApplication.ActiveDocument, manager.CgfApplication.ActiveDocument }, new[] { ((IGraphic2D)first).Parent, ((IGraphic2D)second).Parent });
+            }
+            finally
+            {
+                manager.Close(true);
+            }
+        }
+
+        /// <summary>A connector is placed between two placed symbols through the graphics core: the engine connector runs through the vertices, joins the drawing, and its ends connect to the symbols.</summary>
+        [Fact]
+        public void AConnectorIsPlacedBetweenTwoSymbols()
+        {
+            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
+            TemplateFolder(manager);
+            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
+            manager.Close(true);
+            manager.Open("D0003", true);
+            string symbolFile = Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer");
+            IGraphic first = manager.PlaceSymbol("SLD-003", symbolFile, 10, 20), second = manager.PlaceSymbol("SLD-003", symbolFile, 40, 20);
+            try
+            {
+                var definition = (ISymbolDefinition)manager.CgfApplication.NewChild(GraphicDocumentType.SymbolDefinition);
+                definition.Filename = symbolFile;
+                definition.Get();
+                var vertices = new[] { 10.0, 40.0 }.Select(x =>
+                {
+                    var vertex = (IVertexPoint)Activator.CreateInstance(typeof(Valnovex.Schematics.Graphics.GraphicsCore.ConnectionInfo).Assembly.GetType("Valnovex.Schematics.Graphics.GraphicsCore.VertexPoint"), true);
+                    vertex.X = x;
+                    vertex.Y = 20;
+                    return vertex;
+                }).ToList();
+                var connector = (IConnector)manager.CgfApplication.ActiveDocument.NewChild(Graphic2DType.Connector);
+                connector.Create();
+                connector.Place(definition, new Valnovex.Schematics.Graphics.GraphicsCore.ConnectionInfo(first, second, vertices));
+
+                var visual = (Valnovex.RAD2D.Components.Connector.Connector)((Valnovex.Schematics.Graphics.GraphicsCore.Graphic)connector).VisualGraphic;
+                int count = 0;
+                object points = null, statuses = null;
+                visual.GetVertices(ref count, ref points, ref statuses);
+                Assert.Equal(new[] { 10.0, 20, 40, 20 }, (double[])points);
+                Assert.Same(connector, manager.CgfApplication.ActiveDocument.Childs.Cast<IGraphic>().Last());
+                // Each end connects to the closest geometry of its symbol (the symbol file's line), at its vertex.
+                var ends = new[] { Valnovex.RAD2D.Components.Connector.ConnectorEndConstant.igStart, Valnovex.RAD2D.Components.Connector.ConnectorEndConstant.igEnd }.Select(end =>
+                {
+                    RADObject connected, range;
+                    double x, y;
+                    visual.GetConnectObjectByPosition(end, out connected, out range, out x, out y);
+                    return connected.GetType().Name + " " + x + " " + y;
+                });
+                Assert.Equal(new[] { "Line2d 10 20", "Line2d 40 20" }, ends);
+            }
+            finally
+            {
+                manager.Close(true);
+            }
+        }
+
         /// <summary>
         /// Plant-data sync: a plant item that an open drawing shows is deleted; once the host reports
         /// the committed transaction, the manager dissociates its graphics.
@@ -340,6 +418,38 @@ namespace Spel.Tests
             }
 
             Assert.Equal(new[] { "BatchPrint", "BatchSaveAs", "Copy", "Cut", "DeleteSheet", "ExplodeNonSmartSymbols", "Paste", "PasteSpecial", "SaveAs", "SmartSelect", "FindInDrawing" }, Recorded.Started);
+        }
+
+        /// <summary>
+        /// Graphics selected on the drawing reach the graphics core's select set (through the engine's
+        /// selection event), which decides whether grouping and dissociating are offered.
+        /// </summary>
+        [Fact]
+        public void SelectedSymbolsCanBeGroupedAndAnAssociatedOneDissociated()
+        {
+            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
+            TemplateFolder(manager);
+            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
+            manager.Close(true);
+            manager.Open("D0003", true);
+            try
+            {
+                string symbolFile = Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer");
+                IGraphic first = manager.PlaceSymbol("SLD-003", symbolFile, 10, 20), second = manager.PlaceSymbol("SLD-003", symbolFile, 30, 20);
+                manager.AssociateItem(first, "T0001");
+                Assert.False(manager.StatusValidation.IsAvailableForGroup());
+
+                manager.CgfApplication.ActiveDocument.SelectSet.Add((IGraphic2D)first);
+                manager.CgfApplication.ActiveDocument.SelectSet.Add((IGraphic2D)second);
+
+                Assert.Equal(2, manager.CgfApplication.ActiveDocument.SelectSet.GraphicsCount);
+                Assert.True(manager.StatusValidation.IsAvailableForGroup());
+                Assert.True(manager.StatusValidation.IsAvailableForDissociate());
+            }
+            finally
+            {
+                manager.Close(true);
+            }
         }
     }
 }

@@ -1357,8 +1357,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         {
             // Decides which graphic stands for an engine entity: a plain drawing object maps to
             // this document only when its parent's name equals this document's GID and otherwise
-            // to null, a label gets a new label child, and every other type, primitives included,
-            // gets a new generic child.
+            // to null, a label or a group gets a new child of its type, and every other type,
+            // primitives included, gets a new generic child.
             if (visualGraphic == null)  // pnid symbol should not have graphic, null for none graphic
             {
                 return null;
@@ -1373,6 +1373,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     else
                         return null; //Should be null as rad is returning the parent when ever we deal with non drawing object.
                 case Graphic2DType.Label:
+                case Graphic2DType.Group:
                     return NewChild(graphic2DType);
                 case Graphic2DType.Primitive: //No support.
                 default:
