@@ -19,19 +19,11 @@ namespace Spel.Tests
     /// </summary>
     public class Part007_SaveAsLegacyDocumentTests : IDisposable
     {
-        private static readonly string PlantFile = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/plants/Plant1.sql"));
         private readonly ICgfManager _manager;
 
         public Part007_SaveAsLegacyDocumentTests()
         {
-            SpelHost.ComRuntime.Register();
-            Plant.Open(PlantFile);
-            Valnovex.Spel.Observer.SubjectFactory.Initialize();
-            Factory.Initialize();
-            object engineApplication = typeof(WrapperApplication).GetField("m_oComRadWrapperApplication", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Rad2dEngineApi.Started);
-            var loader = new RadAddInLoader();
-            Assert.True(loader.InitializeAssembly("Spel.dll", "Valnovex.Spel.Addins.CgfAddin"));
-            loader.InitializeApplication(ref engineApplication);
+            object engineApplication = Part093_CgfAdapterTests.StartWithGraphicsAddIn();
             _manager = new SpelComFactory.ComFactory().GetCgfManager();
             SynchronizationContext.SetSynchronizationContext(null);
             string templates = Path.Combine(Path.GetTempPath(), "Part007templates");

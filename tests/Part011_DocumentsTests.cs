@@ -20,21 +20,13 @@ namespace Spel.Tests
     /// </summary>
     public class Part011_DocumentsTests : IDisposable
     {
-        private static readonly string PlantFile = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/plants/Plant1.sql"));
         private readonly string m_sFolder = Path.Combine(Path.GetTempPath(), "Part011_" + Guid.NewGuid().ToString("N"));
         private readonly ICgfManager m_oManager;
         private readonly IGraphicDocument m_oDrawing;
 
         public Part011_DocumentsTests()
         {
-            SpelHost.ComRuntime.Register();
-            Plant.Open(PlantFile);
-            Valnovex.Spel.Observer.SubjectFactory.Initialize();
-            Factory.Initialize();
-            object engineApplication = typeof(WrapperApplication).GetField("m_oComRadWrapperApplication", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Rad2dEngineApi.Started);
-            var loader = new RadAddInLoader();
-            Assert.True(loader.InitializeAssembly("Spel.dll", "Valnovex.Spel.Addins.CgfAddin"));
-            loader.InitializeApplication(ref engineApplication);
+            object engineApplication = Part093_CgfAdapterTests.StartWithGraphicsAddIn();
 
             SynchronizationContext.SetSynchronizationContext(null);
             Directory.CreateDirectory(m_sFolder);

@@ -60,19 +60,11 @@ namespace Spel.Tests
     /// </summary>
     public class Part044_CGFTreeTests
     {
-        private static readonly string PlantFile = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/plants/Plant1.sql"));
 
         [Fact]
         public void TreeDumpWritesTheActiveDrawingsGraphicsUnderItsName()
         {
-            SpelHost.ComRuntime.Register();
-            Plant.Open(PlantFile);
-            Valnovex.Spel.Observer.SubjectFactory.Initialize();
-            Factory.Initialize();
-            object engineApplication = typeof(WrapperApplication).GetField("m_oComRadWrapperApplication", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Rad2dEngineApi.Started);
-            var loader = new RadAddInLoader();
-            Assert.True(loader.InitializeAssembly("Spel.dll", "Valnovex.Spel.Addins.CgfAddin"));
-            loader.InitializeApplication(ref engineApplication);
+            object engineApplication = Part093_CgfAdapterTests.StartWithGraphicsAddIn();
             SynchronizationContext.SetSynchronizationContext(null);
             ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
             string templates = Path.Combine(Path.GetTempPath(), "Part044_" + Guid.NewGuid().ToString("N"));

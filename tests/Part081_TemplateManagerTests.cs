@@ -20,19 +20,11 @@ namespace Spel.Tests
     /// </summary>
     public class Part081_TemplateManagerTests : IDisposable
     {
-        private static readonly string PlantFile = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/plants/Plant1.sql"));
         private readonly ICgfManager _manager;
 
         public Part081_TemplateManagerTests()
         {
-            SpelHost.ComRuntime.Register();
-            Plant.Open(PlantFile);
-            Valnovex.Spel.Observer.SubjectFactory.Initialize();
-            Factory.Initialize();
-            object engineApplication = typeof(WrapperApplication).GetField("m_oComRadWrapperApplication", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Rad2dEngineApi.Started);
-            var loader = new RadAddInLoader();
-            Assert.True(loader.InitializeAssembly("Spel.dll", "Valnovex.Spel.Addins.CgfAddin"));
-            loader.InitializeApplication(ref engineApplication);
+            object engineApplication = Part093_CgfAdapterTests.StartWithGraphicsAddIn();
             var spelAddin = new RadAddInLoader();
             Assert.True(spelAddin.InitializeAssembly("Spel.dll", "Valnovex.Spel.Addins.SpelAddin"));
             spelAddin.InitializeApplication(ref engineApplication);

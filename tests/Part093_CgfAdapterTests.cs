@@ -27,6 +27,12 @@ namespace Spel.Tests
 
         public Part093_CgfAdapterTests()
         {
+            StartWithGraphicsAddIn();
+        }
+
+        /// <summary>The host's start on Plant1 with the engine's graphics add-in loaded; gives the engine's application.</summary>
+        internal static object StartWithGraphicsAddIn()
+        {
             SpelHost.ComRuntime.Register();
             Plant.Open(PlantFile);
             Valnovex.Spel.Observer.SubjectFactory.Initialize();
@@ -35,6 +41,7 @@ namespace Spel.Tests
             var loader = new RadAddInLoader();
             Assert.True(loader.InitializeAssembly("Spel.dll", "Valnovex.Spel.Addins.CgfAddin"));
             loader.InitializeApplication(ref engineApplication);
+            return engineApplication;
         }
 
         public void Dispose()
