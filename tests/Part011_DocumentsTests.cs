@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using RADNetLoader413;
@@ -215,6 +216,53 @@ namespace Spel.Tests
 
             Assert.Equal(1, sheet2.Lines2d.Count);
             Assert.Equal(1, engineDrawing.SelectSet.Count);
+        }
+
+        /// <summary>
+        /// Copy, cut and delete, as the drawing commands start them, on symbols placed and selected on
+        /// the open drawing: copy then paste gives a second symbol, delete removes the pasted one once
+        /// its confirmation is answered Yes, and cut takes the selected symbols off until pasted back.
+        /// </summary>
+        [Fact]
+        public void CopyCutAndDeleteActionsWorkOnTheSelectedSymbols()
+        {
+            IGraphic placed = m_oManager.PlaceSymbol("SLD-003", Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer"), 10, 20);
+            Valnovex.RAD2D.Symbols2d symbols = Rad2dEngineApi.Started.RADApplication.ActiveDocument.ActiveSheet.Symbols;
+            m_oDrawing.SelectSet.Add((IGraphic2D)placed);
+            IActionManager actions = m_oManager.CgfApplication.ActionManager;
+
+            actions.StartAction(ActionNames.Copy);
+            actions.StartAction(ActionNames.Paste);
+            Assert.Equal(2, symbols.Count);
+
+            string message = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
+                {
+                    message = form.Text;
+                    form.Controls.OfType<System.Windows.Forms.Button>().First(b => b.Text == "Yes").PerformClick();
+                }
+            };
+            timer.Start();
+            try
+            {
+                actions.StartAction(ActionNames.Delete);
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            Assert.NotNull(message);
+            Assert.Equal(1, symbols.Count);
+
+            actions.StartAction(ActionNames.Paste);
+            ((Valnovex.RAD2D.Interop.RAD2D.SelectSet)Valnovex.RAD2D.InteropUtils.NetWrapperToCOM(Rad2dEngineApi.Started.RADApplication.ActiveDocument.SelectSet)).AddAll();
+            actions.StartAction(ActionNames.Cut);
+            Assert.Equal(0, symbols.Count);
+            actions.StartAction(ActionNames.Paste);
+            Assert.Equal(2, symbols.Count);
         }
     }
 }

@@ -683,6 +683,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterSelectedAssociatedGraphics();
                         break;
                     }
+                case ParameterNames.ActionParameterDeleteMessage:
                 case ParameterNames.DeleteMessage:
                     {
                         act = new ActionParameterDeleteMessage();

@@ -305,8 +305,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     public partial class EngineSelectSet
     {
         public object _NewEnum { get { throw Unused(); } set { throw Unused(); } }
-        public void Cut() { throw Unused(); }
-        public void Delete() { throw Unused(); }
         public void RemoveObjects(object Objects, object Count) { throw Unused(); }
         public void Transform(Transform Transform, bool Copy) { throw Unused(); }
     }
