@@ -79,6 +79,24 @@ namespace Spel.Tests
         /// The plant's template folder with a one-sheet template, where the manager looks for it (set
         /// as on "PlantReconnected", which reaches the manager through the first test's application manager).
         /// </summary>
+        /// <summary>The manager with drawing D0003 created from the single-sheet template, closed and opened again.</summary>
+        private static ICgfManager OpenedDrawing()
+        {
+            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
+            TemplateFolder(manager);
+            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
+            manager.Close(true);
+            manager.Open("D0003", true);
+            return manager;
+        }
+
+        /// <summary>Hands a notification to the manager's handler as the observer subject or the application manager would.</summary>
+        private static void Notify(ICgfManager manager, string handler, object argument)
+        {
+            typeof(CgfManager).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(manager, argument is Valnovex.Spel.ComponentModel.MessageEventArgs ? new[] { null, argument } : new[] { argument });
+        }
+
         private static string TemplateFolder(ICgfManager manager, string taggedText = "")
         {
             SynchronizationContext.SetSynchronizationContext(null);
@@ -179,11 +197,7 @@ namespace Spel.Tests
         [Fact]
         public void APlacedSymbolAssociatedWithAPlantItemIsSavedAndReopenedWithTheDrawing()
         {
-            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
-            TemplateFolder(manager);
-            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
-            manager.Close(true);
-            manager.Open("D0003", true);
+            ICgfManager manager = OpenedDrawing();
             string symbolFile = Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer");
 
             IGraphic graphic = manager.PlaceSymbol("SLD-003", symbolFile, 10, 20);
@@ -205,11 +219,7 @@ namespace Spel.Tests
         [Fact]
         public void APlacedSymbolIsAssociatedRefreshedDissociatedAndDeleted()
         {
-            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
-            TemplateFolder(manager);
-            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
-            manager.Close(true);
-            manager.Open("D0003", true);
+            ICgfManager manager = OpenedDrawing();
             IGraphic symbol = manager.PlaceSymbol("SLD-003", Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer"), 10, 20);
             try
             {
@@ -233,11 +243,7 @@ namespace Spel.Tests
         [Fact]
         public void SelectedSymbolsAreGroupedAndUngrouped()
         {
-            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
-            TemplateFolder(manager);
-            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
-            manager.Close(true);
-            manager.Open("D0003", true);
+            ICgfManager manager = OpenedDrawing();
             string symbolFile = Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer");
             IGraphic first = manager.PlaceSymbol("SLD-003", symbolFile, 10, 20), second = manager.PlaceSymbol("SLD-003", symbolFile, 40, 20);
             try
@@ -262,11 +268,7 @@ namespace Spel.Tests
         [Fact]
         public void AConnectorIsPlacedBetweenTwoSymbols()
         {
-            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
-            TemplateFolder(manager);
-            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
-            manager.Close(true);
-            manager.Open("D0003", true);
+            ICgfManager manager = OpenedDrawing();
             string symbolFile = Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer");
             IGraphic first = manager.PlaceSymbol("SLD-003", symbolFile, 10, 20), second = manager.PlaceSymbol("SLD-003", symbolFile, 40, 20);
             try
@@ -314,27 +316,21 @@ namespace Spel.Tests
         [Fact]
         public void DeletingAShownPlantItemDissociatesItsGraphicsWhenTheTransactionCommits()
         {
-            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
-            TemplateFolder(manager);
-            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
-            manager.Close(true);
-            manager.Open("D0003", true);
+            ICgfManager manager = OpenedDrawing();
             IGraphic symbol = manager.PlaceSymbol("SLD-003", Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer"), 10, 20);
             // The host starts one observer subject for its process, which the manager registered on when it
             // was made; each test class here starts its own: the notifications go to the manager's handlers
             // as that subject and the application manager hand them on.
-            Action<string, object> notify = (handler, argument) => typeof(CgfManager).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(manager, argument is Valnovex.Spel.ComponentModel.MessageEventArgs ? new[] { null, argument } : new[] { argument });
             try
             {
                 manager.AssociateItem(symbol, "T0001");
                 var deleted = new Valnovex.Spel.Observer.Notification("PlantItemDeleted", "SPEL");
                 deleted.InData.Add("ItemID", "T0001");
                 deleted.InData.Add("ItemTypeName", "Transformer");
-                notify("PlantItemDeletedNotification", deleted);
+                Notify(manager, "PlantItemDeletedNotification", deleted);
                 Assert.True(symbol.IsAssociated);
 
-                notify("ApplicationManager_OnSpelSystemMessage", new Valnovex.Spel.ComponentModel.MessageEventArgs { StrMsgID = "TransactionCommited" });
+                Notify(manager, "ApplicationManager_OnSpelSystemMessage", new Valnovex.Spel.ComponentModel.MessageEventArgs { StrMsgID = "TransactionCommited" });
 
                 Assert.False(symbol.IsAssociated);
             }
@@ -351,14 +347,8 @@ namespace Spel.Tests
         [Fact]
         public void SavingAShownPlantItemRefreshesItsGraphicsWhenTheTransactionCommits()
         {
-            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
-            TemplateFolder(manager);
-            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
-            manager.Close(true);
-            manager.Open("D0003", true);
+            ICgfManager manager = OpenedDrawing();
             IGraphic symbol = manager.PlaceSymbol("SLD-003", Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer"), 10, 20);
-            Action<string, object> notify = (handler, argument) => typeof(CgfManager).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(manager, argument is Valnovex.Spel.ComponentModel.MessageEventArgs ? new[] { null, argument } : new[] { argument });
             try
             {
                 manager.AssociateItem(symbol, "T0001");
@@ -367,10 +357,10 @@ namespace Spel.Tests
                 Assert.Equal(0, item.Commit());
                 var saved = new Valnovex.Spel.Observer.Notification("AfterSaveItem", "SPEL");
                 saved.InData.Add("item", item);
-                notify("PlantItemChangedNotification", saved);
+                Notify(manager, "PlantItemChangedNotification", saved);
                 Assert.Equal("TR-1", symbol.ApplicationItem.Name);
 
-                notify("ApplicationManager_OnSpelSystemMessage", new Valnovex.Spel.ComponentModel.MessageEventArgs { StrMsgID = "TransactionCommited" });
+                Notify(manager, "ApplicationManager_OnSpelSystemMessage", new Valnovex.Spel.ComponentModel.MessageEventArgs { StrMsgID = "TransactionCommited" });
 
                 Assert.Equal("TR-9", symbol.ApplicationItem.Name);
             }
@@ -434,11 +424,7 @@ namespace Spel.Tests
         [Fact]
         public void SelectedSymbolsCanBeGroupedAndAnAssociatedOneDissociated()
         {
-            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
-            TemplateFolder(manager);
-            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
-            manager.Close(true);
-            manager.Open("D0003", true);
+            ICgfManager manager = OpenedDrawing();
             try
             {
                 string symbolFile = Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer");
