@@ -83,12 +83,20 @@ namespace Spel.Tests
             Assert.Equal("IndMotor", created.TaskAttributes["SP_3PDBID"].NewValue);
 
             // Saved to the plant's tasks, each with its attributes.
+            // Each task's save is posted to the creating thread's context, the host's application thread,
+            // which runs them one at a time: here this thread's message loop, pumped while waiting.
+            SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
             SaveTasks save = retrieve.BeginSaveTasks(null);
             var failures = new System.Collections.Generic.List<string>();
             save.ExceptionOccured += (s, e) => { lock (failures) failures.Add(e.ThreadException.Message + " " + e.ThreadException.InnerException?.Message); };
             save.WrappedThread.Join();
-            // Each task's save is posted to the creating thread's context: wait for them.
-            for (int i = 0; i < 300 && (long)Scalar("SELECT COUNT(*) FROM Task WHERE SP_SourceApplication = 'ETAP'") < 3; i++) Thread.Sleep(100);
+            for (int i = 0; i < 300 && (long)Scalar("SELECT COUNT(*) FROM Task WHERE SP_SourceApplication = 'ETAP'") < 3; i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            System.Windows.Forms.Application.DoEvents();
+            SynchronizationContext.SetSynchronizationContext(null);
             Assert.Empty(failures);
             Assert.Equal(Valnovex.Spel.Threads.enmThreadCompletionStatus.eCompletedNormally, save.CompletionStatus);
             Assert.Equal(3L, Scalar("SELECT COUNT(*) FROM Task WHERE SP_SourceApplication = 'ETAP' AND SP_TaskName IN ('M-101', 'M-102', 'M-301')"));
