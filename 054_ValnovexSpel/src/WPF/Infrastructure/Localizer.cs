@@ -14,7 +14,7 @@ namespace Valnovex.Spel.WPF.Utilities
 	public class Localizer : MarkupExtension
 	{
 		public static readonly DependencyProperty ResourceNameProperty =
-			DependencyProperty.RegisterAttached("ResourceName", typeof(string), typeof(Localizer), new UIPropertyMetadata(string.Empty));
+			DependencyProperty.RegisterAttached("ResourceName", typeof(string), typeof(Localizer), new PropertyMetadata(string.Empty));
 
 		public static string GetResourceName(DependencyObject obj)
 		{
