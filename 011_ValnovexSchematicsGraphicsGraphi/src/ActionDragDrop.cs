@@ -236,7 +236,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         // Only an Application item to work with
                         if (_actionParameterDDApplicationItem != null && (_actionParameterDDApplicationItem.ApplicationItem != null || _actionParameterDDApplicationItem.ApplicationItemID != null) && actionMgr != null)
                         {
-                            actionMgr.StartAction(ActionNames.InsertApplicationItem, new IBaseActionParameter[] { _actionParameterDDApplicationItem, _actionParameterDDMove });
+                            actionMgr.StartAction(ActionNames.AssociateDragDrop, new IBaseActionParameter[] { _actionParameterDDApplicationItem, _actionParameterDDMove });
                         }
                     }
                     else
@@ -249,9 +249,9 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                             // no action on this path.
                             if (_actionParameterDDApplicationItem != null && (_actionParameterDDApplicationItem.ApplicationItem != null || _actionParameterDDApplicationItem.ApplicationItemID != null))
                             {
-                                if (_actionParameterDDSymbolDefinition.SymbolDefinition.SymbolDefinitionType == SymbolDefinitionType.SimpleGraphic && actionMgr != null)
+                                if (_actionParameterDDSymbolDefinition.SymbolDefinition.SymbolDefinitionType == SymbolDefinitionType.Symbol && actionMgr != null)
                                 {
-                                    actionMgr.StartAction(ActionNames.InsertSimpleGraphicWithAppItem, new IBaseActionParameter[] { _actionParameterDDApplicationItem, _actionParameterDDSymbolDefinition, _actionParameterDDCoordinates });
+                                    actionMgr.StartAction(ActionNames.PlaceCatalogPlantItemAsSymbol, new IBaseActionParameter[] { _actionParameterDDApplicationItem, _actionParameterDDSymbolDefinition, _actionParameterDDCoordinates });
                                 }
                                 if (_actionParameterDDSymbolDefinition.SymbolDefinition.SymbolDefinitionType == SymbolDefinitionType.BasicCompositeGraphic && actionMgr != null)
                                 {
@@ -266,15 +266,15 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                                 // insert, a connector and a composite insert. The tests are
                                 // separate ifs, but each compares the same type with a different
                                 // value, so at most one action starts.
-                                if (_actionParameterDDSymbolDefinition.SymbolDefinition.SymbolDefinitionType == SymbolDefinitionType.SimpleGraphic && actionMgr != null)
+                                if (_actionParameterDDSymbolDefinition.SymbolDefinition.SymbolDefinitionType == SymbolDefinitionType.Symbol && actionMgr != null)
                                 {
-                                    actionMgr.StartAction(ActionNames.InsertSimpleGraphic, new IBaseActionParameter[] { _actionParameterDDSymbolDefinition, _actionParameterDDCoordinates });
+                                    actionMgr.StartAction(ActionNames.PlaceItemAsSymbol, new IBaseActionParameter[] { _actionParameterDDSymbolDefinition, _actionParameterDDCoordinates });
                                 }
                                 if (_actionParameterDDSymbolDefinition.SymbolDefinition.SymbolDefinitionType == SymbolDefinitionType.Connector && actionMgr != null)
                                 {
                                     // The connector action receives the move parameter along with
                                     // the definition and coordinates.
-                                    actionMgr.StartAction(ActionNames.AddConnector, new IBaseActionParameter[] { _actionParameterDDSymbolDefinition, _actionParameterDDCoordinates, _actionParameterDDMove });
+                                    actionMgr.StartAction(ActionNames.PlaceItemAsConnector, new IBaseActionParameter[] { _actionParameterDDSymbolDefinition, _actionParameterDDCoordinates, _actionParameterDDMove });
                                 }
                                 if (_actionParameterDDSymbolDefinition.SymbolDefinition.SymbolDefinitionType == SymbolDefinitionType.BasicCompositeGraphic && actionMgr != null)
                                 {

@@ -163,7 +163,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         {
             try
             {
-                this.actionParameterDDsymbolDefinition = (ActionParameterDDSymbolDefinition)this.ActualAction.FindParameter(ParameterNames.ActionParameterDDSymbolDefinition);
+                this.actionParameterDDsymbolDefinition = (ActionParameterDDSymbolDefinition)this.ActualAction.FindParameter(ParameterNames.DynamicDisplay);
                 if (this.actionParameterDDsymbolDefinition != null)
                 {
                     var radActionManager = this.application.ActionManager as RadActionManager;
@@ -221,7 +221,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 // application item parameter are fetched before any drag event uses them. Reading
                 // DynamicDisplay here also creates it.
                 this._dynamicDisplayHelper = this.DynamicDisplay.DynamicDisplayHelper;
-                this.actionParameterDDApplicationItem = (ActionParameterDDApplicationItem)this.ActualAction.FindParameter(ParameterNames.ActionParameterDDApplicationItem);
+                this.actionParameterDDApplicationItem = (ActionParameterDDApplicationItem)this.ActualAction.FindParameter(ParameterNames.ApplicationItem);
             }
         }
 

@@ -28,7 +28,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 case SymbolDefinitionType.LabelDefinition:
                     return new LabelDynamicDisplay(GetDynamicDisplayHelper(), symbolDefinition);
 
-                case SymbolDefinitionType.SymbolDefinition:
+                case SymbolDefinitionType.Symbol:
                     return new SymbolDynamicDisplay(GetDynamicDisplayHelper(), symbolDefinition);
 
                 case SymbolDefinitionType.ConnectorDefinition:

@@ -528,7 +528,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
                         // The symbol-placement action is started before the walk, so an action
                         // that supports drag-drop is present to receive the enter event.
-                        StartInternalAction(ActionNames.ePlaceSymbolAction);
+                        StartInternalAction(ActionNames.Drag_Drop);
                         int dragEnterIndex = 0;
 
                         if (ActualActions != null && ActualActions.Count > 0)

@@ -19,7 +19,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             : base(dynamicDisplayHelper, symbolDefinition)
         {
             // Only symbol definitions are accepted; label and connector definitions throw here.
-            if (symbolDefinition.SymbolDefinitionType != SymbolDefinitionType.SymbolDefinition)
+            if (symbolDefinition.SymbolDefinitionType != SymbolDefinitionType.Symbol)
             {
                 throw new InvalidOperationException();
             }

@@ -50,7 +50,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
         private static bool Passes(LocateFilter filter, EngineObject element)
         {
-            EngineLocateFilter types = filter as EngineLocateFilter;
+            EngineLocateFilter types = filter == null ? null : ((EngineObject)filter).Self as EngineLocateFilter;
             return types == null || types.Items.Count == 0 || types.Items.Any(t => Convert.ToInt32(t) == (int)((dynamic)element).Type);
         }
 
@@ -100,7 +100,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     }
 
     /// <summary>The object types to locate; empty: every type.</summary>
-    public class EngineLocateFilter : LocateFilter
+    public class EngineLocateFilter : EngineObject, LocateFilter
     {
         internal readonly List<object> Items = new List<object>();
 
@@ -116,7 +116,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     }
 
     /// <summary>The elements found; each is a leaf, with no parent but the tree's root.</summary>
-    public class EngineLocateTree : LocateTree
+    public class EngineLocateTree : EngineObject, LocateTree
     {
         private readonly EngineLocateNodes m_oFound;
 
@@ -135,7 +135,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     }
 
     /// <summary>Located nodes; items count from 1.</summary>
-    public class EngineLocateNodes : LocateNodes
+    public class EngineLocateNodes : EngineObject, LocateNodes
     {
         private readonly List<object> m_oItems;
 

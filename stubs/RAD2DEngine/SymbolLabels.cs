@@ -151,6 +151,12 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
         public void AddGeometry(object GeometryObj, ColorConstants Color, DynamicsLineWeightConstants Weight, DynamicsLineStyleConstants LineStyle)
         {
+            EngineCircleGeometry2d circle = ((EngineObject)GeometryObj).Self as EngineCircleGeometry2d;
+            if (circle != null)
+            {
+                Shown.Add(string.Format(System.Globalization.CultureInfo.InvariantCulture, "circle {0:0.###} {1:0.###} {2:0.###}", circle.X, circle.Y, circle.Radius));
+                return;
+            }
             EngineLineGeometry2d line = (EngineLineGeometry2d)((EngineObject)GeometryObj).Self;
             Shown.Add(string.Format(System.Globalization.CultureInfo.InvariantCulture, "line {0:0.###} {1:0.###} {2:0.###} {3:0.###}", line.X1, line.Y1, line.X2, line.Y2));
         }

@@ -316,7 +316,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public string get_ObjectVerbs(int index) { throw Unused(); }
         public string get_RepresentationName(int index) { throw Unused(); }
         public void GetDashGap(int dashCount, out double[] dashes) { throw Unused(); }
-        public void GetGeometryServiceObjects(out int numObjects, out object oDOTemp) { throw Unused(); }
         public void GetInitialRange(out double xMinimum, out double yMinimum, out double xMaximum, out double yMaximum) { throw Unused(); }
         public void GetKeyPoint(int index, out double x, out double y, out double z, out KeyPointType oNativeKeyPointType, out HandleType oNativeHandleType) { throw Unused(); }
         public object GetMemberFromKey(int memberKey) { throw Unused(); }
