@@ -616,6 +616,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionConvertGraphic();
                         break;
                     }
+                case ActionNames.SmartSelect:
                 case ActionNames.SmartSelection:
                     {
                         act = new ActionSmartSelection();
@@ -764,6 +765,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterSelectedAssociableGraphics();
                         break;
                     }
+                case ParameterNames.ParameterSelectedCompoundGraphics:
                 case ParameterNames.SelectedCompoundGraphics:
                     {
                         act = new ActionParameterSelectedCompoundGraphics();

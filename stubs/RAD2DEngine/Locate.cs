@@ -152,10 +152,10 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public IEnumerator GetEnumerator() { return m_oItems.GetEnumerator(); }
     }
 
-    /// <summary>What is highlighted, in the order added.</summary>
-    public class EngineHighlightList : HighlightList
+    /// <summary>What is highlighted, in the order added; a COM object, as its callers release it.</summary>
+    public class EngineHighlightList : EngineObjectCoClass, HighlightList
     {
-        public readonly List<object> Items = new List<object>();
+        public List<object> Items { get; } = new List<object>();
 
         public ObjectType Type { get { return ObjectType.igHighlightList; } }
         public int GetColor { get { throw new NotImplementedException(); } }
