@@ -76,11 +76,13 @@ namespace Spel.Tests
         /// <summary>
         /// The selection window's view model on a group's hierarchy, as its view manager builds them: the
         /// entity the user points at is highlighted in the drawing (one at a time), and the one picked is
-        /// selected there alone, its highlight dropped. An entity from elsewhere is refused.
+        /// selected there alone, its highlight dropped; an associated one names its plant item. An entity
+        /// from elsewhere is refused.
         /// </summary>
         [Fact]
         public void TheSelectionWindowHighlightsThePointedEntityAndSelectsThePickedOne()
         {
+            m_oManager.AssociateItem(m_oFirst, "T0001");
             m_oFirst.Select();
             m_oSecond.Select();
             IGroup group = m_oManager.GroupSelectedItems();
@@ -93,6 +95,7 @@ namespace Spel.Tests
                 IDrawingEntity root = ((System.Collections.Generic.IEnumerable<IDrawingEntity>)viewModel.GetType().GetProperty("Entities").GetValue(viewModel)).Single();
                 IDrawingEntity[] symbols = root.Childs.ToArray();
                 Assert.Equal(new[] { "Transformer", "Transformer" }, symbols.Select(s => s.Name));
+                Assert.Equal(new[] { "TR-1", null }, symbols.Select(s => s.LinkedEntityName));
 
                 viewModel.GetType().GetMethod("Highlight").Invoke(viewModel, new object[] { symbols[0] });
                 Assert.Equal(new[] { EngineObject(m_oFirst) }, Highlighted());
