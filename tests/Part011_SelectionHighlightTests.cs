@@ -89,7 +89,6 @@ namespace Spel.Tests
             var model = (IHierarchyModel)Activator.CreateInstance(typeof(Graphic).Assembly.GetType("Valnovex.Schematics.Graphics.GraphicsCore.GraphicHierarchyModel"), group);
             var viewModel = (BaseViewModel)Activator.CreateInstance(typeof(IHierarchyModel).Assembly.GetType("Valnovex.Schematics.Common.UI.SmartSelectionViewModel"));
             viewModel.Model = model;
-            dynamic smartSelection = viewModel;
             try
             {
                 IDrawingEntity root = ((System.Collections.Generic.IEnumerable<IDrawingEntity>)viewModel.GetType().GetProperty("Entities").GetValue(viewModel)).Single();
