@@ -118,7 +118,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 }
 
                 //Get the PlacePlantItemMessage parameter
-                ActionParameterPlacePlantItemMessage = (ActionParameterPlacePlantItemMessage)ActionFactory.GetRegisteredActionParameter(ParameterNames.PlacePlantItemMessage);
+                ActionParameterPlacePlantItemMessage = (ActionParameterPlacePlantItemMessage)ActionFactory.GetRegisteredActionParameter(ParameterNames.PlacementMessage);
                 if (ActionParameterPlacePlantItemMessage != null)
                 {
                     ActionParameterPlacePlantItemMessage.ActualAction = this;

@@ -54,6 +54,8 @@ namespace InteropSPELAppMgrInf
     public class AppMgrClass : AppMgrCoClass, IAppMgr, IBOCommon, SPELPBOInf.IPBOCommon
     {
         private static readonly List<ISPItem> s_selection = new List<ISPItem>();
+        /// <summary>The navigation XML of each item shown: a read of the selection retrieves its items anew, as the host hands out items that their callers release.</summary>
+        private static readonly List<string> s_selectionXml = new List<string>();
         private static readonly HashSet<string> s_contexts = new HashSet<string>();
         private readonly IBOCommon _bo = new BOCommonClass();
         private SPELPBOInf.IPBOCommon _pbo;
@@ -93,11 +95,16 @@ namespace InteropSPELAppMgrInf
             get
             {
                 ISPItems items = new PlantItems();
-                foreach (ISPItem selected in s_selection)
+                foreach (string xml in s_selectionXml)
                 {
-                    ISPItem item = selected;
-                    string key = item.ID;
-                    items.Add(ref item, ref key);
+                    ISPItems found = null;
+                    RetrieveISPItems(ref found, xml);
+                    foreach (ISPItem selected in found)
+                    {
+                        ISPItem item = selected;
+                        string key = item.ID;
+                        items.Add(ref item, ref key);
+                    }
                 }
                 return items;
             }
@@ -129,7 +136,9 @@ namespace InteropSPELAppMgrInf
             string xml = SpelUtilities.NavigationXML.BuildSimpleXMLNavigation(itemType, Plant.IdColumn, "=", spId).OuterXml;
             if (RetrieveISPItems(ref items, xml) != 0) throw new COMException(LastErrorMessage);
             if (!append) s_selection.Clear();
+            if (!append) s_selectionXml.Clear();
             foreach (ISPItem item in items) s_selection.Add(item);
+            s_selectionXml.Add(xml);
         }
 
         public int SendMessage(string msgId, ref string param, ref object varParam)

@@ -3,7 +3,8 @@
  * files, or of the host's item list, over the window reaches the application's event sinks as the
  * DragDrop event, one call a phase (enter, over, drop, drop finished), with the dragged file names
  * (RADDataObjectFiles, counted from 1). While it is dragged, the symbol's outline is drawn from
- * copies of its members' geometry (GetGeometryServiceObjects), each typed as the member it copies.
+ * copies of its members' geometry (GetGeometryServiceObjects), each typed as the member it copies;
+ * a dropped plant item's symbol keeps the linear style its symbology gives.
  */
 using System;
 using System.Linq;
@@ -46,6 +47,9 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
     public partial class EngineSymbol2d
     {
+        /// <summary>The linear style the symbol is drawn with, as a placed plant item's symbology sets it.</summary>
+        public LinearStyle LinearStyle { get; set; }
+
         /// <summary>Copies of the geometry of the symbol's lines and circles, where they stand on the sheet.</summary>
         public void GetGeometryServiceObjects(out int numObjects, out object oDOTemp)
         {

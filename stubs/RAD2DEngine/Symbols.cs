@@ -328,7 +328,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void InitSymbol2dParameters() { throw Unused(); }
         public ColorConstants LinearColor { get { throw Unused(); } set { throw Unused(); } }
         public string LinearName { get { throw Unused(); } set { throw Unused(); } }
-        public LinearStyle LinearStyle { get { throw Unused(); } set { throw Unused(); } }
         public bool NestedDisplay { get { throw Unused(); } set { throw Unused(); } }
         public object Object { get { throw Unused(); } }
         public int ObjectVerbsCount { get { throw Unused(); } }
