@@ -83,5 +83,26 @@ namespace Spel.Tests
                 manager.Close(true);
             }
         }
+    
+        /// <summary>A plant item dropped with Ctrl held onto a placed symbol is associated with it.</summary>
+        [Fact]
+        public void APlantItemDroppedWithCtrlOntoASymbolIsAssociatedWithIt()
+        {
+            ICgfManager manager = Part093_CgfAdapterTests.OpenedDrawing();
+            try
+            {
+                IGraphic symbol = manager.PlaceSymbol("SLD-003", Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer"), 10, 20);
+                Factory.GetAppMgr().ShowInPropGridSPID("T0001", "Transformer", false);
+
+                Engine().DropOnWindow(null, 10, 20, 9);
+
+                Assert.Equal("T0001", symbol.ApplicationItem.SPID);
+                Assert.Single(manager.CgfApplication.ActiveDocument.Childs.OfType<ISymbol>());
+            }
+            finally
+            {
+                manager.Close(true);
+            }
+        }
     }
 }

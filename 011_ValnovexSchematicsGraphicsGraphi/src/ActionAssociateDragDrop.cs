@@ -70,7 +70,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     // and it is handed both drop parameters before being added to the action's
                     // parameters.
                     MessageParam = (ActionParameterAssociateMessage)
-                                    ActionFactory.GetRegisteredActionParameter(ParameterNames.ActionParameterDDMoveMessage);
+                                    ActionFactory.GetRegisteredActionParameter(ParameterNames.AssociateMessage);
 
                     if (MessageParam != null)
                     {
