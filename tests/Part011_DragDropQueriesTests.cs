@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using SpelCgfInterfaces;
+using Valnovex.Schematics.Graphics.GraphicsCore;
 using Valnovex.Schematics.Graphics.IGraphicsCore;
 using Valnovex.BELTEVIK.StandIn;
 using Xunit;
@@ -98,6 +99,72 @@ namespace Spel.Tests
 
                 Assert.Equal("T0001", symbol.ApplicationItem.SPID);
                 Assert.Single(manager.CgfApplication.ActiveDocument.Childs.OfType<ISymbol>());
+            }
+            finally
+            {
+                manager.Close(true);
+            }
+        }
+    
+        /// <summary>Two symbols placed through the manager at (10, 20) and (40, 20), and a connector from the first to the second.</summary>
+        private static IGraphic[] SymbolsAndConnector(ICgfManager manager)
+        {
+            string symbolFile = Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer");
+            IGraphic first = manager.PlaceSymbol("SLD-003", symbolFile, 10, 20), second = manager.PlaceSymbol("SLD-003", symbolFile, 40, 20);
+            var definition = (ISymbolDefinition)manager.CgfApplication.NewChild(GraphicDocumentType.SymbolDefinition);
+            definition.Filename = symbolFile;
+            definition.Get();
+            var vertices = new[] { 10.0, 40.0 }.Select(x =>
+            {
+                var vertex = (IVertexPoint)Activator.CreateInstance(typeof(ConnectionInfo).Assembly.GetType("Valnovex.Schematics.Graphics.GraphicsCore.VertexPoint"), true);
+                vertex.X = x;
+                vertex.Y = 20;
+                return vertex;
+            }).ToList();
+            var connector = (IConnector)manager.CgfApplication.ActiveDocument.NewChild(Graphic2DType.Connector);
+            connector.Create();
+            connector.Place(definition, new ConnectionInfo(first, second, vertices));
+            return new IGraphic[] { first, second, connector };
+        }
+
+        /// <summary>What the drawing shows at a point: the symbol or the connector drawn there, nothing on an empty spot.</summary>
+        [Fact]
+        public void TheGraphicsAtAPointAreTheSymbolOrConnectorDrawnThere()
+        {
+            ICgfManager manager = Part093_CgfAdapterTests.OpenedDrawing();
+            try
+            {
+                IGraphic[] graphics = SymbolsAndConnector(manager);
+                IGraphicDocument drawing = manager.CgfApplication.ActiveDocument;
+
+                Assert.Equal(new[] { graphics[0] }, drawing.LocateAt(10, 22).Cast<IGraphic>());
+                Assert.Equal(new[] { graphics[1] }, drawing.LocateAt(40, 22).Cast<IGraphic>());
+                Assert.Null(drawing.LocateAt(25, 30));
+            }
+            finally
+            {
+                manager.Close(true);
+            }
+        }
+
+        private static double[] ClosestPoint(IGraphic graphic, double x, double y)
+        {
+            object[] arguments = { graphic, x, y, 0.0, 0.0 };
+            typeof(GraphicsServer).Assembly.GetType("Valnovex.Schematics.Graphics.GraphicsCore.GraphicServices").GetMethod("GetClosestPoint").Invoke(null, arguments);
+            return new[] { (double)arguments[3], (double)arguments[4] };
+        }
+
+        /// <summary>The point of a symbol closest to a given one, where labels and connectors attach: on its nearest geometry.</summary>
+        [Fact]
+        public void TheClosestPointOfAGraphicLiesOnItsNearestGeometry()
+        {
+            ICgfManager manager = Part093_CgfAdapterTests.OpenedDrawing();
+            try
+            {
+                IGraphic[] graphics = SymbolsAndConnector(manager);
+
+                Assert.Equal(new[] { 10.0, 22 }, ClosestPoint(graphics[0], 10, 25));
+                Assert.Equal(new[] { 41.0, 20 }, ClosestPoint(graphics[1], 41, 16));
             }
             finally
             {

@@ -80,7 +80,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     }
 
     /// <summary>A copy of a symbol's circle, typed as the circle, that the dynamics move and rotate.</summary>
-    public class EngineCircleGeometry2d : EngineObject, CircleGeometry2d
+    public partial class EngineCircleGeometry2d : EngineObject, CircleGeometry2d
     {
         public double X, Y;
 

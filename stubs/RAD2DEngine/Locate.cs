@@ -1,7 +1,7 @@
 /*
  * Stand-in for the native 2D drawing engine: locating a sheet's elements under a point (within a
  * radius) or by a fence, as the locate helpers (072, 115) ask, through a locate filter of object
- * types (none: every type); and the highlight lists that show what was found. A sheet's elements
+ * types (none: every type), a connector by its segments; and the highlight lists that show what was found. A sheet's elements
  * stand side by side (no groups), so each one found is a leaf of the locate tree, and its parent,
  * where a locate climbs to the top owner, is its sheet.
  */
@@ -79,6 +79,15 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             if (circle != null) return Math.Abs(Math.Sqrt(Math.Pow(circle.X - x, 2) + Math.Pow(circle.Y - y, 2)) - circle.Radius);
             EngineSymbol2d symbol = element as EngineSymbol2d;
             if (symbol != null) return symbol.Members.Select(member => Distance(member, x, y)).DefaultIfEmpty(double.MaxValue).Min();
+            EngineConnector connector = element as EngineConnector;
+            if (connector != null)
+            {
+                int count = 0;
+                object vertices = null, statuses = null;
+                connector.GetVertices(ref count, ref vertices, ref statuses);
+                double[] xy = (double[])vertices;
+                return Enumerable.Range(0, Math.Max(0, count - 1)).Select(i => Distance(new EngineLine2d { X1 = xy[2 * i], Y1 = xy[2 * i + 1], X2 = xy[2 * i + 2], Y2 = xy[2 * i + 3] }, x, y)).DefaultIfEmpty(double.MaxValue).Min();
+            }
             EngineTextBox text = (EngineTextBox)element;
             return Math.Sqrt(Math.Pow(text.X - x, 2) + Math.Pow(text.Y - y, 2));
         }

@@ -245,7 +245,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void AddSegmentedStyle(double x1, double y1, double x2, double y2, object oLinearStyleObj) { throw Unused(); }
         public void AddSegmentedStyleByParameter(double p1, double p2, LinearStyle oLinearStyleObj) { throw Unused(); }
         public bool get_IsAttributeSetPresent(string Name) { throw Unused(); }
-        public CircleGeometry2d GetGeometry() { throw Unused(); }
         public void GetKeyPoint(int index, ref double x, ref double y, ref double z, ref KeyPointType sKeyPointType, ref HandleType sHandleType) { throw Unused(); }
         public void GetMajorAxis(ref double x, ref double y) { throw Unused(); }
         public void GetSegmentedStyle(int index, ref double x1, ref double y1, ref double x2, ref double y2, ref LinearStyle oComLinearStyle) { throw Unused(); }
