@@ -16,11 +16,9 @@ namespace Valnovex.Schematics.Graphics.IGraphicsCore
         Symbol3D,
         Connector,
         Graphic2DType_3d,
-        PlainText,
         SymbolBase,
         Shape,
         Text,
-        TextBox,
         TextNode,
         GraphicalGroup,
         Page,
@@ -34,6 +32,8 @@ namespace Valnovex.Schematics.Graphics.IGraphicsCore
         graphic2dTypeSymbol = Symbol,
         graphic2dTypeConnector = Connector,
         source_group = Group,
-        RADGraphic2D = Page
+        RADGraphic2D = Page,
+        TextBox = SmartText,
+        PlainText = SmartText
     }
 }

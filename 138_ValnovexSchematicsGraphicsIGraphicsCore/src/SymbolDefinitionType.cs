@@ -10,13 +10,13 @@ namespace Valnovex.Schematics.Graphics.IGraphicsCore
         StartPointLess,
         Linear,
         NonSketching,
-        LabelDefinition,
         SymbolDefinition,
         Label,
         Symbol,
         CompoundSymbol,
         SimpleGraphic,
         BasicCompositeGraphic,
-        Connector
+        Connector,
+        LabelDefinition = Label
     }
 }

@@ -5,7 +5,7 @@
  * A symbol file is a structured-storage file (as the engine's are: its document properties carry
  * the symbol's behaviours) whose "Graphics" stream holds the symbol's elements one a line, as a
  * document file does (see EngineDocument.Load), about the symbol's origin at 0,0; a plain text file
- * of such lines is read the same way. The modify commands' mirror axes are line geometries
+ * of such lines is read the same way; an "attribute" line gives the text box above it an attribute. The modify commands' mirror axes are line geometries
  * that give their length, project a point and give their normal, a vector; the application keeps
  * the status bar's text and the disabled-element colour those commands set, and has no display
  * lists to draw.
@@ -138,6 +138,13 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
                 case "text":
                     member = new EngineTextBox { X = number(0), Y = number(1), Text = line.Split(new[] { ' ' }, 4).ElementAtOrDefault(3) ?? "" };
                     break;
+                case "attribute":
+                    // "attribute set name value": an attribute of the text box above, in its attribute set.
+                    words = line.Split(new[] { ' ' }, 4);
+                    AttributeSets sets = ((EngineTextBox)m_oMembers.Last()).AttributeSets;
+                    AttributeSet set = ((EngineTextBox)m_oMembers.Last()).get_IsAttributeSetPresent(words[1]) ? sets[words[1]] : sets.Add(words[1]);
+                    set.Add(words[2], AttributeTypeConstants.igAttrTypeString).Value = words[3];
+                    return;
                 default:
                     return;
             }
@@ -250,17 +257,26 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             foreach (EngineObject member in m_oMembers)
             {
                 copy.AddMember(member.ToString());
+                if (member is EngineTextBox)
+                {
+                    CopyAttributeSets(((EngineTextBox)member).AttributeSets, ((EngineTextBox)copy.m_oMembers.Last()).AttributeSets);
+                }
             }
-            foreach (AttributeSet set in m_oAttributeSets)
+            CopyAttributeSets(m_oAttributeSets, copy.m_oAttributeSets);
+            copy.Move(0, 0, XDistance, YDistance);
+            return copy;
+        }
+
+        private static void CopyAttributeSets(AttributeSets from, AttributeSets to)
+        {
+            foreach (AttributeSet set in from)
             {
-                AttributeSet twin = copy.m_oAttributeSets.Add(set.SetName);
+                AttributeSet twin = to.Add(set.SetName);
                 foreach (Attribute attribute in set)
                 {
                     twin.Add(attribute.Name, attribute.AttributeType).Value = attribute.Value;
                 }
             }
-            copy.Move(0, 0, XDistance, YDistance);
-            return copy;
         }
 
         public void Delete()

@@ -11,6 +11,11 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 {
     public partial class EngineTextBox
     {
+        private string m_sName;
+        public bool Visible { get; set; } = true;
+        /// <summary>The text box's name, unique in its document unless set: "Text" and its id.</summary>
+        public string Name { get { return m_sName ?? "Text" + Id; } set { m_sName = value; } }
+        public string get_Name(bool recurseFlag) { return Name; }
         public double Width { get; set; }
         public double Height { get; set; }
         public TextBoxLockConstants WidthLock { get; set; }

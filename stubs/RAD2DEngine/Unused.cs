@@ -296,7 +296,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public StyleUnitsConstants Units { get { throw Unused(); } set { throw Unused(); } }
         public TextVerticalAlignmentConstants VerticalAlignment { get { throw Unused(); } set { throw Unused(); } }
         public TextVerticalJustificationConstants VerticalJustification { get { throw Unused(); } set { throw Unused(); } }
-        public string get_Name(bool recurseFlag) { throw Unused(); }
         public void GetKeyPoint(int index, ref double x, ref double y, ref double z, ref KeyPointType kpType_com, ref HandleType handleType_com) { throw Unused(); }
         public void Range(ref double x1, ref double y1, ref double x2, ref double y2) { throw Unused(); }
         public void ScaleObject(double factor) { throw Unused(); }
