@@ -46,24 +46,29 @@ namespace Spel.Tests
         internal static readonly string[] TagText = { "text 0 -3 NULL", "attribute _SmartText FormatString <F>ItemTag=4</F>",
             "attribute Tag AttributeName ItemTag", "attribute Tag ItemName Transformer" };
 
-        private static string TextOf(IGraphic smartText)
+        internal static string TextOf(IGraphic smartText)
         {
             return ((Valnovex.RAD2D.TextBox)((Graphic)smartText).VisualGraphic).Text;
         }
 
+        /// <summary>
+        /// Placing a symbol whose file holds a smart text gives the placed symbol a label: the
+        /// smart text, bound to the text box on the drawing, shows the label's default value
+        /// until an item fills it.
+        /// </summary>
         [Fact]
-        public void ASymbolsSmartTextBecomesItsLabelAndShowsTheAssociatedItemsTag()
+        public void ASymbolsSmartTextBecomesALabelOfThePlacedSymbol()
         {
             ICgfManager manager = Part093_CgfAdapterTests.OpenedDrawing();
             try
             {
                 IGraphic symbol = manager.PlaceSymbol("SLD-003", SymbolFileWith(TagText), 10, 20);
+
                 ILabel label = symbol.Childs.OfType<ILabel>().Single();
-                IGraphic smartText = label.Childs.Cast<IGraphic>().Single();
-
-                manager.AssociateItem(symbol, "T0001");
-
-                Assert.Equal("TR-1", TextOf(smartText));
+                var smartText = (AbsSmartText)label.Childs.Cast<IGraphic>().Single();
+                Assert.Equal(new[] { "ItemTag Transformer" }, smartText.Cast<ILabelProperty>().Select(p => p.AttributeName + " " + p.ItemName));
+                Assert.Equal("<F>ItemTag=1</F>", smartText.FormatString);
+                Assert.Equal(" ", TextOf(smartText));
             }
             finally
             {

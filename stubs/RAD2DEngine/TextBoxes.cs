@@ -3,7 +3,7 @@
  * text (Elements.cs): its size and how it holds it, its border and shadow; and its editor, the
  * object through which the engine edits the box's characters: the characters selected (from 1,
  * end included; a start before the first character selects from the first), or all of them when
- * none are.
+ * none are; one underline for the whole text.
  */
 using System;
 
@@ -27,6 +27,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public Document Document { get { return Doc; } }
         /// <summary>The first and last character selected for the next edit, or null.</summary>
         internal int[] Selection { get; set; }
+        internal bool Underlined { get; set; }
     }
 
     /// <summary>A text box's editor: its characters are the box's text.</summary>
@@ -52,6 +53,9 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
                 m_oTextBox.Selection = null;
             }
         }
+
+        /// <summary>Whether the characters are underlined: the stand-in keeps one underline for the whole box.</summary>
+        public bool UnderLine { get { return m_oTextBox.Underlined; } set { m_oTextBox.Underlined = value; } }
 
         public void SetSelect(int start, int end, TextSelectConstants tsc)
         {
@@ -98,7 +102,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool SubScript { get { throw Unused(); } set { throw Unused(); } }
         public bool SuperScript { get { throw Unused(); } set { throw Unused(); } }
         public double TextSize { get { throw Unused(); } set { throw Unused(); } }
-        public bool UnderLine { get { throw Unused(); } set { throw Unused(); } }
         public double VerticalPosition { get { throw Unused(); } set { throw Unused(); } }
     }
 }
