@@ -75,5 +75,67 @@ namespace Spel.Tests
                 manager.Close(true);
             }
         }
+
+        /// <summary>Only the file's smart texts make the label: a plain text box of the symbol file is dropped from the drawing.</summary>
+        [Fact]
+        public void APlainTextOfTheSymbolFileIsNoPartOfTheLabel()
+        {
+            ICgfManager manager = Part093_CgfAdapterTests.OpenedDrawing();
+            try
+            {
+                IGraphic symbol = manager.PlaceSymbol("SLD-003", SymbolFileWith(TagText.Concat(new[] { "text 0 3 Transformer" }).ToArray()), 10, 20);
+
+                Assert.Single(symbol.Childs.OfType<ILabel>().Single().Childs.Cast<IGraphic>());
+                Assert.DoesNotContain(Sheet(manager).TextBoxes.Cast<Valnovex.RAD2D.Interop.RAD2D.TextBox>(), t => t.Text == "Transformer");
+            }
+            finally
+            {
+                manager.Close(true);
+            }
+        }
+
+        private static Valnovex.RAD2D.Interop.RAD2D.Sheet Sheet(ICgfManager manager)
+        {
+            var document = (Valnovex.RAD2D.Document)((GraphicDocument)manager.CgfApplication.ActiveDocument).VisualGraphic;
+            return (Valnovex.RAD2D.Interop.RAD2D.Sheet)Valnovex.RAD2D.InteropUtils.NetWrapperToCOM(document.ActiveSheet);
+        }
+
+        /// <summary>
+        /// A connector placed between two symbols takes the smart texts of its symbol file as its
+        /// label, placed at its first vertex (the graphics core extracts them from the file).
+        /// </summary>
+        [Fact]
+        public void AConnectorsSmartTextBecomesItsLabel()
+        {
+            ICgfManager manager = Part093_CgfAdapterTests.OpenedDrawing();
+            string symbolFile = Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer");
+            IGraphic first = manager.PlaceSymbol("SLD-003", symbolFile, 10, 20), second = manager.PlaceSymbol("SLD-003", symbolFile, 40, 20);
+            try
+            {
+                var definition = (ISymbolDefinition)manager.CgfApplication.NewChild(GraphicDocumentType.SymbolDefinition);
+                definition.Filename = SymbolFileWith(TagText);
+                definition.Get();
+                var vertices = new[] { 10.0, 40.0 }.Select(x =>
+                {
+                    var vertex = (IVertexPoint)Activator.CreateInstance(typeof(ConnectionInfo).Assembly.GetType("Valnovex.Schematics.Graphics.GraphicsCore.VertexPoint"), true);
+                    vertex.X = x;
+                    vertex.Y = 20;
+                    return vertex;
+                }).ToList();
+                var connector = (IConnector)manager.CgfApplication.ActiveDocument.NewChild(Graphic2DType.Connector);
+                connector.Create();
+                connector.Place(definition, new ConnectionInfo(first, second, vertices));
+
+                var smartText = (AbsSmartText)connector.Childs.OfType<ILabel>().Single().Childs.Cast<IGraphic>().Single();
+                Assert.Equal("<F>ItemTag=1</F>", smartText.FormatString);
+                double x, y, z;
+                ((Valnovex.RAD2D.TextBox)((Graphic)smartText).VisualGraphic).GetOrigin(out x, out y, out z);
+                Assert.Equal(new[] { 10.0, 17 }, new[] { x, y });
+            }
+            finally
+            {
+                manager.Close(true);
+            }
+        }
     }
 }
