@@ -80,7 +80,7 @@ namespace Spel.Tests
         /// as on "PlantReconnected", which reaches the manager through the first test's application manager).
         /// </summary>
         /// <summary>The manager with drawing D0003 created from the single-sheet template, closed and opened again.</summary>
-        private static ICgfManager OpenedDrawing()
+        internal static ICgfManager OpenedDrawing()
         {
             ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
             TemplateFolder(manager);

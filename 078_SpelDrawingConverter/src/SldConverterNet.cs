@@ -143,6 +143,7 @@ namespace SpelDrawingConverter
                 // ConvertDrawing then rebinds it to each sheet in turn.
                 _sourceSheet = doc.ActiveSheet;
                 document = CreateDocument();
+                CgfManager.Create(document.wrappedISPItem);
                 OpenDrawing(document.ID);
                 ConvertDrawing();
                 SaveDrawing();

@@ -1,7 +1,7 @@
 /*
- * Stand-in for the native 2D drawing engine: the attribute sets that a text box carries, each a
- * named set of named attributes with a value, in the order they were added; items count from 1
- * or go by name.
+ * Stand-in for the native 2D drawing engine: the attribute sets that a document, a text box or a
+ * line carries, each a named set of named attributes with a value, in the order they were added;
+ * items count from 1 or go by name.
  */
 using System;
 using System.Collections;
@@ -20,6 +20,21 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         {
             return m_oAttributeSets != null && m_oAttributeSets.Contains(sAttributeSetName);
         }
+    }
+
+    public partial class EngineDocument
+    {
+        private EngineAttributeSets m_oAttributeSets;
+
+        public AttributeSets AttributeSets { get { return m_oAttributeSets ?? (m_oAttributeSets = new EngineAttributeSets()); } }
+    }
+
+    public partial class EngineLine2d
+    {
+        private readonly EngineAttributeSets m_oAttributeSets = new EngineAttributeSets();
+
+        public AttributeSets AttributeSets { get { return m_oAttributeSets; } }
+        public bool get_IsAttributeSetPresent(string sAttributeSetName) { return m_oAttributeSets.Contains(sAttributeSetName); }
     }
 
     public class EngineAttributeSets : EngineObject, AttributeSets

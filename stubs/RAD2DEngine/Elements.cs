@@ -1,7 +1,7 @@
 /*
  * Stand-in for the native 2D drawing engine: the 2D elements of a sheet (lines, circles, text
- * boxes), the collections that place them, and a document's select set. An element writes itself
- * as one line of the document's file (see EngineDocument.Load).
+ * boxes, points), the collections that place them, and a document's select set. An element writes
+ * itself as one line of the document's file (see EngineDocument.Load).
  */
 using System;
 using System.Collections;
@@ -56,10 +56,14 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         internal double X2 { get; set; }
         internal double Y2 { get; set; }
 
+        private string m_sName;
+
+        public string Name { get { return m_sName ?? "Line" + Id; } set { m_sName = value; } }
         public ObjectType Type { get { return ObjectType.igLine2d; } }
         public string Layer { get; set; } = "Default";
+        public Document Document { get { return Doc; } }
         public double Length { get { return Math.Sqrt((X2 - X1) * (X2 - X1) + (Y2 - Y1) * (Y2 - Y1)); } set { throw Unused(); } }
-        public string get_Key(bool arg0) { return RoadMap; }
+        public string get_Key(bool arg0) { return arg0 ? RoadMap : Id.ToString(CultureInfo.InvariantCulture); }
         public void GetStartPoint(ref double x, ref double y) { x = X1; y = Y1; }
         public void GetEndPoint(ref double x, ref double y) { x = X2; y = Y2; }
         public void SetStartPoint(double x, double y) { X1 = x; Y1 = y; }
@@ -131,6 +135,47 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public override string ToString()
         {
             return string.Format(CultureInfo.InvariantCulture, "text {0} {1} {2}", X, Y, Text);
+        }
+    }
+
+    public partial class EngineSheet
+    {
+        public Points2d Points2d { get { return new EnginePoints2d(this); } }
+    }
+
+    public partial class EnginePoints2d : EngineElements<EnginePoint2d>, Points2d
+    {
+        internal EnginePoints2d(EngineSheet sheet) : base(sheet) { }
+
+        public Sheet Parent { get { return OnSheet; } }
+        public Point2d this[object index] { get { return Item(index); } }
+
+        public Point2d Add(double x, double y)
+        {
+            return OnSheet.Place(new EnginePoint2d { x = x, y = y });
+        }
+    }
+
+    public partial class EnginePoint2d : EngineObject, Point2d
+    {
+        private readonly EngineAttributeSets m_oAttributeSets = new EngineAttributeSets();
+        private string m_sName;
+
+        public string Name { get { return m_sName ?? "Point" + Id; } set { m_sName = value; } }
+        public double x { get; set; }
+        public double y { get; set; }
+        public ObjectType Type { get { return ObjectType.igPoint2d; } }
+        public string Layer { get; set; } = "Default";
+        public Document Document { get { return Doc; } }
+        public AttributeSets AttributeSets { get { return m_oAttributeSets; } }
+        public bool get_IsAttributeSetPresent(string name) { return m_oAttributeSets.Contains(name); }
+        public string get_Key(bool arg1) { return arg1 ? RoadMap : Id.ToString(CultureInfo.InvariantCulture); }
+        public void GetPoint(ref double x, ref double y) { x = this.x; y = this.y; }
+        public void SetPoint(double x, double y) { this.x = x; this.y = y; }
+
+        public override string ToString()
+        {
+            return string.Format(CultureInfo.InvariantCulture, "point {0} {1}", x, y);
         }
     }
 

@@ -331,6 +331,9 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
                     case "circle":
                         sheet.Circles2d.AddByCenterRadius(number(0), number(1), number(2));
                         break;
+                    case "point":
+                        sheet.Points2d.Add(number(0), number(1));
+                        break;
                     case "text":
                         sheet.TextBoxes.Add(number(0), number(1), null).Text = rest.Split(new[] { ' ' }, 3)[2];
                         break;
@@ -377,6 +380,12 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             Items.Add(sheet);
             Active = sheet;
             return sheet;
+        }
+
+        /// <summary>Gives the sheet of the old name the new one.</summary>
+        public void Rename(string oldName, string newName)
+        {
+            ((EngineSheet)this[oldName]).Name = newName;
         }
     }
 

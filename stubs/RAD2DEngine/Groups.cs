@@ -74,7 +74,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool Visible { get; set; } = true;
         public string Name { get { return m_sName ?? "Group" + Id; } set { m_sName = value; } }
         public string get_Name(bool RecurseFlag) { return Name; }
-        public string get_Key(bool arg0) { return RoadMap; }
+        public string get_Key(bool arg0) { return arg0 ? RoadMap : Id.ToString(CultureInfo.InvariantCulture); }
         public int Count { get { return Members.Count; } }
         public object get_Item(int index) { return Members[index - 1]; }
         public AttributeSets AttributeSets { get { return m_oAttributeSets; } }

@@ -103,7 +103,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public PrecisionConstants AreaFractionalPrecision { get { throw Unused(); } set { throw Unused(); } }
         public ReadoutUnitConstants AreaUnit { get { throw Unused(); } set { throw Unused(); } }
         public ReadoutUnitModeConstants AreaUnitMode { get { throw Unused(); } set { throw Unused(); } }
-        public AttributeSets AttributeSets { get { throw Unused(); } }
         public string Author { get { throw Unused(); } set { throw Unused(); } }
         public string BrowserHome { get { throw Unused(); } set { throw Unused(); } }
         public BsplineExtensionModeConstants BsplineExtensionMode { get { throw Unused(); } set { throw Unused(); } }
@@ -154,7 +153,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
     public partial class EngineSheets
     {
-        public void Rename(string oldName, string newName) { throw Unused(); }
     }
 
     public partial class EngineSheet
@@ -176,7 +174,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public LayerGroups LayerGroups { get { throw Unused(); } }
         public Leaders Leaders { get { throw Unused(); } }
         public LineStrings2d LineStrings2d { get { throw Unused(); } }
-        public Points2d Points2d { get { throw Unused(); } }
         public Rectangles2d Rectangles2d { get { throw Unused(); } }
         public Relations2d Relations2d { get { throw Unused(); } }
         public SimpleDependencyObjects SimpleDependencyObjects { get { throw Unused(); } }
@@ -201,7 +198,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     public partial class EngineLine2d
     {
         public double Angle { get { throw Unused(); } set { throw Unused(); } }
-        public AttributeSets AttributeSets { get { throw Unused(); } }
         public ChamferGeometry2d Chamfer { get { throw Unused(); } }
         public bool IsChamfer { get { throw Unused(); } }
         public LinearStyle LinearStyle { get { throw Unused(); } set { throw Unused(); } }
@@ -211,7 +207,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void AddSegmentedStyleByParameter(double p1, double p2, LinearStyle oLinearStyle) { throw Unused(); }
         public void CornerTrim(double xKeep, double yKeep, object oComTargetObj, double xTargetKeep, double yTargetKeep) { throw Unused(); }
         public void Extend(double x, double y, object oComTargetObj) { throw Unused(); }
-        public bool get_IsAttributeSetPresent(string sAttributeSetName) { throw Unused(); }
         public void GetKeyPoint(int index, ref double x, ref double y, ref double z, ref KeyPointType oKeyPointType, ref HandleType oHandleType) { throw Unused(); }
         public void GetSegmentedStyle(int index, ref double x1, ref double y1, ref double x2, ref double y2, ref LinearStyle oLinearStyle) { throw Unused(); }
         public void GetSegmentedStyleByParameter(int index, ref double p1, ref double p2, ref LinearStyle oLinearStyle) { throw Unused(); }
@@ -225,6 +220,22 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void SetKeyPointHandler(object oHandler) { throw Unused(); }
         public void SetSegmentedStyle(int index, object oLinearStyle) { throw Unused(); }
         public void Trim(double x, double y, object oComCutObj1, object oComCutObj2) { throw Unused(); }
+    }
+
+    public partial class EnginePoint2d
+    {
+        public PointGeometry2d GetGeometry() { throw Unused(); }
+        public void GetKeyPoint(int index, ref double x, ref double y, ref double z, ref KeyPointType comKeyPointType, ref HandleType comHandleType) { throw Unused(); }
+        public void GetSegmentedStyle(int iIndex, ref double wt, ref double wl, ref double wi, ref double wr, ref LinearStyle oComLinearStyle) { throw Unused(); }
+        public LinearStyle LinearStyle { get { throw Unused(); } }
+        public void Range(ref double xMinimum, ref double yMinimum, ref double xMaximum, ref double yMaximum) { throw Unused(); }
+        public Relationships2d Relationships { get { throw Unused(); } }
+        public void SetGeometry(PointGeometry2d arg1) { throw Unused(); }
+    }
+
+    public partial class EnginePoints2d
+    {
+        public Point2d AddByGeometry(PointGeometry2d internalRadEllipse2dGeometry) { throw Unused(); }
     }
 
     public partial class EngineCircles2d

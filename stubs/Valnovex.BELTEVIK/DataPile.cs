@@ -203,12 +203,13 @@ namespace Valnovex.BELTEVIK.StandIn
         }
 
         /// <summary>
-        /// Makes a new item of the type named, with a new SP_ID and the values of iISPItem's
-        /// attributes of the same names when one is given; bPersist writes it at once.
+        /// Makes a new item of the type named (a table or view of the plant with an SP_ID), with a new
+        /// SP_ID and the values of iISPItem's attributes of the same names when one is given;
+        /// bPersist writes it at once.
         /// </summary>
         public int ItemFactory(ref bool bPersist, ref string iItemType, ref ISPItem oISPItem, ref ISPItem iISPItem, ref ISPAttributes iISPAttributes)
         {
-            if (!Plant.ItemTypeNames().Contains(iItemType))
+            if (!Plant.Columns(iItemType).Contains(Plant.IdColumn))
                 return Fail("Item type " + iItemType + " is not in the plant.");
             var item = new PlantItem(new PlantItemType(iItemType), Guid.NewGuid().ToString("N").ToUpperInvariant(), null) { ISPDataPile = this };
             if (iISPItem != null)

@@ -44,9 +44,11 @@ INSERT INTO Document (SP_ID, ItemTag, Name, Template, ItemTypeName, DocumentSubT
 -- D0004 is a control block diagram (DocumentType 1011): TR-3 and TR-4 are on it.
 INSERT INTO Document (SP_ID, ItemTag, Name, DocumentType) VALUES ('D0004', 'CBD-001', 'Transformer controls', '1011');
 CREATE VIEW SLDDrawing AS SELECT * FROM Document WHERE ItemTypeName = 'SLDDrawing';
-CREATE TRIGGER SLDDrawingUpdate INSTEAD OF UPDATE ON SLDDrawing BEGIN UPDATE Document SET SP_DirtyCount = NEW.SP_DirtyCount, SP_LockedBy = NEW.SP_LockedBy,
+CREATE TRIGGER SLDDrawingUpdate INSTEAD OF UPDATE ON SLDDrawing BEGIN UPDATE Document SET ItemTag = NEW.ItemTag, SP_DirtyCount = NEW.SP_DirtyCount, SP_LockedBy = NEW.SP_LockedBy,
   SP_FormatVersion = NEW.SP_FormatVersion, SP_SelectListVersion = NEW.SP_SelectListVersion, SP_IsTemplateDirty = NEW.SP_IsTemplateDirty,
   SP_DocStorage = NEW.SP_DocStorage WHERE SP_ID = OLD.SP_ID; END;
+CREATE TRIGGER SLDDrawingInsert INSTEAD OF INSERT ON SLDDrawing BEGIN INSERT INTO Document (SP_ID, ItemTag, Name, Template, ItemTypeName, DocumentSubType)
+  VALUES (NEW.SP_ID, NEW.ItemTag, NEW.Name, NEW.Template, 'SLDDrawing', NEW.DocumentSubType); END;
 -- Documents' files as BLOBs, keyed by document (no SP_ID column: not an item type).
 CREATE TABLE DocumentFile (DocumentID TEXT PRIMARY KEY, FileData BLOB);
 INSERT INTO DocumentFile (DocumentID) VALUES ('D0001');
