@@ -80,7 +80,7 @@ namespace Spel.Tests
         /// as on "PlantReconnected", which reaches the manager through the first test's application manager).
         /// </summary>
         /// <summary>The manager with drawing D0003 created from the single-sheet template, closed and opened again.</summary>
-        private static ICgfManager OpenedDrawing()
+        internal static ICgfManager OpenedDrawing()
         {
             ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
             TemplateFolder(manager);
@@ -91,13 +91,13 @@ namespace Spel.Tests
         }
 
         /// <summary>Hands a notification to the manager's handler as the observer subject or the application manager would.</summary>
-        private static void Notify(ICgfManager manager, string handler, object argument)
+        internal static void Notify(ICgfManager manager, string handler, object argument)
         {
             typeof(CgfManager).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(manager, argument is Valnovex.Spel.ComponentModel.MessageEventArgs ? new[] { null, argument } : new[] { argument });
         }
 
-        private static string TemplateFolder(ICgfManager manager, string taggedText = "")
+        internal static string TemplateFolder(ICgfManager manager, string taggedText = "")
         {
             SynchronizationContext.SetSynchronizationContext(null);
             string templates = Path.Combine(Path.GetTempPath(), "templates");
@@ -107,7 +107,7 @@ namespace Spel.Tests
             return templates;
         }
 
-        private static object Scalar(string sql)
+        internal static object Scalar(string sql)
         {
             using (var command = new Mono.Data.Sqlite.SqliteCommand(sql, Plant.Connection))
                 return command.ExecuteScalar();

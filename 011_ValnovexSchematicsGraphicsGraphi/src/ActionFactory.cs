@@ -541,11 +541,13 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionPrintSelected();
                         break;
                     }
+                case ActionNames.Associate:
                 case ActionNames.AssociateSelectedGraphic:
                     {
                         act = new ActionAssociateSelectedGraphic();
                         break;
                     }
+                case ActionNames.Dissociate:
                 case ActionNames.DissociateSelected:
                     {
                         act = new ActionDissociateSelected();
@@ -678,6 +680,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterSelectedGraphics();
                         break;
                     }
+                case ParameterNames.SelectedAssociatedGraphics:
                 case ParameterNames.SelectedAssocGraphics:
                     {
                         act = new ActionParameterSelectedAssociatedGraphics();
@@ -729,6 +732,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterPrintUI();
                         break;
                     }
+                case ParameterNames.ActionParameterUngroupConfirmation:
                 case ParameterNames.UngroupConfirmation:
                     {
                         act = new ActionParameterUngroupConfirmation();
@@ -794,6 +798,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterNonAssociatedStyle();
                         break;
                     }
+                case ParameterNames.ActionParameterUngroupValidation:
                 case ParameterNames.UngroupValidation:
                     {
                         act = new ActionParameterUngroupValidation();

@@ -85,7 +85,6 @@ namespace Valnovex.Schematics.Graphics.IGraphicsCore
         DDApplicationItem,
         ActionParameterNonAssociatedStyle,
         ActionParameterSelectedGraphics,
-        AssociatedApplicationItem,
         ActionParameterPlacePlantItemMessage,
         ActionParameterFileExtension,
         ActionParameterMoveGraphicDisplay,
@@ -94,6 +93,7 @@ namespace Valnovex.Schematics.Graphics.IGraphicsCore
         ActionParameterApplyStyle,
         ActionParameterHoveredGraphic,
         ActionParameterSelectedDocuments,
-        ApplicationItemID
+        ApplicationItemID,
+        AssociatedApplicationItem = ApplicationItem
     }
 }

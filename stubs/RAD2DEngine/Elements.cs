@@ -169,6 +169,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         /// <summary>Removes an element, or the one at an index counted from 1.</summary>
         public void Remove(object index)
         {
+            RaiseDeselected(new[] { index is int ? this[index] : index });
             if (index is int)
             {
                 m_oItems.RemoveAt((int)index - 1);
@@ -181,6 +182,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
         public void RemoveAll()
         {
+            RaiseDeselected(m_oItems);
             m_oItems.Clear();
         }
     }

@@ -102,9 +102,10 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             }
         }
 
-        /// <summary>Drops the group; its members stay on the sheet.</summary>
+        /// <summary>Drops the group, out of the selection too; its members stay on the sheet.</summary>
         public void Ungroup()
         {
+            Doc.SelectSet.Remove(this);
             OnSheet.Elements.Remove(this);
         }
 

@@ -1,10 +1,12 @@
 /*
  * Stand-in for the native 2D drawing engine: the objects that a selection hands to the
  * application's event sinks (BeforeDrawingObjectsSelected), counted from 1, by which the
- * graphics core learns what is selected.
+ * graphics core learns what is selected, and those that leave the selection
+ * (BeforeDrawingObjectsDeselected), by which it learns what is no longer selected.
  */
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 {
@@ -14,6 +16,15 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         internal void RaiseSelected(params object[] objects)
         {
             App.Events.Raise(sink => sink.BeforeDrawingObjectsSelected(new EngineObjectCollection(Doc, objects)));
+        }
+
+        /// <summary>Tells the application's event sinks, before they leave the selection, that the selected ones of the objects are being deselected, one at a time as they were selected.</summary>
+        internal void RaiseDeselected(IEnumerable<object> objects)
+        {
+            foreach (object element in objects.Where(m_oItems.Contains).ToList())
+            {
+                App.Events.Raise(sink => sink.BeforeDrawingObjectsDeselected(new EngineObjectCollection(Doc, new[] { element })));
+            }
         }
     }
 

@@ -146,6 +146,9 @@ INSERT INTO Cell (SP_ID, ItemTag, SP_BusID, CellFunction) VALUES ('CL001', 'MCC-
 CREATE TABLE Symbol (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAULT 'Symbol', SP_DocumentID TEXT, SP_PlantItemID TEXT, SP_SheetIndex TEXT, SP_GraphicID TEXT,
   SP_DirtyCount INT DEFAULT 0, SP_SymbolName TEXT, SP_RepresentedItemType TEXT, SP_ParentID TEXT, SP_FileLastModifiedTime TEXT, SP_IsMirrorable INT,
   SP_IsRotatable INT, SP_RepresentationClass INT DEFAULT 329);
+-- Groups of graphics on drawings, kept as the symbols are.
+CREATE TABLE "Group" (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAULT 'Group', SP_DocumentID TEXT, SP_PlantItemID TEXT, SP_SheetIndex TEXT, SP_GraphicID TEXT,
+  SP_DirtyCount INT DEFAULT 0, SP_RepresentedItemType TEXT, SP_ParentID TEXT, SP_RepresentationClass INT);
 CREATE TABLE ItemTypeSymbol (ItemTypeName TEXT, DocumentType TEXT, SymbolPath TEXT, Style TEXT, Color INTEGER, Width REAL, LinearPattern TEXT);
 INSERT INTO ItemTypeSymbol VALUES ('Motor', 'ispCmptDocument_SLD', 'Symbols\Motor.sym', 'Normal', 255, 0.35, 'Solid');
 -- Relationship definitions (the data pile's Relationships): a Ref item type and the item type
