@@ -91,13 +91,14 @@ namespace Spel.Tests
         {
             string symbolFile = Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer");
             Source(symbolFile);
-            string caption = null;
+            string message = null, caption = null;
             using (var user = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 user.Tick += (s, e) =>
                 {
                     foreach (Form box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
                     {
+                        message = (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box);
                         caption = box.Text;
                         box.Close();
                     }
@@ -108,8 +109,8 @@ namespace Spel.Tests
                     command.Command_Initialize(null);
             }
 
-            // The message under its caption (resource 103; the resource file isn't here, so its number).
-            Assert.Equal("103", caption);
+            // The success message (resource 102) under its caption (103); the resource file isn't here, so their numbers.
+            Assert.Equal(new[] { "102", "103" }, new[] { message, caption });
             string[] lines = Converted();
             Assert.Equal("sheet Sheet1", lines[0]);
             Assert.Matches("^symbol 10 20 0 1 Symbol[0-9]+ " + symbolFile.Replace(".", "\\.") + "$", lines[1]);
