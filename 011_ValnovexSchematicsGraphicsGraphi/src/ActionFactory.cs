@@ -541,11 +541,13 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionPrintSelected();
                         break;
                     }
+                case ActionNames.Associate:
                 case ActionNames.AssociateSelectedGraphic:
                     {
                         act = new ActionAssociateSelectedGraphic();
                         break;
                     }
+                case ActionNames.Dissociate:
                 case ActionNames.DissociateSelected:
                     {
                         act = new ActionDissociateSelected();
@@ -679,6 +681,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterSelectedGraphics();
                         break;
                     }
+                case ParameterNames.SelectedAssociatedGraphics:
                 case ParameterNames.SelectedAssocGraphics:
                     {
                         act = new ActionParameterSelectedAssociatedGraphics();
@@ -730,6 +733,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterPrintUI();
                         break;
                     }
+                case ParameterNames.ActionParameterUngroupConfirmation:
                 case ParameterNames.UngroupConfirmation:
                     {
                         act = new ActionParameterUngroupConfirmation();
@@ -796,6 +800,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterNonAssociatedStyle();
                         break;
                     }
+                case ParameterNames.ActionParameterUngroupValidation:
                 case ParameterNames.UngroupValidation:
                     {
                         act = new ActionParameterUngroupValidation();
