@@ -139,6 +139,7 @@ namespace Spel.Tests
 
                 Assert.Equal(new[] { graphics[0] }, drawing.LocateAt(10, 22).Cast<IGraphic>());
                 Assert.Equal(new[] { graphics[1] }, drawing.LocateAt(40, 22).Cast<IGraphic>());
+                Assert.Equal(new[] { graphics[2] }, drawing.LocateAt(25, 20).Cast<IGraphic>());
                 Assert.Null(drawing.LocateAt(25, 30));
             }
             finally

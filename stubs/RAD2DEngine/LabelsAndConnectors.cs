@@ -132,6 +132,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         private readonly double[][] m_dEndPositions = { new double[3], new double[3] };
 
         public ObjectType Type { get { return (ObjectType)ConnectorClassConstants.igConnector2d; } }
+        /// <summary>Its name in the document, by which the graphics core knows it.</summary>
+        public string Name { get { return "Connector" + Id; } }
         public string Layer { get; set; } = "Default";
         public object Parent { get { return OnSheet; } }
         public string get_Key(bool arg0) { return RoadMap; }
