@@ -29,6 +29,8 @@ namespace Spel.Tests
         public void Dispose()
         {
             m_oManager.Close(true);
+            // The graphics core's clipboard lives as long as the process: what was cut here isn't pasted elsewhere.
+            m_oManager.CgfApplication.Clipboard.Clear();
             Factory.Terminate();
         }
 
@@ -47,12 +49,21 @@ namespace Spel.Tests
             return (long)Part093_CgfAdapterTests.Scalar("SELECT COUNT(*) FROM Symbol WHERE SP_DocumentID = 'D0003' AND SP_PlantItemID = '" + plantItemId + "'");
         }
 
+        /// <summary>The command run as the host runs it.</summary>
+        private static Action Command(BaseCommand command)
+        {
+            return () =>
+            {
+                using (command)
+                    command.Command_Initialize(null);
+            };
+        }
+
         /// <summary>
-        /// Runs the command as the host does; each dialog it opens is answered with the button given
-        /// (a finder's first row picked first), or closed when there is no such button. Gives each
-        /// dialog's title, with a finder's rows.
+        /// Runs; each dialog opened is answered with the button given (a finder's first row picked
+        /// first), or closed when there is no such button. Gives each dialog's title, with a finder's rows.
         /// </summary>
-        private static List<string> Run(BaseCommand command, string button)
+        private static List<string> Run(Action run, string button)
         {
             var shown = new List<string>();
             var timer = new Timer { Interval = 200 };
@@ -74,8 +85,7 @@ namespace Spel.Tests
             timer.Start();
             try
             {
-                using (command)
-                    command.Command_Initialize(null);
+                run();
             }
             finally
             {
@@ -92,7 +102,7 @@ namespace Spel.Tests
             second.Select();
             m_oManager.GroupSelectedItems();
 
-            Assert.Empty(Run(new CompositeDocumentCommands.UngroupCommand(), null));
+            Assert.Empty(Run(Command(new CompositeDocumentCommands.UngroupCommand()), null));
 
             Assert.Equal(new IGraphic[] { first, second }, m_oManager.CgfApplication.ActiveDocument.Childs.Cast<IGraphic>());
             Assert.Equal(0, Selection.GraphicsCount);
@@ -106,10 +116,24 @@ namespace Spel.Tests
             m_oManager.Save();
             symbol.Select();
 
-            Assert.Single(Run(new CompositeDocumentCommands.DissociateCommand(), "Yes"));
+            Assert.Single(Run(Command(new CompositeDocumentCommands.DissociateCommand()), "Yes"));
 
             Assert.False(symbol.IsAssociated);
             Assert.Equal(0, SymbolRowsOf("T0001"));
+        }
+
+        [Fact]
+        public void DissociateWithInternalsLeavesTheSelectedGroupsSymbolWithoutItsPlantItem()
+        {
+            IGraphic2D associated = Placed(10), other = Placed(40);
+            m_oManager.AssociateItem(associated, "T0001");
+            associated.Select();
+            other.Select();
+            m_oManager.GroupSelectedItems();
+
+            Assert.Single(Run(Command(new CompositeDocumentCommands.DissociateWithInternals()), "Yes"));
+
+            Assert.False(associated.IsAssociated);
         }
 
         [Fact]
@@ -120,7 +144,7 @@ namespace Spel.Tests
             m_oManager.Save();
             symbol.Select();
 
-            Run(new CompositeDocumentCommands.DissociateCommand(), "No");
+            Run(Command(new CompositeDocumentCommands.DissociateCommand()), "No");
 
             Assert.Equal("T0001", symbol.ApplicationItem.SPID);
             Assert.Equal(1, SymbolRowsOf("T0001"));
@@ -138,7 +162,7 @@ namespace Spel.Tests
             Selection.Clear();
             second.Select();
 
-            Assert.Equal(new[] { "Find: TR-1 TR-2 TR-3 TR-4" }, Run(new CompositeDocumentCommands.AssociateByFindCommand(), "OK"));
+            Assert.Equal(new[] { "Find: TR-1 TR-2 TR-3 TR-4" }, Run(Command(new CompositeDocumentCommands.AssociateByFindCommand()), "OK"));
 
             Assert.Equal("T0001", second.ApplicationItem.SPID);
             Assert.False(first.IsAssociated);
@@ -151,22 +175,29 @@ namespace Spel.Tests
             IGraphic2D symbol = Placed(10);
             symbol.Select();
 
-            Assert.Single(Run(new CompositeDocumentCommands.AssociateByFindCommand(), null));
+            Assert.Single(Run(Command(new CompositeDocumentCommands.AssociateByFindCommand()), null));
 
             Assert.False(symbol.IsAssociated);
         }
 
-        /// <summary>What a cut takes off comes back selected on paste, so the next cut takes it off again.</summary>
+        /// <summary>
+        /// A pasted copy is selected in place of the copied symbol, so a delete removes it and leaves the
+        /// copied one, which a delete removes once it is selected again.
+        /// </summary>
         [Fact]
-        public void PasteAfterCutSelectsThePastedSymbolForTheNextCut()
+        public void DeleteAfterCopyAndPasteRemovesThePastedSymbolThenTheCopiedOne()
         {
-            Placed(10).Select();
+            IGraphic2D copied = Placed(10);
+            copied.Select();
             Valnovex.RAD2D.Symbols2d symbols = Rad2dEngineApi.Started.RADApplication.ActiveDocument.ActiveSheet.Symbols;
+            Action delete = () => m_oManager.CgfApplication.ActionManager.StartAction(ActionNames.Delete);
 
-            Run(new CompositeDocumentCommands.Cut(), null);
-            Run(new CompositeDocumentCommands.Paste(), null);
-            Assert.Equal(1, symbols.Count);
-            Run(new CompositeDocumentCommands.Cut(), null);
+            Run(Command(new CompositeDocumentCommands.Copy()), null);
+            Run(Command(new CompositeDocumentCommands.Paste()), null);
+            Run(delete, "Yes");
+            Assert.Equal(new IGraphic[] { copied }, m_oManager.CgfApplication.ActiveDocument.Childs.Cast<IGraphic>());
+            copied.Select();
+            Run(delete, "Yes");
 
             Assert.Equal(0, symbols.Count);
         }

@@ -553,6 +553,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionDissociateSelected();
                         break;
                     }
+                case ActionNames.DeassociateWithNested:
                 case ActionNames.DissociateAllSelected:
                     {
                         act = new ActionDissociateAllSelected();
@@ -707,6 +708,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterDissociateMessage();
                         break;
                     }
+                case ParameterNames.MessageDissociateAll:
                 case ParameterNames.DissociateAllMessage:
                     {
                         act = new ActionParameterDissociateAllMessage();
@@ -758,6 +760,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterConnectorInformation();
                         break;
                     }
+                case ParameterNames.DissociateGraphics:
                 case ParameterNames.SelectedDissociateGraphics:
                     {
                         act = new ActionParameterSelectedDissociateGraphics();
