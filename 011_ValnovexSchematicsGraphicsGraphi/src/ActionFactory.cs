@@ -619,6 +619,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionConvertGraphic();
                         break;
                     }
+                case ActionNames.SmartSelect:
                 case ActionNames.SmartSelection:
                     {
                         act = new ActionSmartSelection();
@@ -771,6 +772,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterSelectedAssociableGraphics();
                         break;
                     }
+                case ParameterNames.ParameterSelectedCompoundGraphics:
                 case ParameterNames.SelectedCompoundGraphics:
                     {
                         act = new ActionParameterSelectedCompoundGraphics();
