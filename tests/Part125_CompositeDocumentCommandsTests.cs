@@ -29,7 +29,7 @@ namespace Spel.Tests
         public void Dispose()
         {
             m_oManager.Close(true);
-            // The graphics core's clipboard lives as long as the process: what was cut here isn't pasted elsewhere.
+            // The graphics core's clipboard lives as long as the process: what was copied here isn't pasted by another test.
             m_oManager.CgfApplication.Clipboard.Clear();
             Factory.Terminate();
         }
@@ -44,9 +44,10 @@ namespace Spel.Tests
             get { return m_oManager.CgfApplication.ActiveDocument.SelectSet; }
         }
 
-        private static long SymbolRowsOf(string plantItemId)
+        /// <summary>The drawing's symbol rows in the plant that show TR-1.</summary>
+        private static long SymbolRowsOfTR1
         {
-            return (long)Part093_CgfAdapterTests.Scalar("SELECT COUNT(*) FROM Symbol WHERE SP_DocumentID = 'D0003' AND SP_PlantItemID = '" + plantItemId + "'");
+            get { return (long)Part093_CgfAdapterTests.Scalar("SELECT COUNT(*) FROM Symbol WHERE SP_DocumentID = 'D0003' AND SP_PlantItemID = 'T0001'"); }
         }
 
         /// <summary>The command run as the host runs it.</summary>
@@ -119,7 +120,7 @@ namespace Spel.Tests
             Assert.Single(Run(Command(new CompositeDocumentCommands.DissociateCommand()), "Yes"));
 
             Assert.False(symbol.IsAssociated);
-            Assert.Equal(0, SymbolRowsOf("T0001"));
+            Assert.Equal(0, SymbolRowsOfTR1);
         }
 
         [Fact]
@@ -147,7 +148,7 @@ namespace Spel.Tests
             Run(Command(new CompositeDocumentCommands.DissociateCommand()), "No");
 
             Assert.Equal("T0001", symbol.ApplicationItem.SPID);
-            Assert.Equal(1, SymbolRowsOf("T0001"));
+            Assert.Equal(1, SymbolRowsOfTR1);
         }
 
         /// <summary>
@@ -166,7 +167,7 @@ namespace Spel.Tests
 
             Assert.Equal("T0001", second.ApplicationItem.SPID);
             Assert.False(first.IsAssociated);
-            Assert.Equal(1, SymbolRowsOf("T0001"));
+            Assert.Equal(1, SymbolRowsOfTR1);
         }
 
         [Fact]

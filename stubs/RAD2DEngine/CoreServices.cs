@@ -70,7 +70,11 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             object[] pasted = Elements.Skip(before).ToArray<object>();
             for (int i = 0; i < pasted.Length; i++)
             {
-                (pasted[i] as EngineSymbol2d)?.TakeAttributeSets((EngineSymbol2d)App.Clipboard[i]);
+                if (pasted[i] is EngineSymbol2d symbol)
+                {
+                    symbol.Name = null;
+                    symbol.TakeAttributeSets((EngineSymbol2d)App.Clipboard[i]);
+                }
             }
             oObjectCount = pasted.Length;
             outputObjectsPointer = pasted;
