@@ -137,5 +137,29 @@ namespace Spel.Tests
                 manager.Close(true);
             }
         }
+
+        /// <summary>A placed symbol's label and its smart text, with its field, are saved with the drawing and come back on reopening.</summary>
+        [Fact]
+        public void ASymbolsLabelIsSavedAndReopenedWithTheDrawing()
+        {
+            ICgfManager manager = Part093_CgfAdapterTests.OpenedDrawing();
+            IGraphic symbol = manager.PlaceSymbol("SLD-003", SymbolFileWith(TagText), 10, 20);
+            manager.AssociateItem(symbol, "T0001");
+            manager.Save();
+            manager.Close(true);
+
+            manager.Open("D0003", true);
+            try
+            {
+                ISymbol reopened = manager.CgfApplication.ActiveDocument.Childs.OfType<ISymbol>().Single();
+                var smartText = (AbsSmartText)reopened.Childs.OfType<ILabel>().Single().Childs.Cast<IGraphic>().Single();
+                Assert.Equal(new[] { "ItemTag Transformer" }, smartText.Cast<ILabelProperty>().Select(p => p.AttributeName + " " + p.ItemName));
+                Assert.Equal("<F>ItemTag=4</F>", smartText.FormatString);
+            }
+            finally
+            {
+                manager.Close(true);
+            }
+        }
     }
 }

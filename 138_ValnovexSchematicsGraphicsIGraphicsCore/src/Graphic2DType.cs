@@ -26,14 +26,14 @@ namespace Valnovex.Schematics.Graphics.IGraphicsCore
         Graphic2DGroup,
         ECONNECTOR,
         External,
-        OA2DLabel,
-        OA2DSmartText,
         OA2DShape,
         graphic2dTypeSymbol = Symbol,
         graphic2dTypeConnector = Connector,
         source_group = Group,
         RADGraphic2D = Page,
         TextBox = SmartText,
-        PlainText = SmartText
+        PlainText = SmartText,
+        OA2DLabel = Label,
+        OA2DSmartText = SmartText
     }
 }

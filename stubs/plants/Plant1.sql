@@ -146,6 +146,19 @@ INSERT INTO Cell (SP_ID, ItemTag, SP_BusID, CellFunction) VALUES ('CL001', 'MCC-
 CREATE TABLE Symbol (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAULT 'Symbol', SP_DocumentID TEXT, SP_PlantItemID TEXT, SP_SheetIndex TEXT, SP_GraphicID TEXT,
   SP_DirtyCount INT DEFAULT 0, SP_SymbolName TEXT, SP_RepresentedItemType TEXT, SP_ParentID TEXT, SP_FileLastModifiedTime TEXT, SP_IsMirrorable INT,
   SP_IsRotatable INT, SP_RepresentationClass INT DEFAULT 329);
+-- Labels on drawings and their smart texts (the drawing manager's representations), and each smart
+-- text's label properties: relating a property to its smart text (SmartText.LabelProperty) sets its
+-- SP_SmartTextID, and its SP_RepresentationID for the path Representation.SP_DocumentID.
+CREATE TABLE LabelPersist (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAULT 'LabelPersist', SP_DocumentID TEXT, SP_SheetIndex TEXT, SP_GraphicID TEXT,
+  SP_ParentID TEXT, SP_DirtyCount INT DEFAULT 0, SP_SymbolName TEXT, SP_RepresentedItemType TEXT, SP_DisableFlipText INT, SP_IsFitToText INT,
+  IsLeaderVisible INT, SP_LeaderStyle TEXT, SP_FileLastModifiedTime TEXT, SP_LabelDefinition TEXT, SP_RepresentationClass INT);
+CREATE TABLE SmartText (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAULT 'SmartText', SP_DocumentID TEXT, SP_SheetIndex TEXT, SP_GraphicID TEXT,
+  SP_ParentID TEXT, SP_DirtyCount INT DEFAULT 0, SP_LabelDefinition TEXT, SP_RepresentationClass INT);
+CREATE TABLE LabelProperty (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAULT 'LabelProperty', SP_SmartTextID TEXT, SP_RepresentationID TEXT,
+  SP_LabelPropertyName TEXT, SP_IsShortValue INT, SP_Format TEXT, SP_RepresentedItemType TEXT);
+CREATE TABLE IF NOT EXISTS ItemRelationship (RelationName TEXT, LeftID TEXT, RightID TEXT);
+CREATE TRIGGER SmartTextLabelProperty AFTER INSERT ON ItemRelationship WHEN NEW.RelationName = 'SmartText.LabelProperty'
+  BEGIN UPDATE LabelProperty SET SP_SmartTextID = NEW.LeftID, SP_RepresentationID = NEW.LeftID WHERE SP_ID = NEW.RightID; END;
 CREATE TABLE ItemTypeSymbol (ItemTypeName TEXT, DocumentType TEXT, SymbolPath TEXT, Style TEXT, Color INTEGER, Width REAL, LinearPattern TEXT);
 INSERT INTO ItemTypeSymbol VALUES ('Motor', 'ispCmptDocument_SLD', 'Symbols\Motor.sym', 'Normal', 255, 0.35, 'Solid');
 -- Relationship definitions (the data pile's Relationships): a Ref item type and the item type
