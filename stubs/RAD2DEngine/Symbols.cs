@@ -5,7 +5,8 @@
  * A symbol file is a structured-storage file (as the engine's are: its document properties carry
  * the symbol's behaviours) whose "Graphics" stream holds the symbol's elements one a line, as a
  * document file does (see EngineDocument.Load), about the symbol's origin at 0,0; a plain text file
- * of such lines is read the same way; an "attribute" line gives the text box above it an attribute. The modify commands' mirror axes are line geometries
+ * of such lines is read the same way; an "attribute" line gives the text box above it an attribute
+ * (a duplicate keeps them). The modify commands' mirror axes are line geometries
  * that give their length, project a point and give their normal, a vector; the application keeps
  * the status bar's text and the disabled-element colour those commands set, and has no display
  * lists to draw.
