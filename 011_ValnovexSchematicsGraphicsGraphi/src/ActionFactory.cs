@@ -541,11 +541,13 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionPrintSelected();
                         break;
                     }
+                case ActionNames.Associate:
                 case ActionNames.AssociateSelectedGraphic:
                     {
                         act = new ActionAssociateSelectedGraphic();
                         break;
                     }
+                case ActionNames.Dissociate:
                 case ActionNames.DissociateSelected:
                     {
                         act = new ActionDissociateSelected();
@@ -616,6 +618,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionConvertGraphic();
                         break;
                     }
+                case ActionNames.SmartSelect:
                 case ActionNames.SmartSelection:
                     {
                         act = new ActionSmartSelection();
@@ -678,6 +681,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterSelectedGraphics();
                         break;
                     }
+                case ParameterNames.SelectedAssociatedGraphics:
                 case ParameterNames.SelectedAssocGraphics:
                     {
                         act = new ActionParameterSelectedAssociatedGraphics();
@@ -729,6 +733,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterPrintUI();
                         break;
                     }
+                case ParameterNames.ActionParameterUngroupConfirmation:
                 case ParameterNames.UngroupConfirmation:
                     {
                         act = new ActionParameterUngroupConfirmation();
@@ -764,6 +769,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterSelectedAssociableGraphics();
                         break;
                     }
+                case ParameterNames.ParameterSelectedCompoundGraphics:
                 case ParameterNames.SelectedCompoundGraphics:
                     {
                         act = new ActionParameterSelectedCompoundGraphics();
@@ -794,6 +800,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterNonAssociatedStyle();
                         break;
                     }
+                case ParameterNames.ActionParameterUngroupValidation:
                 case ParameterNames.UngroupValidation:
                     {
                         act = new ActionParameterUngroupValidation();
