@@ -601,6 +601,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionSaveAsActiveDocument();
                         break;
                     }
+                case ActionNames.FindInDrawing:
                 case ActionNames.FindAssociatedGraphic:
                     {
                         act = new ActionFindAssociatedGraphic();

@@ -48,7 +48,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             try
             {
                 //Get the Application Item parameter
-                _actionParameterApplicationItem = (ActionParameterApplicationItem)ActionFactory.GetRegisteredActionParameter(ParameterNames.ApplicationItem);
+                _actionParameterApplicationItem = (ActionParameterApplicationItem)ActionFactory.GetRegisteredActionParameter(ParameterNames.ApplicationItemID);
                 if (_actionParameterApplicationItem != null)
                 {
                     _actionParameterApplicationItem.ActualAction = this;

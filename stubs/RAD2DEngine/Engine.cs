@@ -394,7 +394,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         }
 
         internal override string RoadMap { get { return Key; } }
-        public string Key { get { return "S" + Id; } }
+        /// <summary>The sheet's number in its document, which callers read as an integer.</summary>
+        public string Key { get { return Id.ToString(CultureInfo.InvariantCulture); } }
         public string Name { get; set; }
         public object Application { get { return App; } }
         public object Parent { get { return Doc; } }

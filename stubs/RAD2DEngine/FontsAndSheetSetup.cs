@@ -1,7 +1,7 @@
 /*
  * Stand-in for the native 2D drawing engine: the fonts the application offers (the machine's
- * installed font families) and a sheet's setup (paper size, units and margins, kept with the
- * sheet).
+ * installed font families) and a sheet's setup (paper size, units, margins and scale factor, kept
+ * with the sheet).
  */
 using System;
 using System.Collections;
@@ -65,6 +65,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public double LeftMargin { get; set; }
         public double RightMargin { get; set; }
         public int FirstPageNumber { get; set; } = 1;
+        public double GetScaleFactor { get; set; } = 1;
     }
 
     // The members that no job calls: each throws NotImplementedException (as in Unused.cs).
@@ -77,7 +78,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     {
         public void GetModelSpaceOriginOffset(ref double xOffset, ref double yOffset) { throw Unused(); }
         public void GetScale(ref double paperRatioComponent, ref double modelRatioComponent) { throw Unused(); }
-        public double GetScaleFactor { get { throw Unused(); } set { throw Unused(); } }
         public void SaveDefaults() { throw Unused(); }
         public PaperToModelScaleConstants ScaleOption { get { throw Unused(); } set { throw Unused(); } }
         public void SetModelSpaceOriginOffset(double xOffset, double yOffset) { throw Unused(); }

@@ -2,8 +2,8 @@
  * Stand-in for the native 2D drawing engine: a document's sheet window. The stand-in shows no
  * window; each document has one window object all the same, which the application gives as its
  * active window while the document is active: its active sheet is the document's, its selected
- * sheets are a list kept here (the active sheet when none was selected), and its backdrop keeps
- * the grid settings (grid snap).
+ * sheets are a list kept here (the active sheet when none was selected), its zoom is relative to
+ * its active sheet's size, and its backdrop keeps the grid settings (grid snap).
  */
 using System.Collections;
 using System.Collections.Generic;
@@ -72,6 +72,15 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             Doc.Activate();
         }
 
+        /// <summary>Shows the area: at zoom 1 the window shows its active sheet's size, so the zoom is the largest at which the area fits.</summary>
+        public void ZoomArea2(double worldX1, double worldY1, double worldX2, double worldY2, object padding)
+        {
+            SheetSetup setup = Doc.ActiveSheet.SheetSetup;
+            Zoom = System.Math.Min(setup.SheetWidth / System.Math.Abs(worldX2 - worldX1), setup.SheetHeight / System.Math.Abs(worldY2 - worldY1));
+        }
+
+        public double Zoom { get; set; } = 1;
+
         // The window's selected sheets, as the engine's collection of them.
         SheetWindow SelectedSheets.Parent { get { return this; } set { throw Unused(); } }
         object SelectedSheets.Application { get { return App; } set { throw Unused(); } }
@@ -121,7 +130,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void StoreAsPreviousView() { throw Unused(); }
         public void WindowToModel(int windowX, int windowY, out double modelX, out double modelY) { throw Unused(); }
         public void ZoomArea(int windowX1, int windowY1, int windowX2, int windowY2) { throw Unused(); }
-        public void ZoomArea2(double worldX1, double worldY1, double worldX2, double worldY2, object padding) { throw Unused(); }
         public string Caption { get { throw Unused(); } set { throw Unused(); } }
         public bool ColorAbsolute { get { throw Unused(); } set { throw Unused(); } }
         public DialogBars DialogBars { get { throw Unused(); } }
@@ -145,7 +153,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool Visible { get { throw Unused(); } set { throw Unused(); } }
         public int Width { get { throw Unused(); } set { throw Unused(); } }
         public WindowStateConstants WindowState { get { throw Unused(); } set { throw Unused(); } }
-        public double Zoom { get { throw Unused(); } set { throw Unused(); } }
     }
 
     public partial class EngineBackdrop
