@@ -541,11 +541,13 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionPrintSelected();
                         break;
                     }
+                case ActionNames.Associate:
                 case ActionNames.AssociateSelectedGraphic:
                     {
                         act = new ActionAssociateSelectedGraphic();
                         break;
                     }
+                case ActionNames.Dissociate:
                 case ActionNames.DissociateSelected:
                     {
                         act = new ActionDissociateSelected();
@@ -680,6 +682,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterSelectedGraphics();
                         break;
                     }
+                case ParameterNames.SelectedAssociatedGraphics:
                 case ParameterNames.SelectedAssocGraphics:
                     {
                         act = new ActionParameterSelectedAssociatedGraphics();
@@ -731,6 +734,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterPrintUI();
                         break;
                     }
+                case ParameterNames.ActionParameterUngroupConfirmation:
                 case ParameterNames.UngroupConfirmation:
                     {
                         act = new ActionParameterUngroupConfirmation();
@@ -797,6 +801,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterNonAssociatedStyle();
                         break;
                     }
+                case ParameterNames.ActionParameterUngroupValidation:
                 case ParameterNames.UngroupValidation:
                     {
                         act = new ActionParameterUngroupValidation();

@@ -44,9 +44,11 @@ INSERT INTO Document (SP_ID, ItemTag, Name, Template, ItemTypeName, DocumentSubT
 -- D0004 is a control block diagram (DocumentType 1011): TR-3 and TR-4 are on it.
 INSERT INTO Document (SP_ID, ItemTag, Name, DocumentType) VALUES ('D0004', 'CBD-001', 'Transformer controls', '1011');
 CREATE VIEW SLDDrawing AS SELECT * FROM Document WHERE ItemTypeName = 'SLDDrawing';
-CREATE TRIGGER SLDDrawingUpdate INSTEAD OF UPDATE ON SLDDrawing BEGIN UPDATE Document SET SP_DirtyCount = NEW.SP_DirtyCount, SP_LockedBy = NEW.SP_LockedBy,
+CREATE TRIGGER SLDDrawingUpdate INSTEAD OF UPDATE ON SLDDrawing BEGIN UPDATE Document SET ItemTag = NEW.ItemTag, SP_DirtyCount = NEW.SP_DirtyCount, SP_LockedBy = NEW.SP_LockedBy,
   SP_FormatVersion = NEW.SP_FormatVersion, SP_SelectListVersion = NEW.SP_SelectListVersion, SP_IsTemplateDirty = NEW.SP_IsTemplateDirty,
   SP_DocStorage = NEW.SP_DocStorage WHERE SP_ID = OLD.SP_ID; END;
+CREATE TRIGGER SLDDrawingInsert INSTEAD OF INSERT ON SLDDrawing BEGIN INSERT INTO Document (SP_ID, ItemTag, Name, Template, ItemTypeName, DocumentSubType)
+  VALUES (NEW.SP_ID, NEW.ItemTag, NEW.Name, NEW.Template, 'SLDDrawing', NEW.DocumentSubType); END;
 -- Documents' files as BLOBs, keyed by document (no SP_ID column: not an item type).
 CREATE TABLE DocumentFile (DocumentID TEXT PRIMARY KEY, FileData BLOB);
 INSERT INTO DocumentFile (DocumentID) VALUES ('D0001');
@@ -146,6 +148,9 @@ INSERT INTO Cell (SP_ID, ItemTag, SP_BusID, CellFunction) VALUES ('CL001', 'MCC-
 CREATE TABLE Symbol (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAULT 'Symbol', SP_DocumentID TEXT, SP_PlantItemID TEXT, SP_SheetIndex TEXT, SP_GraphicID TEXT,
   SP_DirtyCount INT DEFAULT 0, SP_SymbolName TEXT, SP_RepresentedItemType TEXT, SP_ParentID TEXT, SP_FileLastModifiedTime TEXT, SP_IsMirrorable INT,
   SP_IsRotatable INT, SP_RepresentationClass INT DEFAULT 329);
+-- Groups of graphics on drawings, kept as the symbols are.
+CREATE TABLE "Group" (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAULT 'Group', SP_DocumentID TEXT, SP_PlantItemID TEXT, SP_SheetIndex TEXT, SP_GraphicID TEXT,
+  SP_DirtyCount INT DEFAULT 0, SP_RepresentedItemType TEXT, SP_ParentID TEXT, SP_RepresentationClass INT);
 CREATE TABLE ItemTypeSymbol (ItemTypeName TEXT, DocumentType TEXT, SymbolPath TEXT, Style TEXT, Color INTEGER, Width REAL, LinearPattern TEXT);
 INSERT INTO ItemTypeSymbol VALUES ('Motor', 'ispCmptDocument_SLD', 'Symbols\Motor.sym', 'Normal', 255, 0.35, 'Solid');
 -- Relationship definitions (the data pile's Relationships): a Ref item type and the item type
