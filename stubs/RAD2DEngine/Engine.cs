@@ -402,7 +402,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             Id = id;
         }
 
-        internal override string RoadMap { get { return Key; } }
+        /// <summary>Apart from a document's storage number, which the bridge keys documents by.</summary>
+        internal override string RoadMap { get { return "S" + Key; } }
         /// <summary>The sheet's number in its document, which callers read as an integer.</summary>
         public string Key { get { return Id.ToString(CultureInfo.InvariantCulture); } }
         public string Name { get; set; }
@@ -445,7 +446,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             }
             if (App.Bridge != null)
             {
-                App.Bridge.OnSheetDelete(Key, Doc.Storage);
+                App.Bridge.OnSheetDelete(RoadMap, Doc.Storage);
             }
         }
     }
