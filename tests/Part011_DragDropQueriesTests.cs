@@ -111,20 +111,7 @@ namespace Spel.Tests
         {
             string symbolFile = Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer");
             IGraphic first = manager.PlaceSymbol("SLD-003", symbolFile, 10, 20), second = manager.PlaceSymbol("SLD-003", symbolFile, 40, 20);
-            var definition = (ISymbolDefinition)manager.CgfApplication.NewChild(GraphicDocumentType.SymbolDefinition);
-            definition.Filename = symbolFile;
-            definition.Get();
-            var vertices = new[] { 10.0, 40.0 }.Select(x =>
-            {
-                var vertex = (IVertexPoint)Activator.CreateInstance(typeof(ConnectionInfo).Assembly.GetType("Valnovex.Schematics.Graphics.GraphicsCore.VertexPoint"), true);
-                vertex.X = x;
-                vertex.Y = 20;
-                return vertex;
-            }).ToList();
-            var connector = (IConnector)manager.CgfApplication.ActiveDocument.NewChild(Graphic2DType.Connector);
-            connector.Create();
-            connector.Place(definition, new ConnectionInfo(first, second, vertices));
-            return new IGraphic[] { first, second, connector };
+            return new IGraphic[] { first, second, Part093_CgfAdapterTests.PlaceConnector(manager, symbolFile, first, second) };
         }
 
         /// <summary>What the drawing shows at a point: the symbol or the connector drawn there, nothing on an empty spot.</summary>

@@ -112,19 +112,7 @@ namespace Spel.Tests
             IGraphic first = manager.PlaceSymbol("SLD-003", symbolFile, 10, 20), second = manager.PlaceSymbol("SLD-003", symbolFile, 40, 20);
             try
             {
-                var definition = (ISymbolDefinition)manager.CgfApplication.NewChild(GraphicDocumentType.SymbolDefinition);
-                definition.Filename = SymbolFileWith(TagText);
-                definition.Get();
-                var vertices = new[] { 10.0, 40.0 }.Select(x =>
-                {
-                    var vertex = (IVertexPoint)Activator.CreateInstance(typeof(ConnectionInfo).Assembly.GetType("Valnovex.Schematics.Graphics.GraphicsCore.VertexPoint"), true);
-                    vertex.X = x;
-                    vertex.Y = 20;
-                    return vertex;
-                }).ToList();
-                var connector = (IConnector)manager.CgfApplication.ActiveDocument.NewChild(Graphic2DType.Connector);
-                connector.Create();
-                connector.Place(definition, new ConnectionInfo(first, second, vertices));
+                IConnector connector = Part093_CgfAdapterTests.PlaceConnector(manager, SymbolFileWith(TagText), first, second);
 
                 var smartText = (AbsSmartText)connector.Childs.OfType<ILabel>().Single().Childs.Cast<IGraphic>().Single();
                 Assert.Equal("<F>ItemTag=1</F>", smartText.FormatString);

@@ -264,6 +264,25 @@ namespace Spel.Tests
             }
         }
 
+        /// <summary>Places a connector of the given definition file through the graphics core from the first symbol, at (10, 20), to the second, at (40, 20).</summary>
+        internal static IConnector PlaceConnector(ICgfManager manager, string definitionFile, IGraphic first, IGraphic second)
+        {
+            var definition = (ISymbolDefinition)manager.CgfApplication.NewChild(GraphicDocumentType.SymbolDefinition);
+            definition.Filename = definitionFile;
+            definition.Get();
+            var vertices = new[] { 10.0, 40.0 }.Select(x =>
+            {
+                var vertex = (IVertexPoint)Activator.CreateInstance(typeof(Valnovex.Schematics.Graphics.GraphicsCore.ConnectionInfo).Assembly.GetType("Valnovex.Schematics.Graphics.GraphicsCore.VertexPoint"), true);
+                vertex.X = x;
+                vertex.Y = 20;
+                return vertex;
+            }).ToList();
+            var connector = (IConnector)manager.CgfApplication.ActiveDocument.NewChild(Graphic2DType.Connector);
+            connector.Create();
+            connector.Place(definition, new Valnovex.Schematics.Graphics.GraphicsCore.ConnectionInfo(first, second, vertices));
+            return connector;
+        }
+
         /// <summary>A connector is placed between two placed symbols through the graphics core: the engine connector runs through the vertices, joins the drawing, and its ends connect to the symbols.</summary>
         [Fact]
         public void AConnectorIsPlacedBetweenTwoSymbols()
@@ -273,19 +292,7 @@ namespace Spel.Tests
             IGraphic first = manager.PlaceSymbol("SLD-003", symbolFile, 10, 20), second = manager.PlaceSymbol("SLD-003", symbolFile, 40, 20);
             try
             {
-                var definition = (ISymbolDefinition)manager.CgfApplication.NewChild(GraphicDocumentType.SymbolDefinition);
-                definition.Filename = symbolFile;
-                definition.Get();
-                var vertices = new[] { 10.0, 40.0 }.Select(x =>
-                {
-                    var vertex = (IVertexPoint)Activator.CreateInstance(typeof(Valnovex.Schematics.Graphics.GraphicsCore.ConnectionInfo).Assembly.GetType("Valnovex.Schematics.Graphics.GraphicsCore.VertexPoint"), true);
-                    vertex.X = x;
-                    vertex.Y = 20;
-                    return vertex;
-                }).ToList();
-                var connector = (IConnector)manager.CgfApplication.ActiveDocument.NewChild(Graphic2DType.Connector);
-                connector.Create();
-                connector.Place(definition, new Valnovex.Schematics.Graphics.GraphicsCore.ConnectionInfo(first, second, vertices));
+                IConnector connector = PlaceConnector(manager, symbolFile, first, second);
 
                 var visual = (Valnovex.RAD2D.Components.Connector.Connector)((Valnovex.Schematics.Graphics.GraphicsCore.Graphic)connector).VisualGraphic;
                 int count = 0;

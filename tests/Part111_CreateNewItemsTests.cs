@@ -42,19 +42,27 @@ namespace Spel.Tests
         /// <summary>Presses Apply; the user answers the final message box, whose text is kept.</summary>
         private void Apply(CreateNewItemsViewModel model)
         {
+            _messages.AddRange(AnsweringMessageBoxes(() => model.WindowButtons.ApplyCommand.Execute(null)));
+        }
+
+        /// <summary>Runs the action while the user answers each message box it shows (Mono's keeps its text in a field); gives back their texts.</summary>
+        internal static List<string> AnsweringMessageBoxes(Action run)
+        {
+            var messages = new List<string>();
             using (var user = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 user.Tick += (s, e) =>
                 {
                     foreach (System.Windows.Forms.Form box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
                     {
-                        _messages.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box));
+                        messages.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box));
                         box.Close();
                     }
                 };
                 user.Start();
-                model.WindowButtons.ApplyCommand.Execute(null);
+                run();
             }
+            return messages;
         }
 
         [Fact]

@@ -104,23 +104,12 @@ namespace Spel.Tests
         /// <summary>Runs the command as the host does, with the given plant item selected in the host; the user answers any message box, whose text is given back.</summary>
         private static System.Collections.Generic.List<string> FindInDrawing(string id)
         {
-            var messages = new System.Collections.Generic.List<string>();
             Factory.GetAppMgr().ShowInPropGridSPID(id, "Transformer", false);
-            using (var user = new System.Windows.Forms.Timer { Interval = 50 })
+            return Part111_CreateNewItemsTests.AnsweringMessageBoxes(() =>
             {
-                user.Tick += (s, e) =>
-                {
-                    foreach (System.Windows.Forms.Form box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                    {
-                        messages.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box));
-                        box.Close();
-                    }
-                };
-                user.Start();
                 using (var command = new SpelCommandsNet.FindInDrawing())
                     command.Command_Initialize(null);
-            }
-            return messages;
+            });
         }
 
         /// <summary>
