@@ -66,11 +66,16 @@ namespace Spel.Tests
             behaviors.ReadSymbolProperties(file, symbol);
             behaviors.WriteUserProperties(symbol);
 
+            const string saved = @"SOFTWARE\Pelrenor\Applications\Part048.Application\Environments\Sketch\ContentExplorer";
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(saved, false);
+
             Open().UpdateSymbolWithLookupTableValue("S2", symbol, app);
 
             Valnovex.RAD2D.AttributeSet standard = symbol.AttributeSets["StandardAttributeSet"];
             Assert.Equal("S2", standard["SizeAttr"].GetValue());
             Assert.Equal("16A", standard["RatingAttr"].GetValue());
+            // and the chosen row's key is kept in the registry.
+            Assert.Equal("S2", Microsoft.Win32.Registry.CurrentUser.OpenSubKey(saved).GetValue("AttributeViewerKeyValue"));
         }
     }
 }

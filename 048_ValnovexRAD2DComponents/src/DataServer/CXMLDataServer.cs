@@ -757,7 +757,7 @@ namespace Valnovex.RAD2D.Components.DataServer
                 #endregion
 
                 //Update the graphics before saving it to the registry (for persistence) 
-                if (((dynamic)objGraphic).Type == SmartLabelElementType)
+                if ((int)((dynamic)objGraphic).Type == SmartLabelElementType)
                     ((Valnovex.RAD2D.Components.SmartLabel.SmartLabel)objGraphic).UpdateGraphics();
 
                 // drivenAttribute and drivenParameter hold what the last GetDriven call set for
