@@ -54,6 +54,9 @@ namespace Spel.Tests
             Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM Task WHERE SP_IsDeleted = 1 AND SP_TaskStatus = 1 AND SP_CreatedDate IS NOT NULL"));
             Assert.Equal("90", Scalar("SELECT SP_NewValue FROM TaskItemProperty WHERE SP_TaskID = '" + child.TaskID + "'"));
             Assert.Equal(parent.TaskID, Scalar("SELECT SP_ParentTaskID FROM TaskDependency WHERE SP_ChildTaskID = '" + child.TaskID + "'"));
+            // Read back as 001's debug window and the viewer do: the saved item, then its attributes.
+            var saved = new Task(Factory.GetBOCommon().RetrieveItems(SpelUtilities.NavigationXML.BuildSimpleXMLNavigation("Task", "SP_ID", "=", child.TaskID).OuterXml)[0], true);
+            Assert.Equal("RatedPower", saved.TaskAttributes[0].PropertyName);
 
             using (var form = new Form())
             {

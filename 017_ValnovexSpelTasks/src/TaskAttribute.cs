@@ -373,10 +373,10 @@ namespace Valnovex.Spel.Tasks
 
             IsActive = (objTaskAtt.Attributes["SP_IsActive"].Index == 2); //None = 1, Yes = 2, No = 3
             Ignored = (TaskIgnored)objTaskAtt.Attributes["SP_Ignored"].Index;
-            TaskID = objTaskAtt.Attributes["SP_TaskID"].ToString();
+            TaskID = objTaskAtt.Attributes["SP_TaskID"].ValueAsString;
             OldValue = objTaskAtt.Attributes["SP_OldValue"].ValueAsString;
             NewValue = objTaskAtt.Attributes["SP_NewValue"].ValueAsString;
-            PropertyName = objTaskAtt.Attributes["SP_PropertyName"].ToString();
+            PropertyName = objTaskAtt.Attributes["SP_PropertyName"].ValueAsString;
             SP_ID = objTaskAtt.Attributes["SP_ID"].ValueAsString;
             RelateTaskID = objTaskAtt.Attributes["SP_RelateTaskID"].ValueAsString;
         }
