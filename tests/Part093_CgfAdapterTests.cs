@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Xml.Linq;
-using RADNetLoader413;
 using SpelCgfAdapter;
 using SpelCgfInterfaces;
 using Valnovex.BELTEVIK.StandIn;
@@ -30,7 +29,7 @@ namespace Spel.Tests
             StartWithGraphicsAddIn();
         }
 
-        /// <summary>The host's start on Plant1 with the engine's graphics add-in loaded; gives the engine's application.</summary>
+        /// <summary>The host's start on Plant1 with the drawing side started as SpelHost starts it; gives the engine's application.</summary>
         internal static object StartWithGraphicsAddIn()
         {
             SpelHost.ComRuntime.Register();
@@ -38,9 +37,7 @@ namespace Spel.Tests
             Valnovex.Spel.Observer.SubjectFactory.Initialize();
             Factory.Initialize();
             object engineApplication = typeof(WrapperApplication).GetField("m_oComRadWrapperApplication", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Rad2dEngineApi.Started);
-            var loader = new RadAddInLoader();
-            Assert.True(loader.InitializeAssembly("Spel.dll", "Valnovex.Spel.Addins.CgfAddin"));
-            loader.InitializeApplication(ref engineApplication);
+            SpelHost.Program.StartDrawing(engineApplication);
             return engineApplication;
         }
 

@@ -9,7 +9,11 @@
  * @api passes it once the engine has started its .NET API (028's RADNetIFace), as the engine does
  * before it loads add-ins.
  * A class whose constructor takes arguments is named with them: Class=arg,arg...
- * Usage: mono SpelHost.exe [--plant FILE] <ProgId-or-class[=arg,arg...]> [Member[=arg,arg...]]...
+ * --drawing ID (after --plant) first starts the drawing side as the host does (StartDrawing) and
+ * opens drawing ID, created first when it has no file; @manager passes (or, in a class's place,
+ * names) the drawing manager. A further class named (a name with a dot, or @...) takes the calls
+ * after it; @last passes the last result that wasn't nothing.
+ * Usage: mono SpelHost.exe [--plant FILE] [--drawing ID] <ProgId-or-class[=arg,arg...]> [Member[=arg,arg...]]... [<class> [Member...]...]...
  */
 using System;
 using System.Collections;
@@ -28,9 +32,15 @@ namespace SpelHost
                 Valnovex.BELTEVIK.StandIn.Plant.Open(args[1]);
                 args = args.Skip(2).ToArray();
             }
+            string drawing = null;
+            if (args.Length > 1 && args[0] == "--drawing")
+            {
+                drawing = args[1];
+                args = args.Skip(2).ToArray();
+            }
             if (args.Length == 0)
             {
-                Console.Error.WriteLine("usage: SpelHost.exe [--plant FILE] <ProgId-or-class> [Member[=arg,arg...]]...");
+                Console.Error.WriteLine("usage: SpelHost.exe [--plant FILE] [--drawing ID] <ProgId-or-class> [Member[=arg,arg...]]...");
                 return 2;
             }
             ComRuntime.Register();
@@ -38,7 +48,12 @@ namespace SpelHost
             try
             {
                 starter.Initialize();
-                Run(args[0], args.Skip(1).ToArray(), Console.Out);
+                if (drawing != null) OpenDrawing(drawing);
+                for (int first = 0, next; first < args.Length; first = next)
+                {
+                    for (next = first + 1; next < args.Length && !NamesObject(args[next]); next++) { }
+                    Run(args[first], args.Skip(first + 1).Take(next - first - 1).ToArray(), Console.Out);
+                }
                 return 0;
             }
             catch (Exception e)
@@ -54,15 +69,60 @@ namespace SpelHost
             }
         }
 
+        /// <summary>
+        /// The host's start of the drawing side on the engine's application (its .NET API started): the engine
+        /// loads and initializes the add-ins through its .NET loader, the host takes the drawing manager from
+        /// its COM factory and tells the application manager that the plant is connected. Gives the manager.
+        /// </summary>
+        public static object StartDrawing(object engineApplication)
+        {
+            object document = null;
+            foreach (string addIn in new[] { "Valnovex.Spel.Addins.SpelAddin", "Valnovex.Spel.Addins.CgfAddin" })
+            {
+                var loader = new RADNetLoader413.RadAddInLoader();
+                if (!loader.InitializeAssembly("Spel", addIn)) throw new TypeLoadException(addIn);
+                loader.Install(ref engineApplication, ref document);
+                loader.InitializeApplication(ref engineApplication);
+            }
+            s_oManager = new SpelComFactory.ComFactory().GetCgfManager();
+            string parameter = string.Empty;
+            Valnovex.Spel.ApplicationManager.Factory.GetAppMgr().SendMessage("PlantReconnected", ref parameter);
+            return s_oManager;
+        }
+
+        /// <summary>Starts the drawing side on the engine and opens the drawing, created first when it has no file.</summary>
+        private static void OpenDrawing(string id)
+        {
+            var manager = (SpelCgfInterfaces.ICgfManager)StartDrawing(Convert("@api", typeof(object)));
+            Valnovex.BELTEVIK.ISPItem item = Valnovex.Spel.ApplicationManager.Factory.GetBOCommon().RetrieveItem("Document", id).wrappedISPItem;
+            object file = item.Attributes["SP_DocStorage"].Value;
+            if (file == null || file is DBNull)
+            {
+                if (!manager.Create(item)) throw new InvalidOperationException("Drawing " + id + " was not created");
+                manager.Close(true);
+            }
+            Console.WriteLine("Open -> " + manager.Open(id, true));
+        }
+
+        /// <summary>Whether a command-line argument names an object (a class has a dot in its name, members have none) rather than a call.</summary>
+        private static bool NamesObject(string argument)
+        {
+            int equals = argument.IndexOf('=');
+            string name = equals < 0 ? argument : argument.Substring(0, equals);
+            return name.StartsWith("@") || name.Contains(".");
+        }
+
         /// <summary>Creates the class and calls the members in order; returns the object.</summary>
         public static object Run(string className, string[] calls, System.IO.TextWriter output)
         {
             int withArguments = className.IndexOf('=');
             string[] constructorArguments = withArguments < 0 ? new string[0] : className.Substring(withArguments + 1).Split(',');
             if (withArguments >= 0) className = className.Substring(0, withArguments);
-            Type type = FindType(className);
+            Type type = className.StartsWith("@") ? null : FindType(className);
             object target = null;
-            if (type == null)
+            if (className.StartsWith("@"))
+                target = Convert(className, typeof(object));
+            else if (type == null)
                 target = Microsoft.VisualBasic.Interaction.CreateObject(className);
             else if (type.IsImport && ComRuntime.FindClass(type.GUID) == null)
                 // Mono aborts when CoCreateInstance fails under reflection: report it as COM would.
@@ -81,6 +141,7 @@ namespace SpelHost
                 string name = equals < 0 ? call : call.Substring(0, equals);
                 string[] arguments = equals < 0 ? new string[0] : call.Substring(equals + 1).Split(',');
                 object result = Call(type, target, name, arguments);
+                if (result != null) s_oLast = result;
                 output.WriteLine(name + " -> " + Show(result));
             }
             return target;
@@ -121,7 +182,7 @@ namespace SpelHost
             MethodInfo method = type.GetMethods(flags)
                 .Where(m => m.Name.Equals(name, StringComparison.OrdinalIgnoreCase) && m.GetParameters().Length >= arguments.Length
                     && m.GetParameters().Skip(arguments.Length).All(p => p.IsOptional || p.ParameterType.IsByRef)
-                    && m.GetParameters().Take(arguments.Length).All(p => Convertible(p.ParameterType)))
+                    && m.GetParameters().Take(arguments.Length).All(p => arguments[p.Position].StartsWith("@") || Convertible(p.ParameterType)))
                 .OrderBy(m => m.GetParameters().Length).FirstOrDefault();
             if (method == null) throw new MissingMemberException(type.FullName, name);
             ParameterInfo[] parameters = method.GetParameters();
@@ -147,12 +208,16 @@ namespace SpelHost
 
         private static object s_oEngine;
         private static Valnovex.RAD2D.RADNetAPIMgr.RADNetIFace s_oNetApi;
+        private static object s_oManager;
+        private static object s_oLast;
 
         private static object Convert(string text, Type type)
         {
             if (text == "@engine") return s_oEngine ?? (s_oEngine = new Valnovex.RAD2D.Interop.RAD2D.StandIns.EngineApplication());
             if (text == "@api" && s_oNetApi == null) (s_oNetApi = new Valnovex.RAD2D.RADNetAPIMgr.RADNetIFace()).InitializeNetAPI(Convert("@engine", type));
             if (text == "@api") return Convert("@engine", type);
+            if (text == "@manager") return s_oManager;
+            if (text == "@last") return s_oLast;
             if (type == typeof(string) || type == typeof(object)) return text;
             if (type.IsEnum) return Enum.Parse(type, text, true);
             return System.Convert.ChangeType(text, type, CultureInfo.InvariantCulture);

@@ -62,11 +62,12 @@ INSERT INTO Representation VALUES ('P0002', 'D0002', 'M0001', 10, 1);
 INSERT INTO Representation VALUES ('P0010', 'D0004', 'T0003', 329, 0);
 INSERT INTO Representation VALUES ('P0011', 'D0004', 'T0004', 329, 0);
 -- Plant options (OptionSettings codes): the ETAP project this plant retrieves from, the folder of
--- earlier retrieves' files and the attribute map file (relative to the folder SpelHost runs in).
+-- earlier retrieves' files, the attribute map file and the drawings' layout templates folder (relative to the folder SpelHost runs in).
 CREATE TABLE PlantSettings (Code INTEGER PRIMARY KEY, Value TEXT);
 INSERT INTO PlantSettings VALUES (1573, '/tmp/Plant1Etap');
 INSERT INTO PlantSettings VALUES (1574, 'Plant1');
 INSERT INTO PlantSettings VALUES (1575, '001_ValnovexSpelEtap/src/ETAP_AttributesMapping.xml');
+INSERT INTO PlantSettings VALUES (1584, './stubs/plants/templates');
 -- Typical CBD drawings (view RefCBDDrawing), each file in its SP_DocStorage BLOB.
 CREATE TABLE RefCBDDrawing (SP_ID TEXT PRIMARY KEY, Name TEXT, ItemTypeName TEXT DEFAULT 'RefCBDDrawing', SP_DocStorage BLOB);
 INSERT INTO RefCBDDrawing (SP_ID, Name, SP_DocStorage) VALUES ('CBD01', 'Motor starter', X'53504531');
