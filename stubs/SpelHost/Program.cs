@@ -12,7 +12,8 @@
  * --drawing ID (after --plant) first starts the drawing side as the host does (StartDrawing) and
  * opens drawing ID, created first when it has no file; @manager passes (or, in a class's place,
  * names) the drawing manager. A further class named (a name with a dot, or @...) takes the calls
- * after it; @last passes the last result that wasn't nothing.
+ * after it; @last passes the last result that wasn't nothing, @nothing passes nothing (a command's
+ * Initialize without the engine's command object, as the engine's command control can't be had here).
  * Usage: mono SpelHost.exe [--plant FILE] [--drawing ID] <ProgId-or-class[=arg,arg...]> [Member[=arg,arg...]]... [<class> [Member...]...]...
  */
 using System;
@@ -218,6 +219,7 @@ namespace SpelHost
             if (text == "@api") return Convert("@engine", type);
             if (text == "@manager") return s_oManager;
             if (text == "@last") return s_oLast;
+            if (text == "@nothing") return null;
             if (type == typeof(string) || type == typeof(object)) return text;
             if (type.IsEnum) return Enum.Parse(type, text, true);
             return System.Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
