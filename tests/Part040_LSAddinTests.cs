@@ -84,5 +84,52 @@ namespace Spel.Tests
                 document.Close(false);
             }
         }
+
+        // The style editor command adds its add-in by this assembly and class name; the engine
+        // loads a managed add-in through 043's loader.
+        [Fact]
+        public void TheAddInLoaderLoadsTheStyleEditorAddInTheCommandNames()
+        {
+            var loader = new RADNetLoader413.RadAddInLoader();
+            Assert.True(loader.InitializeAssembly("Spel.dll", "Valnovex.RAD2D.Components.LSAddin.LineStyleEditorAddin"));
+            Assert.IsType<LineStyleEditorAddin>(loader.GetManagedServer());
+            loader.UnloadAssembly();
+        }
+
+        // The panel's place-graphics button runs this command with the point style's name; the
+        // style's graphic is copied to the active sheet and the command ends.
+        [Fact]
+        public void PlacePointStyleGraphicsCopiesTheStylesGraphicToTheActiveSheet()
+        {
+            WrapperApplication app = Rad2dEngineApi.Started;
+            Document document = app.RADApplication.Documents.Add();
+            var loader = new RADNetLoader413.RadCommandLoader();
+            try
+            {
+                Sheet sheet = document.ActiveSheet;
+                Group dot = sheet.Groups.AddByObjects(new System.Collections.ObjectModel.Collection<DrawingObjectBase> { sheet.Circles2d.AddByCenterRadius(0, 0, 0.1) }, false);
+                document.PointStyles.Add("Dot", dot);
+                Assert.True(loader.InitializeAssembly("Spel.dll", "Valnovex.RAD2D.Components.LSAddin.CPlacePointStyleGraphics"));
+                object command = typeof(RADNetLoader413.RadCommandLoader).GetField("cls", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(loader);
+                var form = (FPlacePointStyleGraphics)typeof(CPlacePointStyleGraphics).GetField("m_frmFPlacePointStyleGraphics", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(command);
+                CommandControlFake control;
+                var sink = CommandControlFake.Attach(form.igCommand1, app, out control);
+                control.CmdLineArgs = "Dot";
+                object basicCommand = new object();
+
+                loader.Command_Initialize(ref basicCommand);
+                sink.Initialize();
+
+                Assert.True(control.Done);
+                Assert.Equal(new[] { "igGroup", "igGroup" }, sheet.DrawingObjects.Cast<DrawingObjectBase>().Select(o => o.Type.ToString()));
+                var copy = (Group)sheet.DrawingObjects.Cast<DrawingObjectBase>().Last();
+                Assert.Equal(new[] { "igCircle2d" }, copy.Select(member => member.Type.ToString()));
+            }
+            finally
+            {
+                loader.UnloadAssembly();
+                document.Close(false);
+            }
+        }
     }
 }

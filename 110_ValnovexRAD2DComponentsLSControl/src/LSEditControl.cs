@@ -236,7 +236,7 @@ namespace Valnovex.RAD2D.Components.LSControl
                 // Program identifier prefix of the define-point-style managed macro; IndexOf
                 // returning 0 means the terminated macro's identifier starts with this text, and
                 // any other macro is ignored.
-                string sInProc = "%NET%LSAddin.dll%Valnovex.RAD2D.Components.LSAddin.CDefinePointStyle%";
+                string sInProc = "%NET%Spel.dll%Valnovex.RAD2D.Components.LSAddin.CDefinePointStyle%";
                 if (ProgID.IndexOf(sInProc) == 0)
                 {
                     // We only want to update the preview - don't need to update treeview here
@@ -833,7 +833,7 @@ namespace Valnovex.RAD2D.Components.LSControl
         }
         #region -- PlacePSGraphics --
         /// <summary>
-        /// Runs the place-graphics managed macro from LSAddin.dll with the selected point style's
+        /// Runs the place-graphics managed macro from Spel.dll with the selected point style's
         /// display text as its argument. Failures from the registry lookup or the macro reach the
         /// toolbar handler, which ignores them.
         /// </summary>
@@ -842,9 +842,9 @@ namespace Valnovex.RAD2D.Components.LSControl
             //Launch CPlacePointStyleGraphics
             try
             {
-                // get the LSAddin.dll's ProgId - name may have changed
+                // get the Spel.dll's ProgId - name may have changed
                 string sDllIdle = ApplicationPath(m_oRADApplication.ProgID);
-                string sFile = "LSAddin.dll";
+                string sFile = "Spel.dll";
                 m_oRADApplication.RunManagedMacro(sFile, 
                                             "Valnovex.RAD2D.Components.LSAddin.CPlacePointStyleGraphics", nod1.Text);
             }
@@ -866,7 +866,7 @@ namespace Valnovex.RAD2D.Components.LSControl
             //is currently active
             try
             {
-                string sFile = "LSAddin.dll";
+                string sFile = "Spel.dll";
                 m_oRADApplication.RunManagedMacro(sFile, "Valnovex.RAD2D.Components.LSAddin.CDefinePointStyle", nod1.Text);
             }
             catch

@@ -237,6 +237,28 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         {
             Graphic = ((EnginePointStyle)baseStyle).Graphic;
         }
+
+        /// <summary>
+        /// Places a copy of the style's graphic on the sheet: each element copied there, a group's
+        /// copies grouped again. The style keeps its graphic.
+        /// </summary>
+        public object CopyGraphicToSheet(Sheet comSheet)
+        {
+            return CopyTo((EngineSheet)((EngineObject)comSheet).Self, ((EngineObject)Graphic).Self);
+        }
+
+        private static EngineObject CopyTo(EngineSheet sheet, EngineObject graphic)
+        {
+            EngineGroup group = graphic as EngineGroup;
+            if (group == null)
+            {
+                EngineObject copy = (EngineObject)((dynamic)graphic).Duplicate(0.0, 0.0);
+                copy.OnSheet.Elements.Remove(copy);
+                return sheet.Place(copy);
+            }
+            object[] copies = group.Members.Select(member => (object)CopyTo(sheet, member)).ToArray();
+            return (EngineObject)sheet.Groups.AddByObjects(copies.Length, copies, true);
+        }
     }
 
     public partial class EngineDocument
@@ -295,7 +317,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     public partial class EnginePointStyle
     {
         public bool IsStyleUsed { get { return false; } }
-        public object CopyGraphicToSheet(Sheet comSheet) { throw Unused(); }
         public bool IsGivenStyleUsed(object comRadObj) { throw Unused(); }
         public stdole.StdPicture GetPreview(int width, int height) { throw Unused(); }
         public stdole.StdPicture GetPreviewEx(int intWidth, int intHeight, ColorConstants arg3) { throw Unused(); }

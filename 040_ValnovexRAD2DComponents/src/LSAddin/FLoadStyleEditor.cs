@@ -53,7 +53,7 @@ namespace Valnovex.RAD2D.Components.LSAddin
 		{
 			AddIn		 MLSLSAddin = null;
 			string sFullyQualifiedAddInClassName = "Valnovex.RAD2D.Components.LSAddin.LineStyleEditorAddin";
-			string sAssemblyName = "LSAddin.dll";
+			string sAssemblyName = "Spel.dll";
 			string sCmdLineArgs  = "";
 			DockingLocationConstants iInitiatingDockLocation = DockingLocationConstants.igDockOnTop;
 			              

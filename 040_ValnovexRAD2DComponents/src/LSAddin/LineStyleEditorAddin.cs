@@ -327,7 +327,7 @@ namespace Valnovex.RAD2D.Components.LSAddin
 		{
 			int		iCnt			= 0;
 			bool	bEnable			= false;
-			string sCommandArgument = "%NET%LSAddin.dll%Valnovex.RAD2D.Components.LSAddin.CLoadStyleEditor%";
+			string sCommandArgument = "%NET%Spel.dll%Valnovex.RAD2D.Components.LSAddin.CLoadStyleEditor%";
 
 			iCnt = -1;
 
