@@ -63,5 +63,16 @@ namespace Spel.Tests
             Assert.False(app.IsConnected);
             Assert.False(File.Exists(Path.Combine(m_folder, "cbd.zip")));
         }
+
+        // The form reads its icon (and the plant picker's saved state, left out: AxHost takes none)
+        // from its resources; a failure in its constructor shows its stack in a message box.
+        [Fact]
+        public void TheMainFormIsBuiltFromItsResources()
+        {
+            frmMain form = null;
+            Assert.Empty(Part111_CreateNewItemsTests.AnsweringMessageBoxes(() => form = new frmMain()));
+            Assert.NotNull(form.Icon);
+            form.Dispose();
+        }
     }
 }

@@ -65,5 +65,12 @@ namespace Spel.Tests
             Assert.Null(SaveAs(plugIn, "part073vetoed.igr"));
             Assert.Equal(0, VetoingPlugIn.Mode);
         }
+
+        // The form reads its command control's saved state from its resources (left out: AxHost takes none).
+        [Fact]
+        public void TheSaveAsFormIsBuiltFromItsResources()
+        {
+            new FSaveAs().Dispose();
+        }
     }
 }

@@ -61,5 +61,12 @@ namespace Spel.Tests
                 Assert.Equal(21, key.ValueCount);
             }
         }
+
+        // The fence command's control reads its ActiveX controls' saved states from its resources (left out: AxHost takes none).
+        [Fact]
+        public void TheFenceCommandIsBuiltFromItsResources()
+        {
+            new Valnovex.RAD2D.Components.FenceLocate.FenceLocate().Dispose();
+        }
     }
 }

@@ -265,5 +265,12 @@ namespace Spel.Tests
                 document.Close(false);
             }
         }
+
+        // FrmAdimMenu.cs opens with AdimMenu, but the form reads its resources under its own name.
+        [Fact]
+        public void TheDimensionMenuFormFindsItsResources()
+        {
+            Assert.NotNull(new System.ComponentModel.ComponentResourceManager(Assembly.Load("Valnovex.RAD2D.Commands.PopMenus").GetType("Valnovex.RAD2D.Commands.PopMenus.FrmAdimMenu")).GetResourceSet(System.Globalization.CultureInfo.InvariantCulture, true, false));
+        }
     }
 }
