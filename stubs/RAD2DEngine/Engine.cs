@@ -25,10 +25,20 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     /// </summary>
     public abstract class EngineObject : EngineObjectCoClass
     {
-        internal EngineRADApplication App { get; set; }
-        internal EngineDocument Doc { get; set; }
-        internal EngineSheet OnSheet { get; set; }
+        private EngineRADApplication m_oApp;
+        private EngineDocument m_oDoc;
+        private EngineSheet m_oOnSheet;
+
+        internal EngineRADApplication App { get { return (EngineRADApplication)SpelHost.ComRuntime.HandedOut(m_oApp); } set { m_oApp = value; } }
+        internal EngineDocument Doc { get { return (EngineDocument)SpelHost.ComRuntime.HandedOut(m_oDoc); } set { m_oDoc = value; } }
+        internal EngineSheet OnSheet { get { return (EngineSheet)SpelHost.ComRuntime.HandedOut(m_oOnSheet); } set { m_oOnSheet = value; } }
         internal int Id { get; set; }
+
+        /// <summary>
+        /// The object as the engine hands it out, its COM object (see SpelHost.ComRuntime.HandedOut):
+        /// what a member gives back of itself, or of an object it holds as itself, is this.
+        /// </summary>
+        internal EngineObject Com { get { return (EngineObject)SpelHost.ComRuntime.HandedOut(this); } }
 
         /// <summary>The object's key in its document: its sheet's key, a space and its id.</summary>
         internal virtual string RoadMap { get { return OnSheet.Key + " " + Id; } }
@@ -103,8 +113,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public string _Name { get { return "RAD2D Engine"; } }
         public string Name { get { return _Name; } }
         public string Version { get { return "1.0"; } }
-        public object Application { get { return this; } }
-        public object Parent { get { return this; } }
+        public object Application { get { return Com; } }
+        public object Parent { get { return Com; } }
         public ObjectType Type { get { return ObjectType.igApplication; } }
         public bool RunningAsRADControl { get { return false; } }
         public Documents Documents { get { return m_oDocuments; } }

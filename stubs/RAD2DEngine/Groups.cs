@@ -76,7 +76,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public string get_Name(bool RecurseFlag) { return Name; }
         public string get_Key(bool arg0) { return arg0 ? RoadMap : Id.ToString(CultureInfo.InvariantCulture); }
         public int Count { get { return Members.Count; } }
-        public object get_Item(int index) { return Members[index - 1]; }
+        public object get_Item(int index) { return Members[index - 1].Com; }
         public AttributeSets AttributeSets { get { return m_oAttributeSets; } }
         public bool get_IsAttributeSetPresent(string sAttributeSetName) { return m_oAttributeSets.Contains(sAttributeSetName); }
         public bool HasNested { get { return Members.Any(m => m is EngineGroup); } }

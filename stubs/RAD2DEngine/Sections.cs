@@ -95,7 +95,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public ObjectType Type { get { return ObjectType.igSection; } set { throw Unused(); } }
         public int index { get { return ((EngineSections)Doc.Sections).Items.IndexOf(this) + 1; } set { throw Unused(); } }
         /// <summary>The section's sheets: the section itself, as the engine's sheets-of-a-section collection.</summary>
-        public SectionSheets Sheets { get { return this; } set { throw Unused(); } }
+        public SectionSheets Sheets { get { return (SectionSheets)Com; } set { throw Unused(); } }
         public int Count { get { return SheetItems.Count(); } set { throw Unused(); } }
         Sheet SectionSheets.this[object index] { get { return index is string ? SheetItems.FirstOrDefault(s => s.Name == (string)index) : SheetItems.ElementAt(Convert.ToInt32(index) - 1); } }
         public Sheet get__Item(object index) { return ((SectionSheets)this)[index]; }

@@ -51,7 +51,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public Backdrop Backdrop { get { return new EngineBackdrop(this); } }
         public Sheet ActiveSheet { get { return Doc.ActiveSheet; } set { value.Activate(); } }
         public Section ActiveSection { get { return Doc.ActiveSection; } set { throw Unused(); } }
-        public SelectedSheets SelectedSheets { get { return this; } }
+        public SelectedSheets SelectedSheets { get { return (SelectedSheets)Com; } }
 
         public void SelectSheet(Sheet sheet, bool bReplace)
         {
@@ -82,7 +82,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public double Zoom { get; set; } = 1;
 
         // The window's selected sheets, as the engine's collection of them.
-        SheetWindow SelectedSheets.Parent { get { return this; } set { throw Unused(); } }
+        SheetWindow SelectedSheets.Parent { get { return (SheetWindow)Com; } set { throw Unused(); } }
         object SelectedSheets.Application { get { return App; } set { throw Unused(); } }
         public int Count { get { return Selected.Count; } set { throw Unused(); } }
         public Sheet this[object index] { get { return Selected[System.Convert.ToInt32(index) - 1]; } }

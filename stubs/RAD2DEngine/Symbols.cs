@@ -265,7 +265,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             }
             CopyAttributeSets(m_oAttributeSets, copy.m_oAttributeSets);
             copy.Move(0, 0, XDistance, YDistance);
-            return copy;
+            return copy.Com;
         }
 
         private static void CopyAttributeSets(AttributeSets from, AttributeSets to)

@@ -102,6 +102,22 @@ namespace SpelHost
             return proxy.GetType().GetField("com_object", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(proxy);
         }
 
+        /// <summary>
+        /// The COM object (Mono's proxy) of an instance of a stand-in that extends a coclass, as its callers
+        /// hold it; anything else as it is. Inside its own members such an instance is the object behind
+        /// the proxy, which Marshal.ReleaseComObject refuses: what it hands out of itself goes as its proxy.
+        /// </summary>
+        public static object HandedOut(object instance)
+        {
+            if (instance == null || !s_comObject.IsInstanceOfType(instance) || System.Runtime.Remoting.RemotingServices.IsTransparentProxy(instance)) return instance;
+            var proxy = (System.Runtime.Remoting.Proxies.RealProxy)s_proxy.GetValue(instance);
+            return proxy == null ? instance : proxy.GetTransparentProxy();
+        }
+
+        private static readonly Type s_comObject = typeof(object).Assembly.GetType("System.__ComObject");
+        /// <summary>Mono's proxy of a COM object, which the object behind it keeps.</summary>
+        private static readonly System.Reflection.FieldInfo s_proxy = s_comObject.GetField("proxy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+
         private static int Create(ref Guid clsid, ref Guid iid, out IntPtr ppv)
         {
             ppv = IntPtr.Zero;
