@@ -215,6 +215,28 @@ namespace Spel.Tests
             Assert.Equal(new[] { "sheet Sheet1", "symbol 10 20 0 1 " + graphic.GID + " " + symbolFile }, lines);
         }
 
+        /// <summary>
+        /// Two symbols placed (each a duplicate the engine hands out) and associated, the drawing saved
+        /// and closed: the wrappers of the engine's symbols, collected then, release them from their
+        /// finalizers without aborting the process, and the drawing opens again with both.
+        /// </summary>
+        [Fact]
+        public void PlacedSymbolsOutliveTheCollectionOfTheirWrappersAfterTheDrawingCloses()
+        {
+            ICgfManager manager = OpenedDrawing();
+            foreach (var placed in new[] { new[] { "Transformer", "T0001" }, new[] { "Motor", "M0001" } })
+                manager.AssociateItem(manager.PlaceSymbol("SLD-003", Part057_SymbolLabelTests.SymbolFile("_Item Type", placed[0]), 10, 20), placed[1]);
+            manager.Save();
+            manager.Close(true);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+
+            manager.Open("D0003", true);
+            string[] names = manager.CgfApplication.ActiveDocument.Childs.OfType<ISymbol>().Select(s => s.ApplicationItem.Name).OrderBy(n => n).ToArray();
+            manager.Close(true);
+            Assert.Equal(new[] { "M-101", "TR-1" }, names);
+        }
+
         /// <summary>011's graphics core as the manager drives it: a placed symbol is associated, refreshed, dissociated, and deleted with its engine symbol.</summary>
         [Fact]
         public void APlacedSymbolIsAssociatedRefreshedDissociatedAndDeleted()
