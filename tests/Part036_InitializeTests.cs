@@ -50,7 +50,7 @@ namespace Spel.Tests
             WrapperApplication api = Rad2dEngineApi.Started;
 
             Assert.StartsWith(Rad2dEngineApi.EngineFolder + ";", System.Environment.GetEnvironmentVariable("Path"));
-            Assert.Equal("RAD2D Engine", api.RADApplication.Name);
+            Assert.Equal("RAD2D.Application", api.RADApplication.Name);
             Assert.Same(api, RADApplicationStarter.Instance.InitializeRADApplication("Part036Test", "", "", "", "", ""));
         }
     }

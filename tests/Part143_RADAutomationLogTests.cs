@@ -47,6 +47,26 @@ namespace Spel.Tests
             Assert.Equal("\tOut : Layers.Add", lines[3]);
         }
 
+        /// <summary>The engine's log: its name (spaces as dots) is an application the log report
+        /// utility offers, and what the utility saves for it switches its log on.</summary>
+        [Fact]
+        public void TheEnginesLogIsSwitchedOnFromTheLogReportUtilityAndWritten()
+        {
+            string name = Rad2dEngineApi.Started.RADApplication.Name.Replace(' ', '.');
+            string folder = NewFolder();
+            try
+            {
+                using (new LogReportUtilityDialog(new[] { "-a", name, "-r", "Information", "-p", folder, "-s" })) { }
+                var log = new RADAutomationLog { ApplicationName = name };
+                log.LogToFile("Sheet added");
+                Assert.Equal(new[] { "Sheet added" }, File.ReadAllLines(Path.Combine(folder, name + ".log")));
+            }
+            finally
+            {
+                Registry.LocalMachine.DeleteSubKeyTree(Applications + name + @"\LogService", false);
+            }
+        }
+
         [Fact]
         public void TheReportLevelDecidesWhatIsWrittenAndAnEmptyPathMeansTheTempFolder()
         {

@@ -98,9 +98,11 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         {
             App = this;
             m_oDocuments = new EngineDocuments(this);
+            // The engine's key under the applications, as its install leaves it: the log settings' editor (085) lists it.
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\Pelrenor\Applications\" + ProgID).Close();
         }
 
-        public string _Name { get { return "RAD2D Engine"; } }
+        public string _Name { get { return ProgID; } }
         public string Name { get { return _Name; } }
         public string Version { get { return "1.0"; } }
         public object Application { get { return this; } }
