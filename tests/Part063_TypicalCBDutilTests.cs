@@ -29,20 +29,26 @@ namespace Spel.Tests
         }
 
         [Fact]
-        public void ExportsAPlantsTypicalDrawingsToAZipAndImportsThemIntoAnother()
+        public void ConnectsToTheUsersPlantAtItsSiteAndMovesTheTypicalDrawingsBetweenPlants()
         {
             string zip = Path.Combine(m_folder, "cbd.zip");
-            Plant.Open(PlantFile("Plant1"));
+            string site = Path.GetDirectoryName(PlantFile("Plant1"));
             var app = new SmartPlantManagerApp();
-            app.Connect("Plant1", "site");
+            using (var settings = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Pelrenor\SmartPlantManager\SmartPlant Manager"))
+            {
+                settings.SetValue("SiteServer", site);
+                settings.SetValue("ActivePlant", "Plant1");
+                app.Connect();
 
-            Assert.Equal(2, app.ExportBlobsToFiles(zip));
-            using (ZipArchive archive = ZipFile.OpenRead(zip))
-                Assert.Equal(new[] { "CBD01.spe", "CBD02.spe" }, archive.Entries.Select(e => e.Name).OrderBy(n => n));
-            Assert.Empty(Directory.GetFiles(m_folder, "*.spe"));
+                Assert.Equal(2, app.ExportBlobsToFiles(zip));
+                using (ZipArchive archive = ZipFile.OpenRead(zip))
+                    Assert.Equal(new[] { "CBD01.spe", "CBD02.spe" }, archive.Entries.Select(e => e.Name).OrderBy(n => n));
+                Assert.Empty(Directory.GetFiles(m_folder, "*.spe"));
 
-            Plant.Open(PlantFile("Plant2"));
-            app.Connect("Plant2", "site");
+                settings.SetValue("ActivePlant", "Plant2");
+                app.Connect();
+            }
+            Assert.Equal("Plant2", Plant.DataPile.Name);
             Assert.Null(Storage("CBD01"));
 
             Assert.Equal(2, app.ImportFilesToBlobs(zip));

@@ -177,10 +177,17 @@ namespace Valnovex.BELTEVIK.StandIn
             return 0;
         }
 
-        /// <summary>As OpenConnection; a project named "structure!database" is its database.</summary>
+        /// <summary>
+        /// As OpenConnection; a project named "structure!database" is its database. When the open plant
+        /// is another, the site's plant file of that name (&lt;sSiteServer&gt;/&lt;plant&gt;.sql) is opened first.
+        /// </summary>
         public int OpenConnection3(string sProjectNo, int lLocaleId, string sSiteServer, ref string sApplicationName, ref bool bEditMetaData, ref string sFormatFileName)
         {
-            return OpenConnection(sProjectNo.Substring(sProjectNo.IndexOf('!') + 1), lLocaleId, ref sApplicationName, ref bEditMetaData, ref sFormatFileName);
+            string plant = sProjectNo.Substring(sProjectNo.IndexOf('!') + 1);
+            string plantFile = Path.Combine(sSiteServer ?? "", plant + ".sql");
+            if (!string.Equals(plant, Plant.DataPile?.Name, StringComparison.OrdinalIgnoreCase) && File.Exists(plantFile))
+                Plant.Open(plantFile);
+            return OpenConnection(plant, lLocaleId, ref sApplicationName, ref bEditMetaData, ref sFormatFileName);
         }
 
         public void CloseConnection() { ApplicationName = null; }
