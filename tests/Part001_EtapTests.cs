@@ -109,8 +109,11 @@ namespace Spel.Tests
         [Fact]
         public void RetrieveCommandTakesTheChosenFileRunsItsStagesAndCloses()
         {
-            string export = Export("export.xml", "MappingVersion=\"1\"", M101 + M301);
-            string message = null;
+            // A transformer's attributes have no mapping: its task logs the mapping exception.
+            string export = Export("export.xml", "MappingVersion=\"1\"", M101 + M301 + "<XFORM2W ID=\"TR-9\" IID=\"9\" />");
+            string log = Path.Combine(Path.GetTempPath(), "SPELLog", "RetrieveFromETAP.log");
+            File.Delete(log);
+            string message = null, logged = null;
             bool clicking = false;
             // Mono's file dialog opens in the desktop folder and refuses every file while that folder is missing.
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
@@ -125,6 +128,9 @@ namespace Spel.Tests
                         // A message: the command's, or the file dialog's (also captioned "Open"), which a
                         // later tick answers by opening the file again.
                         message = form.Text;
+                        if (File.Exists(log))
+                            using (var reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                                logged = reader.ReadToEnd();
                         form.Close();
                     }
                     else if (form.Text == "Open" && !clicking)
@@ -146,6 +152,7 @@ namespace Spel.Tests
             // Saved: the success message under the dialog's caption, the tasks in the plant and the
             // file in the history folder.
             Assert.Equal("Retrieve ETAP", message);
+            Assert.Contains("TR-9", logged);
             Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM Task WHERE SP_SourceApplication = 'ETAP' AND SP_TaskName IN ('M-101', 'M-301')"));
             Assert.True(File.Exists(Path.Combine(m_folder, "Etap", "EtapRetrieve_1.xml")));
         }

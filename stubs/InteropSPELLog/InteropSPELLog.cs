@@ -2,7 +2,8 @@
  * Stand-in for the native log component's type library InteropSPELLog (LogFile, LogFileClass,
  * SPELLogType), with the members 029's Log calls. LogFileClass writes a plain text log file per log
  * type, <temp>/SPELLog/<type>.log: OpenLog starts it anew with a header line, WriteToLog appends one
- * tab-separated line (item tag, item type, property, reason, layout, error ID), CloseLog ends it.
+ * tab-separated line (item tag, item type, property, reason, layout, error ID), written through to
+ * the file at once, CloseLog ends it.
  */
 using System;
 using System.IO;
@@ -40,7 +41,7 @@ namespace InteropSPELLog
         {
             string path = Path.Combine(Path.GetTempPath(), "SPELLog", LogType + ".log");
             Directory.CreateDirectory(Path.GetDirectoryName(path));
-            m_writer = new StreamWriter(path, false);
+            m_writer = new StreamWriter(path, false) { AutoFlush = true };
             m_writer.WriteLine("{0} log, connection {1}, opened {2:s}", LogType, ConnectionID, DateTime.Now);
         }
 
