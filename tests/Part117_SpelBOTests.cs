@@ -101,6 +101,16 @@ namespace Spel.Tests
         }
 
         [Fact]
+        public void RetrieveDirtyCountReadsTheDirtyCountsOfTheIdsAskedOnly()
+        {
+            ISPItems items = new Representation(Factory.GetAppMgr().ConnectionID).RetrieveDirtyCount(new List<string> { "P0001", "P0002" }, "Representation");
+
+            Assert.Equal(2, items.Count);
+            Assert.Equal(0, Convert.ToInt32(items["P0001"].Attributes["SP_DirtyCount"].Value));
+            Assert.Equal(1, Convert.ToInt32(items["P0002"].Attributes["SP_DirtyCount"].Value));
+        }
+
+        [Fact]
         public void GeneralTitleBlockValuesComeFromTheSiteTheProjectAndTheConnection()
         {
             int connectionID = Factory.GetAppMgr().ConnectionID;

@@ -13,6 +13,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace Valnovex.BELTEVIK.StandIn
@@ -304,7 +305,20 @@ namespace Valnovex.BELTEVIK.StandIn
             }
             string condition = filter != null ? Condition(filter, values) : "";
             if (condition.Length > 0) where.Add("(" + condition + ")");
-            if (!string.IsNullOrEmpty(additionalWhere)) where.Add("(" + additionalWhere + ")");
+            // A list of quoted ids ('P0001','P0002', as 117's RetrieveDirtyCount gives) restricts the
+            // items to those SP_IDs; other text is a condition.
+            Match ids = Regex.Match(additionalWhere ?? "", @"^\s*(?:'((?:[^']|'')*)'\s*(?:,\s*|$))+$");
+            if (ids.Success)
+            {
+                var names = new List<string>();
+                foreach (Capture id in ids.Groups[1].Captures)
+                {
+                    names.Add("@p" + values.Count);
+                    values.Add(id.Value.Replace("''", "'"));
+                }
+                where.Add(Plant.Quote(Plant.IdColumn) + " IN (" + string.Join(", ", names) + ")");
+            }
+            else if (!string.IsNullOrEmpty(additionalWhere)) where.Add("(" + additionalWhere + ")");
             return "SELECT " + columns + " FROM " + Plant.Quote(typeName) + " AS t" + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "");
         }
 
