@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Valnovex.BELTEVIK.StandIn;
 using Valnovex.Spel.cmdSameAs;
 using Factory = Valnovex.Spel.ApplicationManager.Factory;
@@ -35,6 +38,38 @@ namespace Spel.Tests
             Assert.Equal("M-101", Scalar("SELECT SP_NewValue FROM TaskItemProperty WHERE SP_TaskID = 'TK001' AND SP_PropertyName = 'ItemTag'"));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TaskItemProperty WHERE SP_PropertyName = 'SP_SameAsUID'"));
             Assert.False(Factory.GetAppMgr().TransactionInProgress);
+        }
+
+        /// <summary>The host's same-as command finds the plant items with a same-as link; the user closes the find.</summary>
+        [Fact]
+        public void TheSameAsCommandFindsTheLinkedItemsOnly()
+        {
+            var listed = new List<string>();
+            using (var user = new Timer { Interval = 50 })
+            {
+                user.Tick += (s, e) =>
+                {
+                    foreach (Form find in Application.OpenForms.Cast<Form>().Where(f => f.Text == "Find").ToList())
+                    {
+                        listed.AddRange(find.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.Text));
+                        find.Close();
+                    }
+                };
+                user.Start();
+                using (var command = new SpelCommandsNet.CmdSameAs())
+                    command.Command_Initialize(null);
+            }
+
+            Assert.Equal(new[] { "M-101", "M-201" }, listed.OrderBy(t => t));
+        }
+
+        [Fact]
+        public void AFilterOnAnAttributeThatTheItemTypeLacksFails()
+        {
+            var query = new SpelUtilities.NavigationXML();
+            query.ItemType("Cable");
+            query.AddFilterItem("SP_SameAsUID", "!=", "Null");
+            Assert.ThrowsAny<Exception>(() => Factory.GetBOCommon().RetrieveItems(query.Xml));
         }
 
         [Fact]

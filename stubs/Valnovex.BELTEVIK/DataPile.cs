@@ -303,7 +303,7 @@ namespace Valnovex.BELTEVIK.StandIn
                 where.Add(Plant.Quote(Plant.IdColumn) + " = @p" + values.Count);
                 values.Add(Convert.ToString(navigation.ParentItemID));
             }
-            string condition = filter != null ? Condition(filter, values) : "";
+            string condition = filter != null ? Condition(filter, values, typeName) : "";
             if (condition.Length > 0) where.Add("(" + condition + ")");
             // A list of quoted ids ('P0001','P0002', as 117's RetrieveDirtyCount gives) restricts the
             // items to those SP_IDs; other text is a condition.
@@ -325,16 +325,21 @@ namespace Valnovex.BELTEVIK.StandIn
         /// <summary>
         /// The SQL condition of a filter: its criteria, then its child filters in brackets, each
         /// joined to the one before by its conjunction ("Or", else And); values become parameters.
+        /// An attribute that the item type lacks is an error.
         /// </summary>
-        internal static string Condition(ISPFilter filter, List<object> values)
+        internal static string Condition(ISPFilter filter, List<object> values, string typeName)
         {
+            List<string> columns = Plant.Columns(typeName);
             var parts = new List<string>();
             if (filter.get_Criteria() != null)
                 foreach (ISPCriterion criterion in filter.get_Criteria())
                 {
                     string op = Convert.ToString(criterion.Operator).Trim().ToUpperInvariant();
                     if (op == "!=") op = "<>";
-                    string name = criterion.SourceAttributeName, part = (name.Contains(".") ? Column(Convert.ToString(filter.ItemType), name) : Plant.Quote(name)) + " " + op;
+                    string name = criterion.SourceAttributeName;
+                    if (!name.Contains(".") && !columns.Exists(c => string.Equals(c, name, StringComparison.OrdinalIgnoreCase)))
+                        throw new ArgumentException("Attribute " + name + " is not in item type " + typeName + ".");
+                    string part = (name.Contains(".") ? Column(Convert.ToString(filter.ItemType), name) : Plant.Quote(name)) + " " + op;
                     if (op == "IS NULL" || op == "IS NOT NULL") { }
                     else if (Array.IndexOf(new[] { "=", "<>", "<", ">", "<=", ">=", "LIKE" }, op) >= 0)
                     {
@@ -358,7 +363,7 @@ namespace Valnovex.BELTEVIK.StandIn
             if (filter.ChildFilters != null)
                 foreach (ISPFilter child in filter.ChildFilters)
                 {
-                    string part = Condition(child, values);
+                    string part = Condition(child, values, typeName);
                     if (part.Length > 0) Join(parts, child.Conjunctive, "(" + part + ")");
                 }
             return string.Join(" ", parts);

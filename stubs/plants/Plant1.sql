@@ -27,8 +27,20 @@ CREATE TABLE ParallelEquipment (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAUL
 CREATE TABLE ParallelPlantItemJoin (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAULT 'ParallelPlantItemJoin', SP_ParallelEquipmentID TEXT, SP_PlantItemJoin1ID TEXT, SP_PlantItemJoin2ID TEXT);
 -- Every plant item, whatever its type, with its type's name.
 ALTER TABLE Motor ADD COLUMN ItemTypeName TEXT DEFAULT 'Motor';
-CREATE VIEW PlantItem AS SELECT SP_ID, ItemTag, ItemTypeName FROM Motor UNION ALL SELECT SP_ID, ItemTag, ItemTypeName FROM Cable
-  UNION ALL SELECT SP_ID, ItemTag, ItemTypeName FROM Transformer UNION ALL SELECT SP_ID, ItemTag, ItemTypeName FROM Bus;
+-- Its "same as" links to other tools' items (061): a motor's SP_SameAsUID columns, none on the others.
+ALTER TABLE Motor ADD COLUMN SP_SameAsUID TEXT;
+ALTER TABLE Motor ADD COLUMN SP_SameAsUID1 TEXT;
+ALTER TABLE Motor ADD COLUMN SP_SameAsUID2 TEXT;
+ALTER TABLE Motor ADD COLUMN SP_SameAsUID3 TEXT;
+ALTER TABLE Motor ADD COLUMN SP_SameAsUID4 TEXT;
+ALTER TABLE Motor ADD COLUMN SP_SameAsUID5 TEXT;
+ALTER TABLE Motor ADD COLUMN SP_SameAsUID6 TEXT;
+ALTER TABLE Motor ADD COLUMN SP_SameAsUID7 TEXT;
+ALTER TABLE Motor ADD COLUMN SP_SameAsUID8 TEXT;
+ALTER TABLE Motor ADD COLUMN SP_SameAsUID9 TEXT;
+CREATE VIEW PlantItem AS SELECT SP_ID, ItemTag, ItemTypeName, SP_SameAsUID, SP_SameAsUID1, SP_SameAsUID2, SP_SameAsUID3, SP_SameAsUID4, SP_SameAsUID5, SP_SameAsUID6, SP_SameAsUID7, SP_SameAsUID8, SP_SameAsUID9 FROM Motor
+  UNION ALL SELECT SP_ID, ItemTag, ItemTypeName, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL FROM Cable
+  UNION ALL SELECT SP_ID, ItemTag, ItemTypeName, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL FROM Transformer UNION ALL SELECT SP_ID, ItemTag, ItemTypeName, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL FROM Bus;
 -- Drawings (documents), their revisions, and the representations of items on them
 -- (SP_RepresentationClass 329 a symbol, 340 a connector; SP_DirtyCount > 0 when out of date).
 -- The plant itself (the data pile's ThePlant and, with no projects, its ActiveProject).
@@ -121,19 +133,10 @@ CREATE VIEW T_TaskDependency AS SELECT * FROM TaskDependency;
 CREATE TRIGGER T_TaskDependencyInsert INSTEAD OF INSERT ON T_TaskDependency BEGIN
   INSERT INTO TaskDependency (SP_ID, UPDATECOUNT, SP_ParentTaskID, SP_ChildTaskID) VALUES (NEW.SP_ID, NEW.UPDATECOUNT, NEW.SP_ParentTaskID, NEW.SP_ChildTaskID);
 END;
--- "Same as" links of plant items to other tools' items (061): M-101 is correlated, and an open
--- update task of another tool is aimed at it.
-ALTER TABLE Motor ADD COLUMN SP_SameAsUID TEXT;
-ALTER TABLE Motor ADD COLUMN SP_SameAsUID1 TEXT;
-ALTER TABLE Motor ADD COLUMN SP_SameAsUID2 TEXT;
-ALTER TABLE Motor ADD COLUMN SP_SameAsUID3 TEXT;
-ALTER TABLE Motor ADD COLUMN SP_SameAsUID4 TEXT;
-ALTER TABLE Motor ADD COLUMN SP_SameAsUID5 TEXT;
-ALTER TABLE Motor ADD COLUMN SP_SameAsUID6 TEXT;
-ALTER TABLE Motor ADD COLUMN SP_SameAsUID7 TEXT;
-ALTER TABLE Motor ADD COLUMN SP_SameAsUID8 TEXT;
-ALTER TABLE Motor ADD COLUMN SP_SameAsUID9 TEXT;
+-- "Same as" links of plant items to other tools' items (061): M-101 and M-201 are correlated, and
+-- an open update task of another tool is aimed at M-101.
 UPDATE Motor SET SP_SameAsUID = 'ETAP-M101', SP_SameAsUID3 = 'PID-M101' WHERE SP_ID = 'M0001';
+UPDATE Motor SET SP_SameAsUID1 = 'PID-M201' WHERE SP_ID = 'M0003';
 INSERT INTO Task (SP_ID, SP_TaskName, SP_TaskStatus, SP_TaskType, SP_SourceItemTag, SP_DestinationSPID) VALUES ('TK001', 'M-101 update', 1, 3, 'M-101', 'M0001');
 INSERT INTO TaskItemProperty (SP_ID, SP_TaskID, SP_PropertyName, SP_OldValue, SP_NewValue) VALUES ('TP001', 'TK001', 'SP_SameAsUID', 'ETAP-M101', NULL);
 -- Power distribution boards with their buses and cells (037's typical circuits are placed in them).
