@@ -377,6 +377,47 @@ namespace Spel.Tests
             }
         }
 
+        /// <summary>
+        /// Plant-data sync through the host: a shown plant item renamed and committed through the
+        /// application manager has its label refreshed on the open drawing; renamed again and rolled
+        /// back, its label stays.
+        /// </summary>
+        [Fact]
+        public void ACommittedRenameRefreshesTheShownLabelAndARollbackLeavesIt()
+        {
+            // The manager of this start, as in the host's process: it listens to this start's observer
+            // subject and application manager.
+            foreach (string field in new[] { "_instance", "_applicationManager" })
+                typeof(CgfManager).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            ICgfManager manager = OpenedDrawing();
+            IGraphic symbol = manager.PlaceSymbol("SLD-003", Part011_LabelsTests.SymbolFileWith(Part011_LabelsTests.TagText), 10, 20);
+            IGraphic smartText = symbol.Childs.OfType<ILabel>().Single().Childs.Cast<IGraphic>().Single();
+            try
+            {
+                manager.AssociateItem(symbol, "T0001");
+                Valnovex.Spel.ApplicationManager.IAppMgr appMgr = Factory.GetAppMgr();
+                Action<string> rename = tag =>
+                {
+                    appMgr.BeginTransaction();
+                    var item = Factory.GetBOCommon().RetrieveItem("Transformer", "T0001");
+                    item.Attributes["ItemTag"].Value = tag;
+                    Factory.GetBOCommon().SaveItem(item);
+                };
+
+                rename("TR-9");
+                appMgr.CommitTransaction();
+                Assert.Equal("TR-9", Part011_LabelsTests.TextOf(smartText));
+
+                rename("TR-8");
+                appMgr.RollBackTransaction();
+                Assert.Equal("TR-9", Part011_LabelsTests.TextOf(smartText));
+            }
+            finally
+            {
+                manager.Close(true);
+            }
+        }
+
         /// <summary>Stands for the graphics core's action of its class's name: records that it was started.</summary>
         public class Recorded : Valnovex.Schematics.Graphics.GraphicsCore.BaseAction
         {

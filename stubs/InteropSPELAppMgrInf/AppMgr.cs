@@ -7,7 +7,8 @@
  * SetContext sets; as the PBO container (SPELPBOInf.IPBOCommon) it serves the parallel-equipment
  * business object of its connection, which 005's COM factory opens; it answers the "GetActiveCBDItems" notification with the plant items on the
  * active diagram (here the selected drawing's representations), and SendMessage publishes a "SpelSystemMessage" notification through the
- * observer hub (InData StrMsgID, StrParam, VarParam), as the host does. RADApplication is the
+ * observer hub (InData StrMsgID, StrParam, VarParam), as the host does, and so do its commit and
+ * rollback ("TransactionCommited", "TransactionRolledBack"). RADApplication is the
  * engine application the host sets when it loads one. State is the host's: one for the process.
  * As the host hands it out it is a COM object (its callers release it): AppMgrClass extends the
  * coclass AppMgrCoClass, which the COM runtime stand-in (stubs/native) creates as AppMgrServer.
@@ -112,8 +113,26 @@ namespace InteropSPELAppMgrInf
 
         public ISPItem SelectedItem => s_selection.FirstOrDefault();
         public void BeginTransaction() => Plant.DataPile.BeginTrans();
-        public void CommitTransaction(bool keepOpen) => Plant.DataPile.CommitTrans();
-        public void RollBackTransaction() => Plant.DataPile.RollbackTrans();
+        /// <summary>Commits the plant's transaction and sends the host's "TransactionCommited" message.</summary>
+        public void CommitTransaction(bool keepOpen)
+        {
+            Plant.DataPile.CommitTrans();
+            Send("TransactionCommited");
+        }
+
+        /// <summary>Rolls the plant's transaction back and sends the host's "TransactionRolledBack" message.</summary>
+        public void RollBackTransaction()
+        {
+            Plant.DataPile.RollbackTrans();
+            Send("TransactionRolledBack");
+        }
+
+        private void Send(string msgId)
+        {
+            string param = string.Empty;
+            object varParam = null;
+            SendMessage(msgId, ref param, ref varParam);
+        }
         public bool TransactionInProgress => Plant.DataPile != null && Plant.DataPile.TransactionInProgress;
         public string AppName => System.IO.Path.GetFileNameWithoutExtension(AppDomain.CurrentDomain.FriendlyName);
         public int ConnectionID => Plant.DataPile != null ? 1 : 0;
