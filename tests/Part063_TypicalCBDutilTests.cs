@@ -48,6 +48,7 @@ namespace Spel.Tests
                 settings.SetValue("ActivePlant", "Plant2");
                 app.Connect();
             }
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\Pelrenor\SmartPlantManager");
             Assert.Equal("Plant2", Plant.DataPile.Name);
             Assert.Null(Storage("CBD01"));
 

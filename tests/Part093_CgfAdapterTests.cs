@@ -385,17 +385,19 @@ namespace Spel.Tests
         [Fact]
         public void ACommittedRenameRefreshesTheShownLabelAndARollbackLeavesIt()
         {
-            // The manager of this start, as in the host's process: it listens to this start's observer
-            // subject and application manager.
-            foreach (string field in new[] { "_instance", "_applicationManager" })
-                typeof(CgfManager).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             ICgfManager manager = OpenedDrawing();
+            // The host has one observer subject and one application manager a process, which the manager
+            // registered on when it was made; each test class here starts its own, on which the manager's
+            // handlers are registered as the manager registers them.
+            Valnovex.Spel.ApplicationManager.IAppMgr appMgr = Factory.GetAppMgr();
+            Func<Type, string, Delegate> handler = (type, name) => typeof(CgfManager).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).CreateDelegate(type, manager);
+            appMgr.OnSpelSystemMessage += (EventHandler<Valnovex.Spel.ComponentModel.MessageEventArgs>)handler(typeof(EventHandler<Valnovex.Spel.ComponentModel.MessageEventArgs>), "ApplicationManager_OnSpelSystemMessage");
+            new Valnovex.Spel.Observer.SubjectFactory().GetSubject().Register("AfterSaveItem", (Valnovex.Spel.Observer.OnNotifyDelegate)handler(typeof(Valnovex.Spel.Observer.OnNotifyDelegate), "PlantItemChangedNotification"));
             IGraphic symbol = manager.PlaceSymbol("SLD-003", Part011_LabelsTests.SymbolFileWith(Part011_LabelsTests.TagText), 10, 20);
             IGraphic smartText = symbol.Childs.OfType<ILabel>().Single().Childs.Cast<IGraphic>().Single();
             try
             {
                 manager.AssociateItem(symbol, "T0001");
-                Valnovex.Spel.ApplicationManager.IAppMgr appMgr = Factory.GetAppMgr();
                 Action<string> rename = tag =>
                 {
                     appMgr.BeginTransaction();
