@@ -396,6 +396,49 @@ namespace Spel.Tests
             }
         }
 
+        /// <summary>
+        /// Plant-data sync through the host: a shown plant item renamed and committed through the
+        /// application manager has its label refreshed on the open drawing; renamed again and rolled
+        /// back, its label stays.
+        /// </summary>
+        [Fact]
+        public void ACommittedRenameRefreshesTheShownLabelAndARollbackLeavesIt()
+        {
+            ICgfManager manager = OpenedDrawing();
+            // The host has one observer subject and one application manager a process, which the manager
+            // registered on when it was made; each test class here starts its own, on which the manager's
+            // handlers are registered as the manager registers them.
+            Valnovex.Spel.ApplicationManager.IAppMgr appMgr = Factory.GetAppMgr();
+            Func<Type, string, Delegate> handler = (type, name) => typeof(CgfManager).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).CreateDelegate(type, manager);
+            appMgr.OnSpelSystemMessage += (EventHandler<Valnovex.Spel.ComponentModel.MessageEventArgs>)handler(typeof(EventHandler<Valnovex.Spel.ComponentModel.MessageEventArgs>), "ApplicationManager_OnSpelSystemMessage");
+            new Valnovex.Spel.Observer.SubjectFactory().GetSubject().Register("AfterSaveItem", (Valnovex.Spel.Observer.OnNotifyDelegate)handler(typeof(Valnovex.Spel.Observer.OnNotifyDelegate), "PlantItemChangedNotification"));
+            IGraphic symbol = manager.PlaceSymbol("SLD-003", Part011_LabelsTests.SymbolFileWith(Part011_LabelsTests.TagText), 10, 20);
+            IGraphic smartText = symbol.Childs.OfType<ILabel>().Single().Childs.Cast<IGraphic>().Single();
+            try
+            {
+                manager.AssociateItem(symbol, "T0001");
+                Action<string> rename = tag =>
+                {
+                    appMgr.BeginTransaction();
+                    var item = Factory.GetBOCommon().RetrieveItem("Transformer", "T0001");
+                    item.Attributes["ItemTag"].Value = tag;
+                    Factory.GetBOCommon().SaveItem(item);
+                };
+
+                rename("TR-9");
+                appMgr.CommitTransaction();
+                Assert.Equal("TR-9", Part011_LabelsTests.TextOf(smartText));
+
+                rename("TR-8");
+                appMgr.RollBackTransaction();
+                Assert.Equal("TR-9", Part011_LabelsTests.TextOf(smartText));
+            }
+            finally
+            {
+                manager.Close(true);
+            }
+        }
+
         /// <summary>Stands for the graphics core's action of its class's name: records that it was started.</summary>
         public class Recorded : Valnovex.Schematics.Graphics.GraphicsCore.BaseAction
         {

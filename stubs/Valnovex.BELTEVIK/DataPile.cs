@@ -13,6 +13,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace Valnovex.BELTEVIK.StandIn
@@ -177,10 +178,17 @@ namespace Valnovex.BELTEVIK.StandIn
             return 0;
         }
 
-        /// <summary>As OpenConnection; a project named "structure!database" is its database.</summary>
+        /// <summary>
+        /// As OpenConnection; a project named "structure!database" is its database. When the open plant
+        /// is another, the site's plant file of that name (&lt;sSiteServer&gt;/&lt;plant&gt;.sql) is opened first.
+        /// </summary>
         public int OpenConnection3(string sProjectNo, int lLocaleId, string sSiteServer, ref string sApplicationName, ref bool bEditMetaData, ref string sFormatFileName)
         {
-            return OpenConnection(sProjectNo.Substring(sProjectNo.IndexOf('!') + 1), lLocaleId, ref sApplicationName, ref bEditMetaData, ref sFormatFileName);
+            string plant = sProjectNo.Substring(sProjectNo.IndexOf('!') + 1);
+            string plantFile = Path.Combine(sSiteServer ?? "", plant + ".sql");
+            if (!string.Equals(plant, Plant.DataPile?.Name, StringComparison.OrdinalIgnoreCase) && File.Exists(plantFile))
+                Plant.Open(plantFile);
+            return OpenConnection(plant, lLocaleId, ref sApplicationName, ref bEditMetaData, ref sFormatFileName);
         }
 
         public void CloseConnection() { ApplicationName = null; }
@@ -295,25 +303,43 @@ namespace Valnovex.BELTEVIK.StandIn
                 where.Add(Plant.Quote(Plant.IdColumn) + " = @p" + values.Count);
                 values.Add(Convert.ToString(navigation.ParentItemID));
             }
-            string condition = filter != null ? Condition(filter, values) : "";
+            string condition = filter != null ? Condition(filter, values, typeName) : "";
             if (condition.Length > 0) where.Add("(" + condition + ")");
-            if (!string.IsNullOrEmpty(additionalWhere)) where.Add("(" + additionalWhere + ")");
+            // A list of quoted ids ('P0001','P0002', as 117's RetrieveDirtyCount gives) restricts the
+            // items to those SP_IDs; other text is a condition.
+            Match ids = Regex.Match(additionalWhere ?? "", @"^\s*(?:'((?:[^']|'')*)'\s*(?:,\s*|$))+$");
+            if (ids.Success)
+            {
+                var names = new List<string>();
+                foreach (Capture id in ids.Groups[1].Captures)
+                {
+                    names.Add("@p" + values.Count);
+                    values.Add(id.Value.Replace("''", "'"));
+                }
+                where.Add(Plant.Quote(Plant.IdColumn) + " IN (" + string.Join(", ", names) + ")");
+            }
+            else if (!string.IsNullOrEmpty(additionalWhere)) where.Add("(" + additionalWhere + ")");
             return "SELECT " + columns + " FROM " + Plant.Quote(typeName) + " AS t" + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "");
         }
 
         /// <summary>
         /// The SQL condition of a filter: its criteria, then its child filters in brackets, each
         /// joined to the one before by its conjunction ("Or", else And); values become parameters.
+        /// An attribute that the item type lacks is an error.
         /// </summary>
-        internal static string Condition(ISPFilter filter, List<object> values)
+        internal static string Condition(ISPFilter filter, List<object> values, string typeName)
         {
+            List<string> columns = Plant.Columns(typeName);
             var parts = new List<string>();
             if (filter.get_Criteria() != null)
                 foreach (ISPCriterion criterion in filter.get_Criteria())
                 {
                     string op = Convert.ToString(criterion.Operator).Trim().ToUpperInvariant();
                     if (op == "!=") op = "<>";
-                    string name = criterion.SourceAttributeName, part = (name.Contains(".") ? Column(Convert.ToString(filter.ItemType), name) : Plant.Quote(name)) + " " + op;
+                    string name = criterion.SourceAttributeName;
+                    if (!name.Contains(".") && !columns.Exists(c => string.Equals(c, name, StringComparison.OrdinalIgnoreCase)))
+                        throw new ArgumentException("Attribute " + name + " is not in item type " + typeName + ".");
+                    string part = (name.Contains(".") ? Column(Convert.ToString(filter.ItemType), name) : Plant.Quote(name)) + " " + op;
                     if (op == "IS NULL" || op == "IS NOT NULL") { }
                     else if (Array.IndexOf(new[] { "=", "<>", "<", ">", "<=", ">=", "LIKE" }, op) >= 0)
                     {
@@ -337,7 +363,7 @@ namespace Valnovex.BELTEVIK.StandIn
             if (filter.ChildFilters != null)
                 foreach (ISPFilter child in filter.ChildFilters)
                 {
-                    string part = Condition(child, values);
+                    string part = Condition(child, values, typeName);
                     if (part.Length > 0) Join(parts, child.Conjunctive, "(" + part + ")");
                 }
             return string.Join(" ", parts);
