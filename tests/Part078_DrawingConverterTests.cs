@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using RADNetLoader413;
 using SpelCgfInterfaces;
 using Valnovex.BELTEVIK.StandIn;
 using Valnovex.RAD2D;
@@ -27,10 +26,7 @@ namespace Spel.Tests
 
         public Part078_DrawingConverterTests()
         {
-            object engineApplication = Part093_CgfAdapterTests.StartWithGraphicsAddIn();
-            var loader = new RadAddInLoader();
-            Assert.True(loader.InitializeAssembly("Spel.dll", "Valnovex.Spel.Addins.SpelAddin"));
-            loader.InitializeApplication(ref engineApplication);
+            Part093_CgfAdapterTests.StartWithGraphicsAddIn();
             // The template the source names is found in the plant's MSILocation folder.
             m_manager = Part093_CgfAdapterTests.OpenedDrawing();
             Query("INSERT OR REPLACE INTO PlantSettings VALUES (1580, @p0)", Path.Combine(Path.GetTempPath(), "templates"));

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
-using RADNetLoader413;
 using SpelCgfAdapter;
 using SpelCgfInterfaces;
 using Valnovex.BELTEVIK.StandIn;
@@ -24,12 +23,7 @@ namespace Spel.Tests
 
         public Part081_TemplateManagerTests()
         {
-            object engineApplication = Part093_CgfAdapterTests.StartWithGraphicsAddIn();
-            var spelAddin = new RadAddInLoader();
-            Assert.True(spelAddin.InitializeAssembly("Spel.dll", "Valnovex.Spel.Addins.SpelAddin"));
-            spelAddin.InitializeApplication(ref engineApplication);
-            // The host hands its application manager the engine it loaded.
-            InteropSPELAppMgrInf.AppMgrClass.Engine = ((Valnovex.RAD2D.Interop.RAD2D.StandIns.EngineApplication)engineApplication).RADApplication;
+            Part093_CgfAdapterTests.StartWithGraphicsAddIn();
             _manager = new SpelComFactory.ComFactory().GetCgfManager();
         }
 

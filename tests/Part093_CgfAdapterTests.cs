@@ -213,25 +213,36 @@ namespace Spel.Tests
         }
 
         /// <summary>
-        /// Two symbols placed (each a duplicate the engine hands out) and associated, the drawing saved
-        /// and closed: the wrappers of the engine's symbols, collected then, release them from their
-        /// finalizers without aborting the process, and the drawing opens again with both.
+        /// The drawing side started from SpelHost's command line as the host starts it: two symbols placed on
+        /// D0003 (each a duplicate the engine hands out) and associated with T0001 and M0001, saved, the drawing
+        /// closed and a command loaded and unloaded, whose collections finalize the symbols' wrappers: the
+        /// process exits 0 (an engine object handed out as a plain object aborted Mono there).
         /// </summary>
         [Fact]
-        public void PlacedSymbolsOutliveTheCollectionOfTheirWrappersAfterTheDrawingCloses()
+        public void SymbolsPlacedAndAssociatedFromSpelHostAreSavedAndClosedAndTheProcessExitsCleanly()
         {
-            ICgfManager manager = OpenedDrawing();
-            foreach (var placed in new[] { new[] { "Transformer", "T0001" }, new[] { "Motor", "M0001" } })
-                manager.AssociateItem(manager.PlaceSymbol("SLD-003", Part057_SymbolLabelTests.SymbolFile("_Item Type", placed[0]), 10, 20), placed[1]);
-            manager.Save();
-            manager.Close(true);
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
+            string symbol = Path.Combine(root, "stubs/plants/symbols/Transformer.sym");
+            var start = new System.Diagnostics.ProcessStartInfo("mono", "stubs/SpelHost/bin/Debug/net48/SpelHost.exe --plant stubs/plants/Plant1.sql --drawing D0003"
+                + " @manager PlaceSymbol=SLD-003," + symbol + ",10,20 AssociateItem=@last,T0001 @manager PlaceSymbol=SLD-003," + symbol + ",40,20 AssociateItem=@last,M0001"
+                + " Save GetPlantItems=D0003 @last Count @manager Close=true RADNetLoader413.RadCommandLoader InitializeAssembly=Spel,CompositeDocumentCommands.UngroupCommand UnloadAssembly")
+            {
+                WorkingDirectory = root,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            };
+            using (var run = System.Diagnostics.Process.Start(start))
+            {
+                string output = run.StandardOutput.ReadToEnd();
+                string errors = run.StandardError.ReadToEnd();
+                run.WaitForExit();
 
-            manager.Open("D0003", true);
-            string[] names = manager.CgfApplication.ActiveDocument.Childs.OfType<ISymbol>().Select(s => s.ApplicationItem.Name).OrderBy(n => n).ToArray();
-            manager.Close(true);
-            Assert.Equal(new[] { "M-101", "TR-1" }, names);
+                Assert.Contains("Count -> 2", output);
+                Assert.Contains("UnloadAssembly -> (nothing)", output);
+                Assert.DoesNotContain("FATAL", errors);
+                Assert.Equal(0, run.ExitCode);
+            }
         }
 
         /// <summary>011's graphics core as the manager drives it: a placed symbol is associated, refreshed, dissociated, and deleted with its engine symbol.</summary>

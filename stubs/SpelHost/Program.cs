@@ -72,7 +72,8 @@ namespace SpelHost
 
         /// <summary>
         /// The host's start of the drawing side on the engine's application (its .NET API started): the engine
-        /// loads and initializes the add-ins through its .NET loader, the host takes the drawing manager from
+        /// loads and initializes the add-ins through its .NET loader, the host hands its application manager the
+        /// engine it loaded, takes the drawing manager from
         /// its COM factory and tells the application manager that the plant is connected. Gives the manager.
         /// </summary>
         public static object StartDrawing(object engineApplication)
@@ -88,6 +89,7 @@ namespace SpelHost
             s_oManager = new SpelComFactory.ComFactory().GetCgfManager();
             string parameter = string.Empty;
             Valnovex.Spel.ApplicationManager.Factory.GetAppMgr().SendMessage("PlantReconnected", ref parameter);
+            InteropSPELAppMgrInf.AppMgrClass.Engine = ((Valnovex.RAD2D.Interop.RAD2D.StandIns.EngineApplication)engineApplication).RADApplication;
             return s_oManager;
         }
 
