@@ -38,6 +38,28 @@ namespace Spel.Tests
             Assert.Empty(display.Shown);
         }
 
+        /// <summary>The outline of a line placed by point, angle and length and of a circle is
+        /// mirrored about the axis through the drag point; a circle's outline scales about it.</summary>
+        [Fact]
+        public void DragOutlineMirrorsLinesAndCirclesAndScalesCircles()
+        {
+            Application app = Rad2dEngineApi.Started.RADApplication;
+            var engine = (Valnovex.RAD2D.Interop.RAD2D.StandIns.EngineRADApplication)InteropUtils.NetWrapperToCOM(app);
+            Sheet sheet = app.Documents.Add().Sheets[0];
+            Circle2d circle = sheet.Circles2d.AddByCenterRadius(5, 3, 1);
+            var helper = new CDynamicsHelper();
+            helper.Initialize(app);
+            var display = engine.DynamicsDisplays.Last();
+
+            helper.StartDynamicsCollection(new System.Collections.ObjectModel.Collection<RADObject> { sheet.Lines2d.AddByPointAngleLength(0, 0, Math.PI / 2, 10), circle }, 0, 0, 0, true);
+            Assert.Equal(new[] { "line 0 0 0 10", "circle 5 3 1" }, display.Shown);
+            helper.MirrorTo(0);
+            Assert.Equal(new[] { "line 0 0 0 -10", "circle 5 -3 1" }, display.Shown);
+            helper.StartDynamics(circle, 0, 0);
+            helper.ScaleTo(2);
+            Assert.Equal(new[] { "circle 10 6 2" }, display.Shown);
+        }
+
         [Fact]
         public void LayerFilterPassesOnlyTheLayersAskedFor()
         {

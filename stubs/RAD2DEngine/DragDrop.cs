@@ -105,6 +105,23 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void Intersect(CircleGeometry2d circleGeometry2d, ref int intNumPoints, ref object dblArray, ref object blnArray) { throw Unused(); }
         public int IsObjectInside(object objCOMGeometry) { throw Unused(); }
         public bool IsPointInside(double x, double y) { throw Unused(); }
-        public bool Transform(Transform objComTransform, ref object objNewObject) { throw Unused(); }
+
+        /// <summary>Transforms the circle in place: its centre, and its radius by the transform's scale; no new object.</summary>
+        public bool Transform(Transform objComTransform, ref object objNewObject)
+        {
+            EngineTransform t = (EngineTransform)((EngineObject)objComTransform).Self;
+            objNewObject = null;
+            Radius *= Math.Sqrt(Math.Abs(t.M[0] * t.M[4] - t.M[1] * t.M[3]));
+            t.Apply(ref X, ref Y);
+            return true;
+        }
+
+        /// <summary>Reflects the centre about the (infinite) axis line.</summary>
+        public void Mirror(LineGeometry2d axis)
+        {
+            double[] centre = ((EngineLineGeometry2d)((EngineObject)axis).Self).Reflect(X, Y);
+            X = centre[0];
+            Y = centre[1];
+        }
     }
 }

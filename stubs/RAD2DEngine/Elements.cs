@@ -47,6 +47,12 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         {
             return OnSheet.Place(new EngineLine2d { X1 = X1, Y1 = Y1, X2 = X2, Y2 = Y2 });
         }
+
+        /// <summary>A line from (x, y) at the angle (radians) and of the length given.</summary>
+        public Line2d AddByPointAngleLength(double x, double y, double Angle, double Length)
+        {
+            return AddBy2Points(x, y, x + Length * Math.Cos(Angle), y + Length * Math.Sin(Angle));
+        }
     }
 
     public partial class EngineLine2d : EngineObject, Line2d

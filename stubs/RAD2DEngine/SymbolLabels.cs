@@ -98,14 +98,15 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void Mirror(LineGeometry2d axis)
         {
             EngineLineGeometry2d a = (EngineLineGeometry2d)((EngineObject)axis).Self;
-            double dx = a.X2 - a.X1, dy = a.Y2 - a.Y1, d = dx * dx + dy * dy;
-            Func<double, double, double[]> reflect = (x, y) =>
-            {
-                double t = ((x - a.X1) * dx + (y - a.Y1) * dy) / d;
-                return new[] { 2 * (a.X1 + t * dx) - x, 2 * (a.Y1 + t * dy) - y };
-            };
-            double[] p1 = reflect(X1, Y1), p2 = reflect(X2, Y2);
+            double[] p1 = a.Reflect(X1, Y1), p2 = a.Reflect(X2, Y2);
             DefineBy2Points(p1[0], p1[1], p2[0], p2[1]);
+        }
+
+        /// <summary>The point reflected about this (infinite) line.</summary>
+        internal double[] Reflect(double x, double y)
+        {
+            double dx = X2 - X1, dy = Y2 - Y1, t = ((x - X1) * dx + (y - Y1) * dy) / (dx * dx + dy * dy);
+            return new[] { 2 * (X1 + t * dx) - x, 2 * (Y1 + t * dy) - y };
         }
 
         public bool ExtendToPoint(double x, double y, bool start) { throw new NotImplementedException(); }
@@ -114,9 +115,20 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool Transform(Transform T, object arg1) { throw new NotImplementedException(); }
     }
 
-    /// <summary>A transform the dynamics keep; none of its definitions is asked for by a job.</summary>
+    /// <summary>A transform the dynamics keep: x' = M[0] x + M[1] y + M[2], y' = M[3] x + M[4] y + M[5].</summary>
     public class EngineTransform : EngineObject, Transform
     {
+        internal double[] M = { 1, 0, 0, 0, 1, 0 };
+
+        internal void Apply(ref double x, ref double y)
+        {
+            double x0 = x;
+            x = M[0] * x0 + M[1] * y + M[2];
+            y = M[3] * x0 + M[4] * y + M[5];
+        }
+
+        /// <summary>Scales by the factor about (x, y).</summary>
+        public void DefineByScale2d(double scale, double x, double y) { M = new[] { scale, 0, x - scale * x, 0, scale, y - scale * y }; }
         public bool IsValid { get; set; }
         public bool HasRotation { get; set; }
         public bool HasReflection { get; set; }
@@ -124,7 +136,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public ObjectType Type { get { return ObjectType.igTransform; } set { } }
         public void DefineByMove2d(double dx, double dy) { throw new NotImplementedException(); }
         public void DefineByRotate2d(double Angle, double x, double y) { throw new NotImplementedException(); }
-        public void DefineByScale2d(double scale, double x, double y) { throw new NotImplementedException(); }
         public void DefineByMirror2d(LineGeometry2d line) { throw new NotImplementedException(); }
         public void DefineByMove(double dx, double dy, double dz) { throw new NotImplementedException(); }
         public void DefineByRotate(double Angle, Vector Vector, object x, object y, object z) { throw new NotImplementedException(); }

@@ -189,7 +189,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
     public partial class EngineLines2d
     {
-        public Line2d AddByPointAngleLength(double x, double y, double Angle, double Length) { throw Unused(); }
         public Line2d AddAsChamfer(Line2d Obj1, Line2d Obj2, double xDirection, double yDirection, double SetBackA, double SetBackB) { throw Unused(); }
         public Line2d AddByGeometry(LineGeometry2d GeomObj) { throw Unused(); }
         public Line2d _AddByGeometry(global::System.IntPtr gLine) { throw Unused(); }
