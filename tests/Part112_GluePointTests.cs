@@ -7,7 +7,7 @@ namespace Spel.Tests
     public class Part112_GluePointTests
     {
         /// <summary>A glue point added to a sheet through its server's dependency objects keeps the
-        /// line it watches and the text glued to it with its orientation, and lets both go.</summary>
+        /// line it watches and the text glued to it with its orientation and origin, and lets both go.</summary>
         [Fact]
         public void AGluePointKeepsItsWatchedAndGluedElements()
         {
@@ -23,6 +23,9 @@ namespace Spel.Tests
             Assert.Equal(ObjectType.igLine2d, ((DrawingObjectBase)watched).Type);
             Assert.Equal(ObjectType.igTextBox, ((DrawingObjectBase)gluePoint.DepObject).Type);
             Assert.Equal(OrientationConstants.igRelative2Symbol, gluePoint.Orientation);
+            double x = 0, y = 0;
+            gluePoint.GetDepOrigin(ref x, ref y);
+            Assert.Equal(new[] { 5.0, 1.0 }, new[] { x, y });
 
             gluePoint.ClearWatchObject();
             gluePoint.ClearDepObject();

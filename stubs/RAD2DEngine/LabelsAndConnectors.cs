@@ -248,6 +248,22 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void GetWatchObject(ref object WatchObject, ref object WatchComponent) { WatchObject = m_oWatchObject; WatchComponent = null; }
         public void ClearWatchObject() { m_oWatchObject = null; }
 
+        /// <summary>Where the glued text or symbol stands: its origin.</summary>
+        public void GetDepOrigin(ref double x, ref double y)
+        {
+            object dep = DepObject == null ? null : ((EngineObject)DepObject).Self;
+            EngineTextBox text = dep as EngineTextBox;
+            if (text != null)
+            {
+                x = text.X;
+                y = text.Y;
+            }
+            else if (dep is EngineSymbol2d)
+            {
+                ((EngineSymbol2d)dep).GetOrigin(out x, out y);
+            }
+        }
+
         public object AttributeSets { get { throw Unused(); } set { throw Unused(); } }
         public int ComponentMemberKey { get { throw Unused(); } }
         public void Copy() { throw Unused(); }
@@ -255,7 +271,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public double DepAngle { get { throw Unused(); } }
         public object Document { get { throw Unused(); } set { throw Unused(); } }
         public void GetDepMirrorState(ref bool Mirror) { throw Unused(); }
-        public void GetDepOrigin(ref double x, ref double y) { throw Unused(); }
         public int Index { get { throw Unused(); } set { throw Unused(); } }
         public void MirrorDep(double x1, double y1, double x2, double y2) { throw Unused(); }
         public void MoveDep(double XFrom, double YFrom, double XTo, double YTo) { throw Unused(); }
