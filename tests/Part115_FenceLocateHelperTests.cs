@@ -7,7 +7,7 @@ namespace Spel.Tests
 {
     public class Part115_FenceLocateHelperTests
     {
-        /// <summary>A fence takes the elements inside it, or with insideOnly off, those it crosses too.</summary>
+        /// <summary>A fence, a rectangle or a polygon, takes the elements inside it, or with insideOnly off, those it crosses too.</summary>
         [Fact]
         public void FenceLocateTakesTheElementsInsideOrCrossingTheFence()
         {
@@ -18,6 +18,12 @@ namespace Spel.Tests
             helper.FenceLocate(-1, -1, 8, 3, true);
             Assert.Equal(new[] { ObjectType.igCircle2d }, Found(helper));
             helper.FenceLocate(-1, -1, 8, 3, false);
+            Assert.Equal(new[] { ObjectType.igLine2d, ObjectType.igCircle2d }, Found(helper));
+
+            double[] diamond = { 5, -1, 8, 1.5, 5, 4, 2, 1.5 };
+            helper.PolygonFenceLocate(4, ref diamond, true);
+            Assert.Equal(new[] { ObjectType.igCircle2d }, Found(helper));
+            helper.PolygonFenceLocate(4, ref diamond, false);
             Assert.Equal(new[] { ObjectType.igLine2d, ObjectType.igCircle2d }, Found(helper));
         }
 

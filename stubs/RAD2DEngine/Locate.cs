@@ -1,6 +1,6 @@
 /*
  * Stand-in for the native 2D drawing engine: locating a sheet's elements under a point (within a
- * radius) or by a fence, as the locate helpers (072, 115) ask, through a locate filter of object
+ * radius) or by a fence (a rectangle or a polygon), as the locate helpers (072, 115) ask, through a locate filter of object
  * types (none: every type), a connector by its segments; and the highlight lists that show what was found. A sheet's elements
  * stand side by side (no groups), so each one found is a leaf of the locate tree, and its parent,
  * where a locate climbs to the top owner, is its sheet.
@@ -46,6 +46,54 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
                 bool touches = b[0] <= maxX && b[2] >= minX && b[1] <= maxY && b[3] >= minY;
                 return Passes(comRadObject, e) && (insideOnly ? inside : touches);
             }));
+        }
+
+        /// <summary>The elements the filter passes that lie inside the polygon (x, y pairs), or, unless insideOnly, cross it.</summary>
+        public void FenceLocateEx(int numPoints, ref double[] pointArray, bool insideOnly, LocateFilter comRadObject, ref LocateTree o2dLocateTree)
+        {
+            double[] fence = pointArray.Take(2 * numPoints).ToArray();
+            o2dLocateTree = new EngineLocateTree(Elements.Where(e =>
+            {
+                List<double[]> segments = Segments(e).ToList();
+                bool crosses = segments.Any(s => Enumerable.Range(0, numPoints).Any(i => Crosses(s, fence[2 * i], fence[2 * i + 1], fence[(2 * i + 2) % fence.Length], fence[(2 * i + 3) % fence.Length])));
+                bool inside = segments.All(s => InPolygon(fence, s[0], s[1]) && InPolygon(fence, s[2], s[3]));
+                return Passes(comRadObject, e) && (insideOnly ? inside && !crosses : crosses || segments.Any(s => InPolygon(fence, s[0], s[1])));
+            }));
+        }
+
+        /// <summary>The element's outline as segments (x1, y1, x2, y2): a circle's as a polygon of 72 sides, a text's as its origin.</summary>
+        private static IEnumerable<double[]> Segments(EngineObject element)
+        {
+            EngineLine2d line = element as EngineLine2d;
+            if (line != null) return new[] { new[] { line.X1, line.Y1, line.X2, line.Y2 } };
+            EngineCircle2d c = element as EngineCircle2d;
+            if (c != null) return Enumerable.Range(0, 72).Select(i => new[] { c.X + c.Radius * Math.Cos(i * Math.PI / 36), c.Y + c.Radius * Math.Sin(i * Math.PI / 36), c.X + c.Radius * Math.Cos((i + 1) * Math.PI / 36), c.Y + c.Radius * Math.Sin((i + 1) * Math.PI / 36) });
+            EngineSymbol2d symbol = element as EngineSymbol2d;
+            if (symbol != null) return symbol.Members.SelectMany(Segments);
+            EngineTextBox text = (EngineTextBox)element;
+            return new[] { new[] { text.X, text.Y, text.X, text.Y } };
+        }
+
+        /// <summary>Whether (x, y) is inside the polygon (an even-odd ray test).</summary>
+        private static bool InPolygon(double[] polygon, double x, double y)
+        {
+            bool inside = false;
+            for (int i = 0, j = polygon.Length - 2; i < polygon.Length; j = i, i += 2)
+            {
+                if ((polygon[i + 1] > y) != (polygon[j + 1] > y) && x < polygon[i] + (y - polygon[i + 1]) * (polygon[j] - polygon[i]) / (polygon[j + 1] - polygon[i + 1]))
+                {
+                    inside = !inside;
+                }
+            }
+            return inside;
+        }
+
+        /// <summary>Whether the segment s and the segment (x1, y1)-(x2, y2) meet.</summary>
+        private static bool Crosses(double[] s, double x1, double y1, double x2, double y2)
+        {
+            Func<double, double, double, double, double, double, double> side = (ax, ay, bx, by, px, py) => Math.Sign((bx - ax) * (py - ay) - (by - ay) * (px - ax));
+            return side(s[0], s[1], s[2], s[3], x1, y1) * side(s[0], s[1], s[2], s[3], x2, y2) <= 0 && side(x1, y1, x2, y2, s[0], s[1]) * side(x1, y1, x2, y2, s[2], s[3]) <= 0
+                && Math.Max(s[0], s[2]) >= Math.Min(x1, x2) && Math.Min(s[0], s[2]) <= Math.Max(x1, x2) && Math.Max(s[1], s[3]) >= Math.Min(y1, y2) && Math.Min(s[1], s[3]) <= Math.Max(y1, y2);
         }
 
         private static bool Passes(LocateFilter filter, EngineObject element)

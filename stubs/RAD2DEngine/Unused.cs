@@ -183,7 +183,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void AddDocumentObjects(Document oNativeDocument, int count, object[] oObjectsArray, ref int outCount, ref object oOutputObjectsDO) { throw Unused(); }
         public void CreateSymbolDefinition(int arg1, object[] objectsArrayDrawingObject, double dblxOrigin, double dblyOrigin, string strSymbolPath, bool blnHandleSymbolLayer) { throw Unused(); }
         public void CreateViewFilterSet(object arg1, ref ViewFilterSet oComViewFilterSet) { throw Unused(); }
-        public void FenceLocateEx(int numPoints, ref double[] pointArray, bool insideOnly, LocateFilter comRadObject, ref LocateTree o2dLocateTree) { throw Unused(); }
         public bool get_IsAttributeSetPresent(string sAttributeSet) { throw Unused(); }
     }
 
