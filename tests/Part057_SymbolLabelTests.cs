@@ -135,22 +135,47 @@ namespace Spel.Tests
         }
 
         /// <summary>Rotating: the symbol turns about the drag point by the angle the cursor swept
-        /// from where the command started.</summary>
+        /// from where the command started, in fine steps when the cursor is far out in the window.</summary>
         [Fact]
         public void RotateTurnsTheSelectedSymbolByTheSweptAngle()
         {
             var addIn = AddIn;
             Symbol2d symbol = SelectedSymbol(addIn);
             object api = Rad2dEngineApi.Started;
-            double x = 15, y = 20;
+            double x = 15, y = 20, angle = 50 * System.Math.PI / 180;
             var modify = new CModify();
 
             modify.SymbolRotateInitialize(ref api, ref x, ref y);
-            modify.SymbolRotate(10, 25);
+            modify.SymbolRotate(10 + 20 * System.Math.Cos(angle), 20 + 20 * System.Math.Sin(angle));
             modify.SymbolRotateTerminate(true);
             addIn.UnInstall(api, null);
 
-            Assert.Equal(System.Math.PI / 2, symbol.Angle, 6);
+            Assert.Equal(angle, symbol.Angle, 2);
+        }
+
+        /// <summary>A symbol dragged by the label engine near a line, within the cursor's tolerance
+        /// in the window, snaps onto the line and is placed there.</summary>
+        [Fact]
+        public void TheLabelEngineDragsASymbolOntoANearbyLine()
+        {
+            WrapperApplication api = Rad2dEngineApi.Started;
+            Symbol2d symbol = PlacedSymbol(SymbolFile(), 30, 30);
+            api.RADApplication.ActiveDocument.ActiveSheet.Lines2d.AddBy2Points(0, 0, 10, 0);
+            var addIn = AddIn;
+            addIn.Install(api, null);
+            CDelegate.CallServerInitialize();
+            CDelegate.CallServerActivate();
+            CDelegate.CallInitializeSymbol(symbol);
+
+            double x = 5, y = 0.3;
+            CDelegate.CallDragSymbol(ref x, ref y);
+            object placed;
+            Assert.True(CDelegate.CallPlaceSymbol(out placed));
+            CDelegate.CallServerTerminate();
+            addIn.UnInstall(api, null);
+
+            symbol.GetOrigin(out x, out y);
+            Assert.Equal(new[] { 5.0, 0.0 }, new[] { x, y });
         }
 
         /// <summary>Mirroring: a cursor taken across the axis through the drag point (the origin)

@@ -3,8 +3,10 @@
  * window; each document has one window object all the same, which the application gives as its
  * active window while the document is active: its active sheet is the document's, its selected
  * sheets are a list kept here (the active sheet when none was selected), its zoom is relative to
- * its active sheet's size, and its backdrop keeps the grid settings (grid snap).
+ * its active sheet's size, model and window points convert at that zoom, and its backdrop keeps the
+ * grid settings (grid snap).
  */
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -81,6 +83,39 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
         public double Zoom { get; set; } = 1;
 
+        /// <summary>The window's size in pixels: the stand-in shows none, so a fixed one.</summary>
+        internal const int UsableWidthPixels = 1000;
+        public int UsableHeight { get { return 750; } }
+
+        /// <summary>
+        /// Pixels a model unit: at zoom 1 the window's width shows its active sheet's width (100 units
+        /// when the sheet's size isn't set). The sheet's (0, 0) is at the window's lower left corner, and
+        /// window y runs down; the window is at the screen's corner, so device and window points are one.
+        /// </summary>
+        private double Scale
+        {
+            get
+            {
+                double width = Doc.ActiveSheet.SheetSetup.SheetWidth;
+                return Zoom * UsableWidthPixels / (width > 0 ? width : 100);
+            }
+        }
+
+        public void ModelToWindow(double modelX, double modelY, out int windowX, out int windowY)
+        {
+            windowX = (int)Math.Round(modelX * Scale);
+            windowY = (int)Math.Round(UsableHeight - modelY * Scale);
+        }
+
+        public void WindowToModel(int windowX, int windowY, out double modelX, out double modelY)
+        {
+            modelX = windowX / Scale;
+            modelY = (UsableHeight - windowY) / Scale;
+        }
+
+        public void ModelToDevice(double modelX, double modelY, out int deviceX, out int deviceY) { ModelToWindow(modelX, modelY, out deviceX, out deviceY); }
+        public void DeviceToModel(int deviceX, int deviceY, out double modelX, out double modelY) { WindowToModel(deviceX, deviceY, out modelX, out modelY); }
+
         // The window's selected sheets, as the engine's collection of them.
         SheetWindow SelectedSheets.Parent { get { return (SheetWindow)Com; } set { throw Unused(); } }
         object SelectedSheets.Application { get { return App; } set { throw Unused(); } }
@@ -114,13 +149,10 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void ActivateNext() { throw Unused(); }
         public void ActivatePrevious() { throw Unused(); }
         public void Close(bool saveDocumentFlag, string fileName, object unused) { throw Unused(); }
-        public void DeviceToModel(int deviceX, int deviceY, out double modelX, out double modelY) { throw Unused(); }
         public void FindClosestSnapPoint(double xViewIn, double yViewIn, out double xModelOut, out double yModelOut) { throw Unused(); }
         public void Fit() { throw Unused(); }
         public string get_Key(bool recurseFlag) { throw Unused(); }
         public void GetOrigin(out double x, out double y) { throw Unused(); }
-        public void ModelToDevice(double modelX, double modelY, out int deviceX, out int deviceY) { throw Unused(); }
-        public void ModelToWindow(double modelX, double modelY, out int windowX, out int windowY) { throw Unused(); }
         public void Pan(int x, int y) { throw Unused(); }
         public void Paste() { throw Unused(); }
         public void PrintOut() { throw Unused(); }
@@ -128,7 +160,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void RestorePreviousView() { throw Unused(); }
         public void SetOrigin(double x, double y) { throw Unused(); }
         public void StoreAsPreviousView() { throw Unused(); }
-        public void WindowToModel(int windowX, int windowY, out double modelX, out double modelY) { throw Unused(); }
         public void ZoomArea(int windowX1, int windowY1, int windowX2, int windowY2) { throw Unused(); }
         public string Caption { get { throw Unused(); } set { throw Unused(); } }
         public bool ColorAbsolute { get { throw Unused(); } set { throw Unused(); } }
@@ -148,7 +179,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public short SmallTolerance { get { throw Unused(); } set { throw Unused(); } }
         public int Top { get { throw Unused(); } set { throw Unused(); } }
         public bool TransparentDisplay { get { throw Unused(); } set { throw Unused(); } }
-        public int UsableHeight { get { throw Unused(); } }
         public int UsableWidth { get { throw Unused(); } }
         public bool Visible { get { throw Unused(); } set { throw Unused(); } }
         public int Width { get { throw Unused(); } set { throw Unused(); } }

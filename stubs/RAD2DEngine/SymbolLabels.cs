@@ -3,7 +3,8 @@
  * application when it installs: the event actions it registers (kept, in order, as the engine
  * would run them), its geometry services and its ProgID; and what the drag outline (100) draws
  * with: line geometries that move, rotate and mirror, a transform, and the dynamics display that
- * keeps the geometries added since it was last cleared.
+ * keeps the geometries added since it was last cleared; and the smart mouse the label engine drags
+ * with, projecting the cursor onto an element.
  */
 using System;
 using System.Collections.Generic;
@@ -29,6 +30,12 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
                 return display;
             }
         }
+
+        /// <summary>How near the cursor, in pixels, the smart sketch finds an element.</summary>
+        public short SmartSketchCursorToleranceZone { get; set; } = 5;
+
+        /// <summary>A new smart mouse, which projects a point onto an element.</summary>
+        public SmartMouse AddSmartMouse() { return new EngineSmartMouse { App = this }; }
 
         public string ProgID { get { return "RAD2D.Application"; } }
         public GeometryServices GeometryServices { get { return m_oGeometryServices ?? (m_oGeometryServices = new EngineGeometryServices { App = this }); } }
@@ -148,6 +155,32 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public Transform GetInverse() { throw new NotImplementedException(); }
         public void Get4x4Matrix(ref object matrix) { throw new NotImplementedException(); }
         public void Set4x4Matrix(object matrix) { throw new NotImplementedException(); }
+    }
+
+    /// <summary>The smart mouse a label drag projects the cursor with: onto a line's or a circle's closest point.</summary>
+    public class EngineSmartMouse : EngineObject, SmartMouse
+    {
+        public ObjectType Type { get { return ObjectType.igSmartMouse; } }
+        public void SetWindow(SheetWindow comWindow) { }
+        public void Reset() { }
+
+        public bool EvaluatePointOnObject(object comRadObject, double x, double y, ref double newX, ref double newY, ref int index)
+        {
+            object element = comRadObject == null ? null : ((EngineObject)comRadObject).Self;
+            dynamic geometry = element is EngineLine2d ? (object)((EngineLine2d)element).GetGeometry() : element is EngineCircle2d ? ((EngineCircle2d)element).GetGeometry() : null;
+            if (geometry == null)
+            {
+                return false;
+            }
+            double param = 0;
+            geometry.MinDistanceFromPoint(x, y, ref param);
+            geometry.GetPointFromParameter(param, ref newX, ref newY);
+            return true;
+        }
+
+        public void ClearBitmap() { throw Unused(); }
+        public bool EvaluatePoint(double x, double y, ref double newX, ref double newY) { throw Unused(); }
+        public bool EvaluatePointOnLocateTree(LocateTree comLocateTree, double x, double y, ref double newX, ref double newY) { throw Unused(); }
     }
 
     /// <summary>The outline drawn while dragging: the geometries added since the last Clear, as lines of text.</summary>

@@ -45,7 +45,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool ShowRelationHandle { get { throw Unused(); } set { throw Unused(); } }
         public bool SkipExternalStyles { get { throw Unused(); } set { throw Unused(); } }
         public short SmartSketchCursorIntentZone { get { throw Unused(); } set { throw Unused(); } }
-        public short SmartSketchCursorToleranceZone { get { throw Unused(); } set { throw Unused(); } }
         public bool SolverEventsEnabled { get { throw Unused(); } set { throw Unused(); } }
         public bool StatusBarVisible { get { throw Unused(); } set { throw Unused(); } }
         public SymbolPropertiesTabConstants SymbolPropertiesDialogTabs { get { throw Unused(); } set { throw Unused(); } }
@@ -62,7 +61,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool AddCategory(string Name, int SmallMonoID, int SmallColorID, int LargeMonoID, int LargeColorID, int[] cmdIDs, short CmdCount, string[] CmdNames, object ResourceDllName) { throw Unused(); }
         public bool AddMacroCommand(int CmdID, string ProgID, object HelpFile, object IsActiveInPlace) { throw Unused(); }
         public bool AddManagedMacroCommand(int CmdID, string fileName, string commandName, bool IsActiveInPlace, CommandTypeConstants UIActiveType, string argList, object HelpFile) { throw Unused(); }
-        public SmartMouse AddSmartMouse() { throw Unused(); }
         public bool AddStandardCommand(int CmdID, string CmdCLSID, bool IsActiveInPlace, CommandTypeConstants UIActiveType, string argList, string DLLName, object HelpFile) { throw Unused(); }
         public void AppendAssemblySearchPath(string PathToAssemblies) { throw Unused(); }
         public void ClearRecentFiles() { throw Unused(); }
