@@ -117,8 +117,8 @@ namespace Valnovex.RAD2D.Components
                         }
                     }
                 }
-                // Reads the entry at index g_iNumTargets, which the loop above never reaches, and
-                // accepts it only for the same three top type codes.
+                // Reads the last target found, and accepts it only for the same three top type
+                // codes.
                 if (objTarget == null)
                 {
                     //****************************************************
@@ -126,25 +126,25 @@ namespace Valnovex.RAD2D.Components
                     // not implement IJSnapToLine. So just use the top
                     // of the list.
                     //****************************************************
-                    int lastTopType = GetTypeOfDynamic(m_objTopGraphicTargets[g_iNumTargets]);
+                    int lastTopType = GetTypeOfDynamic(m_objTopGraphicTargets[g_iNumTargets - 1]);
                     if (lastTopType == -694205729)
                     {
                         // 3d body symbol.
-                        objTarget = FindSymbolOutput((SmartLabel.SmartLabel)m_objTopGraphicTargets[g_iNumTargets]);
+                        objTarget = FindSymbolOutput((SmartLabel.SmartLabel)m_objTopGraphicTargets[g_iNumTargets - 1]);
                         if (objTarget == null)
                         {
-                            objTarget = m_objTopGraphicTargets[g_iNumTargets];
+                            objTarget = m_objTopGraphicTargets[g_iNumTargets - 1];
                         }
                     }
                     else if (lastTopType == -637360432)
                     {
                         // PIC symbol
-                        objTarget = m_objTopGraphicTargets[g_iNumTargets];
+                        objTarget = m_objTopGraphicTargets[g_iNumTargets - 1];
                     }
                     else if (lastTopType == 1906059870)
                     {
                         // OPC symbol
-                        objTarget = m_objTopGraphicTargets[g_iNumTargets];
+                        objTarget = m_objTopGraphicTargets[g_iNumTargets - 1];
                     }
                 }
                 if (objTarget != null)
