@@ -3,7 +3,8 @@
  * application when it installs: the event actions it registers (kept, in order, as the engine
  * would run them), its geometry services and its ProgID; and what the drag outline (100) draws
  * with: line geometries that move, rotate and mirror, a transform, and the dynamics display that
- * keeps the geometries added since it was last cleared.
+ * keeps the geometries added since it was last cleared; and the smart mouse the label engine drags
+ * with, projecting the cursor onto an element.
  */
 using System;
 using System.Collections.Generic;
@@ -29,6 +30,12 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
                 return display;
             }
         }
+
+        /// <summary>How near the cursor, in pixels, the smart sketch finds an element.</summary>
+        public short SmartSketchCursorToleranceZone { get; set; } = 5;
+
+        /// <summary>A new smart mouse, which projects a point onto an element.</summary>
+        public SmartMouse AddSmartMouse() { return new EngineSmartMouse { App = this }; }
 
         public string ProgID { get { return "RAD2D.Application"; } }
         public GeometryServices GeometryServices { get { return m_oGeometryServices ?? (m_oGeometryServices = new EngineGeometryServices { App = this }); } }
@@ -98,14 +105,15 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void Mirror(LineGeometry2d axis)
         {
             EngineLineGeometry2d a = (EngineLineGeometry2d)((EngineObject)axis).Self;
-            double dx = a.X2 - a.X1, dy = a.Y2 - a.Y1, d = dx * dx + dy * dy;
-            Func<double, double, double[]> reflect = (x, y) =>
-            {
-                double t = ((x - a.X1) * dx + (y - a.Y1) * dy) / d;
-                return new[] { 2 * (a.X1 + t * dx) - x, 2 * (a.Y1 + t * dy) - y };
-            };
-            double[] p1 = reflect(X1, Y1), p2 = reflect(X2, Y2);
+            double[] p1 = a.Reflect(X1, Y1), p2 = a.Reflect(X2, Y2);
             DefineBy2Points(p1[0], p1[1], p2[0], p2[1]);
+        }
+
+        /// <summary>The point reflected about this (infinite) line.</summary>
+        internal double[] Reflect(double x, double y)
+        {
+            double dx = X2 - X1, dy = Y2 - Y1, t = ((x - X1) * dx + (y - Y1) * dy) / (dx * dx + dy * dy);
+            return new[] { 2 * (X1 + t * dx) - x, 2 * (Y1 + t * dy) - y };
         }
 
         public bool ExtendToPoint(double x, double y, bool start) { throw new NotImplementedException(); }
@@ -114,9 +122,20 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool Transform(Transform T, object arg1) { throw new NotImplementedException(); }
     }
 
-    /// <summary>A transform the dynamics keep; none of its definitions is asked for by a job.</summary>
+    /// <summary>A transform the dynamics keep: x' = M[0] x + M[1] y + M[2], y' = M[3] x + M[4] y + M[5].</summary>
     public class EngineTransform : EngineObject, Transform
     {
+        internal double[] M = { 1, 0, 0, 0, 1, 0 };
+
+        internal void Apply(ref double x, ref double y)
+        {
+            double x0 = x;
+            x = M[0] * x0 + M[1] * y + M[2];
+            y = M[3] * x0 + M[4] * y + M[5];
+        }
+
+        /// <summary>Scales by the factor about (x, y).</summary>
+        public void DefineByScale2d(double scale, double x, double y) { M = new[] { scale, 0, x - scale * x, 0, scale, y - scale * y }; }
         public bool IsValid { get; set; }
         public bool HasRotation { get; set; }
         public bool HasReflection { get; set; }
@@ -124,7 +143,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public ObjectType Type { get { return ObjectType.igTransform; } set { } }
         public void DefineByMove2d(double dx, double dy) { throw new NotImplementedException(); }
         public void DefineByRotate2d(double Angle, double x, double y) { throw new NotImplementedException(); }
-        public void DefineByScale2d(double scale, double x, double y) { throw new NotImplementedException(); }
         public void DefineByMirror2d(LineGeometry2d line) { throw new NotImplementedException(); }
         public void DefineByMove(double dx, double dy, double dz) { throw new NotImplementedException(); }
         public void DefineByRotate(double Angle, Vector Vector, object x, object y, object z) { throw new NotImplementedException(); }
@@ -137,6 +155,32 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public Transform GetInverse() { throw new NotImplementedException(); }
         public void Get4x4Matrix(ref object matrix) { throw new NotImplementedException(); }
         public void Set4x4Matrix(object matrix) { throw new NotImplementedException(); }
+    }
+
+    /// <summary>The smart mouse a label drag projects the cursor with: onto a line's or a circle's closest point.</summary>
+    public class EngineSmartMouse : EngineObject, SmartMouse
+    {
+        public ObjectType Type { get { return ObjectType.igSmartMouse; } }
+        public void SetWindow(SheetWindow comWindow) { }
+        public void Reset() { }
+
+        public bool EvaluatePointOnObject(object comRadObject, double x, double y, ref double newX, ref double newY, ref int index)
+        {
+            object element = comRadObject == null ? null : ((EngineObject)comRadObject).Self;
+            dynamic geometry = element is EngineLine2d ? (object)((EngineLine2d)element).GetGeometry() : element is EngineCircle2d ? ((EngineCircle2d)element).GetGeometry() : null;
+            if (geometry == null)
+            {
+                return false;
+            }
+            double param = 0;
+            geometry.MinDistanceFromPoint(x, y, ref param);
+            geometry.GetPointFromParameter(param, ref newX, ref newY);
+            return true;
+        }
+
+        public void ClearBitmap() { throw Unused(); }
+        public bool EvaluatePoint(double x, double y, ref double newX, ref double newY) { throw Unused(); }
+        public bool EvaluatePointOnLocateTree(LocateTree comLocateTree, double x, double y, ref double newX, ref double newY) { throw Unused(); }
     }
 
     /// <summary>The outline drawn while dragging: the geometries added since the last Clear, as lines of text.</summary>

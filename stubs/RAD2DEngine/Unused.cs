@@ -45,7 +45,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool ShowRelationHandle { get { throw Unused(); } set { throw Unused(); } }
         public bool SkipExternalStyles { get { throw Unused(); } set { throw Unused(); } }
         public short SmartSketchCursorIntentZone { get { throw Unused(); } set { throw Unused(); } }
-        public short SmartSketchCursorToleranceZone { get { throw Unused(); } set { throw Unused(); } }
         public bool SolverEventsEnabled { get { throw Unused(); } set { throw Unused(); } }
         public bool StatusBarVisible { get { throw Unused(); } set { throw Unused(); } }
         public SymbolPropertiesTabConstants SymbolPropertiesDialogTabs { get { throw Unused(); } set { throw Unused(); } }
@@ -62,7 +61,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool AddCategory(string Name, int SmallMonoID, int SmallColorID, int LargeMonoID, int LargeColorID, int[] cmdIDs, short CmdCount, string[] CmdNames, object ResourceDllName) { throw Unused(); }
         public bool AddMacroCommand(int CmdID, string ProgID, object HelpFile, object IsActiveInPlace) { throw Unused(); }
         public bool AddManagedMacroCommand(int CmdID, string fileName, string commandName, bool IsActiveInPlace, CommandTypeConstants UIActiveType, string argList, object HelpFile) { throw Unused(); }
-        public SmartMouse AddSmartMouse() { throw Unused(); }
         public bool AddStandardCommand(int CmdID, string CmdCLSID, bool IsActiveInPlace, CommandTypeConstants UIActiveType, string argList, string DLLName, object HelpFile) { throw Unused(); }
         public void AppendAssemblySearchPath(string PathToAssemblies) { throw Unused(); }
         public void ClearRecentFiles() { throw Unused(); }
@@ -183,13 +181,11 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void AddDocumentObjects(Document oNativeDocument, int count, object[] oObjectsArray, ref int outCount, ref object oOutputObjectsDO) { throw Unused(); }
         public void CreateSymbolDefinition(int arg1, object[] objectsArrayDrawingObject, double dblxOrigin, double dblyOrigin, string strSymbolPath, bool blnHandleSymbolLayer) { throw Unused(); }
         public void CreateViewFilterSet(object arg1, ref ViewFilterSet oComViewFilterSet) { throw Unused(); }
-        public void FenceLocateEx(int numPoints, ref double[] pointArray, bool insideOnly, LocateFilter comRadObject, ref LocateTree o2dLocateTree) { throw Unused(); }
         public bool get_IsAttributeSetPresent(string sAttributeSet) { throw Unused(); }
     }
 
     public partial class EngineLines2d
     {
-        public Line2d AddByPointAngleLength(double x, double y, double Angle, double Length) { throw Unused(); }
         public Line2d AddAsChamfer(Line2d Obj1, Line2d Obj2, double xDirection, double yDirection, double SetBackA, double SetBackB) { throw Unused(); }
         public Line2d AddByGeometry(LineGeometry2d GeomObj) { throw Unused(); }
         public Line2d _AddByGeometry(global::System.IntPtr gLine) { throw Unused(); }
