@@ -54,12 +54,12 @@ namespace Spel.Tests
         }
 
         /// <summary>A symbol's update from the table: the row of the key value gives its cells to
-        /// the symbol's standard attributes that the map names (the symbol has no parameters).</summary>
+        /// the symbol's parameters and standard attributes that the map names.</summary>
         [Fact]
         public void UpdateWritesTheRowsCellsIntoTheSymbolsAttributes()
         {
             Valnovex.RAD2D.Application app = Rad2dEngineApi.Started.RADApplication;
-            string file = Part057_SymbolLabelTests.SymbolFile("SizeAttr", "-", "RatingAttr", "-");
+            string file = Part057_SymbolLabelTests.SymbolFileWith("parameter W 0.0025\n", "SizeAttr", "-", "RatingAttr", "-");
             Valnovex.RAD2D.Symbol2d symbol = Part057_SymbolLabelTests.PlacedSymbol(file, 0, 0);
             var behaviors = new Valnovex.RAD2D.Components.CSymbolBehaviors();
             behaviors.Initialize(app);
@@ -74,6 +74,8 @@ namespace Spel.Tests
             Valnovex.RAD2D.AttributeSet standard = symbol.AttributeSets["StandardAttributeSet"];
             Assert.Equal("S2", standard["SizeAttr"].GetValue());
             Assert.Equal("16A", standard["RatingAttr"].GetValue());
+            // the width, typed in millimetres, in the symbol's parameter W, in metres;
+            Assert.Equal(0.004, symbol.Symbol2dParameters["W"].Value, 9);
             // and the chosen row's key is kept in the registry.
             Assert.Equal("S2", Microsoft.Win32.Registry.CurrentUser.OpenSubKey(saved).GetValue("AttributeViewerKeyValue"));
         }

@@ -75,11 +75,17 @@ namespace Spel.Tests
         /// and a circle about its origin) and the given custom document properties.</summary>
         internal static string SymbolFile(params object[] nameValues)
         {
+            return SymbolFileWith("", nameValues);
+        }
+
+        /// <summary>The same, with more lines of graphics after the line and the circle.</summary>
+        internal static string SymbolFileWith(string graphicsLines, params object[] nameValues)
+        {
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "part057_" + System.Guid.NewGuid().ToString("N") + ".sym");
             using (RootStorage root = RootStorage.Create(file, OpenMcdf.Version.V3, StorageModeFlags.None))
             using (CfbStream stream = root.CreateStream("Graphics"))
             {
-                byte[] graphics = System.Text.Encoding.UTF8.GetBytes("line -2 0 2 0\ncircle 0 1 1\n");
+                byte[] graphics = System.Text.Encoding.UTF8.GetBytes("line -2 0 2 0\ncircle 0 1 1\n" + graphicsLines);
                 stream.Write(graphics, 0, graphics.Length);
             }
             var props = new CustomDocProps();

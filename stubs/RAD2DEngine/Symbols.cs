@@ -95,6 +95,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         private double m_dX, m_dY, m_dAngle, m_dScale = 1;
         private readonly List<EngineObject> m_oMembers = new List<EngineObject>();
         private EngineAttributeSets m_oAttributeSets = new EngineAttributeSets();
+        private readonly List<EngineSymbol2dParameter> m_oParameters = new List<EngineSymbol2dParameter>();
 
         public ObjectType Type { get { return ObjectType.igSymbol2d; } }
         public string Layer { get; set; } = "Default";
@@ -112,8 +113,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public int RepresentationCount { get { return 0; } }
         /// <summary>Its graphics are on the symbol's own layer: it brings no layers of its own.</summary>
         public bool HandlesSymbolLayers { get { return false; } }
-        /// <summary>A symbol file here defines no parameters: the symbol has none.</summary>
-        public Symbol2dParameters Symbol2dParameters { get { return new EngineSymbol2dParameters { App = App, Doc = Doc, OnSheet = OnSheet }; } }
+        /// <summary>The parameters that the symbol file's "parameter" lines give.</summary>
+        public Symbol2dParameters Symbol2dParameters { get { return new EngineSymbol2dParameters(this, m_oParameters); } }
         public int Index { get { return OnSheet.Elements.IndexOf(this) + 1; } }
         /// <summary>The symbol's persist key (its id in the document), or with flag its key on its sheet.</summary>
         public string get_Key(bool flag) { return flag ? RoadMap : Id.ToString(CultureInfo.InvariantCulture); }
@@ -145,6 +146,10 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
                     AttributeSets sets = ((EngineTextBox)m_oMembers.Last()).AttributeSets;
                     AttributeSet set = ((EngineTextBox)m_oMembers.Last()).get_IsAttributeSetPresent(words[1]) ? sets[words[1]] : sets.Add(words[1]);
                     set.Add(words[2], AttributeTypeConstants.igAttrTypeString).Value = words[3];
+                    return;
+                case "parameter":
+                    // "parameter name value": a distance parameter of the symbol, its value in metres.
+                    m_oParameters.Add(new EngineSymbol2dParameter { Name = words[1], Value = number(1), UnitsType = UnitTypeConstants.igUnitDistance });
                     return;
                 default:
                     return;
@@ -389,13 +394,54 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         }
     }
 
+    /// <summary>A symbol's parameters, by name or counted from 1.</summary>
     public class EngineSymbol2dParameters : EngineObject, Symbol2dParameters
     {
-        public int Count { get { return 0; } }
+        private readonly List<EngineSymbol2dParameter> m_oItems;
+
+        internal EngineSymbol2dParameters(EngineObject symbol, List<EngineSymbol2dParameter> items)
+        {
+            App = symbol.App;
+            Doc = symbol.Doc;
+            OnSheet = symbol.OnSheet;
+            m_oItems = items;
+        }
+
+        public int Count { get { return m_oItems.Count; } }
         public object Parent { get { throw Unused(); } }
-        public Symbol2dParameter this[object index] { get { throw new ArgumentOutOfRangeException("index"); } }
+
+        public Symbol2dParameter this[object index]
+        {
+            get { return index is string ? m_oItems.First(p => p.Name == (string)index) : m_oItems[Convert.ToInt32(index) - 1]; }
+        }
+
+        /// <summary>The symbol's graphics are not driven by its parameters here: there is nothing to recalculate.</summary>
         public void Calculate() { }
-        public IEnumerator GetEnumerator() { return new Symbol2dParameter[0].GetEnumerator(); }
+        public IEnumerator GetEnumerator() { return m_oItems.GetEnumerator(); }
+    }
+
+    public class EngineSymbol2dParameter : EngineObject, Symbol2dParameter
+    {
+        public string Name { get; set; }
+        public double Value { get; set; }
+        public UnitTypeConstants UnitsType { get; set; }
+        public SymbolParameterType Type { get { throw Unused(); } }
+        public string FormattedValue { get { throw Unused(); } set { throw Unused(); } }
+        public void GetRelatedObjectCount(out int Count) { throw Unused(); }
+        public void GetRelatedObject(int index, out object GraphicObject, out int Keypoint_Index) { throw Unused(); }
+    }
+
+    public partial class EngineDocument
+    {
+        /// <summary>
+        /// A value typed in the readout units, in the engine's database units: a distance in
+        /// millimetres to metres, an angle in degrees to radians, any other unit as typed.
+        /// </summary>
+        public double ParseUnit(UnitTypeConstants UnitType, string InputUnits)
+        {
+            double value = double.Parse(InputUnits, CultureInfo.CurrentCulture);
+            return UnitType == UnitTypeConstants.igUnitDistance ? value / 1000 : UnitType == UnitTypeConstants.igUnitAngle ? value * Math.PI / 180 : value;
+        }
     }
 
     public partial class EngineLineGeometry2d

@@ -144,7 +144,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool get_IsAttributeSetPresent(string sAttributeSet) { throw Unused(); }
         public ActiveXControlWindow NewActiveXControlWindow(string Control) { throw Unused(); }
         public SheetWindow NewWindow(object oControl) { throw Unused(); }
-        public double ParseUnit(UnitTypeConstants UnitType, string InputUnits) { throw Unused(); }
         public void PrintOut(object DeviceName, object NumCopies, object Orientation, object PaperSize, object OutputType, object OutputFileName) { throw Unused(); }
         public void PurgeSupportOnlyList() { throw Unused(); }
         public void SaveAsPDF(string strPdfPath, bool blnBookMarks, PDFResolutionConstants PDFResolutionConst, PDFColorModeConstants PDFColorModeConst, PDFJpegCompressionConstants PDFJpegCompressionConst, int intSheetArraySize, string[] strSheetNames) { throw Unused(); }
