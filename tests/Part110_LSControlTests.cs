@@ -50,5 +50,24 @@ namespace Spel.Tests
                 document.Close(false);
             }
         }
+
+        // The linear style dialog (frmLSProps) shows the style that a style was made from, and edits
+        // a copy that is disconnected from it.
+        [Fact]
+        public void ALinearStyleKeepsItsBaseStyleUntilDisconnected()
+        {
+            Document document = Rad2dEngineApi.Started.RADApplication.Documents.Add();
+            try
+            {
+                LinearStyle style = document.LinearStyles.Add("Dashed", "Normal");
+                Assert.Equal("Normal", style.BaseStyle.StyleName);
+                style.DisconnectBaseStyle();
+                Assert.Null(style.BaseStyle);
+            }
+            finally
+            {
+                document.Close(false);
+            }
+        }
     }
 }

@@ -135,7 +135,18 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             Width = style.Width;
             Pattern = style.Pattern;
             Units = style.Units;
+            m_oBaseStyle = style;
         }
+    }
+
+    // A linear style made from another keeps it as its base until disconnected.
+    public partial class EngineLinearStyle
+    {
+        private EngineLinearStyle m_oBaseStyle;
+
+        public LinearStyle BaseStyle { get { return m_oBaseStyle == null ? null : (LinearStyle)m_oBaseStyle.Com; } }
+        public string BaseStyleName { get { return m_oBaseStyle == null ? "" : m_oBaseStyle.StyleName; } }
+        public void DisconnectBaseStyle() { m_oBaseStyle = null; }
     }
 
     public partial class EngineLinearPatterns : EngineStyles<EngineLinearPattern>, LinearPatterns
@@ -261,6 +272,27 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         }
     }
 
+    // The engine draws a style's preview; this stand-in is no renderer (see PrintAndPdf.cs), so a
+    // point style's preview is a blank picture of the size asked for.
+    public partial class EnginePointStyle
+    {
+        public stdole.StdPicture GetPreview(int width, int height) { return new BlankPicture(width, height); }
+    }
+
+    /// <summary>A blank bitmap picture of a size in pixels, as OLE gives it: in HIMETRIC at 96 dpi.</summary>
+    [ComVisible(true), ClassInterface(ClassInterfaceType.None)]
+    public class BlankPicture : stdole.StdPicture
+    {
+        private readonly int m_iWidth, m_iHeight;
+        internal BlankPicture(int width, int height) { m_iWidth = width * 2540 / 96; m_iHeight = height * 2540 / 96; }
+        public int Handle { get { return 0; } }
+        public int hPal { get { return 0; } set { } }
+        public short Type { get { return 1; } }
+        public int Width { get { return m_iWidth; } }
+        public int Height { get { return m_iHeight; } }
+        public void Render(int hdc, int x, int y, int cx, int cy, int xSrc, int ySrc, int cxSrc, int cySrc, IntPtr prcWBounds) { }
+    }
+
     public partial class EngineDocument
     {
         private EngineLinearPatterns m_oLinearPatterns;
@@ -277,8 +309,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     // The style members that no job calls: each throws NotImplementedException (as in Unused.cs).
     public partial class EngineLinearStyle
     {
-        public LinearStyle BaseStyle { get { throw Unused(); } }
-        public string BaseStyleName { get { throw Unused(); } }
         public CrossoverOrientationConstants CrossoverOrientation { get { throw Unused(); } set { throw Unused(); } }
         public DashCapTypeConstants DashCap { get { throw Unused(); } set { throw Unused(); } }
         public string DashType { get { throw Unused(); } set { throw Unused(); } }
@@ -291,7 +321,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public int StyleComponentIndex { get { throw Unused(); } set { throw Unused(); } }
         public int AddStyleComponent() { throw Unused(); }
         public void DeleteStyleComponent(int iStyleComponentIndex) { throw Unused(); }
-        public void DisconnectBaseStyle() { throw Unused(); }
         public stdole.StdPicture GetPreview(int width, int height) { throw Unused(); }
         public stdole.StdPicture GetPreviewEx(int width, int height, ColorConstants lngRGBValue) { throw Unused(); }
     }
@@ -318,7 +347,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     {
         public bool IsStyleUsed { get { return false; } }
         public bool IsGivenStyleUsed(object comRadObj) { throw Unused(); }
-        public stdole.StdPicture GetPreview(int width, int height) { throw Unused(); }
         public stdole.StdPicture GetPreviewEx(int intWidth, int intHeight, ColorConstants arg3) { throw Unused(); }
     }
 }
