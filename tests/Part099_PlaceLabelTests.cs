@@ -69,8 +69,8 @@ namespace Spel.Tests
         }
 
         // The place-label command hands the engine's application to the ribbon: it lists the
-        // engine's fonts and the label sets (the default one and each schema added). It runs on
-        // to the unit and border buttons (ActiveX controls, which can't be created here).
+        // engine's fonts, the label sets (the default one and each schema added) and the text
+        // styles. It runs on to the unit and border buttons (ActiveX controls, which can't be created here).
         [Fact]
         public void SetAppListsTheEnginesFontsAndTheLabelSets()
         {
@@ -83,11 +83,17 @@ namespace Spel.Tests
                 using (var ribbon = new PlaceLabel())
                 {
                     ribbon.AddSchema(xsd, "TitleBlock", "TitleStream", true);
+                    document.TextStyles.Add("Title", "Normal");
+                    document.TextStyles.ActiveStyle = document.TextStyles["Title"];
 
                     Assert.Equal(0, ribbon.SetApp(app));
 
                     Assert.Equal(System.Drawing.FontFamily.Families.Select(f => f.Name), Field<ComboBox>(ribbon, "cboFonts").Items.Cast<string>());
                     Assert.Equal("TitleBlock", Field<ComboBox>(ribbon, "cboLabelSet").Items.Cast<string>().Last());
+                    // and the document's text styles, the active one chosen.
+                    var styles = Field<ComboBox>(ribbon, "cboTxtStyle");
+                    Assert.Equal(new[] { "Normal", "Title" }, styles.Items.Cast<string>());
+                    Assert.Equal("Title", styles.SelectedItem);
                 }
             }
             finally

@@ -293,6 +293,56 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void Render(int hdc, int x, int y, int cx, int cy, int xSrc, int ySrc, int cxSrc, int cySrc, IntPtr prcWBounds) { }
     }
 
+    /// <summary>A document's text styles: "Normal" in a new document, the active one by name.</summary>
+    public partial class EngineTextStyles : EngineStyles<EngineTextStyle>, TextStyles
+    {
+        internal EngineTextStyles(EngineDocument document) : base(document)
+        {
+            Active = Add("Normal", null).Name;
+        }
+
+        public string Active { get; set; }
+        public TextStyle ActiveStyle { get { return Item(Active); } set { Active = value.Name; } }
+        public TextStyle this[int index] { get { return Item(index); } }
+        public TextStyle this[string index] { get { return Item(index); } }
+        public TextStyle get_Item(object index) { return Item(index); }
+        public TextStyle Add(string name, string baseName) { return New(new EngineTextStyle(), name, baseName); }
+    }
+
+    public partial class EngineTextStyle : EngineStyle, TextStyle
+    {
+        public string Name { get { return StyleName; } set { StyleName = value; } }
+        public ObjectType Type { get { return ObjectType.igTextStyle; } }
+        public string BaseStyleName { get; set; } = "";
+
+        internal override void CopyFrom(EngineStyle baseStyle)
+        {
+            BaseStyleName = baseStyle.StyleName;
+            Units = baseStyle.Units;
+        }
+    }
+
+    public partial class EngineDocument
+    {
+        private EngineTextStyles m_oTextStyles;
+
+        public TextStyles TextStyles { get { return m_oTextStyles ?? (m_oTextStyles = new EngineTextStyles(this)); } }
+    }
+
+    // The text style members that no job calls: each throws NotImplementedException (as in Unused.cs).
+    public partial class EngineTextStyle
+    {
+        public double AfterSpacing { get { throw Unused(); } set { throw Unused(); } }
+        public TextAlignmentConstants Alignment { get { throw Unused(); } set { throw Unused(); } }
+        public double BeforeSpacing { get { throw Unused(); } set { throw Unused(); } }
+        public TextCharStyle CharStyle { get { throw Unused(); } set { throw Unused(); } }
+        public string CharStyleName { get { throw Unused(); } set { throw Unused(); } }
+        public string get_Description(int paperUnits, int precision) { throw Unused(); }
+        public void GetLineLeading(ref double lineSpacingValue, ref LeadingTypeConstants theLeadingType) { throw Unused(); }
+        public double LineSpacing { get { throw Unused(); } set { throw Unused(); } }
+        public void SetLineLeading(double lineSpacingValue, LeadingTypeConstants theLeadingType) { throw Unused(); }
+    }
+
     public partial class EngineDocument
     {
         private EngineLinearPatterns m_oLinearPatterns;

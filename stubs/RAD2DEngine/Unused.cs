@@ -132,7 +132,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public SymbolProperties SymbolProperties { get { throw Unused(); } }
         public string Template { get { throw Unused(); } set { throw Unused(); } }
         public TextCharStyles TextCharStyles { get { throw Unused(); } }
-        public TextStyles TextStyles { get { throw Unused(); } }
         public string Title { get { throw Unused(); } set { throw Unused(); } }
         public Variables Variables { get { throw Unused(); } }
         public bool WasDocumentConverted { get { throw Unused(); } set { throw Unused(); } }
