@@ -1,6 +1,6 @@
 /*
  * Stand-in for the native 2D drawing engine: a document's linear styles, linear patterns, fill
- * styles and point styles, kept in memory per document. A new document holds the engine's plain
+ * styles, point styles and text styles, kept in memory per document. A new document holds the engine's plain
  * defaults ("Normal" linear and fill style, "Solid" pattern); Add copies the base style named,
  * Import finds a style the document holds (there is no style resource library here), and the
  * active linear style is the one new elements take.

@@ -6,7 +6,7 @@
  * the symbol's behaviours) whose "Graphics" stream holds the symbol's elements one a line, as a
  * document file does (see EngineDocument.Load), about the symbol's origin at 0,0; a plain text file
  * of such lines is read the same way; an "attribute" line gives the text box above it an attribute
- * (a duplicate keeps them). The modify commands' mirror axes are line geometries
+ * (a duplicate keeps them), and a "parameter" line a parameter of the symbol. The modify commands' mirror axes are line geometries
  * that give their length, project a point and give their normal, a vector; the application keeps
  * the status bar's text and the disabled-element colour those commands set, and has no display
  * lists to draw.
