@@ -130,7 +130,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public SymbolProperties SymbolProperties { get { throw Unused(); } }
         public string Template { get { throw Unused(); } set { throw Unused(); } }
         public TextCharStyles TextCharStyles { get { throw Unused(); } }
-        public TextStyles TextStyles { get { throw Unused(); } }
         public string Title { get { throw Unused(); } set { throw Unused(); } }
         public Variables Variables { get { throw Unused(); } }
         public bool WasDocumentConverted { get { throw Unused(); } set { throw Unused(); } }
@@ -142,7 +141,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool get_IsAttributeSetPresent(string sAttributeSet) { throw Unused(); }
         public ActiveXControlWindow NewActiveXControlWindow(string Control) { throw Unused(); }
         public SheetWindow NewWindow(object oControl) { throw Unused(); }
-        public double ParseUnit(UnitTypeConstants UnitType, string InputUnits) { throw Unused(); }
         public void PrintOut(object DeviceName, object NumCopies, object Orientation, object PaperSize, object OutputType, object OutputFileName) { throw Unused(); }
         public void PurgeSupportOnlyList() { throw Unused(); }
         public void SaveAsPDF(string strPdfPath, bool blnBookMarks, PDFResolutionConstants PDFResolutionConst, PDFColorModeConstants PDFColorModeConst, PDFJpegCompressionConstants PDFJpegCompressionConst, int intSheetArraySize, string[] strSheetNames) { throw Unused(); }
