@@ -469,6 +469,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         break;
                     }
                 case ActionNames.TriggerMouseClickPlace:
+                case ActionNames.SymbolMultiPlacement:
                     {
                         act = new ActionTriggerMouseClickPlace();
                         break;
@@ -537,6 +538,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         break;
                     }
                 case ActionNames.PrintSelected:
+                case ActionNames.BatchPrint:
                     {
                         act = new ActionPrintSelected();
                         break;
@@ -590,16 +592,19 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         break;
                     }
                 case ActionNames.Refresh:
+                case ActionNames.RefreshFromDb:
                     {
                         act = new ActionRefresh();
                         break;
                     }
                 case ActionNames.SaveAsSelected:
+                case ActionNames.BatchSaveAs:
                     {
                         act = new ActionSaveAsSelected();
                         break;
                     }
                 case ActionNames.SaveAsActiveDoc:
+                case ActionNames.SaveAs:
                     {
                         act = new ActionSaveAsActiveDocument();
                         break;
@@ -611,11 +616,13 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         break;
                     }
                 case ActionNames.ToggleGraphicsDifferentiation:
+                case ActionNames.DifferentiateGraphics:
                     {
                         act = new ActionToggleGraphicsDifferentiation();
                         break;
                     }
                 case ActionNames.ConvertGraphic:
+                case ActionNames.ExplodeNonSmartSymbols:
                     {
                         act = new ActionConvertGraphic();
                         break;
@@ -678,6 +685,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterMouseMove();
                         break;
                     }
+                case ParameterNames.ParameterSelectedGraphics:
                 case ParameterNames.SelectedGraphics:
                     {
                         act = new ActionParameterSelectedGraphics();
@@ -716,6 +724,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterDissociateAllMessage();
                         break;
                     }
+                case ParameterNames.ParameterConvertConfirmation:
                 case ParameterNames.ConvertDissociateConfirmation:
                     {
                         act = new ActionParameterConvertDissociateConfirmation();
@@ -731,6 +740,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterMoveGraphicDisplay();
                         break;
                     }
+                case ParameterNames.ActionPrintParameters:
                 case ParameterNames.PrintUI:
                     {
                         act = new ActionParameterPrintUI();
@@ -742,11 +752,13 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         act = new ActionParameterUngroupConfirmation();
                         break;
                     }
+                case ParameterNames.ActionParameterBatchPrintMessage:
                 case ParameterNames.BatchPrintMessage:
                     {
                         act = new ActionParameterBatchPrintMessage();
                         break;
                     }
+                case ParameterNames.ActionParameterOutOfDatePrintMessage:
                 case ParameterNames.OutOfDatePrintMessage:
                     {
                         act = new ActionParameterOutOfDatePrintMessage();

@@ -49,7 +49,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         {
             try
             {
-                DirtyState = (ActionParameterDirtyState)ActionFactory.GetRegisteredActionParameter(ParameterNames.ActionParameter_DirtyState);
+                DirtyState = (ActionParameterDirtyState)ActionFactory.GetRegisteredActionParameter(ParameterNames.DirtyState);
                 if (DirtyState != null)
                 {
                     DirtyState.ActualAction = this;

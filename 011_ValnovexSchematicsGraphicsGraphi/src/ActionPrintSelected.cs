@@ -23,7 +23,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             {
                 // A missing parameter raises ActionParamMissingException; every failure here is
                 // logged, stops the action and is rethrown.
-                this._selectedDocuments = (ActionParameterSelectedDocuments) ActionFactory.GetRegisteredActionParameter(ParameterNames.ActionParameterSelectedDocuments);
+                this._selectedDocuments = (ActionParameterSelectedDocuments) ActionFactory.GetRegisteredActionParameter(ParameterNames.SelectedDocuments);
 
                 if (this._selectedDocuments != null)
                 {

@@ -24,7 +24,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         {
             try
             {
-                _selectedDocuments = ActionFactory.GetRegisteredActionParameter(ParameterNames.SelectedDocument)
+                _selectedDocuments = ActionFactory.GetRegisteredActionParameter(ParameterNames.SelectedDocuments)
                     as ActionParameterSelectedDocuments;
                 if (_selectedDocuments != null)
                 {

@@ -79,7 +79,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         {
             try
             {
-                _actionParameterNonAssociatedStyle = (ActionParameterNonAssociatedStyle)ActionFactory.GetRegisteredActionParameter(ParameterNames.ParameterNonAssociatedStyle);
+                _actionParameterNonAssociatedStyle = (ActionParameterNonAssociatedStyle)ActionFactory.GetRegisteredActionParameter(ParameterNames.NonAssociatedStyle);
                 if (_actionParameterNonAssociatedStyle != null)
                 {
                     _actionParameterNonAssociatedStyle.ActualAction = this;

@@ -36,7 +36,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             try
             {
                 _actionParameterSelectedSymbolDefinition =
-                    ActionFactory.GetRegisteredActionParameter(ParameterNames.SymbolDefinition)
+                    ActionFactory.GetRegisteredActionParameter(ParameterNames.SelectedSymbolDefinition)
                                 as ActionParameterSelectedSymbolDefinition;
                 if (_actionParameterSelectedSymbolDefinition != null)
                 {

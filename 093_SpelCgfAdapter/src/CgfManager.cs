@@ -787,7 +787,7 @@ namespace SpelCgfAdapter
 
         public void CutSelectSet()
         {
-            CgfActions.CopyAction();
+            CgfActions.CutAction();
         }
 
         public void RemoveSelectSet()
