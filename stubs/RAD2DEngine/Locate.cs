@@ -54,15 +54,15 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             return types == null || types.Items.Count == 0 || types.Items.Any(t => Convert.ToInt32(t) == (int)((dynamic)element).Type);
         }
 
-        /// <summary>The element's extent: min x, min y, max x, max y.</summary>
+        /// <summary>The element's extent: min x, min y, max x, max y (a text box's or smart label's is its origin).</summary>
         private static double[] Box(EngineObject element)
         {
             EngineLine2d line = element as EngineLine2d;
             if (line != null) return new[] { Math.Min(line.X1, line.X2), Math.Min(line.Y1, line.Y2), Math.Max(line.X1, line.X2), Math.Max(line.Y1, line.Y2) };
             EngineCircle2d circle = element as EngineCircle2d;
             if (circle != null) return new[] { circle.X - circle.Radius, circle.Y - circle.Radius, circle.X + circle.Radius, circle.Y + circle.Radius };
-            EngineTextBox text = (EngineTextBox)element;
-            return new[] { text.X, text.Y, text.X, text.Y };
+            double[] origin = Origin(element);
+            return new[] { origin[0], origin[1], origin[0], origin[1] };
         }
 
         /// <summary>How far (x, y) is from the element's nearest point.</summary>
@@ -88,8 +88,17 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
                 double[] xy = (double[])vertices;
                 return Enumerable.Range(0, Math.Max(0, count - 1)).Select(i => Distance(new EngineLine2d { X1 = xy[2 * i], Y1 = xy[2 * i + 1], X2 = xy[2 * i + 2], Y2 = xy[2 * i + 3] }, x, y)).DefaultIfEmpty(double.MaxValue).Min();
             }
-            EngineTextBox text = (EngineTextBox)element;
-            return Math.Sqrt(Math.Pow(text.X - x, 2) + Math.Pow(text.Y - y, 2));
+            double[] origin = Origin(element);
+            return Math.Sqrt(Math.Pow(origin[0] - x, 2) + Math.Pow(origin[1] - y, 2));
+        }
+
+        /// <summary>Where a text box or a smart label stands.</summary>
+        private static double[] Origin(EngineObject element)
+        {
+            EngineSmartLabel label = element as EngineSmartLabel;
+            double x = 0, y = 0;
+            if (label != null) label.GetOrigin(ref x, ref y);
+            return label != null ? new[] { x, y } : new[] { ((EngineTextBox)element).X, ((EngineTextBox)element).Y };
         }
     }
 
