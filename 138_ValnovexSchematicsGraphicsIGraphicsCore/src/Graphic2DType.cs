@@ -24,7 +24,6 @@ namespace Valnovex.Schematics.Graphics.IGraphicsCore
         Page,
         Route,
         Graphic2DGroup,
-        ECONNECTOR,
         External,
         OA2DShape,
         graphic2dTypeSymbol = Symbol,
@@ -34,6 +33,7 @@ namespace Valnovex.Schematics.Graphics.IGraphicsCore
         TextBox = SmartText,
         PlainText = SmartText,
         OA2DLabel = Label,
-        OA2DSmartText = SmartText
+        OA2DSmartText = SmartText,
+        ECONNECTOR = Connector
     }
 }

@@ -148,6 +148,9 @@ INSERT INTO Cell (SP_ID, ItemTag, SP_BusID, CellFunction) VALUES ('CL001', 'MCC-
 CREATE TABLE Symbol (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAULT 'Symbol', SP_DocumentID TEXT, SP_PlantItemID TEXT, SP_SheetIndex TEXT, SP_GraphicID TEXT,
   SP_DirtyCount INT DEFAULT 0, SP_SymbolName TEXT, SP_RepresentedItemType TEXT, SP_ParentID TEXT, SP_FileLastModifiedTime TEXT, SP_IsMirrorable INT,
   SP_IsRotatable INT, SP_RepresentationClass INT DEFAULT 329);
+-- Connectors placed on drawings, kept as the symbols are.
+CREATE TABLE Connector (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAULT 'Connector', SP_DocumentID TEXT, SP_PlantItemID TEXT, SP_SheetIndex TEXT, SP_GraphicID TEXT,
+  SP_DirtyCount INT DEFAULT 0, SP_SymbolName TEXT, SP_RepresentedItemType TEXT, SP_ParentID TEXT, SP_FileLastModifiedTime TEXT, SP_RepresentationClass INT DEFAULT 330);
 -- Groups of graphics on drawings, kept as the symbols are.
 CREATE TABLE "Group" (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAULT 'Group', SP_DocumentID TEXT, SP_PlantItemID TEXT, SP_SheetIndex TEXT, SP_GraphicID TEXT,
   SP_DirtyCount INT DEFAULT 0, SP_RepresentedItemType TEXT, SP_ParentID TEXT, SP_RepresentationClass INT);
