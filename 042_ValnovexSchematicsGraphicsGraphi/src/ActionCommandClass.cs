@@ -65,7 +65,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
             // The host creates the class from these assembly and type names, so they must match
             // where this class is deployed.
-            radApp.RunManagedMacro("Valnovex.Schematics.Graphics.ActionCommand.dll", "Valnovex.Schematics.Graphics.GraphicsCore.ActionCommandClass", null);
+            radApp.RunManagedMacro("Spel.dll", "Valnovex.Schematics.Graphics.GraphicsCore.ActionCommandClass", null);
             // Set as soon as the call returns; nothing returned by the host is checked.
             IsCommandStarted = true;
         }

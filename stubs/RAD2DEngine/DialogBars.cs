@@ -3,7 +3,8 @@
  * window), kept in memory by the application. A bar holds its controls; a managed control is
  * hosted as the engine does, in the .NET loader's dialog-bar panel (043's RadDialogBarLoader),
  * which is the control's dispatch. No window is shown here. Also the application's list of the
- * commands added to its menus: none are added here, so it is empty.
+ * commands added to its menus: none are added here, so it is empty. A managed macro runs through the
+ * .NET loader's command.
  */
 using System;
 using System.Collections;
@@ -19,6 +20,22 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
         public DialogBars DialogBars { get { return m_oDialogBars ?? (m_oDialogBars = new EngineDialogBars(this)); } }
         public Commands Commands { get { return new EngineCommands(this); } }
+
+        /// <summary>
+        /// Runs a managed macro as the engine does, through the .NET loader's command (043's RadCommandLoader):
+        /// the named class of the named assembly is created and handed the engine's command (a plain object here,
+        /// as no native command exists), while the macro runs; its argument list is not read here.
+        /// </summary>
+        public void RunManagedMacro(string FileName, string ClassName, string ArgList)
+        {
+            var loader = new RadCommandLoader();
+            if (!loader.InitializeAssembly(FileName, ClassName))
+            {
+                throw new System.Runtime.InteropServices.COMException("The macro " + ClassName + " of " + FileName + " can't be loaded.", unchecked((int)0x80004005));
+            }
+            object command = new object();
+            loader.Command_Initialize(ref command);
+        }
     }
 
     /// <summary>The commands added to the application's menus, counted from 1.</summary>

@@ -78,7 +78,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void RemoveAssemblySearchPath(string PathToAssemblies) { throw Unused(); }
         public void RemoveCategory(string Name) { throw Unused(); }
         public void RunMacro(string strFileName) { throw Unused(); }
-        public void RunManagedMacro(string FileName, string ClassName, string ArgList) { throw Unused(); }
         public void SetCommandCheck(int CmdID, bool Check) { throw Unused(); }
         public void SetManagedEventAction(ObjectType ObjectType, EventType EventType, string fileName, string commandName, string argList) { throw Unused(); }
         public void SetPinPointOrigin(double x, double y) { throw Unused(); }
