@@ -76,6 +76,23 @@ namespace Spel.Tests
             }
         }
 
+        /// <summary>A drawing with a labelled symbol answers what stands at a point: the symbol.</summary>
+        [Fact]
+        public void ADrawingWithALabelAnswersTheGraphicsAtAPoint()
+        {
+            ICgfManager manager = Part093_CgfAdapterTests.OpenedDrawing();
+            try
+            {
+                IGraphic symbol = manager.PlaceSymbol("SLD-003", SymbolFileWith(TagText), 10, 20);
+
+                Assert.Contains(symbol, manager.CgfApplication.ActiveDocument.LocateAt(10, 22).Cast<IGraphic>());
+            }
+            finally
+            {
+                manager.Close(true);
+            }
+        }
+
         /// <summary>Only the file's smart texts make the label: a plain text box of the symbol file is dropped from the drawing.</summary>
         [Fact]
         public void APlainTextOfTheSymbolFileIsNoPartOfTheLabel()

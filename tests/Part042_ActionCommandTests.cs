@@ -69,6 +69,24 @@ namespace Spel.Tests
             }
         }
 
+        /// <summary>
+        /// StartCommand has the engine run the class as a managed macro from the built assembly: a new instance
+        /// is made and handed the engine's command, which stops at the command control (can't be created here, its message shown).
+        /// </summary>
+        [Fact]
+        public void StartCommandHasTheEngineRunTheClassAsAMacro()
+        {
+            FieldInfo latest = typeof(ActionCommandClass).GetField("singleCommand", BindingFlags.Static | BindingFlags.NonPublic);
+            object before = latest.GetValue(null);
+
+            var messages = Part111_CreateNewItemsTests.AnsweringMessageBoxes(() => ActionCommandClass.StartCommand(Rad2dEngineApi.Started.RADApplication));
+
+            Assert.NotNull(latest.GetValue(null));
+            Assert.NotSame(before, latest.GetValue(null));
+            Assert.True(ActionCommandClass.IsCommandStarted);
+            Assert.Single(messages);
+        }
+
         [Fact]
         public void WithoutSubscribersTheTriggersDoNothing()
         {

@@ -377,51 +377,25 @@ namespace Spel.Tests
             }
         }
 
-        /// <summary>Stands for the graphics core's action of its class's name: records that it was started.</summary>
-        public class Recorded : Valnovex.Schematics.Graphics.GraphicsCore.BaseAction
-        {
-            public static readonly System.Collections.Generic.List<string> Started = new System.Collections.Generic.List<string>();
-            public override void Start(params IBaseActionParameter[] ActionParams) { Started.Add(GetType().Name); }
-        }
-        public class BatchPrint : Recorded { } public class BatchSaveAs : Recorded { } public class Copy : Recorded { } public class Cut : Recorded { }
-        public class DeleteSheet : Recorded { } public class ExplodeNonSmartSymbols : Recorded { } public class Paste : Recorded { } public class PasteSpecial : Recorded { }
-        public class SaveAs : Recorded { } public class SmartSelect : Recorded { } public class Associate : Recorded { } public class Dissociate : Recorded { }
-        public class DeassociateWithNested : Recorded { } public class Group : Recorded { } public class Ungroup : Recorded { } public class FindInDrawing : Recorded { }
-
-        /// <summary>
-        /// 125 and 022: each drawing command, on its hidden form (022's BaseCommand), starts its action on the open drawing
-        /// when the host initializes it; associating, dissociating, grouping and ungrouping wait for a selection.
-        /// 133's "find in drawing" reaches the manager through 113's ComFactory.
-        /// </summary>
+        /// <summary>A connector placed between two symbols is saved with the drawing (the plant's Connector row) and comes back on reopening.</summary>
         [Fact]
-        public void EachDrawingCommandStartsItsActionOnTheOpenDrawing()
+        public void AConnectorIsSavedAndReopenedWithTheDrawing()
         {
-            ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
-            TemplateFolder(manager);
-            Assert.True(manager.Create(Factory.GetBOCommon().RetrieveItem("Document", "D0003").wrappedISPItem));
-            var names = GetType().GetNestedTypes().Where(t => t.BaseType == typeof(Recorded)).Select(t => t.Name).ToArray();
-            foreach (string name in names)
-                manager.CgfApplication.ActionManager.RegisterAction((ActionNames)Enum.Parse(typeof(ActionNames), name), typeof(Recorded).FullName.Replace("Recorded", name), "Spel.Tests");
-            Recorded.Started.Clear();
+            ICgfManager manager = OpenedDrawing();
+            string symbolFile = Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer");
+            IConnector connector = PlaceConnector(manager, symbolFile, manager.PlaceSymbol("SLD-003", symbolFile, 10, 20), manager.PlaceSymbol("SLD-003", symbolFile, 40, 20));
+            manager.Save();
+            manager.Close(true);
             try
             {
-                foreach (var command in new Valnovex.Spel.Commands.BaseCommand[] { new CompositeDocumentCommands.AssociateByFindCommand(), new CompositeDocumentCommands.BatchPrint(),
-                    new CompositeDocumentCommands.BatchSaveAs(), new CompositeDocumentCommands.Copy(), new CompositeDocumentCommands.Cut(), new CompositeDocumentCommands.DeleteSheets(),
-                    new CompositeDocumentCommands.DissociateCommand(), new CompositeDocumentCommands.DissociateWithInternals(), new CompositeDocumentCommands.ExplodeNonSmartSymbol(),
-                    new CompositeDocumentCommands.GroupCommand(), new CompositeDocumentCommands.Paste(), new CompositeDocumentCommands.PasteSpecial(),
-                    new CompositeDocumentCommands.SaveAs(), new CompositeDocumentCommands.SmartSelection(), new CompositeDocumentCommands.UngroupCommand(), new SpelCommandsNet.FindInDrawing() })
-                    using (command)
-                        command.Command_Initialize(null);
+                manager.Open("D0003", true);
+                Assert.Equal(connector.GID, manager.CgfApplication.ActiveDocument.Childs.OfType<IConnector>().Single().GID);
+                Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM Connector WHERE SP_DocumentID = 'D0003'"));
             }
             finally
             {
-                foreach (string name in names)
-                    manager.CgfApplication.ActionManager.UnRegisterAction((ActionNames)Enum.Parse(typeof(ActionNames), name));
-                manager.CgfApplication.ActionManager.StopActualActions();
                 manager.Close(true);
             }
-
-            Assert.Equal(new[] { "BatchPrint", "BatchSaveAs", "Copy", "Cut", "DeleteSheet", "ExplodeNonSmartSymbols", "Paste", "PasteSpecial", "SaveAs", "SmartSelect", "FindInDrawing" }, Recorded.Started);
         }
 
         /// <summary>

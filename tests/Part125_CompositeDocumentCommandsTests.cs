@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using SpelCgfInterfaces;
@@ -64,7 +65,7 @@ namespace Spel.Tests
         /// Runs; each dialog opened is answered with the button given (a finder's first row picked
         /// first), or closed when there is no such button. Gives each dialog's title, with a finder's rows.
         /// </summary>
-        private static List<string> Run(Action run, string button)
+        private static List<string> Run(Action run, string button, Action<Form> fill = null)
         {
             var shown = new List<string>();
             var timer = new Timer { Interval = 200 };
@@ -76,6 +77,7 @@ namespace Spel.Tests
                     shown.Add(form.Text + (found == null ? "" : ": " + string.Join(" ", found.Items.Cast<ListViewItem>().Select(i => i.Text))));
                     if (found != null && found.Items.Count > 0)
                         found.Items[0].Selected = true;
+                    fill?.Invoke(form);
                     Button answer = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == button);
                     if (answer == null)
                         form.Close();
@@ -200,6 +202,83 @@ namespace Spel.Tests
             copied.Select();
             Run(delete, "Yes");
 
+            Assert.Equal(0, symbols.Count);
+        }
+    
+        /// <summary>Answers the save-as or print dialog: the folder given, then OK.</summary>
+        private static Action<Form> OkInFolder(string folder)
+        {
+            return form =>
+            {
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                var path = form.GetType().GetField("FilePathTextBox", flags);
+                if (path != null)
+                    ((TextBox)path.GetValue(form)).Text = folder;
+                ((Button)form.GetType().GetField("OkButton", flags).GetValue(form)).PerformClick();
+            };
+        }
+
+        /// <summary>A folder of its own, and the engine's printer printing to a file there.</summary>
+        private static string PrintingToAFileIn(string name)
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), name)).FullName;
+            foreach (string file in Directory.GetFiles(folder))
+                File.Delete(file);
+            Valnovex.RAD2D.Printer printer = Rad2dEngineApi.Started.RADApplication.ActiveDocument.Printer;
+            printer.PrintToFile = true;
+            printer.PrintToFileName = Path.Combine(folder, "print.prn");
+            printer.SaveSettings();
+            return folder;
+        }
+
+        /// <summary>
+        /// 125's save-as, batch save-as and batch print commands and 093's refresh and differentiation run 011's actions
+        /// on the open drawing (batch ones on the drawing selected in the host), each to its result.
+        /// </summary>
+        [Fact]
+        public void EachDrawingCommandStartsItsActionOnTheOpenDrawing()
+        {
+            string folder = PrintingToAFileIn("commands"), saved = Path.Combine(folder, "SLD-003.dgn");
+            IGraphic2D symbol = Placed(10);
+            m_oManager.AssociateItem(symbol, "T0001");
+
+            Assert.Equal(new[] { "Save As" }, Run(Command(new CompositeDocumentCommands.SaveAs()), null, OkInFolder(folder)));
+            Assert.StartsWith("sheet Sheet1", File.ReadAllText(saved));
+            File.Delete(saved);
+            Factory.GetAppMgr().ShowInPropGridSPID("D0003", "SLDDrawing", false);
+            Run(Command(new CompositeDocumentCommands.BatchSaveAs()), null, OkInFolder(folder));
+            Assert.True(File.Exists(saved));
+            Assert.Equal(new[] { "Print" }, Run(Command(new CompositeDocumentCommands.BatchPrint()), null, OkInFolder(folder)));
+            Assert.Equal("page Sheet1", File.ReadLines(Path.Combine(folder, "print.prn")).First());
+
+            Part093_CgfAdapterTests.Scalar("UPDATE Transformer SET ItemTag = 'TR-9' WHERE SP_ID = 'T0001'");
+            Part093_CgfAdapterTests.Notify(m_oManager, "ApplicationManager_OnSpelSystemMessage", new Valnovex.Spel.ComponentModel.MessageEventArgs { StrMsgID = "RefreshData" });
+            Assert.Equal("TR-9", symbol.ApplicationItem.Name);
+            m_oManager.DifferentiateGraphics();
+            Assert.True(((Valnovex.Schematics.Graphics.GraphicsCore.GraphicDocument)m_oManager.CgfApplication.ActiveDocument).IsDifferentiateOn);
+        }
+
+        [Fact]
+        public void PrintOfTheActiveDocumentWritesItsSheetsToThePrintFile()
+        {
+            string folder = PrintingToAFileIn("print");
+
+            Run(() => m_oManager.CgfApplication.ActionManager.StartAction(ActionNames.PrintActiveDocument), null, OkInFolder(folder));
+
+            Assert.Equal(new[] { "page Sheet1" }, File.ReadAllLines(Path.Combine(folder, "print.prn")));
+        }
+
+        /// <summary>125's cut command, and the host's cut through 093's manager, take the selected symbol off the drawing.</summary>
+        [Fact]
+        public void CutTakesTheSelectedSymbolOffTheDrawing()
+        {
+            Valnovex.RAD2D.Symbols2d symbols = Rad2dEngineApi.Started.RADApplication.ActiveDocument.ActiveSheet.Symbols;
+            IGraphic2D first = Placed(10), second = Placed(40);
+            first.Select();
+            Run(Command(new CompositeDocumentCommands.Cut()), null);
+            Assert.Equal(1, symbols.Count);
+            second.Select();
+            m_oManager.CutSelectSet();
             Assert.Equal(0, symbols.Count);
         }
     }
