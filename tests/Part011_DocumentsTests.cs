@@ -88,10 +88,10 @@ namespace Spel.Tests
         public void PrintSendsEachWorkingSheetToThePrintFileCollatedOrNot()
         {
             IPrintParams print = m_oManager.CgfApplication.PrintParams;
+            // A device as the print dialog gives one, first, as it reloads the device's settings (056's printer logs the name it is given when its log is on).
+            print.DeviceName = "Printer";
             print.PrintToFile = true;
             print.PrintToFileName = InFolder("print.prn");
-            // A device as the print dialog gives one (056's printer logs the name it is given when its log is on).
-            print.DeviceName = "Printer";
             print.PrintSelection = PrintSelection.ActiveSheet;
             print.Copies = 2;
             try

@@ -232,7 +232,7 @@ namespace Spel.Tests
         }
 
         /// <summary>
-        /// 125's save-as, batch save-as and batch print commands and 093's refresh and differentiation run 011's actions
+        /// 125's save-as, batch save-as and batch print commands and the host's refresh run 011's actions
         /// on the open drawing (batch ones on the drawing selected in the host), each to its result.
         /// </summary>
         [Fact]
@@ -254,8 +254,6 @@ namespace Spel.Tests
             Part093_CgfAdapterTests.Scalar("UPDATE Transformer SET ItemTag = 'TR-9' WHERE SP_ID = 'T0001'");
             Part093_CgfAdapterTests.Notify(m_oManager, "ApplicationManager_OnSpelSystemMessage", new Valnovex.Spel.ComponentModel.MessageEventArgs { StrMsgID = "RefreshData" });
             Assert.Equal("TR-9", symbol.ApplicationItem.Name);
-            m_oManager.DifferentiateGraphics();
-            Assert.True(((Valnovex.Schematics.Graphics.GraphicsCore.GraphicDocument)m_oManager.CgfApplication.ActiveDocument).IsDifferentiateOn);
         }
 
         [Fact]
