@@ -124,6 +124,25 @@ namespace Spel.Tests
             Assert.Equal(new[] { 10.0, 20.0 }, new[] { x, y });
         }
 
+        /// <summary>A glue symbol inserted becomes a smart label on the sheet, which carries the
+        /// symbol file's behaviours.</summary>
+        [Fact]
+        public void SymbolInsertOfAGlueSymbolWritesItsBehavioursOntoTheSmartLabel()
+        {
+            object api = Rad2dEngineApi.Started;
+            string file = SymbolFile("_GlueToTarget", true, "_RotateStep", 45.0);
+            object graphic = PlacedSymbol(file, 10, 20);
+            var addIn = AddIn;
+            addIn.Install(api, null);
+
+            CInsert.SymbolInsert(ref api, file, ref graphic);
+            addIn.UnInstall(api, null);
+
+            var label = Assert.IsType<Valnovex.RAD2D.Components.SmartLabel.SmartLabel>(graphic);
+            Assert.True(label.IsAttributeSetPresent("_Behaviors"));
+            Assert.Equal(45.0, System.Convert.ToDouble(label.AttributeSets["_Behaviors"]["_RotateStep"].GetValue()));
+        }
+
         /// <summary>The add-in installed over a new sheet with a symbol placed from a file at
         /// (10, 20) and selected, as the modify commands find it.</summary>
         private static Symbol2d SelectedSymbol(CAddIn addIn, params object[] behaviours)

@@ -37,5 +37,31 @@ namespace Spel.Tests
             Assert.Equal(LabelConnectPointType.igConnectOnElement, type);
             Assert.Equal(new[] { 5.0, 0.0 }, new[] { x, y });
         }
+
+        /// <summary>A drawing with a smart label watching a line, saved and reopened, has the label
+        /// back at its origin, watching the line.</summary>
+        [Fact]
+        public void ASmartLabelIsSavedAndReopenedWithTheDrawing()
+        {
+            Documents documents = Rad2dEngineApi.Started.RADApplication.Documents;
+            Sheet sheet = documents.Add().Sheets[0];
+            Line2d line = sheet.Lines2d.AddBy2Points(0, 0, 10, 0);
+            SmartLabel label = (SmartLabel)sheet.TagDependencyObjects(SmartLabelClassConstants.SmartLabelClass).Add();
+            label.SetOrigin(3, 4);
+            label.AddWatch(line);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "part109_label.dwg");
+            sheet.Document.SaveAs(file);
+            sheet.Document.Close(false);
+
+            Sheet reopened = documents.Open(file).Sheets[0];
+
+            DependencyObjects labels = reopened.TagDependencyObjects(SmartLabelClassConstants.SmartLabelClass);
+            Assert.Equal(1, labels.Count);
+            SmartLabel back = (SmartLabel)labels[0];
+            double x = 0, y = 0;
+            back.GetOrigin(ref x, ref y);
+            Assert.Equal(new[] { 3.0, 4.0 }, new[] { x, y });
+            Assert.Equal(ObjectType.igLine2d, ((DrawingObjectBase)back.GetWatch(0)).Type);
+        }
     }
 }

@@ -249,7 +249,7 @@ namespace Valnovex.RAD2D
                     Interop.RAD2D.DistanceAlongRelation2d oComDistAlong = (Interop.RAD2D.DistanceAlongRelation2d)oComParent;
                     oComAttributeSets = oComDistAlong.AttributeSets;
                 }
-                else if (ParentType == Interop.RAD2D.ObjectType.igAttributeSets)
+                else if (ParentType == Interop.RAD2D.ObjectType.igAttributeSets || ParentType == Interop.RAD2D.ObjectType.igDependencyNetworkObject)
                 {
                     try
                     {

@@ -306,7 +306,7 @@ namespace Valnovex.RAD2D
                     //use the name if a new instance is created
                     m_oComAttributeSet = attrSets[m_sAttributeSetName];
                 }
-                else if (ParentType == RAD2D.ObjectType.igTransientType)
+                else if (ParentType == RAD2D.ObjectType.igTransientType || ParentType == RAD2D.ObjectType.igDependencyNetworkObject)
                 {
                     // A transient parent has no fixed interop type, so the property is read
                     // through dynamic late binding; errors here go to HandleRADError rather than

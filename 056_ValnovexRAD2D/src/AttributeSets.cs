@@ -249,7 +249,7 @@ namespace Valnovex.RAD2D
                     Interop.RAD2D.SymbolProperties e = (Interop.RAD2D.SymbolProperties)oComParent;
                     m_oComAttributeSets = e.AttributeSets;
                 }
-                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadPropertyType)
+                else if (this.ParentType == Interop.RAD2D.ObjectType.igRadPropertyType || this.ParentType == Interop.RAD2D.ObjectType.igDependencyNetworkObject)
                 {
                     try
                     {

@@ -109,8 +109,8 @@ namespace Valnovex.RAD2D
                     // AttributeSets uses to find the element again.
                     ApplicationStarter.GetUniqueKey(ComRadObject, out sConvNum, out bContinueFlag);
 
-                    // The 0 argument is passed through unchanged as the AttributeSets index.
-                    returnValue = new AttributeSets(sConvNum, 0, Document, radObjectType);
+                    // The object's persist key (its key's integer form), by which the sets find it again.
+                    returnValue = new AttributeSets(sConvNum, System.Convert.ToInt32(radObject.get_Key(false)), Document, radObjectType);
 
                     if (returnValue == null)
                     {

@@ -322,6 +322,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         internal void LoadElements(EngineSheet sheet, IEnumerable<string> lines)
         {
             string section = null;
+            List<System.Action> joins = new List<System.Action>();
             foreach (string line in lines)
             {
                 string[] words = line.Split(new[] { ' ' }, 2);
@@ -358,8 +359,12 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
                     case "tagged":
                         TaggedText.Read(rest, Tagged);
                         break;
+                    case "label":
+                        joins.Add(EngineSmartLabel.Load(sheet, rest));
+                        break;
                 }
             }
+            joins.ForEach(join => join());
         }
     }
 

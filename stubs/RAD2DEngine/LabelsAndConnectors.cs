@@ -1,13 +1,14 @@
 /*
  * Stand-in for the native 2D drawing engine: the smart labels, connectors and glue points that a
  * sheet's tagged dependency objects (their server's CLSID) add, as 109's, 129's and 112's wrappers
- * and 057's add-in read and write them: a label's origin, angle, connect point, compute type, flags
- * and the elements it watches; a connector's vertices, what each of its ends connects to (also at a
- * position) and its end angles; the element a glue point watches and the one glued to it, with its
- * orientation.
+ * and 057's add-in read and write them: a label's origin, angle, connect point, compute type, flags,
+ * attribute sets, the elements it watches and is drawn with, and its line in the drawing file; a
+ * connector's vertices, what each of its ends connects to (also at a position) and its end angles;
+ * the element a glue point watches and the one glued to it, with its orientation.
  */
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Valnovex.RAD2D.Components.Connector;
 using Valnovex.RAD2D.Components.RadNetGluePnt;
@@ -70,11 +71,19 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         private double m_dX, m_dY, m_dConnectX, m_dConnectY;
         private LabelConnectPointType m_eConnectType;
         private readonly List<object> m_oWatches = new List<object>();
+        private readonly List<object> m_oDrawingObjects = new List<object>();
+        private readonly EngineAttributeSets m_oAttributeSets = new EngineAttributeSets();
 
         public ObjectType Type { get { return (ObjectType)SmartLabelClassConstants.igSmartLabel2d; } }
         public string Layer { get; set; } = "Default";
         public object Parent { get { return OnSheet; } }
-        public string get_Key(bool arg0) { return RoadMap; }
+        public object Document { get { return Doc; } }
+        /// <summary>Its name in the document, by which the graphics core knows it.</summary>
+        public string Name { get { return "SmartLabel" + Id; } }
+        /// <summary>Its unique key, or its id in the document, its persist key.</summary>
+        public string get_Key(bool arg0) { return arg0 ? RoadMap : Id.ToString(); }
+        public AttributeSets AttributeSets { get { return m_oAttributeSets; } }
+        public bool IsAttributeSetPresent(string Name) { return m_oAttributeSets.Contains(Name); }
         public double Angle { get; set; }
         public LabelComputeType ComputeType { get; set; } = LabelComputeType.igFixed;
         public bool CopyWithGraphicWatch { get; set; }
@@ -101,7 +110,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public object GetWatch(int Index) { return m_oWatches[Index - 1]; }
         public void SetWatch(int Index, object DrawingObject) { m_oWatches[Index - 1] = DrawingObject; }
 
-        public void AddDrawingObject(object GeometryObject) { throw Unused(); }
+        /// <summary>The graphics the label is drawn with (a symbol's, converted, or text boxes).</summary>
+        public void AddDrawingObject(object GeometryObject) { m_oDrawingObjects.Add(GeometryObject); }
         public void AddLeader(object LineString2d) { throw Unused(); }
         public void ComputeFirstVertex(double inVertX, double inVertY, ref double outVertX, ref double outVertY) { throw Unused(); }
         public void Copy() { throw Unused(); }
@@ -121,6 +131,28 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void Transform(object Transform) { throw Unused(); }
         public void UpdateAttributes() { throw Unused(); }
         public void UpdateGraphics() { throw Unused(); }
+
+        /// <summary>Its line of the drawing file: origin, angle, and the sheet's indices of the elements it watches and is drawn with ("-" for none).</summary>
+        public override string ToString()
+        {
+            Func<List<object>, string> indices = list =>
+            {
+                string joined = string.Join(",", list.OfType<EngineObject>().Select(o => OnSheet.Elements.IndexOf(o)).Where(i => i >= 0));
+                return joined.Length == 0 ? "-" : joined;
+            };
+            return string.Format(CultureInfo.InvariantCulture, "label {0} {1} {2} {3} {4}", m_dX, m_dY, Angle, indices(m_oWatches), indices(m_oDrawingObjects));
+        }
+
+        /// <summary>Places a label read from its line on the sheet; what it watches and is drawn with is joined once the whole sheet is read (they may come after it).</summary>
+        internal static System.Action Load(EngineSheet sheet, string line)
+        {
+            string[] words = line.Split(' ');
+            EngineSmartLabel label = sheet.Place(new EngineSmartLabel());
+            label.SetOrigin(double.Parse(words[0], CultureInfo.InvariantCulture), double.Parse(words[1], CultureInfo.InvariantCulture));
+            label.Angle = double.Parse(words[2], CultureInfo.InvariantCulture);
+            Func<string, IEnumerable<object>> elements = list => list == "-" ? Enumerable.Empty<object>() : list.Split(',').Select(i => (object)sheet.Elements[int.Parse(i)].Com);
+            return () => { elements(words[3]).ToList().ForEach(label.AddWatch); elements(words[4]).ToList().ForEach(label.AddDrawingObject); };
+        }
     }
 
     /// <summary>A connector: its vertices from the start end to the end end, and what each end connects to.</summary>
