@@ -130,13 +130,15 @@ namespace Spel.Tests
             Assert.Equal(new[] { 10.0, 20.0 }, new[] { x, y });
         }
 
-        /// <summary>A glue symbol inserted becomes a smart label on the sheet, which carries the
-        /// symbol file's behaviours.</summary>
-        [Fact]
-        public void SymbolInsertOfAGlueSymbolWritesItsBehavioursOntoTheSmartLabel()
+        /// <summary>A glue symbol, or a label symbol (one with a leader), inserted becomes a smart
+        /// label on the sheet, which carries the symbol file's behaviours.</summary>
+        [Theory]
+        [InlineData("_GlueToTarget", "")]
+        [InlineData("_IsLabel", "leader 0 0 -3 -3\n")]
+        public void SymbolInsertOfAGlueOrLabelSymbolWritesItsBehavioursOntoTheSmartLabel(string behaviour, string leader)
         {
             object api = Rad2dEngineApi.Started;
-            string file = SymbolFile("_GlueToTarget", true, "_RotateStep", 45.0);
+            string file = SymbolFileWith(leader, behaviour, true, "_RotateStep", 45.0);
             object graphic = PlacedSymbol(file, 10, 20);
             var addIn = AddIn;
             addIn.Install(api, null);

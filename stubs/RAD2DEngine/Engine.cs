@@ -43,6 +43,9 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         /// <summary>The object's key in its document: its sheet's key, a space and its id.</summary>
         internal virtual string RoadMap { get { return OnSheet.Key + " " + Id; } }
 
+        /// <summary>The object's key property (get_Key) as a late-bound caller reads it, by its name.</summary>
+        public string Key(bool RecurseFlag = false) { return ((dynamic)this).get_Key(RecurseFlag); }
+
         /// <summary>Selects the object: adds it to its document's select set.</summary>
         public void Select()
         {

@@ -5,7 +5,8 @@
  * A symbol file is a structured-storage file (as the engine's are: its document properties carry
  * the symbol's behaviours) whose "Graphics" stream holds the symbol's elements one a line, as a
  * document file does (see EngineDocument.Load), about the symbol's origin at 0,0; a plain text file
- * of such lines is read the same way; an "attribute" line gives the text box above it an attribute
+ * of such lines is read the same way; a "leader" line gives a label symbol its leader, through its
+ * vertices; an "attribute" line gives the text box above it an attribute
  * (a duplicate keeps them), and a "parameter" line a parameter of the symbol. The modify commands' mirror axes are line geometries
  * that give their length, project a point and give their normal, a vector; the application keeps
  * the status bar's text and the disabled-element colour those commands set, and has no display
@@ -123,7 +124,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public DrawingObjects DrawingObjects { get { return new EngineDrawingObjects(this, m_oMembers); } }
         public DrawingObjects DrawingObjectsByType(int arg1) { return new EngineDrawingObjects(this, m_oMembers.Where(m => (int)((dynamic)m).Type == arg1)); }
 
-        /// <summary>Adds a member written as a document file writes an element (line, circle or text).</summary>
+        /// <summary>Adds a member written as a document file writes an element (line, circle, text or leader).</summary>
         internal void AddMember(string line)
         {
             string[] words = line.Split(' ');
@@ -136,6 +137,14 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
                     break;
                 case "circle":
                     member = new EngineCircle2d { X = number(0), Y = number(1), Radius = number(2) };
+                    break;
+                case "leader":
+                    EngineLeader leader = new EngineLeader();
+                    for (int i = 0; i + 1 < words.Length - 1; i += 2)
+                    {
+                        leader.Vertices.Add(new[] { number(i), number(i + 1) });
+                    }
+                    member = leader;
                     break;
                 case "text":
                     member = new EngineTextBox { X = number(0), Y = number(1), Text = line.Split(new[] { ' ' }, 4).ElementAtOrDefault(3) ?? "" };
@@ -172,7 +181,12 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
                 EngineLine2d line = member as EngineLine2d;
                 EngineCircle2d circle = member as EngineCircle2d;
                 EngineTextBox text = member as EngineTextBox;
-                if (line != null)
+                EngineLeader leader = member as EngineLeader;
+                if (leader != null)
+                {
+                    leader.Vertices.ForEach(v => map(v[0], v[1]).CopyTo(v, 0));
+                }
+                else if (line != null)
                 {
                     double[] start = map(line.X1, line.Y1), end = map(line.X2, line.Y2);
                     line.SetStartPoint(start[0], start[1]);
@@ -364,6 +378,111 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool UsePhotographicStyleScale { get { throw Unused(); } set { throw Unused(); } }
         public bool UseSymbolLayer { get { throw Unused(); } set { throw Unused(); } }
         public double Width { get { throw Unused(); } set { throw Unused(); } }
+    }
+
+    /// <summary>
+    /// A leader: a line through its vertices, from the first (where its arrow is) to the last. A
+    /// symbol file's "leader X1 Y1 X2 Y2 ..." line gives a label symbol's leader.
+    /// </summary>
+    public class EngineLeader : EngineObject, Leader
+    {
+        private readonly List<double[]> m_oVertices = new List<double[]>();
+
+        internal List<double[]> Vertices { get { return m_oVertices; } }
+        public object Application { get { return App; } }
+        public object Parent { get { return OnSheet; } }
+        public ObjectType Type { get { return ObjectType.igLeader; } }
+        public bool Visible { get; set; } = true;
+        public string get_Key(object RecurseFlag) { return true.Equals(RecurseFlag) ? RoadMap : Id.ToString(CultureInfo.InvariantCulture); }
+        public Document Document { get { return Doc; } }
+        public void Delete() { OnSheet.Elements.Remove(this); }
+        public int KeyPointCount { get { return m_oVertices.Count; } }
+        public int VertexCount { get { return m_oVertices.Count; } }
+        public void GetVertex(int index, out double x, out double y, ref double z) { x = m_oVertices[index - 1][0]; y = m_oVertices[index - 1][1]; }
+        public string Layer { get; set; } = "Default";
+
+        public override string ToString()
+        {
+            return "leader " + string.Join(" ", m_oVertices.Select(v => string.Format(CultureInfo.InvariantCulture, "{0} {1}", v[0], v[1])));
+        }
+
+        public int index { get { throw Unused(); } }
+        public string this[object RecurseFlag] { get { throw Unused(); } }
+        public int ZOrder { get { throw Unused(); } }
+        public DependencyObjects Dependencies { get { throw Unused(); } }
+        public AssociativeSegmentedStyles DependentSegmentedStyles { get { throw Unused(); } }
+        public void Copy() { throw Unused(); }
+        public void Cut() { throw Unused(); }
+        public void Move(double XFrom, double YFrom, double XTo, double YTo) { throw Unused(); }
+        public void scale(double Factor) { throw Unused(); }
+        public void ScaleObject(double Factor) { throw Unused(); }
+        public void Rotate(double Angle, double x, double y) { throw Unused(); }
+        public void _Transform(IntPtr transf) { throw Unused(); }
+        public void Transform(Transform Transform) { throw Unused(); }
+        public void Range(out double XMinimum, out double YMinimum, out double XMaximum, out double YMaximum) { throw Unused(); }
+        public object Duplicate(object XDistance, object YDistance) { throw Unused(); }
+        public object Mirror(double X1, double Y1, double X2, double Y2, object BooleanCopyFlag) { throw Unused(); }
+        public void BringToFront() { throw Unused(); }
+        public void BringForward() { throw Unused(); }
+        public void SendToBack() { throw Unused(); }
+        public void SendBackward() { throw Unused(); }
+        public void GetKeyPoint(int index, out double x, out double y, out double z, out KeyPointType KeyPointType, out HandleType HandleType) { throw Unused(); }
+        public void SetKeyPoint(int index, double x, double y, double z) { throw Unused(); }
+        public void SetKeyPointHandler(object KeyPointHandler) { throw Unused(); }
+        public void _SetCOMKeyPointHandler(object pKeyPointHandler) { throw Unused(); }
+        public double BreakLineDistance { get { throw Unused(); } set { throw Unused(); } }
+        public bool BreakLine { get { throw Unused(); } set { throw Unused(); } }
+        public bool BreakLineDirection { get { throw Unused(); } set { throw Unused(); } }
+        public bool Leader { get { throw Unused(); } set { throw Unused(); } }
+        public void GetVertices(out int VertexCount, out double[] Vertices) { throw Unused(); }
+        public void GetVerticesEX(ref int VertexCount, ref double[] Vertices) { throw Unused(); }
+        public void SetVertices(int VertexCount, ref double[] Vertices) { throw Unused(); }
+        public void SetVertex(int index, double x, double y, double z) { throw Unused(); }
+        public void InsertVertex(int index, double x, double y, double z) { throw Unused(); }
+        public void AddVertex(double x, double y, double z) { throw Unused(); }
+        public void RemoveVertex(int index) { throw Unused(); }
+        public void _InsertVertexByPoint(double x, double y, double z) { throw Unused(); }
+        public void _RemoveVertexByPoint(double x, double y, double z) { throw Unused(); }
+        public void _PositionAnnotation(double x, double y, double z, int Keystate) { throw Unused(); }
+        public void _ModifyAnnotation(double x, double y, double z, uint index, int Keystate) { throw Unused(); }
+        public void _GetComponentIndex(double x, double y, double z, out uint index) { throw Unused(); }
+        public BreakLineAxisLockConstants BreakLineAxisLock { get { throw Unused(); } set { throw Unused(); } }
+        public HorizontalBreakLineDirectionConstants HorizontalBreakLineDirection { get { throw Unused(); } set { throw Unused(); } }
+        public bool StartObjectAttachmentLock { get { throw Unused(); } set { throw Unused(); } }
+        public bool ConnectObjectAttachmentLock { get { throw Unused(); } set { throw Unused(); } }
+        public ConnectionBehaviorConstants NotationConnectionBehavior { get { throw Unused(); } set { throw Unused(); } }
+        public ConnectionTypeConstants NotationConnectionType { get { throw Unused(); } set { throw Unused(); } }
+        public object NotationConnectionObject { get { throw Unused(); } set { throw Unused(); } }
+        public void NotationConnectionGetPoint(out double x, out double y) { throw Unused(); }
+        public void NotationConnectionSetPoint(double x, double y) { throw Unused(); }
+        public ConnectionBehaviorConstants GraphicConnectionBehavior { get { throw Unused(); } set { throw Unused(); } }
+        public ConnectionTypeConstants GraphicConnectionType { get { throw Unused(); } set { throw Unused(); } }
+        public object GraphicConnectionObject { get { throw Unused(); } set { throw Unused(); } }
+        public void GraphicConnectionGetPoint(out double x, out double y) { throw Unused(); }
+        public void GraphicConnectionSetPoint(double x, double y) { throw Unused(); }
+        public int GraphicConnectionKeypointID { get { throw Unused(); } set { throw Unused(); } }
+        public int NotationConnectionKeypointID { get { throw Unused(); } set { throw Unused(); } }
+        public DimStyle Style { get { throw Unused(); } }
+        public void SetTerminator(object TerminatorObj, double x, double y, double z, bool Keypoint) { throw Unused(); }
+        public void GetTerminator(out object TerminatorObj, out double x, out double y, out double z, out bool Keypoint) { throw Unused(); }
+        public void SetFreeSpacePoint(double x, double y, double z) { throw Unused(); }
+        public void GetFreeSpacePoint(out double x, out double y, out double z) { throw Unused(); }
+        public void SetConnect(object ConnectObject, double x, double y, double z, bool Keypoint) { throw Unused(); }
+        public void GetConnect(out object ConnectObj, out double x, out double y, out double z, out bool Keypoint) { throw Unused(); }
+        public void SetConnectPoint(double x, double y, double z) { throw Unused(); }
+        public void GetConnectPoint(out double x, out double y, out double z) { throw Unused(); }
+        public object Plane { get { throw Unused(); } }
+        public void SetStartObject(object StartObject, StartAttachmentBehaviorConstants StartAttachmentBehavior, double x, double y, bool Keypoint) { throw Unused(); }
+        public void GetStartObject(out object StartObject, out double x, out double y, out bool Keypoint) { throw Unused(); }
+        public StartAttachmentBehaviorConstants StartAttachmentBehavior { get { throw Unused(); } }
+        public void SetConnectObject(object ConnectObject, ConnectAttachmentBehaviorConstants ConnectAttachmentBehavior, double x, double y, bool Keypoint) { throw Unused(); }
+        public void GetConnectObject(out object ConnectObject, out double x, out double y, out bool Keypoint) { throw Unused(); }
+        public ConnectAttachmentBehaviorConstants ConnectAttachmentBehavior { get { throw Unused(); } }
+        public void SetStartPoint(double x, double y) { throw Unused(); }
+        public void GetStartPoint(out double x, out double y) { throw Unused(); }
+        public void ModifyStartPoint(double x, double y, bool Keypoint, bool disconnect, double Tolerance) { throw Unused(); }
+        public void ModifyConnectPoint(double x, double y, bool Keypoint, bool disconnect, double Tolerance) { throw Unused(); }
+        public void GraphicConnectionObjectEX(out object Object, out object ConnectToGroupObject) { throw Unused(); }
     }
 
     /// <summary>A symbol's members (or some of them), counted from 1.</summary>
