@@ -232,7 +232,7 @@ namespace Spel.Tests
         }
 
         /// <summary>
-        /// 125's save-as, batch save-as and batch print commands and the host's refresh run 011's actions
+        /// 125's save-as, batch save-as and batch print commands, the host's refresh and 093's differentiation run 011's actions
         /// on the open drawing (batch ones on the drawing selected in the host), each to its result.
         /// </summary>
         [Fact]
@@ -254,6 +254,17 @@ namespace Spel.Tests
             Part093_CgfAdapterTests.Scalar("UPDATE Transformer SET ItemTag = 'TR-9' WHERE SP_ID = 'T0001'");
             Part093_CgfAdapterTests.Notify(m_oManager, "ApplicationManager_OnSpelSystemMessage", new Valnovex.Spel.ComponentModel.MessageEventArgs { StrMsgID = "RefreshData" });
             Assert.Equal("TR-9", symbol.ApplicationItem.Name);
+
+            Valnovex.RAD2D.Sheet sheet = Rad2dEngineApi.Started.RADApplication.ActiveDocument.ActiveSheet;
+            Valnovex.RAD2D.Line2d line = sheet.Lines2d.AddBy2Points(0, 0, 0.1, 0);
+            Part093_CgfAdapterTests.Scalar("INSERT INTO ItemTypeSymbol VALUES ('DumbGraphic', 'ispCmptDocument_CableDrawing', '', '', 255, 0.5, 'Dash')");
+            m_oManager.DifferentiateGraphics();
+            Valnovex.RAD2D.Layer layer = sheet.Layers[line.Layer];
+            Assert.NotEqual("Default", line.Layer);
+            Assert.Equal(new object[] { "Default", System.Drawing.Color.Red.ToArgb(), 0.5, "Dash" },
+                new object[] { sheet.Symbols[0].Layer, layer.DisplayColor.ToArgb(), layer.DisplayWidth, layer.DisplayLineStyle });
+            m_oManager.DifferentiateGraphics();
+            Assert.Equal(new object[] { "Default", 1 }, new object[] { line.Layer, sheet.Layers.Count });
         }
 
         [Fact]

@@ -1,7 +1,8 @@
 /*
  * Stand-in for the native 2D drawing engine: the 2D elements of a sheet (lines, circles, text
- * boxes, points), the collections that place them, and a document's select set. An element writes
- * itself as one line of the document's file (see EngineDocument.Load).
+ * boxes, points), the collections that place them, those of the kinds it never places (empty),
+ * and a document's select set. An element writes itself as one line of the document's file (see
+ * EngineDocument.Load).
  */
 using System;
 using System.Collections;
@@ -12,7 +13,7 @@ using System.Linq;
 namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 {
     /// <summary>A sheet's elements of one kind, in the order they were placed; items count from 1.</summary>
-    public abstract class EngineElements<T> : EngineObject, IEnumerable where T : EngineObject
+    public abstract class EngineElements<T> : EngineObject, IEnumerable where T : class
     {
         protected EngineElements(EngineSheet sheet)
         {
@@ -183,6 +184,78 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         {
             return string.Format(CultureInfo.InvariantCulture, "point {0} {1}", x, y);
         }
+    }
+
+    /// <summary>
+    /// The kinds of element the stand-in never places (a sheet walked for them, as differentiation
+    /// walks it, holds none of them).
+    /// </summary>
+    public partial class EngineSheet
+    {
+        public Arcs2d Arcs2d { get { return new EngineArcs2d(this); } }
+        public BSplineCurves2d BSplineCurves2d { get { return new EngineBSplineCurves2d(this); } }
+        public Curves2d Curves2d { get { return new EngineCurves2d(this); } }
+        public Ellipses2d Ellipses2d { get { return new EngineEllipses2d(this); } }
+        public EllipticalArcs2d EllipticalArcs2d { get { return new EngineEllipticalArcs2d(this); } }
+        public LineStrings2d LineStrings2d { get { return new EngineLineStrings2d(this); } }
+        public Rectangles2d Rectangles2d { get { return new EngineRectangles2d(this); } }
+        public SmartFrames2d SmartFrames2d { get { return new EngineSmartFrames2d(this); } }
+    }
+
+    public partial class EngineArcs2d : EngineElements<Arc2d>, Arcs2d
+    {
+        internal EngineArcs2d(EngineSheet sheet) : base(sheet) { }
+
+        public Arc2d this[object index] { get { return Item(index); } }
+    }
+
+    public partial class EngineBSplineCurves2d : EngineElements<BSplineCurve2d>, BSplineCurves2d
+    {
+        internal EngineBSplineCurves2d(EngineSheet sheet) : base(sheet) { }
+
+        public BSplineCurve2d this[object index] { get { return Item(index); } }
+    }
+
+    public partial class EngineCurves2d : EngineElements<Curve2d>, Curves2d
+    {
+        internal EngineCurves2d(EngineSheet sheet) : base(sheet) { }
+
+        public Curve2d this[object index] { get { return Item(index); } }
+    }
+
+    public partial class EngineEllipses2d : EngineElements<Ellipse2d>, Ellipses2d
+    {
+        internal EngineEllipses2d(EngineSheet sheet) : base(sheet) { }
+
+        public Ellipse2d this[object index] { get { return Item(index); } }
+    }
+
+    public partial class EngineEllipticalArcs2d : EngineElements<EllipticalArc2d>, EllipticalArcs2d
+    {
+        internal EngineEllipticalArcs2d(EngineSheet sheet) : base(sheet) { }
+
+        public EllipticalArc2d this[object index] { get { return Item(index); } }
+    }
+
+    public partial class EngineLineStrings2d : EngineElements<LineString2d>, LineStrings2d
+    {
+        internal EngineLineStrings2d(EngineSheet sheet) : base(sheet) { }
+
+        public LineString2d this[object index] { get { return Item(index); } }
+    }
+
+    public partial class EngineRectangles2d : EngineElements<Rectangle2d>, Rectangles2d
+    {
+        internal EngineRectangles2d(EngineSheet sheet) : base(sheet) { }
+
+        public Rectangle2d this[object index] { get { return Item(index); } }
+    }
+
+    public partial class EngineSmartFrames2d : EngineElements<SmartFrame2d>, SmartFrames2d
+    {
+        internal EngineSmartFrames2d(EngineSheet sheet) : base(sheet) { }
+
+        public SmartFrame2d this[object index] { get { return Item(index); } }
     }
 
     /// <summary>The document's selection: the elements added, in order, each once.</summary>

@@ -1,7 +1,7 @@
 /*
- * Stand-in for the native 2D drawing engine: a sheet's layers, each shown or hidden and locatable
- * or not, one of them active ("Default", made with the sheet). The active-layer flag says whether
- * only the active layer is shown. Layers are kept in memory (not in the document's file). Items
+ * Stand-in for the native 2D drawing engine: a sheet's layers, each shown or hidden, locatable or
+ * not, drawn in its color, line style and width, and deleted, one of them active ("Default", made
+ * with the sheet). The active-layer flag says whether only the active layer is shown. Layers are kept in memory (not in the document's file). Items
  * count from 1 or go by name.
  */
 using System;
@@ -64,16 +64,23 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool Display { get; set; }
         public bool Locate { get; set; }
         public ObjectType Type { get { return ObjectType.igLayer; } }
+        /// <summary>How the layer's elements are drawn: its color, line style and width.</summary>
+        public ColorConstants DisplayColor { get; set; }
+        public string DisplayLineStyle { get; set; }
+        public double DisplayWidth { get; set; }
 
         public void Activate()
         {
             m_oLayers.Active = this;
         }
 
+        /// <summary>Takes the layer off its sheet (its callers reach it late bound).</summary>
+        public void Delete()
+        {
+            m_oLayers.Items.Remove(this);
+        }
+
         public string Description { get { throw Unused(); } set { throw Unused(); } }
-        public ColorConstants DisplayColor { get { throw Unused(); } set { throw Unused(); } }
-        public string DisplayLineStyle { get { throw Unused(); } set { throw Unused(); } }
-        public double DisplayWidth { get { throw Unused(); } set { throw Unused(); } }
         public bool IsEmpty { get { throw Unused(); } }
     }
 }

@@ -153,27 +153,19 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     public partial class EngineSheet
     {
         public DependencyObjects AllDependencyObjects { get { throw Unused(); } }
-        public Arcs2d Arcs2d { get { throw Unused(); } }
         public AttributeSets AttributeSets { get { throw Unused(); } }
         public Sheet Background { get { throw Unused(); } set { throw Unused(); } }
         public bool BackgroundVisible { get { throw Unused(); } set { throw Unused(); } }
         public Balloons Balloons { get { throw Unused(); } }
         public Boundaries2d Boundaries2d { get { throw Unused(); } }
-        public BSplineCurves2d BSplineCurves2d { get { throw Unused(); } }
         public ComplexStrings2d ComplexStrings2d { get { throw Unused(); } }
-        public Curves2d Curves2d { get { throw Unused(); } }
         public Dimensions Dimensions { get { throw Unused(); } }
-        public Ellipses2d Ellipses2d { get { throw Unused(); } }
-        public EllipticalArcs2d EllipticalArcs2d { get { throw Unused(); } }
         public int index { get { throw Unused(); } }
         public LayerGroups LayerGroups { get { throw Unused(); } }
         public Leaders Leaders { get { throw Unused(); } }
-        public LineStrings2d LineStrings2d { get { throw Unused(); } }
-        public Rectangles2d Rectangles2d { get { throw Unused(); } }
         public Relations2d Relations2d { get { throw Unused(); } }
         public SimpleDependencyObjects SimpleDependencyObjects { get { throw Unused(); } }
         public SimpleGraphicsBags SimpleGraphicsBags { get { throw Unused(); } }
-        public SmartFrames2d SmartFrames2d { get { throw Unused(); } }
         public TransformServices TransformsServices { get { throw Unused(); } }
         public void AddDocumentObjects(Document oNativeDocument, int count, object[] oObjectsArray, ref int outCount, ref object oOutputObjectsDO) { throw Unused(); }
         public void CreateSymbolDefinition(int arg1, object[] objectsArrayDrawingObject, double dblxOrigin, double dblyOrigin, string strSymbolPath, bool blnHandleSymbolLayer) { throw Unused(); }
@@ -309,5 +301,67 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public object _NewEnum { get { throw Unused(); } set { throw Unused(); } }
         public void RemoveObjects(object Objects, object Count) { throw Unused(); }
         public void Transform(Transform Transform, bool Copy) { throw Unused(); }
+    }
+
+    public partial class EngineArcs2d
+    {
+        public Arc2d AddAsFillet(object objCOMObj1, object objCOMObj2, double Radius, double xDirection, double yDirection, bool vbTrim) { throw Unused(); }
+        public Arc2d AddByCenterStartEnd(double xCenter, double yCenter, double xStart, double yStart, double xEnd, double yEnd) { throw Unused(); }
+        public Arc2d AddByGeometry(ArcGeometry2d o2DGeometry) { throw Unused(); }
+        public Arc2d AddByStartAlongEnd(double xStart, double yStart, double xAlong, double yAlong, double xEnd, double yEnd) { throw Unused(); }
+        public Sheet Parent { get { throw Unused(); } }
+    }
+
+    public partial class EngineBSplineCurves2d
+    {
+        public BSplineCurve2d AddByGeometry(BSplineCurveGeometry2d comGeom) { throw Unused(); }
+        public void AddByOffset(BSplineCurve2d pPreview, double distance, OffsetSideConstants side, ref BSplineCurve2d m_pCurve, ref object m_pCnstr) { throw Unused(); }
+        public void AddByOffsetWithHint(BSplineCurve2d pPreview, object objPreview, int index, double distance, ref BSplineCurve2d m_pCurve, ref object m_pCnstr) { throw Unused(); }
+        public BSplineCurve2d AddByOrderPolesKnotsWeights(int order, int numPoles, ref double[] poleArray, bool periodic, object knotArray, object weightArray) { throw Unused(); }
+        public BSplineCurve2d AddByPoints(int order, int arraySize, ref double[] array) { throw Unused(); }
+        public Sheet Parent { get { throw Unused(); } }
+    }
+
+    public partial class EngineCurves2d
+    {
+        public Curve2d AddByPoints(int PointCount, ref double[] PointArray, CurveFitTypeConstants FitType, bool bClosed) { throw Unused(); }
+        public Sheet Parent { get { throw Unused(); } }
+    }
+
+    public partial class EngineEllipses2d
+    {
+        public Ellipse2d AddByCenter(double xCenter, double yCenter, double xMajor, double yMajor, double ratio, Geom2dOrientationConstants orientation1) { throw Unused(); }
+        public Ellipse2d AddByGeometry(EllipseGeometry2d internalObj) { throw Unused(); }
+        public Sheet Parent { get { throw Unused(); } }
+    }
+
+    public partial class EngineEllipticalArcs2d
+    {
+        public EllipticalArc2d AddByCenter(double xCenter, double yCenter, double xMajor, double yMajor, double ratio, Geom2dOrientationConstants comOrientation, double startAngle, double endAngle) { throw Unused(); }
+        public EllipticalArc2d AddByGeometry(EllipticalArcGeometry2d comEllipticalArcGeometry2d) { throw Unused(); }
+        public EllipticalArc2d AddByStartEndEllipse(double startAngle, double endAngle, Ellipse2d comEllipse2d) { throw Unused(); }
+        public object Parent { get { throw Unused(); } }
+    }
+
+    public partial class EngineLineStrings2d
+    {
+        public LineString2d AddByGeometry(LineStringGeometry2d comRadGeom) { throw Unused(); }
+        public LineString2d AddByPoints(int pointCount, ref double[] points) { throw Unused(); }
+        public Sheet Parent { get { throw Unused(); } }
+    }
+
+    public partial class EngineRectangles2d
+    {
+        public Rectangle2d AddBy2Points(double x1, double y1, double x2, double y2) { throw Unused(); }
+        public Rectangle2d AddByGeometry(RectangleGeometry2d oComRadRectangleGeometry2d) { throw Unused(); }
+        public Rectangle2d AddByWidthHeightAngle(double x1, double y1, double width, double height, double angle, Geom2dOrientationConstants orientation) { throw Unused(); }
+        public Sheet Parent { get { throw Unused(); } }
+    }
+
+    public partial class EngineSmartFrames2d
+    {
+        public SmartFrame2d AddBy2PointsEx(string strStyleName, double dblX1, double dblY1, double dblX2, double dblY2, bool blnIsLink, string strSourceDoc, string strSourceType) { throw Unused(); }
+        public SmartFrame2d AddByOriginEx(string styleName, double x1, double y1, double top, double bottom, double left, double right, bool blnIsLink, string strSourceDoc, string strSourceType) { throw Unused(); }
+        public Sheet Parent { get { throw Unused(); } }
     }
 }
