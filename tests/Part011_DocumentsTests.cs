@@ -88,6 +88,8 @@ namespace Spel.Tests
         public void PrintSendsEachWorkingSheetToThePrintFileCollatedOrNot()
         {
             IPrintParams print = m_oManager.CgfApplication.PrintParams;
+            string device = print.DeviceName, file = print.PrintToFileName;
+            PrintSelection selection = print.PrintSelection;
             // A device as the print dialog gives one, first, as it reloads the device's settings (056's printer logs the name it is given when its log is on).
             print.DeviceName = "Printer";
             print.PrintToFile = true;
@@ -107,8 +109,13 @@ namespace Spel.Tests
             }
             finally
             {
+                // The application's print parameters outlive the test: the later print dialogs start from them.
+                print.DeviceName = device;
                 print.PrintToFile = false;
+                print.PrintToFileName = file;
+                print.PrintSelection = selection;
                 print.Copies = 1;
+                print.Collate = false;
             }
         }
 

@@ -48,7 +48,7 @@ namespace Spel.Tests
             Assert.Equal("Motor", motors[2].ItemType.Name);
             var typeNames = new System.Collections.Generic.List<string>();
             foreach (ISPItemType type in Plant.DataPile.ISPItemTypes) typeNames.Add(type.Name);
-            Assert.Equal(new[] { "Bus", "Cable", "Cell", "Document", "Group", "LabelPersist", "LabelProperty", "Motor", "ParallelEquipment", "ParallelPlantItemJoin", "Plant", "PowerDistributionBoard", "RefCBDDrawing", "RefCable", "RefGland", "RefItemTypeStorage", "RefSynchPropertyList", "Representation", "Revision", "SmartText", "Symbol", "Task", "TaskDependency", "TaskItemProperty", "Transformer" }, typeNames);
+            Assert.Equal(new[] { "Bus", "Cable", "Cell", "Connector", "Document", "Group", "LabelPersist", "LabelProperty", "Motor", "ParallelEquipment", "ParallelPlantItemJoin", "Plant", "PowerDistributionBoard", "RefCBDDrawing", "RefCable", "RefGland", "RefItemTypeStorage", "RefSynchPropertyList", "Representation", "Revision", "SmartText", "Symbol", "Task", "TaskDependency", "TaskItemProperty", "Transformer" }, typeNames);
         }
 
         [Fact]
