@@ -72,10 +72,12 @@ namespace Spel.Tests
         }
 
         // The form reads its icon (and the plant picker's saved state, left out: AxHost takes none)
-        // from its resources; a failure in its constructor shows its stack in a message box.
+        // from its resources; a failure in its constructor shows its stack in a message box. The
+        // application it readies is registered first, as the README asks.
         [Fact]
         public void TheMainFormIsBuiltFromItsResources()
         {
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\Pelrenor\Applications\spelect.Application").Close();
             frmMain form = null;
             Assert.Empty(Part111_CreateNewItemsTests.AnsweringMessageBoxes(() => form = new frmMain()));
             Assert.NotNull(form.Icon);
