@@ -47,6 +47,8 @@ namespace Spel.Tests
                 Controls(dialog).OfType<Button>().First(b => b.Text == "&Ok").PerformClick();
             }
             Assert.Equal(3, Value(chosen, "ReportLevel"));
+            // The first application listed may be the engine's: its log is switched off again.
+            Registry.LocalMachine.DeleteSubKeyTree(Applications + chosen + @"\LogService", false);
         }
 
         private static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
