@@ -97,9 +97,17 @@ namespace Spel.Tests
         {
             string folder = NewFolder();
             Settings("Part143Handler.Application", 0, folder);
+            string engine = Logger.m_log.ApplicationName;
             Logger.m_log.ApplicationName = "Part143Handler.Application";
-
-            Logger.HandleRADError(new InvalidOperationException("engine refused"), "Error in Layers.Add");
+            try
+            {
+                Logger.HandleRADError(new InvalidOperationException("engine refused"), "Error in Layers.Add");
+            }
+            finally
+            {
+                // The shared log outlives the test: the engine's wrappers made later read its level.
+                Logger.m_log.ApplicationName = engine;
+            }
 
             string text = File.ReadAllText(Path.Combine(folder, "Part143Handler.Application.log"));
             Assert.StartsWith("Error in Layers.Add", text);
