@@ -39,9 +39,9 @@ namespace Spel.Tests
         }
 
         /// <summary>The outline of a line placed by point, angle and length and of a circle is
-        /// mirrored about the axis through the drag point; a circle's outline scales about it.</summary>
+        /// mirrored about the axis through the drag point, then scaled about it.</summary>
         [Fact]
-        public void DragOutlineMirrorsLinesAndCirclesAndScalesCircles()
+        public void DragOutlineMirrorsAndScalesLinesAndCircles()
         {
             Application app = Rad2dEngineApi.Started.RADApplication;
             var engine = (Valnovex.RAD2D.Interop.RAD2D.StandIns.EngineRADApplication)InteropUtils.NetWrapperToCOM(app);
@@ -55,9 +55,8 @@ namespace Spel.Tests
             Assert.Equal(new[] { "line 0 0 0 10", "circle 5 3 1" }, display.Shown);
             helper.MirrorTo(0);
             Assert.Equal(new[] { "line 0 0 0 -10", "circle 5 -3 1" }, display.Shown);
-            helper.StartDynamics(circle, 0, 0);
             helper.ScaleTo(2);
-            Assert.Equal(new[] { "circle 10 6 2" }, display.Shown);
+            Assert.Equal(new[] { "line 0 0 0 -20", "circle 10 -6 2" }, display.Shown);
         }
 
         [Fact]

@@ -434,11 +434,12 @@ namespace Valnovex.RAD2D
 			}
 		}
 
-		public bool Transform(Transform transform)
+		public bool Transform(Transform transform, out object newObject)
 		{
 			// Unlike the other members, this starts as true, so a failure handled without a throw
 			// returns true.
 			bool ReturnValue = true;
+			newObject = null;
 			if (m_bIsLogging)
 			{
 				m_log.LogFunctionStart("LineGeometry2d.Transform", this, 1);

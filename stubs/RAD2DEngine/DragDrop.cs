@@ -106,11 +106,11 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public int IsObjectInside(object objCOMGeometry) { throw Unused(); }
         public bool IsPointInside(double x, double y) { throw Unused(); }
 
-        /// <summary>Transforms the circle in place: its centre, and its radius by the transform's scale; no new object.</summary>
+        /// <summary>Transforms the circle in place: its centre, and its radius by the transform's scale; the transformed geometry is the circle itself.</summary>
         public bool Transform(Transform objComTransform, ref object objNewObject)
         {
             EngineTransform t = (EngineTransform)((EngineObject)objComTransform).Self;
-            objNewObject = null;
+            objNewObject = Com;
             Radius *= Math.Sqrt(Math.Abs(t.M[0] * t.M[4] - t.M[1] * t.M[3]));
             t.Apply(ref X, ref Y);
             return true;

@@ -2,7 +2,7 @@
  * Stand-in for the native 2D drawing engine: what the symbol-label add-in (057) asks of the
  * application when it installs: the event actions it registers (kept, in order, as the engine
  * would run them), its geometry services and its ProgID; and what the drag outline (100) draws
- * with: line geometries that move, rotate and mirror, a transform, and the dynamics display that
+ * with: line geometries that move, rotate, mirror and transform, a transform, and the dynamics display that
  * keeps the geometries added since it was last cleared; and the smart mouse the label engine drags
  * with, projecting the cursor onto an element.
  */
@@ -119,7 +119,15 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool ExtendToPoint(double x, double y, bool start) { throw new NotImplementedException(); }
         public void Intersect(LineGeometry2d comLineGeometry2dOther, ref int intNumPoints, ref object pointArray, ref object isOverlappedArray) { throw new NotImplementedException(); }
         public bool IsParallel(LineGeometry2d LineGeometry2dO) { throw new NotImplementedException(); }
-        public bool Transform(Transform T, object arg1) { throw new NotImplementedException(); }
+
+        /// <summary>Transforms both points in place; the line stays a line, so no new object.</summary>
+        public bool Transform(Transform T, object arg1)
+        {
+            EngineTransform t = (EngineTransform)((EngineObject)T).Self;
+            t.Apply(ref X1, ref Y1);
+            t.Apply(ref X2, ref Y2);
+            return true;
+        }
     }
 
     /// <summary>A transform the dynamics keep: x' = M[0] x + M[1] y + M[2], y' = M[3] x + M[4] y + M[5].</summary>
