@@ -30,24 +30,76 @@ namespace Spel.Tests
                 addin.UIUnInitialize(app, document, false);
                 Assert.Equal(0, app.RADApplication.DialogBars.Count);
                 Assert.True(panel.IsDisposed);
-                // The panel stays on the application's events (until the application exits): taken off.
-                ApplicationEvents events = app.RADApplication.EventObject;
-                foreach (EventInfo e in typeof(ApplicationEvents).GetEvents())
-                {
-                    MethodInfo handler = typeof(LSEditControl).GetMethod("m_oApplicationEvents_" + e.Name.Replace("Resources", "Resource"), BindingFlags.Instance | BindingFlags.NonPublic);
-                    if (handler != null)
-                        e.RemoveEventHandler(events, System.Delegate.CreateDelegate(e.EventHandlerType, panel, handler));
-                }
+                TakePanelOffApplicationEvents(app, panel);
             }
             finally
             {
                 document.Close(false);
-                // The add-in's resource reader is static: released here, not by its finalizer at
-                // unload, when the COM runtime stand-in is gone.
-                FieldInfo resources = typeof(LineStyleEditorAddin).Assembly.GetType("Valnovex.RAD2D.Components.LSAddin.MStyleEditorAddin").GetField("m_oSPRes", BindingFlags.Static | BindingFlags.NonPublic);
-                ((System.IDisposable)resources.GetValue(null))?.Dispose();
-                resources.SetValue(null, null);
+                ReleaseResources();
             }
+        }
+
+        // The style editor command, its command control's Initialize raised as the engine raises
+        // it, with no bar there yet: the engine adds the style editor add-in by assembly and class
+        // (loading it through 043's loader), the command installs it and initializes its user
+        // interface, and the add-in's bar, docked on the right, hosts the style editor panel.
+        [Fact]
+        public void StyleEditorCommandInstallsTheStyleEditorAddInThroughTheEnginesAddIns()
+        {
+            WrapperApplication app = Rad2dEngineApi.Started;
+            Document document = app.RADApplication.Documents.Add();
+            var loader = new RADNetLoader413.RadCommandLoader();
+            try
+            {
+                Assert.True(loader.InitializeAssembly("Spel.dll", "Valnovex.RAD2D.Components.LSAddin.CLoadStyleEditor"));
+                object command = typeof(RADNetLoader413.RadCommandLoader).GetField("cls", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(loader);
+                var form = (FLoadStyleEditor)typeof(CLoadStyleEditor).GetField("m_FLoadStyleEditor", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(command);
+                CommandControlFake control;
+                var sink = CommandControlFake.Attach(form.igCommand1, app, out control);
+                object basicCommand = new object();
+
+                loader.Command_Initialize(ref basicCommand);
+                sink.Initialize();
+
+                Assert.True(control.Done);
+                AddIn addIn = app.RADApplication.AddIns.Single();
+                Assert.Equal("%NET%Spel.dll%Valnovex.RAD2D.Components.LSAddin.LineStyleEditorAddin%", addIn.AddInID);
+                Assert.True(addIn.IsInstalled);
+                DialogBar bar = app.RADApplication.DialogBars.Single();
+                Assert.Equal(DockingLocationConstants.igDockOnRight, bar.DockedLocation);
+                var panel = (LSEditControl)bar.Controls.Cast<DialogbarControl>().Single().ControlDispatch;
+                ((LineStyleEditorAddin)addIn.ServerObject).UIUnInitialize(app, document, false);
+                TakePanelOffApplicationEvents(app, panel);
+            }
+            finally
+            {
+                loader.UnloadAssembly();
+                document.Close(false);
+                ReleaseResources();
+            }
+        }
+
+        /// <summary>The panel stays on the application's events (until the application exits): taken off.</summary>
+        private static void TakePanelOffApplicationEvents(WrapperApplication app, LSEditControl panel)
+        {
+            ApplicationEvents events = app.RADApplication.EventObject;
+            foreach (EventInfo e in typeof(ApplicationEvents).GetEvents())
+            {
+                MethodInfo handler = typeof(LSEditControl).GetMethod("m_oApplicationEvents_" + e.Name.Replace("Resources", "Resource"), BindingFlags.Instance | BindingFlags.NonPublic);
+                if (handler != null)
+                    e.RemoveEventHandler(events, System.Delegate.CreateDelegate(e.EventHandlerType, panel, handler));
+            }
+        }
+
+        /// <summary>
+        /// The add-in's resource reader is static: released here, not by its finalizer at unload,
+        /// when the COM runtime stand-in is gone.
+        /// </summary>
+        private static void ReleaseResources()
+        {
+            FieldInfo resources = typeof(LineStyleEditorAddin).Assembly.GetType("Valnovex.RAD2D.Components.LSAddin.MStyleEditorAddin").GetField("m_oSPRes", BindingFlags.Static | BindingFlags.NonPublic);
+            ((System.IDisposable)resources.GetValue(null))?.Dispose();
+            resources.SetValue(null, null);
         }
 
         // Defining a point style's graphic: the command duplicates the selected elements and groups

@@ -4,7 +4,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 {
     public partial class EngineRADApplication
     {
-        public AddIns AddIns { get { throw Unused(); } }
         public int ApplicationType { get { throw Unused(); } }
         public StatusBar AppStatusBar { get { throw Unused(); } }
         public bool BrowserDisplayed { get { throw Unused(); } }
