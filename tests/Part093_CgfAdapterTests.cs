@@ -52,9 +52,8 @@ namespace Spel.Tests
             ICgfManager manager = new SpelComFactory.ComFactory().GetCgfManager();
             Assert.Same(CgfManager.Manager, manager);
             // The drawing's graphics (sheet and graphic name) and a connector hanging on its symbol.
-            foreach (string sql in new[] { "ALTER TABLE Representation ADD COLUMN SP_GraphicID TEXT", "ALTER TABLE Representation ADD COLUMN SP_ParentID TEXT",
-                "ALTER TABLE Representation ADD COLUMN ItemTypeName TEXT DEFAULT 'Representation'",
-                "UPDATE Representation SET SP_GraphicID = 'Sheet1 G1' WHERE SP_ID = 'P0001'", "INSERT INTO Representation VALUES ('P0003', 'D0001', '', 330, 0, 'Sheet1 C1', 'P0001', 'Representation')" })
+            foreach (string sql in new[] { "UPDATE Representation SET SP_GraphicID = 'Sheet1 G1' WHERE SP_ID = 'P0001'",
+                "INSERT INTO Representation VALUES ('P0003', 'D0001', '', 330, 0, 'Sheet1 C1', 'P0001')" })
                 using (var command = new Mono.Data.Sqlite.SqliteCommand(sql, Plant.Connection))
                     command.ExecuteNonQuery();
 
@@ -210,6 +209,27 @@ namespace Spel.Tests
 
             Assert.Equal(new[] { graphic.GID, "T0001", "TR-1" }, new[] { symbol.GID, symbol.ApplicationItem.SPID, symbol.ApplicationItem.Name });
             Assert.Equal(new[] { "sheet Sheet1", "symbol 10 20 0 1 " + graphic.GID + " " + symbolFile }, lines);
+        }
+
+        /// <summary>
+        /// Symbols placed, associated and saved are the drawing's representations in the plant: its plant
+        /// items XML lists each symbol's item, item type and graphic.
+        /// </summary>
+        [Fact]
+        public void SavedSymbolsAreListedInTheDrawingsPlantItemsXml()
+        {
+            ICgfManager manager = OpenedDrawing();
+            string symbolFile = Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer");
+            IGraphic transformer = manager.PlaceSymbol("SLD-003", symbolFile, 10, 20), motor = manager.PlaceSymbol("SLD-003", symbolFile, 40, 20);
+            manager.AssociateItem(transformer, "T0001");
+            manager.AssociateItem(motor, "M0001");
+            manager.Save();
+
+            XDocument items = XDocument.Parse(manager.GetDocumentPlantItemsXml("D0003", 0));
+            manager.Close(true);
+
+            Assert.Equal(new[] { "T0001 Transformer " + transformer.GID, "M0001 Motor " + motor.GID },
+                items.Root.Elements("Item").Select(i => i.Attribute("ID1").Value + " " + i.Attribute("ItemType").Value + " " + i.Attribute("RadName").Value));
         }
 
         /// <summary>

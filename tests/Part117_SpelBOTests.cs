@@ -96,7 +96,7 @@ namespace Spel.Tests
             Run("UPDATE Representation SET SP_DirtyCount = 1 WHERE SP_ID = 'P0001'");
             Assert.False(documents.HasDirtyDocument(new List<string> { "D0001" }));
 
-            Run("INSERT INTO Representation VALUES ('P0003', 'D0001', NULL, 340, 1)");
+            Run("INSERT INTO Representation (SP_ID, SP_DocumentID, SP_PlantItemID, SP_RepresentationClass, SP_DirtyCount) VALUES ('P0003', 'D0001', NULL, 340, 1)");
             Assert.True(documents.HasDirtyDocument(new List<string> { "D0001" }));
         }
 

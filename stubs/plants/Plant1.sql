@@ -166,6 +166,30 @@ CREATE TABLE LabelPersist (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAULT 'La
   IsLeaderVisible INT, SP_LeaderStyle TEXT, SP_FileLastModifiedTime TEXT, SP_LabelDefinition TEXT, SP_RepresentationClass INT);
 CREATE TABLE SmartText (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAULT 'SmartText', SP_DocumentID TEXT, SP_SheetIndex TEXT, SP_GraphicID TEXT,
   SP_ParentID TEXT, SP_DirtyCount INT DEFAULT 0, SP_LabelDefinition TEXT, SP_RepresentationClass INT);
+-- Symbols, connectors, labels and smart texts are kinds of representation (as the T_ views below read
+-- them): a row written to their tables is the Representation row of its SP_ID too, with its graphic and parent.
+ALTER TABLE Representation ADD COLUMN SP_GraphicID TEXT;
+ALTER TABLE Representation ADD COLUMN SP_ParentID TEXT;
+CREATE TRIGGER SymbolInsert AFTER INSERT ON Symbol BEGIN INSERT OR REPLACE INTO Representation (SP_ID, SP_DocumentID, SP_PlantItemID, SP_RepresentationClass, SP_DirtyCount, SP_GraphicID, SP_ParentID)
+  VALUES (NEW.SP_ID, NEW.SP_DocumentID, NEW.SP_PlantItemID, NEW.SP_RepresentationClass, NEW.SP_DirtyCount, NEW.SP_GraphicID, NEW.SP_ParentID); END;
+CREATE TRIGGER SymbolUpdate AFTER UPDATE ON Symbol BEGIN INSERT OR REPLACE INTO Representation (SP_ID, SP_DocumentID, SP_PlantItemID, SP_RepresentationClass, SP_DirtyCount, SP_GraphicID, SP_ParentID)
+  VALUES (NEW.SP_ID, NEW.SP_DocumentID, NEW.SP_PlantItemID, NEW.SP_RepresentationClass, NEW.SP_DirtyCount, NEW.SP_GraphicID, NEW.SP_ParentID); END;
+CREATE TRIGGER SymbolDelete AFTER DELETE ON Symbol BEGIN DELETE FROM Representation WHERE SP_ID = OLD.SP_ID; END;
+CREATE TRIGGER ConnectorInsert AFTER INSERT ON Connector BEGIN INSERT OR REPLACE INTO Representation (SP_ID, SP_DocumentID, SP_PlantItemID, SP_RepresentationClass, SP_DirtyCount, SP_GraphicID, SP_ParentID)
+  VALUES (NEW.SP_ID, NEW.SP_DocumentID, NEW.SP_PlantItemID, NEW.SP_RepresentationClass, NEW.SP_DirtyCount, NEW.SP_GraphicID, NEW.SP_ParentID); END;
+CREATE TRIGGER ConnectorUpdate AFTER UPDATE ON Connector BEGIN INSERT OR REPLACE INTO Representation (SP_ID, SP_DocumentID, SP_PlantItemID, SP_RepresentationClass, SP_DirtyCount, SP_GraphicID, SP_ParentID)
+  VALUES (NEW.SP_ID, NEW.SP_DocumentID, NEW.SP_PlantItemID, NEW.SP_RepresentationClass, NEW.SP_DirtyCount, NEW.SP_GraphicID, NEW.SP_ParentID); END;
+CREATE TRIGGER ConnectorDelete AFTER DELETE ON Connector BEGIN DELETE FROM Representation WHERE SP_ID = OLD.SP_ID; END;
+CREATE TRIGGER LabelPersistInsert AFTER INSERT ON LabelPersist BEGIN INSERT OR REPLACE INTO Representation (SP_ID, SP_DocumentID, SP_PlantItemID, SP_RepresentationClass, SP_DirtyCount, SP_GraphicID, SP_ParentID)
+  VALUES (NEW.SP_ID, NEW.SP_DocumentID, NULL, NEW.SP_RepresentationClass, NEW.SP_DirtyCount, NEW.SP_GraphicID, NEW.SP_ParentID); END;
+CREATE TRIGGER LabelPersistUpdate AFTER UPDATE ON LabelPersist BEGIN INSERT OR REPLACE INTO Representation (SP_ID, SP_DocumentID, SP_PlantItemID, SP_RepresentationClass, SP_DirtyCount, SP_GraphicID, SP_ParentID)
+  VALUES (NEW.SP_ID, NEW.SP_DocumentID, NULL, NEW.SP_RepresentationClass, NEW.SP_DirtyCount, NEW.SP_GraphicID, NEW.SP_ParentID); END;
+CREATE TRIGGER LabelPersistDelete AFTER DELETE ON LabelPersist BEGIN DELETE FROM Representation WHERE SP_ID = OLD.SP_ID; END;
+CREATE TRIGGER SmartTextInsert AFTER INSERT ON SmartText BEGIN INSERT OR REPLACE INTO Representation (SP_ID, SP_DocumentID, SP_PlantItemID, SP_RepresentationClass, SP_DirtyCount, SP_GraphicID, SP_ParentID)
+  VALUES (NEW.SP_ID, NEW.SP_DocumentID, NULL, NEW.SP_RepresentationClass, NEW.SP_DirtyCount, NEW.SP_GraphicID, NEW.SP_ParentID); END;
+CREATE TRIGGER SmartTextUpdate AFTER UPDATE ON SmartText BEGIN INSERT OR REPLACE INTO Representation (SP_ID, SP_DocumentID, SP_PlantItemID, SP_RepresentationClass, SP_DirtyCount, SP_GraphicID, SP_ParentID)
+  VALUES (NEW.SP_ID, NEW.SP_DocumentID, NULL, NEW.SP_RepresentationClass, NEW.SP_DirtyCount, NEW.SP_GraphicID, NEW.SP_ParentID); END;
+CREATE TRIGGER SmartTextDelete AFTER DELETE ON SmartText BEGIN DELETE FROM Representation WHERE SP_ID = OLD.SP_ID; END;
 CREATE TABLE LabelProperty (SP_ID TEXT PRIMARY KEY, ItemTypeName TEXT DEFAULT 'LabelProperty', SP_SmartTextID TEXT, SP_RepresentationID TEXT,
   SP_LabelPropertyName TEXT, SP_IsShortValue INT, SP_Format TEXT, SP_RepresentedItemType TEXT);
 CREATE TABLE IF NOT EXISTS ItemRelationship (RelationName TEXT, LeftID TEXT, RightID TEXT);
