@@ -93,11 +93,12 @@ namespace SpelHost
             return s_oManager;
         }
 
-        /// <summary>Starts the drawing side on the engine and opens the drawing, created first when it has no file.</summary>
+        /// <summary>Starts the drawing side on the engine and opens the drawing, created first when it has no file; a drawing the plant lacks is an error.</summary>
         private static void OpenDrawing(string id)
         {
+            Valnovex.BELTEVIK.ISPItem item = Valnovex.Spel.ApplicationManager.Factory.GetBOCommon().RetrieveItem("Document", id)?.wrappedISPItem;
+            if (item == null) throw new ArgumentException("Plant " + Valnovex.BELTEVIK.StandIn.Plant.DataPile.Name + " has no drawing " + id + ".");
             var manager = (SpelCgfInterfaces.ICgfManager)StartDrawing(Convert("@api", typeof(object)));
-            Valnovex.BELTEVIK.ISPItem item = Valnovex.Spel.ApplicationManager.Factory.GetBOCommon().RetrieveItem("Document", id).wrappedISPItem;
             object file = item.Attributes["SP_DocStorage"].Value;
             if (file == null || file is DBNull)
             {
