@@ -205,6 +205,81 @@ namespace Spel.Tests
             Assert.Equal(new[] { 5.0, 0.0 }, new[] { x, y });
         }
 
+        /// <summary>A label symbol (one with a leader) dragged by the label engine near a line is
+        /// located there past its own leader, snaps onto the line and is placed there.</summary>
+        [Fact]
+        public void TheLabelEngineDragsALabelSymbolOntoANearbyLine()
+        {
+            WrapperApplication api = Rad2dEngineApi.Started;
+            Symbol2d symbol = PlacedSymbol(SymbolFileWith("leader 0 0 -3 -3\n", "_IsLabel", true), 30, 30);
+            api.RADApplication.ActiveDocument.ActiveSheet.Lines2d.AddBy2Points(0, 0, 10, 0);
+            var addIn = AddIn;
+            addIn.Install(api, null);
+            CDelegate.CallServerInitialize();
+            CDelegate.CallServerActivate();
+            CDelegate.CallInitializeSymbol(symbol);
+
+            double x = 5, y = 0.3;
+            CDelegate.CallDragSymbol(ref x, ref y);
+            object placed;
+            Assert.True(CDelegate.CallPlaceSymbol(out placed));
+            CDelegate.CallServerTerminate();
+            addIn.UnInstall(api, null);
+
+            Assert.NotNull(placed);
+            symbol.GetOrigin(out x, out y);
+            Assert.Equal(new[] { 5.0, 0.0 }, new[] { x, y });
+        }
+
+        /// <summary>A glue label symbol added to the sketch as a smart label on a line: the
+        /// label watches the line and is drawn with the symbol's outputs, in two groups: its hidden
+        /// default drag point, and the symbol's graphics.</summary>
+        [Fact]
+        public void AddSmartLabelToSketchGivesALabelDrawnWithTheSymbolsOutputs()
+        {
+            object api = Rad2dEngineApi.Started;
+            Symbol2d symbol = PlacedSymbol(SymbolFileWith("text 0 2 Tag\nleader 0 0 -3 -3\n", "_IsLabel", true, "_GlueToTarget", true), 5, 3);
+            object watch = Rad2dEngineApi.Started.RADApplication.ActiveDocument.ActiveSheet.Lines2d.AddBy2Points(0, 0, 10, 0);
+            var addIn = AddIn;
+            addIn.Install(api, null);
+            double x = 5, y = 0;
+            AttributeSet attributes = null;
+
+            var label = CInsert.AddSmartLabelToSketch(ref api, ref symbol, ref x, ref y, ref watch, ref attributes);
+            addIn.UnInstall(api, null);
+
+            Assert.Equal(1, label.WatchCount);
+            var groups = label.DrawingObjects.Cast<Group>().Select(g => g.Cast<DrawingObjectBase>().ToList()).ToList();
+            Assert.Equal(2, groups.Count);
+            var dragPoint = Assert.IsType<Point2d>(Assert.Single(groups[0]));
+            Assert.False(((EnginePoint2d)InteropUtils.NetWrapperToCOM(dragPoint)).Visible);
+            Assert.Equal(new[] { ObjectType.igLine2d, ObjectType.igCircle2d, ObjectType.igTextBox, ObjectType.igLeader }.Select(t => (int)t), groups[1].Select(o => (int)o.Type));
+        }
+
+        /// <summary>A glue symbol added to the sketch at a line's end is glued to the line by that
+        /// key point; anywhere else on the line, on the element.</summary>
+        [Fact]
+        public void AddSmartSymbolToSketchGluesByKeyPointAtALinesEnd()
+        {
+            object api = Rad2dEngineApi.Started;
+            Symbol2d symbol = PlacedSymbol(SymbolFileWith("text 0 2 Tag\n", "_GlueToTarget", true), 10, 0);
+            Line2d line = Rad2dEngineApi.Started.RADApplication.ActiveDocument.ActiveSheet.Lines2d.AddBy2Points(0, 0, 10, 0);
+            var addIn = AddIn;
+            addIn.Install(api, null);
+            AttributeSet attributes = null;
+
+            var atEnd = CInsert.AddSmartSymbolToSketch(ref api, ref symbol, 10, 0, line, ref attributes);
+            var onLine = CInsert.AddSmartSymbolToSketch(ref api, ref symbol, 4, 0, line, ref attributes);
+            addIn.UnInstall(api, null);
+
+            var type = Valnovex.RAD2D.Components.SmartLabel.LabelConnectPointType.igResetConnectPoint;
+            double x = 0, y = 0;
+            atEnd.GetConnectPoint(ref type, ref x, ref y);
+            Assert.Equal(Valnovex.RAD2D.Components.SmartLabel.LabelConnectPointType.igConnectByKeyPoint, type);
+            onLine.GetConnectPoint(ref type, ref x, ref y);
+            Assert.Equal(Valnovex.RAD2D.Components.SmartLabel.LabelConnectPointType.igConnectOnElement, type);
+        }
+
         /// <summary>Mirroring: a cursor taken across the axis through the drag point (the origin)
         /// square to the symbol mirrors the symbol about it, which turns it half round.</summary>
         [Fact]

@@ -18,7 +18,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
     public enum HandleType { igHandleNone = 0, igHandleConnectedToNone = 0 }
     public enum HorizontalBreakLineDirectionConstants { }
     public enum IsometricViewConstants { }
-    public enum KeyPointType { igKeyPointStart = 1 }
+    public enum KeyPointType { igKeyPointStart = 1, igKeyPointEnd = 2 }
     public enum KeyStateConstants { }
     public enum PDFColorModeConstants { }
     public enum PDFJpegCompressionConstants { }

@@ -75,6 +75,16 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void GetEndPoint(ref double x, ref double y) { x = X2; y = Y2; }
         public void SetStartPoint(double x, double y) { X1 = x; Y1 = y; }
         public void SetEndPoint(double x, double y) { X2 = x; Y2 = y; }
+        /// <summary>Its key points: the start (index 0) and the end (1).</summary>
+        public int KeyPointCount { get { return 2; } }
+
+        public void GetKeyPoint(int index, ref double x, ref double y, ref double z, ref KeyPointType oKeyPointType, ref HandleType oHandleType)
+        {
+            x = index == 0 ? X1 : X2;
+            y = index == 0 ? Y1 : Y2;
+            z = 0;
+            oKeyPointType = index == 0 ? KeyPointType.igKeyPointStart : KeyPointType.igKeyPointEnd;
+        }
 
         public override string ToString()
         {
@@ -179,6 +189,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public string get_Key(bool arg1) { return arg1 ? RoadMap : Id.ToString(CultureInfo.InvariantCulture); }
         public void GetPoint(ref double x, ref double y) { x = this.x; y = this.y; }
         public void SetPoint(double x, double y) { this.x = x; this.y = y; }
+        public bool Visible { get; set; } = true;
 
         public override string ToString()
         {

@@ -112,6 +112,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
         /// <summary>The graphics the label is drawn with (a symbol's, converted, or text boxes).</summary>
         public void AddDrawingObject(object GeometryObject) { m_oDrawingObjects.Add(GeometryObject); }
+        public DrawingObjects DrawingObjects { get { return new EngineDrawingObjects(this, m_oDrawingObjects.Cast<EngineObject>()); } }
         public void AddLeader(object LineString2d) { throw Unused(); }
         public void ComputeFirstVertex(double inVertX, double inVertY, ref double outVertX, ref double outVertY) { throw Unused(); }
         public void Copy() { throw Unused(); }

@@ -1,7 +1,8 @@
 /*
  * Stand-in for the native 2D drawing engine: locating a sheet's elements under a point (within a
  * radius) or by a fence (a rectangle or a polygon), as the locate helpers (072, 115) ask, through a locate filter of object
- * types (none: every type), a connector by its segments; and the highlight lists that show what was found. A sheet's elements
+ * types (none: every type), a connector by its segments, a symbol by its members (a label symbol's leader
+ * as the polyline of its vertices); and the highlight lists that show what was found. A sheet's elements
  * stand side by side (no groups), so each one found is a leaf of the locate tree, and its parent,
  * where a locate climbs to the top owner, is its sheet.
  */
@@ -61,7 +62,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             }));
         }
 
-        /// <summary>The element's outline as segments (x1, y1, x2, y2): a circle's as a polygon of 72 sides, a text's as its origin.</summary>
+        /// <summary>The element's outline as segments (x1, y1, x2, y2): a circle's as a polygon of 72 sides, a leader's as the polyline of its vertices, a text's as its origin.</summary>
         private static IEnumerable<double[]> Segments(EngineObject element)
         {
             EngineLine2d line = element as EngineLine2d;
@@ -70,6 +71,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             if (c != null) return Enumerable.Range(0, 72).Select(i => new[] { c.X + c.Radius * Math.Cos(i * Math.PI / 36), c.Y + c.Radius * Math.Sin(i * Math.PI / 36), c.X + c.Radius * Math.Cos((i + 1) * Math.PI / 36), c.Y + c.Radius * Math.Sin((i + 1) * Math.PI / 36) });
             EngineSymbol2d symbol = element as EngineSymbol2d;
             if (symbol != null) return symbol.Members.SelectMany(Segments);
+            EngineLeader leader = element as EngineLeader;
+            if (leader != null) return Enumerable.Range(0, Math.Max(0, leader.Vertices.Count - 1)).Select(i => new[] { leader.Vertices[i][0], leader.Vertices[i][1], leader.Vertices[i + 1][0], leader.Vertices[i + 1][1] });
             EngineTextBox text = (EngineTextBox)element;
             return new[] { new[] { text.X, text.Y, text.X, text.Y } };
         }
@@ -102,9 +105,19 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             return types == null || types.Items.Count == 0 || types.Items.Any(t => Convert.ToInt32(t) == (int)((dynamic)element).Type);
         }
 
-        /// <summary>The element's extent: min x, min y, max x, max y (a text box's or smart label's is its origin).</summary>
+        /// <summary>The element's extent: min x, min y, max x, max y (a text box's or smart label's is its origin; a symbol's holds its members').</summary>
         private static double[] Box(EngineObject element)
         {
+            EngineSymbol2d symbol = element as EngineSymbol2d;
+            if (symbol != null)
+            {
+                double sx, sy;
+                symbol.GetOrigin(out sx, out sy);
+                List<double[]> boxes = symbol.Members.Select(Box).DefaultIfEmpty(new[] { sx, sy, sx, sy }).ToList();
+                return new[] { boxes.Min(b => b[0]), boxes.Min(b => b[1]), boxes.Max(b => b[2]), boxes.Max(b => b[3]) };
+            }
+            EngineLeader leader = element as EngineLeader;
+            if (leader != null) return new[] { leader.Vertices.Min(v => v[0]), leader.Vertices.Min(v => v[1]), leader.Vertices.Max(v => v[0]), leader.Vertices.Max(v => v[1]) };
             EngineLine2d line = element as EngineLine2d;
             if (line != null) return new[] { Math.Min(line.X1, line.X2), Math.Min(line.Y1, line.Y2), Math.Max(line.X1, line.X2), Math.Max(line.Y1, line.Y2) };
             EngineCircle2d circle = element as EngineCircle2d;
@@ -127,6 +140,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             if (circle != null) return Math.Abs(Math.Sqrt(Math.Pow(circle.X - x, 2) + Math.Pow(circle.Y - y, 2)) - circle.Radius);
             EngineSymbol2d symbol = element as EngineSymbol2d;
             if (symbol != null) return symbol.Members.Select(member => Distance(member, x, y)).DefaultIfEmpty(double.MaxValue).Min();
+            EngineLeader leader = element as EngineLeader;
+            if (leader != null) return Segments(leader).Select(s => Distance(new EngineLine2d { X1 = s[0], Y1 = s[1], X2 = s[2], Y2 = s[3] }, x, y)).DefaultIfEmpty(double.MaxValue).Min();
             EngineConnector connector = element as EngineConnector;
             if (connector != null)
             {

@@ -192,7 +192,6 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public void AddSegmentedStyleByParameter(double p1, double p2, LinearStyle oLinearStyle) { throw Unused(); }
         public void CornerTrim(double xKeep, double yKeep, object oComTargetObj, double xTargetKeep, double yTargetKeep) { throw Unused(); }
         public void Extend(double x, double y, object oComTargetObj) { throw Unused(); }
-        public void GetKeyPoint(int index, ref double x, ref double y, ref double z, ref KeyPointType oKeyPointType, ref HandleType oHandleType) { throw Unused(); }
         public void GetSegmentedStyle(int index, ref double x1, ref double y1, ref double x2, ref double y2, ref LinearStyle oLinearStyle) { throw Unused(); }
         public void GetSegmentedStyleByParameter(int index, ref double p1, ref double p2, ref LinearStyle oLinearStyle) { throw Unused(); }
         public void GetSegmentIntersections(double x, double y, int arraySize, global::System.Collections.ObjectModel.Collection<object> intersectingObjectsArray, ref double startX, ref double startY, ref double endX, ref double endY, ref object oStartCut, ref object oEndCut) { throw Unused(); }
