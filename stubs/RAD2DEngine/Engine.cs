@@ -132,8 +132,9 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     public partial class EngineDocuments : EngineObject, Documents
     {
         private static int s_iLastStorage;
+        private EngineDocument m_oActive;
         internal List<EngineDocument> Items { get; } = new List<EngineDocument>();
-        internal EngineDocument Active { get; set; }
+        internal EngineDocument Active { get { return (EngineDocument)SpelHost.ComRuntime.HandedOut(m_oActive); } set { m_oActive = value; } }
 
         internal EngineDocuments(EngineRADApplication app)
         {
@@ -146,7 +147,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
         public Document this[object index]
         {
-            get { return index is string ? Items.First(d => d.Name == (string)index) : Items[Convert.ToInt32(index) - 1]; }
+            get { return (Document)(index is string ? Items.First(d => d.Name == (string)index) : Items[Convert.ToInt32(index) - 1]).Com; }
         }
 
         public Document get__Item(object index)
@@ -315,10 +316,11 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             }
         }
 
-        /// <summary>Reads the sheets and elements that Write wrote.</summary>
+        /// <summary>Reads the sheets and elements that Write wrote; the document opens on its first working sheet.</summary>
         internal void Load(string fileName)
         {
             LoadElements(null, File.ReadAllLines(fileName));
+            m_oSheets.Active = m_oSheets.Items.FirstOrDefault(s => !s.InSection.Background) ?? m_oSheets.Active;
         }
 
         /// <summary>Reads sheets and elements from lines Write wrote; elements before any sheet line go on the sheet given.</summary>
@@ -373,8 +375,9 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
     public partial class EngineSheets : EngineObject, Sheets
     {
+        private EngineSheet m_oActive;
         internal List<EngineSheet> Items { get; } = new List<EngineSheet>();
-        internal EngineSheet Active { get; set; }
+        internal EngineSheet Active { get { return (EngineSheet)SpelHost.ComRuntime.HandedOut(m_oActive); } set { m_oActive = value; } }
 
         internal EngineSheets(EngineDocument document)
         {
@@ -388,7 +391,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
         public Sheet this[object index]
         {
-            get { return index is string ? Items.First(s => s.Name == (string)index) : Items[Convert.ToInt32(index) - 1]; }
+            get { return (Sheet)(index is string ? Items.First(s => s.Name == (string)index) : Items[Convert.ToInt32(index) - 1]).Com; }
         }
 
         /// <summary>A new sheet at the end, named as asked or "Sheet" and its number.</summary>
@@ -399,7 +402,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             sheet.InSection = Doc.SectionNamed(sSectionName as string ?? "Working");
             Items.Add(sheet);
             Active = sheet;
-            return sheet;
+            return (Sheet)sheet.Com;
         }
 
         /// <summary>Gives the sheet of the old name the new one.</summary>

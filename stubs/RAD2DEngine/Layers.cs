@@ -19,8 +19,9 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
 
     public class EngineLayers : EngineObject, Layers
     {
+        private EngineLayer m_oActive;
         internal List<EngineLayer> Items { get; } = new List<EngineLayer>();
-        internal EngineLayer Active { get; set; }
+        internal EngineLayer Active { get { return (EngineLayer)SpelHost.ComRuntime.HandedOut(m_oActive); } set { m_oActive = value; } }
 
         internal EngineLayers(EngineSheet sheet)
         {
@@ -36,14 +37,14 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public int Count { get { return Items.Count; } }
         public Layer ActiveLayer { get { return Active; } }
         public bool ActiveLayerFlag { get; set; }
-        public Layer this[object index] { get { return index is string ? Items.First(l => l.Name == (string)index) : Items[Convert.ToInt32(index) - 1]; } }
+        public Layer this[object index] { get { return (Layer)(index is string ? Items.First(l => l.Name == (string)index) : Items[Convert.ToInt32(index) - 1]).Com; } }
 
         /// <summary>A new layer, shown and locatable.</summary>
         public Layer Add(string Name)
         {
             EngineLayer layer = new EngineLayer(this) { Name = Name, Display = true, Locate = true };
             Items.Add(layer);
-            return layer;
+            return (Layer)layer.Com;
         }
     }
 

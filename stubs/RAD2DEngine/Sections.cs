@@ -97,7 +97,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         /// <summary>The section's sheets: the section itself, as the engine's sheets-of-a-section collection.</summary>
         public SectionSheets Sheets { get { return (SectionSheets)Com; } set { throw Unused(); } }
         public int Count { get { return SheetItems.Count(); } set { throw Unused(); } }
-        Sheet SectionSheets.this[object index] { get { return index is string ? SheetItems.FirstOrDefault(s => s.Name == (string)index) : SheetItems.ElementAt(Convert.ToInt32(index) - 1); } }
+        Sheet SectionSheets.this[object index] { get { return (Sheet)(index is string ? SheetItems.FirstOrDefault(s => s.Name == (string)index) : SheetItems.ElementAt(Convert.ToInt32(index) - 1))?.Com; } }
         public Sheet get__Item(object index) { return ((SectionSheets)this)[index]; }
 
         /// <summary>Moves the sheet into this section.</summary>

@@ -120,9 +120,9 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         SheetWindow SelectedSheets.Parent { get { return (SheetWindow)Com; } set { throw Unused(); } }
         object SelectedSheets.Application { get { return App; } set { throw Unused(); } }
         public int Count { get { return Selected.Count; } set { throw Unused(); } }
-        public Sheet this[object index] { get { return Selected[System.Convert.ToInt32(index) - 1]; } }
+        public Sheet this[object index] { get { return (Sheet)Selected[System.Convert.ToInt32(index) - 1].Com; } }
         public Sheet get__Item(object index) { return this[index]; }
-        public IEnumerator GetEnumerator() { return Selected.GetEnumerator(); }
+        public IEnumerator GetEnumerator() { return Selected.Select(s => s.Com).GetEnumerator(); }
         public object _NewEnum { get { throw Unused(); } set { throw Unused(); } }
     }
 
