@@ -61,6 +61,18 @@ namespace Spel.Tests
             return Path.Combine(m_sFolder, fileName);
         }
 
+        /// <summary>The drawing's template lists its background sheet after the working ones: it opens on its first working sheet, which takes a placed symbol.</summary>
+        [Fact]
+        public void TheDrawingOpensOnItsFirstWorkingSheetWhichTakesAPlacedSymbol()
+        {
+            Valnovex.RAD2D.Document engineDrawing = Rad2dEngineApi.Started.RADApplication.ActiveDocument;
+            Assert.Equal("Sheet1", engineDrawing.ActiveSheet.Name);
+
+            m_oManager.PlaceSymbol("SLD-003", Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer"), 10, 20);
+
+            Assert.Equal(1, engineDrawing.Sheets["Sheet1"].Symbols.Count);
+        }
+
         [Fact]
         public void SaveAsWritesTheDrawingToAFileOrEachSheetToItsOwnFile()
         {

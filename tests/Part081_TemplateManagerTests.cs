@@ -66,6 +66,7 @@ namespace Spel.Tests
             var document = Open(TitleBlock);
             ITemplateManager templateManager = new TemplateManager();
 
+            document.Sheets["Sheet2"].Activate();
             templateManager.UpdateConventionalTitleBlockPagination();
             Assert.Equal(new[] { "2", "2", "Sheet2" }, Texts(document));
 

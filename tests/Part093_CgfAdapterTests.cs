@@ -245,6 +245,38 @@ namespace Spel.Tests
             }
         }
 
+        /// <summary>
+        /// From SpelHost's command line: a placed symbol copied and pasted on the open drawing's sheet, and
+        /// differentiation run twice (it makes and deletes layers), then a collection: the sheets' and layers'
+        /// wrappers finalize and the process exits 0 (a sheet or layer handed out as a plain object aborted Mono there).
+        /// </summary>
+        [Fact]
+        public void CopyPasteAndDifferentiationFromSpelHostCollectAndTheProcessExitsCleanly()
+        {
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
+            string symbol = Path.Combine(root, "stubs/plants/symbols/Transformer.sym");
+            var start = new System.Diagnostics.ProcessStartInfo("mono", "stubs/SpelHost/bin/Debug/net48/SpelHost.exe --plant stubs/plants/Plant1.sql --drawing D0003"
+                + " @manager PlaceSymbol=SLD-003," + symbol + ",10,20 @last Select @manager CopySelectSet Paste @last Count @manager DifferentiateGraphics DifferentiateGraphics"
+                + " System.GC Collect WaitForPendingFinalizers")
+            {
+                WorkingDirectory = root,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            };
+            using (var run = System.Diagnostics.Process.Start(start))
+            {
+                string output = run.StandardOutput.ReadToEnd();
+                string errors = run.StandardError.ReadToEnd();
+                run.WaitForExit();
+
+                Assert.Contains("Count -> 1", output);
+                Assert.Contains("WaitForPendingFinalizers -> (nothing)", output);
+                Assert.DoesNotContain("FATAL", errors);
+                Assert.Equal(0, run.ExitCode);
+            }
+        }
+
         /// <summary>011's graphics core as the manager drives it: a placed symbol is associated, refreshed, dissociated, and deleted with its engine symbol.</summary>
         [Fact]
         public void APlacedSymbolIsAssociatedRefreshedDissociatedAndDeleted()
