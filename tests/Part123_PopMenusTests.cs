@@ -101,6 +101,31 @@ namespace Spel.Tests
             return new MenuControl(ocx.FieldType) { Picked = picked, ItemIds = itemIds };
         }
 
+        /// <summary>
+        /// SpelHost, run from its own folder, finds a menu command by its class name beside it: creating it
+        /// stops at the pop-up menu control (ActiveX, which Mono leaves out), not at a class it can't find.
+        /// </summary>
+        [Fact]
+        public void SpelHostFromItsFolderFindsTheMenuCommandsByName()
+        {
+            string folder = System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/SpelHost/bin/Debug/net48"));
+            var start = new System.Diagnostics.ProcessStartInfo("mono", "SpelHost.exe Valnovex.RAD2D.Commands.PopMenus.SymbolMenu")
+            {
+                WorkingDirectory = folder,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            };
+            using (var run = System.Diagnostics.Process.Start(start))
+            {
+                run.StandardOutput.ReadToEnd();
+                string errors = run.StandardError.ReadToEnd();
+                run.WaitForExit();
+
+                Assert.Contains("System.NotImplementedException: COM/ActiveX support is not implemented", errors);
+            }
+        }
+
         [Fact]
         public void SymbolMenuFitsTheMenuToTheSelectedSymbolAndRunsThePickedCommand()
         {
