@@ -85,6 +85,10 @@ namespace Spel.Tests
             Assert.NotSame(before, latest.GetValue(null));
             Assert.True(ActionCommandClass.IsCommandStarted);
             Assert.Single(messages);
+            // Ended again, its control faked, so later actions start their own command.
+            CommandControlFake control;
+            CommandControlFake.Attach(FormOf((ActionCommandClass)latest.GetValue(null)).igCommand, Rad2dEngineApi.Started, out control);
+            ActionCommandClass.TerminateCommand();
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using SpelCgfInterfaces;
 using Valnovex.Schematics.Graphics.IGraphicsCore;
@@ -265,6 +266,51 @@ namespace Spel.Tests
                 new object[] { sheet.Symbols[0].Layer, layer.DisplayColor.ToArgb(), layer.DisplayWidth, layer.DisplayLineStyle });
             m_oManager.DifferentiateGraphics();
             Assert.Equal(new object[] { "Default", 1 }, new object[] { line.Layer, sheet.Layers.Count });
+        }
+
+        /// <summary>The hidden form of the command the engine runs for 042's ActionCommandClass.</summary>
+        private static Valnovex.Schematics.Graphics.GraphicsCore.ActionCommandForm CommandForm()
+        {
+            object command = typeof(Valnovex.Schematics.Graphics.GraphicsCore.ActionCommandClass).GetField("singleCommand", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            return (Valnovex.Schematics.Graphics.GraphicsCore.ActionCommandForm)command.GetType().GetField("m_GraphicsCommandForm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(command);
+        }
+
+        /// <summary>Raises a click through the mouse control's event sink, as the control would.</summary>
+        private static void Click(Valnovex.RAD2D.MacroControls.MouseCtrl.IgMouse mouse, short button, double x, double y)
+        {
+            typeof(AxHost).GetMethod("CreateSink", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mouse, null);
+            object sink = typeof(Valnovex.RAD2D.MacroControls.MouseCtrl.AxigMouse).GetField("eventMulticaster", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mouse);
+            sink.GetType().GetMethod("MouseClick").Invoke(sink, new object[] { button, (short)0, x, y, 0.0, null, 0, null });
+        }
+
+        /// <summary>
+        /// The host's multi-placement of a symbol file starts 011's placement of the symbol, which waits for the
+        /// engine's mouse (its command control can't take the command here: the loader's message is closed, and the
+        /// control is faked); each left click places the symbol there, and a right click ends the placement.
+        /// </summary>
+        [Fact]
+        public void MultiplePlacementPlacesTheSymbolAtEachLeftClick()
+        {
+            bool started = false;
+            Run(() => started = m_oManager.SymbolMultiplePlacement(m_sSymbolFile), null);
+            var form = CommandForm();
+            CommandControlFake control;
+            CommandControlFake.Attach(form.igCommand, Rad2dEngineApi.Started, out control);
+
+            Click(form.igMouse, 1, 0.05, 0.02);
+            Click(form.igMouse, 1, 0.1, 0.04);
+            Click(form.igMouse, 2, 0.2, 0.2);
+            Click(form.igMouse, 1, 0.3, 0.3);
+
+            Assert.True(started);
+            Assert.True(control.Done);
+            Assert.False(Valnovex.Schematics.Graphics.GraphicsCore.ActionCommandClass.IsCommandStarted);
+            Assert.Equal(new[] { "0.05 0.02", "0.1 0.04" }, m_oManager.CgfApplication.ActiveDocument.Childs.OfType<ISymbol>().Select(symbol =>
+            {
+                double x, y;
+                ((Valnovex.RAD2D.Symbol2d)symbol.VisualGraphic).GetOrigin(out x, out y);
+                return x + " " + y;
+            }));
         }
 
         [Fact]

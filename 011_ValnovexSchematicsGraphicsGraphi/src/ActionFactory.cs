@@ -508,11 +508,14 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         break;
                     }
                 case ActionNames.PlaceMultipleItemAsSymbol:
+                case ActionNames.PlaceAsActiveConnector:
                     {
                         act = new ActionPlaceMultipleSymbolAsSymbol();
                         break;
                     }
                 case ActionNames.PlaceMultipleItemAsConnector:
+                case ActionNames.PlaceConnectorOnMouseClick:
+                case ActionNames.PlacePipingOnMouseClick:
                     {
                         act = new ActionPlaceMultipleSymbolAsConnector();
                         break;
@@ -681,6 +684,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         break;
                     }
                 case ParameterNames.MouseMove:
+                case ParameterNames.ActionParameterMouseMove:
                     {
                         act = new ActionParameterMouseMove();
                         break;

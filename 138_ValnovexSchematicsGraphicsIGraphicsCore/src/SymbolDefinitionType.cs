@@ -3,13 +3,11 @@ namespace Valnovex.Schematics.Graphics.IGraphicsCore
     public enum SymbolDefinitionType
     {
         SymbolDefinitionTypeConnector,
-        SymbolDefinitionTypeEquipment,
         SymbolDefinitionTypePiping,
         ConnectorDefinition,
         Instrument,
         StartPointLess,
         Linear,
-        NonSketching,
         SymbolDefinition,
         Label,
         Symbol,
@@ -17,6 +15,9 @@ namespace Valnovex.Schematics.Graphics.IGraphicsCore
         SimpleGraphic,
         BasicCompositeGraphic,
         Connector,
-        LabelDefinition = Label
+        LabelDefinition = Label,
+        // A symbol file's plain symbol (an equipment item's, placed with one click) is read under these names too.
+        SymbolDefinitionTypeEquipment = Symbol,
+        NonSketching = Symbol
     }
 }
