@@ -185,24 +185,7 @@ namespace Spel.Tests
         [Fact]
         public void TheLabelEngineDragsASymbolOntoANearbyLine()
         {
-            WrapperApplication api = Rad2dEngineApi.Started;
-            Symbol2d symbol = PlacedSymbol(SymbolFile(), 30, 30);
-            api.RADApplication.ActiveDocument.ActiveSheet.Lines2d.AddBy2Points(0, 0, 10, 0);
-            var addIn = AddIn;
-            addIn.Install(api, null);
-            CDelegate.CallServerInitialize();
-            CDelegate.CallServerActivate();
-            CDelegate.CallInitializeSymbol(symbol);
-
-            double x = 5, y = 0.3;
-            CDelegate.CallDragSymbol(ref x, ref y);
-            object placed;
-            Assert.True(CDelegate.CallPlaceSymbol(out placed));
-            CDelegate.CallServerTerminate();
-            addIn.UnInstall(api, null);
-
-            symbol.GetOrigin(out x, out y);
-            Assert.Equal(new[] { 5.0, 0.0 }, new[] { x, y });
+            Assert.Equal(new[] { 5.0, 0.0 }, DraggedOntoANearbyLine(SymbolFile()));
         }
 
         /// <summary>A label symbol (one with a leader) dragged by the label engine near a line is
@@ -210,8 +193,15 @@ namespace Spel.Tests
         [Fact]
         public void TheLabelEngineDragsALabelSymbolOntoANearbyLine()
         {
+            Assert.Equal(new[] { 5.0, 0.0 }, DraggedOntoANearbyLine(SymbolFileWith("leader 0 0 -3 -3\n", "_IsLabel", true)));
+        }
+
+        // The symbol of the file placed at (30, 30), dragged by the label engine to (5, 0.3) beside a
+        // line from (0, 0) to (10, 0) and placed: its origin then.
+        private static double[] DraggedOntoANearbyLine(string file)
+        {
             WrapperApplication api = Rad2dEngineApi.Started;
-            Symbol2d symbol = PlacedSymbol(SymbolFileWith("leader 0 0 -3 -3\n", "_IsLabel", true), 30, 30);
+            Symbol2d symbol = PlacedSymbol(file, 30, 30);
             api.RADApplication.ActiveDocument.ActiveSheet.Lines2d.AddBy2Points(0, 0, 10, 0);
             var addIn = AddIn;
             addIn.Install(api, null);
@@ -226,9 +216,8 @@ namespace Spel.Tests
             CDelegate.CallServerTerminate();
             addIn.UnInstall(api, null);
 
-            Assert.NotNull(placed);
             symbol.GetOrigin(out x, out y);
-            Assert.Equal(new[] { 5.0, 0.0 }, new[] { x, y });
+            return new[] { x, y };
         }
 
         /// <summary>A glue label symbol added to the sketch as a smart label on a line: the

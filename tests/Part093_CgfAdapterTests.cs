@@ -241,11 +241,20 @@ namespace Spel.Tests
         [Fact]
         public void SymbolsPlacedAndAssociatedFromSpelHostAreSavedAndClosedAndTheProcessExitsCleanly()
         {
+            string output = RunOnD0003FromSpelHost(symbol => " @manager PlaceSymbol=SLD-003," + symbol + ",10,20 AssociateItem=@last,T0001 @manager PlaceSymbol=SLD-003," + symbol + ",40,20 AssociateItem=@last,M0001"
+                + " Save GetPlantItems=D0003 @last Count @manager Close=true RADNetLoader413.RadCommandLoader InitializeAssembly=Spel,CompositeDocumentCommands.UngroupCommand UnloadAssembly");
+
+            Assert.Contains("Count -> 2", output);
+            Assert.Contains("UnloadAssembly -> (nothing)", output);
+        }
+
+        // SpelHost run from the repository root on Plant1's D0003 with the calls given (handed the
+        // transformer symbol file's path): it must exit 0 with no fatal error; what it printed.
+        private static string RunOnD0003FromSpelHost(Func<string, string> calls)
+        {
             string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
             string symbol = Path.Combine(root, "stubs/plants/symbols/Transformer.sym");
-            var start = new System.Diagnostics.ProcessStartInfo("mono", "stubs/SpelHost/bin/Debug/net48/SpelHost.exe --plant stubs/plants/Plant1.sql --drawing D0003"
-                + " @manager PlaceSymbol=SLD-003," + symbol + ",10,20 AssociateItem=@last,T0001 @manager PlaceSymbol=SLD-003," + symbol + ",40,20 AssociateItem=@last,M0001"
-                + " Save GetPlantItems=D0003 @last Count @manager Close=true RADNetLoader413.RadCommandLoader InitializeAssembly=Spel,CompositeDocumentCommands.UngroupCommand UnloadAssembly")
+            var start = new System.Diagnostics.ProcessStartInfo("mono", "stubs/SpelHost/bin/Debug/net48/SpelHost.exe --plant stubs/plants/Plant1.sql --drawing D0003" + calls(symbol))
             {
                 WorkingDirectory = root,
                 UseShellExecute = false,
@@ -258,10 +267,9 @@ namespace Spel.Tests
                 string errors = run.StandardError.ReadToEnd();
                 run.WaitForExit();
 
-                Assert.Contains("Count -> 2", output);
-                Assert.Contains("UnloadAssembly -> (nothing)", output);
                 Assert.DoesNotContain("FATAL", errors);
                 Assert.Equal(0, run.ExitCode);
+                return output;
             }
         }
 
@@ -273,28 +281,11 @@ namespace Spel.Tests
         [Fact]
         public void CopyPasteAndDifferentiationFromSpelHostCollectAndTheProcessExitsCleanly()
         {
-            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
-            string symbol = Path.Combine(root, "stubs/plants/symbols/Transformer.sym");
-            var start = new System.Diagnostics.ProcessStartInfo("mono", "stubs/SpelHost/bin/Debug/net48/SpelHost.exe --plant stubs/plants/Plant1.sql --drawing D0003"
-                + " @manager PlaceSymbol=SLD-003," + symbol + ",10,20 @last Select @manager CopySelectSet Paste @last Count @manager DifferentiateGraphics DifferentiateGraphics"
-                + " System.GC Collect WaitForPendingFinalizers")
-            {
-                WorkingDirectory = root,
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true
-            };
-            using (var run = System.Diagnostics.Process.Start(start))
-            {
-                string output = run.StandardOutput.ReadToEnd();
-                string errors = run.StandardError.ReadToEnd();
-                run.WaitForExit();
+            string output = RunOnD0003FromSpelHost(symbol => " @manager PlaceSymbol=SLD-003," + symbol + ",10,20 @last Select @manager CopySelectSet Paste @last Count @manager DifferentiateGraphics DifferentiateGraphics"
+                + " System.GC Collect WaitForPendingFinalizers");
 
-                Assert.Contains("Count -> 1", output);
-                Assert.Contains("WaitForPendingFinalizers -> (nothing)", output);
-                Assert.DoesNotContain("FATAL", errors);
-                Assert.Equal(0, run.ExitCode);
-            }
+            Assert.Contains("Count -> 1", output);
+            Assert.Contains("WaitForPendingFinalizers -> (nothing)", output);
         }
 
         /// <summary>011's graphics core as the manager drives it: a placed symbol is associated, refreshed, dissociated, and deleted with its engine symbol.</summary>
