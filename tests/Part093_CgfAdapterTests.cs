@@ -471,6 +471,8 @@ namespace Spel.Tests
             try
             {
                 manager.AssociateItem(symbol, "T0001");
+                // Saved as a user's drawing is: its graphics are then the plant's Representation rows, whose dirty counts the commit reads.
+                manager.Save();
                 Action<string> rename = tag =>
                 {
                     appMgr.BeginTransaction();

@@ -771,7 +771,7 @@ namespace Valnovex.RAD2D
         /// <param name="objTransform">Specifies a transform to use for the conversion.</param> <param
         /// name="NewObject">The COM object that contains the converted geometry.</param>
         /// <returns> System.Boolean defines if conversion was successful or not. </returns>
-        public bool Transform(Transform objTransform, ref object NewObject)
+        public bool Transform(Transform objTransform, out object NewObject)
         {
             //bool to define if conversion was successful
             bool retBool = false;

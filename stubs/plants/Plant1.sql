@@ -68,7 +68,7 @@ INSERT INTO DocumentFile (DocumentID) VALUES ('D0002');
 CREATE TABLE Revision (SP_ID TEXT PRIMARY KEY, SP_DocumentID TEXT, SequenceInGroup INTEGER, Revision TEXT);
 INSERT INTO Revision VALUES ('R0001', 'D0001', 1, 'A');
 INSERT INTO Revision VALUES ('R0002', 'D0001', 2, 'B');
-CREATE TABLE Representation (SP_ID TEXT PRIMARY KEY, SP_DocumentID TEXT, SP_PlantItemID TEXT, SP_RepresentationClass INTEGER, SP_DirtyCount INTEGER DEFAULT 0);
+CREATE TABLE Representation (SP_ID TEXT PRIMARY KEY, SP_DocumentID TEXT, SP_PlantItemID TEXT, SP_RepresentationClass INTEGER, SP_DirtyCount INT DEFAULT 0);
 INSERT INTO Representation VALUES ('P0001', 'D0001', 'T0001', 329, 0);
 INSERT INTO Representation VALUES ('P0002', 'D0002', 'M0001', 10, 1);
 INSERT INTO Representation VALUES ('P0010', 'D0004', 'T0003', 329, 0);
