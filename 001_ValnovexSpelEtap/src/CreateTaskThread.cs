@@ -86,10 +86,10 @@ namespace Valnovex.Spel.Etap
                     string sUnit = string.Empty;
                     // Tries the capitalised Name attribute first and then the lower-case name
                     // attribute.
-                    XmlNode objAttNode = objItemTypeUOMAttributes.SelectSingleNode("//Attribute[@Name='" + sEtapAttName + "']");
+                    XmlNode objAttNode = objItemTypeUOMAttributes.SelectSingleNode(".//Attribute[@Name='" + sEtapAttName + "']");
                     if (objAttNode == null)
                     {
-                        objAttNode = objItemTypeUOMAttributes.SelectSingleNode("//Attribute[@name='" + sEtapAttName + "']");
+                        objAttNode = objItemTypeUOMAttributes.SelectSingleNode(".//Attribute[@name='" + sEtapAttName + "']");
                     }
                     // Neither spelling matched, so the attribute has no unit mapping; this is
                     // reported through LastException rather than thrown.
@@ -525,9 +525,10 @@ namespace Valnovex.Spel.Etap
                     }
                     catch (SPELBaseException ex)
                     {
+                        SPELBaseException objEx = ex;
                         if (string.IsNullOrEmpty(ex.Message))
                         {
-                            new SPELGeneralException(Resource.GetResource(ResourcesCompNames.g_strComponentName).GetString((int)eTaskResources.g_nresItemFailedVersioning, sEtapComponentID), ex);
+                            objEx = new SPELGeneralException(Resource.GetResource(ResourcesCompNames.g_strComponentName).GetString((int)eTaskResources.g_nresItemFailedVersioning, sEtapComponentID), ex);
                         }
                         else
                         {
@@ -535,7 +536,7 @@ namespace Valnovex.Spel.Etap
                         }
                         // The exception is reported through OnExceptionOccured and processing
                         // continues with the next component.
-                        OnExceptionOccured(this, new ExceptionOccuredEventArgs(ex, this));
+                        OnExceptionOccured(this, new ExceptionOccuredEventArgs(objEx, this));
                     }
                     catch (Exception ex)
                     {
