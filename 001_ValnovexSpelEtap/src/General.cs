@@ -478,28 +478,20 @@ namespace Valnovex.Spel.Etap
         /// <returns>dummy item with the given item type name</returns>
         public static ISPELItem GetDummyItem(this IBOCommon bo, string itemType)
         {
-            // The first check avoids the lock once an item is cached. The second check, inside the
-            // lock, stops two threads that both missed from each creating the type and adding it
-            // twice, which Add would reject.
+            // Every check runs under the lock, so no read overlaps an add, and two threads that
+            // both miss cannot each create the type and add it twice, which Add would reject.
             ISPELItem spelItem = null;
 
-            if (_DicDummyItems.ContainsKey(itemType))
+            lock (_DicDummyItems)
             {
-                spelItem = _DicDummyItems[itemType];
-            }
-            else
-            {
-                lock (_DicDummyItems)
+                if (_DicDummyItems.ContainsKey(itemType))
                 {
-                    if (_DicDummyItems.ContainsKey(itemType))
-                    {
-                        spelItem = _DicDummyItems[itemType];
-                    }
-                    else
-                    {
-                        spelItem = bo.NewItem(false, itemType);
-                        _DicDummyItems.Add(itemType, spelItem);
-                    }
+                    spelItem = _DicDummyItems[itemType];
+                }
+                else
+                {
+                    spelItem = bo.NewItem(false, itemType);
+                    _DicDummyItems.Add(itemType, spelItem);
                 }
             }
             return spelItem;
