@@ -251,12 +251,14 @@ namespace Valnovex.Spel.Etap
                     RequestMarshalToApplicationModelThread(new MarshalingInfo("FindUnrelateTasks", objMarshalEvent1));
 
                     objMarshalEvent1.WaitOne();
+                    objMarshalEvent1.Dispose();
 
                     AutoResetEvent objMarshalEvent2 = new AutoResetEvent(false);
                     // Fills m_colExistingRelations, which FindCircuits and RemoveExistingRelations
                     // read.
                     RequestMarshalToApplicationModelThread(new MarshalingInfo("FindExistingRelations", objMarshalEvent2));
                     objMarshalEvent2.WaitOne();
+                    objMarshalEvent2.Dispose();
                     
 
                     // Runs before the existing relations are removed, because it skips relate
@@ -268,6 +270,7 @@ namespace Valnovex.Spel.Etap
                     // Removes the relate tasks already present in the database from m_colTasks.
                     RequestMarshalToApplicationModelThread(new MarshalingInfo("RemoveExistingRelations", objMarshalEvent3));
                     objMarshalEvent3.WaitOne();
+                    objMarshalEvent3.Dispose();
 
                     // Runs last so it sees the final collection after every addition and removal.
                     RemoveUneededDependencies();
@@ -476,7 +479,7 @@ namespace Valnovex.Spel.Etap
                                     // passes the pin number.
                                     EtapTask objRelation = etapTask.CreateRelation(vTask, objStringInside);
                                     //All this code is just for populating the Circuit Id just like what we are doing for unrelate tasks 
-                                    if (etapTask.OriginalPlantItem.GetItemTypeName() == "Junctionbox")
+                                    if (objRelation != null && etapTask.OriginalPlantItem.GetItemTypeName() == "Junctionbox")
                                     {
                                         TaskAttribute objTaskAttribute = etapTask.TaskAttributes.FindByPropertyName("SP_CircuitID");
                                         if (objTaskAttribute != null)
@@ -484,7 +487,7 @@ namespace Valnovex.Spel.Etap
                                             objRelation.TaskAttributes.Add("SP_CircuitID", new TaskAttribute(objRelation, "", true, "", objTaskAttribute.NewValue, "SP_CircuitID"));
                                         }
                                     }
-                                    if (vTask.OriginalPlantItem.GetItemTypeName() == "Junctionbox")
+                                    if (objRelation != null && vTask.OriginalPlantItem.GetItemTypeName() == "Junctionbox")
                                     {
                                         TaskAttribute objTaskAttribute1 = vTask.TaskAttributes.FindByPropertyName("SP_CircuitID");
                                         if (objTaskAttribute1 != null)
@@ -624,7 +627,7 @@ namespace Valnovex.Spel.Etap
                     //attach relation attribute to the task
                     EtapTask objRelation = objCurrentTask.CreateRelation(objConnectedTask, sPinToNumber);
                     //All this code is just for populating the Circuit Id just like what we are doing for unrelate tasks 
-                    if (objCurrentTask.OriginalPlantItem.GetItemTypeName() == "Junctionbox")
+                    if (objRelation != null && objCurrentTask.OriginalPlantItem.GetItemTypeName() == "Junctionbox")
                     {
                         TaskAttribute objTaskAttribute = objCurrentTask.TaskAttributes.FindByPropertyName("SP_CircuitID");
                         if (objTaskAttribute != null)
@@ -632,7 +635,7 @@ namespace Valnovex.Spel.Etap
                             objRelation.TaskAttributes.Add("SP_CircuitID", new TaskAttribute(objRelation, "", true, "", objTaskAttribute.NewValue, "SP_CircuitID"));
                         }
                     }
-                    if (objConnectedTask.OriginalPlantItem.GetItemTypeName() == "Junctionbox")
+                    if (objRelation != null && objConnectedTask.OriginalPlantItem.GetItemTypeName() == "Junctionbox")
                     {
                         TaskAttribute objTaskAttribute1 = objConnectedTask.TaskAttributes.FindByPropertyName("SP_CircuitID");
                         if (objTaskAttribute1 != null)
@@ -947,27 +950,27 @@ namespace Valnovex.Spel.Etap
             {
                 case "RemoveExistingRelations":
                     {
-                        RemoveExistingRelations();
                         // The step runs before the event is set, so Run resumes only after the
                         // step has finished.
                         AutoResetEvent objEvent = (AutoResetEvent)e.Info.Content;
-                        objEvent.Set();
+                        try { RemoveExistingRelations(); }
+                        finally { objEvent.Set(); }
                     }
                     break;
 
                 case "FindExistingRelations":
                     {
-                        FindExistingRelations();
                         AutoResetEvent objEvent = (AutoResetEvent)e.Info.Content;
-                        objEvent.Set();
+                        try { FindExistingRelations(); }
+                        finally { objEvent.Set(); }
                     }
                     break;
 
                 case "FindUnrelateTasks":
                     {
-                        FindUnRelateTasks();
                         AutoResetEvent objEvent = (AutoResetEvent)e.Info.Content;
-                        objEvent.Set();
+                        try { FindUnRelateTasks(); }
+                        finally { objEvent.Set(); }
                     }
                     break;
 
