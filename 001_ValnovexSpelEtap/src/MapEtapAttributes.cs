@@ -61,8 +61,9 @@ namespace Valnovex.Spel.Etap
                     throw new RetrieveResourceNotFoundException(m_sMapAttsXmlFileName);
                 }
 
-                m_objMapAttsXml = new XmlDocument();
-                m_objMapAttsXml.Load(m_sMapAttsXmlFileName);
+                XmlDocument objMapAttsXml = new XmlDocument();
+                objMapAttsXml.Load(m_sMapAttsXmlFileName);
+                m_objMapAttsXml = objMapAttsXml;
                 // The cache is created only after the XML loads, so a failed load never leaves a
                 // cache paired with a stale document.
                 m_colItemTypesMaps = new MapsCollection();
