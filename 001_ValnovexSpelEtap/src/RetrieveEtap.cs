@@ -271,6 +271,9 @@ namespace Valnovex.Spel.Etap
         /// </summary>
         public void EndBuildCreateAndUpdateTasks()
         {
+            if (object.ReferenceEquals(m_objInsertNewTasks, null))
+                return;
+
             if ( m_objInsertNewTasks.WrappedThread.IsAlive)
                 m_objInsertNewTasks.RequestStop();
 
@@ -542,6 +545,7 @@ namespace Valnovex.Spel.Etap
             frmTasksTree objFrmTree = new frmTasksTree();
             objFrmTree.FillTasks(CreatedTasks);
             objFrmTree.ShowDialog();
+            objFrmTree.Dispose();
         }
 
         #endregion Methods
