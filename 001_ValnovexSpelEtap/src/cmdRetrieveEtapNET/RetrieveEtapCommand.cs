@@ -16,8 +16,14 @@ namespace cmdRetrieveEtapNET
             try
             {
                 frmRetrieveBase frm = new Valnovex.Spel.Etap.frmRetrieveEtap();
-                frm.ShowDialog();
-                frm.Dispose();
+                try
+                {
+                    frm.ShowDialog();
+                }
+                finally
+                {
+                    frm.Dispose();
+                }
             }
             catch (Exception ex)
             {
