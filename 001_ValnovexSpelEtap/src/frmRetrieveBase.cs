@@ -104,6 +104,12 @@ namespace Valnovex.Spel.Etap
 		/// </summary>
 		protected virtual void StatusChanged()
 		{
+			if (this.InvokeRequired)
+			{
+				this.BeginInvoke(new MethodInvoker(this.StatusChanged));
+				return;
+			}
+
 			this.btnCancel.Enabled = !(this.Status == RetrieveEtapStatus.eNoStatus);
 			if (this.CheckStatus(RetrieveEtapStatus.eCreate))
 			{
@@ -315,6 +321,7 @@ namespace Valnovex.Spel.Etap
 			if (!object.ReferenceEquals(m_objRetrieveEtap, null))
 			{
 				m_objRetrieveEtap.ClearTasks();
+				m_objRetrieveEtap.Dispose();
 			}
 
 			m_objRetrieveEtap = new RetrieveEtap();
@@ -388,8 +395,8 @@ namespace Valnovex.Spel.Etap
 			if (this.RetrieveEtap.ExportedFileName.Length == 0)
 				return;
 
-			BaseThreadWrapper thread = this.RetrieveEtap.BeginBuildDeleteTasks(new ThreadCompletedEventHandler(this.DeleteTasksCompletedHandler));
 			AddStatus(RetrieveEtapStatus.eDelete);
+			BaseThreadWrapper thread = this.RetrieveEtap.BeginBuildDeleteTasks(new ThreadCompletedEventHandler(this.DeleteTasksCompletedHandler));
 
 			//por si la thread la puso en otro lado
 			thread.Progress += new ProgressEventHandler(this.DeleteTasksProgressHandler);
@@ -404,8 +411,8 @@ namespace Valnovex.Spel.Etap
 
 			// Worker failures arrive on WorkerExceptionOccured, and failures of the builder itself
 			// arrive on ExceptionOccured.
-			InsertNewTasks thread = this.RetrieveEtap.BeginBuildCreateAndUpdateTasks(new ThreadCompletedEventHandler(this.CreateAndUpdateTasksCompletedHandler), MaxThreads);
 			AddStatus(RetrieveEtapStatus.eCreate);
+			InsertNewTasks thread = this.RetrieveEtap.BeginBuildCreateAndUpdateTasks(new ThreadCompletedEventHandler(this.CreateAndUpdateTasksCompletedHandler), MaxThreads);
 
 			//por si la thread la puso en otro lado
 			thread.Progress += new ProgressEventHandler(this.CreateAndUpdateTasksProgressHandler);
@@ -575,9 +582,15 @@ namespace Valnovex.Spel.Etap
 		/// </summary>
 		protected virtual void SaveTasksCompletedHandler(object sender, ThreadCompletedEventArgs e)
 		{
-			GenerateLogFile();
-			SaveXml();
-			RemoveStatus(RetrieveEtapStatus.eSave);
+			try
+			{
+				GenerateLogFile();
+				SaveXml();
+			}
+			finally
+			{
+				RemoveStatus(RetrieveEtapStatus.eSave);
+			}
 		}
 
 		/// <summary>
