@@ -51,6 +51,9 @@ namespace Valnovex.Spel.Etap
         protected override void StatusChanged()
         {
             base.StatusChanged();
+            // Off the UI thread the base has already posted this override to run on the UI thread.
+            if (this.InvokeRequired)
+                return;
             // Any status other than eNoStatus counts as busy, so only Cancel stays usable while a
             // job runs, and every job button waits for the idle state.
             bool IsWorking = Status != RetrieveEtapStatus.eNoStatus;
@@ -301,8 +304,10 @@ namespace Valnovex.Spel.Etap
         private void bntShowLogs_Click(object sender, EventArgs e)
         {
             // Opens the logs as a modal dialog over the tasks the retrieve job has created.
-            frmLogs logs = new frmLogs(this.RetrieveEtap.CreatedTasks);
-            logs.ShowDialog();
+            using (frmLogs logs = new frmLogs(this.RetrieveEtap.CreatedTasks))
+            {
+                logs.ShowDialog();
+            }
         }
 
         private void btnAttachDebugger_Click(object sender, EventArgs e)
