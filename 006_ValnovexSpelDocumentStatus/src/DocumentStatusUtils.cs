@@ -30,6 +30,7 @@ namespace Valnovex.Spel.DocumentStatus
         readonly IBOCommon _boCommon;
         readonly int _connectionId;
         ISPELItem _document;
+        string _documentId;
 
         public DocumentStatusUtils()
         {
@@ -122,13 +123,13 @@ namespace Valnovex.Spel.DocumentStatus
         }
 
         /// <summary>
-        /// Only the first call's id is used; later calls return the cached item whatever id is
-        /// passed.
+        /// Later calls with the same id return the cached item; a different id retrieves that
+        /// document and replaces the cached item.
         /// </summary>
         private ISPELItem GetDocument(string id)
         {
             // Check if already retrieved.
-            if (_document == null)
+            if (_document == null || _documentId != id)
             {
                 // Retrieve once, with item buffering disabled
                 var connection = Valnovex.Spel.ApplicationManager.Factory.GetConnection(_connectionId);
@@ -138,6 +139,7 @@ namespace Valnovex.Spel.DocumentStatus
                 {
                     connection.UseItemsBuffer = false;
                     _document = _boCommon.RetrieveItem(id, true);
+                    _documentId = id;
                 }
                 finally
                 {
