@@ -35,6 +35,7 @@ namespace Valnovex.Spel.SaveAsLegacyDocument
         string _documentId;
 
         public SaveAsLegacyDrawingAction(string documentId)
+            : this()
         {
             _documentId = documentId;
         }
