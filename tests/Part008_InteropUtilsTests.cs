@@ -11,10 +11,12 @@ namespace Spel.Tests
         }
 
         [Fact]
-        public void AFailedLookupThrowsWhateverTheFlagAndTheWayBackHonoursIt()
+        public void AFailedLookupThrowsOnlyWhenTheFlagAsksForItBothWays()
         {
-            Assert.Throws<Rad2dException>(() => InteropUtils.COMToNetWrapper(new object(), false));
-            Assert.Throws<Rad2dException>(() => InteropUtils.COMToNetWrapper(new object(), 0, false));
+            Assert.Throws<Rad2dException>(() => InteropUtils.COMToNetWrapper(new object()));
+            Assert.Null(InteropUtils.COMToNetWrapper(new object(), false));
+            Assert.Throws<Rad2dException>(() => InteropUtils.COMToNetWrapper(new object(), 0));
+            Assert.Null(InteropUtils.COMToNetWrapper(new object(), 0, false));
 
             Assert.Throws<Rad2dException>(() => InteropUtils.NetWrapperToCOM(new Unwrapped()));
             Assert.Null(InteropUtils.NetWrapperToCOM(new Unwrapped(), false));

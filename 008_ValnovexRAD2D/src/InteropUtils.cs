@@ -36,9 +36,11 @@ namespace Valnovex.RAD2D
                 }
                 catch
                 {
-                    // This rethrow ignores bCanThrowException, so a lookup or cast failure still
-                    // throws even when the caller asked for no error.
-                    throw new Rad2dException("Cannot return .NET Wrapper for the COM Object");
+                    // With bCanThrowException false, a lookup or cast failure yields null.
+                    if (bCanThrowException)
+                    {
+                        throw new Rad2dException("Cannot return .NET Wrapper for the COM Object");
+                    }
 
                 }
                
@@ -71,7 +73,10 @@ namespace Valnovex.RAD2D
                 }
                 catch
                 {
-                    throw new Rad2dException("Cannot return .NET Wrapper for the COM Object");
+                    if (bCanThrowException)
+                    {
+                        throw new Rad2dException("Cannot return .NET Wrapper for the COM Object");
+                    }
 
                 }
 
@@ -101,7 +106,7 @@ namespace Valnovex.RAD2D
                 }
                 catch
                 {
-                    // Unlike COMToNetWrapper, the flag is checked here as well, so with it false
+                    // The flag is checked here as well, so with it false
                     // any failure in ComfromNet yields null.
                     if (bCanThrowException)
                     {
