@@ -166,7 +166,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         /// <summary>
         /// Returns null if the base copy is not an AbsSmartText. Otherwise each property is rebuilt
         /// with a new Guid Spid, so the clone never shares keys with the source. Its fields and
-        /// value are copied, and GraphicSmartTextId is set to this graphic's SPID.
+        /// value are copied, and GraphicSmartTextId is set to the clone's SPID.
         /// </summary>
         public override IGraphic Clone()
         {
@@ -187,7 +187,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     var clonedProperty = new LabelProperty
                     {
                         Spid = Guid.NewGuid().ToString(),
-                        GraphicSmartTextId = this.SPID,
+                        GraphicSmartTextId = smartText.SPID,
                         AttributeName = property.AttributeName,
                         DirtyCount = property.DirtyCount,
                         Format = property.Format,
