@@ -71,11 +71,17 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 ProgressInfoModel.PrimaryOperationDescription = GraphicsCoreResourceManager.GetString(1232);
 
                 // Display updates are turned off for the delete and the base step, and are turned
-                // back on only after both complete.
+                // back on once both have finished, whether or not they succeed.
                 GraphicServices.UpdateDisplayBehavior(false);
-                application.ActiveDocument.SelectSet.Delete();
-                base.Execute();
-                GraphicServices.UpdateDisplayBehavior(true);
+                try
+                {
+                    application.ActiveDocument.SelectSet.Delete();
+                    base.Execute();
+                }
+                finally
+                {
+                    GraphicServices.UpdateDisplayBehavior(true);
+                }
             }
             catch (Exception e)
             {
