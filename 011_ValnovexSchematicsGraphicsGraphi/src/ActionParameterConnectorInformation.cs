@@ -156,6 +156,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             if (application.ActiveDocument.IsReadOnly)
             {
                 ActionTerminate();
+                return;
             }
 
             switch (button)
