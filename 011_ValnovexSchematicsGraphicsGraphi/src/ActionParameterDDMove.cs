@@ -220,7 +220,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 // Runs on success and after a caught error, so the indicator helper and the
                 // application item parameter are fetched before any drag event uses them. Reading
                 // DynamicDisplay here also creates it.
-                this._dynamicDisplayHelper = this.DynamicDisplay.DynamicDisplayHelper;
+                if (this.actionParameterDDsymbolDefinition != null)
+                    this._dynamicDisplayHelper = this.DynamicDisplay.DynamicDisplayHelper;
                 this.actionParameterDDApplicationItem = (ActionParameterDDApplicationItem)this.ActualAction.FindParameter(ParameterNames.ApplicationItem);
             }
         }
@@ -300,6 +301,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         public override void DoDragLeave(IGraphics objCollection, string[] text, double x, double y, int keyState, out bool bCancel)
         {
             bCancel = false;
+            timer.Stop();
             ActualAction.Stop();
             DynamicDisplay.Quit();
             this._dynamicDisplayHelper.Clear();
@@ -348,8 +350,9 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         /// </summary>
         private bool IsDraggingFromFileSystem()
         {
-            return this.actionParameterDDApplicationItem.ApplicationItemID == null
-                && this.actionParameterDDApplicationItem.ApplicationItem == null
+            return (this.actionParameterDDApplicationItem == null
+                || (this.actionParameterDDApplicationItem.ApplicationItemID == null
+                && this.actionParameterDDApplicationItem.ApplicationItem == null))
                 && string.IsNullOrEmpty(actionParameterDDsymbolDefinition.SymbolFilePath);
         }
 
@@ -461,7 +464,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         /// </summary>
         private void AllowOrWarnForAssociation(double x, double y)
         {
-            if (this.actionParameterDDApplicationItem.ApplicationItemID != null)
+            if (this.actionParameterDDApplicationItem != null && this.actionParameterDDApplicationItem.ApplicationItemID != null)
             {
                 if (this.ApplicationItemIsAssociated(this.actionParameterDDApplicationItem.ApplicationItemID))
                 {
