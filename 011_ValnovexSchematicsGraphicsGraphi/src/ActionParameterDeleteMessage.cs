@@ -113,9 +113,9 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     }
                     else
                     {
-                        if (graphicsToDelete.Count == 1)
+                        if (graphicsToDelete.AssociatedGraphics().Count == 1)
                         {
-                            IGraphic graphic = graphicsToDelete.Cast<IGraphic>().FirstOrDefault();
+                            IGraphic graphic = graphicsToDelete.AssociatedGraphics().Cast<IGraphic>().FirstOrDefault();
                             message = UpdateMessageWithPlantItemName(Message, graphic.ApplicationItem.Name);
                         }
                         else
