@@ -61,7 +61,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         {
             // The checks run in this order, so an empty document list is reported before a missing
             // extension parameter.
-            if (DocumentsId.Count == 0)
+            if (DocumentsId == null || DocumentsId.Count == 0)
             {
                 throw new ActionParamMissingException("SelectedDocuments");
             }
