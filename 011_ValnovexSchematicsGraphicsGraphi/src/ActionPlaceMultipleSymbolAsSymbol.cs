@@ -118,7 +118,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     var theApplication = GraphicsSingleton.GetInstance().Application;
                     //get the active document (may be null)
                     IGraphicDocument activeDocument = theApplication.ActiveDocument;
-                    ISymbol symbol = activeDocument.NewChild(Graphic2DType.Symbol) as ISymbol;
+                    ISymbol symbol = activeDocument != null ? activeDocument.NewChild(Graphic2DType.Symbol) as ISymbol : null;
                     if (symbol != null)
                     {
                         // Create comes before Place, so the symbol exists before it is positioned.
