@@ -186,15 +186,20 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         }
                         ProgressInfoModel.PrimaryOperationDescriptionIndex += 1;
                         ProgressInfoModel.PrimaryOperationProgressIndex += 1;
-                        doc.LoadPrintParams();
-                        doc.Print(docWasDirty);
-
-                        // Documents opened just for printing are closed and released, while
-                        // documents the user already had open stay open.
-                        if (!wasOpen)
+                        try
                         {
-                            doc.Close();
-                            doc.Release();
+                            doc.LoadPrintParams();
+                            doc.Print(docWasDirty);
+                        }
+                        finally
+                        {
+                            // Documents opened just for printing are closed and released, while
+                            // documents the user already had open stay open.
+                            if (!wasOpen)
+                            {
+                                doc.Close();
+                                doc.Release();
+                            }
                         }
                     }
                 }
