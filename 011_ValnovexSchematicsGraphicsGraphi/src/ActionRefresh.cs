@@ -99,11 +99,17 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 ProgressInfoModel.ActionName = GraphicsCoreResourceManager.GetString("UI_Refresh");
                 ProgressInfoModel.PrimaryOperationDescription =
                     GraphicsCoreResourceManager.GetString("UI_Refresh_PrimaryOperationDescription");
-                // Display updating is suspended while the document refreshes and resumed only
-                // after Refresh returns.
+                // Display updating is suspended while the document refreshes and resumed
+                // afterwards, whether Refresh returns or throws.
                 GraphicServices.UpdateDisplayBehavior(false);
-                ActiveDocument.Refresh(true);
-                GraphicServices.UpdateDisplayBehavior(true);
+                try
+                {
+                    ActiveDocument.Refresh(true);
+                }
+                finally
+                {
+                    GraphicServices.UpdateDisplayBehavior(true);
+                }
                 base.Execute();
             }
             catch(Exception e)
