@@ -230,29 +230,34 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                             graphicDocument.Differentiate_OFF();
                         }
                         
-                        // Compared in lower case against a dot plus the PDF enum name, so .PDF and
-                        // .pdf both take the PDF path; every other extension goes to SaveAs.
-                        if (_saveDialog.FileExtensionType.ToLower() ==
-                            "." + SaveAsFileExtensionType.PDF.ToString().ToLower())
+                        try
                         {
-                            SaveAsPDFType(fileName, graphicDocument, differentiate);
+                            // Compared in lower case against a dot plus the PDF enum name, so .PDF
+                            // and .pdf both take the PDF path; every other extension goes to SaveAs.
+                            if (_saveDialog.FileExtensionType.ToLower() ==
+                                "." + SaveAsFileExtensionType.PDF.ToString().ToLower())
+                            {
+                                SaveAsPDFType(fileName, graphicDocument, differentiate);
+                            }
+                            else
+                            {
+                                graphicDocument.SaveAs(fileName, differentiate);
+                            }
                         }
-                        else
+                        finally
                         {
-                            graphicDocument.SaveAs(fileName, differentiate);
-                        }
-                        
-                        if (isDifferentiateOn)
-                        {
-                            graphicDocument.Differentiate_ON();
-                        }
+                            if (isDifferentiateOn)
+                            {
+                                graphicDocument.Differentiate_ON();
+                            }
 
-                        // Only documents that were not already open are closed and released, so
-                        // ones the user had open stay open.
-                        if (!alreadyOpen)
-                        {
-                            graphicDocument.Close();
-                            graphicDocument.Release();
+                            // Only documents that were not already open are closed and released,
+                            // so ones the user had open stay open.
+                            if (!alreadyOpen)
+                            {
+                                graphicDocument.Close();
+                                graphicDocument.Release();
+                            }
                         }
 
                     }
