@@ -264,7 +264,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         {
             try
             {
-                return this.ApplicationItem.IsAssociated();
+                return this.ApplicationItem.IsAssociated(InAnydocument);
             }
             catch (Exception ex)
             {
