@@ -331,13 +331,18 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         {
             try
             {
-                // PreAction may call Stop on a read-only document, which sets IsAborted and clears
-                // the collections.
+                // A repetitive action is restarted after the Stop that ended its last run, so that
+                // abort is cleared first. PreAction may call Stop on a read-only document, which
+                // sets IsAborted and clears the collections.
+                if (this.IsRepetitive)
+                {
+                    this.IsAborted = false;
+                }
                 PreAction();
 
-                // A repetitive action continues past an abort from PreAction. It re-initializes
+                // An abort from PreAction ends the start here. Otherwise the action initializes
                 // and later clears IsAborted, so it keeps collecting input.
-                if (!this.IsAborted || this.IsRepetitive)
+                if (!this.IsAborted)
                 {
                     if (ActionParams == null)
                     {
@@ -816,10 +821,10 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     return;
                 }
 
-               // Three conditions must all hold: the manager has no repetitive action running,
-               // IsAutoSave is enabled, and Execute ran during this cycle. A repetitive action
-               // mid-run therefore never saves.
-               if ((IsRepetitiveActionEnded) && (IsAutoSave) && (IsExecuted))
+               // Four conditions must all hold: the manager has no repetitive action running,
+               // IsAutoSave is enabled, Execute ran during this cycle, and a document is active.
+               // A repetitive action mid-run therefore never saves.
+               if ((IsRepetitiveActionEnded) && (IsAutoSave) && (IsExecuted) && (application.ActiveDocument != null))
                {
                     application.ActiveDocument.Save();
                     actionManager.lastMovedGraphic = null;
