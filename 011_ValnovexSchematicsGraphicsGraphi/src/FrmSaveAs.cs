@@ -38,7 +38,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         /// </summary>
         internal string FolderPath { get; private set; }
         /// <summary>
-        /// Set on OK to the last dot of the chosen type text plus the three characters after it.
+        /// Set on OK to the last dot of the chosen type text up to the closing bracket or the end.
         /// </summary>
         internal string SelectedExtension { get; private set; }
         /// <summary>
@@ -114,8 +114,21 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
             string extensiomType = SaveAsTypeComboBox.Text;
             // For an item whose text ends in "(*.pdf)", LastIndexOf finds the dot and Substring
-            // takes it with the next three characters, giving ".pdf".
-            this.SelectedExtension = extensiomType.Substring(extensiomType.LastIndexOf(".", StringComparison.Ordinal), 4);
+            // takes it up to the closing bracket, giving ".pdf".
+            int dotIndex = extensiomType.LastIndexOf(".", StringComparison.Ordinal);
+            if (dotIndex < 0)
+            {
+                this.SaveAsTypeComboBox.Focus();
+                return;
+            }
+
+            int endIndex = extensiomType.IndexOf(")", dotIndex, StringComparison.Ordinal);
+            if (endIndex < 0)
+            {
+                endIndex = extensiomType.Length;
+            }
+
+            this.SelectedExtension = extensiomType.Substring(dotIndex, endIndex - dotIndex);
             IApplication app = GraphicsSingleton.GetInstance().Application;
             // Written to the application-wide SaveAsParams only on OK, so Cancel leaves the
             // previous layer setting in place.
