@@ -16,13 +16,15 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         private string ItemName { get; set; }
         private string ItemType { get; set; }
         private Point FinalLocation { get; set; }
+        private readonly Font itemNameFont = new Font("Arial", 9, FontStyle.Bold);
+        private readonly Font itemTypeFont = new Font("Arial", 9, FontStyle.Regular);
         private Font ItemNameFontStyle
         {
-            get { return new Font("Arial", 9, FontStyle.Bold); }
+            get { return itemNameFont; }
         }
         private Font ItemTypeFontStyle
         {
-            get { return new Font("Arial", 9, FontStyle.Regular); }
+            get { return itemTypeFont; }
         }
 
         private const int minWidth = 50;
@@ -91,7 +93,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
             // With no name, the type alone sits on the first row; otherwise the name takes that
             // row and the type is drawn 16 px lower.
-            if (ItemName == null)
+            if (string.IsNullOrEmpty(ItemName))
             {
                 e.Graphics.DrawString(ItemType, ItemTypeFontStyle, Brushes.Gray, 8, 4);
             }
@@ -161,6 +163,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 // The tooltip is created in the constructor and not through a components
                 // container, so it is disposed here.
                 CGFTooltip.Dispose();
+                itemNameFont.Dispose();
+                itemTypeFont.Dispose();
             }
 
             base.Dispose(disposing);
