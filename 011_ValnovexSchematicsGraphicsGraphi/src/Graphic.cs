@@ -815,7 +815,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
                 // The getter returns the proxy itself only when it wraps no item; the null check
                 // covers a null result from the cast.
-                var applicationItem = (ApplicationItemProxy)this.ApplicationItem;
+                var applicationItem = this.ApplicationItem as ApplicationItemProxy;
                 if (applicationItem == null)
                 {
                     throw new AssociationNotAllowedException();
@@ -849,7 +849,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         /// </summary>
         protected virtual void DoAssociation(IApplicationItem applicationItem)
         {
-            var applicationItemProxy = (ApplicationItemProxy)this.ApplicationItem;
+            var applicationItemProxy = this.ApplicationItem as ApplicationItemProxy;
             if (applicationItemProxy == null)
             {
                 throw new AssociationNotAllowedException();
