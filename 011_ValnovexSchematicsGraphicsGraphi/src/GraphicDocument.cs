@@ -564,9 +564,14 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 }
                 ApplicationEventsStatus.ApplyingTemplate = true;
 
-                InternalApplyTemplate();
-
-                ApplicationEventsStatus.ApplyingTemplate = false;
+                try
+                {
+                    InternalApplyTemplate();
+                }
+                finally
+                {
+                    ApplicationEventsStatus.ApplyingTemplate = false;
+                }
                 AfterApplyTemplate();
 
                 if (!IsReadOnly)
@@ -827,7 +832,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
                     foreach (IGraphicDocument child in this.Childs)
                     {
-                        document.Childs.Add(child.ID, this);
+                        document.Childs.Add(child.ID, child);
                     }
 
                     return document;
