@@ -146,7 +146,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     throw new ArgumentNullException("fileName");
                 }
 
-                if (!this.FileExists())
+                if (!System.IO.File.Exists(fileName))
                 {
                     throw new FileNotFoundException();
                 }
