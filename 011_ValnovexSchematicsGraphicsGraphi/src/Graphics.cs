@@ -142,6 +142,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
                 int inc = 0;
                 var lstremoved = new List<IGraphic>();
+                var lstkeys = new List<string>();
 
                 // Only the tail starting at the earlier of the two positions is cut out; members
                 // before it keep their places untouched.
@@ -153,7 +154,9 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 while (inc < this._graphics.Count)
                 {
                     lstremoved.Add(this._graphics[inc]);
+                    var keysBefore = this._graphics.Keys.ToList();
                     this._graphics.Remove(inc);
+                    lstkeys.Add(keysBefore.First(k => !this._graphics.ContainsKey(k)));
                 }
 
                 // Positions are looked up again inside the cut list, because list positions are
@@ -164,14 +167,17 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 var temp = lstremoved[graphicPosition];
                 lstremoved[graphicPosition] = lstremoved[replaceGraphicPosition];
                 lstremoved[replaceGraphicPosition] = temp;
+                var tempKey = lstkeys[graphicPosition];
+                lstkeys[graphicPosition] = lstkeys[replaceGraphicPosition];
+                lstkeys[replaceGraphicPosition] = tempKey;
 
                 // Re-adding the list in order restores the tail with the two members swapped.
                 // Example: for A,B,C,D,E, swapping B and D gives inc 1 and the list B,C,D,E, which
                 // becomes D,C,B,E, so the collection ends as A,D,C,B,E if Add appends. Re-added
-                // members are keyed by obj.ID.
-                foreach (var obj in lstremoved)
+                // members keep the keys they were stored under.
+                for (int i = 0; i < lstremoved.Count; i++)
                 {
-                    this._graphics.Add(obj.ID, obj);
+                    this._graphics.Add(lstkeys[i], lstremoved[i]);
                 }
 
                 return true;
