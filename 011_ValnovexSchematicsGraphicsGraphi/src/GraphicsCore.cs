@@ -499,7 +499,10 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     Clear(radEnterpriseSmartText.StreamName);
                     string xml = CreateXml(radEnterpriseSmartText);
 
-                    WriteStorageToDocument(radEnterpriseSmartText.StreamName, xml);
+                    if (!WriteStorageToDocument(radEnterpriseSmartText.StreamName, xml))
+                    {
+                        throw new InvalidOperationException("label data cannot be written");
+                    }
 
                     if (this.GraphicDocument.IsOpen)
                     {
