@@ -90,9 +90,9 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 {
                     // Order matters here. LocationOnGraphic is computed first because
                     // IsRotationAllowed and GetAngle both read it to find the reference geometry,
-                    // and OffsetDirection is cleared on every move.
+                    // and OffsetDirection is recomputed on every move.
                     LocationOnGraphic = GetLocation();
-                    OffsetDirection = null;
+                    OffsetDirection = IsOffsetAllowed() ? GetOffsetDirection() : null;
                     if (IsRotationAllowed())
                     {
                         Angle = GetAngle();
@@ -247,6 +247,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         private Valnovex.RAD2D.Vector GetOffsetDirection()
         {
             Valnovex.RAD2D.Vector offsetDirection = null;
+            Valnovex.RAD2D.Vector result = null;
             try
             {
                 offsetDirection = GraphicServices.GetNormal(NearbyLocation.X, NearbyLocation.Y, this.Graphic);
@@ -257,12 +258,17 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
                 // The normal is kept when the nearby point lies on its side and reversed
                 // otherwise, so the result always points toward the nearby point.
-                return IsPositionTowardsNormal(this.NearbyLocation.X, this.NearbyLocation.Y, this.Graphic)
+                result = IsPositionTowardsNormal(this.NearbyLocation.X, this.NearbyLocation.Y, this.Graphic)
                     ? offsetDirection.Duplicate()
                     : offsetDirection.MultByScalar(-1);
+                return result;
             }
             finally
             {
+                if (!ReferenceEquals(result, offsetDirection))
+                {
+                    RadServices.Dispose(offsetDirection);
+                }
             }
         }
 
@@ -392,21 +398,29 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             double closestX;
             double closestY;
             GraphicServices.GetClosestPoint(graphic, x, y, out closestX, out closestY);
-            normal = GraphicServices.GetNormal(x, y, graphic);
-            if (normal == null)
+            try
             {
-                // With no normal the result is −1, which IsPositionTowardsNormal reads as being on
-                // the normal's side.
-                return -1.0;
+                normal = GraphicServices.GetNormal(x, y, graphic);
+                if (normal == null)
+                {
+                    // With no normal the result is −1, which IsPositionTowardsNormal reads as being on
+                    // the normal's side.
+                    return -1.0;
+                }
+                direction = normal.Duplicate();
+                // The duplicate vector is redefined as the offset from the closest point and
+                // normalized, and the arccosine of its dot product with the normal gives an angle
+                // between 0 and π.
+                direction.DefineByComponents(x - closestX, y - closestY, 0d);
+                direction.Normalize();
+                double cosTheta = normal.DotProduct(direction);
+                return Math.Acos(cosTheta);
             }
-            direction = normal.Duplicate();
-            // The duplicate vector is redefined as the offset from the closest point and
-            // normalized, and the arccosine of its dot product with the normal gives an angle
-            // between 0 and π.
-            direction.DefineByComponents(x - closestX, y - closestY, 0d);
-            direction.Normalize();
-            double cosTheta = normal.DotProduct(direction);
-            return Math.Acos(cosTheta);
+            finally
+            {
+                RadServices.Dispose(direction);
+                RadServices.Dispose(normal);
+            }
         }
 
         #region fields
