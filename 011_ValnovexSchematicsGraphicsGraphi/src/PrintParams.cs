@@ -161,8 +161,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 catch (Exception ex)
                 {
                     // The exception is logged and rethrown, so a failed device change reaches the
-                    // caller. A failure inside SetDefaultParams does not, because that method
-                    // swallows its own exceptions.
+                    // caller. A failure inside SetDefaultParams reaches it too, because that
+                    // method rethrows its exceptions.
                     Logger.Log(ex);
                     throw;
                 }
@@ -218,8 +218,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
         /// <summary>
         /// Only Copies, Collate, PrintToFile, PrintToFileName and PureBlackAndWhite are written,
-        /// followed by SaveSettings. Any exception is logged and not rethrown, so the caller cannot
-        /// tell whether the settings were stored.
+        /// followed by SaveSettings. Any exception is logged and rethrown, so the caller learns
+        /// when the settings were not stored.
         /// </summary>
         public override void Save()
         {
@@ -236,7 +236,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 RAD2D.Application visualGraphic = app.VisualGraphic;
                 documents = visualGraphic.Documents;
                 // If Add returns null, reading document.Printer throws; the catch below logs that
-                // exception and swallows it.
+                // exception and rethrows it.
                 document = documents.Add(null, false);
                 printer = document.Printer;
                 printer.Copies = this.Copies;
@@ -249,6 +249,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
              catch (Exception ex)
              {
                  Logger.Log(ex);
+                 throw;
              }
             finally
             {
@@ -310,7 +311,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
         /// <summary>
         /// Loads the current RAD2D values through a scratch document. Exceptions are logged and
-        /// swallowed, so the DeviceName setter still returns normally when this reload fails.
+        /// rethrown, so the DeviceName setter reports a failed reload to its caller.
         /// </summary>
         private void SetDefaultParams()
         {
@@ -331,6 +332,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             catch (Exception ex)
             {
                 Logger.Log(ex);
+                throw;
             }
             finally
             {
