@@ -239,6 +239,9 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     gr = doc.GetChildOnDemand(lObj);
                 }
 
+                if (ActualActions == null || ActualActions.Count == 0)
+                    return;
+
                 int index = 0;
                 IBaseAction action = ActualActions[index];
                 if (InternalActionCheck(action) && action.ActualParameter != null)
@@ -314,8 +317,12 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                                 // A null parameter means the action has no further step to feed.
                                 if (action.ActualParameter == null)
                                     break;
+
+                                continue;
                             }
                         }
+
+                        break;
                     }
 
                     // Aborted actions are removed, and InternalCheckOfRepetitive runs, only when
@@ -458,6 +465,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                                         {
                                             break;
                                         }
+
+                                        continue;
                                     }
                                     else if (action.IsAborted)
                                     {
@@ -466,6 +475,9 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                                         break;
                                     }
                                 }
+
+                                index++;
+                                action = index < ActualActions.Count ? ActualActions[index] : null;
                             }
                         }
                         InternalRemoveAbortedActions();
@@ -515,6 +527,9 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
                                     continue;
                                 }
+
+                                dragOverIndex++;
+                                action = dragOverIndex < ActualActions.Count ? ActualActions[dragOverIndex] : null;
                             }
                         }
 
@@ -555,6 +570,9 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                                     }
                                     continue;
                                 }
+
+                                dragEnterIndex++;
+                                action = dragEnterIndex < ActualActions.Count ? ActualActions[dragEnterIndex] : null;
                             }
                         }
 
@@ -591,6 +609,9 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                                     }
                                     continue;
                                 }
+
+                                dragLeaveIndex++;
+                                action = dragLeaveIndex < ActualActions.Count ? ActualActions[dragLeaveIndex] : null;
                             }
                         }
                         else
@@ -632,6 +653,9 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                                     }
                                     continue;
                                 }
+
+                                dragFinishedIndex++;
+                                action = dragFinishedIndex < ActualActions.Count ? ActualActions[dragFinishedIndex] : null;
                             }
                         }
                         else
