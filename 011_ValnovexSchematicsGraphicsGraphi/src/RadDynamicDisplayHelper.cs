@@ -348,6 +348,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             // Sets the starting vertices right away so that the first StretchTo has a start point
             // to route from.
             SetInitialVertex(x, y, hoveredGraphic);
+
+            PreserveVerticesInfo(_connector);
         }
 
         /// <summary>
@@ -1114,7 +1116,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             if (undoLastOffset)
             {
                 _lastOffsetValue = offset;
-                _lastOffsetDirection = offsetDirection;
+                RadServices.Dispose(_lastOffsetDirection);
+                _lastOffsetDirection = offsetDirection == null ? null : offsetDirection.Duplicate();
                 _lastOffsetX = offsetX;
                 _lastOffsetY = offsetY;
                 _lastXWhenOffset = x;
@@ -1177,9 +1180,15 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             vectorIncludingUserSpec.dy = y;
 
             // copy to sum, but initialize to user's value of x and y.
-            sum = vectorIncludingUserSpec.Sum(normalized.MultByScalar(offset));
+            var scaled = normalized.MultByScalar(offset);
+            sum = vectorIncludingUserSpec.Sum(scaled);
             offsetX = sum.dx;
             offsetY = sum.dy;
+
+            RadServices.Dispose(scaled);
+            RadServices.Dispose(sum);
+            RadServices.Dispose(vectorIncludingUserSpec);
+            RadServices.Dispose(normalized);
         }
 
         /// <summary>
