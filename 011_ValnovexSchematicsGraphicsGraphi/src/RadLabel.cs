@@ -111,7 +111,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             if (text == null)
             {
                 text = new RadEnterpriseSmartText(xml, streamName);
-                Childs.Add(text.ID, text);
+                AddChild(text);
                 return;
             }
 
