@@ -368,20 +368,25 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
 
                 // The DeleteGraphics flag is raised before base.Delete and the RAD2D delete, and
-                // lowered only after the selection list has been emptied.
+                // lowered once the delete has finished or failed.
                 ApplicationEventsStatus.DeleteGraphics = true;
 
-                base.Delete();
+                try
+                {
+                    base.Delete();
 
-                var selectSet = this.RADSelectSet;
+                    var selectSet = this.RADSelectSet;
 
-                selectSet.Delete();
+                    selectSet.Delete();
 
-                // Emptying SelectSetList after the RAD2D delete keeps deleted objects out of the
-                // cached selection.
-                SelectSetList.Clear();
-
-                ApplicationEventsStatus.DeleteGraphics = false;
+                    // Emptying SelectSetList after the RAD2D delete keeps deleted objects out of the
+                    // cached selection.
+                    SelectSetList.Clear();
+                }
+                finally
+                {
+                    ApplicationEventsStatus.DeleteGraphics = false;
+                }
 
 
             }
