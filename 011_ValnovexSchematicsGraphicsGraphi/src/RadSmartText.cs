@@ -95,14 +95,19 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                             // posCloseTag is 9 and this is 6, so only the text between = and </F>
                             // is replaced.
                             UpdateFormatStringValue(posOpenTag, posCloseTag - "</F>".Length+1, labelPropValue.Length.ToString(), isUnderline);
-                            posGList = posGList + labelPropValue.Length;
+                            posGList = posGList + labelPropValue.Length - 1;
                         }
 
                         // When the length gains a digit, e.g. stored 9 and a 12-character value,
                         // the tag grows by one character, so max shifts by 2 - 1 = 1 to stay on
                         // the closing '>'.
                         max = max + labelPropValue.Length.ToString().Length - posStart.ToString().Length;
-                        i = max + 1;
+                        i = max;
+                    }
+                    else
+                    {
+                        posGList = posGList + posStart - 1;
+                        i = max;
                     }
                 }
 
@@ -275,6 +280,10 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                                + DefaultValueLabelWithSize
                                + FormatString.Substring(posGListEnd);
                 }
+                else
+                {
+                    break;
+                }
 
                 posGListStart++;
             }
@@ -284,7 +293,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         /// <summary>
         /// All CR and LF are first stripped from FormatString. For each CRLF in the text box, the
         /// default values before it are counted, the search steps to that many default values in
-        /// FormatString, and Environment.NewLine is inserted after the next &lt;/F&gt;.
+        /// FormatString, and Environment.NewLine is inserted after the next &lt;/F&gt;, or before the
+        /// first &lt;F&gt; when no default value precedes the line break.
         /// </summary>
         private void AddNewLineInFormatString(TextBox textBox)
         {
@@ -314,7 +324,9 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     if (posGListStart != -1)
                     {
 
-                        int posGListEnd = FormatString.IndexOf("</F>", posGListStart) + "</F>".Length;
+                        int posGListEnd = occurence == 0
+                            ? Math.Max(FormatString.IndexOf("<F>", StringComparison.Ordinal), 0)
+                            : FormatString.IndexOf("</F>", posGListStart) + "</F>".Length;
 
                         FormatString = FormatString.Substring(0, posGListEnd)
                                + System.Environment.NewLine
@@ -369,7 +381,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         /// <summary>
         /// Selects each occurrence of oldValue, checks whether the selection is underlined and
         /// replaces it with newValue. For each underlined match, a counter that starts at 1 and
-        /// advances only on underlined matches is added to underlineOccurences. The text is reread
+        /// advances on every match is added to underlineOccurences. The text is reread
         /// each pass because each replacement changes it.
         /// </summary>
         private static void InitTextBox(TextBox textBox, string oldValue, string newValue, out List<int> underlineOccurences)
@@ -392,8 +404,9 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 var isUnderlined = edit.UnderLine;
                 if (isUnderlined)
                 {
-                    underlineOccurences.Add(positionOfUnderline++);
+                    underlineOccurences.Add(positionOfUnderline);
                 }
+                positionOfUnderline++;
 
                 edit.Characters = newValue;
 
