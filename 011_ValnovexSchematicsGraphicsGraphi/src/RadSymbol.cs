@@ -222,10 +222,10 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             var childs = symbol2D.Convert();
             childs.Visible = false;
             int childCount = childs.Count;
-            // Children are visited from last to first, so the returned list is in reverse group
-            // order. Example: members [Line, Symbol A, smart TextBox] return [TextBox, Symbol A],
+            // Children are visited from first to last, so the returned list is in group order.
+            // Example: members [Line, Symbol A, smart TextBox] return [Symbol A, TextBox],
             // and the Line is deleted.
-            for (int i = childCount - 1; i >= 0; i--)
+            for (int i = 0; i < childCount; i++)
             {
                 var child = childs[i];
                 Graphic2DType childGraphicType = GraphicFactory.GetGraphic2DType(child);
