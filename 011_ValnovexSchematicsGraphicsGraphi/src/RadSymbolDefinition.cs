@@ -509,7 +509,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             if (symbolDefinition.Filename.ToUpper() == sourceDoc.ToUpper())
             {
-                return this;
+                return symbolDefinition;
             }
             // Each child is tested directly before its own subtree is searched, so a shallower
             // match wins over a deeper one within the same branch.
