@@ -134,34 +134,39 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     throw new FileLockedException(this.FullFileName);
 
                 // Both flags are set before the engine is touched, and IsOpeningDocument is
-                // cleared again only after the document has been created or opened.
+                // cleared again once the document has been created or opened, or that has failed.
                 rad.IsOpeningDocument = true;
                 rad.IsActiveDocumentComposite = true;
 
                 Valnovex.RAD2D.Application RadApp = rad.VisualGraphic;
                 Document RadDoc = null;
 
-                // A null file object means a brand new template. An empty document is added and
-                // saved at once under Name and FileExtension in the working path, so the
-                // file-exists check in Save finds it later.
-                if (GraphicFileObj == null)
+                try
                 {
-                    Documents docs = RadApp.Documents;
-                    RadDoc = docs.Add(null, true);
-                    GraphicFileObj = new GraphicFile(Name, FileExtension, Application.ApplicationConfiguration.WorkingPath);
-                    RadDoc.SaveAs(GraphicFileObj.FullFileName);
-                }
-                else
-                {
-                    // An existing file object is opened from disk only if its file is present, so
-                    // Get must have placed the file first.
-                    if (GraphicFileObj.FileExists())
-                        RadDoc = RadApp.Documents.Open(GraphicFileObj.FullFileName, true);
+                    // A null file object means a brand new template. An empty document is added and
+                    // saved at once under Name and FileExtension in the working path, so the
+                    // file-exists check in Save finds it later.
+                    if (GraphicFileObj == null)
+                    {
+                        Documents docs = RadApp.Documents;
+                        RadDoc = docs.Add(null, true);
+                        GraphicFileObj = new GraphicFile(Name, FileExtension, Application.ApplicationConfiguration.WorkingPath);
+                        RadDoc.SaveAs(GraphicFileObj.FullFileName);
+                    }
                     else
-                        throw new FileNotFoundException("The file should be extracted from the DB");
+                    {
+                        // An existing file object is opened from disk only if its file is present, so
+                        // Get must have placed the file first.
+                        if (GraphicFileObj.FileExists())
+                            RadDoc = RadApp.Documents.Open(GraphicFileObj.FullFileName, true);
+                        else
+                            throw new FileNotFoundException("The file should be extracted from the DB");
+                    }
                 }
-
-                rad.IsOpeningDocument = false;
+                finally
+                {
+                    rad.IsOpeningDocument = false;
+                }
                 // Closing the engine document will not write it, so changes reach disk only
                 // through Save.
                 RadDoc.SaveOnClose = false;
