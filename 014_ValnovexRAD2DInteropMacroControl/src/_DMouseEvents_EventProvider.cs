@@ -1289,11 +1289,20 @@ namespace Valnovex.RAD2D.Interop.MacroControls.I2DMsCtl
             this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)A_1, false);
         }
         /// <summary>
-        /// Dispose only suppresses finalization. It neither unadvises sinks nor releases
-        /// m_ConnectionPoint, so active subscriptions stay in place until their handlers are
-        /// removed through the remove accessors.
+        /// Dispose unadvises every remaining sink, releases m_ConnectionPoint and clears both
+        /// shared fields, then suppresses finalization.
         /// </summary>
         public void Dispose() {
+            lock (this) {
+                if (m_ConnectionPoint != null) {
+                    for (int tmp_i = 0; tmp_i < m_aEventSinkHelpers.Count; ++tmp_i) {
+                        m_ConnectionPoint.Unadvise(((_DMouseEvents_SinkHelper)m_aEventSinkHelpers[tmp_i]).m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
