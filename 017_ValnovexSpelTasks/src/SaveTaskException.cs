@@ -51,6 +51,18 @@ namespace Valnovex.Spel.Tasks
             )
             : base(info, context)
         {
+            TaskName = info.GetString("TaskName");
+        }
+
+        /// <summary>
+        /// Store the task name along with the base exception data
+        /// </summary>
+        /// <param name="info"></param>
+        /// <param name="context"></param>
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("TaskName", TaskName);
         }
 
         /// <summary>
