@@ -162,6 +162,7 @@ namespace Valnovex.Spel.Tasks
             }
             finally
             {
+                objTask.SaveProgress -= objTask_SaveProgress;
                 if (AppMgr.TransactionInProgress)
                 {
                     AppMgr.CommitTransaction();
