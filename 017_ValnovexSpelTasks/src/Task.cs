@@ -745,7 +745,7 @@ namespace Valnovex.Spel.Tasks
             // The .NET pattern and the Oracle mask describe the same month/day/year 24-hour
             // layout, so the literal is read back the same way whatever date format the Oracle
             // session uses.
-            toorasql = "to_date('" + dt.ToString(formatAsString) + "', '" + toDateFormat + "')"; //to_date('MM/dd/yyyy HH:mm:ss', 'MM/dd/yyyy HH24:MI:SS')
+            toorasql = "to_date('" + dt.ToString(formatAsString, System.Globalization.CultureInfo.InvariantCulture) + "', '" + toDateFormat + "')"; //to_date('MM/dd/yyyy HH:mm:ss', 'MM/dd/yyyy HH24:MI:SS')
             return toorasql;
         }
 
@@ -1054,8 +1054,8 @@ namespace Valnovex.Spel.Tasks
         public bool HasLogs()
         {
             // Makes the same checks as GetLogs without building collections, and returns at the
-            // first hit. For non-Relate tasks that have attributes, OriginalPlantItem must already
-            // be set, because it is used here without a null check.
+            // first hit. For non-Relate tasks, a missing OriginalPlantItem means no validation
+            // logs, as in GetLogs.
             Task objTask = this;
             if (MappingExceptions.Count > 0)
             {
@@ -1065,7 +1065,8 @@ namespace Valnovex.Spel.Tasks
             {
                 foreach (TaskAttribute objAtt in objTask.TaskAttributes)
                 {
-                    if (objTask.OriginalPlantItem.Attributes.IsAttributeExist(objAtt.PropertyName) &&
+                    if (!ReferenceEquals(objTask.OriginalPlantItem, null) &&
+                        objTask.OriginalPlantItem.Attributes.IsAttributeExist(objAtt.PropertyName) &&
                         !ReferenceEquals(objAtt.BOValidationException, null))
                     {
                         return true;
