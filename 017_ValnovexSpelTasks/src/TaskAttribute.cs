@@ -426,13 +426,13 @@ namespace Valnovex.Spel.Tasks
             string InsertQuery = string.Format(
                 "insert into t_TaskItemProperty (SP_ID, UPDATECOUNT, SP_ISACTIVE, SP_PROPERTYNAME, SP_NEWVALUE, SP_OLDVALUE, SP_NEWNUMERICVALUE, SP_TASKID, SP_IGNORED, SP_RELATETASKID) values ('{0}', 0 ,{1} ,'{2}', {3}, {4}, null ,'{5}', {6},{7})",
                     spid, //{0} - SPID
-                    IsActive ? 2 : 1, //{1} - Yes or No
+                    IsActive ? 2 : 3, //{1} - Yes or No
                     PropertyName.Replace("'", "''"), //{2} - Property Name
                     NewValue == "" ? "null" : "'" + NewValue.Replace("'", "''") + "'", //{3} - new value
                     OldValue == "" ? "null" : "'" + OldValue.Replace("'", "''") + "'", //{4} - old value
                     (TaskID ?? "").Replace("'", "''"), //{5} - TaskID 
                     (int)this.Ignored, //{6} - ignored flag.
-                    RelateTaskID == "" ? "null" : "'" + (RelateTaskID ?? "").Replace("'", "''") + "'" //{7} - Relate TaskID
+                    string.IsNullOrEmpty(RelateTaskID) ? "null" : "'" + RelateTaskID.Replace("'", "''") + "'" //{7} - Relate TaskID
                 );
 
             return InsertQuery;
