@@ -31,7 +31,7 @@ namespace Valnovex.Schematics.Graphics.Localization
             {
                 // Null input and out-of-range values are also turned into a FormatException here,
                 // keeping the original message.
-                throw new FormatException(exception.Message, exception.InnerException);
+                throw new FormatException(exception.Message, exception);
             }
         }
 
@@ -49,7 +49,7 @@ namespace Valnovex.Schematics.Graphics.Localization
             }
             catch (Exception exception)
             {
-                throw new FormatException(exception.Message, exception.InnerException);
+                throw new FormatException(exception.Message, exception);
             }
         }
         /// <summary>
