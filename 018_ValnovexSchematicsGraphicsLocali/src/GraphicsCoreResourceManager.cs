@@ -28,7 +28,9 @@ namespace Valnovex.Schematics.Graphics.Localization
 
         private static System.Resources.ResourceManager s_resourceManager;
 
-        private static Font _font;
+        private static volatile Font _font;
+
+        private static readonly object s_fontLock = new object();
 
         /// <summary>
         /// Initializes static members of the <see cref="GraphicsCoreResourceManager"/> class.
@@ -47,13 +49,16 @@ namespace Valnovex.Schematics.Graphics.Localization
                 // instance.
                 if (_font == null)
                 {
-                    if (_font == null)
+                    lock (s_fontLock)
                     {
-                        // When the package is missing, text 1 comes back as "1", so the size is 1.
-                        // When the text cannot be parsed, a FormatException leaves the getter and
-                        // _font stays null, so the next access tries again.
-                        var size = Converter.ToFloat(GetString(1));
-                        _font = new Font(GetString(0), size);
+                        if (_font == null)
+                        {
+                            // When the package is missing, text 1 comes back as "1", so the size is 1.
+                            // When the text cannot be parsed, a FormatException leaves the getter and
+                            // _font stays null, so the next access tries again.
+                            var size = Converter.ToFloat(GetString(1));
+                            _font = new Font(GetString(0), size);
+                        }
                     }
                 }
 
