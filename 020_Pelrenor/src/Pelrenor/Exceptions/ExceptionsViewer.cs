@@ -35,13 +35,15 @@ namespace Pelrenor.Exceptions
             if (e.ClickedMenu.Tag.ToString() == "ToString")
             {
                 //Build the objects string representation
-                frmExceptionDetails objView = new frmExceptionDetails();
-                objView.Text += " - String";
-                // ToString is virtual; for a SPELBaseException it is the reflection dump of all
-                // properties and inner exceptions.
-                objView.txtExceptionDetails.Text = e.SelectedObject.ToString();
-                // Modal, so the viewer waits here until the details window is closed.
-                objView.ShowDialog();
+                using (frmExceptionDetails objView = new frmExceptionDetails())
+                {
+                    objView.Text += " - String";
+                    // ToString is virtual; for a SPELBaseException it is the reflection dump of all
+                    // properties and inner exceptions.
+                    objView.txtExceptionDetails.Text = e.SelectedObject.ToString();
+                    // Modal, so the viewer waits here until the details window is closed.
+                    objView.ShowDialog();
+                }
             }
             else if (e.ClickedMenu.Tag.ToString() == "ToXml")
             {
