@@ -77,6 +77,7 @@ namespace Pelrenor.Exceptions
 
             // show the form
             f.ShowDialog();
+            f.Dispose();
         }
 
 
@@ -141,6 +142,10 @@ namespace Pelrenor.Exceptions
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && picIcon != null && picIcon.Image != null)
+            {
+                picIcon.Image.Dispose();
             }
             base.Dispose(disposing);
         } 
