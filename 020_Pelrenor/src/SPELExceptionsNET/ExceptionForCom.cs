@@ -91,9 +91,9 @@ namespace Valnovex.Spel.Exceptions
             sReturn = sReturn + ex.Message + sDel;
          }
 
-         // Drops the trailing delimiter. A single empty message leaves just "->", whose length
-         // equals the delimiter's, so it stays.
-         if (sDel.Length > 0 && sReturn.Length > sDel.Length)
+         // Drops the trailing delimiter. A single empty message leaves just "->", which is
+         // removed as well, giving empty text.
+         if (sDel.Length > 0 && sReturn.Length >= sDel.Length)
             sReturn = sReturn.Remove(sReturn.Length - sDel.Length);
 
          return sReturn;
