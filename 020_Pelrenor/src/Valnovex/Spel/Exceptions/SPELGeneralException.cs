@@ -36,6 +36,13 @@ namespace Valnovex.Spel.Exceptions
       protected SPELGeneralException(SerializationInfo info, StreamingContext context)
          : base(info, context)
       {
+         _Message = info.GetString("SPELGeneralException.Message");
+      }
+
+      public override void GetObjectData(SerializationInfo info, StreamingContext context)
+      {
+         base.GetObjectData(info, context);
+         info.AddValue("SPELGeneralException.Message", _Message);
       }
       
       private string _Message;
