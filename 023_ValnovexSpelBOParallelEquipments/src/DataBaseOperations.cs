@@ -452,9 +452,9 @@ namespace Valnovex.Spel.BO.ParallelEquipments
                 {
                     // Disconnect the cable Raceway wise.
                     var parameters = new System.Collections.Generic.Dictionary<string, object>();
-                    // The request carries cableID from the retrieved join cable together with the
-                    // side number found on the current family cable.
-                    parameters.Add("CableID", cableID);
+                    // The request carries the ID of the current family cable together with the
+                    // side number found on it.
+                    parameters.Add("CableID", parallelCable.ID);
                     parameters.Add("CableSide", side);
                     cableBO.ServiceRequest("DisconnectCableWired", parameters);
                 }
