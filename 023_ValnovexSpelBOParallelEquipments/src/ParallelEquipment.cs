@@ -116,10 +116,9 @@ namespace Valnovex.Spel.BO.ParallelEquipments
                 {
                     return false;
                 }
-                // Each join from the second up to the one before last must share an ID with the
-                // join before it. With three joins only index 1 is compared with index 0. With two
-                // joins the loop does not run, and the end checks alone decide.
-                for (int i = 1; i < ParallelJoins.Count - 1; i++)
+                // Each join from the second up to the last must share an ID with the
+                // join before it.
+                for (int i = 1; i < ParallelJoins.Count; i++)
                 {
                     if (!ParallelJoins[i].ContainsID(ParallelJoins[i - 1].Join1ID) && !ParallelJoins[i].ContainsID(ParallelJoins[i - 1].Join2ID))
                     {
