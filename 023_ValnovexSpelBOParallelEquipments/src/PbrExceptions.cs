@@ -270,7 +270,17 @@ namespace Valnovex.Spel.BO.ParallelEquipments
         protected DirectionNotAllowedException(System.Runtime.Serialization.SerializationInfo info,
             System.Runtime.Serialization.StreamingContext context) : base(info, context)
         {
+            this.ItemTypeName1 = info.GetString("ItemTypeName1");
+            this.ItemTypeName2 = info.GetString("ItemTypeName2");
+            this.Direction = (ElectricalFlowDirection)info.GetValue("Direction", typeof(ElectricalFlowDirection));
+        }
 
+        public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("ItemTypeName1", this.ItemTypeName1);
+            info.AddValue("ItemTypeName2", this.ItemTypeName2);
+            info.AddValue("Direction", this.Direction, typeof(ElectricalFlowDirection));
         }
 
         protected override int ResourceNumber
@@ -310,7 +320,13 @@ namespace Valnovex.Spel.BO.ParallelEquipments
             System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {
+            this.SP_ID = info.GetString("SP_ID");
+        }
 
+        public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("SP_ID", this.SP_ID);
         }
 
         protected override int ResourceNumber
@@ -353,7 +369,17 @@ namespace Valnovex.Spel.BO.ParallelEquipments
             System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {
+            this.ItemTypeName1 = info.GetString("ItemTypeName1");
+            this.ItemTypeName2 = info.GetString("ItemTypeName2");
+            this.Direction = (ElectricalFlowDirection)info.GetValue("Direction", typeof(ElectricalFlowDirection));
+        }
 
+        public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("ItemTypeName1", this.ItemTypeName1);
+            info.AddValue("ItemTypeName2", this.ItemTypeName2);
+            info.AddValue("Direction", this.Direction, typeof(ElectricalFlowDirection));
         }
 
         protected override int ResourceNumber
@@ -397,7 +423,13 @@ namespace Valnovex.Spel.BO.ParallelEquipments
             System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {
+            this.SP_ID = info.GetString("SP_ID");
+        }
 
+        public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("SP_ID", this.SP_ID);
         }
 
         protected override int ResourceNumber
@@ -469,6 +501,13 @@ namespace Valnovex.Spel.BO.ParallelEquipments
             System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {
+            this.SP_ID = info.GetString("SP_ID");
+        }
+
+        public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("SP_ID", this.SP_ID);
         }
 
         protected override int ResourceNumber
