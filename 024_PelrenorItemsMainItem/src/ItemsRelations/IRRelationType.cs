@@ -57,6 +57,7 @@ namespace Pelrenor.Items.MainItem.ItemsRelations
 
             // On a miss a new instance is built and stored; on a hit the entity names passed in
             // are ignored and the names from the first call stay.
+            lock (_RelationTypes)
             if (!_RelationTypes.TryGetValue(sKey, out relationType))
             {
                 relationType = new IRRelationType()
