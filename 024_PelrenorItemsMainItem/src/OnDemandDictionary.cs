@@ -68,7 +68,7 @@ namespace Pelrenor.Items.MainItem
             TValue value = default(TValue);
             // A missing key gives default(TValue), which is null for reference types, instead of
             // throwing.
-            _Table.TryGetValue(key, out value);
+            LoadedTable().TryGetValue(key, out value);
             return value;
         }
         /// <summary>
@@ -80,7 +80,7 @@ namespace Pelrenor.Items.MainItem
             get
             {
                 CheckInitialize();
-                return _Table.Count;
+                return LoadedTable().Count;
             }
         }
 
@@ -161,6 +161,15 @@ namespace Pelrenor.Items.MainItem
             }
         }
 
+        private Dictionary<TKey, TValue> LoadedTable()
+        {
+            lock (_Locker)
+            {
+                CheckInitialize();
+                return _Table;
+            }
+        }
+
         /// <summary>
         /// Gets the values.
         /// </summary>
@@ -170,7 +179,7 @@ namespace Pelrenor.Items.MainItem
             get
             {
                 CheckInitialize();
-                return _Table.Values;
+                return LoadedTable().Values;
             }
         }
         /// <summary>
@@ -182,7 +191,7 @@ namespace Pelrenor.Items.MainItem
             get
             {
                 CheckInitialize();
-                return _Table.Keys;
+                return LoadedTable().Keys;
             }
         }
 
@@ -201,19 +210,22 @@ namespace Pelrenor.Items.MainItem
             // delegate, so a later call with the same name returns the grouping built by the first
             // delegate.
             propertyName = typeof(TValue).FullName + propertyName;
-            if (_OneToManyDics.ContainsKey(propertyName))
-                dic = _OneToManyDics[propertyName] as OneToManyDictionary<TProperty, TValue>;
-            if (dic == null)
+            lock (_Locker)
             {
-                dic = new OneToManyDictionary<TProperty, TValue>();
-                // Every loaded value is filed under the property value the delegate returns; for
-                // example, three records whose property is "A" end up in one list of three.
-                foreach (var item in this.Values)
+                if (_OneToManyDics.ContainsKey(propertyName))
+                    dic = _OneToManyDics[propertyName] as OneToManyDictionary<TProperty, TValue>;
+                if (dic == null)
                 {
-                    TProperty key = delGetPropertyValue(item);
-                    dic.Add(key, item);
+                    dic = new OneToManyDictionary<TProperty, TValue>();
+                    // Every loaded value is filed under the property value the delegate returns; for
+                    // example, three records whose property is "A" end up in one list of three.
+                    foreach (var item in this.Values)
+                    {
+                        TProperty key = delGetPropertyValue(item);
+                        dic.Add(key, item);
+                    }
+                    _OneToManyDics[propertyName] = dic;
                 }
-                _OneToManyDics.Add(propertyName, dic);
             }
             return dic;
         }
