@@ -166,14 +166,15 @@ namespace Pelrenor.Items.MainItem.PlantNavigation
         {
             get
             {
-                // Each call reads the attribute through the COM collection again, up to three
-                // times; an item whose ItemTypeName attribute is empty falls back to
+                // Each call reads the attribute through the COM collection again, up to two
+                // times; an item whose ItemTypeName attribute is empty or null falls back to
                 // ItemType.Name.
                 if (ContainsAttribute("ItemTypeName"))
                 {
-                    if (GetAttributeValue("ItemTypeName").ToString().Length != 0)
+                    object typeName = GetAttributeValue("ItemTypeName");
+                    if (!object.ReferenceEquals(typeName, null) && typeName.ToString().Length != 0)
                     {
-                        return GetAttributeValue("ItemTypeName").ToString();
+                        return typeName.ToString();
                     }
                 }
                 
