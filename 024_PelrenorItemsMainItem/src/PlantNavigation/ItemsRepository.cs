@@ -105,8 +105,8 @@ namespace Pelrenor.Items.MainItem.PlantNavigation
         }
 
         /// <summary>
-        /// The finalizer passes false, but Dispose(bool) does not branch on that flag, so the
-        /// buffered wrappers are disposed on this path too.
+        /// The finalizer passes false, so Dispose(bool) leaves the buffered wrappers to their own
+        /// finalization on this path.
         /// </summary>
         ~ItemsRepository()
         {
@@ -129,7 +129,7 @@ namespace Pelrenor.Items.MainItem.PlantNavigation
                 ///
                 /// Dispose all items from item collection
                 /// 
-                if (_ItemsBuffer != null)
+                if (disposing && _ItemsBuffer != null)
                 {
                     // Each buffered wrapper is disposed, but the buffer itself is not cleared.
                     foreach (KeyValuePair<string, ISPItemWrapper> item in _ItemsBuffer)
@@ -348,11 +348,9 @@ namespace Pelrenor.Items.MainItem.PlantNavigation
 
             if (objItem == null)
             {
-                // The returned collection is discarded; the lookup that follows relies on GetItems
-                // having filled the buffer. The lookup finds the item only if it was stored under
-                // the requested type name; otherwise null is returned.
-                this.GetItems(itemTypeName, "SP_ID", SP_ID, getConcreteItem);
-                objItem = this.GetIspItemFromCollection(itemTypeName, SP_ID);
+                // The returned collection is keyed by ID, so the item is found there even when it
+                // was buffered under its concrete type name.
+                objItem = this.GetItems(itemTypeName, "SP_ID", SP_ID, getConcreteItem)[SP_ID] as ISPItemWrapper;
             }
 
             return objItem;
