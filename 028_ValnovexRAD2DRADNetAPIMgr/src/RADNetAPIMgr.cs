@@ -405,6 +405,7 @@ namespace Valnovex.RAD2D.RADNetAPIMgr
             }
             catch (System.Exception)
             {
+                throw;
             }
         }
 
@@ -429,6 +430,7 @@ namespace Valnovex.RAD2D.RADNetAPIMgr
             }
             catch (System.Exception)
             {
+                throw;
             }
         }
 
@@ -484,6 +486,7 @@ namespace Valnovex.RAD2D.RADNetAPIMgr
             }
             catch (System.Exception)
             {
+                throw;
             }
 
             return paths;
