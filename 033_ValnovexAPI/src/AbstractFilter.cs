@@ -43,7 +43,11 @@ namespace Valnovex.API
                 // Made on first read. The new LMAFiltersBase creates its own server ISPFilters, so
                 // the first read allocates one more COM object per filter wrapper.
                 if (m_ChildFilters == null)
+                {
                     m_ChildFilters = new LMAFiltersBase();
+                    if (m_ISPFilter.ChildFilters != null)
+                        m_ChildFilters.TheISPFilters = m_ISPFilter.ChildFilters;
+                }
 
                 return m_ChildFilters;
             }
@@ -345,9 +349,8 @@ namespace Valnovex.API
     {
         private ISPFilters m_MISPFilters;
         /// <summary>
-        /// Filled on the first GetEnumerator call and reused afterwards. Add, Remove and GetFilters
-        /// do not clear it, so later enumerations show the filters as they stood at that first
-        /// call.
+        /// Refilled on every GetEnumerator call, so each enumeration shows the filters as they
+        /// stand in the server collection at that call.
         /// </summary>
         private System.Collections.Generic.IList<ILMAFilter> m_Collection;
         private bool disposed = false;
@@ -587,7 +590,6 @@ namespace Valnovex.API
         {
             LMAFilterBase m_FilterItem = null;
 
-            if (m_Collection == null)
             {
                 m_Collection = new System.Collections.Generic.List<ILMAFilter>();
 
@@ -639,8 +641,8 @@ namespace Valnovex.API
         /// </summary>
         internal ISPFilters TheISPFilters
         {
-            // Replacing the server collection leaves m_Collection as it was, so an earlier
-            // enumeration cache still reflects the old collection.
+            // Replacing the server collection leaves m_Collection as it was until the next
+            // enumeration rebuilds it from the new collection.
             set
             {
                 m_MISPFilters = value;
