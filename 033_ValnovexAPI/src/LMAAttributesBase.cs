@@ -92,7 +92,11 @@ namespace Valnovex.API
 
                     try
                     {
-                        if (null != m_ISPItem.Attributes[attName])
+                        if (m_ILMAAttributes.ContainsKey(attName))
+                        {
+                            attr = m_ILMAAttributes[attName];
+                        }
+                        else if (null != m_ISPItem.Attributes[attName])
                         {
                             m_ILMAAttributes.Add(attName, new LMAAttributeBase(m_ISPItem.Attributes[attName], m_ISPItem));
                             attr = m_ILMAAttributes[attName];
@@ -109,13 +113,15 @@ namespace Valnovex.API
                 if ((null == attr) && !m_ISPItem.ExpandAttributes)
                 {
                     m_ISPItem.ExpandAttributes = true;
+                    m_AttributesFilled = false;
 
                     try
                     {
-                        m_ILMAAttributes.Add(attName, new LMAAttributeBase(m_ISPItem.Attributes[attName], m_ISPItem));
-                        attr = m_ILMAAttributes[attName];
-
-                        m_AttributesFilled = false;
+                        if (null != m_ISPItem.Attributes[attName])
+                        {
+                            m_ILMAAttributes.Add(attName, new LMAAttributeBase(m_ISPItem.Attributes[attName], m_ISPItem));
+                            attr = m_ILMAAttributes[attName];
+                        }
                     }
                     catch
                     {
