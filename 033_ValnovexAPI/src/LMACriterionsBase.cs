@@ -61,12 +61,38 @@ namespace Valnovex.API
 
         public void Remove(ref object Key)
         {
+            var removed = m_ISPCriterions[Key];
             m_ISPCriterions.Remove(Key);
+            RemoveWrappers(removed);
         }
 
         public void Remove(string Key)
         {
+            var removed = m_ISPCriterions[Key];
             m_ISPCriterions.Remove(Key);
+            RemoveWrappers(removed);
+        }
+
+        private void RemoveWrappers(ISPCriterion ispCriterion)
+        {
+            if (m_LMACriterions == null || ispCriterion == null)
+            {
+                return;
+            }
+
+            var keys = new List<string>();
+            foreach (var pair in m_LMACriterions)
+            {
+                if (ReferenceEquals(((LMACriterionBase)pair.Value).TheISPCriterion, ispCriterion))
+                {
+                    keys.Add(pair.Key);
+                }
+            }
+
+            foreach (var key in keys)
+            {
+                m_LMACriterions.Remove(key);
+            }
         }
         #endregion ILMACriterions - Members
 
@@ -181,7 +207,6 @@ namespace Valnovex.API
                     lMACriterion = new LMACriterionBase();
                     (lMACriterion as LMACriterionBase).TheISPCriterion = ispCriterion;
                     m_LMACriterions.Add(Guid.NewGuid().ToString(), lMACriterion);
-                    m_ISPCriterions.Add(ispCriterion);
                 }
             }
         }
