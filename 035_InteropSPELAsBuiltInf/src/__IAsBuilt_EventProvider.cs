@@ -133,5 +133,33 @@ namespace InteropSPELAsBuiltInf
             this.Finalize();
             GC.SuppressFinalize(this);
         }
+
+        /// <summary>
+        /// The cleanup that Dispose runs: every sink still advised is unadvised and the connection
+        /// point released, so a later add starts over with Init.
+        /// </summary>
+        void Finalize()
+        {
+            bool flag = false;
+            try
+            {
+                Monitor.Enter(this, ref flag);
+                if (this.m_ConnectionPoint == null)
+                    return;
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    foreach (__IAsBuilt_SinkHelper helper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                }
+                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
+            }
+            finally
+            {
+                if (flag)
+                    Monitor.Exit(this);
+            }
+        }
     }
 }
