@@ -183,9 +183,9 @@ namespace Valnovex.Spel.Documents.TypicalCBD
 
         public void SelectItem(CellItem item)
         {
-            // The cell takes the caller's own instance, and if setting the combo selection changes
+            // The cell takes its own copy of the item, and if setting the combo selection changes
             // its index, ComboBoxUpdated then swaps CellItem for a clone and notifies handlers.
-            CellItem = item;
+            CellItem = new CellItem(item.strSP_ID, item.strItemTag, item.strItemType);
             Value = item.strItemTag;
             comboBox.SelectedItem = item;
         }
