@@ -396,6 +396,7 @@ namespace Valnovex.Spel.Documents.TypicalCBD
                         //Add empty value
                         cellName.AddItem("");
                         cellName.AddItem(RS.GetString((int)ResourcesIDs.CREATENEWCELL));
+                        RS.Dispose();
 
                         NavigationXML navXML = new NavigationXML();
                         navXML.ItemType("Cell");
@@ -411,7 +412,7 @@ namespace Valnovex.Spel.Documents.TypicalCBD
 
                         navXML.AddFilterItem("SP_BusID", "=", busCell.CellItem.strSP_ID, NavigationConjunctions.And, "Left");
                         navXML.AddFilterItem("CellFunction", "=", ParseCellFunction(gvTypicalCBD.Rows[e.cell.RowIndex].Cells[(int)ColumnNames.CircuitType].Value.ToString()), NavigationConjunctions.And, "Right");
-                        navXML.AddFilterItem("CellFunction", "=", "", NavigationConjunctions.And, "Right");
+                        navXML.AddFilterItem("CellFunction", "=", "", NavigationConjunctions.Or, "Right");
 
                         IRetrieveResult cellResult = _BO.Retieve(navXML.XmlDoc.OuterXml);
                         // The value is blanked before the list is refilled, so no earlier cell
@@ -508,6 +509,7 @@ namespace Valnovex.Spel.Documents.TypicalCBD
                         cellName.Clear();
                         cellName.AddItem("");
                         cellName.AddItem(RS.GetString((int)ResourcesIDs.CREATENEWCELL));
+                        RS.Dispose();
 
                         NavigationXML navXML = new NavigationXML();
                         navXML.ItemType("Cell");
@@ -522,7 +524,7 @@ namespace Valnovex.Spel.Documents.TypicalCBD
 
                         //Add filter based on Circuit Type
                         navXML.AddFilterItem("CellFunction", "=", ParseCellFunction(row.Cells[(int)ColumnNames.CircuitType].Value.ToString()), NavigationConjunctions.And, "Right");
-                        navXML.AddFilterItem("CellFunction", "=", "", NavigationConjunctions.And, "Right");
+                        navXML.AddFilterItem("CellFunction", "=", "", NavigationConjunctions.Or, "Right");
 
 
                         IRetrieveResult cellResult = _BO.Retieve(navXML.XmlDoc.OuterXml);
@@ -760,6 +762,9 @@ namespace Valnovex.Spel.Documents.TypicalCBD
                 XmlDocument Circuitsxmlnew = new XmlDocument();
                 XmlNode circuitsRootNodenew = Circuitsxmlnew.CreateElement("Root");
                 Circuitsxmlnew.AppendChild(circuitsRootNodenew);
+                var RS = SpelUtilities.Resource.GetResource(ResourcesCompNames.SPELTCBDCIRCUITS);
+                string createNewCellText = RS.GetString((int)ResourcesIDs.CREATENEWCELL);
+                RS.Dispose();
                 for (int rowIndex = 0; rowIndex < gvTypicalCBD.Rows.Count; rowIndex++)
                 {
                     XmlNode ItemNode = Circuitsxmlnew.CreateElement("Item");
@@ -779,9 +784,9 @@ namespace Valnovex.Spel.Documents.TypicalCBD
                         // replaces it, which is how the "1" below takes effect.
                         ItemNode.Attributes.Append(Circuitsxmlnew.CreateAttribute("CreateCell")).InnerText = "0";
 
-                        // The cell's shown value is compared with the exact text "Create new
-                        // cell".
-                        if (cellName.Value != null && (cellName.Value.ToString().CompareTo("Create new cell") == 0))
+                        // The cell's shown value is compared with the localized create-new-cell
+                        // text.
+                        if (cellName.Value != null && (cellName.Value.ToString().CompareTo(createNewCellText) == 0))
                         {
                             ItemNode.Attributes.Append(Circuitsxmlnew.CreateAttribute("CreateCell")).InnerText = "1";
                         }
