@@ -103,9 +103,9 @@ namespace Valnovex.Spel.OutOfDateReport
                 // closed, so the user receives the finished workbook.
                 _excelApplication = new Application();
                 workbooks = _excelApplication.Workbooks;
-                // Opens the .xltx template directly; it must contain sheets named "Template" and
+                // Creates a new workbook from the .xltx template; it must contain sheets named "Template" and
                 // "Summary", which are looked up by name below.
-                newWorkbook = workbooks.Open(template);
+                newWorkbook = workbooks.Add(template);
                 _excelSheets = newWorkbook.Worksheets;
 
                 PrintOutOfDateDocuments();
@@ -121,10 +121,23 @@ namespace Valnovex.Spel.OutOfDateReport
 
                 _excelApplication.Visible = true;
             }
+            catch (OperationCanceledException)
+            {
+                throw;
+            }
+            catch
+            {
+                if (_excelApplication != null)
+                {
+                    _excelApplication.DisplayAlerts = false;
+                    _excelApplication.Quit();
+                }
+                throw;
+            }
             finally
             {
                 // Only the interop references are released here, in the reverse order of
-                // acquisition; Excel itself keeps running with the workbook open.
+                // acquisition; on success Excel itself keeps running with the workbook open.
                 ReleaseObject(_excelSheets);
                 ReleaseObject(newWorkbook);
                 ReleaseObject(workbooks);

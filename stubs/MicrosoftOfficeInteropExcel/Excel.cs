@@ -7,7 +7,8 @@
  * separated, one line a row, to the file that the setting EXCEL_STANDIN_FILE asks for (else
  * BookN.txt in the temporary folder). Formats are kept on the range object they were set on.
  * A workbook of more than one sheet is saved with a line [Name] (or [Name] hidden) before each
- * sheet's rows; Workbooks.Open reads such a file back (039's report template is one).
+ * sheet's rows; Workbooks.Open reads such a file back, and Workbooks.Add starts a new workbook
+ * from one (039's report template is one).
  * The application, workbooks, sheets and worksheets are COM objects, as Excel hands them out (their
  * callers release them): they extend the coclass ExcelObjectCoClass, which the COM runtime
  * stand-in (stubs/native) creates as ExcelObjectServer. Mono reaches such objects through a proxy
@@ -164,9 +165,12 @@ namespace Microsoft.Office.Interop.Excel
 
         internal WorkbookClass Active { get; private set; }
 
+        /// <summary>A new workbook; given a template file saved by the stand-in, it starts with that file's sheets.</summary>
         public Workbook Add(object Template)
         {
             Active = new WorkbookClass("Book" + (++m_count));
+            if (Template is string)
+                Active.Load(File.ReadAllLines((string)Template));
             m_books.Add(Active);
             return Active;
         }
