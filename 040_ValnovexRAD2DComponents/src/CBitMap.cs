@@ -124,12 +124,18 @@ namespace Valnovex.RAD2D.Components
                 BitBlt(hMemDC2, 0, 0, iWidth, iHeight, hbmOld, 0, 0, SRCCOPY);
                 // FromHbitmap makes a managed copy, so the GDI objects below can be released after
                 // this call.
-                objRetVal = System.Drawing.Image.FromHbitmap(m_hBmp);
-                DeleteDC(hbmOld);
-                DeleteDC(hMemDC2);
-                ReleaseDC((IntPtr)0, hdc);
-                DeleteObject(hmemdc);
-                DeleteObject(m_hBmp);
+                try
+                {
+                    objRetVal = System.Drawing.Image.FromHbitmap(m_hBmp);
+                }
+                finally
+                {
+                    DeleteDC(hbmOld);
+                    DeleteDC(hMemDC2);
+                    ReleaseDC((IntPtr)0, hdc);
+                    DeleteObject(hmemdc);
+                    DeleteObject(m_hBmp);
+                }
             }
             catch (System.Exception ex)
             {
@@ -238,6 +244,24 @@ namespace Valnovex.RAD2D.Components
                 // elsewhere.
                 BitBlt(hNewObj, 0, 0, iWidth, iHeight, hSrcDC, 0, 0, SRCPAINT);
                 BitBlt(hSrcDC, 0, 0, iWidth, iHeight, hNewObj, 0, 0, SRCCOPY);
+                DeleteDC(hSrcDC);
+                DeleteDC(hMaskDC);
+                DeleteDC(hBufDC);
+                DeleteDC(hNewObj);
+                ReleaseDC((IntPtr)0, hdc);
+                try
+                {
+                    objBitmap = System.Drawing.Image.FromHbitmap(hOrigBmp);
+                }
+                finally
+                {
+                    DeleteObject(hOrigBmp);
+                    DeleteObject(m_hBmp);
+                    DeleteObject(hBufBmp);
+                    DeleteObject(hNewBmp);
+                    DeleteObject(lPen);
+                    DeleteObject(lBrush);
+                }
             }
             catch (System.Exception ex)
             {
