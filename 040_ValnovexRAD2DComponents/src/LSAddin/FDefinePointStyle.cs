@@ -177,6 +177,10 @@ namespace Valnovex.RAD2D.Components.LSAddin
                         bOk = CreateGraphics(oGraphic);
                         if (bOk == false)
                         {
+                            foreach (DrawingObjectBase oDup in m_oColGraphics)
+                            {
+                                oDup.Delete();
+                            }
                             igCommand1.Done = true;
                             return;
                         }
@@ -422,10 +426,10 @@ namespace Valnovex.RAD2D.Components.LSAddin
                 default:
                     {
                         string strMsg = MStyleEditorAddin.GetResourceString(FDefinePointStyle.IDS_UNSUPPORTED_OBJECT_IN_SELECTSET);
-                        string strType = oGraphic.GetType().ToString();
-                        if (strType.CompareTo("Object") == 0)
+                        string strType = oGraphic.GetType().Name;
+                        if (strType.CompareTo("Object") != 0)
                         {
-                            strMsg = strMsg + Keys.Return + Keys.LineFeed + MStyleEditorAddin.GetResourceString(FDefinePointStyle.IDS_UNSUPPORTED_OBJECT_TYPE_IS) + strType + ".";
+                            strMsg = strMsg + System.Environment.NewLine + MStyleEditorAddin.GetResourceString(FDefinePointStyle.IDS_UNSUPPORTED_OBJECT_TYPE_IS) + strType + ".";
                         }
 
                         MessageBox.Show(this,
