@@ -77,7 +77,7 @@ namespace Valnovex.RAD2D.Components.LSAddin
                             string sExePath = (string)appkey.GetValue("");
 
                             // The test ignores case, so a value ending in .EXE is accepted too.
-                            if (sExePath.ToLower().EndsWith(".exe"))
+                            if (sExePath != null && sExePath.ToLower().EndsWith(".exe"))
                             {
                                 // The executable name is cut off to leave its folder; for example
                                 // "C:\Apps\bin\debug\RAD.exe" becomes "C:\Apps\bin\debug", and the
@@ -228,7 +228,8 @@ namespace Valnovex.RAD2D.Components.LSAddin
                 return;
             }
 
-            if (DialogbarExists(oApp, sSEDialogName, ref bVisible) == null)
+            bool bExistingVisible = false;
+            if (DialogbarExists(oApp, sSEDialogName, ref bExistingVisible) == null)
             {
                 xWidth = lWidth;
                 yHeight = lHeight;
@@ -365,6 +366,7 @@ namespace Valnovex.RAD2D.Components.LSAddin
 
             if (reg != null)
             {
+                reg.Close();
                 rKey.DeleteSubKey(sRegPath);
             }
         }
