@@ -85,10 +85,9 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         /// <returns>Diagnostics assembly, or null if it could not be loaded</returns>
         private static Assembly LoadDiagnostics()
         {
-            // The match is a substring test on the full display name, which also holds version,
-            // culture and key token, so an assembly already loaded in the AppDomain is reused
-            // before any load is tried.
-            Assembly assembly = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(asm => asm.GetName().FullName.Contains(DIAGNOSTICS_ASSEMBLY_NAME));
+            // The match compares the simple assembly name as a whole, so an assembly already loaded
+            // in the AppDomain is reused before any load is tried.
+            Assembly assembly = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(asm => string.Equals(asm.GetName().Name, DIAGNOSTICS_ASSEMBLY_NAME, StringComparison.OrdinalIgnoreCase));
 
             if (assembly != null)
                 return assembly;
