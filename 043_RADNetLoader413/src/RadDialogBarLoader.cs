@@ -5,7 +5,7 @@
  * reflection and fall back to fixed defaults when a property is missing or the call fails, so
  * callers never see an exception. ResizeLayout passes a resize on to the child and copies the
  * child's new size to this host. The child is released either by UnloadAssembly or when this
- * control's window handle is destroyed.
+ * control's window handle is destroyed other than for recreation.
  */
 using System;
 using System.Collections.Generic;
@@ -72,7 +72,8 @@ namespace RADNetLoader413
             // The base handler runs first; Cleanup returns at once when cls is already null, so it
             // does no harm after UnloadAssembly.
             base.OnHandleDestroyed(e);
-            Cleanup();
+            if (!RecreatingHandle)
+                Cleanup();
         }
 
         /// <summary>
@@ -103,6 +104,7 @@ namespace RADNetLoader413
 
                 // The cast throws when the created object is not a Control, and a null instance
                 // makes a later step throw; both end in the catch and a silent false.
+                Cleanup();
                 cls = (Control)obj;
                 // add the control but do not show it
                 this.Controls.Add(cls);
@@ -155,7 +157,8 @@ namespace RADNetLoader413
             catch (Exception)
             {
                 // something happened
-                // dont do anything by default
+                // release any partly initialized control
+                Cleanup();
             }
           
             return _succeeded;
