@@ -71,10 +71,11 @@ namespace RADNetLoader413
         /// <param name="e"></param>
         protected override void OnHandleDestroyed(EventArgs e)
         {
-            // The base handler runs first; Cleanup then releases the child, or does nothing if it
-            // was already released.
+            // The base handler runs first; unless the handle is only being recreated, Cleanup then
+            // releases the child, or does nothing if it was already released.
             base.OnHandleDestroyed(e);
-            Cleanup();
+            if (!RecreatingHandle)
+                Cleanup();
         }
 
         /// <summary>
@@ -96,6 +97,7 @@ namespace RADNetLoader413
 
                 // An instance that is not a Control fails this cast, and a null one fails a later
                 // step; the catch turns both into a silent false.
+                Cleanup();
                 cls = (Control)obj;
                 // add the control but do not show it
                 this.Controls.Add(cls);
@@ -153,7 +155,8 @@ namespace RADNetLoader413
             catch (Exception)
             {
                 // something happened
-                // dont do anything by default
+                // release any partly initialized control
+                Cleanup();
             }
             return _succeeded;
         }
