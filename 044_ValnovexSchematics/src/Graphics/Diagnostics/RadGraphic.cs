@@ -123,7 +123,7 @@ namespace Valnovex.Schematics.Graphics.Diagnostics
             return source.RecursiveJoin(  
                 parentKeySelector: parentKeySelector,  
                 childKeySelector: childKeySelector,  
-                resultSelector: (TSource element, int depth, int index, IEnumerable<TResult> children) => resultSelector(element, index, children));  
+                resultSelector: (TSource element, int index, int depth, IEnumerable<TResult> children) => resultSelector(element, index, children));  
         }  
   
         public static IEnumerable<TResult> RecursiveJoin<TSource, TKey, TResult>(  
@@ -150,7 +150,7 @@ namespace Valnovex.Schematics.Graphics.Diagnostics
             return source.RecursiveJoin(  
                 parentKeySelector: parentKeySelector,  
                 childKeySelector: childKeySelector,  
-                resultSelector: (TSource element, int depth, int index, IEnumerable<TResult> children) => resultSelector(element, index, children),  
+                resultSelector: (TSource element, int index, int depth, IEnumerable<TResult> children) => resultSelector(element, index, children),  
                 comparer: comparer);  
         }  
   
