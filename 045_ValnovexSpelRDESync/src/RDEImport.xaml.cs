@@ -382,8 +382,9 @@ namespace Valnovex.Spel.RDESync
                     selectedItemsPackage.AppendChild(outDoc.ImportNode(newSelectedLayouts, true));
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CommonUtils.LogStandardExceptionInfo(ex);
                 outDoc = null;
             }
             return outDoc;
@@ -671,6 +672,7 @@ namespace Valnovex.Spel.RDESync
             Cursor = Cursors.Wait;
             m_exporter.SelectAllMandatoryItems();
             RefreshCurrentGridWithSessionData();
+            m_bSessionChanged = true;
             Cursor = oldCursor;
         }
 
@@ -1069,8 +1071,11 @@ namespace Valnovex.Spel.RDESync
 
                 var tree = spelTreeImport.RefDataFoldersObj;
                 var item = (XmlElement)tree.SelectedItem;
-                // The selected folder must carry an ItemType, because this value is read without a
-                // null check.
+                // Folders without an ItemType have no rows to select, so nothing is done for them.
+                if (item == null || item.Attributes["ItemType"] == null)
+                {
+                    return;
+                }
                 string formtype = item.Attributes["ItemType"].Value;
 
                 if (((CheckBox)sender).IsChecked.Value)
@@ -1089,6 +1094,7 @@ namespace Valnovex.Spel.RDESync
                             SelectedItems.Instance[strGUID].IsSelected = true;
                         }
                     }
+                    SetAllSelectedForCurrentFolder(true);
                 }
                 else
                 {
@@ -1101,6 +1107,7 @@ namespace Valnovex.Spel.RDESync
                             SelectedItems.Instance[strGUID].IsSelected = false;
                         }
                     }
+                    SetAllSelectedForCurrentFolder(false);
                 }
                 m_bSessionChanged = true;
                 m_itemsGridModel.DataSource = m_exporter.GridContent;
@@ -1248,7 +1255,7 @@ namespace Valnovex.Spel.RDESync
             btnLogImp.IsEnabled = isEnabled;
             btnReportImp.IsEnabled = isEnabled;
             btnSaveSessionImp.IsEnabled = isEnabled && (UserRights >= SPUserRightsValue.SP_EDIT);
-            btnUpdateDataImp.IsEnabled = FullUserRights() && (UserRights >= SPUserRightsValue.SP_EDIT) ;
+            btnUpdateDataImp.IsEnabled = isEnabled && FullUserRights() && (UserRights >= SPUserRightsValue.SP_EDIT) ;
         }
 
         /// <summary>
