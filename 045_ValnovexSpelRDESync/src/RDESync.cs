@@ -2,8 +2,9 @@
  * Exposes the add-in to COM as the entry point for the export and import dialogs. Each run stores
  * the connection ID and an ICommon business object in static properties that the rest of the
  * add-in reads. It then loads the active plant and project into the PBSItem singleton and shows a
- * modal WPF window owned by the caller's native window. The starter created in the constructor is
- * initialized there and uninstalled at the end of every run, whether or not the run succeeded.
+ * modal WPF window owned by the caller's native window. The starter is initialized in the constructor,
+ * or at the start of a run when none is installed, and uninstalled at the end of every run, whether
+ * or not the run succeeded.
  */
 using System;
 using System.ComponentModel;
@@ -58,10 +59,11 @@ namespace Valnovex.Spel.RDESync
         {
             _starter = new Starter();
             _starter.Initialize();
+            PBSItem.Instance.PropertyChanged -= OnPBSInstancePropertyChanged;
             PBSItem.Instance.PropertyChanged += OnPBSInstancePropertyChanged;
         }
 
-        private void OnPBSInstancePropertyChanged(object sender, PropertyChangedEventArgs e)
+        private static void OnPBSInstancePropertyChanged(object sender, PropertyChangedEventArgs e)
         {
 
         }
@@ -75,6 +77,11 @@ namespace Valnovex.Spel.RDESync
             int iHr = 0;
             try
             {
+                if (ReferenceEquals(_starter, null))
+                {
+                    _starter = new Starter();
+                    _starter.Initialize();
+                }
                 ConnectionId = connectionId;
                 BOCommon = BOFactory.OpenBO("ICommon", connectionId);
                 GetPBS();
@@ -98,6 +105,7 @@ namespace Valnovex.Spel.RDESync
                 if (ReferenceEquals(_starter, null) == false)
                 {
                     _starter.UnInstall();
+                    _starter = null;
                 }
             }
             return iHr;
@@ -112,6 +120,11 @@ namespace Valnovex.Spel.RDESync
             int iHr = 0;
             try
             {
+                if (ReferenceEquals(_starter, null))
+                {
+                    _starter = new Starter();
+                    _starter.Initialize();
+                }
                 ConnectionId = connectionId;
                 BOCommon = BOFactory.OpenBO("ICommon", connectionId);
                 GetPBS();
@@ -131,6 +144,7 @@ namespace Valnovex.Spel.RDESync
                 if (ReferenceEquals(_starter, null) == false)
                 {
                     _starter.UnInstall();
+                    _starter = null;
                 }
             }
             return iHr;
