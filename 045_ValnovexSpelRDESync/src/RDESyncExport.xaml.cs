@@ -933,7 +933,7 @@ namespace Valnovex.Spel.RDESync
 
                 // All rows get the folder's ItemType, so every item added here is recorded with
                 // that type.
-                string strItemType = selectedElement.Attributes["ItemType"].Value;
+                string strItemType = selectedElement.GetAttribute("ItemType");
 
                 if ((bool)((CheckBox)sender).IsChecked)
                 {
@@ -1657,15 +1657,15 @@ namespace Valnovex.Spel.RDESync
         {
             // Used to lock the whole window around report and package runs; the rights checks
             // still apply when re-enabling.
-            this.chbSelectAllMandatory.IsEnabled = isEnabled;
+            this.chbSelectAllMandatory.IsEnabled = isEnabled && this.chbSelectAllRef.IsChecked != true;
             this.chbSelectAllRef.IsEnabled = isEnabled;
-            this.chbSelectAllShown.IsEnabled = isEnabled;
+            this.chbSelectAllShown.IsEnabled = isEnabled && this.chbSelectAllRef.IsChecked != true;
             this.spelTree.IsEnabled = isEnabled;
             this.btnLog.IsEnabled = isEnabled;
             this.btnReport.IsEnabled = isEnabled;
             this.btnOpenSession.IsEnabled = isEnabled;
             this.btnSaveSession.IsEnabled = isEnabled && UserRights >= SPUserRightsValue.spUserRights_Normal;
-            this.btnCreatePackage.IsEnabled = isEnabled && UserRights >= SPUserRightsValue.spUserRights_Normal;
+            this.btnCreatePackage.IsEnabled = isEnabled && SelectedItems.Instance.Count > 0 && UserRights >= SPUserRightsValue.spUserRights_Normal;
         }
 
         /// <summary>
