@@ -262,6 +262,7 @@ namespace Valnovex.Spel.RDESync.SyncBO
                 String strXpath = "";
                 string strConj = "";
                 string strValue = "";
+                m_recourciveLevel = 0;
                 FillItemsFilter(selectedFolder);
                 if (m_itemsFilter != null)
                 {
