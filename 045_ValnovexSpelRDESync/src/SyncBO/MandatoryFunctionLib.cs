@@ -225,7 +225,7 @@ namespace Valnovex.Spel.RDESync.SyncBO
             }
             finally
             {
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject((object)BODataPile); BODataPile = null;
+                BODataPile = null;
                 dbConn = null;
                 dataPileConn = null;
             }
