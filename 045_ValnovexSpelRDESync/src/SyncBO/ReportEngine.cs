@@ -81,8 +81,8 @@ namespace Valnovex.Spel.RDESync.SyncBO
         /// </summary>
         public void GetItemsBOData(XmlDocument xmlReport, OperationNotifier notifier)
         {
-            // A null argument gets a fresh document local to this call; an existing document keeps
-            // its root element but loses that element's children and attributes.
+            // A null argument gets a fresh document local to this call; an existing document loses
+            // its root element so that the new Report element can take its place.
             if (xmlReport == null)
             {
                 xmlReport = new XmlDocument();
@@ -90,7 +90,7 @@ namespace Valnovex.Spel.RDESync.SyncBO
             else
             {
                 if (xmlReport.DocumentElement != null)
-                    xmlReport.DocumentElement.RemoveAll();
+                    xmlReport.RemoveChild(xmlReport.DocumentElement);
             }
             string strCurrentType = "";
             XmlElement xmlNodeReport = xmlReport.CreateElement("Report");
@@ -158,10 +158,10 @@ namespace Valnovex.Spel.RDESync.SyncBO
                         {
                             xmlPlantItemAttrib.SetAttribute("Description", "");
                         }
-                        counter++;
                         xmlPlantItem.AppendChild(xmlPlantItemAttrib);
                         xmlTypeItems.AppendChild(xmlPlantItem);
                     }
+                    counter++;
                 }
                 if (notifier != null)
                 {
@@ -199,7 +199,7 @@ namespace Valnovex.Spel.RDESync.SyncBO
             else
             {
                 if (xmlReport.DocumentElement != null)
-                    xmlReport.DocumentElement.RemoveAll();
+                    xmlReport.RemoveChild(xmlReport.DocumentElement);
             }
             string strCurrentType = "";
             XmlElement xmlNodeReport = xmlReport.CreateElement("Report");
