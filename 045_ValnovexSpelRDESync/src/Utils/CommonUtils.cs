@@ -164,17 +164,20 @@ namespace Valnovex.Spel.RDESync.Utils
         /// </summary>
         internal static int CloseExcelWorkbook(string strReportFile)
         {
+            object objExcel = null;
+            object objWBs = null;  //workbooks object
+            object objWB = null;
             try
             {
 
                 Type objExcelType = Type.GetTypeFromProgID("Excel.Application");
 
                 // Create Excel Objects
-                object objExcel = Marshal.GetActiveObject("Excel.Application");
+                objExcel = Marshal.GetActiveObject("Excel.Application");
 
 
 
-                object objWBs = objExcel.GetType().InvokeMember(
+                objWBs = objExcel.GetType().InvokeMember(
                         "Workbooks",
                         System.Reflection.BindingFlags.GetProperty,
                         null,
@@ -187,10 +190,10 @@ namespace Valnovex.Spel.RDESync.Utils
                             null,
                             objWBs, null);
 
-                for (int i = 1; i <= Count; i++)
+                for (int i = Count; i >= 1; i--)
                 {
                     object[] param = { i };
-                    object objWB = objWBs.GetType().InvokeMember(   // Get work book
+                    objWB = objWBs.GetType().InvokeMember(   // Get work book
                             "Item",
                             System.Reflection.BindingFlags.GetProperty,
                             null,
@@ -217,6 +220,8 @@ namespace Valnovex.Spel.RDESync.Utils
 
 
                     }
+                    Marshal.ReleaseComObject(objWB);
+                    objWB = null;
                 }
 
                 objExcel.GetType().InvokeMember(
@@ -230,6 +235,15 @@ namespace Valnovex.Spel.RDESync.Utils
             catch (Exception)
             {
                 return Constants.Errors.ERR_FAILURE;
+            }
+            finally
+            {
+                if (objWB != null)
+                    Marshal.ReleaseComObject(objWB);
+                if (objWBs != null)
+                    Marshal.ReleaseComObject(objWBs);
+                if (objExcel != null)
+                    Marshal.ReleaseComObject(objExcel);
             }
             return Constants.Errors.ERR_SUCCESS;
         }
