@@ -110,10 +110,13 @@ namespace SPELServiceHelper
             var connect = m_agent.GetType().InvokeMember(
                 "Connect", BindingFlags.InvokeMethod, null, m_agent, parms);
 
-            // The COM result is cast to bool. A failed connect only records error details, and the
-            // caller goes on to the next call anyway.
+            // The COM result is cast to bool. A failed connect records error details and throws,
+            // so the caller does not go on to the next call.
             if (!(bool)connect)
+            {
                 GetErrorDetails(out m_errorCode, out m_errorText);
+                throw new COMException(string.Format("Connect failed: {0} {1}", m_errorCode, m_errorText));
+            }
         }
 
         /// <summary>
@@ -190,9 +193,10 @@ namespace SPELServiceHelper
                     "RetrieveReport", BindingFlags.InvokeMethod, null, m_agent, parms);
 
                 // Error details are read after every retrieval. The returned path is the agent's
-                // DocumentDirectory property, read afterwards.
+                // DocumentDirectory property, read afterwards only when the retrieval succeeded.
                 GetErrorDetails(out m_errorCode, out m_errorText);
-                result = GetDocumentDirectory();
+                if ((bool)retValue)
+                    result = GetDocumentDirectory();
                 Trace.WriteLine("path " + result);                
             }
             catch (Exception e)
