@@ -43,8 +43,14 @@ namespace Valnovex.RAD2D.Components
                 RegistryKey srkRegistryKey = myName.OpenSubKey(sSubKey);
                 if (srkRegistryKey != null)
                 {
-                    strValueString = (string)srkRegistryKey.GetValue(sValueName);
-                    srkRegistryKey.Close();
+                    try
+                    {
+                        strValueString = (string)srkRegistryKey.GetValue(sValueName);
+                    }
+                    finally
+                    {
+                        srkRegistryKey.Close();
+                    }
                 }
             }
             catch (System.Exception ex)
@@ -85,7 +91,7 @@ namespace Valnovex.RAD2D.Components
                 strValueString = CRegistryUtilities.GetRegistryValueString(Registry.LocalMachine, strRegistryKeyValue);
                 // An empty result gives IndexOf -1, so it is returned unchanged; only text that
                 // starts with a dot gets the suffix, e.g. ".x" becomes ".x.chm".
-                if (strValueString.IndexOf(".") == 0)  //first char is a "."
+                if (strValueString != null && strValueString.IndexOf(".") == 0)  //first char is a "."
                     strValueString += ".chm";
             }
             catch (System.Exception ex)
@@ -198,6 +204,8 @@ namespace Valnovex.RAD2D.Components
             }
             if (srkRegistryKey != null)
             {
+                try
+                {
                 if(!string.IsNullOrEmpty(strDrivenAttributeName))
                 {
                     srkRegistryKey.SetValue(STR_AttributeViewerDrivenAttributeName, strDrivenAttributeName,
@@ -228,7 +236,11 @@ namespace Valnovex.RAD2D.Components
                 {
                     srkRegistryKey.DeleteValue(STR_AttributeViewerKeyValue, false);
                 }
-                srkRegistryKey.Close();
+                }
+                finally
+                {
+                    srkRegistryKey.Close();
+                }
             }
         }
 
@@ -262,8 +274,14 @@ namespace Valnovex.RAD2D.Components
                 }
                 if (srkRegistryKey != null)
                 {
-                    srkRegistryKey.SetValue(strValueName, lValue, RegistryValueKind.DWord);
-                    srkRegistryKey.Close();
+                    try
+                    {
+                        srkRegistryKey.SetValue(strValueName, lValue, RegistryValueKind.DWord);
+                    }
+                    finally
+                    {
+                        srkRegistryKey.Close();
+                    }
                 }
             }
             catch (System.Exception ex)
@@ -297,8 +315,14 @@ namespace Valnovex.RAD2D.Components
                 hkey = hKey.OpenSubKey(strSubKey, RegistryKeyPermissionCheck.ReadSubTree);
                 if (hkey != null)
                 {
-                    lValue = System.Convert.ToInt64(hkey.GetValue(strValueName));
-                    hkey.Close();
+                    try
+                    {
+                        lValue = System.Convert.ToInt64(hkey.GetValue(strValueName));
+                    }
+                    finally
+                    {
+                        hkey.Close();
+                    }
                 }
             }
             catch (System.Exception ex)
