@@ -328,6 +328,8 @@ namespace Valnovex.RAD2D.Components.DataServer
             {
                 Logger.HandleRADError(ex, "Error in CXMLDataServer.GetDataTable");
             }
+            if (ds.Tables.Count == 0)
+                ds.Tables.Add(new DataTable());
             if (m_bIsLogging)
             {
                 m_log.LogParameter(CRADLog.OUTPUT, ds.Tables[0]);
@@ -630,7 +632,6 @@ namespace Valnovex.RAD2D.Components.DataServer
             //Variables to hold Xml data
             XmlNodeList xmlRowNodeList = null;
             XmlAttribute xmlRowKeyAttribute = null;
-            int rowKeyColumnIndex = 0;
 
             //reference to the symbol
             Symbol2d noteSymbolOutput = null;
@@ -677,21 +678,18 @@ namespace Valnovex.RAD2D.Components.DataServer
 
                 foreach (XmlNode xmlRowNode in xmlRowNodeList)
                 {
-                    // A column position is used as a position in the row's attributes, so each row
-                    // must list its attributes in the same order as the s:AttributeType columns.
-                    // The comparison is exact and case-sensitive.
-                    xmlRowKeyAttribute = (XmlAttribute)xmlRowNode.Attributes[keyIndex];
-                    if (xmlRowKeyAttribute.Value == keyValue)
+                    // The key cell is found by the key column's name, so a row that omits
+                    // attributes still matches correctly. The comparison is exact and case-sensitive.
+                    xmlRowKeyAttribute = xmlRowNode.Attributes[keyColumn];
+                    if (xmlRowKeyAttribute != null && xmlRowKeyAttribute.Value == keyValue)
                     {
                         //We need to set all parameters from the row that we have found
-                        rowKeyColumnIndex = 0;
                         foreach (var xmlAttribute in xmlRowNode.Attributes)
                         {
                             XmlAttribute xmlRowColAttribute = (XmlAttribute)xmlAttribute;
-                            // rowKeyColumnIndex walks the columns in step with the row attributes,
-                            // so the column name comes from the cell's position, not from the
-                            // attribute's own name.
-                            string stringColumnName = this.GetColumnName(rowKeyColumnIndex);
+                            // The column name comes from the attribute's own name, not from the
+                            // cell's position.
+                            string stringColumnName = xmlRowColAttribute.Name;
                             this.GetDriven(stringColumnName, ref drivenAttribute, ref drivenParameter);
 
                             //if driven parameter is not null or empty, set the value
@@ -721,9 +719,7 @@ namespace Valnovex.RAD2D.Components.DataServer
                                         break;
                                     }
                                 }
-                                // A parameter-driven cell skips the attribute branch, and the
-                                // index still advances to stay in step with the next attribute.
-                                rowKeyColumnIndex++;
+                                // A parameter-driven cell skips the attribute branch.
                                 continue;
                             }
 
@@ -731,11 +727,10 @@ namespace Valnovex.RAD2D.Components.DataServer
                             if (!(string.IsNullOrWhiteSpace(drivenAttribute)))
                             {
 
-                                // With no standard attribute set, the method leaves at the first
-                                // attribute-driven cell. Later cells, the graphics update and the
-                                // registry save are skipped, but finally still recalculates.
+                                // With no standard attribute set, attribute-driven cells are
+                                // skipped and the remaining cells are still processed.
                                 if (standardAtts == null)
-                                    return;
+                                    continue;
 
                                 foreach (Attribute attribute in standardAtts)
                                 {
@@ -748,7 +743,6 @@ namespace Valnovex.RAD2D.Components.DataServer
                                     }
                                 }
                             }
-                            rowKeyColumnIndex++;
                         }
                         //found the row, hence break
                         break;
