@@ -45,7 +45,7 @@ namespace SpelUtilities.Collections.Generic
             o = default(TValue);
             // A missing key yields default(TValue) rather than an exception, because TryGetValue
             // leaves o at its default.
-            this._Table.TryGetValue(key, out o);
+            GetTable().TryGetValue(key, out o);
             return o;
         }
 
@@ -57,7 +57,7 @@ namespace SpelUtilities.Collections.Generic
             get
             {
                 CheckInitialize();
-                return this._Table.Count;
+                return GetTable().Count;
             }
         }
 
@@ -151,7 +151,7 @@ namespace SpelUtilities.Collections.Generic
                 CheckInitialize();
                 // Returns the table's own value collection rather than a copy; after Clear it
                 // belongs to the discarded table.
-                return this._Table.Values;
+                return GetTable().Values;
             }
         }
 
@@ -163,7 +163,16 @@ namespace SpelUtilities.Collections.Generic
             get
             {
                 CheckInitialize();
-                return this._Table.Keys;
+                return GetTable().Keys;
+            }
+        }
+
+        private Dictionary<TKey, TValue> GetTable()
+        {
+            lock (_Locker)
+            {
+                CheckInitialize();
+                return this._Table;
             }
         }
 
@@ -184,9 +193,11 @@ namespace SpelUtilities.Collections.Generic
             CheckInitialize();
             OneToManyDictionary<TProperty, TValue> oto = null;
             // The cache key is the full name of TValue joined with propertyName. Once an index
-            // exists for a name, later calls with that name return it and ignore the delegate
-            // passed in.
+            // exists for a name, later calls with that name and property type return it and ignore
+            // the delegate passed in; another property type replaces it.
             propertyName = typeof(TValue).FullName + propertyName;
+            lock (_Locker)
+            {
             if (_OneToManyDics.ContainsKey(propertyName))
                 oto = _OneToManyDics[propertyName] as OneToManyDictionary<TProperty, TValue>;
 
@@ -203,7 +214,8 @@ namespace SpelUtilities.Collections.Generic
                     key = delGetPropertyValue(value);
                     oto.Add(key, value);
                 }
-                _OneToManyDics.Add(propertyName, oto);
+                _OneToManyDics[propertyName] = oto;
+            }
             }
 
             return oto;
