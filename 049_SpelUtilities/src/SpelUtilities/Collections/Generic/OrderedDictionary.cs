@@ -186,7 +186,7 @@ namespace SpelUtilities.Collections.Generic
             {
                 // Finding the position takes a linear scan of the key list, so this removal costs
                 // O(n) on top of the hash removal.
-                int i = _Keys.IndexOf(key);
+                int i = _Keys.FindIndex(k => _Dic.Comparer.Equals(k, key));
                 _Keys.RemoveAt(i);
                 _Values.RemoveAt(i);
             }
