@@ -17,17 +17,19 @@ namespace SpelUtilities.Collections.Generic
     {
         private Collection<tValue> m_col;
         /// <summary>
-        /// Private, so every instance has a wrapped collection and an event subscription.
+        /// Private, so every instance has a wrapped collection.
         /// </summary>
         private ReadOnlyCollection() { }
 
         public ReadOnlyCollection(Collection<tValue> col)
         {
             m_col = col;
-            // The subscription is never removed, so the wrapped collection keeps this wrapper
-            // reachable for as long as it lives.
-            m_col.CollectionChanged += new CollectionChangedEventHandler<tValue>(m_col_CollectionChanged);
+            // The wrapped collection is subscribed to only while this wrapper has subscribers, so
+            // it does not keep an unobserved wrapper reachable.
         }
+
+        private readonly object m_eventLock = new object();
+        private CollectionChangedEventHandler<tValue> m_collectionChanged;
 
         void m_col_CollectionChanged(object sender, CollectionChangedEventArgs<tValue> e)
         {
@@ -36,13 +38,36 @@ namespace SpelUtilities.Collections.Generic
             OnCollectionChanged(this, e);
         }
 
-        public event CollectionChangedEventHandler<tValue> CollectionChanged;
+        public event CollectionChangedEventHandler<tValue> CollectionChanged
+        {
+            add
+            {
+                lock (m_eventLock)
+                {
+                    bool wasEmpty = m_collectionChanged == null;
+                    m_collectionChanged += value;
+                    if (wasEmpty && m_collectionChanged != null)
+                        m_col.CollectionChanged += new CollectionChangedEventHandler<tValue>(m_col_CollectionChanged);
+                }
+            }
+            remove
+            {
+                lock (m_eventLock)
+                {
+                    if (m_collectionChanged == null)
+                        return;
+                    m_collectionChanged -= value;
+                    if (m_collectionChanged == null)
+                        m_col.CollectionChanged -= new CollectionChangedEventHandler<tValue>(m_col_CollectionChanged);
+                }
+            }
+        }
 
         protected virtual void OnCollectionChanged(object sender, CollectionChangedEventArgs<tValue> e)
         {
             // Copying the field first keeps the null check and the call on the same delegate
             // instance.
-            CollectionChangedEventHandler<tValue> ev = CollectionChanged;
+            CollectionChangedEventHandler<tValue> ev = m_collectionChanged;
             if (ev != null)
                 ev(sender, e);
         }
