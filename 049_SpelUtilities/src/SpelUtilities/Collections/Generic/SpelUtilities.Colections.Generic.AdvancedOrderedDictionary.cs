@@ -97,8 +97,8 @@ namespace SpelUtilities.Collections.Generic
             // Combining with the null seed yields the handler itself, and removing the last
             // handler yields null again, which OnCollectionChanged treats as having no
             // subscribers.
-            add { eventTable["CollectionChanged"] = (CollectionChangedEventHandler<TValue>)eventTable["CollectionChanged"] + value; }
-            remove { eventTable["CollectionChanged"] = (CollectionChangedEventHandler<TValue>)eventTable["CollectionChanged"] - value; }
+            add { lock (_Locker) { eventTable["CollectionChanged"] = (CollectionChangedEventHandler<TValue>)eventTable["CollectionChanged"] + value; } }
+            remove { lock (_Locker) { eventTable["CollectionChanged"] = (CollectionChangedEventHandler<TValue>)eventTable["CollectionChanged"] - value; } }
         }
 
         /// <summary>
@@ -383,7 +383,7 @@ namespace SpelUtilities.Collections.Generic
                 {
                     i++;
 
-                    if (o.Equals(obj))
+                    if (object.Equals(o, obj))
                         return i;
                 }
 
@@ -404,7 +404,9 @@ namespace SpelUtilities.Collections.Generic
             {
                 // The value is read before removal so the eRemove event can carry the removed
                 // item.
-                TValue obj = base[Key];
+                TValue obj;
+                if (!base.TryGetValue(Key, out obj))
+                    return false;
                 bool bRemoved = base.Remove(Key);
 
                 OnCollectionChanged(this, new CollectionChangedEventArgs<TValue>(CollectionChangeType.eRemove, obj));
@@ -435,12 +437,10 @@ namespace SpelUtilities.Collections.Generic
         public override void Remove(TValue obj)
         {
             // Unlike the base version, only the first matching value is removed, located with
-            // GetValueIndex.
+            // GetValueIndex; Remove(index) raises the one eRemove event.
             int index = GetValueIndex(obj);
             if (index >= 0)
                 Remove(index);
-
-            OnCollectionChanged(this, new CollectionChangedEventArgs<TValue>(CollectionChangeType.eRemove, obj));
         }
 
 
