@@ -135,6 +135,10 @@ namespace SpelUtilities.Collections
             // leaves X in neither list; otherwise the item is recorded as removed.
             if (_Added.Contains(item)) {_Added.Remove(item);}
             else { _Removed.Add(item); }
+            if (item is INotifyPropertyChanged)
+            {
+                ((INotifyPropertyChanged)item).PropertyChanged -= this.not_PropertyChanged;
+            }
             base.RemoveItem(index);
         }
 
@@ -188,6 +192,7 @@ namespace SpelUtilities.Collections
             {
                 this.Items.Add(item);
             }
+            this.OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
 
         }
 
