@@ -111,13 +111,12 @@ namespace SpelUtilities.Collections
             {
                 objKey = Type.Missing;
             }
-            else
-            {
-                // Only keyed items are recorded; unkeyed ones can be reached by position alone.
-                m_arrKeys.Add(sKey);
-            }
 
             m_colWrappedCollection.Add(ref objValue, ref objKey, ref oBefore, ref oAfter);
+
+            // Only keyed items are recorded; unkeyed ones can be reached by position alone.
+            if (!object.ReferenceEquals(sKey, null))
+                m_arrKeys.Add(sKey);
         }
 
         public void Remove(string sKey)
@@ -128,6 +127,7 @@ namespace SpelUtilities.Collections
                 throw new ArgumentException("Key not found");
 
             m_colWrappedCollection.Remove(ref objKey);
+            m_arrKeys.Remove(sKey);
 
         }
 
