@@ -204,8 +204,8 @@ namespace SpelUtilities.Controls.ListViews
                                 // set, or 0 for non-empty text.
                                 if (!((double.TryParse(tstX, out dTstX) && double.TryParse(tstY, out dTstY))))
                                 { break; }
-                                // Equal values take the else branch and return the negated factor
-                                // rather than 0.
+                                // Equal values return 0; otherwise the factor sets the sign.
+                                if (dTstX == dTstY) { break; }
                                 if (dTstX > dTstY) 
                                 {
                                     iRet = m_iSortOrderFactor; 
@@ -224,6 +224,7 @@ namespace SpelUtilities.Controls.ListViews
                                 DateTime dtTstY;
                                 if (!((DateTime.TryParse(tstX, out dtTstX) && DateTime.TryParse(tstY, out dtTstY))))
                                 { break; }
+                                if (dtTstX == dtTstY) { break; }
                                 if (dtTstX > dtTstY) 
                                 { 
                                     iRet = m_iSortOrderFactor; 
