@@ -31,6 +31,7 @@ namespace InteropSPELUtil
         void AddLayoutItem(ref string strFieldName);
         void AddSortItem(ref string strItemName, ref string strOrder, ref string strSort);
         void DeleteFilter();
+        void DeleteLayout();
         void DeleteSort();
     }
 
@@ -111,6 +112,11 @@ namespace InteropSPELUtil
         public void DeleteFilter()
         {
             Section("Filter").RemoveAll();
+        }
+
+        public void DeleteLayout()
+        {
+            Section("Layout").RemoveAll();
         }
 
         public void DeleteSort()

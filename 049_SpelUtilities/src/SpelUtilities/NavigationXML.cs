@@ -324,7 +324,7 @@ namespace SpelUtilities
         /// </summary>
         public void DeleteLayout()
         {
-            m_objNav.DeleteFilter();
+            m_objNav.DeleteLayout();
         }
 
         /// <summary>
