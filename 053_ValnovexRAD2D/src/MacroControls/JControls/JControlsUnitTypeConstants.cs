@@ -22,7 +22,7 @@ namespace Valnovex.RAD2D.MacroControls.JControls
 		igUnitElectricCharge = 6,
 		igUnitLuminousIntensity = 7,
 		igUnitAmountOfSubstance = 8,
-		igUnitSolidAngle = 8,
+		igUnitSolidAngle = 9,
 		igUnitAngularAcceleration = 10,
 		igUnitAngularMomentum = 11,
 		igUnitAngularVelocity = 12,
