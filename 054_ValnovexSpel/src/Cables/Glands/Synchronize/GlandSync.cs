@@ -102,7 +102,7 @@ namespace Valnovex.Spel.Cables.Glands.Synchronize
                 filters = new CompoundFilter(NavigationConjunctions.and, "cables");
                 foreach (string idCable in cableIDs)
                 {
-                    filters.AddFilter(new Filter("SP_ID", "=", idCable, NavigationConjunctions.and));
+                    filters.AddFilter(new Filter("SP_ID", "=", idCable, NavigationConjunctions.or));
                 }
 
                 SyncFilteredCablesViewModel syncSelectedRefCablesCablesVM = new SyncFilteredCablesViewModel(AppMgr, SelectListReadersFactory, filters,SyncSide.Both,!cableIDs.Any());
