@@ -404,7 +404,10 @@ namespace Valnovex.Spel.Cables.Glands.Synchronize
         private void cableItem_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             if (e.PropertyName == "IsSelected")
+            {
                 WindowButtons.ApplyCommand.RaiseCanExecuteChanged();
+                RecalculateSelectStatus();
+            }
         }
 
         public ObservableCollection<CableItem> Cables
@@ -493,7 +496,7 @@ namespace Valnovex.Spel.Cables.Glands.Synchronize
                 var filter = new NavigationBuilder("Cable");
                 foreach (var id in selectedCablesIds)
                 {
-                    filter.AddFilter(new Filter("SP_ID", "=", id));
+                    filter.AddFilter(new Filter("SP_ID", "=", id, NavigationConjunctions.or));
                 }
                 var filterXml = filter.GetXml().OuterXml;
 
