@@ -55,7 +55,7 @@ namespace Valnovex.Spel.Cables.Glands.Synchronize
         {
             // The error message is shown to the user and the full exception is also written to
             // QuickLog.
-            MessageBox.Show(e.Exception.Message, Title, MessageBoxButton.OK, MessageBoxImage.Information);
+            MessageBox.Show(e.Exception.Message, Title, MessageBoxButton.OK, MessageBoxImage.Error);
             QuickLog.Write(e.Exception);
         }
 
