@@ -57,7 +57,7 @@ namespace Valnovex.Spel.WPF.Utilities
 				var target = (IProvideValueTarget)serviceProvider.GetService(typeof(IProvideValueTarget));
 				if (target != null)
 				{
-					var targetObject = (DependencyObject)target.TargetObject;
+					var targetObject = target.TargetObject as DependencyObject;
 					var targetProperty = target.TargetProperty;
 
 					// Walks from the target element upward one parent at a time, and the first
