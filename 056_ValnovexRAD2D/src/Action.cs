@@ -102,7 +102,7 @@ namespace Valnovex.RAD2D
 				if (m_bIsLogging)
 				{
 					//log the return parameter
-					m_log.LogParameter("Return", "System.String", wrapActionID.ToString());
+					m_log.LogParameter("Return", "System.String", wrapActionID ?? String.Empty);
 
 					//log the end of the property
 					m_log.LogFunctionEnd("Action.ActionID");
@@ -199,7 +199,7 @@ namespace Valnovex.RAD2D
 				if (m_bIsLogging)
 				{
 					//log the return parameter
-					m_log.LogParameter("Return", "System.String", wrapCodeBase.ToString());
+					m_log.LogParameter("Return", "System.String", wrapCodeBase ?? String.Empty);
 
 					//log the end of the property
 					m_log.LogFunctionEnd("Action.CodeBase");
@@ -248,7 +248,7 @@ namespace Valnovex.RAD2D
 				if (m_bIsLogging)
 				{
 					//log the return parameter
-					m_log.LogParameter("Return", "System.String", wrapDLLName.ToString());
+					m_log.LogParameter("Return", "System.String", wrapDLLName ?? String.Empty);
 
 					//log the end of the property
 					m_log.LogFunctionEnd("Action.DLLName");
@@ -392,7 +392,7 @@ namespace Valnovex.RAD2D
 				if (m_bIsLogging)
 				{
 					//log the return parameter
-					m_log.LogParameter("Return", "System.String", wrapName.ToString());
+					m_log.LogParameter("Return", "System.String", wrapName ?? String.Empty);
 
 					//log the end of the property
 					m_log.LogFunctionEnd("Action.Name");
