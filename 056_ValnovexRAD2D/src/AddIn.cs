@@ -145,7 +145,7 @@ namespace Valnovex.RAD2D
 
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", retType.ToString());
+                    m_log.LogParameter("Return", "System.String", retType ?? String.Empty);
                     m_log.LogFunctionEnd("AddIn.AddInID");
                 }
 
@@ -178,7 +178,7 @@ namespace Valnovex.RAD2D
 
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", retType.ToString());
+                    m_log.LogParameter("Return", "System.String", retType ?? String.Empty);
                     m_log.LogFunctionEnd("AddIn.CodeBase");
                 }
 
@@ -240,7 +240,7 @@ namespace Valnovex.RAD2D
 
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", retType.ToString());
+                    m_log.LogParameter("Return", "System.String", retType ?? String.Empty);
                     m_log.LogFunctionEnd("AddIn.Description");
                 }
 
@@ -404,7 +404,7 @@ namespace Valnovex.RAD2D
 
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", retType.ToString());
+                    m_log.LogParameter("Return", "System.String", retType ?? String.Empty);
                     m_log.LogFunctionEnd("AddIn.Name");
                 }
 
@@ -428,17 +428,16 @@ namespace Valnovex.RAD2D
                 Object oRetVal = null;
                 try
                 {
-                    // If COM returns null here, the GetType call below throws, and the exception
-                    // ends up in the catch block with oRetVal still null.
+                    // If COM returns null here, no type is read and oRetVal is returned as null.
                     Object oServerObject = ComRadObject.ServerObject;
 
                     // See what type of object it is before
                     // we try to pass back the managed object when relevant.
 
-                    Type oServerObjectType = oServerObject.GetType();
+                    Type oServerObjectType = (oServerObject != null) ? oServerObject.GetType() : null;
                     // The first branch leaves oRetVal null, so a COM-based server object is
                     // returned to the caller as null.
-                    if (oServerObjectType.IsCOMObject)   
+                    if (oServerObjectType == null || oServerObjectType.IsCOMObject)   
                     {
                         // A COM object is not passed back.
                     }
