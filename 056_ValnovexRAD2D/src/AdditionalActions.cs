@@ -406,7 +406,7 @@ namespace Valnovex.RAD2D
 				if(m_bIsLogging)
 				{
 					m_log.LogFunctionStart("AdditionalActions.this",this, 1);
-					m_log.LogParameter("In","System.Int32",index.ToString());
+					m_log.LogParameter("In","System.String",index);
 				}
 				// A null name is rejected before the try block, so this exception reaches the
 				// caller directly.
