@@ -233,7 +233,7 @@ namespace Valnovex.RAD2D
                         // The document's cache key is what the new SelectSet wrapper uses to
                         // identify the selection.
                         key = document.DocumentCacheKey;
-                        if (comSelectSet != null || key != null || key != "")
+                        if (comSelectSet != null && key != null && key != "")
                         {
                             // A new SelectSet is constructed on every read. With no active
                             // document it stays null and the check after the logging block throws.
@@ -2930,7 +2930,7 @@ namespace Valnovex.RAD2D
 
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", pid.ToString());
+                    m_log.LogParameter("Return", "System.String", pid);
                     m_log.LogFunctionEnd("Application.ProgID");
                 }
 
@@ -3209,7 +3209,7 @@ namespace Valnovex.RAD2D
 
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", sno.ToString());
+                    m_log.LogParameter("Return", "System.String", sno);
                     m_log.LogFunctionEnd("Application.SerialNumber");
                 }
 
