@@ -1302,9 +1302,9 @@ namespace Valnovex.RAD2D
         /// </summary>
         internal void RaiseEvent_MoveOverQuickPickControl(object Object, Int32 index, Int32 Top, Int32 Left, Int32 bottom, Int32 right)
         {
-            // Entry is logged with a count of 6, but no LogParameter calls follow, so none of the
+            // Entry is logged with a count of 0, and no LogParameter calls follow, so none of the
             // six arguments appear in the log.
-            m_log.LogFunctionStart("ApplicationEvents.RaiseEvent_MoveOverQuickPickControl", this, 6);
+            m_log.LogFunctionStart("ApplicationEvents.RaiseEvent_MoveOverQuickPickControl", this, 0);
 
             // Top and Left come before bottom and right in the signature, and the handler call
             // keeps that same order.
