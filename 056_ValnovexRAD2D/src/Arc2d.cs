@@ -160,12 +160,15 @@ namespace Valnovex.RAD2D
                             throw new Rad2dInvalidComObject("GetComLinearStyle method returned null com object", m_log);
                         }
 
-                        ComRadArc2d.AddSegmentedStyle(X1, Y1, X2, Y2, styleObjCOM);
-
-                        // ReleaseComLinearStyle runs only after the COM call returns. If
-                        // AddSegmentedStyle throws, control jumps to the catch and this step is
-                        // skipped.
-                        linearStyle.ReleaseComLinearStyle();
+                        // ReleaseComLinearStyle runs whether or not the COM call throws.
+                        try
+                        {
+                            ComRadArc2d.AddSegmentedStyle(X1, Y1, X2, Y2, styleObjCOM);
+                        }
+                        finally
+                        {
+                            linearStyle.ReleaseComLinearStyle();
+                        }
                     }
                 }
                 catch (Exception e)
@@ -197,8 +200,8 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging == true)
                 {
                     m_log.LogFunctionStart("Arc2d.AddSegmentedStyleByParameter", this, 3);
-                    m_log.LogParameter("System.Double", "In", p1.ToString());
-                    m_log.LogParameter("System.Double", "In", p2.ToString());
+                    m_log.LogParameter("In", "System.Double", p1.ToString());
+                    m_log.LogParameter("In", "System.Double", p2.ToString());
                     m_log.LogParameter("object", linearStyle);
 
                 }
@@ -225,10 +228,16 @@ namespace Valnovex.RAD2D
                     }
 
                     // p1 and p2 are parameter values along the arc rather than coordinates. They
-                    // are forwarded unchanged, and the style's COM object is released only after
-                    // this call succeeds.
-                    radArc.AddSegmentedStyleByParameter(p1, p2, radlinearStyle1);
-                    linearStyle.ReleaseComLinearStyle();
+                    // are forwarded unchanged, and the style's COM object is released whether or
+                    // not this call succeeds.
+                    try
+                    {
+                        radArc.AddSegmentedStyleByParameter(p1, p2, radlinearStyle1);
+                    }
+                    finally
+                    {
+                        linearStyle.ReleaseComLinearStyle();
+                    }
 
                 }
                 catch (Exception e)
@@ -991,16 +1000,17 @@ namespace Valnovex.RAD2D
                 // back as raw COM objects.
                 radArc.GetSegmentIntersections(x, y, IntersectingObjectsArray.Count, oObjArray, ref StartX, ref StartY, ref EndX, ref EndY, ref startCutObject, ref endCutObject);
                 // GetWrappedObject maps each raw COM cut object to its library wrapper, and the
-                // result is cast to DrawingObjectBase. A null wrapper for either cut is treated as
-                // an error even though the bounds may already have been written.
-                StartCutObject = (DrawingObjectBase)ApplicationStarter.WrapperCacheManager.GetWrappedObject(startCutObject);
-                if (StartCutObject == null)
+                // result is cast to DrawingObjectBase. A null COM cut object gives a null output;
+                // a non-null one that cannot be wrapped is treated as an error even though the
+                // bounds may already have been written.
+                StartCutObject = startCutObject == null ? null : (DrawingObjectBase)ApplicationStarter.WrapperCacheManager.GetWrappedObject(startCutObject);
+                if (startCutObject != null && StartCutObject == null)
                 {
                     throw new RAD2dNullReturned("Getwrapped object returned null StartCutObject", m_log);
                 }
 
-                EndCutObject = (DrawingObjectBase)ApplicationStarter.WrapperCacheManager.GetWrappedObject(endCutObject);
-                if (EndCutObject == null)
+                EndCutObject = endCutObject == null ? null : (DrawingObjectBase)ApplicationStarter.WrapperCacheManager.GetWrappedObject(endCutObject);
+                if (endCutObject != null && EndCutObject == null)
                 {
                     throw new RAD2dNullReturned("Getwrapped object returned null StartCutObject", m_log);
                 }
@@ -1441,6 +1451,7 @@ namespace Valnovex.RAD2D
 
             set
             {
+                if (ReadOnly == true) return;
                 if (m_bIsLogging == true)
                 {
                     m_log.LogFunctionStart("Arc2d.Radius", this, 1);
@@ -1641,7 +1652,7 @@ namespace Valnovex.RAD2D
                 }
                 if (m_bIsLogging == true)
                 {
-                    m_log.LogFunctionEnd("Arc2d.RemoveAllSegmentedStyles");
+                    m_log.LogFunctionEnd("Arc2d.RemoveAllSegmentedStylesBetween");
                 }
             }
         }
@@ -1984,7 +1995,10 @@ namespace Valnovex.RAD2D
             {
                 HandleRADError(e, "Error in Arc2d.SetKeyPointHandler wrapper method");
             }
-            m_log.LogFunctionEnd("Arc2d.SetKeyPointHandler");
+            if (m_bIsLogging == true)
+            {
+                m_log.LogFunctionEnd("Arc2d.SetKeyPointHandler");
+            }
         }
 
         ///<summary>
@@ -1995,6 +2009,7 @@ namespace Valnovex.RAD2D
 
         public void SetSegmentedStyle(int index, LinearStyle linearStyle)
         {
+            if (ReadOnly == true) return;
             if (m_bIsLogging == true)
             {
                 m_log.LogFunctionStart("Arc2d.SetSegmentedStyle", this, 2);
@@ -2054,6 +2069,7 @@ namespace Valnovex.RAD2D
 
         public void SetStartPoint(double x, double y)
         {
+            if (ReadOnly == true) return;
             if (m_bIsLogging == true)
             {
                 m_log.LogFunctionStart("Arc2d.SetStartPoint", this, 2);
@@ -2247,6 +2263,7 @@ namespace Valnovex.RAD2D
 
         public void Trim(double x, double y, DrawingObjectBase cutObj1, DrawingObjectBase cutObj2)
         {
+            if (ReadOnly == true) return;
             if (m_bIsLogging == true)
             {
                 m_log.LogFunctionStart("Arc2d.Trim", this, 4);
@@ -2266,18 +2283,18 @@ namespace Valnovex.RAD2D
                     throw new Rad2dInvalidComObject("Arc2d object retrieved from COM is null", m_log);
                 }
 
-                // Both cut objects are dereferenced, so a null for either raises
-                // NullReferenceException, and HandleRADError is called before the COM Trim runs.
-                object radCutObj1 = cutObj1.ComRadObject;
+                // A null cut object is passed to COM as null. A non-null one must yield a COM
+                // object, or HandleRADError is called before the COM Trim runs.
+                object radCutObj1 = cutObj1 == null ? null : cutObj1.ComRadObject;
 
-                if (radCutObj1 == null)
+                if (cutObj1 != null && radCutObj1 == null)
                 {
                     throw new Rad2dInvalidComObject(" object retrieved from COM is null", m_log);
                 }
 
-                object radCutObj2 = cutObj2.ComRadObject;
+                object radCutObj2 = cutObj2 == null ? null : cutObj2.ComRadObject;
 
-                if (radCutObj2 == null)
+                if (cutObj2 != null && radCutObj2 == null)
                 {
                     throw new Rad2dInvalidComObject("Arc2d object retrieved from COM is null", m_log);
                 }
