@@ -358,10 +358,9 @@ namespace Valnovex.RAD2D
                         }
                         else if (ParentType == Interop.RAD2D.ObjectType.igSymbolProperties)
                         {
-                            // For symbol properties, the stored parent is cast to the interop
-                            // Document itself rather than to the Document wrapper, and its
-                            // SymbolProperties object becomes the parent.
-                            oComParent = ((Interop.RAD2D.Document)oParent).SymbolProperties;
+                            // For symbol properties, the parent document's internal COM
+                            // document gives the SymbolProperties object that becomes the parent.
+                            oComParent = ((Interop.RAD2D.Document)ParentDocument.GetInternalComDocument()).SymbolProperties;
                         }
                         else
                         {
@@ -371,7 +370,17 @@ namespace Valnovex.RAD2D
                             oComParent = dObj.ComRadObject;
                         }
 
-                        GetComAttribute(oComParent);
+                        try
+                        {
+                            GetComAttribute(oComParent);
+                        }
+                        finally
+                        {
+                            // The SymbolProperties object is fetched on each call, so it is
+                            // released once the lookup returns.
+                            if (ParentType == Interop.RAD2D.ObjectType.igSymbolProperties && oComParent != null)
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(oComParent);
+                        }
                     }
                 }
                 catch (Exception e)
@@ -615,7 +624,7 @@ namespace Valnovex.RAD2D
 
             if (m_bIsLogging)
             {
-                m_log.LogParameter("Return", value.GetType().ToString(), value.ToString());
+                m_log.LogParameter("Return", value == null ? typeof(T).ToString() : value.GetType().ToString(), Convert.ToString(value));
                 m_log.LogFunctionEnd("Attribute.GetValue");
             }
             return value;
@@ -971,9 +980,9 @@ namespace Valnovex.RAD2D
         /// </summary>
         protected override void Dispose(bool bDisposing)
         {
-            // Disposal requires that no COM attribute be held, and this check also runs on the
+            // Disposal requires that no COM attribute be held; this check is skipped on the
             // finalizer path.
-            if (m_oComAttribute != null)
+            if (bDisposing && m_oComAttribute != null)
                 throw new RAD2dComObjNotReleased("Attribute being disposed with COM object elevated.  m_oComAttribute should be null.",m_log);
             
             // Repeated calls skip base disposal once m_bDisposed is set.
