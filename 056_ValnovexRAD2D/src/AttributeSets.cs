@@ -328,7 +328,7 @@ namespace Valnovex.RAD2D
                         }
                         else if (this.ParentType == Interop.RAD2D.ObjectType.igSymbolProperties)
                         {
-                            Interop.RAD2D.SymbolProperties oSymbProp = ((Interop.RAD2D.Document)oParent).SymbolProperties;
+                            Interop.RAD2D.SymbolProperties oSymbProp = ((Interop.RAD2D.Document)ParentDocument.GetInternalComDocument()).SymbolProperties;
                             oComParent = oSymbProp;
                         }
                         else
