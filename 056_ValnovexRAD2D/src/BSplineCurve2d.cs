@@ -148,8 +148,14 @@ namespace Valnovex.RAD2D
                     // ComRadObject yields a COM reference to the style, and ReleaseComLinearStyle
                     // hands it back once the engine call has used it.
                     RadInterop.LinearStyle oComStyle = linearStyle.ComRadObject;
-                    oCurve.AddSegmentedStyle(X1, Y1, X2, Y2, oComStyle);
-                    linearStyle.ReleaseComLinearStyle();
+                    try
+                    {
+                        oCurve.AddSegmentedStyle(X1, Y1, X2, Y2, oComStyle);
+                    }
+                    finally
+                    {
+                        linearStyle.ReleaseComLinearStyle();
+                    }
                 }
             }
             catch (Exception e)
@@ -1667,6 +1673,11 @@ namespace Valnovex.RAD2D
         /// </summary>
         public void SetSegmentedStyle(int index, LinearStyle linearStyle)
         {
+            if (ReadOnly)
+            {
+                return;
+            }
+
             if (m_bIsLogging)
             {
                 m_log.LogFunctionStart("BSplineCurve2d.SetSegmentedStyle", this, 2);
@@ -1707,6 +1718,11 @@ namespace Valnovex.RAD2D
         /// </summary>
         public void Trim(double x, double y, DrawingObjectBase cutObj1, DrawingObjectBase cutObj2)
         {
+            if (ReadOnly)
+            {
+                return;
+            }
+
             if (m_bIsLogging)
             {
                 m_log.LogFunctionStart("BSplineCurve2d.Trim", this, 4);
