@@ -483,7 +483,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("BSplineCurves2d.this", this, 2);
-                    m_log.LogParameter("In", "System.String", index.ToString());
+                    m_log.LogParameter("In", "System.String", index);
                 }
                 // Both null and empty names are rejected before the COM call, again outside the
                 // try. A non-empty name is passed to COM unchanged for its own lookup.
