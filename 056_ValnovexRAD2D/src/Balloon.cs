@@ -417,7 +417,7 @@ namespace Valnovex.RAD2D
                         m_log.LogParameter(
                             "In",
                             typeof(System.String).FullName,
-                            value.ToString());
+                            value);
                     }
 
                     try
@@ -1136,9 +1136,9 @@ namespace Valnovex.RAD2D
                 m_log.LogParameter<double>(
                     "Out",
                     Vertices);
-            }
 
-            m_log.LogFunctionEnd("Balloon.GetVertices");
+                m_log.LogFunctionEnd("Balloon.GetVertices");
+            }
         }
 
         /// <summary>
@@ -1228,7 +1228,7 @@ namespace Valnovex.RAD2D
                     m_log.LogParameter(
                         "Return",
                         typeof(System.String).FullName,
-                        sLayerName.ToString());
+                        sLayerName);
 
                     m_log.LogFunctionEnd("Balloon.Layer");
                 }
