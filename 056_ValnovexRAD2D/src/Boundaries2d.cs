@@ -98,7 +98,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Boundaries2d.this", this, 1);
-                    m_log.LogParameter("In", "System.String", index.ToString());
+                    m_log.LogParameter("In", "System.String", index);
                 }
                 if (string.IsNullOrEmpty(index))
                 {
