@@ -359,9 +359,7 @@ namespace Valnovex.RAD2D
             catch (Exception e) { HandleRADError(e); }
             if (m_bIsLogging)
             {
-                bool ret = false;
-                ret = ComRadBoundary2d.get_IsAttributeSetPresent(sAttributeSet);
-                m_log.LogParameter("Return", "System.Boolean", ret.ToString());
+                m_log.LogParameter("Return", "System.Boolean", returnValue.ToString());
                 m_log.LogFunctionEnd("Boundary2d.IsAttributeSetPresent");
             }
             return returnValue;
