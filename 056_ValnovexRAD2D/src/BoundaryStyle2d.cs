@@ -88,8 +88,14 @@ namespace Valnovex.RAD2D
 						}
 						// Style is read late-bound through dynamic and stored before the parent is
 						// released, so only the style reference outlives this block.
-						m_oComBoundaryStyle2d = oComObj.Style;
-						System.Runtime.InteropServices.Marshal.ReleaseComObject(oComObj);
+						try
+						{
+							m_oComBoundaryStyle2d = oComObj.Style;
+						}
+						finally
+						{
+							System.Runtime.InteropServices.Marshal.ReleaseComObject(oComObj);
+						}
 					}
 					else
 					{
@@ -232,9 +238,10 @@ namespace Valnovex.RAD2D
 				}
 				finally
 				{
-					// Runs on success and failure alike, so the field is null again for the next
+					// Runs whenever the handle was acquired, so the field is null again for the next
 					// call.
-					this.ReleaseComBoundaryStyle2d();
+					if (oComRadBoundaryStyle2d != null)
+						this.ReleaseComBoundaryStyle2d();
 
 					if (m_bIsLogging)
 					{
@@ -266,7 +273,8 @@ namespace Valnovex.RAD2D
 				}
 				finally
 				{
-					this.ReleaseComBoundaryStyle2d();
+					if (oComRadBoundaryStyle2d != null)
+						this.ReleaseComBoundaryStyle2d();
 
 					if (m_bIsLogging)
 					{
@@ -305,7 +313,8 @@ namespace Valnovex.RAD2D
 				}
 				finally
 				{
-					this.ReleaseComBoundaryStyle2d();
+					if (oComRadBoundaryStyle2d != null)
+						this.ReleaseComBoundaryStyle2d();
 
 					if (m_bIsLogging)
 					{
@@ -345,7 +354,8 @@ namespace Valnovex.RAD2D
 				}
 				finally
 				{
-					this.ReleaseComBoundaryStyle2d();
+					if (oComRadBoundaryStyle2d != null)
+						this.ReleaseComBoundaryStyle2d();
 
 					if (m_bIsLogging)
 					{
@@ -384,7 +394,8 @@ namespace Valnovex.RAD2D
 				}
 				finally
 				{
-					this.ReleaseComBoundaryStyle2d();
+					if (oComRadBoundaryStyle2d != null)
+						this.ReleaseComBoundaryStyle2d();
 
 					if (m_bIsLogging)
 					{
@@ -415,7 +426,8 @@ namespace Valnovex.RAD2D
 				}
 				finally
 				{
-					this.ReleaseComBoundaryStyle2d();
+					if (oComRadBoundaryStyle2d != null)
+						this.ReleaseComBoundaryStyle2d();
 
 					if (m_bIsLogging)
 					{
@@ -449,7 +461,8 @@ namespace Valnovex.RAD2D
 				}
 				finally
 				{
-					this.ReleaseComBoundaryStyle2d();
+					if (oComRadBoundaryStyle2d != null)
+						this.ReleaseComBoundaryStyle2d();
 
 					if (m_bIsLogging)
 					{
@@ -487,7 +500,8 @@ namespace Valnovex.RAD2D
 				}
 				finally
 				{
-					this.ReleaseComBoundaryStyle2d();
+					if (oComRadBoundaryStyle2d != null)
+						this.ReleaseComBoundaryStyle2d();
 
 					if (m_bIsLogging)
 					{
@@ -524,7 +538,8 @@ namespace Valnovex.RAD2D
 				}
 				finally
 				{
-					this.ReleaseComBoundaryStyle2d();
+					if (oComRadBoundaryStyle2d != null)
+						this.ReleaseComBoundaryStyle2d();
 
 					if (m_bIsLogging)
 					{
@@ -559,7 +574,8 @@ namespace Valnovex.RAD2D
 				}
 				finally
 				{
-					this.ReleaseComBoundaryStyle2d();
+					if (oComRadBoundaryStyle2d != null)
+						this.ReleaseComBoundaryStyle2d();
 
 					if (m_bIsLogging)
 					{
@@ -590,7 +606,8 @@ namespace Valnovex.RAD2D
 				}
 				finally
 				{
-					this.ReleaseComBoundaryStyle2d();
+					if (oComRadBoundaryStyle2d != null)
+						this.ReleaseComBoundaryStyle2d();
 
 					if (m_bIsLogging)
 					{
@@ -626,7 +643,8 @@ namespace Valnovex.RAD2D
 				}
 				finally
 				{
-					this.ReleaseComBoundaryStyle2d();
+					if (oComRadBoundaryStyle2d != null)
+						this.ReleaseComBoundaryStyle2d();
 
 					if (m_bIsLogging)
 					{
@@ -657,7 +675,8 @@ namespace Valnovex.RAD2D
 				}
 				finally
 				{
-					this.ReleaseComBoundaryStyle2d();
+					if (oComRadBoundaryStyle2d != null)
+						this.ReleaseComBoundaryStyle2d();
 
 					if (m_bIsLogging)
 					{
@@ -693,7 +712,8 @@ namespace Valnovex.RAD2D
 				}
 				finally
 				{
-					this.ReleaseComBoundaryStyle2d();
+					if (oComRadBoundaryStyle2d != null)
+						this.ReleaseComBoundaryStyle2d();
 
 					if (m_bIsLogging)
 					{
@@ -724,7 +744,8 @@ namespace Valnovex.RAD2D
 				}
 				finally
 				{
-					this.ReleaseComBoundaryStyle2d();
+					if (oComRadBoundaryStyle2d != null)
+						this.ReleaseComBoundaryStyle2d();
 
 					if (m_bIsLogging)
 					{
@@ -757,7 +778,8 @@ namespace Valnovex.RAD2D
 				}
 				finally
 				{
-					this.ReleaseComBoundaryStyle2d();
+					if (oComRadBoundaryStyle2d != null)
+						this.ReleaseComBoundaryStyle2d();
 
 					if (m_bIsLogging)
 					{
@@ -795,7 +817,8 @@ namespace Valnovex.RAD2D
 			}
 			finally
 			{
-				this.ReleaseComBoundaryStyle2d();
+				if (oComRadBoundaryStyle2d != null)
+					this.ReleaseComBoundaryStyle2d();
 
 				if (m_bIsLogging)
 				{
@@ -829,7 +852,8 @@ namespace Valnovex.RAD2D
 				}
 				finally
 				{
-					this.ReleaseComBoundaryStyle2d();
+					if (oComRadBoundaryStyle2d != null)
+						this.ReleaseComBoundaryStyle2d();
 
 					if (m_bIsLogging)
 					{
@@ -860,7 +884,8 @@ namespace Valnovex.RAD2D
 				}
 				finally
 				{
-					this.ReleaseComBoundaryStyle2d();
+					if (oComRadBoundaryStyle2d != null)
+						this.ReleaseComBoundaryStyle2d();
 
 					if (m_bIsLogging)
 					{
