@@ -673,7 +673,7 @@ namespace Valnovex.RAD2D
 
               if (m_bIsLogging)
               {
-                  m_log.LogParameter("Return", "System.String", sRetVal.ToString());
+                  m_log.LogParameter("Return", "System.String", sRetVal);
                   m_log.LogFunctionEnd("Category.Name");
               }
               return sRetVal;
@@ -685,7 +685,7 @@ namespace Valnovex.RAD2D
               if (m_bIsLogging)
               {
                   m_log.LogFunctionStart("Category.Name", this, 1);
-                  m_log.LogParameter("In", "System.String", value.ToString());
+                  m_log.LogParameter("In", "System.String", value);
               }
 
               try
