@@ -1069,9 +1069,10 @@ namespace Valnovex.RAD2D
                                   "this.ComRadCircle2d returned null COM object", m_log);
                 }
 
-                // index is forwarded unchanged here, and the same unchanged value is stored in the
-                // returned wrapper below. p1 and p2 come back as the engine's own parameter
-                // values, not normalized ones.
+                // As in GetSegmentedStyle, the zero-based index is raised by one for the engine,
+                // and the incremented value is stored in the returned wrapper below. p1 and p2
+                // come back as the engine's own parameter values, not normalized ones.
+                index++;
                 oComRadCircle2d.GetSegmentedStyleByParameter(index, ref p1, ref p2, ref oComLinearStyle);
 
                 // As in GetSegmentedStyle, the COM style is released right after this check and
@@ -1934,11 +1935,10 @@ namespace Valnovex.RAD2D
         /// </remarks> 
         public void SetSegmentedStyle(int index, LinearStyle linearStyle)
         {
+            if (ReadOnly) return;
             // logging code starts
             if (m_bIsLogging)
             {
-                // This method has no ReadOnly guard, so it reaches the engine whatever ReadOnly
-                // says.
                 m_log.LogFunctionStart("Circle2d.SetSegmentedStyle", this, 2);
                 m_log.LogParameter("In", "System.Int32", index.ToString());
                 m_log.LogParameter("In", linearStyle);
@@ -2011,6 +2011,7 @@ namespace Valnovex.RAD2D
         /// </remarks>
         public void Trim(double x, double y, DrawingObjectBase cutObj1, DrawingObjectBase cutObj2 = null)
         {
+            if (ReadOnly) return;
             // logging code starts
             if (m_bIsLogging)
             {
@@ -2026,7 +2027,6 @@ namespace Valnovex.RAD2D
             try
             {
                 // oRadObj1 stays null when cutObj1 is null and is passed to the engine that way.
-                // The method has no ReadOnly guard.
                 object oRadObj2 = null;
                 object oRadObj1 = null;
 
