@@ -39,6 +39,10 @@ namespace Valnovex.RAD2D
             [DllImport("kernel32.dll", SetLastError = true)]
             internal static extern int DisconnectNamedPipe(SafeFileHandle hNamedPipe);
 
+            [DllImport("kernel32.dll", SetLastError = true)]
+            [return: MarshalAs(UnmanagedType.Bool)]
+            private static extern bool GetNamedPipeClientProcessId(SafeFileHandle Pipe, out UInt32 ClientProcessId);
+
             /// <summary>
             /// Set to "true" after one succesful connection is established
             /// </summary>
@@ -231,22 +235,32 @@ namespace Valnovex.RAD2D
                     m_RADInterOp = raddObj.RADApplication;
 
                     portID = GetPortIDFromServerStream(ref serverStream);
+
+                    activeRADMac = ((dynamic)m_RADInterOp).HWnd;
+                    if (activeRADMac == 0)
+                    {
+                        throw new Exception("The windows handle returned by RAD Application is NULL");
+                    }
+
+                    IntPtr tmphandle = new IntPtr(activeRADMac);
+
+                    GetWindowThreadProcessId(tmphandle, out pid);
+                    if (pid == 0)
+                    {
+                        throw new Exception("Failed to retrieve the Process ID of the draft.exe");
+                    }
+
+                    if (portID != 0)
+                    {
+                        uint clientPid = 0;
+                        if (!GetNamedPipeClientProcessId(serverHandle, out clientPid) || clientPid != pid)
+                        {
+                            portID = 0;
+                        }
+                    }
+
                     if (portID == 0)
                     {
-                        activeRADMac = ((dynamic)m_RADInterOp).HWnd;
-                        if (activeRADMac == 0)
-                        {
-                            throw new Exception("The windows handle returned by RAD Application is NULL");
-                        }
-
-                        IntPtr tmphandle = new IntPtr(activeRADMac);
-
-                        GetWindowThreadProcessId(tmphandle, out pid);
-                        if (pid == 0)
-                        {
-                            throw new Exception("Failed to retrieve the Process ID of the draft.exe");
-                        }
-
                         portID = TCP.GetPortIDFromPID(pid);
                     }
                 }
