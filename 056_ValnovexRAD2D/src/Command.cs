@@ -388,7 +388,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Command.CommandMessage", this, 1);
-                    m_log.LogParameter("In", "System.String", value.ToString());
+                    m_log.LogParameter("In", "System.String", value ?? string.Empty);
                 }
 
                 try
@@ -529,7 +529,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Command.HelpFile", this, 1);
-                    m_log.LogParameter("In", "System.String", value.ToString());
+                    m_log.LogParameter("In", "System.String", value ?? string.Empty);
                 }
 
                 try
@@ -710,7 +710,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Command.Prompt", this, 1);
-                    m_log.LogParameter("In", "System.String", value.ToString());
+                    m_log.LogParameter("In", "System.String", value ?? string.Empty);
                 }
 
                 try
@@ -762,7 +762,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Command.ToolTip", this, 1);
-                    m_log.LogParameter("In", "System.String", value.ToString());
+                    m_log.LogParameter("In", "System.String", value ?? string.Empty);
                 }
 
                 try
