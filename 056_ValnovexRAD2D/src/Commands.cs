@@ -312,11 +312,11 @@ namespace Valnovex.RAD2D
                 m_log.LogParameter("In", CmdCLSID.GetType().ToString(), CmdCLSID.ToString());
                 m_log.LogParameter("In", IsActiveInPlace.GetType().ToString(), IsActiveInPlace.ToString());
                 m_log.LogParameter("In", UIActiveType.GetType().ToString(), UIActiveType.ToString());
-                // argList, DLLName and HelpFile are all dereferenced while logging, so with
-                // logging on, any of them being null throws NullReferenceException before the try.
-                m_log.LogParameter("In", argList.GetType().ToString(), argList.ToString());
-                m_log.LogParameter("In", DLLName.GetType().ToString(), DLLName.ToString());
-                m_log.LogParameter("In", HelpFile.GetType().ToString(), HelpFile.ToString()); 
+                // argList, DLLName and HelpFile may be null, so they are logged by their declared
+                // type and a null value is logged as an empty string.
+                m_log.LogParameter("In", typeof(string).ToString(), argList ?? String.Empty);
+                m_log.LogParameter("In", typeof(string).ToString(), DLLName ?? String.Empty);
+                m_log.LogParameter("In", typeof(string).ToString(), HelpFile ?? String.Empty); 
             }
             Command retobj = null;
             try
