@@ -310,7 +310,7 @@ namespace Valnovex.RAD2D
                 if (bLogThis)
                 {
                     m_log.LogFunctionStart("Curves2d.this", this, 1);
-                    m_log.LogParameter("In", "System.Int32", index.ToString());
+                    m_log.LogParameter("In", "System.String", index ?? "null");
                 }
                 // Null and empty names are rejected outside the try, before any COM call.
                 if (string.IsNullOrEmpty(index))
