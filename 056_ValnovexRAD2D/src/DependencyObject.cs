@@ -158,7 +158,7 @@ namespace Valnovex.RAD2D
 
                 if (m_bIsLogging == true)
                 {
-                    m_log.LogParameter("Return", "System.String", returnValue.ToString());
+                    m_log.LogParameter("Return", "System.String", returnValue);
                     m_log.LogFunctionEnd("DependencyObject.Layer");
                 }
 
@@ -424,6 +424,7 @@ namespace Valnovex.RAD2D
             }
             catch (Exception ex)
             {
+                returnValue = null;
                 HandleRADError(ex, "Error in DependencyObject.GetGeometry wrapper method");
             }
 
