@@ -207,7 +207,7 @@ namespace Valnovex.RAD2D
             DialogBar oDialogBar = null;
             if (m_bIsLogging)
             {
-                m_log.LogFunctionStart("DialogBars.Add", this, 8);
+                m_log.LogFunctionStart("DialogBars.Add", this, 9);
                 m_log.LogParameter("In", "System.String", Name.ToString());
                 m_log.LogParameter("In", dockingFlags.GetType().ToString(), dockingFlags.ToString());
                 m_log.LogParameter("In", dockingLocation.GetType().ToString(), dockingLocation.ToString());
