@@ -187,9 +187,8 @@ namespace Valnovex.RAD2D
         internal void ReleaseComDimStyle()
         {
             // Mirror of the guard in ComRadObject: releasing without a matching acquire throws.
-            // Each accessor calls this in finally, so if ComRadObject failed and left the field
-            // null, this call throws RAD2dComObjNotReleased from the finally block. That exception
-            // is then the one that leaves the accessor.
+            // Each accessor calls this in finally only when ComRadObject succeeded, so a failed
+            // acquire is left to the accessor's own error handling.
             if (m_oComDimStyle == null)
             {
                 throw new Exceptions.RAD2dComObjNotReleased("Calling ReleaseComDimStyle with null COM object.  m_oComDimStyle should not be null.", m_log);
@@ -293,9 +292,9 @@ namespace Valnovex.RAD2D
                 finally
                 {
                     // Release comes before logging, so the COM reference is dropped even if
-                    // logging throws. The release itself throws if acquisition never succeeded,
+                    // logging throws. The release is skipped if acquisition never succeeded,
                     // because the field is then still null.
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -335,7 +334,7 @@ namespace Valnovex.RAD2D
                 {
                     // Runs on success and failure alike, keeping exactly one release per acquire
                     // and leaving the field null for the next accessor.
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.AboveGap");
                 }
             }
@@ -368,7 +367,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         // Enum results are logged with their full type name from GetType and their
@@ -402,7 +401,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.AngularDMSRoundOff");
                 }
             }
@@ -436,7 +435,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -466,7 +465,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.AngularDecimalRoundOff");
                 }
             }
@@ -500,7 +499,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -530,7 +529,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.AngularFractionRoundOff");
                 }
             }
@@ -563,7 +562,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -593,7 +592,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.AngularRoundOffType");
                 }
             }
@@ -626,7 +625,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -656,7 +655,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.AngularUnits");
                 }
             }
@@ -691,7 +690,7 @@ namespace Valnovex.RAD2D
                     // This getter releases in finally but logs afterwards. If an exception leaves
                     // the try or catch, the release still happens but the return value and
                     // function end are not logged.
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                 }
                 // Reached only when no exception escaped, so the log shows the value actually
                 // returned. The value is logged as True or False.
@@ -723,7 +722,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.AutoCenterLine");
                 }
             }
@@ -756,7 +755,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Boolean", retval.ToString());
@@ -786,7 +785,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.AutoCenterProjectionLine");
                 }
             }
@@ -820,7 +819,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Boolean", retval.ToString());
@@ -850,7 +849,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.AutoSuppressDiameter");
                 }
             }
@@ -883,7 +882,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -912,7 +911,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.CenterMarkSize");
                 }
             }
@@ -945,7 +944,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -975,7 +974,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.CharacterPitch");
                 }
             }
@@ -1008,7 +1007,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -1038,7 +1037,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.CommonOrigin");
                 }
             }
@@ -1072,7 +1071,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Boolean", retval.ToString());
@@ -1102,7 +1101,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.CoordinateAutoJog");
                 }
             }
@@ -1135,7 +1134,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -1165,7 +1164,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.CoordinateStackPitch");
                 }
             }
@@ -1198,7 +1197,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -1228,7 +1227,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.CoordinateTextPosition");
                 }
             }
@@ -1262,7 +1261,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -1292,7 +1291,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.DatumTerminatorType");
                 }
             }
@@ -1324,7 +1323,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         // The returned value is logged here under the label In, while the other
@@ -1357,7 +1356,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.Delimiter");
                 }
             }
@@ -1391,7 +1390,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -1421,7 +1420,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.DimensionScale");
                 }
             }
@@ -1455,7 +1454,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -1484,7 +1483,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.DimensionScaleMode");
                 }
             }
@@ -1527,7 +1526,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         // Colours are logged as ToArgb integers, and opaque colours come out
@@ -1579,7 +1578,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.DrivenColor");
                 }
             }
@@ -1619,7 +1618,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         // Logged as an ARGB integer, like the other colour properties.
@@ -1662,7 +1661,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.DrivingColor");
                 }
             }
@@ -1694,7 +1693,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Boolean", retval.ToString());
@@ -1724,7 +1723,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.DualDisplay");
                 }
             }
@@ -1758,7 +1757,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -1787,7 +1786,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.DualModeVerticalGap");
                 }
             }
@@ -1827,7 +1826,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToArgb().ToString());
@@ -1867,7 +1866,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.ErrorColor");
                 }
             }
@@ -1900,7 +1899,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         // The string is passed to the logger as is, so a null result reaches
@@ -1934,7 +1933,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.Font");
                 }
             }
@@ -1966,7 +1965,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -1996,7 +1995,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.FontStyle");
                 }
             }
@@ -2029,7 +2028,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -2059,7 +2058,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.FreeSpaceTerminatorType");
                 }
             }
@@ -2092,7 +2091,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -2121,7 +2120,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.Height");
                 }
             }
@@ -2154,7 +2153,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -2183,7 +2182,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.HorizontalBoxGap");
                 }
             }
@@ -2215,7 +2214,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -2244,7 +2243,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.LeaderLineLength");
                 }
             }
@@ -2277,7 +2276,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Boolean", retval.ToString());
@@ -2307,7 +2306,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.LineConnect");
                 }
             }
@@ -2339,7 +2338,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -2369,7 +2368,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.LineSpacing");
                 }
             }
@@ -2401,7 +2400,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -2431,7 +2430,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.LineWidth");
                 }
             }
@@ -2464,7 +2463,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         // Logged with the type name System.Int32 and the invariant digits of the
@@ -2496,7 +2495,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.MaximumSubunits");
                 }
             }
@@ -2529,7 +2528,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.String", retval);
@@ -2559,7 +2558,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.Name");
                 }
             }
@@ -2592,7 +2591,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -2622,7 +2621,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.NTSSymbol");
                 }
             }
@@ -2655,7 +2654,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         // The result is logged under the label Out, where most getters use Return.
@@ -2685,7 +2684,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.OffsetLeaderType");
                 }
             }
@@ -2717,7 +2716,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -2747,7 +2746,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.OriginTerminatorType");
                 }
             }
@@ -2780,7 +2779,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -2809,7 +2808,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.PrefixSuffixGap");
                 }
             }
@@ -2842,7 +2841,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -2871,7 +2870,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.PrimaryDecimalRoundOff");
                 }
             }
@@ -2903,7 +2902,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -2933,7 +2932,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.PrimaryFractionRoundOff");
                 }
             }
@@ -2966,7 +2965,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Boolean", retval.ToString());
@@ -2996,7 +2995,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.PrimaryLeadingZeros");
                 }
             }
@@ -3029,7 +3028,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -3059,7 +3058,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.PrimaryRoundOffType");
                 }
             }
@@ -3092,7 +3091,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.String", retval);
@@ -3121,7 +3120,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.PrimarySubunitsLabel");
                 }
             }
@@ -3153,7 +3152,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Boolean", retval.ToString());
@@ -3182,7 +3181,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.PrimaryTrailingZeros");
                 }
             }
@@ -3215,7 +3214,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.String", retval);
@@ -3245,7 +3244,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.PrimaryUnitLabel");
                 }
             }
@@ -3277,7 +3276,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -3307,7 +3306,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.PrimaryUnits");
                 }
             }
@@ -3340,7 +3339,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -3369,7 +3368,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.ProjectionAngle");
                 }
             }
@@ -3401,7 +3400,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -3430,7 +3429,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.ProjectionExtensionGap");
                 }
             }
@@ -3463,7 +3462,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -3492,7 +3491,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.ProjectionLineDisplay");
                 }
             }
@@ -3524,7 +3523,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -3554,7 +3553,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.ProjectionOffsetGap");
                 }
             }
@@ -3587,7 +3586,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Boolean", retval.ToString());
@@ -3616,7 +3615,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.ProjectionOffsetGapAlignment");
                 }
             }
@@ -3648,7 +3647,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -3677,7 +3676,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.Ratio");
                 }
             }
@@ -3709,7 +3708,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -3738,7 +3737,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.RoundOffType");
                 }
             }
@@ -3771,7 +3770,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -3799,7 +3798,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.SecondaryDecimalRoundOff");
                 }
             }
@@ -3831,7 +3830,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -3860,7 +3859,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.SecondaryFractionRoundOff");
                 }
             }
@@ -3892,7 +3891,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Boolean", retval.ToString());
@@ -3921,7 +3920,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.SecondaryLeadingZeros");
                 }
             }
@@ -3954,7 +3953,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -3983,7 +3982,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.SecondaryRoundOffType");
                 }
             }
@@ -4015,7 +4014,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.String", retval);
@@ -4044,7 +4043,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.SecondarySubunitsLabel");
                 }
             }
@@ -4076,7 +4075,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Boolean", retval.ToString());
@@ -4105,7 +4104,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.SecondaryTrailingZeros");
                 }
             }
@@ -4138,7 +4137,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.String", retval);
@@ -4167,7 +4166,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.SecondaryUnitLabel");
                 }
             }
@@ -4201,7 +4200,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -4230,7 +4229,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.SecondaryUnitRoundOff");
                 }
             }
@@ -4263,7 +4262,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -4292,7 +4291,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.SecondaryUnits");
                 }
             }
@@ -4324,7 +4323,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -4354,7 +4353,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.StackPitch");
                 }
             }
@@ -4386,7 +4385,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -4415,7 +4414,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.SymbolGap");
                 }
             }
@@ -4448,7 +4447,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -4478,7 +4477,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.SymbolPosition");
                 }
             }
@@ -4512,7 +4511,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -4541,7 +4540,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.TerminatorDisplay");
                 }
             }
@@ -4573,7 +4572,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -4602,7 +4601,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.TerminatorInsideLimit");
                 }
             }
@@ -4635,7 +4634,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -4664,7 +4663,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.TerminatorSize");
                 }
             }
@@ -4696,7 +4695,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -4726,7 +4725,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.TerminatorType");
                 }
             }
@@ -4759,7 +4758,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -4788,7 +4787,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.TextClearanceGap");
                 }
             }
@@ -4821,7 +4820,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -4850,7 +4849,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.TextOrientation");
                 }
             }
@@ -4883,7 +4882,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -4913,7 +4912,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.TextPosition");
                 }
             }
@@ -4945,7 +4944,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -4974,7 +4973,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.TextWeight");
                 }
             }
@@ -5006,7 +5005,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -5035,7 +5034,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.VerticalBoxGap");
                 }
             }
@@ -5068,7 +5067,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -5097,7 +5096,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.HorizontalToleranceGap");
                 }
             }
@@ -5129,7 +5128,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -5159,7 +5158,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.ToleranceHeightRatio");
                 }
             }
@@ -5191,7 +5190,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -5220,7 +5219,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.ToleranceWeight");
                 }
             }
@@ -5258,7 +5257,7 @@ namespace Valnovex.RAD2D
             {
                 // Releases the style even after a failed call, keeping the acquire and release
                 // counts paired for the next accessor.
-                ReleaseComDimStyle();
+                if (oTemp != null) ReleaseComDimStyle();
                 if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.UseActiveStyle");
             }
         }// end UseActiveStyle()
@@ -5290,7 +5289,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -5319,7 +5318,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.VerticalLimitsGap");
                 }
             }
@@ -5351,7 +5350,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Double", retval.ToString());
@@ -5380,7 +5379,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.VerticalToleranceGap");
                 }
             }
@@ -5413,7 +5412,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", retval.GetType().ToString(), retval.ToString());
@@ -5442,7 +5441,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.LimitTextArrangement");
                 }
             }
@@ -5474,7 +5473,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Boolean", retval.ToString());
@@ -5504,7 +5503,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd("DimStyle.SecondaryToleranceEquivalent");
                 }
             }
@@ -5540,7 +5539,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.String", retval);
@@ -5571,7 +5570,7 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComDimStyle();
+                    if (oTemp != null) ReleaseComDimStyle();
                     if (m_bIsLogging) m_log.LogFunctionEnd ("DimStyle.LeaderLineType");
                 }
             }
