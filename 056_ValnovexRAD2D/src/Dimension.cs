@@ -1063,8 +1063,8 @@ namespace Valnovex.RAD2D
                 {
                     // The point is logged through Coord2d's own ToString.
                     m_log.LogParameter("Return", oCoord2d.GetType().ToString(), oCoord2d.ToString());
+                    m_log.LogFunctionEnd("Dimension.JogPoint2");
                 }
-                m_log.LogFunctionEnd("Dimension.JogPoint2");
                 #endregion
                 return oCoord2d;
             }
@@ -1801,7 +1801,7 @@ namespace Valnovex.RAD2D
                 #region Logging_On
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", sLayer.ToString());
+                    m_log.LogParameter("Return", "System.String", sLayer);
                     m_log.LogFunctionEnd("Dimension.Layer");
                 }
                 #endregion
@@ -2331,7 +2331,7 @@ namespace Valnovex.RAD2D
                 #region Logging_On
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", sOverRideString.ToString());
+                    m_log.LogParameter("Return", "System.String", sOverRideString);
                     m_log.LogFunctionEnd("Dimension.OverrideString");
                 }
                 #endregion
@@ -2539,7 +2539,7 @@ namespace Valnovex.RAD2D
                 #region Logging_On
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", pPrimaryLowerTolerance.ToString());
+                    m_log.LogParameter("Return", "System.String", pPrimaryLowerTolerance);
                     m_log.LogFunctionEnd("Dimension.PrimaryLowerTolerance");
                 }
                 #endregion
