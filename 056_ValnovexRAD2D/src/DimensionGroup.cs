@@ -368,7 +368,8 @@ namespace Valnovex.RAD2D
             {
                 HandleRADError(oError);
             }
-            m_log.LogFunctionEnd("DimensionGroup.SetReferences");
+            if (m_bIsLogging)
+                m_log.LogFunctionEnd("DimensionGroup.SetReferences");
         }
 
         #endregion
