@@ -107,6 +107,27 @@ namespace Spel.Tests
         }
 
         [Fact]
+        public void EachComponentTypeTakesTheUnitOfItsOwnUOMEntry()
+        {
+            // Another component type, listed first, gives the same attribute another unit.
+            string uom = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ETAP_UOM_converting.xml");
+            string given = File.ReadAllText(uom);
+            File.WriteAllText(uom, given.Replace("<ItemType Name=\"IndMotor\">", "<ItemType Name=\"SynMotor\"><Attribute Name=\"KW\" Unit=\"MW\" /></ItemType><ItemType Name=\"IndMotor\">"));
+            try
+            {
+                var retrieve = NewRetrieve();
+                retrieve.ExportedFileName = Export("export.xml", "MappingVersion=\"1\"", M301);
+                retrieve.BuildCreateAndUpdateTasks(1);
+
+                Assert.Equal("30 kW", retrieve.CreatedTasks.Cast<Task>().Single().TaskAttributes["RatedPower"].NewValue);
+            }
+            finally
+            {
+                File.WriteAllText(uom, given);
+            }
+        }
+
+        [Fact]
         public void RetrieveCommandTakesTheChosenFileRunsItsStagesAndCloses()
         {
             // A transformer's attributes have no mapping: its task logs the mapping exception.
