@@ -94,5 +94,25 @@ namespace Spel.Tests
             Assert.Equal(PDFJpegCompressionConstants.compress_PDF_Medium_Quality_Jpeg, PDFParamSettings.JpegCompression);
             Assert.Equal(PDFColorModeConstants.compress_PDF_Gray, PDFParamSettings.ColorMode);
         }
+
+        /// <summary>A default type that none of the offered types matches leaves none chosen: OK then keeps the dialog open.</summary>
+        [Fact]
+        public void SaveAsWithNoTypeChosenStaysOpenOnOk()
+        {
+            Application();
+            var extensions = new SaveAsExtensions();
+            extensions.Resolve();
+            extensions.DefaultFileExtensionType = SaveAsFileExtensionType.Dwg;
+
+            using (var dialog = (Form)Activator.CreateInstance(Spel.GetType("Valnovex.Schematics.Graphics.GraphicsCore.FrmSaveAs"), extensions))
+            {
+                dialog.Show();
+                Assert.Equal("", Control<ComboBox>(dialog, "SaveAsTypeComboBox").Text);
+                Control<TextBox>(dialog, "FilePathTextBox").Text = Path.GetTempPath();
+                Click(dialog, "OkButton_Click");
+
+                Assert.Equal(DialogResult.None, dialog.DialogResult);
+            }
+        }
     }
 }
