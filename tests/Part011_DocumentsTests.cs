@@ -275,5 +275,26 @@ namespace Spel.Tests
             actions.StartAction(ActionNames.Paste);
             Assert.Equal(2, symbols.Count);
         }
+
+        /// <summary>
+        /// A changed template whose file is gone can't be applied on open; the drawing opened after
+        /// that still takes what is selected in the engine into its select set.
+        /// </summary>
+        [Fact]
+        public void ATemplateThatFailsToApplyLeavesTheSelectionWorking()
+        {
+            m_oManager.Close(true);
+            Sql("UPDATE Document SET SP_IsTemplateDirty = 1 WHERE SP_ID = 'D0003'");
+            File.Delete(Path.Combine(m_sFolder, "templates", "Single line.spe"));
+            m_oManager.Open("D0003", true);
+
+            Sql("UPDATE Document SET SP_IsTemplateDirty = 0 WHERE SP_ID = 'D0003'");
+            Template("sheet Sheet1\nsheet Sheet2\nbackground Backgrounds\nsheet Electrical Background\n");
+            m_oManager.Open("D0003", true);
+            m_oManager.PlaceSymbol("SLD-003", Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer"), 10, 20);
+            ((Valnovex.RAD2D.Interop.RAD2D.SelectSet)Valnovex.RAD2D.InteropUtils.NetWrapperToCOM(Rad2dEngineApi.Started.RADApplication.ActiveDocument.SelectSet)).AddAll();
+
+            Assert.Equal(1, m_oManager.CgfApplication.ActiveDocument.SelectSet.GraphicsCount);
+        }
     }
 }
