@@ -824,11 +824,18 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             {
                 // IsOpeningDocument is raised only for the duration of the engine open, so
                 // application-level handlers can tell events raised by opening apart from user
-                // actions.
+                // actions; a failed open lowers it too.
                 radApp.IsOpeningDocument = true;
                 radApp.IsActiveDocumentComposite = true;
-                Valnovex.RAD2D.Document radDoc = raddocuments.Open(GraphicFileObj.FullFileName, isVisible);
-                radApp.IsOpeningDocument = false;
+                Valnovex.RAD2D.Document radDoc;
+                try
+                {
+                    radDoc = raddocuments.Open(GraphicFileObj.FullFileName, isVisible);
+                }
+                finally
+                {
+                    radApp.IsOpeningDocument = false;
+                }
                 // The engine is told never to save on close; writing the file back happens only
                 // through Save and the save-as methods here.
                 radDoc.SaveOnClose = false;
