@@ -313,6 +313,30 @@ namespace Spel.Tests
             }));
         }
 
+        /// <summary>
+        /// A click while the placement is suspended is left to it (the click returns and places nothing); once
+        /// it resumes, a click places the symbol again.
+        /// </summary>
+        [Fact]
+        public void AClickWhileThePlacementIsSuspendedReturnsAndPlacesNothing()
+        {
+            Run(() => m_oManager.SymbolMultiplePlacement(m_sSymbolFile), null);
+            var form = CommandForm();
+            CommandControlFake control;
+            CommandControlFake.Attach(form.igCommand, Rad2dEngineApi.Started, out control);
+            IBaseAction placement = m_oManager.CgfApplication.ActionManager.RepetitiveAction;
+
+            placement.Suspend();
+            var click = System.Threading.Tasks.Task.Run(() => Click(form.igMouse, 1, 0.05, 0.02));
+            Assert.True(click.Wait(20000));
+            Assert.Empty(m_oManager.CgfApplication.ActiveDocument.Childs.OfType<ISymbol>());
+            placement.Resume();
+            Click(form.igMouse, 1, 0.1, 0.04);
+            Click(form.igMouse, 2, 0.2, 0.2);
+
+            Assert.Single(m_oManager.CgfApplication.ActiveDocument.Childs.OfType<ISymbol>());
+        }
+
         [Fact]
         public void PrintOfTheActiveDocumentWritesItsSheetsToThePrintFile()
         {
