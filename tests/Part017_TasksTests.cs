@@ -57,6 +57,8 @@ namespace Spel.Tests
             // Read back as 001's debug window and the viewer do: the saved item, then its attributes.
             var saved = new Task(Factory.GetBOCommon().RetrieveItems(SpelUtilities.NavigationXML.BuildSimpleXMLNavigation("Task", "SP_ID", "=", child.TaskID).OuterXml)[0], true);
             Assert.Equal("RatedPower", saved.TaskAttributes[0].PropertyName);
+            // As 001's log window does on a read-back task, which has no original plant item.
+            Assert.False(saved.HasLogs());
 
             using (var form = new Form())
             {
