@@ -61,6 +61,7 @@ namespace Spel.Tests
             string xml = ex.ToXml().OuterXml;
             Assert.Contains("<Handled>true</Handled>", xml);
             Assert.Contains(Environment.MachineName, xml);
+            Assert.Contains("Save failed", xml);
         }
 
         [Fact]
