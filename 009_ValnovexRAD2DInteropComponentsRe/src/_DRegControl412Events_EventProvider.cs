@@ -137,6 +137,19 @@ namespace Valnovex.RAD2D.Interop.Components.RegControl
         }
         public void Dispose()
         {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
+                    {
+                        m_ConnectionPoint.Unadvise(((_DRegControl412Events_SinkHelper)m_aEventSinkHelpers[i]).m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
         private WeakReference m_wkConnectionPointContainer;
