@@ -123,6 +123,19 @@ namespace InteropSPELWrappers {
         /// </summary>
         public void Dispose()
         {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
+                    {
+                        m_ConnectionPoint.Unadvise(((__ROAttributes_SinkHelper)m_aEventSinkHelpers[i]).m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
