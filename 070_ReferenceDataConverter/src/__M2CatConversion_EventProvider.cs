@@ -203,6 +203,19 @@ namespace ReferenceDataConverter {
         
         public void Dispose()
         {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
+                    {
+                        m_ConnectionPoint.Unadvise(((__M2CatConversion_SinkHelper)m_aEventSinkHelpers[i]).m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
