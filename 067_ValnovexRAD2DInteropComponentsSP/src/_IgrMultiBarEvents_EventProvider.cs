@@ -293,6 +293,19 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 
 		public void Dispose()
 		{
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
+					{
+						m_ConnectionPoint.Unadvise(((_IgrMultiBarEvents_SinkHelper)m_aEventSinkHelpers[i]).m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			// There is no finalizer here; SuppressFinalize only keeps the GC from looking for one.
 			GC.SuppressFinalize(this);
 		}
