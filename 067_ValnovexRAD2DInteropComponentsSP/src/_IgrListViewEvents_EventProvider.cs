@@ -1169,6 +1169,19 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         /// </summary>
         public void Dispose() 
         {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    for (int i = 0; i < this.m_aEventSinkHelpers.Count; i++)
+                    {
+                        this.m_ConnectionPoint.Unadvise(((_IgrListViewEvents_SinkHelper)this.m_aEventSinkHelpers[i]).m_dwCookie);
+                    }
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             global::System.GC.SuppressFinalize(this);
         }
     }
