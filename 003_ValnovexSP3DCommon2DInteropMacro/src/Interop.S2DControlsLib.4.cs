@@ -521,6 +521,19 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 
         public void Dispose()
         {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
+                    {
+                        m_ConnectionPoint.Unadvise(((_Dsp3dStyleComboBoxEvents_SinkHelper)m_aEventSinkHelpers[i]).m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
