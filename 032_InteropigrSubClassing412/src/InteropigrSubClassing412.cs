@@ -178,6 +178,19 @@ namespace InteropigrSubClassing412
         }
         public void Dispose()
         {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
+                    {
+                        m_ConnectionPoint.Unadvise(((global::InteropigrSubClassing412.__IGRCTimer_SinkHelper)m_aEventSinkHelpers[i]).m_dwCookie);
+                    }
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             // No finalizer here: SuppressFinalize only keeps the runtime from looking for one.
             global::System.GC.SuppressFinalize((object)this);
         }
