@@ -78,5 +78,31 @@ namespace Spel.Tests
             Assert.Equal("B0001", item.GetAttribute("BUSID"));
             Assert.Equal("CL001", item.GetAttribute("CELLID"));
         }
+
+        [Fact]
+        public void SavedCellsAndCreateNewCellChoicesSurviveReopeningTheDialog()
+        {
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "frmTCBDCircuits");
+                if (form == null) return;
+                timer.Stop();
+                Field<Button>(form, "btnOK").PerformClick();
+            };
+            timer.Start();
+
+            // The links a user saved earlier: one circuit to an existing cell, one to a new cell.
+            string result = new TCBDCircuits().ShowSelectionDialog("<Root>" +
+                "<Item ID=\"TC1\" Name=\"Incoming supply\" Type=\"Incomer\" PDBID=\"PDB01\" BUSID=\"B0001\" CELLID=\"CL001\" CreateCell=\"0\"/>" +
+                "<Item ID=\"TC2\" Name=\"Motor feeder\" Type=\"Feeder\" PDBID=\"PDB01\" BUSID=\"B0001\" CELLID=\"\" CreateCell=\"1\"/></Root>");
+
+            Assert.NotNull(result);
+            var doc = new XmlDocument { InnerXml = result };
+            var incomer = (XmlElement)doc.SelectSingleNode("Root/Item[@ID='TC1']");
+            Assert.Equal("CL001", incomer.GetAttribute("CELLID"));
+            Assert.Equal("0", incomer.GetAttribute("CreateCell"));
+            Assert.Equal("1", ((XmlElement)doc.SelectSingleNode("Root/Item[@ID='TC2']")).GetAttribute("CreateCell"));
+        }
     }
 }
