@@ -58,10 +58,9 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
         private static Assembly LoadDiagnostics()
         {
-            // An assembly that is already loaded is reused if its full display name contains the
-            // constant.
+            // An assembly that is already loaded is reused if its simple name is the constant.
             var diagnosticsAssembly = AppDomain.CurrentDomain.GetAssemblies()
-                .FirstOrDefault(asm => asm.GetName().FullName.Contains(DIAGNOSTICS_ASSEMBLY_NAME));
+                .FirstOrDefault(asm => string.Equals(asm.GetName().Name, DIAGNOSTICS_ASSEMBLY_NAME, StringComparison.OrdinalIgnoreCase));
 
             if (diagnosticsAssembly != null)
             {
