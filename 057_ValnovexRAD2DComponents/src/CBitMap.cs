@@ -231,15 +231,20 @@ namespace Valnovex.RAD2D.Components
 
                 // The managed result is built from the 1-bit DIB before its handle is deleted
                 // below.
-                newBitmap = Image.FromHbitmap(hdc);
-
-                // The DCs are deleted first so neither bitmap is still selected into a DC when
-                // DeleteObject runs.
-                DeleteDC(hdcScreen);
-                DeleteDC(hdcTemp);
-                ReleaseDC(IntPtr.Zero, sdc);
-                DeleteObject(hBitmap);
-                DeleteObject(hdc);
+                try
+                {
+                    newBitmap = Image.FromHbitmap(hdc);
+                }
+                finally
+                {
+                    // The DCs are deleted first so neither bitmap is still selected into a DC
+                    // when DeleteObject runs.
+                    DeleteDC(hdcScreen);
+                    DeleteDC(hdcTemp);
+                    ReleaseDC(IntPtr.Zero, sdc);
+                    DeleteObject(hBitmap);
+                    DeleteObject(hdc);
+                }
             }
             catch (Exception ex)
             {
@@ -422,7 +427,24 @@ namespace Valnovex.RAD2D.Components
                 // Copies the merged result back into the bitmap selected in LhdcTemp. The five
                 // blits must run in this order, because each reads an earlier one's output.
                 BitBlt(LhdcTemp, 0, 0, cx, cy, Lhdci, 0, 0, SRCCOPY);
-
+                DeleteDC(LhdcTemp);
+                DeleteDC(LhdcScreen);
+                DeleteDC(Lhdcm);
+                DeleteDC(Lhdci);
+                ReleaseDC(IntPtr.Zero, sdc);
+                try
+                {
+                    objBitmap = Image.FromHbitmap(hBitmap);
+                }
+                finally
+                {
+                    DeleteObject(hBitmap);
+                    DeleteObject(hbmTrans);
+                    DeleteObject(Lhbm_Mask);
+                    DeleteObject(Lhbm_Image);
+                    DeleteObject(Lhdca);
+                    DeleteObject(LhBrushOld);
+                }
             }
 
             catch (Exception ex)
