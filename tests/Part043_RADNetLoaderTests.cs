@@ -80,6 +80,27 @@ namespace Spel.Tests
             }
         }
 
+        // The host's window is made again (docked or re-parented elsewhere): the loader keeps its
+        // control. A second load into the same host replaces the first control, which is released.
+        [Fact]
+        public void DialogBarLoaderKeepsItsPanelWhenItsWindowIsRemadeAndReplacesItOnANewLoad()
+        {
+            using (var loader = new RadDialogBarLoader())
+            {
+                Assert.True(loader.InitializeAssembly("Spel", "Valnovex.RAD2D.Components.LSControl.LSEditControl"));
+                var panel = (Control)loader.GetManagedServer();
+                loader.CreateControl();
+                typeof(Control).GetMethod("RecreateHandle", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(loader, null);
+                Assert.Same(panel, loader.GetManagedServer());
+                Assert.False(panel.IsDisposed);
+
+                Assert.True(loader.InitializeAssembly("Spel", "Valnovex.RAD2D.Components.LSControl.LSEditControl"));
+                Assert.True(panel.IsDisposed);
+                Assert.Same(loader.GetManagedServer(), loader.Controls.Cast<Control>().Single());
+                loader.UnloadAssembly();
+            }
+        }
+
         [Fact]
         public void AWrongClassNameShowsItsMessageAndFails()
         {
