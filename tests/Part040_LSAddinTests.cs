@@ -137,6 +137,54 @@ namespace Spel.Tests
             }
         }
 
+        // A selection of a line and then an element the command can't use (a point): the command
+        // warns, naming the element's type on a line of its own, ends, and leaves no copy behind.
+        [Fact]
+        public void DefinePointStyleWarnsOfAnUnsupportedElementAndLeavesNoCopies()
+        {
+            WrapperApplication app = Rad2dEngineApi.Started;
+            Document document = app.RADApplication.Documents.Add();
+            var form = new FDefinePointStyle();
+            string message = null;
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                timer.Stop();
+                message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                box.Close();
+            };
+            try
+            {
+                typeof(LineStyleEditorAddin).Assembly.GetType("Valnovex.RAD2D.Components.LSAddin.MStyleEditorAddin").GetMethod("LoadResourceLibrary").Invoke(null, new object[] { app.RADApplication });
+                Sheet sheet = document.ActiveSheet;
+                Group dot = sheet.Groups.AddByObjects(new System.Collections.ObjectModel.Collection<DrawingObjectBase> { sheet.Circles2d.AddByCenterRadius(0, 0, 0.1) }, false);
+                PointStyle style = document.PointStyles.Add("Dot", dot);
+                sheet.Lines2d.AddBy2Points(0, 0, 2, 0).Select();
+                sheet.Points2d.Add(1, 1).Select();
+                typeof(FDefinePointStyle).GetField("m_oApp", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, app.RADApplication);
+                typeof(FDefinePointStyle).GetField("m_oPointStyle", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, style);
+                CommandControlFake control;
+                CommandControlFake.Attach(form.igCommand1, app, out control);
+                timer.Start();
+
+                typeof(FDefinePointStyle).GetMethod("CreateAndTestNewGraphic", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+
+                Assert.True(control.Done);
+                Assert.Contains(System.Environment.NewLine, message);
+                Assert.EndsWith("Point2d.", message);
+                Assert.Single(sheet.DrawingObjects.Cast<DrawingObjectBase>(), o => o.Type == ObjectType.igLine2d);
+            }
+            finally
+            {
+                timer.Dispose();
+                form.Dispose();
+                document.Close(false);
+                ReleaseResources();
+            }
+        }
+
         // The style editor command adds its add-in by this assembly and class name; the engine
         // loads a managed add-in through 043's loader.
         [Fact]
