@@ -79,5 +79,28 @@ namespace Spel.Tests
             // and the chosen row's key is kept in the registry.
             Assert.Equal("S2", Microsoft.Win32.Registry.CurrentUser.OpenSubKey(saved).GetValue("AttributeViewerKeyValue"));
         }
+
+        /// <summary>A row that leaves out a null cell, as rowset files do, still gives each of its
+        /// cells to what its own column drives.</summary>
+        [Fact]
+        public void UpdateTakesEachCellByItsColumnWhenARowLeavesOneOut()
+        {
+            Valnovex.RAD2D.Application app = Rad2dEngineApi.Started.RADApplication;
+            string file = Part057_SymbolLabelTests.SymbolFileWith("parameter W 0.0025\n", "SizeAttr", "-", "RatingAttr", "-");
+            Valnovex.RAD2D.Symbol2d symbol = Part057_SymbolLabelTests.PlacedSymbol(file, 0, 0);
+            var behaviors = new Valnovex.RAD2D.Components.CSymbolBehaviors();
+            behaviors.Initialize(app);
+            behaviors.ReadSymbolProperties(file, symbol);
+            behaviors.WriteUserProperties(symbol);
+            string table = Path.Combine(Path.GetTempPath(), "Part048_" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(table, LookupTable.Replace("</rs:data>", "<z:row Size='S3' Rating='25A'/></rs:data>"));
+            var server = new CXMLDataServer();
+            server.Initialize(table, "Part048.Application");
+
+            server.UpdateSymbolWithLookupTableValue("S3", symbol, app);
+
+            Assert.Equal("25A", symbol.AttributeSets["StandardAttributeSet"]["RatingAttr"].GetValue());
+            Assert.Equal(0.0025, symbol.Symbol2dParameters["W"].Value, 9);
+        }
     }
 }
