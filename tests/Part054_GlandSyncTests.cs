@@ -75,5 +75,14 @@ namespace Spel.Tests
 
             Assert.Equal("RC002", picker.ReferenceCables.Single().SP_ID);
         }
+
+        [Fact]
+        public void TickingACableUpdatesTheSelectAllState()
+        {
+            WindowViewModel viewModel = SyncRefCables("RC001");
+            object cable = ((IEnumerable)Get(viewModel, "Cables")).Cast<object>().Single();
+            cable.GetType().GetProperty("IsSelected").SetValue(cable, true);
+            Assert.Equal(true, Get(viewModel, "SelectionStatus"));
+        }
     }
 }
