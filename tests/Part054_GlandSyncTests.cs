@@ -84,5 +84,20 @@ namespace Spel.Tests
             cable.GetType().GetProperty("IsSelected").SetValue(cable, true);
             Assert.Equal(true, Get(viewModel, "SelectionStatus"));
         }
+
+        [Fact]
+        public void ApplyGivesEverySelectedCableTheGlandsOfItsReferenceCable()
+        {
+            using (var command = new SqliteCommand("UPDATE Cable SET SP_RefGlandSide2ID = NULL WHERE SP_ID = 'C0002'", Plant.Connection))
+                command.ExecuteNonQuery();
+            WindowViewModel viewModel = SyncRefCables("RC001");
+            Assert.Equal(2, ((IEnumerable)Get(viewModel, "Cables")).Cast<object>().Count());
+
+            ((ICommand)Get(viewModel, "SelectAll")).Execute(null);
+            viewModel.WindowButtons.ApplyCommand.Execute(null);
+
+            using (var command = new SqliteCommand("SELECT group_concat(SP_RefGlandSide1ID || ',' || SP_RefGlandSide2ID, ';') FROM Cable WHERE SP_ID IN ('C0001', 'C0002')", Plant.Connection))
+                Assert.Equal("RG001,RG002;RG001,RG002", command.ExecuteScalar());
+        }
     }
 }
