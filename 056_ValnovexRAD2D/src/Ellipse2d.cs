@@ -716,8 +716,7 @@ namespace Valnovex.RAD2D
             if(m_bIsLogging == true)
             {
                 m_log.LogFunctionStart("Ellipse2d.GetSegmentedStyleByParameter", this , 4);
-                // The caller's index is logged as received, which here is also the value sent to
-                // COM.
+                // The caller's index is logged as received, before it is raised by one below.
                 m_log.LogParameter("In", typeof(Int32).ToString(), index.ToString());
             }
             try
@@ -729,8 +728,9 @@ namespace Valnovex.RAD2D
                    throw new Exceptions.Rad2dInvalidComObject("this.ComRadEllipse2d returned null COM object", m_log); 
                 }
                 Interop.RAD2D.LinearStyle comLinearStyle = null;
-                // index goes to COM unchanged here, unlike GetSegmentedStyle, which adds one
-                // first.
+                // Raised by one, as in GetSegmentedStyle, so caller index 0 reaches the engine
+                // as 1.
+                index++;
                 oComRadEllipse2d.GetSegmentedStyleByParameter(index, ref p1 , ref p2 , ref comLinearStyle);
                 if(comLinearStyle == null)
                 {
@@ -739,7 +739,7 @@ namespace Valnovex.RAD2D
                 // As in GetSegmentedStyle, the returned COM style is released right away instead
                 // of being kept by the wrapper.
                 dummy = System.Runtime.InteropServices.Marshal.ReleaseComObject(comLinearStyle);
-                // Built with the unshifted index, matching the value passed to COM above.
+                // Built with the shifted index, matching the value passed to COM above.
                 linearStyle = new LinearStyle(OIDRoadmap, ComPersistKey, this.Document, (Interop.RAD2D.ObjectType)ObjectType.igEllipse2d, index); 
             }
             catch(Exception ex)
@@ -1903,6 +1903,7 @@ namespace Valnovex.RAD2D
         /// <param name="cutObj2">An Element that is to be used to cut the first Element. the operation is performed on the first Element. Default is NULL</param>
         public void Trim(Double x , Double y , DrawingObjectBase cutObj1 , DrawingObjectBase cutObj2 = null)
         {
+            if(ReadOnly == true) return;
             if(m_bIsLogging == true)
             {
                 m_log.LogFunctionStart("Ellipse2d.Trim", this,4);
