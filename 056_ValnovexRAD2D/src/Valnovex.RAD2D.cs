@@ -1715,6 +1715,11 @@ namespace Valnovex.RAD2D
         /// <param name="linearStyle">Linear Style to be set</param>
         public void SetSegmentedStyle(int index, LinearStyle linearStyle)
         {
+            if (this.ReadOnly == true)
+            {
+                return;
+            }
+
             if (this.m_bIsLogging == true)
             {
                 this.m_log.LogFunctionStart("LineString2d.SetSegmentedStyle", this, 2);
