@@ -790,7 +790,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging == true)
                 {
                     m_log.LogFunctionStart("AttributeSet.this", this, 2);
-                    m_log.LogParameter("In", "System.String", index.ToString());
+                    m_log.LogParameter("In", "System.String", index);
                 }
                 // A null name is refused before COM access; an unknown name is left to the COM
                 // indexer.
