@@ -431,9 +431,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Categories.this", this, 2);
-                    // index.ToString() runs before the try block, so with logging on a null name
-                    // fails outside HandleRADError.
-                    m_log.LogParameter("In", "System.String", index.ToString());
+                    m_log.LogParameter("In", "System.String", index);
                 }
 
                 try
