@@ -475,7 +475,7 @@ namespace Valnovex.RAD2D
                 if (bIsLogging)
                 {
                     m_log.LogFunctionStart("Circles2d.this", this, 2);
-                    m_log.LogParameter("In", "System.String", index.ToString());
+                    m_log.LogParameter("In", "System.String", index);
                 }
 
                 Circle2d oCircle2d = null;
