@@ -346,7 +346,7 @@ namespace Valnovex.RAD2D
                 if (true == m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Environments.this", this, 2);
-                    m_log.LogParameter("In", "System.String", index.ToString());
+                    m_log.LogParameter("In", "System.String", index);
                 }
                 Valnovex.RAD2D.Environment oEnvironment = null;
                 try
