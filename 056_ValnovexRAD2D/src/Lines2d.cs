@@ -442,7 +442,7 @@ namespace Valnovex.RAD2D
                 if (bIsLogging)
                 {
                     m_log.LogFunctionStart("Lines2d.this", this, 2);
-                    m_log.LogParameter("In", "System.String", index.ToString());
+                    m_log.LogParameter("In", "System.String", index);
                 }
                 if (index == null)
                 {
