@@ -495,7 +495,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Menus.this", this, 2);
-                    m_log.LogParameter("In", "System.String", index.ToString());
+                    m_log.LogParameter("In", "System.String", index);
                 }
 
                 try
