@@ -443,7 +443,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Rectangles2d.this", this, 2);
-                    m_log.LogParameter("In", "System.String", index.ToString());
+                    m_log.LogParameter("In", "System.String", index);
                 }
                 // Null and empty names are both rejected before any COM call, outside the try, so
                 // the RAD2dInvalidInput reaches the caller directly.
