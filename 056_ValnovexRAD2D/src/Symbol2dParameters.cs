@@ -259,7 +259,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Symbol2dParameters.this", this, 1);
-                    m_log.LogParameter("In", "System.String", index.ToString());
+                    m_log.LogParameter("In", "System.String", index);
                 }
 
                 // Only a null name is rejected here, before the try; any other string, including
