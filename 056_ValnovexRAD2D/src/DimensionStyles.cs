@@ -191,10 +191,11 @@ namespace Valnovex.RAD2D
         /// <returns>The converted COM object.</returns>
         internal override Object ComfromNet()
         {
-            // Returns the acquired reference without releasing it, so m_oComRadDimensionStyles
-            // stays set; until ReleaseComRadDimensionStyles runs, any member here that reads
-            // ComRadObject, and Dispose, throws RAD2dComObjNotReleased.
-            return this.ComRadObject;
+            // Hands the acquired reference to the caller without releasing it and clears
+            // m_oComRadDimensionStyles, so later members here can acquire their own reference.
+            Object oComObj = this.ComRadObject;
+            m_oComRadDimensionStyles = null;
+            return oComObj;
         }
         #endregion
 
@@ -239,7 +240,10 @@ namespace Valnovex.RAD2D
                         Marshal.ReleaseComObject(oComActiveStyle);
                     }
 
-                    ReleaseComRadDimensionStyles();
+                    if (oComObj != null)
+                    {
+                        ReleaseComRadDimensionStyles();
+                    }
 
                     if (m_bIsLogging)
                     {
@@ -271,7 +275,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComRadDimensionStyles();
+                    if (oComObj != null)
+                    {
+                        ReleaseComRadDimensionStyles();
+                    }
 
                     if (m_bIsLogging)
                     {
@@ -324,7 +331,10 @@ namespace Valnovex.RAD2D
                         Marshal.ReleaseComObject(oComActiveStyle);
                     }
 
-                    ReleaseComRadDimensionStyles();
+                    if (oComObj != null)
+                    {
+                        ReleaseComRadDimensionStyles();
+                    }
 
                     if (m_bIsLogging)
                     {
@@ -359,8 +369,14 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    value.ReleaseComDimensionStyle();
-                    ReleaseComRadDimensionStyles();
+                    if (oComDimensionStyle != null)
+                    {
+                        value.ReleaseComDimensionStyle();
+                    }
+                    if (oComObj != null)
+                    {
+                        ReleaseComRadDimensionStyles();
+                    }
 
                     if (m_bIsLogging)
                     {
@@ -420,7 +436,10 @@ namespace Valnovex.RAD2D
                     Marshal.ReleaseComObject(oComDimensionStyle);
                 }
 
-                ReleaseComRadDimensionStyles();
+                if (oComObj != null)
+                {
+                    ReleaseComRadDimensionStyles();
+                }
 
                 if (m_bIsLogging)
                 {
@@ -469,7 +488,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComRadDimensionStyles();
+                    if (oComObj != null)
+                    {
+                        ReleaseComRadDimensionStyles();
+                    }
 
                     if (bIsLogging)
                     {
@@ -511,7 +533,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComRadDimensionStyles();
+                    if (oComObj != null)
+                    {
+                        ReleaseComRadDimensionStyles();
+                    }
 
                     if (m_bIsLogging)
                     {
@@ -593,7 +618,10 @@ namespace Valnovex.RAD2D
             }
             finally
             {
-                ReleaseComRadDimensionStyles();
+                if (oComObj != null)
+                {
+                    ReleaseComRadDimensionStyles();
+                }
 
                 if (m_bIsLogging)
                 {
@@ -665,7 +693,10 @@ namespace Valnovex.RAD2D
                         int retRel = Marshal.ReleaseComObject(oComDimStyle);
                     }
 
-                    ReleaseComRadDimensionStyles();
+                    if (oComObj != null)
+                    {
+                        ReleaseComRadDimensionStyles();
+                    }
 
                     if (m_bIsLogging)
                     {
@@ -730,7 +761,10 @@ namespace Valnovex.RAD2D
                         int retRel = Marshal.ReleaseComObject(oComDimStyle);
                     }
 
-                    ReleaseComRadDimensionStyles();
+                    if (oComObj != null)
+                    {
+                        ReleaseComRadDimensionStyles();
+                    }
 
                     if (m_bIsLogging)
                     {
@@ -979,9 +1013,9 @@ namespace Valnovex.RAD2D
         /// </param>
         protected override void Dispose(Boolean bDisposing)
         {
-            // This check runs before the disposed flag is tested, on every call including the one
-            // from the destructor, so disposing while a COM reference is held always throws.
-            if (m_oComRadDimensionStyles != null)
+            // This check runs before the disposed flag is tested, on every call from client code,
+            // so disposing while a COM reference is held throws; the destructor's call skips it.
+            if (bDisposing && m_oComRadDimensionStyles != null)
             {
                 throw new RAD2dComObjNotReleased(
                           "DimensionStyles being disposed with COM object elevated.  "
