@@ -143,7 +143,7 @@ namespace Valnovex.RAD2D
 
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter<AttributeSet>("Return", this.m_oAttributeSets);
+                    m_log.LogParameter<AttributeSet>("Return", attributeSets);
                     this.m_log.LogFunctionEnd("DistanceAlongRelation2d.AttributeSets");
                 }
                 // Null when building the attribute sets failed and HandleRADError returned.
