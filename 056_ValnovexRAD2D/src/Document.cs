@@ -259,7 +259,8 @@ namespace Valnovex.RAD2D
 
                     if (null == oActiveSheet)
                     {
-                        sError = string.Format("Could not return ActiveSheet: error code {0}");
+                        sError = "Could not return ActiveSheet";
+                        throw new Rad2dExpectedObjectIsNullException(sError, m_log);
                     }
                 }
                 catch (Exception e)
@@ -312,7 +313,8 @@ namespace Valnovex.RAD2D
 
                     if (null == oActiveSection)
                     {
-                        sError = string.Format("Could not return ActiveSection: error code {0}");
+                        sError = "Could not return ActiveSection";
+                        throw new Rad2dExpectedObjectIsNullException(sError, m_log);
                     }
                 }
                 catch (Exception e)
@@ -3533,10 +3535,10 @@ namespace Valnovex.RAD2D
         }
 
         /// <summary>
-        /// Each read asks the COM document for its StyleResources, throws RAD2dNullReturned inside
+        /// The first read asks the COM document for its StyleResources, throws RAD2dNullReturned inside
         /// the try when the engine returns null, and otherwise wraps the result in a new
-        /// StyleResources kept in m_oStyleResources. The new wrapper replaces the previous one
-        /// without disposing it, so unlike Sheets nothing is reused between reads. The COM
+        /// StyleResources kept in m_oStyleResources. Later reads return that wrapper, as Sheets
+        /// does, until Dispose clears it. The COM
         /// collection is read from m_oComRadDocument directly, so after Dispose the failure is a
         /// NullReferenceException passed to HandleRADError.
         /// </summary>
@@ -3552,15 +3554,18 @@ namespace Valnovex.RAD2D
                 Valnovex.RAD2D.Interop.RAD2D.StyleResources oStyleResources = null;
                 try
                 {
-                    oStyleResources = m_oComRadDocument.StyleResources;
-
-                    if (oStyleResources == null)
+                    if (null == m_oStyleResources)
                     {
-                        throw new RAD2dNullReturned("Got a null Com StyleResources Collection", m_log);
-                    }
+                        oStyleResources = m_oComRadDocument.StyleResources;
 
-                    // Wrap the COM StyleResources in a .NET StyleResources:
-                    m_oStyleResources = new StyleResources(oStyleResources);
+                        if (oStyleResources == null)
+                        {
+                            throw new RAD2dNullReturned("Got a null Com StyleResources Collection", m_log);
+                        }
+
+                        // Wrap the COM StyleResources in a .NET StyleResources:
+                        m_oStyleResources = new StyleResources(oStyleResources);
+                    }
                 }
                 catch (Exception ex)
                 {
