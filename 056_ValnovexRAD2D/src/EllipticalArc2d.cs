@@ -118,8 +118,9 @@ namespace Valnovex.RAD2D
         //----------------------------------------------------------------------------------
         public void AddSegmentedStyle(double x1, double y1, double x2, double y2, LinearStyle linearStyle = null)
         {
-            // Passes two points and an optional style to the engine's AddSegmentedStyle. No
-            // ReadOnly check is made, so the call also reaches the engine for read-only drawings.
+            // Passes two points and an optional style to the engine's AddSegmentedStyle; a
+            // read-only drawing returns at once, as in the other mutating members.
+            if (ReadOnly) return;
             if (m_bIsLogging)
             {
                 m_log.LogFunctionStart("EllipticalArc2d.AddSegmentedStyle", this, 5);
@@ -191,10 +192,11 @@ namespace Valnovex.RAD2D
         /// <summary>
         /// Same flow as AddSegmentedStyle, but the span is given as two numbers, p1 and p2, and a
         /// style is required: a null style raises RAD2dInvalidInput before anything is unwrapped.
-        /// No ReadOnly check is made here either.
+        /// A read-only drawing returns at once here too.
         /// </summary>
         public void AddSegmentedStyleByParameter(double p1, double p2, LinearStyle linearStyle)
         {
+            if (ReadOnly) return;
             if (m_bIsLogging)
             {
                 m_log.LogFunctionStart("EllipticalArc2d.AddSegmentedStyleByParameter", this, 5);
@@ -1909,8 +1911,8 @@ namespace Valnovex.RAD2D
         /// <summary>
         /// Replaces one segment style by 0-based index. A null style or a negative index is
         /// rejected as invalid input before the engine is touched, and index 2 reaches the engine
-        /// as 3. ReleaseComLinearStyle on the passed style runs only after the engine call
-        /// succeeds, so when the call fails the style is not released here.
+        /// as 3. ReleaseComLinearStyle on the passed style runs in finally, so the style is
+        /// released whether or not the engine call succeeds.
         /// </summary>
         public void SetSegmentedStyle(int index, LinearStyle linearStyle)
         {
@@ -1951,12 +1953,17 @@ namespace Valnovex.RAD2D
                     index = index + 1;
 
                     thisRadEllipArc2d.SetSegmentedStyle(index, comLinearStyle);
-
-                    linearStyle.ReleaseComLinearStyle();
                 }
                 catch (Exception e)
                 {
                     HandleRADError(e, "Error in EllipticalArc2d.SetSegmentedStyle wrapper method");
+                }
+                finally
+                {
+                    if (linearStyle != null)
+                    {
+                        linearStyle.ReleaseComLinearStyle();
+                    }
                 }
 
                 if (loggingStatus)
