@@ -482,7 +482,7 @@ namespace Valnovex.RAD2D
 
                 if (true == m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", sReturn.ToString());
+                    m_log.LogParameter("Return", "System.String", sReturn);
                     m_log.LogFunctionEnd("Environment.Name");
                 }
                 return sReturn;
@@ -492,7 +492,7 @@ namespace Valnovex.RAD2D
                 if (true == m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Environment.Name", this, 1);
-                    m_log.LogParameter("In", "System.String", value.ToString());
+                    m_log.LogParameter("In", "System.String", value);
                 }
                 try
                 {
@@ -568,7 +568,7 @@ namespace Valnovex.RAD2D
                 }
                 if (true == m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", sReturn.ToString());
+                    m_log.LogParameter("Return", "System.String", sReturn);
                     m_log.LogFunctionEnd("Environment.StartUpDLL");
                 }
                 return sReturn;
@@ -578,7 +578,7 @@ namespace Valnovex.RAD2D
                 if (true == m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Environment.StartUpDLL", this, 1);
-                    m_log.LogParameter("In", "System.String", value.ToString());
+                    m_log.LogParameter("In", "System.String", value);
                 }
                 try
                 {
@@ -722,7 +722,7 @@ namespace Valnovex.RAD2D
                 }
                 if (true == m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", sReturn.ToString());
+                    m_log.LogParameter("Return", "System.String", sReturn);
                     m_log.LogFunctionEnd("Environment.UserKey");
                 }
                 return sReturn;
@@ -732,7 +732,7 @@ namespace Valnovex.RAD2D
                 if (true == m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Environment.UserKey", this, 1);
-                    m_log.LogParameter("In", "System.String", value.ToString());
+                    m_log.LogParameter("In", "System.String", value);
                 }
                 try
                 {
