@@ -51,8 +51,8 @@ namespace Valnovex.RAD2D
         /// </summary>
         private bool m_bDisposed = false;
         /// <summary>
-        /// Key used to look the style up in the document's FillStyles collection; only the
-        /// name-based constructor sets it, so it stays null for instances built with a position.
+        /// Key used to look the style up in the document's FillStyles collection; the name-based
+        /// constructor sets it and the Name setter keeps it current.
         /// </summary>
         private string m_sStyleName = null;
         /// <summary>
@@ -269,7 +269,10 @@ namespace Valnovex.RAD2D
                 {
                     // Runs on every path so the field is cleared before the next accessor; the
                     // return value is logged only after the release.
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -286,7 +289,7 @@ namespace Valnovex.RAD2D
                 if (this.m_bIsLogging == true)
                 {
                     this.m_log.LogFunctionStart("FillStyle.BaseStyleName", this, 1);
-                    this.m_log.LogParameter("In", "System.String", value.ToString());
+                    this.m_log.LogParameter("In", "System.String", value);
                 }
                 Valnovex.RAD2D.Interop.RAD2D.FillStyle oFillStyle = null;
                 try
@@ -303,7 +306,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -350,7 +356,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -398,7 +407,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -438,7 +450,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -473,7 +488,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -517,7 +535,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -559,7 +580,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -595,7 +619,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -627,7 +654,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -665,7 +695,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -697,7 +730,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -738,7 +774,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -758,12 +797,13 @@ namespace Valnovex.RAD2D
                 Valnovex.RAD2D.Interop.RAD2D.FillStyle oFillStyle = null;
                 try
                 {
-                    // The lookup here still uses the name given at construction, fetched before
-                    // the new name is written.
+                    // The lookup here still uses the stored name, fetched before the new name is
+                    // written; the stored name is then updated to match.
                     oFillStyle = this.ComRadObject;
                     if (oFillStyle != null)
                     {
                         oFillStyle.Name = value;
+                        this.m_sStyleName = value;
                     }
                 }
                 catch (System.Exception e)
@@ -772,7 +812,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -813,7 +856,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -845,7 +891,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -885,7 +934,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -927,7 +979,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -959,7 +1014,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -999,7 +1057,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -1031,7 +1092,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -1066,7 +1130,10 @@ namespace Valnovex.RAD2D
             }
             finally
             {
-                this.ReleaseComFillStyle();
+                if (oFillStyle != null)
+                {
+                    this.ReleaseComFillStyle();
+                }
 
                 if (this.m_bIsLogging == true)
                 {
@@ -1106,7 +1173,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -1138,7 +1208,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -1179,7 +1252,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -1211,7 +1287,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -1253,7 +1332,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -1292,7 +1374,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -1322,7 +1407,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -1362,7 +1450,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -1394,7 +1485,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComFillStyle();
+                    if (oFillStyle != null)
+                    {
+                        this.ReleaseComFillStyle();
+                    }
 
                     if (this.m_bIsLogging == true)
                     {
@@ -1417,9 +1511,9 @@ namespace Valnovex.RAD2D
 
         protected override void Dispose(Boolean bDisposing)
         {
-            // Disposing while a fetched reference is still held throws, which makes an unmatched
-            // ComRadObject fetch visible at disposal.
-            if (this.m_oComFillStyle != null)
+            // An explicit Dispose while a fetched reference is still held throws, which makes an
+            // unmatched ComRadObject fetch visible at disposal; the finalizer skips the check.
+            if (bDisposing && this.m_oComFillStyle != null)
             {
                 throw new Exceptions.RAD2dComObjNotReleased(
                     "FillStyle being disposed COM object elevated." + 
