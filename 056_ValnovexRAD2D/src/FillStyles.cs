@@ -50,7 +50,7 @@ namespace Valnovex.RAD2D
 
         ~FillStyles()
         {
-            // Goes through the same held-COM-object check as an explicit Dispose before the base
+            // Skips the held-COM-object check that an explicit Dispose makes, then runs the base
             // cleanup.
             Dispose(false);
         }
@@ -185,7 +185,10 @@ namespace Valnovex.RAD2D
                 {
                     // Release sits in finally so the reference is dropped whether or not reading
                     // Active succeeded, leaving the field null for the next call.
-                    ReleaseComFillStyles();
+                    if (oComRadFillStyles != null)
+                    {
+                        ReleaseComFillStyles();
+                    }
                     
                     if (m_bIsLogging)
                     {
@@ -222,7 +225,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComFillStyles();
+                    if (oComRadFillStyles != null)
+                    {
+                        ReleaseComFillStyles();
+                    }
 
                     if (m_bIsLogging)
                     {
@@ -278,7 +284,10 @@ namespace Valnovex.RAD2D
                     Marshal.ReleaseComObject(oComRadFillStyle);
                 }
 
-                ReleaseComFillStyles();
+                if (oComRadFillStyles != null)
+                {
+                    ReleaseComFillStyles();
+                }
                 
                 if (m_bIsLogging)
                 {
@@ -330,7 +339,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComFillStyles();
+                    if (oComRadFillStyles != null)
+                    {
+                        ReleaseComFillStyles();
+                    }
                     
                     if (m_bIsLogging)
                     {
@@ -378,7 +390,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComFillStyles();
+                    if (oComRadFillStyles != null)
+                    {
+                        ReleaseComFillStyles();
+                    }
                     
                     if (m_bIsLogging)
                     {
@@ -465,7 +480,10 @@ namespace Valnovex.RAD2D
             }
             finally
             {
-                ReleaseComFillStyles();
+                if (oComRadFillStyles != null)
+                {
+                    ReleaseComFillStyles();
+                }
                 
                 if (m_bIsLogging)
                 {
@@ -535,7 +553,10 @@ namespace Valnovex.RAD2D
                         intRefCount = Marshal.ReleaseComObject(oComRadFillStyle);
                     }
 
-                    ReleaseComFillStyles();
+                    if (oComRadFillStyles != null)
+                    {
+                        ReleaseComFillStyles();
+                    }
                     
                     if (m_bIsLogging)
                     {
@@ -609,7 +630,10 @@ namespace Valnovex.RAD2D
                         intRefCount = Marshal.ReleaseComObject(oComRadFillStyle);
                     }
 
-                    ReleaseComFillStyles();
+                    if (oComRadFillStyles != null)
+                    {
+                        ReleaseComFillStyles();
+                    }
                     
                     if (m_bIsLogging)
                     {
@@ -820,7 +844,7 @@ namespace Valnovex.RAD2D
             // Fires when a ComRadObject read, for example through ComfromNet, has not yet been
             // paired with ReleaseComFillStyles; members that release in finally leave the field
             // null.
-            if (m_oComFillStyles != null)
+            if (bDisposing && m_oComFillStyles != null)
             {
                 throw new Exceptions.RAD2dComObjNotReleased("FillStyles being disposed with COM object elevated.  " +
                     "objComRadFillStyles should be null.", m_log);
