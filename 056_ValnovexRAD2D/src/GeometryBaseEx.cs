@@ -819,9 +819,8 @@ namespace Valnovex.RAD2D
         /// <returns>Minimum distance between this and the other object</returns>
         public double MinDistanceBetween(object Object, ref double param1, ref double param2)
         {
-            // Not preset, because every path that reaches the return assigns it from the engine
-            // call.
-            double temporaryResult;
+            // 0.0 is returned when conversion or the engine call fails and HandleRADError returns.
+            double temporaryResult = 0.0;
 
             if (m_bIsLogging)
             {
@@ -831,13 +830,23 @@ namespace Valnovex.RAD2D
                 m_log.LogParameter("Ref", "System.Double", param2.ToString());
             }
 
-            // Unlike the other members here, conversion and the engine call sit outside any try
-            // block, so an exception from either propagates straight to the caller and bypasses
-            // HandleRADError and the exit log.
-            var localObject = Valnovex.RAD2D.Internal.RAD2dTransientObjectConverter.ConvertGeometryObjectToCOMGeometry(Object);
-            // param1 is the parameter on this geometry and param2 the one on the other geometry;
-            // both come back through ref, and the distance itself is the return value.
-            temporaryResult = (double)ComRadObject.MinDistanceBetween(localObject, ref param1, ref param2);
+            // As in the other members here, conversion and the engine call sit inside the try
+            // block, so an exception from either goes to HandleRADError.
+            try
+            {
+                var localObject = Valnovex.RAD2D.Internal.RAD2dTransientObjectConverter.ConvertGeometryObjectToCOMGeometry(Object);
+                if (localObject == null)
+                {
+                    throw new Rad2dInvalidComObject("ConvertGeometryObjectToCOMGeometry method returned null COM object", m_log);
+                }
+                // param1 is the parameter on this geometry and param2 the one on the other geometry;
+                // both come back through ref, and the distance itself is the return value.
+                temporaryResult = (double)ComRadObject.MinDistanceBetween(localObject, ref param1, ref param2);
+            }
+            catch (System.Exception exc)
+            {
+                HandleRADError(exc, "Error in GeometryBaseEx.MinDistanceBetween wrapper method");
+            }
             if (m_bIsLogging) m_log.LogFunctionEnd("GeometryBaseEx.MinDistanceBetween");
             return temporaryResult;
         }
