@@ -385,10 +385,9 @@ namespace Valnovex.RAD2D
             bool bReturnVal = false;
             try
             {
-                // This uses the field directly rather than ComRadObject, so after disposal the
-                // failure reaches HandleRADError as a null reference and not as
-                // Rad2dStalePointerException.
-                bReturnVal = m_oComRadGeometryServices.CreateGeometryFromFile(File, ref numObjs, ref objArray);
+                // This goes through ComRadObject, so after disposal the failure reaches
+                // HandleRADError as Rad2dStalePointerException.
+                bReturnVal = this.ComRadObject.CreateGeometryFromFile(File, ref numObjs, ref objArray);
             }
             catch (System.Exception ex)
             {
@@ -400,7 +399,7 @@ namespace Valnovex.RAD2D
             if (m_bIsLogging)
             {
                 m_log.LogParameter("In", "System.Int32", numObjs.ToString());
-                m_log.LogParameter("In", "object", objArray.ToString());
+                m_log.LogParameter("In", "object", (null == objArray ? "null" : objArray.ToString()));
                 m_log.LogParameter("In", "System.Boolean", bReturnVal.ToString());
                 this.m_log.LogFunctionEnd("GeometryServices.CreateGeometryFromFile");
             }
@@ -739,9 +738,9 @@ namespace Valnovex.RAD2D
                 // conversion failure goes to HandleRADError just as a write failure does.
                 object oToSend = Valnovex.RAD2D.Internal.RAD2dTransientObjectConverter.ConvertGeometryObjectToCOMGeometry(Object);
 
-                // This also uses the field directly rather than ComRadObject; the boolean it gets
-                // back is the COM write result.
-                bReturnVal = m_oComRadGeometryServices.WriteGeometryToFile(oToSend, file);
+                // This also goes through ComRadObject; the boolean it gets back is the COM write
+                // result.
+                bReturnVal = this.ComRadObject.WriteGeometryToFile(oToSend, file);
             }
             catch (System.Exception ex)
             {
