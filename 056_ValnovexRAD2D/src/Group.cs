@@ -356,8 +356,8 @@ namespace Valnovex.RAD2D
                 m_log.LogParameter("Out", "System.Double", x.ToString());
                 m_log.LogParameter("Out", "System.Double", y.ToString());
                 m_log.LogParameter("Out", "System.Double", z.ToString());
-                m_log.LogParameter("Out", KeyPointCount.GetType().ToString(), KeyPointType.ToString());
-                m_log.LogParameter("Out", KeyPointCount.GetType().ToString(), HandleType.ToString());
+                m_log.LogParameter("Out", KeyPointType.GetType().ToString(), KeyPointType.ToString());
+                m_log.LogParameter("Out", HandleType.GetType().ToString(), HandleType.ToString());
                 m_log.LogFunctionEnd("Group.GetKeyPoint");
             }
         }
