@@ -46,7 +46,7 @@ namespace Valnovex.RAD2D
 
         /// <summary>
         /// Builds a wrapper tied to a parent cache key, a parent key and a parent type, and keeps
-        /// the given index. The COM lookup in ComRadObject uses the parent type and m_sStyleName.
+        /// the given index. The COM lookup in ComRadObject uses the parent type and this index.
         /// </summary>
         internal HatchPatternStyle(string sParentCacheKey, int iParentKey, Document oDocument, ObjectType parentType, int index)
             : base(sParentCacheKey, iParentKey, oDocument, (Interop.RAD2D.ObjectType)parentType)
@@ -112,10 +112,10 @@ namespace Valnovex.RAD2D
 
                     try
                     {
-                        // Looks the style up by name. A failed lookup is logged and swallowed
-                        // here, so the field stays null and the failure is reported once by the
-                        // null check further down.
-                        m_oComHatchPatternStyle = styleSet.get__Item(m_sStyleName);
+                        // Looks the style up by name, or by the stored index when no name was
+                        // given. A failed lookup is logged and swallowed here, so the field stays
+                        // null and the failure is reported once by the null check further down.
+                        m_oComHatchPatternStyle = (m_sStyleName != null) ? styleSet.get__Item(m_sStyleName) : styleSet[m_iIndex];
                     }
                     catch
                     {
