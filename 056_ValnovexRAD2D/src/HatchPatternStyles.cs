@@ -117,12 +117,14 @@ namespace Valnovex.RAD2D
         #region Internal methods
 
         /// <summary>
-        /// Hands out the COM collection through ComRadObject and leaves it stored in the field, so
-        /// it stays held until ReleaseComRadHatchPatternStyles runs.
+        /// Hands out the COM collection through ComRadObject and clears the field, so later
+        /// members can fetch their own.
         /// </summary>
         internal override Object ComfromNet()
         {
-            return ComRadObject;
+            Object oComRads = ComRadObject;
+            m_oComRadHatchPatternStyles = null;
+            return oComRads;
         }
 
         /// <summary>
@@ -175,8 +177,11 @@ namespace Valnovex.RAD2D
                 {
                     int iRef = System.Runtime.InteropServices.Marshal.ReleaseComObject(oCompatternstyle); // Release COM object
                 }
-                // Runs on every path, keeping the field null for the next call.
-                ReleaseComRadHatchPatternStyles();
+                // Runs whenever the collection was fetched, keeping the field null for the next call.
+                if (oComRads != null)
+                {
+                    ReleaseComRadHatchPatternStyles();
+                }
                 // Logs whatever retVal holds when the block ends, which is null if anything failed
                 // before the wrapper was built.
                 if (m_bIsLogging == true) { m_log.LogParameter("Return", retVal); m_log.LogFunctionEnd("HatchPatternStyles.Add"); }
@@ -211,7 +216,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComRadHatchPatternStyles();
+                    if (oComRads != null)
+                    {
+                        ReleaseComRadHatchPatternStyles();
+                    }
                     if (m_bIsLogging == true) { m_log.LogParameter("Return", oWrapperApplication); m_log.LogFunctionEnd("HatchPatternStyles.Application"); }
                 }
                 return oWrapperApplication;
@@ -244,7 +252,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComRadHatchPatternStyles();
+                    if (oComRads != null)
+                    {
+                        ReleaseComRadHatchPatternStyles();
+                    }
                     if (m_bIsLogging == true) { m_log.LogParameter("Return", "System.Int32", retVal.ToString()); m_log.LogFunctionEnd("HatchPatternStyles.Count"); }
                 }
                 return retVal;
@@ -288,8 +299,7 @@ namespace Valnovex.RAD2D
             if (m_bIsLogging == true) { m_log.LogFunctionStart("HatchPatternStyles.Remove", this, 1); m_log.LogParameter("In", "System.String", Name); }
             Valnovex.RAD2D.Interop.RAD2D.HatchPatternStyles oComRads = null;
             // Checked before the try, so a null or empty name throws straight to the caller
-            // without reaching HandleRADError or the finally block, whose release would itself
-            // throw because no COM collection has been fetched yet.
+            // without reaching HandleRADError or the finally block.
             if (string.IsNullOrEmpty(Name))
             {
                 throw new RAD2dInvalidInput("Name/oBaseStyle is null", m_log);
@@ -305,7 +315,10 @@ namespace Valnovex.RAD2D
             }
             finally
             {
-                ReleaseComRadHatchPatternStyles();
+                if (oComRads != null)
+                {
+                    ReleaseComRadHatchPatternStyles();
+                }
                 if (m_bIsLogging == true) { m_log.LogFunctionEnd("HatchPatternStyles.Remove"); }
             }
         }
@@ -349,7 +362,10 @@ namespace Valnovex.RAD2D
                     {
                         int iRef = System.Runtime.InteropServices.Marshal.ReleaseComObject(oCompatternstyle); // Release COM object
                     }
-                    ReleaseComRadHatchPatternStyles();
+                    if (oComRads != null)
+                    {
+                        ReleaseComRadHatchPatternStyles();
+                    }
                     if (m_bIsLogging == true) { m_log.LogParameter("Return", retVal); m_log.LogFunctionEnd("HatchPatternStyles.this"); }
                 }
                 return retVal;
@@ -394,7 +410,10 @@ namespace Valnovex.RAD2D
                     {
                         int iRef = System.Runtime.InteropServices.Marshal.ReleaseComObject(oCompatternstyle); // Release COM object
                     }
-                    ReleaseComRadHatchPatternStyles();
+                    if (oComRads != null)
+                    {
+                        ReleaseComRadHatchPatternStyles();
+                    }
                     if (m_bIsLogging == true) { m_log.LogParameter("Return", retVal); m_log.LogFunctionEnd("HatchPatternStyles.this"); }
                 }
                 return retVal;
