@@ -1679,7 +1679,7 @@ namespace Valnovex.RAD2D
 
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", retVal.ToString());
+                    m_log.LogParameter("Return", "System.String", retVal);
                     m_log.LogFunctionEnd("Leader.Layer");
                 }
 
