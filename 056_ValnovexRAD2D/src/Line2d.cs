@@ -728,7 +728,11 @@ namespace Valnovex.RAD2D
         /// <exception cref="Valnovex.RAD2D.Exceptions.Rad2dInvalidComObject"> if unable to retrieve the COM object. </exception>
         public void SetStartPoint(Double x, Double y)
         {
-            // This method has no ReadOnly check. The start point moves even on a read-only line.
+            // Skipped entirely when ReadOnly is true.
+            if (ReadOnly == true)
+            {
+                return;
+            }
             if (m_bIsLogging == true)
             {
                 m_log.LogFunctionStart("Line2d.SetStartPoint", this, 2);
@@ -1675,9 +1679,13 @@ namespace Valnovex.RAD2D
                 }
                 return dRetVal;
             }
-            // This setter has no ReadOnly check, so a read-only line can still be resized.
+            // A read-only line ignores the assignment.
             set
             {
+                if (ReadOnly == true)
+                {
+                    return;
+                }
                 RADInterop.Line2d oLine2d;
                 if (m_bIsLogging == true)
                 {
