@@ -217,15 +217,19 @@ namespace Valnovex.RAD2D
                         // shared wrapper cache rather than constructed here.
                         oValue = (WrapperApplication)(ApplicationStarter.WrapperCacheManager.GetWrappedObject(app));
 
-                        // This getter has no finally block; the release happens here, only after
-                        // the read and the cache lookup have both succeeded.
-                        ReleaseComLinearPattern();
                     }
                 }
                 catch (Exception e)
                 {
                     HandleRADError(e, "Error in getting LinearPattern.Application");
 
+                }
+                finally
+                {
+                    // Runs on every exit once a component is held, so the field is null again
+                    // before the getter returns.
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
                 }
 
                 // Unlike most getters here, a null result is never returned; it becomes
@@ -279,7 +283,8 @@ namespace Valnovex.RAD2D
                 {
                     // Runs on success and on failure, so the field is null again before the getter
                     // returns.
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogParameter("Return", oValue); m_log.LogFunctionEnd("LinearPattern.BaseStyle"); }
                 }
@@ -314,7 +319,8 @@ namespace Valnovex.RAD2D
                 {
                     // The release in finally leaves m_oComLinearPattern null on every exit, which
                     // the next ComRadObject read depends on.
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogParameter("Return", "System.Boolean", oValue.ToString()); m_log.LogFunctionEnd("LinearPattern.BreakOnDirectionChange"); }
                 }
@@ -345,7 +351,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogFunctionEnd("LinearPattern.BreakOnDirectionChange"); }
                 }
@@ -376,7 +383,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogParameter("Return", "System.Int32", oValue.ToString()); m_log.LogFunctionEnd("LinearPattern.DashGapCount"); }
                 }
@@ -410,7 +418,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogParameter("Return", "System.String", oValue); m_log.LogFunctionEnd("LinearPattern.Description"); }
                 }
@@ -440,7 +449,8 @@ namespace Valnovex.RAD2D
             }
             finally
             {
-                ReleaseComLinearPattern();
+                if (comObj != null)
+                    ReleaseComLinearPattern();
 
                 if (m_bIsLogging) { m_log.LogFunctionEnd("LinearPattern.DisconnectBaseStyle"); }
             }
@@ -470,7 +480,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogParameter("Return", "System.Boolean", oValue.ToString()); m_log.LogFunctionEnd("LinearPattern.DisplayDashes"); }
                 }
@@ -500,7 +511,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogFunctionEnd("LinearPattern.DisplayDashes"); }
                 }
@@ -532,7 +544,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogParameter("Return", "System.Double", oValue.ToString()); m_log.LogFunctionEnd("LinearPattern.FractionFirstDash"); }
                 }
@@ -562,7 +575,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogFunctionEnd("LinearPattern.FractionFirstDash"); }
                 }
@@ -590,7 +604,8 @@ namespace Valnovex.RAD2D
             }
             finally
             {
-                ReleaseComLinearPattern();
+                if (comObj != null)
+                    ReleaseComLinearPattern();
 
                 if (m_bIsLogging) { m_log.LogFunctionEnd("LinearPattern.GetDashGap"); }
             }
@@ -637,7 +652,8 @@ namespace Valnovex.RAD2D
             }
             finally
             {
-                ReleaseComLinearPattern();
+                if (comObj != null)
+                    ReleaseComLinearPattern();
 
                 if (m_bIsLogging) { m_log.LogFunctionEnd("LinearPattern.GetPreview"); }
             }
@@ -697,7 +713,8 @@ namespace Valnovex.RAD2D
             }
             finally
             {
-                ReleaseComLinearPattern();
+                if (comObj != null)
+                    ReleaseComLinearPattern();
 
                 if (m_bIsLogging) { m_log.LogFunctionEnd("LinearPattern.GetPreviewEx"); }
             }
@@ -734,7 +751,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogParameter("Return", "System.String", oValue); m_log.LogFunctionEnd("LinearPattern.InferredName"); }
                 }
@@ -767,7 +785,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogParameter("Return", "System.Boolean", oValue.ToString()); m_log.LogFunctionEnd("LinearPattern.IsEditable"); }
                 }
@@ -800,7 +819,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogParameter("Return", "System.Boolean", oValue.ToString()); m_log.LogFunctionEnd("LinearPattern.IsInternal"); }
                 }
@@ -833,7 +853,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogParameter("Return", "System.Boolean", oValue.ToString()); m_log.LogFunctionEnd("LinearPattern.IsStyleUsed"); }
                 }
@@ -866,7 +887,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogParameter("Return", "System.String", oValue); m_log.LogFunctionEnd("LinearPattern.Key"); }
                 }
@@ -899,7 +921,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogParameter("Return", "System.String", oValue); m_log.LogFunctionEnd("LinearPattern.Notes"); }
                 }
@@ -929,7 +952,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogFunctionEnd("LinearPattern.Notes"); }
                 }
@@ -972,7 +996,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
                 }
 
                 // Logging comes after the finally block here, so it is skipped if HandleRADError
@@ -1013,7 +1038,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogParameter("Return", oValue.GetType().ToString(), oValue.ToString()); m_log.LogFunctionEnd("LinearPattern.Phasing"); }
                 }
@@ -1046,7 +1072,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogFunctionEnd("LinearPattern.Phasing"); }
                 }
@@ -1081,7 +1108,8 @@ namespace Valnovex.RAD2D
             }
             finally
             {
-                ReleaseComLinearPattern();
+                if (comObj != null)
+                    ReleaseComLinearPattern();
 
                 if (m_bIsLogging) { m_log.LogFunctionEnd("LinearPattern.Rename"); }
             }
@@ -1114,7 +1142,8 @@ namespace Valnovex.RAD2D
             }
             finally
             {
-                ReleaseComLinearPattern();
+                if (comObj != null)
+                    ReleaseComLinearPattern();
 
                 if (m_bIsLogging) { m_log.LogFunctionEnd("LinearPattern.SetDashGap"); }
             }
@@ -1148,7 +1177,8 @@ namespace Valnovex.RAD2D
             }
             finally
             {
-                ReleaseComLinearPattern();
+                if (comObj != null)
+                    ReleaseComLinearPattern();
 
                 if (m_bIsLogging) { m_log.LogFunctionEnd("LinearPattern.SetIsEditable"); }
             }
@@ -1183,7 +1213,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
                 }
 
                 if (m_bIsLogging) { m_log.LogParameter<Stroke>("Return", oValue); m_log.LogFunctionEnd("LinearPattern.Strokes"); }
@@ -1221,7 +1252,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogParameter("Return", "System.String", oValue); m_log.LogFunctionEnd("LinearPattern.StyleName"); }
                 }
@@ -1257,7 +1289,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogParameter("Return", oValue.GetType().ToString(), oValue.ToString()); m_log.LogFunctionEnd("LinearPattern.Type"); }
                 }
@@ -1291,7 +1324,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogParameter("Return", oValue.GetType().ToString(), oValue.ToString()); m_log.LogFunctionEnd("LinearPattern.Units"); }
                 }
@@ -1321,7 +1355,8 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComLinearPattern();
+                    if (comObj != null)
+                        ReleaseComLinearPattern();
 
                     if (m_bIsLogging) { m_log.LogFunctionEnd("LinearPattern.Units"); }
                 }
@@ -1337,9 +1372,9 @@ namespace Valnovex.RAD2D
         }
         protected override void Dispose(bool bDisposing)
         {
-            // Disposing while a component is held between fetch and release throws, and this runs
-            // before the disposed flag is checked, so even a repeated Dispose fails in that state.
-            if (m_oComLinearPattern != null)
+            // Explicit disposal while a component is held between fetch and release throws, and this
+            // runs before the disposed flag is checked, so even a repeated Dispose fails in that state.
+            if (bDisposing && m_oComLinearPattern != null)
                 throw new RAD2dComObjNotReleased("LinearPattern being disposed COM object elevated.  m_oComDimensinStyle should be null.",
                     m_log);
 
