@@ -646,15 +646,15 @@ namespace Valnovex.RAD2D
                         // The COM application object is mapped to its managed wrapper through the
                         // wrapper cache; the cast throws if the cache holds another type for it.
                         oResult = (WrapperApplication)ApplicationStarter.WrapperCacheManager.GetWrappedObject(objApp);
-                        // Release happens only on this success path. On an exception before this
-                        // line, the field stays set and the next member call on this instance will
-                        // throw.
-                        ReleaseComLinearStyle();
                     }
                 }
                 catch (Exception e)
                 {
                     HandleRADError(e, "Error in getting LinearStyle.Application");
+                }
+                finally
+                {
+                    ReleaseComLinearStyle();
                 }
                 // A missing wrapper is not returned as null; it is raised as
                 // Rad2dExpectedObjectIsNullException after any COM error has been handled.
@@ -1370,7 +1370,7 @@ namespace Valnovex.RAD2D
             set
             {
                 C.LinearStyle objLinearStyle = null;
-                C.PointStyle objPointStyle;
+                C.PointStyle objPointStyle = null;
                 if (m_bIsLogging == true)
                 {
                     m_log.LogFunctionStart("LinearStyle.EndTerminator", this, 1);
@@ -1390,7 +1390,6 @@ namespace Valnovex.RAD2D
                         // assignment is done.
                         objPointStyle = value.ComRadObject;
                         objLinearStyle.EndTerminator = objPointStyle;
-                        value.ReleaseComPointStyle();
                     }
                     else
                         objLinearStyle.EndTerminator = null;
@@ -1401,9 +1400,11 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    // Only this style is released here; the point style was already released
-                    // inside the try.
                     ReleaseComLinearStyle();
+                    // The point style is released whenever it was elevated, even if the
+                    // assignment failed.
+                    if (null != objPointStyle)
+                        value.ReleaseComPointStyle();
                     if (m_bIsLogging == true)
                     {
                         m_log.LogFunctionEnd("LinearStyle.EndTerminator");
@@ -2023,7 +2024,7 @@ namespace Valnovex.RAD2D
             {
                 LinearPattern eResult = null;
                 C.LinearStyle objLinearStyle = null;
-                C.LinearPattern objPattern;
+                C.LinearPattern objPattern = null;
                 if (m_bIsLogging == true)
                 {
                     m_log.LogFunctionStart("LinearStyle.Pattern", this, 1);
@@ -2046,6 +2047,11 @@ namespace Valnovex.RAD2D
                 finally
                 {
                     ReleaseComLinearStyle();
+                    if (null != objPattern)
+                    {
+                        int iSucc = System.Runtime.InteropServices.Marshal.ReleaseComObject(objPattern);
+                    }
+                    objPattern = null;
                 }
                 if (m_bIsLogging == true)
                 {
@@ -2183,7 +2189,7 @@ namespace Valnovex.RAD2D
             set
             {
                 C.LinearStyle objLinearStyle = null;
-                C.PointStyle objPointStyle;
+                C.PointStyle objPointStyle = null;
                 if (m_bIsLogging == true)
                 {
                     m_log.LogFunctionStart("LinearStyle.StartTerminator", this, 1);
@@ -2201,7 +2207,6 @@ namespace Valnovex.RAD2D
                         // EndTerminator setter.
                         objPointStyle = value.ComRadObject;
                         objLinearStyle.StartTerminator = objPointStyle;
-                        value.ReleaseComPointStyle();
                     }
                     else
                         objLinearStyle.StartTerminator = null;
@@ -2213,6 +2218,8 @@ namespace Valnovex.RAD2D
                 finally
                 {
                     ReleaseComLinearStyle();
+                    if (null != objPointStyle)
+                        value.ReleaseComPointStyle();
                 }
                 if (m_bIsLogging == true)
                 {
