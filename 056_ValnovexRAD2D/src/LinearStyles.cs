@@ -103,9 +103,11 @@ namespace Valnovex.RAD2D
         /// <returns>COM object (Valnovex.RAD2D.Interop.RAD2D.LinearStyles) of the wrapper class.</returns>
         internal override object ComfromNet()
         {
-            // Acquires the COM collection and leaves it held in m_oComLinearStyles, so the next
-            // ComRadObject get and Dispose throw until ReleaseComRadLinearStyles has run.
-            return ComRadObject;
+            // Acquires the COM collection and hands it to the caller, clearing m_oComLinearStyles
+            // so later ComRadObject gets and Dispose are not blocked.
+            object oComLinearStyles = ComRadObject;
+            m_oComLinearStyles = null;
+            return oComLinearStyles;
         }
         #endregion
 
