@@ -277,7 +277,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Menu.CommandProgId", this, 1);
-                    m_log.LogParameter("In", "System.String", value.ToString());
+                    m_log.LogParameter("In", "System.String", value ?? String.Empty);
                 }
                 try
                 {
@@ -442,7 +442,7 @@ namespace Valnovex.RAD2D
 
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", value.ToString());
+                    m_log.LogParameter("Return", "System.String", value ?? String.Empty);
                     m_log.LogFunctionEnd("Menu.Name");
                 }
                 return value;
@@ -453,7 +453,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Menu.Name", this, 1);
-                    m_log.LogParameter("In", "System.String", value.ToString());
+                    m_log.LogParameter("In", "System.String", value ?? String.Empty);
                 }
                 try
                 {
