@@ -203,7 +203,7 @@ namespace Valnovex.RAD2D
                 }
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", strValue.ToString());
+                    m_log.LogParameter("Return", "System.String", strValue);
                     m_log.LogFunctionEnd("MenuControl.Caption");
                 }
                 return strValue;
@@ -215,7 +215,7 @@ namespace Valnovex.RAD2D
                     m_log.LogFunctionStart("MenuControl.Caption", this, 1);
                     // The incoming value is logged before the COM call, so the log records the
                     // attempted value even when setting it fails.
-                    m_log.LogParameter("In", "System.String", value.ToString());
+                    m_log.LogParameter("In", "System.String", value);
                 }
                 try
                 {
@@ -253,7 +253,7 @@ namespace Valnovex.RAD2D
                 }
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", strValue.ToString());
+                    m_log.LogParameter("Return", "System.String", strValue);
                     m_log.LogFunctionEnd("MenuControl.DLLName");
                 }
                 return strValue;
@@ -263,7 +263,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("MenuControl.DLLName", this, 1);
-                    m_log.LogParameter("In", "System.String", value.ToString());
+                    m_log.LogParameter("In", "System.String", value);
                 }
                 try
                 {
@@ -401,7 +401,7 @@ namespace Valnovex.RAD2D
                 }
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", strValue.ToString());
+                    m_log.LogParameter("Return", "System.String", strValue);
                     m_log.LogFunctionEnd("MenuControl.PromptText");
                 }
                 return strValue;
@@ -450,7 +450,7 @@ namespace Valnovex.RAD2D
                 }
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", strValue.ToString());
+                    m_log.LogParameter("Return", "System.String", strValue);
                     m_log.LogFunctionEnd("MenuControl.ToolTipText");
                 }
                 return strValue;
@@ -460,7 +460,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("MenuControl.ToolTipText", this, 1);
-                    m_log.LogParameter("In", "System.String", value.ToString());
+                    m_log.LogParameter("In", "System.String", value);
                 }
                 try
                 {
