@@ -155,8 +155,8 @@ namespace Valnovex.RAD2D
 
 
         /// <summary>
-        /// Runs Dispose(false). Because Dispose throws while a COM reference is held, the finalizer
-        /// path also needs the field to be null.
+        /// Runs Dispose(false). Dispose(false) does not throw while a COM reference is held, so
+        /// the finalizer path does not need the field to be null.
         /// </summary>
         ~PointStyle()
 
@@ -381,8 +381,6 @@ namespace Valnovex.RAD2D
 
                         retObj = (WrapperApplication)ApplicationStarter.WrapperCacheManager.GetWrappedObject(getComObject);
 
-                        ReleaseComPointStyle();
-
                     }
 
                 }
@@ -392,6 +390,20 @@ namespace Valnovex.RAD2D
                 {
 
                     HandleRADError(e, "Error in getting PointStyle.Application");
+
+                }
+
+                finally
+
+                {
+
+                    if (rad2dobj != null)
+
+                    {
+
+                        ReleaseComPointStyle();
+
+                    }
 
                 }
 
@@ -1591,7 +1603,23 @@ namespace Valnovex.RAD2D
 
                 {
 
-                    int iTemp = System.Runtime.InteropServices.Marshal.ReleaseComObject(comRadObj);
+                    PointStyle oStyleArg = objStyle as PointStyle;
+
+                    if (oStyleArg != null)
+
+                    {
+
+                        oStyleArg.ReleaseComPointStyle();
+
+                    }
+
+                    else
+
+                    {
+
+                        int iTemp = System.Runtime.InteropServices.Marshal.ReleaseComObject(comRadObj);
+
+                    }
 
                 }
 
@@ -2549,8 +2577,8 @@ namespace Valnovex.RAD2D
         {
 
             // Checked before the disposed flag, so even a repeated Dispose throws while a COM
-            // reference is outstanding.
-            if (m_oComPointStyle != null)
+            // reference is outstanding. The finalizer path skips this check.
+            if (bDisposing && m_oComPointStyle != null)
 
             {
 
