@@ -146,12 +146,14 @@ namespace Valnovex.RAD2D
         #region Internal Members
 
         /// <summary>
-        /// Takes the COM collection through the same checked getter, so the field is left set until
-        /// ReleaseComPointStyles is called.
+        /// Takes the COM collection through the same checked getter and hands it to the caller,
+        /// clearing the field so later members are not blocked.
         /// </summary>
         internal override object ComfromNet()
         {
-            return this.ComRadObject;
+            object oComPointStyles = this.ComRadObject;
+            m_oComPointStyles = null;
+            return oComPointStyles;
         }
 
         #endregion
@@ -193,9 +195,12 @@ namespace Valnovex.RAD2D
                     {
                         Marshal.ReleaseComObject(oPointStyleInterop);
                     }
-                    // Runs on both the success and error paths, so the next member can acquire the
-                    // collection again.
-                    ReleaseComPointStyles();
+                    // Runs on both the success and error paths whenever the collection was acquired,
+                    // so the next member can acquire the collection again.
+                    if (m_oComPointStyles != null)
+                    {
+                        ReleaseComPointStyles();
+                    }
 
                     if (m_bIsLogging)
                     {
@@ -235,7 +240,10 @@ namespace Valnovex.RAD2D
                     {
                         value.ReleaseComPointStyle();
                     }
-                    ReleaseComPointStyles();
+                    if (m_oComPointStyles != null)
+                    {
+                        ReleaseComPointStyles();
+                    }
 
                     if (m_bIsLogging)
                     {
@@ -280,7 +288,10 @@ namespace Valnovex.RAD2D
                 {
                     Marshal.ReleaseComObject(oPointStyleInterop);
                 }
-                ReleaseComPointStyles();
+                if (m_oComPointStyles != null)
+                {
+                    ReleaseComPointStyles();
+                }
 
                 if (m_bIsLogging)
                 {
@@ -323,7 +334,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComPointStyles();
+                    if (m_oComPointStyles != null)
+                    {
+                        ReleaseComPointStyles();
+                    }
 
                     if (m_bIsLogging)
                     {
@@ -364,7 +378,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    ReleaseComPointStyles();
+                    if (m_oComPointStyles != null)
+                    {
+                        ReleaseComPointStyles();
+                    }
 
                     if (m_bIsLogging)
                     {
@@ -412,7 +429,10 @@ namespace Valnovex.RAD2D
                 {
                     int iReleaseCount = Marshal.ReleaseComObject(oComPointStyle);
                 }
-                ReleaseComPointStyles();
+                if (m_oComPointStyles != null)
+                {
+                    ReleaseComPointStyles();
+                }
 
                 if (m_bIsLogging)
                 {
@@ -527,7 +547,10 @@ namespace Valnovex.RAD2D
                     {
                         int iRefCount = Marshal.ReleaseComObject(oComPointStyle);
                     }
-                    ReleaseComPointStyles();
+                    if (m_oComPointStyles != null)
+                    {
+                        ReleaseComPointStyles();
+                    }
 
                     if (m_bIsLogging)
                     {
