@@ -487,6 +487,7 @@ namespace Valnovex.RAD2D
                 // NullReferenceException; the enumerator must not be used again.
                 m_Index = -1;
                 m_CollectionInstance = null;
+                RemotingServices.Disconnect(this);
             }
 
             /// <summary>
