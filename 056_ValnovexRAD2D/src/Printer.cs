@@ -366,7 +366,7 @@ namespace Valnovex.RAD2D
                 {
                     m_log.LogParameter("Return",
                                        "System.String",
-                                       oRetVal.ToString());
+                                       oRetVal ?? string.Empty);
                     m_log.LogFunctionEnd("Printer.Comment");
                 }
 
@@ -377,7 +377,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Printer.Comment", this, 1);
-                    m_log.LogParameter("In", "System.String", value.ToString());
+                    m_log.LogParameter("In", "System.String", value ?? string.Empty);
                 }
 
                 try
@@ -486,7 +486,7 @@ namespace Valnovex.RAD2D
                 {
                     m_log.LogParameter("Return",
                                        "System.String",
-                                       oRetVal.ToString());
+                                       oRetVal ?? string.Empty);
                     m_log.LogFunctionEnd("Printer.DeviceName");
                 }
 
@@ -497,7 +497,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Printer.DeviceName", this, 1);
-                    m_log.LogParameter("In", "System.String", value.ToString());
+                    m_log.LogParameter("In", "System.String", value ?? string.Empty);
                 }
 
                 try
@@ -615,7 +615,7 @@ namespace Valnovex.RAD2D
             try
             {
                 Valnovex.RAD2D.Interop.RAD2D.Printer oComPrinter = ComRadObject;
-                oComPrinter.DisplayPropertiesDialog(HWnd, ref Result);
+                oComPrinter.DisplaySettingsDialog(HWnd, ref Result);
             }
             catch (System.Exception e)
             {
@@ -655,7 +655,7 @@ namespace Valnovex.RAD2D
                 {
                     m_log.LogParameter("Return",
                                        "System.String",
-                                       oRetVal.ToString());
+                                       oRetVal ?? string.Empty);
                     m_log.LogFunctionEnd("Printer.DocumentName");
                 }
 
@@ -666,7 +666,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Printer.DocumentName", this, 1);
-                    m_log.LogParameter("In", "System.String", value.ToString());
+                    m_log.LogParameter("In", "System.String", value ?? string.Empty);
                 }
 
                 try
@@ -715,7 +715,7 @@ namespace Valnovex.RAD2D
                 {
                     m_log.LogParameter("Return",
                                        "System.String",
-                                       oRetVal.ToString());
+                                       oRetVal ?? string.Empty);
                     m_log.LogFunctionEnd("Printer.DriverName");
                 }
 
@@ -726,7 +726,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Printer.DriverName", this, 1);
-                    m_log.LogParameter("In", "System.String", value.ToString());
+                    m_log.LogParameter("In", "System.String", value ?? string.Empty);
                 }
 
                 try
@@ -763,7 +763,9 @@ namespace Valnovex.RAD2D
             try
             {
                 Valnovex.RAD2D.Interop.RAD2D.Printer oComPrinter = ComRadObject;
-                oComPrinter.DisplayPropertiesDialog(PaperSizes, ref PaperNames);
+                object oPaperSizes = PaperSizes, oPaperNames = PaperNames;
+                oComPrinter.GetSupportedPaperSizes(ref oPaperSizes, ref oPaperNames);
+                if (oPaperNames is int) PaperNames = (int)oPaperNames;
             }
             catch (System.Exception e)
             {
@@ -1009,7 +1011,7 @@ namespace Valnovex.RAD2D
                 {
                     m_log.LogParameter("Return",
                                        "System.String",
-                                       oRetVal.ToString());
+                                       oRetVal ?? string.Empty);
                     m_log.LogFunctionEnd("Printer.PortName");
                 }
 
@@ -1020,7 +1022,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Printer.PortName", this, 1);
-                    m_log.LogParameter("In", "System.String", value.ToString());
+                    m_log.LogParameter("In", "System.String", value ?? string.Empty);
                 }
 
                 try
@@ -1235,7 +1237,7 @@ namespace Valnovex.RAD2D
                 {
                     m_log.LogParameter("Return",
                                        "System.String",
-                                       oRetVal.ToString());
+                                       oRetVal ?? string.Empty);
                     m_log.LogFunctionEnd("Printer.PrintToFileName");
                 }
 
@@ -1246,7 +1248,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Printer.PrintToFileName", this, 1);
-                    m_log.LogParameter("In", "System.String", value.ToString());
+                    m_log.LogParameter("In", "System.String", value ?? string.Empty);
                 }
 
                 try
@@ -1378,7 +1380,7 @@ namespace Valnovex.RAD2D
                 {
                     m_log.LogParameter("Return",
                                        "System.String",
-                                       oRetVal.ToString());
+                                       oRetVal ?? string.Empty);
                     m_log.LogFunctionEnd("Printer.Status");
                 }
 
@@ -1389,7 +1391,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Printer.Status", this, 1);
-                    m_log.LogParameter("In", "System.String", value.ToString());
+                    m_log.LogParameter("In", "System.String", value ?? string.Empty);
                 }
 
                 try
