@@ -279,6 +279,7 @@ namespace Valnovex.RAD2D
             get
             {
                 Interop.RAD2D.DrawingObjects drawingObjects;
+                DrawingObjects oDrawingObjects = null;
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("Rectangle2d.DrawingObjects", this, 1);
@@ -288,7 +289,11 @@ namespace Valnovex.RAD2D
                 {
                     // The weak reference is reused only while its Target is live. A collected
                     // wrapper leads to a fresh COM fetch here.
-                    if (m_oDrawingObjects == null || m_oDrawingObjects.Target == null)
+                    if (m_oDrawingObjects != null)
+                    {
+                        oDrawingObjects = (DrawingObjects)m_oDrawingObjects.Target;
+                    }
+                    if (oDrawingObjects == null)
                     {
                         // A null collection from the engine is turned into RAD2dComFailure, which
                         // is then routed to HandleRADError along with the error message text.
@@ -301,7 +306,8 @@ namespace Valnovex.RAD2D
 
                         // Only a weak reference is stored, so the strong reference the caller gets
                         // back is what keeps this wrapper alive.
-                        m_oDrawingObjects = new WeakReference(new DrawingObjects(drawingObjects));
+                        oDrawingObjects = new DrawingObjects(drawingObjects);
+                        m_oDrawingObjects = new WeakReference(oDrawingObjects);
                     }
                 }
                 catch (Exception exc)
@@ -311,13 +317,13 @@ namespace Valnovex.RAD2D
 
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", (object)(DrawingObjects)m_oDrawingObjects.Target);
+                    m_log.LogParameter("Return", (object)oDrawingObjects);
                     m_log.LogFunctionEnd("Rectangle2d.DrawingObjects");
                 }
 
-                // Reads Target from the weak reference field, which either the check above or the
-                // new wrapper just assigned has filled.
-                return (DrawingObjects)m_oDrawingObjects.Target;
+                // Returns the local strong reference, which either the check above or the new
+                // wrapper just assigned has filled.
+                return oDrawingObjects;
             }
         }
 
