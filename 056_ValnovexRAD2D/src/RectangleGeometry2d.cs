@@ -677,9 +677,9 @@ namespace Valnovex.RAD2D
             if (m_bIsLogging)
             {
                 m_log.LogFunctionStart("RectangleGeometry2d.ScaleObject", this, 3);
-                m_log.LogParameter("In", x.ToString());
+                m_log.LogParameter("In", Convert.ToString(x));
                 m_log.LogParameter("In", "System.Double", Factor.ToString());
-                m_log.LogParameter("In", y.ToString());
+                m_log.LogParameter("In", Convert.ToString(y));
             }
             
             try
