@@ -566,7 +566,7 @@ namespace Valnovex.RAD2D
             Boolean bIsLogging = m_bIsLogging;
             if(bIsLogging)
             {
-                m_log.LogFunctionStart("Relations2d.AddFillet", this, 4);
+                m_log.LogFunctionStart("Relations2d.AddFillet", this, 8);
                 m_log.LogParameter("In", object1);
                 m_log.LogParameter("In", "System.Int32", Obj1KeypointIndex.ToString());
                 m_log.LogParameter("In", arc);
@@ -1976,7 +1976,7 @@ namespace Valnovex.RAD2D
                 if(bIsLogging)
                 {
                     m_log.LogFunctionStart("Relations2d.this", this, 2);
-                    m_log.LogParameter("In", "System.String", index.ToString());
+                    m_log.LogParameter("In", "System.String", index);
                 }
                 // As in the integer indexer, this input error is thrown outside the try and does
                 // not pass through HandleRADError.
