@@ -288,7 +288,10 @@ namespace Valnovex.RAD2D
 
                     // Pairs with the ComRadObject read above, so the next member access can
                     // acquire the collection again.
-                    ReleaseComRelationships();
+                    if (m_oComRelationships2d != null)
+                    {
+                        ReleaseComRelationships();
+                    }
                     oComRels = null;
                 }
 
@@ -337,7 +340,10 @@ namespace Valnovex.RAD2D
                         m_log.LogFunctionEnd("Relationships2d.Count");
                     }
 
-                    ReleaseComRelationships();
+                    if (m_oComRelationships2d != null)
+                    {
+                        ReleaseComRelationships();
+                    }
                     oComRels = null;
                 }
 
@@ -390,7 +396,10 @@ namespace Valnovex.RAD2D
                         m_log.LogFunctionEnd("Relationships2d.Parent");
                     }
 
-                    ReleaseComRelationships();
+                    if (m_oComRelationships2d != null)
+                    {
+                        ReleaseComRelationships();
+                    }
                     oComRels = null;
                 }
 
