@@ -104,6 +104,10 @@ namespace Valnovex.RAD2D
                     do
                     {
                         m_Index++;
+                        if (m_Index >= m_CollectionInstance.Count)
+                        {
+                            break;
+                        }
                         itemClass = (TItemClass)m_CollectionInstance[m_Index];
                         if (itemClass != null)
                         {
