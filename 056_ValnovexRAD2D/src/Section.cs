@@ -643,8 +643,8 @@ namespace Valnovex.RAD2D
             if (bIsLoggingX)
             {
                 m_log.LogFunctionStart("Section.Move", this, 2);
-                m_log.LogParameter("In", "System.String", InsertBefore.ToString());
-                m_log.LogParameter("In", "System.String", InsertAfter.ToString());
+                m_log.LogParameter("In", "System.String", Convert.ToString(InsertBefore));
+                m_log.LogParameter("In", "System.String", Convert.ToString(InsertAfter));
             }
 
             try
