@@ -99,7 +99,7 @@ namespace Valnovex.RAD2D
             if (m_bIsLogging)
             {
                 m_log.LogFunctionStart("Sections.Add", this);
-                m_log.LogParameter("In", "System.String", sName.ToString());
+                m_log.LogParameter("In", "System.String", sName ?? System.String.Empty);
             }
 
             Valnovex.RAD2D.Section retVal = null;
