@@ -660,7 +660,7 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     this.m_log.LogFunctionStart("Sheet.Background", this, 1);
-                    m_log.LogParameter("In", "System.String", value.ToString());
+                    m_log.LogParameter("In", "System.String", value == null ? null : value.ToString());
                 }
                 try
                 {
@@ -1229,6 +1229,7 @@ namespace Valnovex.RAD2D
             get
             {
                 Interop.RAD2D.DrawingObjects o2dDrawingObjects;
+                DrawingObjects oDrawingObjects = null;
                 if (m_bIsLogging)
                 {
                     this.m_log.LogFunctionStart("Sheet.DrawingObjects", this, 1);
@@ -1238,7 +1239,9 @@ namespace Valnovex.RAD2D
                     // A new wrapper is built when none was created yet or the previous one was
                     // collected; as long as a caller holds the returned object it stays reachable
                     // and is reused.
-                    if ((this.m_oDrawingObjects == null) || (this.m_oDrawingObjects.Target == null))
+                    if (this.m_oDrawingObjects != null)
+                        oDrawingObjects = (DrawingObjects)this.m_oDrawingObjects.Target;
+                    if (oDrawingObjects == null)
                     {
                         o2dDrawingObjects = this.ComRadObject.DrawingObjects;
                         // Unlike the other collection getters, a null COM collection is rejected
@@ -1250,7 +1253,8 @@ namespace Valnovex.RAD2D
 
                         // Only a weak reference to the new wrapper is stored, so the sheet does
                         // not keep it alive.
-                        this.m_oDrawingObjects = new WeakReference(new DrawingObjects(o2dDrawingObjects));
+                        oDrawingObjects = new DrawingObjects(o2dDrawingObjects);
+                        this.m_oDrawingObjects = new WeakReference(oDrawingObjects);
                     }
                 }
                 catch (Exception ex)
@@ -1259,12 +1263,12 @@ namespace Valnovex.RAD2D
                 }
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", this.m_oDrawingObjects.Target);
+                    m_log.LogParameter("Return", (object)oDrawingObjects);
                     this.m_log.LogFunctionEnd("Sheet.DrawingObjects");
                 }
-                // Target is read again here and cast to DrawingObjects; the caller's reference is
-                // what keeps the wrapper alive after this point.
-                return (DrawingObjects)this.m_oDrawingObjects.Target;
+                // The local reference is returned; the caller's reference is what keeps the
+                // wrapper alive after this point.
+                return oDrawingObjects;
             }
         }
 
@@ -2688,16 +2692,16 @@ namespace Valnovex.RAD2D
                 {
                     throw new Exceptions.RAD2dNullReturned("Could not return a valid LocateTree object.", m_log);
                 }
-                if (m_bIsLogging)
-                {
-                    m_log.LogParameter("Out", objLocateTree);
-                    this.m_log.LogFunctionEnd("Sheet.Locate");
-                }
 
             }
             catch (Exception e)
             {
                 HandleRADError(e, "Error in  Sheet.Locate.");
+            }
+            if (m_bIsLogging)
+            {
+                m_log.LogParameter("Out", objLocateTree);
+                this.m_log.LogFunctionEnd("Sheet.Locate");
             }
         }
 
