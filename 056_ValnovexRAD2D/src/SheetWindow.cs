@@ -629,7 +629,7 @@ namespace Valnovex.RAD2D
                     m_log.LogParameter(
                         "Return",
                         "System.String",
-                        strReturn.ToString());
+                        strReturn ?? string.Empty);
                     m_log.LogFunctionEnd(
                         "SheetWindow.Caption");
                 }
@@ -664,7 +664,7 @@ namespace Valnovex.RAD2D
                 m_log.LogParameter(
                     "In",
                     "System.String",
-                    fileName.ToString());
+                    fileName ?? string.Empty);
 
                 if (unused != null)
                 {
@@ -1680,7 +1680,7 @@ namespace Valnovex.RAD2D
                 m_log.LogParameter(
                     "Return",
                     "System.String",
-                    strReturn.ToString());
+                    strReturn ?? string.Empty);
                 m_log.LogFunctionEnd(
                     "SheetWindow.Key");
             }
@@ -2463,12 +2463,6 @@ namespace Valnovex.RAD2D
             int nSheetsCount = 0;
             Valnovex.RAD2D.Interop.RAD2D.SelectedSheets comSelectedSheets = null;
 
-            // Takes a fresh COM collection and its count on every call, instead of reusing the one
-            // cached by SelectedSheetsEx, so the result reflects the selection at the moment of
-            // the call.
-            comSelectedSheets = m_oComRadSheetWindow.SelectedSheets;
-            nSheetsCount = comSelectedSheets.Count;
-
             // The collection is created before the loop, so a caller gets an empty collection
             // rather than null when the count is zero.
             objSelectedSheets = new Collection<Sheet>();
@@ -2481,6 +2475,12 @@ namespace Valnovex.RAD2D
 
             try
             {
+                // Takes a fresh COM collection and its count on every call, instead of reusing the one
+                // cached by SelectedSheetsEx, so the result reflects the selection at the moment of
+                // the call.
+                comSelectedSheets = ComRadObject.SelectedSheets;
+                nSheetsCount = comSelectedSheets.Count;
+
                 // The count is read once, before the loop, so the loop runs exactly that many
                 // times even if the selection changes while it runs.
                 for (int i = 0; i < nSheetsCount; i++)
@@ -3193,10 +3193,13 @@ namespace Valnovex.RAD2D
                     worldY2.ToString());
                 // padding is typed as object and forwarded as given, so its accepted forms are
                 // defined by the COM method, not by this wrapper.
-                m_log.LogParameter(
-                    "In",
-                    "object",
-                    padding.ToString());
+                if (padding != null)
+                {
+                    m_log.LogParameter(
+                        "In",
+                        "object",
+                        padding.ToString());
+                }
 
             }
             try
@@ -3227,13 +3230,13 @@ namespace Valnovex.RAD2D
 
             get
             {
-                // The interop local starts at igSheetWindow, but it is replaced by whatever COM
-                // reports before it is used.
+                // The interop local starts at igSheetWindow and is replaced by whatever COM
+                // reports.
                 Valnovex.RAD2D.Interop.RAD2D.ObjectType objObjectType = Valnovex.RAD2D.Interop.RAD2D.ObjectType.igSheetWindow;
 
-                // objReturn starts at igActiveXControlWindow, so that is the type returned if the
+                // objReturn starts at the sheet window type, so that is the type returned if the
                 // COM read fails and the handler lets execution continue.
-                ObjectType objReturn = ObjectType.igActiveXControlWindow;
+                ObjectType objReturn = (ObjectType)(objObjectType);
 
                 if (m_bIsLogging == true)
                 {
