@@ -310,6 +310,10 @@ namespace Valnovex.RAD2D
             {
                 // Each neighbour Sheet is unwrapped to its COM sheet only when supplied; a null
                 // argument stays null so COM applies its own placement for that side.
+                if (objSection != null)
+                {
+                    objComSection = (Valnovex.RAD2D.Interop.RAD2D.Section)objSection.ComfromNet();
+                }
                 if (objInsertBefore != null)
                 {
                     objComInsertBeforeSheet = objInsertBefore.GetComSheet();
