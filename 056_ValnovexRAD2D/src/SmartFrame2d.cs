@@ -1591,12 +1591,17 @@ namespace Valnovex.RAD2D
                 }
                 //----------END GETTER LOG CHECK----------
                 //----------START GETTER BODY----------
+                Valnovex.RAD2D.DrawingObjects oDrawingObjectsWrapper_ = null;
                 try
                 {
                     // Rebuilds the wrapper when nothing is cached yet or the weakly held wrapper
                     // has been collected; otherwise the existing wrapper is reused, so repeated
                     // reads return the same instance while some caller keeps it alive.
-                    if (m_oDrawingObjects == null || m_oDrawingObjects.Target == null)
+                    if (m_oDrawingObjects != null)
+                    {
+                        oDrawingObjectsWrapper_ = (Valnovex.RAD2D.DrawingObjects)m_oDrawingObjects.Target;
+                    }
+                    if (oDrawingObjectsWrapper_ == null)
                     {
                         // Only the rebuild path calls COM; reads served from the cache skip it
                         // entirely.
@@ -1610,7 +1615,8 @@ namespace Valnovex.RAD2D
                         // The COM collection is wrapped in the managed DrawingObjects class and
                         // only a weak reference to that wrapper is kept here; Dispose(true) later
                         // disposes it if it is still alive.
-                        m_oDrawingObjects = new WeakReference(new Valnovex.RAD2D.DrawingObjects(oDrawingObjects_));
+                        oDrawingObjectsWrapper_ = new Valnovex.RAD2D.DrawingObjects(oDrawingObjects_);
+                        m_oDrawingObjects = new WeakReference(oDrawingObjectsWrapper_);
                     }                     
                 }
                 catch (System.Exception ex)
@@ -1629,7 +1635,7 @@ namespace Valnovex.RAD2D
                 }
                 //----------END GETTER LOG COMMENT BLOCK----------
                 //----------START GETTER RETURN----------
-                return (DrawingObjects)m_oDrawingObjects.Target;
+                return oDrawingObjectsWrapper_;
                 //----------END GETTER RETURN----------
             }
             //----------END NON INDEXED GETTER CODE----------
@@ -2064,11 +2070,9 @@ namespace Valnovex.RAD2D
                 // Cast back to string[]; if COM returns an array of another element type, such as
                 // object[], the cast throws InvalidCastException, which HandleRADError receives.
                 LayerGroupNames = (string[])strLayerGroupNames;
-                if (layerGroupNames != null)
+                if (LayerGroupNames != null)
                 {
-                    // Names are copied in COM's order into the Collection<string>; a null array
-                    // makes the foreach throw NullReferenceException, also handled by
-                    // HandleRADError, and leaves the collection empty.
+                    // Names are copied in COM's order into the Collection<string>.
                     foreach (string strLayerName in LayerGroupNames)
                     {
                         layerGroupNames.Add(strLayerName);
@@ -2261,7 +2265,7 @@ namespace Valnovex.RAD2D
                 // array.
                 LayerNames = new string[1];
                 strLayerNamescom = LayerNames;
-                ComRadSmartFrame.GetLayerGroupNames(ref strLayerNamescom);
+                ComRadSmartFrame.GetLayerNames(ref strLayerNamescom);
                 // Cast back and copied in COM's order; a cast failure or a null array goes to
                 // HandleRADError and leaves the collection empty.
                 LayerNames = (string[])strLayerNamescom;
@@ -2393,7 +2397,6 @@ namespace Valnovex.RAD2D
             if (m_bIsLogging)
             {
                 m_log.LogFunctionStart("SmartFrame2d.GetTranslation", this, 2);
-                m_log.LogParameter("In", "System.String", Layer);
             }
             //----------END METHOD LOG CHECK----------
             //----------START METHOD BODY CODE----------
@@ -2585,7 +2588,6 @@ namespace Valnovex.RAD2D
                 if (m_bIsLogging)
                 {
                     m_log.LogFunctionStart("SmartFrame2d.IsLinkPublic", this, 1);
-                    m_log.LogParameter("In", "System.String", Layer);
                 }
                 //----------END GETTER LOG CHECK----------
                 //----------START GETTER BODY----------
@@ -2702,7 +2704,7 @@ namespace Valnovex.RAD2D
                 //----------START GETTER LOG COMMENT BLOCK----------
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", sLayer_.ToString());
+                    m_log.LogParameter("Return", "System.String", sLayer_);
                     m_log.LogFunctionEnd("SmartFrame2d.Layer");
                 }
                 //----------END GETTER LOG COMMENT BLOCK----------

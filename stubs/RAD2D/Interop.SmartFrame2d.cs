@@ -43,6 +43,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D
         void GetLayerGroupWidth(string layerGroup, ref double width);
         void GetLayerLineStyle(string layer, ref string lineStyle);
         void GetLayerLocate(string layer, ref bool locate);
+        void GetLayerNames(ref object strLayerNames);
         void GetLayerWidth(string layer, ref double width);
         void GetOrigin(ref double x, ref double y);
         string GetSSN { get; }
