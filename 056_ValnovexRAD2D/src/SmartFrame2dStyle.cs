@@ -112,7 +112,7 @@ namespace Valnovex.RAD2D
         ~SmartFrame2dStyle()
         {
              // Passing false tells Dispose(bool) that the call comes from the finalizer. The
-             // held-reference check and the once-only base disposal still apply.
+             // once-only base disposal still applies; the held-reference check does not.
              Dispose(false);
         }
 
@@ -343,6 +343,7 @@ namespace Valnovex.RAD2D
                    m_log.LogFunctionStart("SmartFrame2dStyle.BehaviorDefaults", this, 1);
                 
                 SmartFrame2dStyle Default = null;
+                object oBehaviorDefaults = null;
 
                 ValnovexPDS.SmartFrame2dStyle oSmartFrame2dStyle = null;
 
@@ -353,16 +354,23 @@ namespace Valnovex.RAD2D
                     // document's cache key and the defaults style's name read from _Name, and has
                     // ReadOnly set to true. The COM behavior-defaults object is used only to read
                     // that name.
-                    Default = new SmartFrame2dStyle( ParentDocument.DocumentCacheKey, ParentDocument, oSmartFrame2dStyle.BehaviorDefaults._Name );
+                    var oDefaults = oSmartFrame2dStyle.BehaviorDefaults;
+                    oBehaviorDefaults = oDefaults;
+                    Default = new SmartFrame2dStyle( ParentDocument.DocumentCacheKey, ParentDocument, oDefaults._Name );
                     if( Default == null )
                     {
                         throw new RAD2dNullReturned("Null SmartFrame2dStyle returned", m_log);
                     }
-                    ReleaseComSmartFrame2dStyle();
                 }
                 catch (Exception e)
                 {
                     HandleRADError(e, "Error in getting SmartFrame2dStyle.Application");
+                }
+                finally
+                {
+                    if (oBehaviorDefaults != null)
+                        Marshal.ReleaseComObject(oBehaviorDefaults);
+                    ReleaseComSmartFrame2dStyle();
                 }
                 if (m_bIsLogging) 
                 {
@@ -400,11 +408,14 @@ namespace Valnovex.RAD2D
 			// from 16 to 23, and always sets alpha to 255. For the value 33023 (0x0080FF) it
 			// returns R 255, G 128, B 0.
 			BorderColor = System.Drawing.ColorTranslator.FromWin32( iBorderColor );
-			ReleaseComSmartFrame2dStyle();		    
 		    }
 		    catch (Exception e)
 		    {
 			HandleRADError(e, "Error in getting SmartFrame2dStyle.BorderColor");
+		    }
+		    finally
+		    {
+			ReleaseComSmartFrame2dStyle();
 		    }
 		    if (m_bIsLogging) 
 		    {
@@ -502,11 +513,14 @@ namespace Valnovex.RAD2D
                     // The name is handed to COM unchanged, and no check is made here first; a name
                     // that COM rejects surfaces as an exception passed to HandleRADError.
                     oSmartFrame2dStyle.BorderDashTypeName = value;
-                    ReleaseComSmartFrame2dStyle();
                 }
                 catch (Exception e)
                 {
                     HandleRADError(e, "Error in getting SmartFrame2dStyle.BorderDashTypeName");
+                }
+                finally
+                {
+                    ReleaseComSmartFrame2dStyle();
                 }
                 if (m_bIsLogging)
                     m_log.LogFunctionEnd("SmartFrame2dStyle.BorderDashTypeName");
@@ -535,11 +549,14 @@ namespace Valnovex.RAD2D
                 {
                     oSmartFrame2dStyle = ComRadObject;
                     bRetVal = oSmartFrame2dStyle.BorderPrinted;
-                    ReleaseComSmartFrame2dStyle();
                 }
                 catch (Exception e)
                 {
                     HandleRADError(e, "Error in getting SmartFrame2dStyle.BorderPrinted");
+                }
+                finally
+                {
+                    ReleaseComSmartFrame2dStyle();
                 }
                 if (m_bIsLogging)
                 {
@@ -795,7 +812,7 @@ namespace Valnovex.RAD2D
                     oSmartFrame2dStyle = ComRadObject;
                     dRetVal = oSmartFrame2dStyle.CropBottom;
                 }
-                catch (Rad2dException e)
+                catch (Exception e)
                 {
                     HandleRADError(e, "Error in getting SmartFrame2dStyle.CropBottom");
                 }
@@ -856,7 +873,7 @@ namespace Valnovex.RAD2D
                     oSmartFrame2dStyle = ComRadObject;
                     dRetVal = oSmartFrame2dStyle.CropLeft;
                 }
-                catch (Rad2dException e)
+                catch (Exception e)
                 {
                     HandleRADError(e, "Error in getting SmartFrame2dStyle.CropLeft");
                 }
@@ -917,7 +934,7 @@ namespace Valnovex.RAD2D
                     oSmartFrame2dStyle = ComRadObject;
                     dRetVal = oSmartFrame2dStyle.CropRight;
                 }
-                catch (Rad2dException e)
+                catch (Exception e)
                 {
                     HandleRADError(e, "Error in getting SmartFrame2dStyle.CropRight");
                 }
@@ -977,7 +994,7 @@ namespace Valnovex.RAD2D
                     oSmartFrame2dStyle = ComRadObject;
                     dRetVal = oSmartFrame2dStyle.CropTop;
                 }
-                catch (Rad2dException e)
+                catch (Exception e)
                 {
                     HandleRADError(e, "Error in getting SmartFrame2dStyle.CropTop");
                 }
@@ -1497,7 +1514,7 @@ namespace Valnovex.RAD2D
                     oSmartFrame2dStyle = ComRadObject;
                     rv = oSmartFrame2dStyle.Margin;
                 }
-                catch (Rad2dException e)
+                catch (Exception e)
                 {
                     HandleRADError(e, "Error in getting SmartFrame2dStyle.Margin");
                 }
@@ -2682,9 +2699,9 @@ namespace Valnovex.RAD2D
 
         protected override void  Dispose(bool bDisposing)
         {
-	    	// Disposal requires that no COM reference is held. A non-null field means an
+	    	// Explicit disposal requires that no COM reference is held. A non-null field means an
 	    	// acquisition was never released, and the method throws before any base cleanup.
-	    	if (m_oComSmartFrame2dStyle != null)
+	    	if (bDisposing && m_oComSmartFrame2dStyle != null)
 			{
 			   throw new RAD2dComObjNotReleased
 					   ("LinearStyle being disposed COM object elevated.  m_oComSmartFrame2dStyle should be null.", m_log);
