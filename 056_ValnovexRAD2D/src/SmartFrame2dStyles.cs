@@ -55,8 +55,7 @@ namespace Valnovex.RAD2D
         /// </summary>
         ~SmartFrame2dStyles()
         {
-            // Finalizer path: bDisposing is false, so only the held-object check and base disposal
-            // run.
+            // Finalizer path: bDisposing is false, so only base disposal runs.
             Dispose(false);
         }
 
@@ -217,14 +216,17 @@ namespace Valnovex.RAD2D
             }
             finally
             {
-                // The COM style is released first, then the collection, and both releases run
-                // whether Add succeeded or threw.
+                // The COM style is released first, then the collection, and each release runs
+                // when its object was obtained, whether Add succeeded or threw.
                 if (oComSmartFrame2dStyle != null)
                 {
                     Marshal.ReleaseComObject(oComSmartFrame2dStyle);
                 }
 
-                this.ReleaseComRadSmartFrame2dStyles();
+                if (oComRadObject != null)
+                {
+                    this.ReleaseComRadSmartFrame2dStyles();
+                }
 
                 if (m_bIsLogging)
                 {
@@ -266,7 +268,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComRadSmartFrame2dStyles();
+                    if (oComRadObject != null)
+                    {
+                        this.ReleaseComRadSmartFrame2dStyles();
+                    }
 
                     if (m_bIsLogging)
                     {
@@ -314,7 +319,10 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    this.ReleaseComRadSmartFrame2dStyles();
+                    if (oComRadObject != null)
+                    {
+                        this.ReleaseComRadSmartFrame2dStyles();
+                    }
 
                     if (m_bIsLogging)
                     {
@@ -399,7 +407,10 @@ namespace Valnovex.RAD2D
             }
             finally
             {
-                this.ReleaseComRadSmartFrame2dStyles();
+                if (oComRadObject != null)
+                {
+                    this.ReleaseComRadSmartFrame2dStyles();
+                }
 
                 if (m_bIsLogging)
                 {
@@ -458,7 +469,10 @@ namespace Valnovex.RAD2D
 
                         Marshal.ReleaseComObject(oComSmartFrame2dStyle);
                     }
-                    this.ReleaseComRadSmartFrame2dStyles();
+                    if (oComRadObject != null)
+                    {
+                        this.ReleaseComRadSmartFrame2dStyles();
+                    }
 
                     if (m_bIsLogging)
                     {
@@ -524,7 +538,10 @@ namespace Valnovex.RAD2D
 
                         Marshal.ReleaseComObject(oComSmartFrame2dStyle);
                     }
-                    this.ReleaseComRadSmartFrame2dStyles();
+                    if (oComRadObject != null)
+                    {
+                        this.ReleaseComRadSmartFrame2dStyles();
+                    }
 
                     if (m_bIsLogging)
                     {
@@ -568,9 +585,9 @@ namespace Valnovex.RAD2D
 
         protected override void Dispose(bool bDisposing)
         {
-            // Disposing while a call still holds the COM collection throws instead of releasing
-            // it.
-            if (m_oComRadSmartFrame2dStyles != null)
+            // Explicit disposal while a call still holds the COM collection throws instead of
+            // releasing it; the finalizer path does not throw.
+            if (bDisposing && m_oComRadSmartFrame2dStyles != null)
             {
                 throw new Exceptions.RAD2dComObjNotReleased("SmartFrame2dStyles being disposed with COM object elevated.  "
                     + "m_oComSmartFrame2dStyle should be null.", m_log);
