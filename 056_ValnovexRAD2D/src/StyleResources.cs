@@ -338,7 +338,7 @@ namespace Valnovex.RAD2D
 
                 if (m_bIsLogging == true)
                 {
-                    m_log.LogParameter("Return", "System.String", strResult.ToString());
+                    m_log.LogParameter("Return", "System.String", strResult);
                     m_log.LogFunctionEnd("StyleResources.this");
                 }
                 
