@@ -137,7 +137,7 @@ namespace Valnovex.RAD2D
 
                 if (m_bIsLogging) 
                 { 
-                    m_log.LogParameter("Return", "System.String", returnValue.ToString());
+                    m_log.LogParameter("Return", "System.String", returnValue);
                     m_log.LogFunctionEnd("SymbolDefinitionParameter.FormattedValue");
                 }
                 return returnValue;
@@ -167,7 +167,7 @@ namespace Valnovex.RAD2D
 
                 if (m_bIsLogging) 
                 { 
-                    m_log.LogParameter("Return", "System.String", returnValue.ToString());
+                    m_log.LogParameter("Return", "System.String", returnValue);
                     m_log.LogFunctionEnd("SymbolDefinitionParameter.Name");
                 }
                 return returnValue;
