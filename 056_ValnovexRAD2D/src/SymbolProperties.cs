@@ -702,7 +702,7 @@ namespace Valnovex.RAD2D
 
 				if (m_bIsLogging)
 				{
-					m_log.LogParameter("Return", "System.String", retSymbolProperties.ToString());
+					m_log.LogParameter("Return", "System.String", retSymbolProperties);
 					m_log.LogFunctionEnd("SymbolProperties.HelpFile");
 				}
 
