@@ -1333,7 +1333,7 @@ namespace Valnovex.RAD2D
                 }
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", oRetVal.GetType().ToString(), oRetVal.ToString());
+                    m_log.LogParameter("Return", "System.String", oRetVal);
                     m_log.LogFunctionEnd("TextBox.Layer");
                 }
                 return oRetVal;
@@ -1999,7 +1999,7 @@ namespace Valnovex.RAD2D
                 }
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", oRetVal.GetType().ToString(), oRetVal.ToString());
+                    m_log.LogParameter("Return", "System.String", oRetVal);
                     m_log.LogFunctionEnd("TextBox.Text");
                 }
                 return oRetVal;
