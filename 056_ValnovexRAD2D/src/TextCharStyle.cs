@@ -313,6 +313,13 @@ namespace Valnovex.RAD2D
                 {
                     HandleRADError(e, "Error in getting TextCharStyle.Application");
                 }
+                finally
+                {
+                    if (m_oComTextCharStyle != null)
+                    {
+                        ReleaseComTextCharStyle();
+                    }
+                }
 
                 // Also reached when the lookup failed and HandleRADError did not rethrow, so
                 // callers never receive null from this property.
