@@ -193,9 +193,11 @@ namespace Valnovex.RAD2D
         /// <returns>Object COM instance</returns>
         internal override Object ComfromNet()
         {
-            // The getter stores the COM collection in m_oComRadTextCharStyles, so the field is
-            // still set when this returns. The next ComRadObject read throws until it is released.
-            return ComRadObject;
+            // The getter stores the COM collection in m_oComRadTextCharStyles. The field is cleared
+            // here so the reference passes to the caller and later ComRadObject reads succeed.
+            Object oComObject = ComRadObject;
+            m_oComRadTextCharStyles = null;
+            return oComObject;
         }
         #endregion
         #region "Public functions"
@@ -258,9 +260,12 @@ namespace Valnovex.RAD2D
                     int refCount = System.Runtime.InteropServices.Marshal.ReleaseComObject(oComTextCharStyle);
                     oComTextCharStyle = null;
                 }
-                // The collection is released on every path, so the field is null again before the
-                // method returns or throws.
-                ReleaseComRadTextCharStyles();
+                // The collection is released whenever it was fetched, so the field is null again
+                // before the method returns or throws.
+                if (m_oComRadTextCharStyles != null)
+                {
+                    ReleaseComRadTextCharStyles();
+                }
                 
                 if (m_bIsLogging == true)
                 {
@@ -311,8 +316,12 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    // Released on every path, so this property leaves no COM reference held.
-                    ReleaseComRadTextCharStyles();
+                    // Released whenever it was fetched, so this property leaves no COM reference
+                    // held.
+                    if (m_oComRadTextCharStyles != null)
+                    {
+                        ReleaseComRadTextCharStyles();
+                    }
    
                     if (m_bIsLogging == true)
                     {
@@ -362,9 +371,12 @@ namespace Valnovex.RAD2D
                 }
                 finally
                 {
-                    // Released on every path. The enumerator calls Count on each MoveNext, so a
-                    // leaked reference here would make the next step throw.
-                    ReleaseComRadTextCharStyles();
+                    // Released whenever it was fetched. The enumerator calls Count on each MoveNext,
+                    // so a leaked reference here would make the next step throw.
+                    if (m_oComRadTextCharStyles != null)
+                    {
+                        ReleaseComRadTextCharStyles();
+                    }
                     
                     if (m_bIsLogging == true)
                     {
@@ -456,9 +468,12 @@ namespace Valnovex.RAD2D
             }
             finally
             {
-                // Released on every path; this method returns nothing, so there is no null-result
-                // check after it.
-                ReleaseComRadTextCharStyles();
+                // Released whenever it was fetched; this method returns nothing, so there is no
+                // null-result check after it.
+                if (m_oComRadTextCharStyles != null)
+                {
+                    ReleaseComRadTextCharStyles();
+                }
                 
                 if (m_bIsLogging == true)
                 {
@@ -523,7 +538,10 @@ namespace Valnovex.RAD2D
                 {
                     // Releases the collection. If an exception struck after the item was fetched
                     // but before it was released, the check below releases the item too.
-                    ReleaseComRadTextCharStyles();
+                    if (m_oComRadTextCharStyles != null)
+                    {
+                        ReleaseComRadTextCharStyles();
+                    }
                     
                     if (oComTextCharStyle != null)
                     {
@@ -602,7 +620,10 @@ namespace Valnovex.RAD2D
                 {
                     // Same cleanup order as the integer indexer: release the collection, then any
                     // item still held because of an exception.
-                    ReleaseComRadTextCharStyles();
+                    if (m_oComRadTextCharStyles != null)
+                    {
+                        ReleaseComRadTextCharStyles();
+                    }
                     
                     if (oComTextCharStyle != null)
                     {
