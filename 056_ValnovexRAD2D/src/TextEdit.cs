@@ -402,7 +402,7 @@ namespace Valnovex.RAD2D
 
 				if (m_bIsLogging)
 				{
-					m_log.LogParameter("Return", "System.String", iRetVal.ToString() );
+					m_log.LogParameter("Return", "System.String", iRetVal ?? string.Empty );
 					m_log.LogFunctionEnd("TextEdit.Characters");
 				}
 
@@ -415,7 +415,7 @@ namespace Valnovex.RAD2D
 				if (m_bIsLogging)
 				{
 					m_log.LogFunctionStart("TextEdit.Characters", this, 1);
-					m_log.LogParameter("In", "System.String", value.ToString() );
+					m_log.LogParameter("In", "System.String", value ?? string.Empty );
 				}
 
 				try
@@ -673,7 +673,7 @@ namespace Valnovex.RAD2D
 
 				if (m_bIsLogging)
 				{
-					m_log.LogParameter("Return", "System.String", iRetVal.ToString() );
+					m_log.LogParameter("Return", "System.String", iRetVal ?? string.Empty );
 					m_log.LogFunctionEnd("TextEdit.Font");
 				}
 
@@ -686,7 +686,7 @@ namespace Valnovex.RAD2D
 				if (m_bIsLogging)
 				{
 					m_log.LogFunctionStart("TextEdit.Font", this, 1);
-					m_log.LogParameter("In", "System.String", value.ToString() );
+					m_log.LogParameter("In", "System.String", value ?? string.Empty );
 				}
 
 				try
@@ -1239,7 +1239,7 @@ namespace Valnovex.RAD2D
 
 				if (m_bIsLogging)
 				{
-					m_log.LogParameter("Return", "System.String", iRetVal.ToString() );
+					m_log.LogParameter("Return", "System.String", iRetVal ?? string.Empty );
 					m_log.LogFunctionEnd("TextEdit.Name");
 				}
 
@@ -1252,7 +1252,7 @@ namespace Valnovex.RAD2D
 				if (m_bIsLogging)
 				{
 					m_log.LogFunctionStart("TextEdit.Name", this, 1);
-					m_log.LogParameter("In", "System.String", value.ToString() );
+					m_log.LogParameter("In", "System.String", value ?? string.Empty );
 				}
 
 				try
