@@ -43,6 +43,10 @@ namespace Valnovex.RAD2D
 
         private int m_iIndex = 0; //for indexing TextStyles collection
 
+        // Set while an acquire is in progress and left set when it fails, so the matching
+        // release in a finally block can tell a failed acquire from a missing one.
+        private bool m_bAcquireFailed = false;
+
         //ctors
         internal TextStyle(string sParentCacheKey, int iParentKey, Document oDocument, Interop.RAD2D.ObjectType parentType, int index)
             : base(sParentCacheKey, iParentKey, oDocument, parentType)
@@ -86,6 +90,7 @@ namespace Valnovex.RAD2D
 
                 // ParentObject comes from the base class; without a parent there is no collection
                 // to search, so this throws before any COM call.
+                m_bAcquireFailed = true;
                 object oParent = this.ParentObject;
                 if (oParent == null)
                 {
@@ -104,9 +109,9 @@ namespace Valnovex.RAD2D
                     Interop.RAD2D.TextStyles oComTextStyles = oComDoc.TextStyles;
                     try
                     {
-                        // get_Item takes a VARIANT index, so the style name is boxed to object and
-                        // the lookup is by name.
-                        m_oComStyleObject = oComTextStyles.get_Item((object)m_sStyleName);
+                        // get_Item takes a VARIANT index, so the style name, or the stored index
+                        // when no name is set, is boxed to object for the lookup.
+                        m_oComStyleObject = oComTextStyles.get_Item(m_sStyleName != null ? (object)m_sStyleName : (object)m_iIndex);
                     }
                     catch
                     {
@@ -127,6 +132,7 @@ namespace Valnovex.RAD2D
                 {
                     throw new Rad2dInvalidComObject("GetComTextStyle failed", m_log);
                 }
+                m_bAcquireFailed = false;
                 return m_oComStyleObject;
             }
         }
@@ -134,9 +140,15 @@ namespace Valnovex.RAD2D
         //requested to release the com object
         internal void ReleaseComTextStyle()
         {
-            // Releasing twice, or without a prior acquire, throws instead of being ignored.
+            // Releasing twice, or without a prior acquire attempt, throws instead of being ignored;
+            // the release that follows a failed acquire just clears that state.
             if (m_oComStyleObject == null)
             {
+                if (m_bAcquireFailed)
+                {
+                    m_bAcquireFailed = false;
+                    return;
+                }
                 throw new RAD2dComObjNotReleased("Calling ReleaseComTextStyle with null COM object.  m_oComStyleObject should not be null.", m_log);
             }
 
