@@ -269,8 +269,9 @@ namespace Valnovex.RAD2D
                         System.Runtime.InteropServices.Marshal.ReleaseComObject(oComTextStyle);
 
                     // Runs on success and on failure alike, so the collection is handed back after
-                    // every call.
-                    ReleaseComTextStyles();
+                    // every call that elevated it.
+                    if (oComTextStyles != null)
+                        ReleaseComTextStyles();
 
                     if (m_bIsLogging)
                     {
@@ -312,7 +313,8 @@ namespace Valnovex.RAD2D
                 {
                     // Releases the collection elevated in the try block, whether or not the
                     // assignment succeeded.
-                    ReleaseComTextStyles();
+                    if (oComTextStyles != null)
+                        ReleaseComTextStyles();
 
                     if (m_bIsLogging)
                     {
@@ -371,7 +373,8 @@ namespace Valnovex.RAD2D
                     if (oComTextStyle != null)
                         System.Runtime.InteropServices.Marshal.ReleaseComObject(oComTextStyle);
 
-                    ReleaseComTextStyles();
+                    if (oComTextStyles != null)
+                        ReleaseComTextStyles();
 
                     if (m_bIsLogging)
                     {
@@ -423,7 +426,8 @@ namespace Valnovex.RAD2D
                     // Hands back the COM object elevated from the supplied wrapper. That elevation
                     // and this release must stay paired, just as they are for this collection.
                     value.ReleaseComTextStyle();    // (W1)
-                    ReleaseComTextStyles();
+                    if (oComTextStyles != null)
+                        ReleaseComTextStyles();
 
                     if (m_bIsLogging)
                     {
@@ -492,7 +496,8 @@ namespace Valnovex.RAD2D
                 if (oComTextStyle != null)
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(oComTextStyle);
 
-                ReleaseComTextStyles();
+                if (oComTextStyles != null)
+                    ReleaseComTextStyles();
 
                 if (m_bIsLogging)
                 {
@@ -549,7 +554,8 @@ namespace Valnovex.RAD2D
                 {
                     // Releases only the collection. The raw application object obtained from COM
                     // is not released here.
-                    ReleaseComTextStyles();
+                    if (oComTextStyles != null)
+                        ReleaseComTextStyles();
 
                     if (m_bIsLogging)
                     {
@@ -641,7 +647,8 @@ namespace Valnovex.RAD2D
                     if (oComTextStyle != null)
                         System.Runtime.InteropServices.Marshal.ReleaseComObject(oComTextStyle);
 
-                    ReleaseComTextStyles();
+                    if (oComTextStyles != null)
+                        ReleaseComTextStyles();
                 }
 
                 // This logging sits after finally rather than inside it, so it is skipped whenever
@@ -729,7 +736,8 @@ namespace Valnovex.RAD2D
                         // Must ONLY for the temporary pointer, since we are not keeping it. 
                         System.Runtime.InteropServices.Marshal.ReleaseComObject(oComTextStyle);
 
-                    ReleaseComTextStyles();
+                    if (oComTextStyles != null)
+                        ReleaseComTextStyles();
                 }
 
                 if (m_bIsLogging)
@@ -776,7 +784,8 @@ namespace Valnovex.RAD2D
                 {
                     // Releases the collection after every count. Code that calls Count inside a
                     // loop pays for one elevation and one release each time.
-                    ReleaseComTextStyles();
+                    if (oComTextStyles != null)
+                        ReleaseComTextStyles();
 
                     if (m_bIsLogging)
                     {
@@ -873,7 +882,8 @@ namespace Valnovex.RAD2D
             }
             finally
             {
-                ReleaseComTextStyles();
+                if (oComTextStyles != null)
+                    ReleaseComTextStyles();
 
                 if (m_bIsLogging)
                 {
