@@ -351,7 +351,7 @@ namespace Valnovex.RAD2D
 
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", oComRad.ToString());
+                    m_log.LogParameter("Return", (null == oComRad) ? "null" : oComRad.ToString());
                     m_log.LogFunctionEnd("ToolbarControls.Parent");
                 }
 
