@@ -651,13 +651,13 @@ namespace Valnovex.RAD2D
                     throw new Rad2dInvalidComObject("this.ComRadObject object is null", m_log);
                 }
 
-                // The result is built from the COM object that Duplicate returns; a null from that
+                // The result is built from the COM object that GetInverse returns; a null from that
                 // call is turned into an exception rather than wrapped.
-                oComDupRADObj = oComRADObj.Duplicate();
+                oComDupRADObj = oComRADObj.GetInverse();
                 if (null == oComDupRADObj)
                 {
                     // throw error
-                    throw new Rad2dInvalidComObject("Duplicate method returned null object", m_log);
+                    throw new Rad2dInvalidComObject("GetInverse method returned null object", m_log);
                 }
 
                 // The new wrapper takes over that COM object and needs its own Dispose.
