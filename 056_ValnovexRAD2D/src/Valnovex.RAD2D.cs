@@ -371,11 +371,11 @@ namespace Valnovex.RAD2D
 
                 if (this.m_bIsLogging == true)
                 {
-                    this.m_log.LogParameter("Return", "System.Double", ComRadLineString2d.Area.ToString());
+                    this.m_log.LogParameter("Return", "System.Double", area.ToString());
                     this.m_log.LogFunctionEnd("LineString2d.Area");
                 }
 
-                return this.ComRadLineString2d.Area;
+                return area;
             }
         }
 
@@ -1523,7 +1523,7 @@ namespace Valnovex.RAD2D
 
                 if (this.m_bIsLogging == true)
                 {
-                    this.m_log.LogFunctionEnd("LineString2d.RemoveAllSegmentedStyles");
+                    this.m_log.LogFunctionEnd("LineString2d.RemoveAllSegmentedStylesBetween");
                 }
             }
         }
