@@ -120,7 +120,7 @@ namespace Valnovex.RAD2D
 
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", sRtnValue.ToString());
+                    m_log.LogParameter("Return", "System.String", sRtnValue ?? string.Empty);
                     m_log.LogFunctionEnd("Variable.FormattedValue");
                 }
 
@@ -191,7 +191,7 @@ namespace Valnovex.RAD2D
 
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", sRtnValue.ToString());
+                    m_log.LogParameter("Return", "System.String", sRtnValue ?? string.Empty);
                     m_log.LogFunctionEnd("Variable.Formula");
                 }
 
@@ -258,7 +258,7 @@ namespace Valnovex.RAD2D
 
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Return", "System.String", sRtnValue.ToString());
+                    m_log.LogParameter("Return", "System.String", sRtnValue ?? string.Empty);
                     m_log.LogFunctionEnd("Variable.Name");
                 }
 
@@ -429,9 +429,8 @@ namespace Valnovex.RAD2D
 
                 if (m_bIsLogging)
                 {
-                    // This log line reads UnitsType from COM a second time and labels it with the
-                    // COM object's runtime type.
-                    m_log.LogParameter("Return", ComRadVariable.GetType().ToString(), ComRadVariable.UnitsType.ToString());
+                    // This log line records the value already read, labelled with its enum type.
+                    m_log.LogParameter("Return", riRtnValue.GetType().ToString(), riRtnValue.ToString());
                     m_log.LogFunctionEnd("Variable.UnitsType");
                 }
 
