@@ -586,13 +586,14 @@ namespace Valnovex.RAD2D
         }
 
         /// <summary>
-        /// bDisposing is never read, so the finalizer and Dispose() run the same release path.
+        /// The COM list is released only when bDisposing is true; from the finalizer the runtime
+        /// callable wrapper is left to the runtime.
         /// </summary>
         internal void Dispose(bool bDisposing)
         {
             if (!m_bDisposed)
             {
-                if (m_oComRadVariableList != null)
+                if (bDisposing && m_oComRadVariableList != null)
                 {
                     // FinalReleaseComObject drops the runtime callable wrapper's whole reference
                     // count at once. Any other .NET holder of the same COM object loses access to
