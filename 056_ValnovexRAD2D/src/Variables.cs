@@ -415,7 +415,7 @@ namespace Valnovex.RAD2D
             }
             if (m_bIsLogging)
             {
-                m_log.LogParameter("Return", "System.String", sFormula.ToString());
+                m_log.LogParameter("Return", "System.String", sFormula ?? string.Empty);
                 m_log.LogFunctionEnd("Variables.GetFormula");
             }
             return sFormula;
@@ -459,7 +459,7 @@ namespace Valnovex.RAD2D
             }
             if (m_bIsLogging)
             {
-                m_log.LogParameter("Return", "System.String", sName.ToString());
+                m_log.LogParameter("Return", "System.String", sName ?? string.Empty);
                 m_log.LogFunctionEnd("Variables.GetName");
             }
             return sName;
@@ -501,7 +501,7 @@ namespace Valnovex.RAD2D
             }
             if (m_bIsLogging)
             {
-                m_log.LogParameter("Return", "System.String", sName.ToString());
+                m_log.LogParameter("Return", "System.String", sName ?? string.Empty);
                 m_log.LogFunctionEnd("Variables.GetName");
             }
             return sName;
