@@ -267,6 +267,11 @@ namespace Valnovex.RAD2D
 					int refCount = System.Runtime.InteropServices.Marshal.FinalReleaseComObject(m_oComRadWindows);
 					m_oComRadWindows = null;
 				}
+				if (m_oComDocRadWindows != null)
+				{
+					System.Runtime.InteropServices.Marshal.FinalReleaseComObject(m_oComDocRadWindows);
+					m_oComDocRadWindows = null;
+				}
 
 				m_bDisposed = true;
 			}
