@@ -53,8 +53,8 @@ namespace Valnovex.RAD2D.Components
 		}
 
 		/// <summary>
-		/// Runs when the object is collected and calls UnInstall, which clears the shared static
-		/// MSymbolLabel state, not just this instance's fields.
+		/// Runs when the object is collected and, if still installed, calls UnInstall, which clears
+		/// the shared static MSymbolLabel state, not just this instance's fields.
 		/// </summary>
 		~CAddIn()
 		{
@@ -64,7 +64,8 @@ namespace Valnovex.RAD2D.Components
 			try
 			{
 
-			UnInstall(null, null);
+			if(m_bIsInstalled)
+				UnInstall(null, null);
 
 			}
 			catch(Exception ex)
@@ -427,6 +428,7 @@ namespace Valnovex.RAD2D.Components
                 MSymbolLabel.g_Application.SetEventAction(ObjectType.igSymbol2d, EventType.EvINFOCUS , ActionType.igActionMacroByProgID, "igrSymbolModify412.ucModify" );
 
 				
+				Terminate();
 				MSymbolLabel.g_GeometryServices = MSymbolLabel.g_Application.GeometryServices;
 				// Each run of Initialize creates a fresh behaviors object and hands it the
 				// application.
