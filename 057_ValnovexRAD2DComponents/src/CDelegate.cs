@@ -374,6 +374,7 @@ namespace Valnovex.RAD2D.Components
             catch (Exception exception) //Outer Catch (Top)
             {
                 Logger.HandleRADError(exception, "Error in CDelegate.CallDragSymbol");
+                bReturnValue = false;
             }
             if (Logger.m_log.IsLogging())
             {
