@@ -862,6 +862,7 @@ namespace Valnovex.RAD2D.Components
                 // stacked at those heights at the cursor's X.
                 AdjustCoordinates(X, Y, out dUnusedY, out dAngleRadians, System.Convert.ToInt16(0), System.Convert.ToInt16(20));
                 AdjustCoordinates(X, Y, out dUnusedY, out dStepAngle, System.Convert.ToInt16(0), System.Convert.ToInt16(35));
+                m_DynamicCursorText.Clear();
                 m_DynamicCursorText.AddText(X, dAngleRadians, 0, dynamicsDisplayRotateText, "Arial", 9, true, false, false, MSymbolLabel.g_Application.OptionsColorHighlight,
                                              TextHorizontalJustificationConstants.igHorizontalTextLeft, TextVerticalJustificationConstants.igVerticalTextBottom, false);
                 m_DynamicCursorText.AddText(X, dStepAngle, 0, dynamicsDisplayRotate2Text, "Arial", 9, true, false, false, MSymbolLabel.g_Application.OptionsColorHighlight,
