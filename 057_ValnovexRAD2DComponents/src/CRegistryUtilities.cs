@@ -41,8 +41,14 @@ namespace Valnovex.RAD2D.Components
                 RegistryKey hKey = myName.OpenSubKey(sSubKey);
                 if (hKey != null)
                 {
-                    strReturnValue = (string)hKey.GetValue(sValueName);
-                    hKey.Close();
+                    try
+                    {
+                        strReturnValue = (string)hKey.GetValue(sValueName);
+                    }
+                    finally
+                    {
+                        hKey.Close();
+                    }
                 }
             }
             catch (Exception ex)
@@ -86,7 +92,7 @@ namespace Valnovex.RAD2D.Components
                 {
                     strSubKey = @"Software\Pelrenor\Applications\" + strprogID + @"\Help\HelpFile";
                 }
-                strHelpFileName = GetRegistryValueString(Registry.LocalMachine, strSubKey);
+                strHelpFileName = GetRegistryValueString(Registry.LocalMachine, strSubKey) ?? "";
                 if (strHelpFileName.IndexOf(".") < 0)
                 {
                     strHelpFileName += ".chm";
@@ -239,7 +245,7 @@ namespace Valnovex.RAD2D.Components
                 {
                     hLookupAppDataKey.DeleteValue(STR_AttributeViewerDrivenParameterName, false);
                 }
-                if (strKeyValue.Length>0)
+                if (!string.IsNullOrEmpty(strKeyValue))
                 {
                     hLookupAppDataKey.SetValue(STR_AttributeViewerKeyValue, strKeyValue, RegistryValueKind.String);
                 }
@@ -323,8 +329,14 @@ namespace Valnovex.RAD2D.Components
 
                 if (hReadKey != null)
                 {
-                    nvalue = Convert.ToInt64(hReadKey.GetValue(strValueName));
-                    hReadKey.Close();
+                    try
+                    {
+                        nvalue = Convert.ToInt64(hReadKey.GetValue(strValueName));
+                    }
+                    finally
+                    {
+                        hReadKey.Close();
+                    }
                 }
             }
             catch (Exception ex)
