@@ -237,9 +237,6 @@ namespace Valnovex.RAD2D.Components
                                     smartlabelobj.Range(out uleft, out lbottom, out rright, out ttop);
                                     smartlabelobj.Rotate(dRangeAngle, 0.0, 0.0);
                                 }
-
-                                objGraphic.Rotate(-1.0 * dRangeAngle, 0, 0);
-                                objGraphic.Range();
                             }
                         }
 
@@ -643,10 +640,10 @@ namespace Valnovex.RAD2D.Components
                         {
                             try
                             {
-                                // Order is unboxed as long, so a missing Order attribute or a
-                                // value that is not a boxed long throws. The inner catch logs it
+                                // Order is converted to long, so a missing Order attribute or a
+                                // value that is not numeric throws. The inner catch logs it
                                 // and skips only this point; the other points are still collected.
-                                order = (long)tempPoint2dtemp.AttributeSets[STR__DragPoint][STR_Order].GetValue();
+                                order = Convert.ToInt64(tempPoint2dtemp.AttributeSets[STR__DragPoint][STR_Order].GetValue());
                                 arrOrders[iNumDragPoints] = order;
 
                                 //create geometry
@@ -1992,6 +1989,11 @@ namespace Valnovex.RAD2D.Components
             {
                 Logger.HandleRADError(ex, "Error in MGraphics.GetIntersection");
             }
+            finally
+            {
+                if (line2DGeometry != null)
+                    line2DGeometry.Dispose();
+            }
 
             if (Logger.m_log.IsLogging())
             {
@@ -2155,8 +2157,9 @@ namespace Valnovex.RAD2D.Components
                     }
                 }
 
-                if (j > 1)
+                if (j > 0)
                 {
+                    Final = arrConnect[0].iIndex;
                     dTemp2 = Math.Abs(arrConnect[0].dAngle);
 
                     //Determine closest angle
