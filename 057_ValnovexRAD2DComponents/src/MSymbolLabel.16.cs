@@ -83,6 +83,7 @@ namespace Valnovex.RAD2D.Components
                 // With no symbol being dragged there is nothing to locate or draw.
                 if (g_Symbol == null)
                 {
+                    g_Application.ActiveDocument.CalculateOn(); //CRc57066
                     return;
                 }
                 // The resource object supplies the localized status strings and is disposed when
