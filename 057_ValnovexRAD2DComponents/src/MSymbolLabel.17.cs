@@ -83,7 +83,7 @@ namespace Valnovex.RAD2D.Components
                     oVecToCurve.DefineByComponents(dVecX, dVecY, 0);
                     // The first vector seen on a new curve becomes the reference side.
                     if (!bIsSameCurve || m_vectorInitial == null)
-                        m_vectorInitial = oVecToCurve;
+                        m_vectorInitial = oVecToCurve.MultByScalar(1);
 
                     //Get parameter from DragTo point
                     ((dynamic)oTargetCirve3d).GetParameterFromPoint(g_dDragToX, g_dDragToY, ref dAngle);
@@ -111,8 +111,9 @@ namespace Valnovex.RAD2D.Components
                             // normal is reversed.
                             if (Math.Abs(oCurveNormal.Angle - 0.5 * Math.PI - g_dPreAlignmentAngle) > 0.5 * Math.PI)
                             {
+                                Vector oReversedNormal = oCurveNormal.MultByScalar(-1);
                                 oCurveNormal.Dispose();
-                                oCurveNormal = oCurveNormal.MultByScalar(-1);
+                                oCurveNormal = oReversedNormal;
                             }
                         }
 
