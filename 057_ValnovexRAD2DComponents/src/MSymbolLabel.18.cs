@@ -329,13 +329,13 @@ namespace Valnovex.RAD2D.Components
                     if (hostObject != null)
                     {
                         bValidTarget = true;
-                        // The curve's geometry decides the case: this type code takes its
+                        // The curve's geometry decides the case: point geometry takes its
                         // coordinates directly, and any other geometry goes through the
                         // smart-mouse adjustment against the host.
                         ptObject = ((dynamic)hostObject).GetGeometry();
-                        if (((dynamic)ptObject).Type == Valnovex.RAD2D.ObjectType.BoundedLine)
+                        if (ptObject is PointGeometry2d)
                         {
-                            Point2d point = (Point2d)ptObject;
+                            PointGeometry2d point = (PointGeometry2d)ptObject;
                             g_dDragToX = point.x;
                             g_dDragToY = point.y;
                         }
