@@ -416,6 +416,8 @@ namespace Valnovex.RAD2D.Components
                 // indices 2k and 2k+1; one of its first four points later becomes the anchor that
                 // is pinned to the chosen label corner.
                 lineString2ds.GetVertices(ref iNumVerts, ref l_dSymbolVerts);
+                lineString2ds.Dispose();
+                lineString2ds = null;
                 l_dVerts = null;
 
                 //
