@@ -108,6 +108,7 @@ namespace Valnovex.RAD2D.Components
         static internal void GetSmartMouseAdjustedPoint(dynamic objCurve, double X, double Y, out double dReturnX, out double dReturnY)
         {
             bool bDetSmartMouse = false;
+            bool bSnapTurnedOff = false;
             double dPointX = 0;
             double dPointY = 0;
             double dParameter = 0;
@@ -156,6 +157,7 @@ namespace Valnovex.RAD2D.Components
                 if (iCurveType == -1056322319 && g_Application.ConstraintShowPointOnElement)
                 {
                     backdropSess.GridSnapTo = false;
+                    bSnapTurnedOff = true;
                 }
                 //Project our input X,Y onto the object.  This isn't required for the purpose of 
                 //evaluating a point (X,Y needs to be on the object calculations), but it does make
@@ -184,6 +186,10 @@ namespace Valnovex.RAD2D.Components
                 // the failure came before that.
                 if (backdropSess != null)
                 {
+                    if (bSnapTurnedOff)
+                    {
+                        backdropSess.GridSnapTo = bDetSmartMouse;
+                    }
                     backdropSess.Dispose();
                 }
             }
