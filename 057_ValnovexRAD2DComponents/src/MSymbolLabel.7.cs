@@ -119,7 +119,8 @@ namespace Valnovex.RAD2D.Components
             try
             {
                 // Calculation is suspended so that the width, height or parameter changes below
-                // are applied together; it is switched back on only after all edits succeed.
+                // are applied together; it is switched back on after the edits, or by the handler
+                // below if any of them fails.
                 g_Application.ActiveDocument.CalculateOff();
                 // Unlike SetAttributes, there is no default case here: an unrecognised type leaves
                 // symbolObj null, and the check below throws instead.
@@ -264,6 +265,7 @@ namespace Valnovex.RAD2D.Components
             catch (Exception exra)
             {
                 ErrorLogger.Logger.HandleRADError(exra, "Error in MSymbolLabel.SetParameters");
+                g_Application.ActiveDocument.CalculateOn();
             }
             finally
             {
