@@ -201,12 +201,12 @@ namespace Valnovex.RAD2D.Components
                                 }
                                 aTmpTarget = null;
                             }
-                            else if (iAux != 1906059870)
+                            else
                             {
                                 // With a filter set but a symbol of another type, every target is
                                 // accepted. If the symbol's type matches but g_objOuterApplication
-                                // is null, neither branch runs and bFound stays false, so no
-                                // target is chosen.
+                                // is null, no wrapper can be fetched, so the target is likewise
+                                // accepted.
                                 bFound = true;
                             }
 
