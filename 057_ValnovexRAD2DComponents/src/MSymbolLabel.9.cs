@@ -340,6 +340,7 @@ namespace Valnovex.RAD2D.Components
                         oTrans = g_GeometryServices.CreateTransform();
                         oTrans.DefineByMirror2d(oLine);
                         oLabelGraphic.Transform(oTrans);
+                        oTrans.Dispose();
                         oTrans = null;
                     }
                     else
