@@ -290,7 +290,7 @@ namespace Valnovex.RAD2D.Components
 
            // This pairs with CalculateOff. It sits outside the try, so it runs after a successful
            // move and after a logged failure alike.
-           g_Application.ActiveDocument.CalculateOn();
+           if (g_Application != null) g_Application.ActiveDocument.CalculateOn();
 
            if (Logger.m_log.IsLogging())
            {
@@ -396,7 +396,7 @@ namespace Valnovex.RAD2D.Components
            }
 
            // Calculation is turned back on whether the loop finished or an error was logged.
-           g_Application.ActiveDocument.CalculateOn();
+           if (g_Application != null) g_Application.ActiveDocument.CalculateOn();
 
            if (Logger.m_log.IsLogging())
            {
