@@ -402,8 +402,8 @@ namespace SpelOperatingCase.PresentationLayer.ViewModels
             catch (Exception ex)
             {
                 // Exceptions from the check or the reload are forwarded to ExceptionOccured, and
-                // IsClose is never set. InsertNewCase and UpdateCase catch their own exceptions,
-                // so a failed write still lets Save reload the list and close.
+                // IsClose is never set. InsertNewCase and UpdateCase pass their exceptions on,
+                // so a failed write neither reloads the list nor closes.
                 this.OnExceptionOccured(new ViewModelExceptionEventArgs(ex));
             }
         }
@@ -491,10 +491,10 @@ namespace SpelOperatingCase.PresentationLayer.ViewModels
             {
                 foreach (OperatingCaseModel oper in OperatingCaseViewModel.OperationCasesDetails)
                 {
-                    // In edit mode the name is not trimmed, and a match on the case's original
+                    // In edit mode the name is also trimmed, and a match on the case's original
                     // name is ignored. Example: renaming "Base" to "Peak" when "Peak" exists
                     // returns true, while keeping "Base" returns false.
-                    if (string.CompareOrdinal(oper.SP_CaseName, this._caseName) == 0 && (string.CompareOrdinal(oper.SP_CaseName, this._oldCaseName) != 0))
+                    if (string.CompareOrdinal(oper.SP_CaseName, this._caseName.Trim()) == 0 && (string.CompareOrdinal(oper.SP_CaseName, this._oldCaseName) != 0))
                     {
                         isCaseNameExist = true;
                     }
@@ -535,11 +535,11 @@ namespace SpelOperatingCase.PresentationLayer.ViewModels
                 // values set above.
                 OperatingCaseViewModel.BOOperatingCase.NewItem(true, OPERATING_CASE_TABLE_NAME, boCaseItem);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                // Failures here are reported through ExceptionOccured and not rethrown, so Save
-                // carries on to reload and close.
-                this.OnExceptionOccured(new ViewModelExceptionEventArgs(ex));
+                // Failures here are passed on to Save, which reports them through
+                // ExceptionOccured and keeps the dialog open.
+                throw;
             }
         }
 
@@ -567,9 +567,9 @@ namespace SpelOperatingCase.PresentationLayer.ViewModels
                 // together.
                 OperatingCaseViewModel.BOOperatingCase.SaveItem(boCaseItem);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                this.OnExceptionOccured(new ViewModelExceptionEventArgs(ex));
+                throw;
             }
         }
 
