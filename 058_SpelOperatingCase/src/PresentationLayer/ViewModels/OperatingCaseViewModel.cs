@@ -397,9 +397,10 @@ namespace SpelOperatingCase.PresentationLayer.ViewModels
         {
             try
             {
-                // DeleteCasesFromOperatingTable clears the list after requesting the message box,
-                // so this reload is what refills the grid afterwards.
+                // The list is cleared again here, as a failed delete skips the clear in
+                // DeleteCasesFromOperatingTable; this reload is what refills the grid afterwards.
                 DeleteCasesFromOperatingTable();
+                _operCases.Clear();
                 RetrieveOperatingCases(); //Refreshing the DataGrid
             }
             catch (Exception ex)
@@ -539,36 +540,43 @@ namespace SpelOperatingCase.PresentationLayer.ViewModels
             // The connection id comes back through the ref argument and is used below to open the
             // BO and to close the connection.
             ConnectStatus success = (ConnectStatus)myPool.ConnectToPlant(ref currentPlant, ref connectID, ref extraInfo, ref extraFlags, ref extraOption, null);
-
-            // An already existing connection is treated as a failure; the plain Exception
-            // propagates up through the constructor.
-            if (success == ConnectStatus.CON_EXISTING_CONN)
+            try
             {
-                throw new Exception();
+                // An already existing connection is treated as a failure; the plain Exception
+                // propagates up through the constructor.
+                if (success == ConnectStatus.CON_EXISTING_CONN)
+                {
+                    throw new Exception();
+                }
+
+                // Opening a BO using the ConnectID for the Plant being exported
+                IBOCommon myOperatingCaseBO = boFactory.OpenBO(OPERATING_CASE_TABLE_NAME, connectID);
+
+                NavigationXML xml = new NavigationXML();
+                xml.ItemType(OPERATING_CASE_TABLE_NAME);
+                ISPELItemsCollection operatingCaseValues = myOperatingCaseBO.RetrieveItems(xml.Xml);
+
+                // A fresh set on each call, so IDs from an earlier connection don't linger; duplicate
+                // IDs collapse to a single entry.
+                _asBuildCaseIdHashSet = new HashSet<string>();
+
+                foreach (ISPELItem item in operatingCaseValues)
+                {
+                    SPELItem operatingCaseItem = (SPELItem)item;
+                    _asBuildCaseIdHashSet.Add(operatingCaseItem.ID);
+                }
             }
-
-            // Opening a BO using the ConnectID for the Plant being exported
-            IBOCommon myOperatingCaseBO = boFactory.OpenBO(OPERATING_CASE_TABLE_NAME, connectID);
-
-            NavigationXML xml = new NavigationXML();
-            xml.ItemType(OPERATING_CASE_TABLE_NAME);
-            ISPELItemsCollection operatingCaseValues = myOperatingCaseBO.RetrieveItems(xml.Xml);
-
-            // A fresh set on each call, so IDs from an earlier connection don't linger; duplicate
-            // IDs collapse to a single entry.
-            _asBuildCaseIdHashSet = new HashSet<string>();
-
-            foreach (ISPELItem item in operatingCaseValues)
+            finally
             {
-                SPELItem operatingCaseItem = (SPELItem)item;
-                _asBuildCaseIdHashSet.Add(operatingCaseItem.ID);
+                // The temporary connection is closed and the COM pool released when this method
+                // exits, whether or not the IDs were copied into the set.
+                if (success != ConnectStatus.CON_EXISTING_CONN)
+                {
+                    int connectionToKill = connectID;
+                    myPool.KillConnection(ref connectionToKill);
+                }
+                Marshal.ReleaseComObject(myPool);
             }
-
-            // The temporary connection is closed and the COM pool released once the IDs have been
-            // copied into the set.
-            int connectionToKill = connectID;
-            myPool.KillConnection(ref connectionToKill);
-            Marshal.ReleaseComObject(myPool);
         }
 
         private void DeleteCasesFromOperatingTable()
@@ -598,6 +606,7 @@ namespace SpelOperatingCase.PresentationLayer.ViewModels
                         // Tells ProcessMessageBoxAnswer that a Yes answer refers to the single-row
                         // prompt.
                         _deleteOneRowMsg = true;
+                        _deleteMultipleRowsMsg = false;
                         MessageBox_Show(ProcessMessageBoxAnswer, messageText, _title, MessageBoxButton.YesNo, MessageBoxImage.Warning);
                     }
                     else
@@ -624,6 +633,7 @@ namespace SpelOperatingCase.PresentationLayer.ViewModels
                     // ProcessMessageBoxAnswer checks each case only after a Yes.
                     string messageText = Resource.GetResource(ResourcesCompNames.SpelOperatingCaseResources).GetString(1358);
                     _deleteMultipleRowsMsg = true;
+                    _deleteOneRowMsg = false;
                     MessageBox_Show(ProcessMessageBoxAnswer, messageText, _title, MessageBoxButton.YesNo, MessageBoxImage.Warning);
                 }
                 // Empties the grid after the message request returns; Remove then reloads it from
