@@ -128,7 +128,7 @@ namespace Valnovex.BELTEVIK.ORASPConnect420
                     if (oracleReader1.Read())  
                     {
                         // Create a file stream
-                        fileStream = new FileStream(p_fileName, FileMode.OpenOrCreate, FileAccess.Write);
+                        fileStream = new FileStream(p_fileName, FileMode.Create, FileAccess.Write);
                         // Instantiate the writer
                         fileWriter = new BinaryWriter(fileStream);
 
@@ -155,6 +155,11 @@ namespace Valnovex.BELTEVIK.ORASPConnect420
                         {
                             fileWriter.Write(byteArray, 0,(int)bytesRecd - 1);
                             fileWriter.Flush();
+                        }
+                        else if (arrayOffset > 0)
+                        {
+                            // The trailing byte ended a full block; drop it from the file.
+                            fileStream.SetLength(arrayOffset - 1);
                         }
 
                     }
@@ -308,6 +313,11 @@ namespace Valnovex.BELTEVIK.ORASPConnect420
                     else
                     {
                         returnValue = 1;
+                        if (oracleAdapter != null)
+                        {
+                            oracleAdapter.Dispose();
+                            oracleAdapter = null;
+                        }
                     }
                 }
             }
