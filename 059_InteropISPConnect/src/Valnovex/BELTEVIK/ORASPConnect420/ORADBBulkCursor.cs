@@ -384,7 +384,7 @@ namespace Valnovex.BELTEVIK.ORASPConnect420
   
         /// <summary>
         /// Runs only once. Both paths drop the connection reference, but only an explicit Dispose
-        /// releases the command, because a finalizer must not touch other managed objects.
+        /// releases the reader and command, because a finalizer must not touch other managed objects.
         /// </summary>
         protected virtual void Dispose(bool p_disposing)
         {
@@ -396,6 +396,7 @@ namespace Valnovex.BELTEVIK.ORASPConnect420
                 if (p_disposing == true)
                 {
                     // Get rid of managed resources
+                    ReleaseReader(ref m_reader);
                     ReleaseCommand(ref m_command);
                 }
 
