@@ -38,9 +38,10 @@ namespace Valnovex.Spel
     class MessageFilter : IOleMessageFilter
     {
         /// <summary>
-        /// The flag is process-wide but CoRegisterMessageFilter sets the filter per thread, so once
-        /// one thread has registered, a Register call from any other thread does nothing.
+        /// The flag is kept per thread, as CoRegisterMessageFilter sets the filter per thread, so
+        /// each thread that calls Register gets its own filter.
         /// </summary>
+        [ThreadStatic]
         static bool m_bRegistered = false;
         [DllImport("Ole32.dll")]
         private static extern int
@@ -75,7 +76,8 @@ namespace Valnovex.Spel
 
             IOleMessageFilter newFilter = new MessageFilter();
             IOleMessageFilter oldFilter = null;
-            CoRegisterMessageFilter(newFilter, ref oldFilter);
+            if (CoRegisterMessageFilter(newFilter, ref oldFilter) != 0)
+                return;
             m_bRegistered = true;
         }
 
