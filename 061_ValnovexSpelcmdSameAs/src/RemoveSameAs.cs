@@ -446,6 +446,7 @@ namespace Valnovex.Spel.cmdSameAs
                     // We don't store old values.
 
                     taskPropertyItem.Attributes["SP_OldValue"].Value = string.Empty;
+                    _BO.SaveItem(taskPropertyItem);
                 }
             }
 
