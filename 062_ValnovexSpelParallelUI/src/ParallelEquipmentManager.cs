@@ -17,9 +17,11 @@ namespace Valnovex.Spel.ParallelUI
 		{
 			try
 			{
-				CouplesFrm theCouple = new CouplesFrm();
-				// Blocks until the form closes, so Run returns only afterwards.
-				theCouple.ShowDialog();
+				using (CouplesFrm theCouple = new CouplesFrm())
+				{
+					// Blocks until the form closes, so Run returns only afterwards.
+					theCouple.ShowDialog();
+				}
 			}	
 			catch(Exception exc)
 			{
