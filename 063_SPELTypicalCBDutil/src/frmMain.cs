@@ -227,6 +227,12 @@ namespace SPELTypicalCBDutil
         /// </summary>
         private void ConnectToPlant()
         {
+            // The earlier plant's connection is closed and its COM objects released first.
+            if (m_currentApp != null)
+            {
+                ClosePlantConnection();
+            }
+
             // A new app object is made on every call, so a failed reconnect leaves m_currentApp
             // not connected instead of keeping the earlier plant.
             m_currentApp = new SmartPlantManagerApp();
@@ -240,14 +246,35 @@ namespace SPELTypicalCBDutil
             }
             catch (ArgumentException)
             {
-                ShowOpenPlant();
+                ReconnectAfterPicker();
             }
             catch (ConnectionException)
             {
-                ShowOpenPlant();
+                ReconnectAfterPicker();
             }
 
             this.SetFormCaption();
+        }
+
+        /// <summary>
+        /// Shows the plant picker and connects again if a plant was selected.
+        /// </summary>
+        private void ReconnectAfterPicker()
+        {
+            if (ShowOpenPlant() != null)
+            {
+                try
+                {
+                    m_currentApp.Connect();
+                    m_currentApp.IsConnected = true;
+                }
+                catch (ArgumentException)
+                {
+                }
+                catch (ConnectionException)
+                {
+                }
+            }
         }
 
         /// <summary>
@@ -267,6 +294,21 @@ namespace SPELTypicalCBDutil
         {
             try
             {
+                ClosePlantConnection();
+            }
+            finally
+            {
+                Utils.ReleaseComObj(m_radLoader);
+            }
+        }
+
+        /// <summary>
+        /// Closes the current plant's connection and releases its COM objects.
+        /// </summary>
+        private void ClosePlantConnection()
+        {
+            try
+            {
                 // CloseConnection is called only when connected, and the finally still releases
                 // the COM objects if it throws.
                 if (m_currentApp.IsConnected)
@@ -280,7 +322,6 @@ namespace SPELTypicalCBDutil
                 // created these objects.
                 Utils.ReleaseComObj(m_currentApp.DataPile);
                 Utils.ReleaseComObj(m_currentApp.ConfigObj);
-                Utils.ReleaseComObj(m_radLoader);
             }
         }
 
