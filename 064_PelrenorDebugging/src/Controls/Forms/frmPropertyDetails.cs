@@ -131,10 +131,10 @@ namespace Pelrenor.Debugging.Controls.Forms {
                 oItem.Tag = "ShowCollection";
                 oItem.Group = lvProperties.Groups["Array"];
 
-                // Elements are read by a single flat index, which is the access pattern of a
-                // one-dimensional array.
+                // Elements are numbered by a single flat index in row-major order, which
+                // GetArrayElement maps to one index per dimension.
                 for (int i = 0; i < objArray.Length; i++) {
-                    oValue = objArray.GetValue( i );
+                    oValue = GetArrayElement( objArray, i );
                     if (object.ReferenceEquals(oValue, null)) {
                         sValue = "null";
                     }
@@ -252,9 +252,9 @@ namespace Pelrenor.Debugging.Controls.Forms {
                         // The Tag holds the property name so handlers can look the property up
                         // again on m_objType and read a fresh value.
                         oItem.Tag = pi.Name;
-                        // A property counts as static when its public getter is static; CanRead
-                        // above together with a public getter means GetGetMethod finds one.
-                        if (pi.GetGetMethod().IsStatic)
+                        // A property counts as static when its getter is static; CanRead above
+                        // means GetGetMethod(true) finds one even when the getter is not public.
+                        if (pi.GetGetMethod(true).IsStatic)
                         {
                             oItem.Group = lvProperties.Groups["Static"];
                         }
@@ -331,7 +331,7 @@ namespace Pelrenor.Debugging.Controls.Forms {
                     System.Array objArray = (System.Array)m_obj;
                     // The element is read again from the array at open time, so the window shows
                     // its current value rather than the listed text.
-                    oValue = objArray.GetValue( int.Parse( sTag.Substring( "ArrayRank1234".Length ) ) );
+                    oValue = GetArrayElement( objArray, int.Parse( sTag.Substring( "ArrayRank1234".Length ) ) );
                     sTag = "";
                 }
                 else if( sTag.StartsWith( "CollectionRank1234" ) ) {
@@ -392,6 +392,19 @@ namespace Pelrenor.Debugging.Controls.Forms {
             return oRet;
         }
 
+        /// <summary>
+        /// Returns the element at a flat row-major position, for arrays of any rank.
+        /// </summary>
+        private static object GetArrayElement( System.Array objArray, int iFlat ) {
+            int[] aIndices = new int[objArray.Rank];
+            for( int r = objArray.Rank - 1; r >= 0; r-- ) {
+                int iLen = objArray.GetLength( r );
+                aIndices[r] = objArray.GetLowerBound( r ) + iFlat % iLen;
+                iFlat /= iLen;
+            }
+            return objArray.GetValue( aIndices );
+        }
+
         #endregion
 
         #region frmPropertyDetails_KeyPress
@@ -434,11 +447,18 @@ namespace Pelrenor.Debugging.Controls.Forms {
             // was written in place of the property name.
             if( sTag.StartsWith( "ArrayRank1234" ) ) {
                 System.Array objArray = (System.Array)m_obj;
-                oValue = objArray.GetValue( int.Parse( sTag.Substring( "ArrayRank1234".Length ) ) );
+                oValue = GetArrayElement( objArray, int.Parse( sTag.Substring( "ArrayRank1234".Length ) ) );
                 sTag = "";
             }
+            else if( sTag.StartsWith( "CollectionRank1234" ) ) {
+                System.Collections.IEnumerable objEnum = (System.Collections.IEnumerable)m_obj;
+                oValue = GetValueFromEnumerable( objEnum, int.Parse( sTag.Substring( "CollectionRank1234".Length ) ) );
+            }
+            else if( sTag == "ShowCollection" ) {
+                return;
+            }
             else {
-                // Any tag that is not an array index is looked up as a property name.
+                // Any other tag is looked up as a property name.
                 PropertyInfo prop = m_objType.GetProperty( sTag );
                 oValue = prop.GetValue( m_obj, null );
             }
@@ -495,7 +515,7 @@ namespace Pelrenor.Debugging.Controls.Forms {
 
                 if( sTag.StartsWith( "ArrayRank1234" ) ) {
                     System.Array objArray = (System.Array)m_obj;
-                    oValue = objArray.GetValue( int.Parse( sTag.Substring( "ArrayRank1234".Length ) ) );
+                    oValue = GetArrayElement( objArray, int.Parse( sTag.Substring( "ArrayRank1234".Length ) ) );
                     sTag = "";
                 }
                 else if( sTag.StartsWith( "CollectionRank1234" ) ) {
@@ -550,7 +570,12 @@ namespace Pelrenor.Debugging.Controls.Forms {
                 object oValue;
                 if( sTag.StartsWith( "ArrayRank1234" ) ) {
                     System.Array objArray = (System.Array)m_obj;
-                    oValue = objArray.GetValue( int.Parse( sTag.Substring( "ArrayRank1234".Length ) ) );
+                    oValue = GetArrayElement( objArray, int.Parse( sTag.Substring( "ArrayRank1234".Length ) ) );
+                    sTag = "";
+                }
+                else if( sTag.StartsWith( "CollectionRank1234" ) ) {
+                    System.Collections.IEnumerable objEnum = (System.Collections.IEnumerable)m_obj;
+                    oValue = GetValueFromEnumerable( objEnum, int.Parse( sTag.Substring( "CollectionRank1234".Length ) ) );
                     sTag = "";
                 }
                 else {
@@ -604,7 +629,7 @@ namespace Pelrenor.Debugging.Controls.Forms {
 
                 if( sTag.StartsWith( "ArrayRank1234" ) ) {
                     System.Array objArray = (System.Array)m_obj;
-                    oValue = objArray.GetValue( int.Parse( sTag.Substring( "ArrayRank1234".Length ) ) );
+                    oValue = GetArrayElement( objArray, int.Parse( sTag.Substring( "ArrayRank1234".Length ) ) );
                     sTag = "";
                 }
                 else if( sTag.StartsWith( "CollectionRank1234" ) ) {
@@ -612,6 +637,11 @@ namespace Pelrenor.Debugging.Controls.Forms {
                     int iIndex = int.Parse( sTag.Substring( "CollectionRank1234".Length ) );
 
                     oValue = GetValueFromEnumerable( objEnum, iIndex );
+                    sTag = "";
+                }
+                else if( sTag == "ShowCollection" ) {
+                    oValue = m_obj;
+                    sTag = "";
                 }
                 else {
                     PropertyInfo prop = m_objType.GetProperty( sTag );
@@ -727,7 +757,7 @@ namespace Pelrenor.Debugging.Controls.Forms {
 
                 if ( sTag.StartsWith( "ArrayRank1234" ) ) {
                     System.Array objArray = (System.Array)m_obj;
-                    oValue = objArray.GetValue( int.Parse( sTag.Substring( "ArrayRank1234".Length ) ) );
+                    oValue = GetArrayElement( objArray, int.Parse( sTag.Substring( "ArrayRank1234".Length ) ) );
                     sTag = "";
                 }
                 else if ( sTag.StartsWith( "CollectionRank1234" ) ) {
