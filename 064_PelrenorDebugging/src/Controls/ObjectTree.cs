@@ -26,6 +26,7 @@ namespace Pelrenor.Debugging.Controls
         /// </summary>
         private object m_obj;
         private string m_sName;
+        private Font m_objBoldFont;
 
         private IContainer components;
         private TreeView tvObjects;
@@ -93,7 +94,7 @@ namespace Pelrenor.Debugging.Controls
             if (!ReferenceEquals(objBaseType, null))
             {
                 TreeNode objBaseTypeNode = new TreeNode("Base Type (" + objBaseType.Name + ")");
-                objBaseTypeNode.NodeFont = new Font(tvObjects.Font, FontStyle.Bold);
+                objBaseTypeNode.NodeFont = GetBoldFont();
                 TagInfo objTag = new TagInfo(obj);
                 objTag.IsBase = true;
                 objTag.BaseType = objBaseType;
@@ -109,7 +110,7 @@ namespace Pelrenor.Debugging.Controls
             if (!ReferenceEquals(objEnumerator, null) || objType.Name == "IEnumerable")
             {
                 TreeNode objCollection = new TreeNode("[IEnumerable]");
-                objCollection.NodeFont = new Font(tvObjects.Font, FontStyle.Bold);
+                objCollection.NodeFont = GetBoldFont();
                 
                 TagInfo objTag = new TagInfo(obj);
                 objTag.IsCollection = true;
@@ -150,8 +151,9 @@ namespace Pelrenor.Debugging.Controls
         /// <summary>
         /// Sets the text to "name = value", e.g. "Count = 3", or "Name = Null" for a null value.
         /// The name comes from objProp when one is given, otherwise from sPropName, such as "[2]"
-        /// for a collection item. A tag is created only for a node without one; later calls on the
-        /// same node keep that tag and update text, font, flag and tooltip.
+        /// for a collection item. A node without a tag gets a new one; later calls on the same node
+        /// replace it with one for the new value, keeping its PropInfo, and update text, font, flag
+        /// and tooltip.
         /// </summary>
         private void RefreshNode(object objVal, PropertyInfo objProp, TreeNode objNode, string sPropName)
         {
@@ -178,14 +180,16 @@ namespace Pelrenor.Debugging.Controls
             }
             else
             {
-                objTag = (TagInfo)objNode.Tag;
+                objTag = new TagInfo(objVal);
+                objTag.PropInfo = ((TagInfo)objNode.Tag).PropInfo;
+                objNode.Tag = objTag;
             }
 
             // Non-null reference values other than strings are bold and expandable. Null, string
             // and value-type values are flagged IsValueType, so double-click opens details and
             // Change Value can be offered.
             if (!ReferenceEquals(objVal, null) && !IsValueTypeOrString(objVal.GetType()))
-                objNode.NodeFont = new Font(tvObjects.Font, FontStyle.Bold);
+                objNode.NodeFont = GetBoldFont();
             else
                 objTag.IsValueType = true;
 
@@ -399,7 +403,7 @@ namespace Pelrenor.Debugging.Controls
                 if (ReferenceEquals(objTag.Value, null))
                     return;
 
-                ShowForm.PropertyDetails(objTag.Value, objTag.PropInfo.Name, "Invokation will not affect original data");
+                ShowForm.PropertyDetails(objTag.Value, ReferenceEquals(objTag.PropInfo, null) ? "" : objTag.PropInfo.Name, "Invokation will not affect original data");
             }
             catch { }
         }
@@ -424,7 +428,8 @@ namespace Pelrenor.Debugging.Controls
 
         /// <summary>
         /// Writes a typed value into the selected property of the parent node's object. The input
-        /// is converted with Convert.ChangeType, e.g. "42" for an Int32 property becomes 42, while
+        /// is converted with Convert.ChangeType (enums are parsed by name, nullable types use their
+        /// underlying type), e.g. "42" for an Int32 property becomes 42, while
         /// "abc" raises a FormatException whose message is shown. The value is then read back
         /// through the getter, so the node shows what the object actually holds.
         /// </summary>
@@ -452,7 +457,7 @@ namespace Pelrenor.Debugging.Controls
                 {
                     // The parent tag's Value is the owning object both under the root and under a
                     // base-type node, since both nodes carry the same object.
-                    objTag.PropInfo.SetValue(((TagInfo)objNode.Parent.Tag).Value, Convert.ChangeType(objRet.Text, objTag.PropInfo.PropertyType), null);
+                    objTag.PropInfo.SetValue(((TagInfo)objNode.Parent.Tag).Value, ConvertValue(objRet.Text, objTag.PropInfo.PropertyType), null);
                     RefreshNode(objTag.PropInfo.GetValue(((TagInfo)objNode.Parent.Tag).Value, null), objTag.PropInfo, objNode, "");
                 }
             }
@@ -466,12 +471,37 @@ namespace Pelrenor.Debugging.Controls
             }
         }
 
+        private static object ConvertValue(string sText, Type objType)
+        {
+            Type objUnderlying = Nullable.GetUnderlyingType(objType);
+            if (!ReferenceEquals(objUnderlying, null))
+                objType = objUnderlying;
+
+            if (objType.IsEnum)
+                return Enum.Parse(objType, sText);
+
+            return Convert.ChangeType(sText, objType);
+        }
+
+        private Font GetBoldFont()
+        {
+            if (ReferenceEquals(m_objBoldFont, null))
+                m_objBoldFont = new Font(tvObjects.Font, FontStyle.Bold);
+            return m_objBoldFont;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
                 components.Dispose();
 
             base.Dispose(disposing);
+
+            if (disposing && !ReferenceEquals(m_objBoldFont, null))
+            {
+                m_objBoldFont.Dispose();
+                m_objBoldFont = null;
+            }
         }
 
         /// <summary>
