@@ -253,7 +253,7 @@ namespace Pelrenor.Debugging.Controls
                     // PropertyInfo has no IsStatic flag, so the getter decides it. Static columns
                     // get " (Static)" added to the header while the Tag keeps the bare name, so
                     // lookups still work: Now on DateTime shows as "Now (Static)" with Tag "Now".
-                    if (pi.GetGetMethod().IsStatic)
+                    if (pi.GetGetMethod(true).IsStatic)
                     {
                         this.AddProperty(pi.Name + " (Static)", pi.Name, pi.PropertyType.FullName);
                     }
@@ -294,6 +294,7 @@ namespace Pelrenor.Debugging.Controls
             dgObjects.Columns.Add(sPropName, sPropName);
             dgObjects.Columns[dgObjects.Columns.Count - 1].Tag = sTag;
             dgObjects.Columns[dgObjects.Columns.Count - 1].Width = COL_WIDTH;
+            dgObjects.Columns[dgObjects.Columns.Count - 1].ToolTipText = sToolTip;
         }
 
         #region add watch objects
@@ -370,6 +371,7 @@ namespace Pelrenor.Debugging.Controls
                 try
                 {
                     value = pi.GetValue(objWatch, null);
+                    dgObjects.Rows[iRow].Cells[i].Style.BackColor = Color.Empty;
                 }
                 catch (Exception ex)
                 {
@@ -644,6 +646,11 @@ namespace Pelrenor.Debugging.Controls
         {
             // ObjectType
             PropertyInfo pi = ObjectsType.GetProperty(dgObjects.Columns[iColumnIndex].Tag.ToString());
+            if (ReferenceEquals(pi, null))
+            {
+                MessageBox.Show("No property found");
+                return;
+            }
 
             Pelrenor.Debugging.Forms.frmObjectViewer frm = new Pelrenor.Debugging.Forms.frmObjectViewer();
             frm.Text += " - " + pi.PropertyType.FullName;
