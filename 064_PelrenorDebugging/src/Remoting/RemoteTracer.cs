@@ -168,7 +168,7 @@ namespace Pelrenor.Debugging.Remoting
             {
                 try
                 {
-                    if (ReferenceEquals(RemoteTracer.m_objTraceViewer, null))
+                    if (ReferenceEquals(m_objRemoteTrace, null))
                         return;
 
                     if (!m_bConnected)
