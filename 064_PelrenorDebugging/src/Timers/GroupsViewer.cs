@@ -65,14 +65,14 @@ namespace Pelrenor.Debugging.Timers {
         /// </summary>
         private void GroupsViewer_Load(object sender, EventArgs e) {
             // Groups that already exist are added first; later additions, removals and clears
-            // arrive only through the GroupsChanged subscription made below.
+            // arrive only through the GroupsChanged subscription, which is made before listing.
+            TimersManager.GroupsChanged +=
+                new CollectionChangedEventHandler<TimersGroup>(this.TimersManager_GroupsChanged);
             ReadOnlyTimersGroupsCollection oCol = TimersManager.AllGroups;
             for (int i = (0); (i < oCol.Count); i = (i + 1)) {
                 TimersGroup oGroup = oCol[i];
                 this.AddGroup(oGroup);
             }
-            TimersManager.GroupsChanged +=
-                new CollectionChangedEventHandler<TimersGroup>(this.TimersManager_GroupsChanged);
         }
 
         /// <summary>
@@ -124,6 +124,11 @@ namespace Pelrenor.Debugging.Timers {
             }
             if (object.ReferenceEquals(objGroup.AllTimers, null)) {
                 return;
+            }
+            foreach (ListViewItem oItem in this.lvGroups.Items) {
+                if (object.ReferenceEquals(((ListControlItem<TimersGroup>)(oItem.Tag)).Value, objGroup)) {
+                    return;
+                }
             }
             ListControlItem<TimersGroup> Wrap = new ListControlItem<TimersGroup>(objGroup, objGroup.GroupName);
             ListViewItem oListViewItem = new ListViewItem();
@@ -239,6 +244,10 @@ namespace Pelrenor.Debugging.Timers {
         /// </summary>
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing) {
+            if (disposing) {
+                TimersManager.GroupsChanged -=
+                    new CollectionChangedEventHandler<TimersGroup>(this.TimersManager_GroupsChanged);
+            }
             if (disposing && (this.components != null)) {
                 this.components.Dispose();
             }
