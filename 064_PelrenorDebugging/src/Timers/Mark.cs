@@ -194,7 +194,13 @@ namespace Pelrenor.Debugging.Timers
         public static bool operator ==(Mark objSide1, Mark objSide2) {
             // Marks are equal when their ElapsedInTicks match, whatever their name, lap or owner:
             // marks named A and B, both at 300 ticks, are ==. This overload also binds for mark ==
-            // null, so null tests on a Mark need object.ReferenceEquals.
+            // null, and a null operand equals only another null.
+            if (object.ReferenceEquals(objSide1, objSide2)) {
+                return true;
+            }
+            if (object.ReferenceEquals(objSide1, null) || object.ReferenceEquals(objSide2, null)) {
+                return false;
+            }
             return (objSide1.ElapsedInTicks == objSide2.ElapsedInTicks);
         }
         
@@ -210,8 +216,8 @@ namespace Pelrenor.Debugging.Timers
         /// The != operator compares two Mark objcts (using the elapsed ticks property)
         /// </summary>
         public static bool operator !=(Mark objSide1, Mark objSide2) {
-            // Negation of == by the same rule, so it also reads ElapsedInTicks from both operands.
-            return (objSide1.ElapsedInTicks != objSide2.ElapsedInTicks);
+            // Negation of == by the same rule, including its handling of null operands.
+            return !(objSide1 == objSide2);
         }
         
         /// <summary>
@@ -238,7 +244,7 @@ namespace Pelrenor.Debugging.Timers
         /// Returns the hash code of this object.
         /// </summary>
         public override int GetHashCode() {
-            return base.GetHashCode();
+            return this.ElapsedInTicks.GetHashCode();
         }
     }
 }
