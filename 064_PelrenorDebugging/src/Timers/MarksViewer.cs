@@ -181,6 +181,13 @@ namespace Pelrenor.Debugging.Timers {
         /// Fires off once the selected timer's marks collection has been changed.
         /// </summary>
         private void m_objLastSelectedTimer_MarksChanged(object sender, CollectionChangedEventArgs<Mark> e) {
+            if ((this.lvMarks.InvokeRequired == true)) {
+                this.lvMarks.BeginInvoke(new CollectionChangedEventHandler<Mark>(this.m_objLastSelectedTimer_MarksChanged),
+                                        new object[] {
+                                        sender,
+                                        e});
+                return;
+            }
             try {
                 // Applies an addition, a removal by mark name or a clear to the list; any
                 // exception is written to the console and swallowed.
@@ -234,9 +241,9 @@ namespace Pelrenor.Debugging.Timers {
         private void cmbGroups_SelectedIndexChanged(object sender, EventArgs e) {
             try {
                 // Both the timer box and the marks list are emptied before the selection check, so
-                // switching groups never leaves the previous group's timers or marks on screen.
-                this.cmbTimers.Items.Clear();
-                this.lvMarks.Items.Clear();
+                // switching groups never leaves the previous group's timers or marks on screen, and
+                // the previous timer's MarksChanged is detached.
+                this.ClearTimers();
                 if (this.cmbGroups.SelectedIndex < 0) return;
                 // The selected item is a ListControlItem whose Value is the group; that group's
                 // current timers fill cmbTimers.
@@ -299,6 +306,12 @@ namespace Pelrenor.Debugging.Timers {
             if (this.cmbTimers.Text == sTimerName) {
                 cmbTimers.Items.RemoveAt(this.cmbTimers.SelectedIndex);
                 lvMarks.Items.Clear();
+                if ((!object.ReferenceEquals(this.m_objLastSelectedTimer, null) &&
+                    !object.ReferenceEquals(this.m_HandlerMarksChanged, null))) {
+                    this.m_objLastSelectedTimer.MarksChanged -= this.m_HandlerMarksChanged;
+                }
+                this.m_objLastSelectedTimer = null;
+                this.m_HandlerMarksChanged = null;
                 return;
             }
             // Otherwise the first entry whose Timer has that name is removed; if the shown text
@@ -374,8 +387,7 @@ namespace Pelrenor.Debugging.Timers {
             // Empties all three controls, detaches the selected group's TimersChanged handler and
             // resets that pair to null.
             cmbGroups.Items.Clear();
-            cmbTimers.Items.Clear();
-            lvMarks.Items.Clear();
+            ClearTimers();
             if ((!object.ReferenceEquals(this.m_objLastSelectedGroup, null) &&
                 !object.ReferenceEquals(this.m_HandlerTimersChanged, null))) {
                 this.m_objLastSelectedGroup.TimersChanged -= this.m_HandlerTimersChanged;
@@ -395,8 +407,7 @@ namespace Pelrenor.Debugging.Timers {
                 ListControlItem<TimersGroup> Wrap = ((ListControlItem<TimersGroup>)(cmbGroups.Items[i]));
                 if (Wrap.Value.GroupName == sGroupName) {
                     if ((this.cmbGroups.Text == sGroupName)) {
-                        this.cmbTimers.Items.Clear();
-                        this.lvMarks.Items.Clear();
+                        this.ClearTimers();
                         if (!object.ReferenceEquals(this.m_objLastSelectedGroup, null) &&
                             !object.ReferenceEquals(this.m_HandlerTimersChanged, null)) {
                             this.m_objLastSelectedGroup.TimersChanged -= this.m_HandlerTimersChanged;
@@ -459,6 +470,11 @@ namespace Pelrenor.Debugging.Timers {
         protected override void Dispose(bool disposing) {
             // The components container owns mnu, which was created with it in InitializeComponent,
             // so disposing the container releases the context menu.
+            if (disposing) {
+                TimersManager.GroupsChanged -=
+                    new CollectionChangedEventHandler<TimersGroup>(this.TimersManager_GroupsChanged);
+                this.ClearGroups();
+            }
             if (disposing && (this.components != null)) {
                 this.components.Dispose();
             }
