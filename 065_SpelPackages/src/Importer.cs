@@ -32,6 +32,9 @@ namespace SpelPackages
 		// PlantExistingItems
 		private Pelrenor.Items.MainItem.PlantNavigation.VariantArrayResult _PlantExistingItems = null;
 
+		// Items created inside the current item's transaction
+		private System.Collections.Generic.List<ImportedItem> _ItemsInTrans = new System.Collections.Generic.List<ImportedItem>();
+
 		public SpelPackages.ImportInterface.ImportReader<ImportedItem> Reader { get; set; }
 
 		public WelleLia.SPDataPile DataPile { get; set; }
@@ -105,6 +108,7 @@ namespace SpelPackages
 						}
 					}
 
+					_ItemsInTrans.Clear();
 					((ISPDataPile)DataPile).BeginTrans();
 					try
 					{
@@ -121,6 +125,11 @@ namespace SpelPackages
 					catch (System.Exception ex)
 					{
 						(DataPile as ISPDataPile).RollbackTrans();
+						foreach (ImportedItem undone in _ItemsInTrans)
+						{
+							undone.ImportStatus = ImportedItemStatus.Initial;
+							_PlantExistingItems.Items.Remove(undone.SP_ID);
+						}
 						General.AddLine(
 							string.Format("Package item {0} [{1}] failed to be imported into your reference data",
 								impItem.Attributes["ItemTag"], impItem.ItemTypeName), 
@@ -136,7 +145,8 @@ namespace SpelPackages
 
 				// File copying runs only after every selected item has been processed, so a cancel
 				// skips it.
-				ProcessBLOBs();
+				int blobResult = ProcessBLOBs();
+				if (blobResult != General.ErrorCode.ERR_SUCCESS) result = blobResult;
 			}
 			catch (OperationCanceledException ex)
 			{
@@ -272,6 +282,7 @@ namespace SpelPackages
 			if (!inserted) return false;
 
 			importedItem.ImportStatus = ImportedItemStatus.Imported;
+			_ItemsInTrans.Add(importedItem);
 
 			foreach (var rel in importedItem.Relations)
 			{
