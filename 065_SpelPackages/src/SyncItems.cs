@@ -203,10 +203,9 @@ namespace SpelPackages
                         LastErrorMessage = FormatErrorMessage(exc);
                         General.LogError(LastErrorMessage);
                         General.AddLine(string.Format("Reference Data Item {0} [{1}] failed to be included in the package", item.GetAttribute(XML_ID), item.GetAttribute(XML_ITEM_TYPE)));
-                        // This failure code is later replaced by the result of
-                        // ArchivePackageFiles, so a completed export returns the archiving result;
-                        // per-item failures appear in the log and in the difference between the
-                        // two summary counts.
+                        // This failure code is kept through archiving, so a completed export with
+                        // a missing item still returns failure; per-item failures also appear in
+                        // the log and in the difference between the two summary counts.
                         retVal = General.ErrorCode.ERR_FAILURE;
                     }
                 }
@@ -225,13 +224,13 @@ namespace SpelPackages
                 xmlDoc.Save(fullxmlPath);
                 //lets find all BLOBs and save it to the zip file
                 List<string> binLinks = GetBLOBList(xmlDoc);
-                retVal = ArchivePackageFiles(strPackageFileName, fullxmlPath, binLinks);
+                int archiveResult = ArchivePackageFiles(strPackageFileName, fullxmlPath, binLinks);
                 // A nonzero archiving result is turned into an exception so that the general
                 // handler logs it and the method returns failure.
-                if (retVal != 0)
+                if (archiveResult != 0)
                 {
                     retVal = General.ErrorCode.ERR_FAILURE;
-                    throw new Exception("Archiving Package failed:" + retVal);
+                    throw new Exception("Archiving Package failed:" + archiveResult);
                 }
 
             }
@@ -356,9 +355,11 @@ namespace SpelPackages
                 imp.Reader = rd;
               
                 // Only Insert is used, and with no notifier there is no progress display or
-                // cancellation; the result of Process is ignored, so this returns 0 unless
-                // something throws.
-                imp.Process(ProcessCriteria.Insert,null);
+                // cancellation; a failure code from Process, like an exception, returns 1.
+                if (imp.Process(ProcessCriteria.Insert,null) != General.ErrorCode.ERR_SUCCESS)
+                {
+                    retVal = 1;
+                }
             }
             catch (Exception ex)
             {
