@@ -65,6 +65,7 @@ namespace SPELWCFAgent
             // pipe while this thread waits for it to exit.
             ret = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
+            process.Dispose();
 
             // The comparison is case-sensitive: only exactly "DocumentList" sends the output to
             // DocumentListXml, and any other type sends it to URI.
