@@ -3,7 +3,7 @@
  * SPELWebAgent WCF endpoint. The endpoint's HTTP address is built from this machine's name and a
  * configured port. On start the queue opens before the host, so calls that reach the endpoint can
  * enqueue work at once. On stop the queue closes first and the host second. A failure in either
- * step is only traced, so the process keeps running even if the endpoint never opened.
+ * step is traced; a failure on start then closes the queue, aborts the host and fails the start.
  */
 using System;
 using System.Diagnostics;
@@ -50,9 +50,16 @@ namespace SpelDocService
             }
             catch (Exception ex)
             {
-               // The exception is traced and swallowed, so the queue stays open even when the host
-               // failed to open.
+               // The exception is traced, the host is aborted and the queue closed, and the start
+               // then fails.
                Trace.Write(ex.ToString());
+               if (serviceHost != null)
+               {
+                   serviceHost.Abort();
+                   serviceHost = null;
+               }
+               SpelServicesInf.RequestResponseQueue.Close();
+               throw;
             }
         }
         void serviceHost_Closing(object sender, EventArgs e)
