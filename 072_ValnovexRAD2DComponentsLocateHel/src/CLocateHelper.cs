@@ -684,10 +684,10 @@ namespace Valnovex.RAD2D.Components.LocateHelper
 
             try
             {
-                // Every level whose Type is not registered overwrites topIndx, so the result is
-                // the deepest level that is not transparent. Example: for a path with types [T, G,
-                // L] and only T registered, topIndx is 3; with G and L registered instead, it is
-                // 1.
+                // The first level whose Type is not registered sets topIndx and ends the loop, so
+                // the result is the outermost level that is not transparent. Example: for a path
+                // with types [T, G, L] and only T registered, topIndx is 2; with G and L
+                // registered instead, it is 1.
                 for (iLevel = 1; iLevel <= m_currPath.iPathLen; iLevel++)
                 {
                     dynamic val = m_currPath.zItems[iLevel].objElem;
@@ -714,6 +714,7 @@ namespace Valnovex.RAD2D.Components.LocateHelper
                     if (j == m_ArryIndex)
                     {
                         topIndx = iLevel;
+                        break;
                     }
                 }
                 // If every level is transparent or unreadable, graphic stays null.
