@@ -61,8 +61,14 @@ namespace Valnovex.RAD2D.Components
 
                 if (hSubKey != null)
                 {
-                    sRetVal = (String)hSubKey.GetValue(sValueName);
-                    hSubKey.Close();
+                    try
+                    {
+                        sRetVal = (String)hSubKey.GetValue(sValueName);
+                    }
+                    finally
+                    {
+                        hSubKey.Close();
+                    }
                 }
             }
             catch (Exception ex)
@@ -111,7 +117,7 @@ namespace Valnovex.RAD2D.Components
                 }
                 // Passing null reads the default value of the HelpFile key itself, not a named
                 // value under it.
-                sRetVal = GetRegistryValueString(Registry.LocalMachine, sSubkey, null);
+                sRetVal = GetRegistryValueString(Registry.LocalMachine, sSubkey, null) ?? "";
 
                 // Appends .chm only to a bare name with no dot anywhere: "UserGuide" becomes
                 // "UserGuide.chm", while "UserGuide.htm" is returned unchanged. An empty result
@@ -263,7 +269,7 @@ namespace Valnovex.RAD2D.Components
                 {
                     myKey.DeleteValue(STR_AttributeViewerDrivenParameterName, false);
                 }
-                if (strKeyValue.Length > 0)
+                if (!String.IsNullOrEmpty(strKeyValue))
                 {
                     myKey.SetValue(STR_AttributeViewerKeyValue, strKeyValue, RegistryValueKind.String);
                 }
@@ -309,8 +315,14 @@ namespace Valnovex.RAD2D.Components
                 {
                     // Stored as a 32-bit DWORD despite the long parameter. A value outside the
                     // Int32 range makes SetValue throw; the catch logs it and nothing is written.
-                    hSubKey.SetValue(strValueName, lValue, RegistryValueKind.DWord);
-                    hSubKey.Close();
+                    try
+                    {
+                        hSubKey.SetValue(strValueName, lValue, RegistryValueKind.DWord);
+                    }
+                    finally
+                    {
+                        hSubKey.Close();
+                    }
                 }
             }
             catch (Exception ex)
@@ -355,8 +367,14 @@ namespace Valnovex.RAD2D.Components
                     // Convert.ToInt64 turns a missing (null) value into 0 and accepts DWORD, QWORD
                     // or numeric-string data. A non-numeric string throws, and the catch leaves
                     // the result at 0.
-                    lRetVal = Convert.ToInt64(hSubKey.GetValue(strValueName));
-                    hSubKey.Close();
+                    try
+                    {
+                        lRetVal = Convert.ToInt64(hSubKey.GetValue(strValueName));
+                    }
+                    finally
+                    {
+                        hSubKey.Close();
+                    }
                 }
             }
             catch (Exception ex)
