@@ -119,6 +119,7 @@ namespace Valnovex.RAD2D
         /// <param name="linearStyle">A LinearStyle object. Default is NULL.</param>
         public void AddSegmentedStyle(Double x1, Double y1, Double x2, Double y2, LinearStyle linearStyle = null)
         {
+            if(ReadOnly == true) return;
             // Inputs are logged before any COM work, so a call that later fails still leaves its
             // arguments in the log.
             if (m_bIsLogging == true)
@@ -192,6 +193,7 @@ namespace Valnovex.RAD2D
         /// <param name="linearStyle">A LinearStyle object.</param> 
         public void AddSegmentedStyleByParameter(Double p1, Double p2, LinearStyle linearStyle)
         {
+            if(ReadOnly == true) return;
             // Unlike AddSegmentedStyle, this method has no optional style, and the logging here
             // records the two parameters and the style before any checks run.
             if(this.m_bIsLogging == true)
@@ -940,9 +942,12 @@ namespace Valnovex.RAD2D
                     }
                     finally
                     {
-                        // ReleaseComLinearStyle runs on the assigned style in every outcome once
-                        // the ReadOnly check has passed.
-                        value.ReleaseComLinearStyle();
+                        // ReleaseComLinearStyle runs on any non-null assigned style in every
+                        // outcome once the ReadOnly check has passed.
+                        if (value != null)
+                        {
+                            value.ReleaseComLinearStyle();
+                        }
                     }
                     if(m_bIsLogging == true)
                     {
@@ -1837,15 +1842,20 @@ namespace Valnovex.RAD2D
                     // engine as 1.
                     index++;
                     oComRadEllipse2d.SetSegmentedStyle(index, dummy);
-                    // Released only after the COM set returns; if the set throws, this line is not
-                    // reached.
-                    linearStyle.ReleaseComLinearStyle();
 
                 }
                 catch (Exception ex)
                 {
                     String sErrorMessage = "Error in ellipse2d.SetSegmentedStyle wrapper method";
                     HandleRADError(ex, sErrorMessage);
+                }
+                finally
+                {
+                    // Released whether or not the COM set succeeded.
+                    if (linearStyle != null)
+                    {
+                        linearStyle.ReleaseComLinearStyle();
+                    }
                 }
                 if (this.m_bIsLogging == true)
                 {
