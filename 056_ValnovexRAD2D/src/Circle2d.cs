@@ -138,6 +138,7 @@ namespace Valnovex.RAD2D
         /// </remarks> 
         public void AddSegmentedStyle(double x1, double y1, double x2, double y2, LinearStyle linearStyle = null)
         {
+            if (ReadOnly) return;
             // Entry and exit are logged separately. If the COM call fails and HandleRADError
             // throws, the LogFunctionEnd call below is never reached, so the log shows a start
             // without an end.
@@ -233,6 +234,7 @@ namespace Valnovex.RAD2D
         /// </remarks> 
         public void AddSegmentedStyleByParameter(double p1, double p2, LinearStyle linearStyle)
         {
+            if (ReadOnly) return;
             // The style is logged before the null check below, so a null style still shows up in
             // the log as the third input.
             if (m_bIsLogging)
@@ -1965,15 +1967,19 @@ namespace Valnovex.RAD2D
                 // Zero-based index 0 becomes 1 for the engine, as in GetSegmentedStyle.
                 index++;
                 ComRadCircle2d.SetSegmentedStyle(index, oLinearStyleObj);
-                // The release is inside the try rather than a finally block, so it runs only after
-                // the engine call returns normally. If that call throws, ReleaseComLinearStyle
-                // isn't called here.
-                linearStyle.ReleaseComLinearStyle();
 
             }
             catch (Exception e)
             {
                 HandleRADError(e, "Error in Circle2d.SetSegmentedStyle wrapper method");
+            }
+            finally
+            {
+                // Released whether or not the engine call succeeded.
+                if (linearStyle != null)
+                {
+                    linearStyle.ReleaseComLinearStyle();
+                }
             }
 
             // logging code starts
