@@ -2042,9 +2042,8 @@ namespace Valnovex.RAD2D
                 }
 
                 // The style replaces whatever style the segment at index had.
-                // ReleaseComLinearStyle is called only after that call succeeds.
+                // ReleaseComLinearStyle runs in finally, whether or not that call succeeds.
                 radArc.SetSegmentedStyle(index, radlinearStyleObj);
-                linearStyle.ReleaseComLinearStyle();
 
 
             }
@@ -2053,6 +2052,13 @@ namespace Valnovex.RAD2D
             {
                 HandleRADError(e, "Error in Arc2d.SetSegmentedStyle wrapper method");
 
+            }
+            finally
+            {
+                if (linearStyle != null)
+                {
+                    linearStyle.ReleaseComLinearStyle();
+                }
             }
             if (m_bIsLogging == true)
             {
