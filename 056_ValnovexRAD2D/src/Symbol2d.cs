@@ -875,6 +875,7 @@ namespace Valnovex.RAD2D
       get{
 
         Valnovex.RAD2D.Interop.RAD2D.DrawingObjects oDrawingObjects;
+        DrawingObjects oDrawingObjectsWrapper = null;
 
         if (m_bIsLogging)
         {
@@ -885,7 +886,11 @@ namespace Valnovex.RAD2D
           // The engine is asked only when no wrapper was ever built or the collector has reclaimed
           // the last one. Otherwise the existing wrapper is returned without any engine call,
           // including one left by DrawingObjectsByType.
-          if (m_oDrawingObjects == null || m_oDrawingObjects.Target == null)
+          if (m_oDrawingObjects != null)
+          {
+            oDrawingObjectsWrapper = (DrawingObjects)m_oDrawingObjects.Target;
+          }
+          if (oDrawingObjectsWrapper == null)
           {
             oDrawingObjects = this.ComRadSymbol2d.DrawingObjects;
             if (oDrawingObjects == null)
@@ -896,8 +901,8 @@ namespace Valnovex.RAD2D
             }
             // The new wrapper is referenced only weakly here; the reference returned to the caller
             // is what keeps it alive.
-            m_oDrawingObjects = new System.WeakReference(new DrawingObjects(oDrawingObjects));
-            
+            oDrawingObjectsWrapper = new DrawingObjects(oDrawingObjects);
+            m_oDrawingObjects = new System.WeakReference(oDrawingObjectsWrapper);
           }
         }
         catch (Exception e)
@@ -907,14 +912,13 @@ namespace Valnovex.RAD2D
 
         if (m_bIsLogging)
         {
-          m_log.LogParameter("Return", (DrawingObjects)m_oDrawingObjects.Target);
+          m_log.LogParameter("Return", oDrawingObjectsWrapper);
           m_log.LogFunctionEnd("Symbol2d.DrawingObjects");
 
         }
 
-        // Returns whatever the weak reference currently targets, which is the wrapper built or
-        // found above.
-        return (DrawingObjects)m_oDrawingObjects.Target;  
+        // Returns the wrapper built or found above.
+        return oDrawingObjectsWrapper;
       }
     }
 
@@ -928,6 +932,7 @@ namespace Valnovex.RAD2D
     {
       
       Valnovex.RAD2D.Interop.RAD2D.DrawingObjects oDrawingObjects;
+      DrawingObjects oDrawingObjectsWrapper = null;
 
       if (m_bIsLogging)
       {
@@ -943,9 +948,14 @@ namespace Valnovex.RAD2D
         if (oDrawingObjects != null)
         {
           // The shared field is replaced only when the engine returns a collection.
-          m_oDrawingObjects = new System.WeakReference(new DrawingObjects(oDrawingObjects));
+          oDrawingObjectsWrapper = new DrawingObjects(oDrawingObjects);
+          m_oDrawingObjects = new System.WeakReference(oDrawingObjectsWrapper);
         }
-        if (m_oDrawingObjects.Target == null)
+        else if (m_oDrawingObjects != null)
+        {
+          oDrawingObjectsWrapper = (DrawingObjects)m_oDrawingObjects.Target;
+        }
+        if (oDrawingObjectsWrapper == null)
         {
           throw new RAD2dNullReturned("Null DrawingObjects returned", m_log);
         }
@@ -960,7 +970,7 @@ namespace Valnovex.RAD2D
 
       }
 
-      return (DrawingObjects)m_oDrawingObjects.Target;
+      return oDrawingObjectsWrapper;
     }
 
 
@@ -1828,8 +1838,12 @@ namespace Valnovex.RAD2D
         finally
         {
           // Runs whether the assignment succeeded or HandleError threw, so
-          // value.ReleaseComLinearStyle is always called once the try block is entered.
-          value.ReleaseComLinearStyle();
+          // value.ReleaseComLinearStyle is called on any non-null style once the try block is
+          // entered.
+          if (value != null)
+          {
+            value.ReleaseComLinearStyle();
+          }
         }
 
         if (m_bIsLogging)
