@@ -423,13 +423,14 @@ namespace Valnovex.RAD2D
         #endregion
         #region Virtual Methods
         /// <summary>
-        /// Returns a freshly acquired COM attribute, which stays in m_oComAttribute; until it is
-        /// released, every other member of this wrapper, and Dispose, throws
-        /// RAD2dComObjNotReleased.
+        /// Returns a freshly acquired COM attribute to the caller and clears m_oComAttribute, so
+        /// later members here and Dispose are not blocked.
         /// </summary>
         internal override object ComfromNet()
         {
-            return ComRadObject;
+            object oComAttribute = ComRadObject;
+            m_oComAttribute = null;
+            return oComAttribute;
         }
        
 
