@@ -465,10 +465,11 @@ namespace Valnovex.RAD2D
         /// <returns>COM Object</returns>
         internal override object ComfromNet()
         {
-            // Returns the acquired COM set and leaves it held; since ReleaseComAttributeSet is
-            // private, the next member call on this wrapper throws until the field has been
-            // cleared, for example by Dispose.
-            return ComRadObject;
+            // Hands the acquired COM set to the caller and clears m_oComAttributeSet, so later
+            // member calls on this wrapper are not blocked.
+            object oComAttributeSet = ComRadObject;
+            m_oComAttributeSet = null;
+            return oComAttributeSet;
         }
 
 
@@ -1024,7 +1025,7 @@ namespace Valnovex.RAD2D
 
         /// <summary>
         /// Between member calls no COM set is normally held; the only resource here is a set left
-        /// acquired, for example after ComfromNet. The m_bDisposed flag makes repeated calls
+        /// acquired. The m_bDisposed flag makes repeated calls
         /// harmless.
         /// </summary>
         protected override void Dispose(bool bDisposing)
