@@ -384,12 +384,14 @@ namespace Valnovex.RAD2D
         }
 
         /// <summary>
-        /// Returns the acquired COM collection and leaves m_oComAttributeSets set. Until it is
-        /// released, the next ComRadObject call and Dispose throw RAD2dComObjNotReleased.
+        /// Returns the acquired COM collection to the caller and clears m_oComAttributeSets, so the
+        /// next ComRadObject call and Dispose are not blocked.
         /// </summary>
         internal override object ComfromNet()
         {
-            return this.ComRadObject;
+            object oComAttributeSets = this.ComRadObject;
+            m_oComAttributeSets = null;
+            return oComAttributeSets;
         }
 
         /// <summary>
