@@ -139,10 +139,11 @@ namespace Valnovex.RAD2D
         /// </summary>
         internal override object ComfromNet()
         {
-            // Hands out the collection through ComRadObject and leaves it held in
-            // m_oComLinearPatterns, so further ComRadObject calls on this wrapper throw until
-            // ReleaseComRadLinearPatterns runs.
-            return ComRadObject;
+            // Hands out the collection through ComRadObject and clears m_oComLinearPatterns, so
+            // further ComRadObject calls on this wrapper are not blocked.
+            object oComLinearPatterns = ComRadObject;
+            m_oComLinearPatterns = null;
+            return oComLinearPatterns;
         }
         
         /// <summary>
@@ -199,7 +200,10 @@ namespace Valnovex.RAD2D
                     Marshal.ReleaseComObject(objComRadLinearPattern);
                 }
 
-                ReleaseComRadLinearPatterns();
+                if (objComRadLinearPatterns != null)
+                {
+                    ReleaseComRadLinearPatterns();
+                }
 
                 if(m_bIsLogging)
                 {
@@ -276,7 +280,10 @@ namespace Valnovex.RAD2D
 
                 linearPatternGraphic.ReleaseComLinearPattern();
                 com_linearPatternGraphic = null;
-                ReleaseComRadLinearPatterns();
+                if (objComRadLinearPatterns != null)
+                {
+                    ReleaseComRadLinearPatterns();
+                }
                 if(bIsLogging)
                 {
                     m_log.LogParameter("Return", objLinearPattern);
@@ -326,7 +333,10 @@ namespace Valnovex.RAD2D
                 
                 finally
                 {
-                    ReleaseComRadLinearPatterns();
+                    if (objComRadLinearPatterns != null)
+                    {
+                        ReleaseComRadLinearPatterns();
+                    }
                     if(m_bIsLogging)
                     {
                         m_log.LogParameter("Return", objApplication);
@@ -371,7 +381,10 @@ namespace Valnovex.RAD2D
                 
                 finally
                 {
-                    ReleaseComRadLinearPatterns();
+                    if (objComRadLinearPatterns != null)
+                    {
+                        ReleaseComRadLinearPatterns();
+                    }
                     if(m_bIsLogging)
                     {
                         m_log.LogParameter("Return", "System.Int32", iCount.ToString());   
@@ -428,7 +441,10 @@ namespace Valnovex.RAD2D
                     Marshal.ReleaseComObject(objComRadLinearPattern);
                 }
 
-                ReleaseComRadLinearPatterns();
+                if (objComRadLinearPatterns != null)
+                {
+                    ReleaseComRadLinearPatterns();
+                }
                 if(m_bIsLogging)
                 {
                     m_log.LogParameter("Return", objLinearPattern);
@@ -485,7 +501,10 @@ namespace Valnovex.RAD2D
                     Marshal.ReleaseComObject(objComRadLinearPattern);
                 }
 
-                ReleaseComRadLinearPatterns();
+                if (objComRadLinearPatterns != null)
+                {
+                    ReleaseComRadLinearPatterns();
+                }
                 if(m_bIsLogging)
                 {
                     m_log.LogParameter("Return", objLinearPattern);
@@ -576,7 +595,10 @@ namespace Valnovex.RAD2D
 
             finally
             {
-                ReleaseComRadLinearPatterns();
+                if (objComRadLinearPatterns != null)
+                {
+                    ReleaseComRadLinearPatterns();
+                }
                 if(m_bIsLogging)
                 {
                     m_log.LogFunctionEnd("LinearPatterns.Remove");
@@ -637,7 +659,10 @@ namespace Valnovex.RAD2D
                         int __RefCount = Marshal.ReleaseComObject(objComRadLinearPattern);
                     }
 
-                    ReleaseComRadLinearPatterns();
+                    if (objComRadLinearPatterns != null)
+                    {
+                        ReleaseComRadLinearPatterns();
+                    }
                     if(m_bIsLogging)
                     {
                         m_log.LogParameter("Return", objLinearPattern);
@@ -698,7 +723,10 @@ namespace Valnovex.RAD2D
                         int __RefCount = Marshal.ReleaseComObject(objComRadLinearPattern);
                     }
 
-                    ReleaseComRadLinearPatterns();
+                    if (objComRadLinearPatterns != null)
+                    {
+                        ReleaseComRadLinearPatterns();
+                    }
                     if(m_bIsLogging)
                     {
                         m_log.LogParameter("Return", objLinearPattern);
