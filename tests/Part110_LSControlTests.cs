@@ -51,6 +51,25 @@ namespace Spel.Tests
             }
         }
 
+        // Renaming a fill style in the tree (LSEditControl) assigns its Name; a wrapper kept after
+        // a rename, as the fill style dialog (frmFSProps) keeps one, still reaches its style.
+        [Fact]
+        public void AFillStyleWrapperFollowsItsStyleThroughARename()
+        {
+            Document document = Rad2dEngineApi.Started.RADApplication.Documents.Add();
+            try
+            {
+                FillStyle style = document.FillStyles.Add("Hatched", "Normal");
+                style.Name = "Crossed";
+                Assert.Equal("Crossed", style.Name);
+                Assert.Equal("Normal", style.BaseStyleName);
+            }
+            finally
+            {
+                document.Close(false);
+            }
+        }
+
         // The linear style dialog (frmLSProps) shows the style that a style was made from, and edits
         // a copy that is disconnected from it.
         [Fact]
