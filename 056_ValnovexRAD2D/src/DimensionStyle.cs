@@ -2591,7 +2591,10 @@ namespace Valnovex.RAD2D
         {
           oComDimensionStyle = ComRadObject;
           if (oComDimensionStyle != null)
+          {
             oComDimensionStyle.Name = value;
+            m_sStyleName = value;
+          }
         }
         catch (Exception ex)
         {
