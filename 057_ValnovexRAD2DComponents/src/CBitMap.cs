@@ -1,7 +1,7 @@
 /*
  * Makes black-and-white copies of bitmaps through GDI calls made over platform invoke. Both
  * conversion methods follow the same steps. They copy the managed Bitmap to a GDI handle with
- * GetHbitmap, then build 1-bit-per-pixel DIB sections from a BITMAPINFO whose two-entry black and
+ * GetHbitmap, then build DIB sections, mostly 1-bit-per-pixel, from a BITMAPINFO whose two-entry black and
  * white colour table is filled by MAKERGB. Each surface is selected into its own memory DC, made
  * compatible with the screen DC, and pixels move between them with BitBlt using the
  * raster-operation constants. ChangeBitmapColor chains several such blits to build a mask and
@@ -286,9 +286,9 @@ namespace Valnovex.RAD2D.Components
                 cx = objBitmap.Width;
                 cy = objBitmap.Height;
 
-                // LhdcTemp holds the colour copy. Three 1-bit DIBs follow: hbmTrans in LhdcScreen
-                // for the raw mask, Lhbm_Mask in Lhdcm for its inverse, and Lhbm_Image in Lhdci
-                // for the fill colour.
+                // LhdcTemp holds the colour copy. Three DIBs follow: 1-bit hbmTrans in LhdcScreen
+                // for the raw mask, 1-bit Lhbm_Mask in Lhdcm for its inverse, and 32-bit
+                // Lhbm_Image in Lhdci for the fill colour.
                 IntPtr hBitmap = objBitmap.GetHbitmap();
 
                 IntPtr LhdcTemp;
@@ -304,8 +304,8 @@ namespace Valnovex.RAD2D.Components
 
                 LhdcScreen = CreateCompatibleDC(sdc);
 
-                // tbmi, bmi and sbmi are filled identically, so all three DIBs share the source's
-                // width and height and the same black and white table.
+                // tbmi and bmi are filled identically and sbmi differs only in its 32-bit depth,
+                // so all three DIBs share the source's width and height.
                 BITMAPINFO tbmi = new BITMAPINFO();
 
                 tbmi.biSize = 40;
@@ -368,9 +368,9 @@ namespace Valnovex.RAD2D.Components
                 sbmi.biWidth = cx;
                 sbmi.biHeight = cy;
                 sbmi.biPlanes = 1;
-                sbmi.biBitCount = 1;
+                sbmi.biBitCount = 32;
                 sbmi.biCompression = BI_RGB;
-                sbmi.biSizeImage = (uint)((((cx + 7) & ~7) * cy) / 8);
+                sbmi.biSizeImage = (uint)(cx * cy * 4);
                 sbmi.biXPelsPerMeter = 1000000;
                 sbmi.biYPelsPerMeter = 1000000;
 
@@ -386,8 +386,8 @@ namespace Valnovex.RAD2D.Components
                 SelectObject(Lhdci, Lhbm_Image);
 
                 // Pen and brush both use lNewBkColor, so Rectangle outlines and fills the whole
-                // 0,0 to cx,cy area of Lhbm_Image with it. Drawing on that 1-bit DIB is limited to
-                // its two table entries.
+                // 0,0 to cx,cy area of Lhbm_Image with it. That DIB is 32 bits per pixel, so the
+                // colour is kept.
                 Lhdca = CreatePen(PenStyle.PS_SOLID, 0, lNewBkColor);
                 IntPtr LhBrushOld = CreateSolidBrush(lNewBkColor);
                 SelectObject(Lhdci, Lhdca);
