@@ -228,7 +228,7 @@ namespace Valnovex.RAD2D.Components
                     srkRegistryKey.DeleteValue(STR_AttributeViewerDrivenParameterName, false);
                 }
 
-                if (strKeyValue.Length > 0)
+                if (!string.IsNullOrEmpty(strKeyValue))
                 {
                     srkRegistryKey.SetValue(STR_AttributeViewerKeyValue, strKeyValue, RegistryValueKind.String);
                 }
