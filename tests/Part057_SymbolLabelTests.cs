@@ -48,6 +48,24 @@ namespace Spel.Tests
             Assert.Null(Shared("g_Application"));
         }
 
+        /// <summary>An add-in instance that was never installed, once collected, leaves the
+        /// installed one's shared application in place.</summary>
+        [Fact]
+        public void ACollectedAddInThatWasNotInstalledLeavesTheInstalledOneAlone()
+        {
+            WrapperApplication api = Rad2dEngineApi.Started;
+            AddIn.Install(api, null);
+
+            var dropped = new System.Threading.Thread(() => new CAddIn());
+            dropped.Start();
+            dropped.Join();
+            System.GC.Collect();
+            System.GC.WaitForPendingFinalizers();
+
+            Assert.NotNull(Shared("g_Application"));
+            AddIn.UnInstall(api, null);
+        }
+
         /// <summary>With the add-in installed and its server started, the label engine finds the
         /// graphics near a point on the active sheet, as a label being dragged there would.</summary>
         [Fact]
