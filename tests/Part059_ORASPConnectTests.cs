@@ -60,6 +60,13 @@ namespace Spel.Tests
             Assert.Equal(0, blob.CopyFileToBlobEx(file, "DocumentFile", "FileData", "DocumentID", "D0002"));
             Assert.Equal(0, blob.CopyBlobToFileEx(copy, "DocumentFile", "FileData", "DocumentID", "D0002"));
             Assert.Equal(bytes, File.ReadAllBytes(copy));
+
+            // A file that the added byte makes a whole block long, copied over the longer copy.
+            Array.Resize(ref bytes, 32767);
+            File.WriteAllBytes(file, bytes);
+            Assert.Equal(0, blob.CopyFileToBlobEx(file, "DocumentFile", "FileData", "DocumentID", "D0002"));
+            Assert.Equal(0, blob.CopyBlobToFileEx(copy, "DocumentFile", "FileData", "DocumentID", "D0002"));
+            Assert.Equal(bytes, File.ReadAllBytes(copy));
         }
 
         [Fact]
