@@ -122,6 +122,9 @@ namespace Spel.Tests
             Assert.Equal(0, sync.ImportRefItems(Package, null, Plant.DataPile, null));
 
             Assert.Equal("RC001:NYY-3x2.5,RG001:GL-M20", Scalar("SELECT group_concat(SP_ID || ':' || ItemTag) FROM (SELECT SP_ID, ItemTag FROM RefCable UNION ALL SELECT SP_ID, ItemTag FROM RefGland)"));
+            // A chosen drawing whose file the package doesn't hold is not a success.
+            Assert.Equal(2, sync.ImportRefItems(Package.Replace("</Items><SelectedItems><Items>",
+                "<Item SP_ID='DR1' ItemTypeName='RefCBDDrawing' ItemInfoType='SimpleItem'><Attributes Name='T-1' SP_DocStorage='DR1.dwg'/></Item></Items><SelectedItems><Items><Item SP_ID='DR1' IsSelected='True'/>"), null, Plant.DataPile, null));
             Assert.Equal(2, sync.ImportRefItems(doc, null, "no data pile", null));
             Assert.Equal("Invalid DataPile object", sync.LastErrorMessage);
         }
