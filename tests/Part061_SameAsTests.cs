@@ -30,6 +30,7 @@ namespace Spel.Tests
         public void RemoveSameAsUncorrelatesTheItemAndTurnsItsOpenTaskIntoACreate()
         {
             IRemoveSameAs remove = new RemoveSameAs();
+            Scalar("INSERT INTO TaskItemProperty (SP_ID, SP_TaskID, SP_PropertyName, SP_OldValue, SP_NewValue) VALUES ('TP002', 'TK001', 'RatedVoltage', '400', '690')");
 
             Assert.True(remove.RemoveSameAsFromItem("M0001", "M-101"));
 
@@ -37,6 +38,7 @@ namespace Spel.Tests
             Assert.Equal(2L, Scalar("SELECT SP_TaskType FROM Task WHERE SP_ID = 'TK001'"));
             Assert.Equal("M-101", Scalar("SELECT SP_NewValue FROM TaskItemProperty WHERE SP_TaskID = 'TK001' AND SP_PropertyName = 'ItemTag'"));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TaskItemProperty WHERE SP_PropertyName = 'SP_SameAsUID'"));
+            Assert.Equal("", Scalar("SELECT IFNULL(SP_OldValue, '') FROM TaskItemProperty WHERE SP_ID = 'TP002'"));
             Assert.False(Factory.GetAppMgr().TransactionInProgress);
         }
 
