@@ -123,7 +123,7 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
 
                 if (l_sqlReader.Read() == true)
                 {
-                    l_fileStream = new FileStream(p_fileName, FileMode.OpenOrCreate, FileAccess.Write);
+                    l_fileStream = new FileStream(p_fileName, FileMode.Create, FileAccess.Write);
                     l_writer = new BinaryWriter(l_fileStream);
                     l_startIndex = 0;
 
