@@ -24,6 +24,11 @@ namespace Spel.Tests
             public override string ToString() { return Tag; }
         }
 
+        public class Valve
+        {
+            public int Position { private get; set; }
+        }
+
         private static IEnumerable<T> All<T>(Control parent) where T : Control
         {
             foreach (Control c in parent.Controls)
@@ -88,6 +93,29 @@ namespace Spel.Tests
         }
 
         [Fact]
+        public void InspectorsOpenOnAPrivateGetterAndATwoDimensionalArray()
+        {
+            var viewer = new ObjectsViewer();
+            Form form = Host(viewer);
+            try
+            {
+                viewer.WatchType(typeof(Valve));
+                viewer.AddObject(new Valve { Position = 40 });
+                Assert.Equal("40", All<DataGridView>(viewer).Single().Rows[0].Cells[0].Value.ToString());
+
+                ShowForm.PropertyDetails(new Valve { Position = 40 }, "", "");
+                Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "frmPropertyDetails").Close();
+
+                ShowForm.PropertyDetails(new[,] { { 1, 2 }, { 3, 4 } }, "", "");
+                Form details = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "frmPropertyDetails");
+                ListView rows = All<ListView>(details).Single();
+                Assert.Equal(new[] { "1", "2", "3", "4" }, rows.Items.Cast<ListViewItem>().Where(i => i.Tag.ToString().StartsWith("ArrayRank1234")).Select(i => i.SubItems[1].Text));
+                details.Close();
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
         public void TracedEventsReachTheTraceViewersOneViewerPerSource()
         {
             var multi = new MultiTraceViewer();
@@ -139,7 +167,17 @@ namespace Spel.Tests
                 groupBox.SelectedIndex = groupBox.Items.Cast<object>().ToList().FindIndex(o => o.ToString() == "Part064Retrieve");
                 ComboBox timerBox = boxes.Single(b => b != groupBox);
                 timerBox.SelectedIndex = 0;
-                Assert.Equal("Mapped", All<ListView>(marks).Single().Items[0].Text);
+                ListView markRows = All<ListView>(marks).Single();
+                Assert.Equal("Mapped", markRows.Items[0].Text);
+                // Marks are reported from other threads; after a switch to another group the
+                // timer chosen before no longer feeds the list.
+                timer.AddMark("Saved");
+                Until(() => markRows.Items.Count == 2);
+                Assert.Equal("Saved", markRows.Items[1].Text);
+                groupBox.SelectedIndex = groupBox.Items.Cast<object>().ToList().FindIndex(o => o.ToString() == "Part064Save");
+                timer.AddMark("Late");
+                Until(() => markRows.Items.Count > 0);
+                Assert.Empty(markRows.Items);
             }
             finally { form.Close(); }
         }
@@ -155,6 +193,7 @@ namespace Spel.Tests
             Assert.Equal(first.ElapsedInTicks, first.LapInTicks);
             Assert.Equal(second.ElapsedInTicks - first.ElapsedInTicks, second.LapInTicks);
             Assert.True(second > first);
+            Assert.True(first != null);
 
             Assert.Throws<TaskAlreadyStartedException>(() => timer.Start());
             timer.Stop();
