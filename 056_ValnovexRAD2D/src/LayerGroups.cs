@@ -105,7 +105,7 @@ namespace Valnovex.RAD2D
             if (m_bIsLogging)
             {
                 m_log.LogFunctionStart("LayerGroups.Add", this, 1);
-                m_log.LogParameter("In", "System.String", layerGroupName.ToString());
+                m_log.LogParameter("In", "System.String", layerGroupName);
             }
             LayerGroup oLayerGroup = null;
 
