@@ -35,5 +35,16 @@ namespace Spel.Tests
             Assert.Same(line, InteropUtils.COMToNetWrapper(engineLine, (int)ObjectType.igLine2d));
             document.Close(false);
         }
+
+        [Fact]
+        public void AStyleCollectionHandedToTheEngineStaysUsable()
+        {
+            Valnovex.RAD2D.Document document = Rad2dEngineApi.Started.RADApplication.Documents.Add();
+            LinearStyles styles = document.LinearStyles;
+
+            Assert.IsAssignableFrom<Valnovex.RAD2D.Interop.RAD2D.LinearStyles>(InteropUtils.NetWrapperToCOM(styles));
+            Assert.Equal("Dashed", styles.Add("Dashed", "Normal").StyleName);
+            document.Close(false);
+        }
     }
 }
