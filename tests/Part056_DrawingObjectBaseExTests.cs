@@ -61,6 +61,23 @@ namespace Spel.Tests
             Assert.Equal("Default", curve.Layer);
             Assert.Equal(2, wrapper.KeyPointCount);
         }
+
+        [Fact]
+        public void AReadOnlyLineWrapperKeepsItsStartPoint()
+        {
+            Valnovex.RAD2D.Document document = Rad2dEngineApi.Started.RADApplication.Documents.Add();
+            Valnovex.RAD2D.Line2d line = document.Sheets[0].Lines2d.AddBy2Points(0, 0, 3, 4);
+            var readOnly = (Valnovex.RAD2D.Line2d)Activator.CreateInstance(typeof(Valnovex.RAD2D.Line2d),
+                BindingFlags.Instance | BindingFlags.NonPublic, null,
+                new object[] { Valnovex.RAD2D.InteropUtils.NetWrapperToCOM(line), RadInterop.ObjectType.igLine2d, "oid", true }, null);
+            GC.SuppressFinalize(readOnly);
+
+            readOnly.SetStartPoint(1, 1);
+            double x, y;
+            line.GetStartPoint(out x, out y);
+            Assert.Equal(new[] { 0.0, 0.0 }, new[] { x, y });
+            document.Close(false);
+        }
     }
 
     public class Part056_SelectSetTests
