@@ -133,4 +133,24 @@ namespace Spel.Tests
             Assert.Null(Valnovex.RAD2D.InteropUtils.NetWrapperToCOM(other, false));
         }
     }
+
+    public class Part056_TextStylesTests
+    {
+        // A style removed after its wrapper was taken, and the styles of a closed document, can't
+        // be fetched: the error is logged and the members give their defaults.
+        [Fact]
+        public void MembersThatCanNotFetchTheirStyleGiveTheirDefaults()
+        {
+            Valnovex.RAD2D.Document document = Rad2dEngineApi.Started.RADApplication.Documents.Add();
+            Valnovex.RAD2D.TextStyles styles = document.TextStyles;
+            styles.Add("Title", "Normal");
+            Valnovex.RAD2D.TextStyle title = styles["Title"];
+            Assert.Equal("Normal", title.BaseStyleName);
+
+            styles.Remove("Title");
+            Assert.Null(title.BaseStyleName);
+            document.Close(false);
+            Assert.Equal(0, styles.Count);
+        }
+    }
 }
