@@ -53,18 +53,26 @@ namespace Spel.Tests
             Assert.Equal("16A", table.Rows[1]["Rating"]);
         }
 
-        /// <summary>A symbol's update from the table: the row of the key value gives its cells to
-        /// the symbol's parameters and standard attributes that the map names.</summary>
-        [Fact]
-        public void UpdateWritesTheRowsCellsIntoTheSymbolsAttributes()
+        // A placed symbol with a parameter W and the standard attributes SizeAttr and RatingAttr,
+        // its behaviors read from its file.
+        static Valnovex.RAD2D.Symbol2d SymbolWithSizeAndRating(Valnovex.RAD2D.Application app)
         {
-            Valnovex.RAD2D.Application app = Rad2dEngineApi.Started.RADApplication;
             string file = Part057_SymbolLabelTests.SymbolFileWith("parameter W 0.0025\n", "SizeAttr", "-", "RatingAttr", "-");
             Valnovex.RAD2D.Symbol2d symbol = Part057_SymbolLabelTests.PlacedSymbol(file, 0, 0);
             var behaviors = new Valnovex.RAD2D.Components.CSymbolBehaviors();
             behaviors.Initialize(app);
             behaviors.ReadSymbolProperties(file, symbol);
             behaviors.WriteUserProperties(symbol);
+            return symbol;
+        }
+
+        /// <summary>A symbol's update from the table: the row of the key value gives its cells to
+        /// the symbol's parameters and standard attributes that the map names.</summary>
+        [Fact]
+        public void UpdateWritesTheRowsCellsIntoTheSymbolsAttributes()
+        {
+            Valnovex.RAD2D.Application app = Rad2dEngineApi.Started.RADApplication;
+            Valnovex.RAD2D.Symbol2d symbol = SymbolWithSizeAndRating(app);
 
             const string saved = @"SOFTWARE\Pelrenor\Applications\Part048.Application\Environments\Sketch\ContentExplorer";
             Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(saved, false);
@@ -86,12 +94,7 @@ namespace Spel.Tests
         public void UpdateTakesEachCellByItsColumnWhenARowLeavesOneOut()
         {
             Valnovex.RAD2D.Application app = Rad2dEngineApi.Started.RADApplication;
-            string file = Part057_SymbolLabelTests.SymbolFileWith("parameter W 0.0025\n", "SizeAttr", "-", "RatingAttr", "-");
-            Valnovex.RAD2D.Symbol2d symbol = Part057_SymbolLabelTests.PlacedSymbol(file, 0, 0);
-            var behaviors = new Valnovex.RAD2D.Components.CSymbolBehaviors();
-            behaviors.Initialize(app);
-            behaviors.ReadSymbolProperties(file, symbol);
-            behaviors.WriteUserProperties(symbol);
+            Valnovex.RAD2D.Symbol2d symbol = SymbolWithSizeAndRating(app);
             string table = Path.Combine(Path.GetTempPath(), "Part048_" + Guid.NewGuid().ToString("N") + ".xml");
             File.WriteAllText(table, LookupTable.Replace("</rs:data>", "<z:row Size='S3' Rating='25A'/></rs:data>"));
             var server = new CXMLDataServer();
