@@ -260,7 +260,7 @@ namespace Valnovex.RAD2D.Components.SaveAs
                     // written.
                     if (!MSaveAs.m_bNative)
                     {
-                        if (strNewExt.ToUpper() != MSaveAs.m_strDocExtension.ToUpper())
+                        if (strNewExt.ToUpper() != MSaveAs.m_strDocExtension.Substring(MSaveAs.m_strDocExtension.Length - 3).ToUpper())
                         {
                             throw new Exception("CSaveAsServer.SaveAsEx Unable to save to non-native format");
                         }
@@ -280,13 +280,13 @@ namespace Valnovex.RAD2D.Components.SaveAs
                         !(
                         (!bShape & strNewName.Substring(strNewName.Length - 4).ToUpper() == ".SYM") |
                         (bShape & strNewName.Substring(strNewName.Length - 4).ToUpper() == MSaveAs.m_strDocExtension.ToUpper()) |
-                        (FileName.Substring(FileName.Length - 4).ToUpper() == ".SYM" & strNewExt != "SYM"))
+                        (FileName.Substring(FileName.Length - 4).ToUpper() == ".SYM" & strNewExt.ToUpper() != "SYM"))
                        )
                     {
                         // This block is reached only when none of three skip cases holds: a
                         // non-.SYM source saved as .SYM; a .SYM source whose target's last four
                         // characters match m_strDocExtension; or a .SYM source whose target
-                        // extension is not exactly SYM. A skipped request writes nothing, reports
+                        // extension is not SYM in any case. A skipped request writes nothing, reports
                         // no error and does not call AfterSaveAs. Within the block, the extension
                         // first picks the mode that is passed to the plug-in.
                         switch (strNewExt.ToUpper())
