@@ -136,6 +136,7 @@ namespace Valnovex.RAD2D.Components.SaveAs
 			this.m_bIsLogging = Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.IsLogging();
 
 			InitializeComponent();
+			this.FormClosing += new FormClosingEventHandler(FSaveAs_FormClosing);
 		}
 		//Form overrides dispose to clean up the component list.
 		protected override void Dispose(bool disposing)
@@ -557,12 +558,11 @@ namespace Valnovex.RAD2D.Components.SaveAs
                 while (true)
                 {
                     // Loops until a usable name is chosen. Input errors and an old-version save
-                    // over the open file show a message and reopen the dialog; Cancel marks the
-                    // command done and returns at once.
+                    // over the open file show a message and reopen the dialog; Cancel goes to the
+                    // cleanup, which marks the command done.
                     if (SaveDlg.ShowDialog() == DialogResult.Cancel)
                     {
-                        this.igCommand1.Done = true;
-                        return;
+                        goto PreprocessingdoneSaveAs;
                     }
                     // Brings the main window back on top after the modal dialog closes.
                     BringWindowToTop((IntPtr)MSaveAs.m_objRADApp.HWnd);
@@ -570,16 +570,16 @@ namespace Valnovex.RAD2D.Components.SaveAs
                     if (!bSessionFile && (SaveDlg.FileName.Substring((SaveDlg.FileName.Length - 4)).ToUpper() == ".SYM"))
                     {
                         // A .SYM name is refused for an ordinary document. The name is cut before
-                        // its first dot, so C:\Dwg\Plan.sym becomes C:\Dwg\Plan, and the loop
+                        // its last dot, so C:\Dwg\Plan.sym becomes C:\Dwg\Plan, and the loop
                         // reopens the dialog.
-                        SaveDlg.FileName = SaveDlg.FileName.Substring(0, SaveDlg.FileName.IndexOf(".") + 1 - 1);
+                        SaveDlg.FileName = SaveDlg.FileName.Substring(0, SaveDlg.FileName.LastIndexOf(".") + 1 - 1);
                         MessageBox.Show(strProductName + objResource.GetString(1014), objResource.GetString(1005), MessageBoxButtons.OK);
                     }
                     else if (bSessionFile && (SaveDlg.FileName.Substring((SaveDlg.FileName.Length - 4)).ToUpper() == MSaveAs.m_strDocExtension.ToUpper()))
                     {
                         //TR#69870
-                        SaveDlg.FileName = SaveDlg.FileName.Substring(0, SaveDlg.FileName.IndexOf(".") + 1 - 1);
-                        // The name was cut before its first dot, as in the .SYM case above,
+                        SaveDlg.FileName = SaveDlg.FileName.Substring(0, SaveDlg.FileName.LastIndexOf(".") + 1 - 1);
+                        // The name was cut before its last dot, as in the .SYM case above,
                         // because a session document may not take the document extension; after
                         // the message the dialog reopens.
                         MessageBox.Show(objResource.GetString(1012), objResource.GetString(1005), MessageBoxButtons.OK);
@@ -703,14 +703,24 @@ namespace Valnovex.RAD2D.Components.SaveAs
                         // A plug-in veto shows a failure message only when the plug-in asked for
                         // messages; otherwise the command ends quietly through the cleanup.
                         System.Windows.Forms.MessageBox.Show(objResource.GetString(1015) + " " + SaveDlg.FileName, strProductName + " " + objResource.GetString(1018), System.Windows.Forms.MessageBoxButtons.OK);
-                        m_objDialogBar.Visible = false;
+                        if (!(m_objDialogBar == null))
+                        {
+                            m_objDialogBar.Visible = false;
+                        }
                     }
                 }
                 else if (enuSaveMode == MSaveAs.igSaveMode.igSaveAs)
                 {
                     // Remembers the chosen filter for the next run.
                     CSessionManager.FileSaveFilterIndex = SaveDlg.FilterIndex;
-                    strExt = (string)m_colFileExtensions[(SaveDlg.FilterIndex - 1)];
+                    if (bSessionFile)
+                    {
+                        strExt = MSaveAs.m_strDocExtension.Substring((MSaveAs.m_strDocExtension.Length - 3));
+                    }
+                    else
+                    {
+                        strExt = (string)m_colFileExtensions[(SaveDlg.FilterIndex - 1)];
+                    }
                     // Maps the upper-cased format label to a save mode and a three-letter
                     // extension. DWG and DXF 2000 use igSaveToNative. Any label not listed, such
                     // as the document's own, gives igSaveNothing and leaves strExt unchanged.
@@ -782,7 +792,10 @@ namespace Valnovex.RAD2D.Components.SaveAs
                             if (m_bDisplayErrors)
                             {
                                 System.Windows.Forms.MessageBox.Show(objResource.GetString(1015) + " " + SaveDlg.FileName, strProductName + " " + objResource.GetString(1018), System.Windows.Forms.MessageBoxButtons.OK);
-                                m_objDialogBar.Visible = false;
+                                if (!(m_objDialogBar == null))
+                                {
+                                    m_objDialogBar.Visible = false;
+                                }
                             }
                         }
                     }
@@ -805,7 +818,10 @@ namespace Valnovex.RAD2D.Components.SaveAs
                                 if (m_bDisplayErrors)
                                 {
                                     System.Windows.Forms.MessageBox.Show(objResource.GetString(1015) + " " + SaveDlg.FileName, strProductName + " " + objResource.GetString(1018), System.Windows.Forms.MessageBoxButtons.OK);
-                                    m_objDialogBar.Visible = false;
+                                    if (!(m_objDialogBar == null))
+                                    {
+                                        m_objDialogBar.Visible = false;
+                                    }
                                 }
                             }
                         }
@@ -830,7 +846,10 @@ namespace Valnovex.RAD2D.Components.SaveAs
                                     if (m_bDisplayErrors)
                                     {
                                         System.Windows.Forms.MessageBox.Show(objResource.GetString(1015) + " " + SaveDlg.FileName, strProductName + " " + objResource.GetString(1018), System.Windows.Forms.MessageBoxButtons.OK);
-                                        m_objDialogBar.Visible = false;
+                                        if (!(m_objDialogBar == null))
+                                        {
+                                            m_objDialogBar.Visible = false;
+                                        }
                                     }
                                 }
                             }
@@ -858,13 +877,19 @@ namespace Valnovex.RAD2D.Components.SaveAs
                                             string sTemp = objResource.GetString(1025);
                                             sTemp = sTemp.Replace("%s%", SaveDlg.FileName);
                                             MessageBox.Show(sTemp, objResource.GetString(1005), MessageBoxButtons.OK, MessageBoxIcon.Stop);
-                                            m_objDialogBar.Visible = false;
+                                            if (!(m_objDialogBar == null))
+                                            {
+                                                m_objDialogBar.Visible = false;
+                                            }
                                         }
                                     }
                                     else if (m_bDisplayErrors)
                                     {
                                         System.Windows.Forms.MessageBox.Show(objResource.GetString(1015) + " " + SaveDlg.FileName, strProductName + " " + objResource.GetString(1018), System.Windows.Forms.MessageBoxButtons.OK);
-                                        m_objDialogBar.Visible = false;
+                                        if (!(m_objDialogBar == null))
+                                        {
+                                            m_objDialogBar.Visible = false;
+                                        }
                                     }
                                 }
                                 else
@@ -882,7 +907,10 @@ namespace Valnovex.RAD2D.Components.SaveAs
                                         if (m_bDisplayErrors)
                                         {
                                             System.Windows.Forms.MessageBox.Show(objResource.GetString(1015) + " " + SaveDlg.FileName, strProductName + " " + objResource.GetString(1018), System.Windows.Forms.MessageBoxButtons.OK);
-                                            m_objDialogBar.Visible = false;
+                                            if (!(m_objDialogBar == null))
+                                            {
+                                                m_objDialogBar.Visible = false;
+                                            }
                                         }
                                     }
                                 }
@@ -908,11 +936,14 @@ namespace Valnovex.RAD2D.Components.SaveAs
                         if (m_bDisplayErrors)
                         {
                             System.Windows.Forms.MessageBox.Show(objResource.GetString(1015) + " " + SaveDlg.FileName, strProductName + " " + objResource.GetString(1018), System.Windows.Forms.MessageBoxButtons.OK);
-                            m_objDialogBar.Visible = false;
+                            if (!(m_objDialogBar == null))
+                            {
+                                m_objDialogBar.Visible = false;
+                            }
                         }
                     }
                 }
-            // Shared cleanup for a completed save and for the PDF jump. It clears the per-run
+            // Shared cleanup for a completed save, a cancel and the PDF jump. It clears the per-run
             // lists, shows a final status, deletes the bar, calls MSaveAs.DeleteSavingMasterDocKey
             // and marks the command done. The catch block below repeats the same steps.
             PreprocessingdoneSaveAs:
