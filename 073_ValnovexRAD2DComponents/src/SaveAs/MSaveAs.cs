@@ -609,7 +609,7 @@ namespace Valnovex.RAD2D.Components.SaveAs
                                             nPathSlash = strDirectoryName.LastIndexOf("\\");
                                             if ((nPathSlash > 0))
                                             {
-                                                strDirectoryName = strNewName.Substring(0, nPathSlash);
+                                                strDirectoryName = strNewName.Substring(0, nPathSlash + 1);
                                             }
                                             bool currentSetting2 = objApplication.DisplayDocumentFilesInRecentFiles;
                                             objApplication.DisplayDocumentFilesInRecentFiles = false;
@@ -818,16 +818,15 @@ namespace Valnovex.RAD2D.Components.SaveAs
 
                                     objSourceSheet = objForeignDoc.ActiveSheet;
                                     bgModified = ModifyBgSheetVisibilty(ref objSourceSheet);
-                                    // Close comes before the background flag is reset on
-                                    // objSourceSheet, so that reset acts on the sheet of the
-                                    // document that has just been closed.
+                                    // The background flag is reset on objSourceSheet before the
+                                    // document is closed, so that reset acts on an open document.
                                     objForeignDoc.SaveAsEx(strFileName, enuSaveToMode);
-                                    objForeignDoc.Close(false);    // always close here, do not do a force close
                                     if (bgModified)
                                     {
                                         objSourceSheet.BackgroundVisible = true;
                                     }
                                     objSourceSheet = null;
+                                    objForeignDoc.Close(false);    // always close here, do not do a force close
                                     objForeignDoc = null;
 
                                     // dupcopy objects for replacement
@@ -919,6 +918,21 @@ namespace Valnovex.RAD2D.Components.SaveAs
                 if (bgModified && ((Object)objSourceSheet != null))
                 {
                     objSourceSheet.BackgroundVisible = true;
+                }
+                try
+                {
+                    if ((Object)objLinkDoc != null)
+                    {
+                        objLinkDoc.Close(false);
+                    }
+                    if ((Object)objForeignDoc != null)
+                    {
+                        colEmbedFilenames.Add(strOriginalFileName);
+                        objForeignDoc.Close(false);
+                    }
+                }
+                catch (Exception)
+                {
                 }
                 functionReturnValue = false;
                 return functionReturnValue;
@@ -1125,6 +1139,7 @@ namespace Valnovex.RAD2D.Components.SaveAs
                 // replaced with the original extension. Example: "C:\Temp\tmp1A2.tmp" becomes
                 // "C:\Temp\tmp1A2.abc".
                 sTempDGNName = Path.GetTempFileName();
+                File.Delete(sTempDGNName);
                 sTempDGNName = sTempDGNName.Substring(0, sTempDGNName.Length - 3);
                 sTempDGNName = sTempDGNName + sOriginalExt;
 
@@ -1233,8 +1248,8 @@ namespace Valnovex.RAD2D.Components.SaveAs
                     objSmartFrame = null;
                     // The second pass re-walks the same labels in the same order. A duplicate is
                     // created only for frames that also carry the detail-view attribute, and
-                    // tempFileNames[detailCount - 1] stays aligned only while every frame saved in
-                    // the first pass has it.
+                    // detailCount advances for every frame saved in the first pass, so
+                    // tempFileNames[detailCount - 1] stays aligned.
                     objWatch = null;
                     objDestSheet = null;
                     objSheet = null;
@@ -1279,6 +1294,10 @@ namespace Valnovex.RAD2D.Components.SaveAs
                                 }
                                 objWatch = null;
 
+                                if (objSmartFrame != null && !((RadObjectEX)objSmartFrame).IsAttributeSetPresent(Constnts.STR__DetailView))
+                                {
+                                    detailCount = detailCount + 1;
+                                }
                                 if (objSmartFrame != null && ((RadObjectEX)objSmartFrame).IsAttributeSetPresent(Constnts.STR__DetailView))
                                 {
 
@@ -1355,9 +1374,9 @@ namespace Valnovex.RAD2D.Components.SaveAs
                                         objDuplicate.GetLayerDisplay("DetailViewData", out bDetailEnvelopeFound);
                                         ((DrawingObjectBase)objDuplicate).Range(out dVisibleMinX, out dVisibleMaxX, out dVisibleMinY, out dVisibleMaxY);
                                         objDuplicate.Update();
-                                        // The counter advances only when a replacement is made,
-                                        // which keeps it in step with the positions in
-                                        // tempFileNames.
+                                        // The counter advances here when a replacement is made,
+                                        // and above for frames without the attribute, which keeps
+                                        // it in step with the positions in tempFileNames.
                                         detailCount = detailCount + 1;
                                     }
                                     ((RadObjectEX)objSmartFrame).AttributeSets.Remove(Constnts.STR__DetailView);
@@ -1432,14 +1451,17 @@ namespace Valnovex.RAD2D.Components.SaveAs
 
                 try
                 {
-                    // If the final save fails, both the copy and the active document are closed
-                    // before the exception is rethrown.
+                    // If the final save fails, the copy is closed before the exception is
+                    // rethrown.
                     objDocument.SaveAsEx(sNewDGNName + sForeignFileExt, enuSaveToMode);
                 }
                 catch (Exception ex)
                 {
                     objDocument.Close(false);    // close on error
-                    objApplication.ActiveDocument.Close(false);    // close on error
+                    if (objApplication.ActiveDocument.FullName == sTempDGNName)
+                    {
+                        objApplication.ActiveDocument.Close(false);    // close on error
+                    }
 
                     throw ex;
                 }
@@ -1532,7 +1554,7 @@ namespace Valnovex.RAD2D.Components.SaveAs
             }
             catch
             {
-                functionReturnValue = true;
+                functionReturnValue = false;
             }
             return functionReturnValue;
         }
@@ -1755,7 +1777,7 @@ namespace Valnovex.RAD2D.Components.SaveAs
                     }
                     else if (nMinorUnits == DU_METERS)
                     {
-                        dScale = 3.28;
+                        dScale = 3.280839895013123;
                     }
                 }
             }
