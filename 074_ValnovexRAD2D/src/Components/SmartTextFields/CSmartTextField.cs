@@ -211,7 +211,8 @@ namespace Valnovex.RAD2D.Components.SmartTextFields
             }
         }
         /// <summary>
-        /// A plain stored flag; AddByTextBox always passes false for it through Add.
+        /// A plain stored flag; AddByTextBox passes the set's PropertyDrivesValue attribute, or false
+        /// when that attribute cannot be read.
         /// </summary>
         public bool PropertyDrivesValue
         {
@@ -412,7 +413,7 @@ namespace Valnovex.RAD2D.Components.SmartTextFields
         }
 
         /// <summary>
-        /// AddByTextBox sets this from the ValueIsArray flag of the set's UseShortText attribute,
+        /// AddByTextBox sets this from the value of the set's UseShortText attribute,
         /// or to false when that attribute cannot be read.
         /// </summary>
         public bool UseShortText

@@ -20,7 +20,7 @@ namespace Valnovex.RAD2D.Components.SmartTextFields
         //public variables
         public const string STR_ItemValue = "ItemValue";
         /// <summary>
-        /// Attribute whose ValueIsArray flag AddByTextBox takes as the field's UseShortText
+        /// Attribute whose value AddByTextBox takes as the field's UseShortText
         /// setting.
         /// </summary>
         public const string STR_UseShortText = "UseShortText";
@@ -85,6 +85,21 @@ namespace Valnovex.RAD2D.Components.SmartTextFields
             return strKey;
         }
 
+        /// <summary>
+        /// Reads the PropertyDrivesValue attribute of a set; false when it cannot be read
+        /// </summary>
+        private static bool GetPropertyDrivesValue(AttributeSet objAttrSet)
+        {
+            try
+            {
+                return objAttrSet[m_strPropertyDrivesValue].GetValue<bool>();
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
         #endregion  Private Methods
 
         #region Constructure/Destructure
@@ -143,7 +158,7 @@ namespace Valnovex.RAD2D.Components.SmartTextFields
                                     // If reading UseShortText throws, the flag above is already
                                     // true, so the catch sets short text to false and the finally
                                     // still adds the field.
-                                    blnUseShortText = objAttrSet[GlobalVariable.STR_UseShortText].ValueIsArray;
+                                    blnUseShortText = objAttrSet[GlobalVariable.STR_UseShortText].GetValue<bool>();
                                     break;
                                 }
                             }
@@ -161,7 +176,7 @@ namespace Valnovex.RAD2D.Components.SmartTextFields
                             // which ends the scan of all remaining sets.
                             if (blnSmartTextFieldAttributeExists)
                             {
-                                Add(objAttrSet.SetName, objAttrSet[m_strItemFilter].GetValue<string>(), objAttrSet[m_strItemProperty].GetValue<string>(), objAttrSet[m_srtPropertyFormat].GetValue<string>(), false,
+                                Add(objAttrSet.SetName, objAttrSet[m_strItemFilter].GetValue<string>(), objAttrSet[m_strItemProperty].GetValue<string>(), objAttrSet[m_srtPropertyFormat].GetValue<string>(), GetPropertyDrivesValue(objAttrSet),
                                       objAttrSet[GlobalVariable.STR_ItemValue].GetValue<string>(), blnUseShortText);
                                 // Reset before the next set; otherwise the finally for that set's
                                 // first attribute would add it even without an ItemFilter.
