@@ -187,9 +187,10 @@ namespace Valnovex.RAD2D.Components.RadNetTaggedTxtIntStgIOAuto
                 m_log.LogParameter
                 ("Out", typeof(Int32).FullName,
                     intNumStreams.ToString());
-                m_log.LogParameter
-                ("Out", typeof(string).FullName,
-                    strStreamNamesArray.ToString());
+                if (strStreamNamesArray != default(string[]))
+                    m_log.LogParameter
+                    ("Out", typeof(string).FullName,
+                        strStreamNamesArray.ToString());
                 m_log.LogFunctionEnd("TaggedTxtIO.GetStreamNames");
             }
         }
