@@ -318,8 +318,8 @@ namespace SpelCopyCableUDFs.PresentationLayer.ViewModel
             catch (Exception ex)
             {
                 // An exception that reaches here undoes the whole transaction and is passed to
-                // ExceptionOccured. The delete, insert and refresh steps catch their own
-                // exceptions and report them the same way.
+                // ExceptionOccured. The delete, insert and refresh steps report their own
+                // exceptions the same way and then pass them on to here.
                 connectionPool[_connectionId].RollBack();
                 OnExceptionOccured(new ViewModelExceptionEventArgs(ex));
             }
@@ -645,11 +645,12 @@ namespace SpelCopyCableUDFs.PresentationLayer.ViewModel
 
         /// <summary>
         /// Replaces _syncPropTable with a fresh table and copies each item's SP_ID, name and flag
-        /// as strings. If reading an item throws, the rows already added stay and the error goes to
-        /// ExceptionOccured.
+        /// as strings. If reading an item throws, the previous snapshot is restored, the error goes
+        /// to ExceptionOccured and is then passed on to the caller.
         /// </summary>
         private void CreateTable(ISPELItemsCollection items)
         {
+            var previousTable = _syncPropTable;
             try
             {
                 _syncPropTable = new DataTable();
@@ -670,7 +671,9 @@ namespace SpelCopyCableUDFs.PresentationLayer.ViewModel
             }
             catch (Exception ex)
             {
+                _syncPropTable = previousTable;
                 OnExceptionOccured(new ViewModelExceptionEventArgs(ex));
+                throw;
             }
         }
 
@@ -687,6 +690,7 @@ namespace SpelCopyCableUDFs.PresentationLayer.ViewModel
             catch (Exception ex)
             {
                 OnExceptionOccured(new ViewModelExceptionEventArgs(ex));
+                throw;
             }
         }
 
@@ -714,6 +718,7 @@ namespace SpelCopyCableUDFs.PresentationLayer.ViewModel
             catch (Exception ex)
             {
                 OnExceptionOccured(new ViewModelExceptionEventArgs(ex));
+                throw;
             }
         }
 
