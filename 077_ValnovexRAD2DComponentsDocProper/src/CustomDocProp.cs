@@ -137,7 +137,7 @@ namespace Valnovex.RAD2D.Components.DocProperties
 
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Out", "System.String", strName.ToString());
+                    m_log.LogParameter("Out", "System.String", strName ?? string.Empty);
                     m_log.LogFunctionEnd("CustomDocProp.Name");
                 }
 
@@ -207,7 +207,7 @@ namespace Valnovex.RAD2D.Components.DocProperties
 
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("Out", objReturnVal.ToString());
+                    m_log.LogParameter("Out", Convert.ToString(objReturnVal));
                     m_log.LogFunctionEnd("CustomDocProp.Value");
                 }
 
@@ -231,7 +231,7 @@ namespace Valnovex.RAD2D.Components.DocProperties
 
                 if (m_bIsLogging)
                 {
-                    m_log.LogParameter("In", value.ToString());
+                    m_log.LogParameter("In", Convert.ToString(value));
                     m_log.LogFunctionEnd("CustomDocProp.Value");
                 }
             }
