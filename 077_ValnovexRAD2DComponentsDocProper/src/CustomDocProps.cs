@@ -87,7 +87,7 @@ namespace Valnovex.RAD2D.Components.DocProperties
             {
                 m_log.LogFunctionStart("CustomDocProps.Add", this, 2);
                 m_log.LogParameter("In", "System.String", strName);
-                m_log.LogParameter("In", objValue.ToString());
+                m_log.LogParameter("In", Convert.ToString(objValue));
             }
 
             CustomDocProp objProp = null;
