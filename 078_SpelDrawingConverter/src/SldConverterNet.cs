@@ -554,6 +554,7 @@ namespace SpelDrawingConverter
                 }
                 catch (Exception e)
                 {
+                    doc.SelectSet.RemoveAll();
                     _hasErrors = true;
                     QuickLog.Write(e);
                 }
@@ -585,7 +586,11 @@ namespace SpelDrawingConverter
                 }
                 else
                 {
-                    CopyRadObject(group);
+                    DrawingObjectBase newObj = CopyRadObject(innerGroup);
+                    if (newObj != null)
+                    {
+                        item.GraphicId = newObj.Name(false);
+                    }
                 }
                 transformerGroup.Add(item);
             }
@@ -653,7 +658,7 @@ namespace SpelDrawingConverter
 
                         if (attribSet != null)
                         {
-                            if (child.IsAttributeSetPresent("ID1"))
+                            if (attribSet.Any(a => a.Name == "ID1"))
                             {
                                 Valnovex.RAD2D.Attribute id = attribSet["ID1"];
                                 Valnovex.RAD2D.Attribute seq = attribSet["Sequence"];
@@ -727,6 +732,8 @@ namespace SpelDrawingConverter
             foreach (DrawingObjectBase baseObject in connectors)
             {
                 Connector connector = (Connector)baseObject;
+                sideId1 = string.Empty;
+                sideId2 = string.Empty;
 
                 try
                 {
@@ -1161,8 +1168,17 @@ namespace SpelDrawingConverter
                     BoCommon.BODataPile.CopyFileToBLOB(ref sourceFilePath, ref targetItem, ref targetStorageName);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                _hasErrors = true;
+                QuickLog.Write(ex);
+            }
+            finally
+            {
+                if (File.Exists(targetPath))
+                {
+                    File.Delete(targetPath);
+                }
             }
         }
 
