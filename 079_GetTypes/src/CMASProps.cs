@@ -43,8 +43,8 @@ namespace GetTypes
         /// </summary>
         private string strStartUpGUID;
         /// <summary>
-        /// Set to true only by HasCommandInitialize, when any type in the assembly derives directly
-        /// from a class named UserControl. Nothing sets it back to false, not Load and not UnLoad.
+        /// Set only by HasCommandInitialize, which clears it and then sets it to true when any type
+        /// in the assembly derives directly from a class named UserControl. Load and UnLoad leave it.
         /// HasMacroProperties writes its own ref parameter of the same name, not this field.
         /// </summary>
         private bool bIsControl;
@@ -90,7 +90,7 @@ namespace GetTypes
         public const string EventsId = "9DBF647F-5BAE-43E7-8A31-3B11FDA539B9";
         /// <summary>
         /// Cursor into classList. HasClass reads the entry at this index and then advances it. It
-        /// starts at zero on a new instance, and Load does not change it.
+        /// starts at zero on a new instance, and a successful Load sets it back to zero.
         /// </summary>
         private int currentIndex;
         /// <summary>
@@ -188,6 +188,7 @@ namespace GetTypes
                 // what (index - 1) + 1 works out to. With no classes the result is an empty array,
                 // and HasClass then returns false at once.
                 this.classList = (Type[])Utils.CopyArray(objArray2, new Type[(index - 1) + 1]);
+                this.currentIndex = 0;
                 flag = true;
             }
             catch (Exception exception1)
@@ -240,7 +241,7 @@ namespace GetTypes
 
         /// <summary>
         /// Tests the class under the cursor for each command-related member and reports each answer
-        /// through its own ref flag. GetMethod and GetProperty by name match public instance or
+        /// through its own ref flag. GetMember and GetProperty by name match public instance or
         /// static members, case-sensitively, inherited ones included.
         /// </summary>
         public void HasMacroProperties(ref bool bCommandInit, ref bool bRibbonBar, ref bool bDialog, ref bool bPreferredHeight, ref bool bPreferredWidth, ref bool bPreferredDockState, ref bool bStackMe, ref bool bPreferredHeightSmall, ref bool bPreferredHeightLarge, ref bool bPreferredWidthSmall, ref bool bPreferredWidthLarge, ref bool bIsControl)
@@ -273,10 +274,10 @@ namespace GetTypes
                     {
                         bIsControl = true;
                     }
-                    // GetMethod by name throws AmbiguousMatchException when the name is
-                    // overloaded, and the catch then ends the method with the later flags left
-                    // false. A match also stores this class's identifier through SetGUID.
-                    if (this.currentType.GetMethod("Command_Initialize") != null)
+                    // GetMember lists every public method with this name, so an overloaded
+                    // name counts as a match. A match also stores this class's identifier
+                    // through SetGUID.
+                    if (this.currentType.GetMember("Command_Initialize", MemberTypes.Method, BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).Length > 0)
                     {
                         this.SetGUID(this.currentType);
                         bCommandInit = true;
@@ -443,6 +444,7 @@ namespace GetTypes
                 bool flag;
                 try
                 {
+                    this.bIsControl = false;
                     if (this.theAssembly == null)
                     {
                         return false;
@@ -458,8 +460,7 @@ namespace GetTypes
                         Type baseType = objA.BaseType;
                         if ((baseType != null) && (Operators.CompareString(Strings.UCase(baseType.Name), "USERCONTROL", false) == 0))
                         {
-                            // This only ever sets the field to true; a later assembly without
-                            // controls does not clear it.
+                            // The field was cleared above, so it reflects only this assembly.
                             this.bIsControl = true;
                         }
                     }
@@ -470,7 +471,7 @@ namespace GetTypes
                         // Interfaces and other exported types that are not classes are searched
                         // too. The first match in export order wins: its identifier is stored and
                         // the scan stops.
-                        if (tt.GetMethod("Command_Initialize") != null)
+                        if (tt.GetMember("Command_Initialize", MemberTypes.Method, BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).Length > 0)
                         {
                             this.SetGUID(tt);
                             return true;
