@@ -2,7 +2,8 @@
  * Wraps one attribute of a plant item so that reads come from the base wrapper, while writes go
  * through the data source's business-rule property change instead of being set directly. Each
  * instance records itself in a static list of weak references. GetLMAAttributeItemRef searches
- * that list to return an existing wrapper for the same item object before it builds a new one.
+ * that list to return an existing wrapper for the same attribute and item objects before it
+ * builds a new one.
  */
 using Valnovex.BELTEVIK;
 using Valnovex.Spel.SpelItems;
@@ -65,11 +66,11 @@ namespace Valnovex.API.SPEL
 
         internal static LMAAttribute GetLMAAttributeItemRef(ISPAttribute attribute, ISPItem objItem)
         {
-            // Matching compares only the item object, by reference; the attribute argument is used
-            // only to build a new wrapper when nothing matches.
+            // Matching compares both the attribute and the item object, by reference; a new wrapper
+            // is built when nothing matches.
             foreach (LMAAttribute item in Valnovex.Spel.SpelItems.Factory.GetInstances<LMAAttribute>(m_refInstancesOfThisClass))
             {
-                if (object.ReferenceEquals(item.ISPItemProp, objItem))
+                if (object.ReferenceEquals(item.ISPItemProp, objItem) && object.ReferenceEquals(item.Attribute, attribute))
                 {
                     return item;
                 }
