@@ -57,8 +57,7 @@ namespace Valnovex.API.SPEL
             {
                 // The owning item wrapper is looked up on every set, reusing a tracked LMAItem for
                 // m_ispItem or creating one. PropertyChange then runs through the static
-                // SPELLMADataSource, so a parameterless LMADataSource must have been constructed
-                // first.
+                // SPELLMADataSource, so an LMADataSource must have been constructed first.
                 m_lmaItem = LMAItem.GetLMAItemRef(m_ispItem);
                 LMADataSource.SPELLMADataSource.PropertyChange(m_lmaItem, this.Name, value);
             }

@@ -78,8 +78,8 @@ namespace Valnovex.API.SPEL
         private IAssociate m_associate;
 
         /// <summary>
-        /// Set only by the parameterless constructor. LMAAttribute.Value sends every write through
-        /// it, so with several data sources the most recently created parameterless one receives
+        /// Set by both constructors. LMAAttribute.Value sends every write through
+        /// it, so with several data sources the most recently created one receives
         /// the writes.
         /// </summary>
         internal static LMADataSource SPELLMADataSource { get; private set; }
@@ -109,6 +109,7 @@ namespace Valnovex.API.SPEL
         public LMADataSource(string siteServerINI, string plantName)
             : base(siteServerINI, plantName)
         {
+            SPELLMADataSource = this;
         }
 
         private IAssociate Associate
@@ -640,7 +641,7 @@ namespace Valnovex.API.SPEL
         }
 
         /// <summary>
-        /// Builds one SP_ID filter per ID, joined with And, and deletes through the generic ICommon
+        /// Builds one SP_ID filter per ID, joined with Or, and deletes through the generic ICommon
         /// business object; no item type is set in the XML.
         /// </summary>
         public void DeleteItems(IEnumerable<string> deletingItemsiDs)
@@ -648,7 +649,7 @@ namespace Valnovex.API.SPEL
             var spelXML = new SpelUtilities.NavigationXML();
             foreach (var id in deletingItemsiDs)
             {
-                spelXML.AddFilterItem("SP_ID", "=", id, SpelUtilities.NavigationConjunctions.And, "");
+                spelXML.AddFilterItem("SP_ID", "=", id, SpelUtilities.NavigationConjunctions.Or, "");
             }
             GetBO("ICommon").DeleteItems(spelXML.XmlDoc.OuterXml);
         }
@@ -667,7 +668,7 @@ namespace Valnovex.API.SPEL
 
             foreach (var id in deletingItemsiDs)
             {
-                spelXML.AddFilterItem("SP_ID", "=", id, SpelUtilities.NavigationConjunctions.And, "");
+                spelXML.AddFilterItem("SP_ID", "=", id, SpelUtilities.NavigationConjunctions.Or, "");
             }
             GetBO(typeName).DeleteItems(spelXML.XmlDoc.OuterXml);
         }
