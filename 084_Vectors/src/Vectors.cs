@@ -131,7 +131,20 @@ namespace Vectors
 
 		public double AngleBetween( Vector2D v )
 		{
-			return Math.Acos( Dot( v ) / ( Length * v.Length ) );
+			double dScaler = 1.0;
+
+			if ((Length != 0.0) && (v.Length != 0.0))
+			{
+				dScaler = Dot( v ) / ( Length * v.Length );
+
+				if (dScaler > 1.0)
+					dScaler = 1.0;
+
+				if (dScaler < (-1.0))
+					dScaler = (-1.0);
+			}
+
+			return Math.Acos( dScaler );
 		}
 
 		/// <summary>
