@@ -449,6 +449,7 @@ namespace LogReportUtility
                }
 
             }
+            ApplicationKey.Close();
          }
          return iCount;
       }
@@ -636,6 +637,7 @@ namespace LogReportUtility
             RegistryKey LogServiceKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Pelrenor\\Applications\\" + m_selectedApp + sLogKey);
             if (LogServiceKey != null)
             { 
+               LogServiceKey.Close();
                Registry.LocalMachine.DeleteSubKey("SOFTWARE\\Pelrenor\\Applications\\" + m_selectedApp + sLogKey);
             }
             // the report level is always written
