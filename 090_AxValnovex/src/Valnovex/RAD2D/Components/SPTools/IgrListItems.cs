@@ -285,8 +285,15 @@ namespace Valnovex.RAD2D.Components.SPTools
             {
                 // The map entry goes first, found through the item currently at that position; if
                 // that lookup throws, the control item is not removed either.
-                m_oMapListItem.Remove(this.ComRadObject[Index]);
+                IgrListItem412 oInteropChild = this.ComRadObject[Index];
+                IgrListItem oChild;
+                m_oMapListItem.TryGetValue(oInteropChild, out oChild);
+                m_oMapListItem.Remove(oInteropChild);
                 this.ComRadObject.Remove(Index);
+                if (oChild != null)
+                {
+                    oChild.Dispose();
+                }
             }
             catch (Exception e)
             {
@@ -311,8 +318,15 @@ namespace Valnovex.RAD2D.Components.SPTools
             {
                 // Same order as the positional Remove: first the entry for the item under this
                 // key, then the control removes that item.
-                m_oMapListItem.Remove(this.ComRadObject[key]);
+                IgrListItem412 oInteropChild = this.ComRadObject[key];
+                IgrListItem oChild;
+                m_oMapListItem.TryGetValue(oInteropChild, out oChild);
+                m_oMapListItem.Remove(oInteropChild);
                 this.ComRadObject.Remove(key);
+                if (oChild != null)
+                {
+                    oChild.Dispose();
+                }
             }
             catch (Exception e)
             {
