@@ -80,12 +80,12 @@ namespace Valnovex.RAD2D.Components.SPTools
         {
             if (!m_bDisposed)
             {
-                if (m_ColHeaders !=null)
+                if (bDisposing && m_ColHeaders !=null)
                 {
                     m_ColHeaders.Dispose();
                     m_ColHeaders = null;
                 }
-                if (m_listitems != null)
+                if (bDisposing && m_listitems != null)
                 {
                     m_listitems.Dispose();
                     m_listitems = null;
