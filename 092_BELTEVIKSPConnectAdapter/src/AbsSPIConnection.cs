@@ -87,13 +87,22 @@ namespace BELTEVIK.SPConnectAdapter
             {
                 m_connImpl = new SPIDBConnectionImpl();
 
-                m_dbConn = m_connImpl.GetDBConnect;
-                this.doSetDBProperties(m_dbConn);
+                try
+                {
+                    m_dbConn = m_connImpl.GetDBConnect;
+                    this.doSetDBProperties(m_dbConn);
 
-                // Connect is called on the raw component rather than through the wrapper, so the
-                // returned id has to be copied onto the wrapper below. Without that step, the
-                // wrapper's calls would not carry this id.
-                l_connId = m_dbConn.Connect();
+                    // Connect is called on the raw component rather than through the wrapper, so the
+                    // returned id has to be copied onto the wrapper below. Without that step, the
+                    // wrapper's calls would not carry this id.
+                    l_connId = m_dbConn.Connect();
+                }
+                catch
+                {
+                    m_dbConn = null;
+                    this.Dispose(false);
+                    throw;
+                }
                 if (this.isConnectionSucceeded(l_connId))
                 {
                     #region Set connection id only when connection is opened properly
