@@ -60,9 +60,9 @@ namespace SpelCgfAdapter.Actions
                 {
                     // The file is explored from the OS Explorer.
                     string file = text[0];
-                    // EndsWith here is case-sensitive, so "Item.lnk" is followed to its target
-                    // while "Item.LNK" is passed on as the shortcut file itself.
-                    if (file.EndsWith(".lnk"))
+                    // EndsWith here ignores case, so both "Item.lnk" and "Item.LNK" are followed
+                    // to their target.
+                    if (file.EndsWith(".lnk", System.StringComparison.OrdinalIgnoreCase))
                     {
                         WshShell shell = new WshShell();
                         IWshShortcut shortcut = (IWshShortcut)shell.CreateShortcut(file);
