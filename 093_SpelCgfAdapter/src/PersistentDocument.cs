@@ -275,8 +275,8 @@ namespace SpelCgfAdapter
             var documentDirtyFlags = RetrieveDocumentDirtyFlags(document.SPID);
             if (documentDirtyFlags != null)
             {
-                document.DirtyCount = (int)documentDirtyFlags.Attributes["SP_DirtyCount"].Value;
-                document.GraphicTemplateDirtyCount = (int)documentDirtyFlags.Attributes["SP_IsTemplateDirty"].Value;
+                document.DirtyCount = (documentDirtyFlags.Attributes["SP_DirtyCount"].Value == DBNull.Value) ? 0 : (int)documentDirtyFlags.Attributes["SP_DirtyCount"].Value;
+                document.GraphicTemplateDirtyCount = (documentDirtyFlags.Attributes["SP_IsTemplateDirty"].Value == DBNull.Value) ? 0 : (int)documentDirtyFlags.Attributes["SP_IsTemplateDirty"].Value;
             }
             if ((Childs != null) && (Childs.Count > 0))
             {
