@@ -381,6 +381,10 @@ namespace SpelCgfAdapter
             if (graphic2d != null)
             {
                 Valnovex.BELTEVIK.ISPItem spItem = DbSelect(graphic.SPID);
+                if (spItem == null)
+                {
+                    throw new Exception(string.Format("Graphic with SP_ID={0} not exist", graphic.SPID));
+                }
                 spItem.Attributes["SP_ID"].Value = graphic2d.SPID;
                 spItem.Attributes["SP_DocumentID"].Value = graphic2d.Document.ID;
                 spItem.Attributes["SP_PlantItemID"].Value = graphic2d.ApplicationItem.SPID;
