@@ -211,11 +211,11 @@ namespace SpelCgfAdapter
                 }
                 if (symbol.IsRotatable)
                 {
-                    item.Attributes["SP_IsRotatable"].Value = (int)BooleanList.True;
+                    item.Attributes["SP_IsRotatable"].Index = (int)BooleanList.True;
                 }
                 else
                 {
-                    item.Attributes["SP_IsRotatable"].Value = (int)BooleanList.False;
+                    item.Attributes["SP_IsRotatable"].Index = (int)BooleanList.False;
                 }
 
                 // The ID of the item returned by CreateItem is copied to the graphic, so a later
@@ -252,6 +252,10 @@ namespace SpelCgfAdapter
                     // column not set here, such as SP_FileLastModifiedTime, keeps its stored
                     // value.
                     ISPItem item = DbSelect(symbol.SPID);
+                    if (item == null)
+                    {
+                        throw new Exception(string.Format("Symbol with SP_ID={0} not exist", symbol.SPID));
+                    }
                     item.Attributes["SP_ID"].Value = symbol.SPID;
                     item.Attributes["SP_DocumentID"].Value = symbol.Document.ID;
                     item.Attributes["SP_PlantItemID"].Value = symbol.ApplicationItem.SPID;
@@ -274,11 +278,11 @@ namespace SpelCgfAdapter
                     }
                     if (symbol.IsRotatable)
                     {
-                        item.Attributes["SP_IsRotatable"].Value = (int)BooleanList.True;
+                        item.Attributes["SP_IsRotatable"].Index = (int)BooleanList.True;
                     }
                     else
                     {
-                        item.Attributes["SP_IsRotatable"].Value = (int)BooleanList.False;
+                        item.Attributes["SP_IsRotatable"].Index = (int)BooleanList.False;
                     }
 
                     try
