@@ -95,9 +95,10 @@ namespace Valnovex.Spel.SpelItems
             {
                 // Live targets are gathered in list order, and a target that is not a T makes the
                 // cast throw InvalidCastException.
-                if (item.IsAlive)
+                object target = item.Target;
+                if (target != null)
                 {
-                    instances.Add((T)item.Target);
+                    instances.Add((T)target);
                 }
                 else
                 {
