@@ -206,6 +206,11 @@ namespace Valnovex.Spel.SpelItems
         public override bool Equals(object objValue)
         {
             CheckIfDisposed();
+            ISPELAttribute objAtt = objValue as ISPELAttribute;
+            if (!ReferenceEquals(objAtt, null))
+            {
+                return Equals(objAtt);
+            }
             // bothAreNull holds only whether this attribute's own value is null or DBNull.
             bool bothAreNull = (this.Value == null || this.Value == DBNull.Value);
             // The argument also counts as null when its text is empty, so an attribute with no
