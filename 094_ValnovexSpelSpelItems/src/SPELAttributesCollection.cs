@@ -89,6 +89,7 @@ namespace Valnovex.Spel.SpelItems
                 string attName = wrappedAtt.AttName;
                 ISPELAttribute spAtt = null;
 
+                lock (this._WrappAttLocker)
                 if (!this._AlreadyWrapped.TryGetValue(attName, out spAtt))
                 {
                     lock (this._WrappAttLocker)
