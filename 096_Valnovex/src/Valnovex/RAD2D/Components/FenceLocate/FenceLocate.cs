@@ -1064,13 +1064,13 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 			//
 			//mode is different now, hence no need of any settings from previous mode
 			//
-			m_bRect = false;
 			// A click on the mode that is already active returns here, without touching filters,
 			// highlights or the registry.
 			if (eventArgs.nIndex == m_lCurrentMode)
 			{
 				return;
 			}
+			m_bRect = false;
 			if (m_bChain & eventArgs.nIndex != MFenceLocate.INDX_CHAINSHAPE_MODE)
 			{
 				if (m_colSelectSet != null)
@@ -1084,9 +1084,13 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 				//Change Settings to user's last selected 3 filter values
 				//
 				MFenceLocate.g_objLocateFilter.Clear();
-				// The fence filter is reloaded from the stored object types, or from the defaults,
-				// whatever the filter switch is set to.
-				if (!GetObjectTypesFromRegistry())
+				// When the filter switch is on, the fence filter is reloaded from the stored object
+				// types, or from the defaults.
+				if (!m_bFilterState)
+				{
+					MFenceLocate.g_colValidObjectTypes = new Dictionary<String, long>();
+				}
+				else if (!GetObjectTypesFromRegistry())
 				{
 					AddDefaultObjectTypes();
 				}
@@ -1587,6 +1591,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 			//get the sys color it will use the style object button height and width
 			//
 			color = SystemColors.ButtonFace;
+			iSysBtnColor = color.ToArgb();
 
 			// The first resource ID depends on three options. Small buttons give 108 (colour,
 			// classic), 208 (colour), 308 (classic) or 408, and large buttons add 1000. Example:
@@ -1879,7 +1884,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 						radKey = key.OpenSubKey("RADEXE");
 						if (radKey != null)
 						{
-							string radExePath = (string)radKey.GetValue("");
+							string radExePath = (string)radKey.GetValue("", "");
 							if (radExePath.ToLower().EndsWith(".exe"))
 							{
 								// Example: a value of X\\debug\\app.exe is cut to X\\debug by the
@@ -2807,9 +2812,9 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 					{
 						m_objDynDisplay.Clear();
 					}
-					// When there is anything to show, the select set is emptied and refilled from
-					// m_colSelectSet, so it matches the collection exactly.
-					if (m_colSelectSet != null && m_colSelectSet.Count > 0 || colItemsToRemove != null && colItemsToRemove.Count > 0)
+					// When the fence found anything or there is anything to show, the select set is
+					// emptied and refilled from m_colSelectSet, so it matches the collection exactly.
+					if (m_colSelectSet != null && m_colSelectSet.Count > 0 || colItemsToRemove != null && colItemsToRemove.Count > 0 || colElementsFound.Count > 0)
 					{
 						if (m_objSelectSet != null && m_objSelectSet.Count > 0)
 						{
@@ -2860,7 +2865,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 				//
 				//Polygon shape fence loctae
 				//
-				else if (eventArgs.button == Keys.LButton && !m_bDuringFencePlacement)
+				else if (eventArgs.button == Keys.LButton && !m_bDuringFencePlacement && !m_bRect)
 				{
 					m_bDuringFencePlacement = true;
 					m_nCount = 4;
@@ -3276,7 +3281,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 						}
 						// The select set is rebuilt from the collection, as in the rectangle
 						// branch.
-						if (m_colSelectSet != null && m_colSelectSet.Count > 0 || colItemsToRemove != null && colItemsToRemove.Count > 0)
+						if (m_colSelectSet != null && m_colSelectSet.Count > 0 || colItemsToRemove != null && colItemsToRemove.Count > 0 || colElementsFound.Count > 0)
 						{
 							if (m_objSelectSet.Count > 0)
 							{
