@@ -115,7 +115,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
                         {
                             // Reads the key's unnamed default value, which is expected to be a
                             // full path ending in an executable name.
-                            string sValue = (string)pSubSubKey.GetValue("");
+                            string sValue = (string)pSubSubKey.GetValue("", "");
                             if (sValue.ToLower().EndsWith(".exe") == true)
                             {
                                 // Drops the file name. For example, "C:\A\Bin\Debug\r.exe" becomes
