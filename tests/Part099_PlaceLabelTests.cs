@@ -46,8 +46,8 @@ namespace Spel.Tests
             using (var ribbon = new PlaceLabel())
             {
                 Assert.Equal(0, ribbon.AddSchema(xsd, "TitleBlock", "TitleStream", true));
-                // Without the flag the schema is not added.
-                Assert.Equal(-1, ribbon.AddSchema(xsd, "Other", "OtherStream"));
+                // Without the flag the schema is added too, only no default stream is recorded.
+                Assert.Equal(0, ribbon.AddSchema(xsd, "Other", "OtherStream"));
 
                 var labelSets = Field<ComboBox>(ribbon, "cboLabelSet");
                 labelSets.Enabled = true;

@@ -556,8 +556,8 @@ public partial class PlaceLabel : System.Windows.Forms.UserControl
             Logger.m_log.LogParameter("In", strStreamName);
             Logger.m_log.LogParameter("In", bCreateDefXMLStream);
         }
-        // Stays -1 unless bCreateDefXMLStream is true. With false, the schema is neither recorded
-        // nor passed to the schema manager.
+        // Stays -1 unless the schema manager accepts the schema. With false, the stream name is
+        // not recorded, but the schema still goes to the schema manager.
         int intRetVal = -1;
         try
         {
@@ -577,8 +577,8 @@ public partial class PlaceLabel : System.Windows.Forms.UserControl
                     System.Array.Resize(ref this.m_strDefStreams, m_numDefStreams);
                 }
                 m_strDefStreams[m_numDefStreams - 1] = strStreamName;
-                intRetVal = m_clsSchemaMgr.AddSchema(strSchemaFile, strSchemaLabel, strStreamName, bCreateDefXMLStream);
             }
+            intRetVal = m_clsSchemaMgr.AddSchema(strSchemaFile, strSchemaLabel, strStreamName, bCreateDefXMLStream);
         }
         catch(Exception exception)
         {
@@ -1628,17 +1628,17 @@ public partial class PlaceLabel : System.Windows.Forms.UserControl
             nIndex = strFullName.LastIndexOf("/");
             if (nIndex > 0)
             {
-                strName = strFullName.Substring(nIndex, strFullName.Length);
+                strName = strFullName.Substring(nIndex);
                 strPath = strFullName.Substring(0, nIndex);
                 nIndex = strName.IndexOf("@");
                 if (nIndex > 0)
                 {
-                    strName = strName.Substring(strName.Length - 1, strName.Length);
+                    strName = strName.Substring(strName.Length - 1);
                     strPath = strPath.Substring(0, strPath.Length - 1);
                     nIndex = strPath.LastIndexOf("/");
                     if (nIndex > 0)
                     {
-                        strPath = strPath.Substring(nIndex, strPath.Length);
+                        strPath = strPath.Substring(nIndex);
                         strName = strPath + "\\" + strName;
                     }
                 }
@@ -1857,11 +1857,11 @@ public partial class PlaceLabel : System.Windows.Forms.UserControl
                         }
                     }
 
-                    strAltText = txtAlt.Text;
+                    strAltText = System.Security.SecurityElement.Escape(txtAlt.Text);
                     // Produces, for example, <intstgxml stream="S" select="a[1]" alt="x"/>, with
-                    // each value inserted as typed.
+                    // the select and alt values escaped for XML.
                     strRetVal = @"<intstgxml stream=""" + strStreamName + @"""";
-                    strRetVal = strRetVal + @" select=""" + strFullName + @"""";
+                    strRetVal = strRetVal + @" select=""" + System.Security.SecurityElement.Escape(strFullName) + @"""";
                     strRetVal = strRetVal + @" alt=""" + strAltText + @"""/>";
                     break;
                 case 5:
