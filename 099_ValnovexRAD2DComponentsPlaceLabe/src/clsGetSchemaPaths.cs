@@ -341,11 +341,10 @@ namespace Valnovex.RAD2D.Components.PlaceLabel
                 // bMultipleEntries false and the result null.
                 if (m_DicMaxOccurs.ContainsKey (strField2))
                 {
-                    // A maxOccurs counts as repeating when its decimal text is longer than one
-                    // character. maxOccurs 1 gives "1" and does not count. Unbounded is stored by
-                    // the schema library as decimal.MaxValue, whose long text passes. Any bound of
-                    // 10 or more also passes, while 2 to 9 do not.
-                    if (m_DicMaxOccurs[strField2].ToString().Length > 1)
+                    // A maxOccurs counts as repeating when it is greater than one. maxOccurs 1
+                    // does not count. Unbounded is stored by the schema library as
+                    // decimal.MaxValue, which passes, as does any bound of 2 or more.
+                    if (m_DicMaxOccurs[strField2] > 1)
                     {
                         bFound = true;
                         // On a match the whole input path is returned, including the part after
@@ -420,17 +419,20 @@ namespace Valnovex.RAD2D.Components.PlaceLabel
                 strCurrentPath = strCurrentPathFNI = strCurrentPathSC = null;
 
                 XmlSchemaSet schemaSet = new XmlSchemaSet();
-                schemaSet.Add("http://www.w3.org/2001/XMLSchema", strPathToXsd);
+                XmlSchema mainSchema = schemaSet.Add(null, strPathToXsd);
                 // Compile resolves the schema so that AttributeUses on complex types is filled; on
                 // an uncompiled schema that collection stays empty.
                 schemaSet.Compile();   
                 // Get the compiled schema as an XmlSchema object (needed below)
                 XmlSchema xmlSchema = null;
                 // When the set holds more than one schema, such as ones brought in by imports,
-                // only the last one enumerated is walked.
+                // only the one read from strPathToXsd is walked.
                 foreach (XmlSchema s in schemaSet.Schemas())
                 {
-                    xmlSchema = s;
+                    if (s == mainSchema)
+                    {
+                        xmlSchema = s;
+                    }
                 }
 
                 // An empty set throws here; the catch below logs it and the empty collection is
@@ -477,12 +479,11 @@ namespace Valnovex.RAD2D.Components.PlaceLabel
                                 while (LevelOneAttEnum.MoveNext())
                                 {                                   
                                     XmlSchemaAttribute LevelOneAttribute = (XmlSchemaAttribute)LevelOneAttEnum.Value;
-                                    // strTempPath is not reset between attributes, so each entry
-                                    // extends the previous one: for element Label with attributes
-                                    // a and b in enumeration order, the collection gets Label\a,
-                                    // then Label\a\b, while the full paths stay /Label/a and
-                                    // /Label/b.
-                                    strTempPath = strTempPath + "\\" + LevelOneAttribute.Name;
+                                    // Each attribute gets its own short path: for element Label
+                                    // with attributes a and b in enumeration order, the collection
+                                    // gets Label\a, then Label\b, and the full paths are /Label/a
+                                    // and /Label/b.
+                                    strTempPath = element.Name + "\\" + LevelOneAttribute.Name;
                                     _oPathCollection.Add(strTempPath);
                                     // Dictionary keys are bare attribute or element names, so a
                                     // name used twice anywhere in the walked tree throws from Add
@@ -500,10 +501,13 @@ namespace Valnovex.RAD2D.Components.PlaceLabel
                             {
                                 foreach (object obj2 in LevelOneSequence.Items)
                                 {
-                                    // The direct cast needs the sequence to hold only elements; a
-                                    // nested sequence, choice or any throws InvalidCastException,
-                                    // which is caught below.
-                                    XmlSchemaElement LevelTwoElements = (XmlSchemaElement)obj2;
+                                    // Items that are not elements, such as a nested sequence,
+                                    // choice or any, are skipped.
+                                    XmlSchemaElement LevelTwoElements = obj2 as XmlSchemaElement;
+                                    if (LevelTwoElements == null)
+                                    {
+                                        continue;
+                                    }
                                     strCurrentPathFNI = null;
                                     // Second-level full path, e.g. /Label/Contacts.
                                     strCurrentPathFNI = strCurrentPath + "/" + LevelTwoElements.Name;
