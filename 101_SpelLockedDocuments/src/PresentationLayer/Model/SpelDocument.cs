@@ -197,7 +197,7 @@ namespace SpelLockedDocuments.PresentationLayer.Model
             {
                 // Follows the same rule as ItemTag, returning empty when the item has no
                 // description attribute.
-                if (_item.IsAttributeExist(DESCRIPTION))
+                if (_item.IsAttributeExist(DESCRIPTION) && _item.Attributes[DESCRIPTION].Value != null)
                 {
                     return _item.Attributes[DESCRIPTION].Value.ToString();
                 }
