@@ -283,6 +283,9 @@ namespace SpelLockedDocuments.PresentationLayer.ViewModel
             //clear collection
             _documents.Clear();
 
+            //uncheck the header to match the unchecked rows that follow
+            AllSelected = false;
+
             //iterate and add to document
             foreach (ISPELItem item in collection)
             {
