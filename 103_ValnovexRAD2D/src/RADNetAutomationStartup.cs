@@ -206,6 +206,7 @@ namespace Valnovex.RAD2D
                                 {
                                     myAssembly = Assembly.LoadFrom(sLoadAssemblName + ".dll");
                                     bLoadFileWithExtension = false;
+                                    break;
                                 }
                                 catch
                                 {
@@ -324,21 +325,25 @@ namespace Valnovex.RAD2D
 
             if (m_oAppDomainHelper == null)
             {
+                if (!Directory.Exists(strComp))
+                {
+                    throw new DirectoryNotFoundException();
+                }
                 m_oAppDomainHelper = new AppDomainHelper();
-                // Finds the first "bin" in the folder, case-insensitively, and builds the folder
+                // Finds the first "bin" folder name in the path, case-insensitively, and builds the folder
                 // that ends there. For "C:\Prog\App\bin\x64" this gives "C:\Prog\App\bin\"; for
                 // "C:\Prog\App\bin" both registrations normalise to the same entry and it is
                 // stored once.
-                int ipos = strComp.ToLower().IndexOf("bin"); //For Standard RAD2D Setup.
+                int ipos = (strComp.ToLower() + "\\").IndexOf("\\bin\\"); //For Standard RAD2D Setup.
                 string sBinPath = null;
                 if (ipos >= 0)
                 {
-                    sBinPath = strComp.Substring(0, ipos);
+                    sBinPath = strComp.Substring(0, ipos + 1);
                     sBinPath = sBinPath + "bin\\";
                     m_oAppDomainHelper.AppendAssemblySearchPath(sBinPath);
                 }
-                // When the registry gave no folder, strComp is empty and this call throws
-                // DirectoryNotFoundException after the helper has already been stored.
+                // When the registry gave no folder, the check above throws
+                // DirectoryNotFoundException before any helper is stored.
                 m_oAppDomainHelper.AppendAssemblySearchPath(strComp);
             }
         }
