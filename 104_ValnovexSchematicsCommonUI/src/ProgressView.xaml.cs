@@ -83,8 +83,10 @@ namespace Valnovex.Schematics.Common.UI
             using (MemoryStream ms = new MemoryStream())
             {
                 icon.Save(ms);
+                ms.Position = 0;
                 bitmap = new System.Windows.Media.Imaging.BitmapImage();
                 bitmap.BeginInit();
+                bitmap.CacheOption = System.Windows.Media.Imaging.BitmapCacheOption.OnLoad;
                 bitmap.StreamSource = ms;
                 bitmap.EndInit();
             }
