@@ -837,10 +837,10 @@ namespace Valnovex.Spel.ApplicationManager
                               ISPELItem parentItem,
                               string leftItemType, string rightItemType)
         {
-            // Hands the adapter parentItem first and childItem second, the reverse of this
+            // Hands the adapter childItem first and parentItem second, the same as this
             // method's parameter order; keep that mapping in mind when changing either signature.
             // Neither item is checked for null here.
-            BOAdapter.Relate(relationName, parentItem, childItem, 
+            BOAdapter.Relate(relationName, childItem, parentItem, 
                              leftItemType, rightItemType);
         }
 
