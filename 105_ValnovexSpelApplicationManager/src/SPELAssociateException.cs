@@ -52,8 +52,22 @@ namespace Valnovex.Spel.ApplicationManager
         protected SPELAssociateException(SerializationInfo info, StreamingContext context)
             :base(info, context)
         {
+            this.ErrorNumber        = info.GetInt32("SPELAssociateErrorNumber");
+            this._Message           = info.GetString("SPELAssociateMessage");
         }
         #endregion
+
+        /// <summary>
+        /// Sets the SerializationInfo with the error number and message in addition to the base data.
+        /// </summary>
+        /// <param name="info">The SerializationInfo that holds the serialized object data.</param>
+        /// <param name="context">The StreamingContext that contains contextual information.</param>
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("SPELAssociateErrorNumber", this.ErrorNumber);
+            info.AddValue("SPELAssociateMessage", this._Message);
+        }
 
         /// <summary>
         /// Gets the message.
