@@ -129,6 +129,38 @@ namespace Valnovex.Spel.ApplicationManager
         protected SPELBOException(SerializationInfo info, StreamingContext context)
             :base(info, context)
         {
+            this._Message                = info.GetString("_Message");
+            this.ErrorNumber             = info.GetInt32("ErrorNumber");
+            this.m_sDPActiveProjectName  = info.GetString("m_sDPActiveProjectName");
+            this.m_sDPApplicationName    = info.GetString("m_sDPApplicationName");
+            this.m_sDPDataBaseType       = info.GetString("m_sDPDataBaseType");
+            this.m_sDPDatabaseVersion    = info.GetString("m_sDPDatabaseVersion");
+            this.m_sDPDataDictionaryName = info.GetString("m_sDPDataDictionaryName");
+            this.m_sDPDataDictionaryVersion = info.GetString("m_sDPDataDictionaryVersion");
+            this.m_sDPLastErrorMessage   = info.GetString("m_sDPLastErrorMessage");
+            this.m_sDPName               = info.GetString("m_sDPName");
+            this.m_sDPThePlantName       = info.GetString("m_sDPThePlantName");
+        }
+
+        /// <summary>
+        /// Stores the message, error number and data pile details with the base exception data.
+        /// </summary>
+        /// <param name="info">The System.Runtime.Serialization.SerializationInfo that receives the serialized object data.</param>
+        /// <param name="context">The System.Runtime.Serialization.StreamingContext that contains contextual information about the source or destination.</param>
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("_Message", this._Message);
+            info.AddValue("ErrorNumber", this.ErrorNumber);
+            info.AddValue("m_sDPActiveProjectName", this.m_sDPActiveProjectName);
+            info.AddValue("m_sDPApplicationName", this.m_sDPApplicationName);
+            info.AddValue("m_sDPDataBaseType", this.m_sDPDataBaseType);
+            info.AddValue("m_sDPDatabaseVersion", this.m_sDPDatabaseVersion);
+            info.AddValue("m_sDPDataDictionaryName", this.m_sDPDataDictionaryName);
+            info.AddValue("m_sDPDataDictionaryVersion", this.m_sDPDataDictionaryVersion);
+            info.AddValue("m_sDPLastErrorMessage", this.m_sDPLastErrorMessage);
+            info.AddValue("m_sDPName", this.m_sDPName);
+            info.AddValue("m_sDPThePlantName", this.m_sDPThePlantName);
         }
         #endregion
 
