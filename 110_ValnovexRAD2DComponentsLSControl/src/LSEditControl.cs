@@ -1404,9 +1404,10 @@ namespace Valnovex.RAD2D.Components.LSControl
             }
             catch (Exception ex)
             {
-                // When a rename throws, the message only goes to the console, and since CancelEdit
-                // was not set the tree view keeps the typed label.
+                // When a rename throws, the message goes to the console and the edit is cancelled,
+                // so the tree view keeps the old label.
                 Console.WriteLine("LSTreeView_AfterLabelEdit " + ex.Message);
+                e.CancelEdit = true;
             }
 
         }
@@ -1700,7 +1701,7 @@ namespace Valnovex.RAD2D.Components.LSControl
                             {
                                 oLS = oDoc.LinearStyles.Add(sProposedStyleName, sClickedToken);
                             }
-                            LSTreeView.SelectedNode = LSTreeView.Nodes["LS" + sProposedStyleName];
+                            LSTreeView.SelectedNode = LSTreeView.Nodes["LinearStyles"].Nodes["LS" + sProposedStyleName];
                             CommonEditLinearStyleProps(sProposedStyleName);
                             break;
                         case "LinearPatterns":
@@ -1724,20 +1725,26 @@ namespace Valnovex.RAD2D.Components.LSControl
                             {
                                 oLP = oDoc.LinearPatterns.Add(sProposedStyleName, sClickedToken);
                             }
-                            LSTreeView.SelectedNode = LSTreeView.Nodes["LP" + sProposedStyleName];
+                            LSTreeView.SelectedNode = LSTreeView.Nodes["LinearPatterns"].Nodes["LP" + sProposedStyleName];
                             CommonEditLinearPatternProps(sProposedStyleName);
                             break;
                         case "PointStyles":
                             // A point style needs a graphic, so a temporary circle of radius 0.005
                             // at the origin is drawn on the active sheet with calculation off,
                             // used as the style's graphic and deleted again before calculation
-                            // resumes. If any step throws, the catch below skips CalculateOn.
+                            // resumes. Calculation resumes even if a step throws.
                             m_oRADApplication.ActiveDocument.CalculateOff();
-                            c2d = m_oRADApplication.ActiveDocument.ActiveSheet.Circles2d.AddByCenterRadius(0, 0, .005);
-                            oDoc.PointStyles.Add(sProposedStyleName, c2d);
-                            c2d.Delete();
-                            m_oRADApplication.ActiveDocument.CalculateOn();
-                            LSTreeView.SelectedNode = LSTreeView.Nodes["PS" + sProposedStyleName];
+                            try
+                            {
+                                c2d = m_oRADApplication.ActiveDocument.ActiveSheet.Circles2d.AddByCenterRadius(0, 0, .005);
+                                oDoc.PointStyles.Add(sProposedStyleName, c2d);
+                                c2d.Delete();
+                            }
+                            finally
+                            {
+                                m_oRADApplication.ActiveDocument.CalculateOn();
+                            }
+                            LSTreeView.SelectedNode = LSTreeView.Nodes["PointStyles"].Nodes["PS" + sProposedStyleName];
                             CommonEditPointStyleProps(sProposedStyleName);
                             break;
                         case "FillStyles":
@@ -1751,7 +1758,7 @@ namespace Valnovex.RAD2D.Components.LSControl
                                 oFS = oDoc.FillStyles.Add(sProposedStyleName, "");
                                 oFS.FillColor = System.Drawing.Color.Black; // just for fun
                             }
-                            LSTreeView.SelectedNode = LSTreeView.Nodes["FS" + sProposedStyleName];
+                            LSTreeView.SelectedNode = LSTreeView.Nodes["FillStyles"].Nodes["FS" + sProposedStyleName];
                             CommonEditFillStyleProps(sProposedStyleName);
                             break;
                     }
@@ -1903,13 +1910,13 @@ namespace Valnovex.RAD2D.Components.LSControl
                             // calling DisconnectBaseStyle on the result; linear patterns below
                             // follow the same steps.
                             oLS.DisconnectBaseStyle();
-                            LSTreeView.SelectedNode = LSTreeView.Nodes["LS" + sNewStyleName];
+                            LSTreeView.SelectedNode = LSTreeView.Nodes["LinearStyles"].Nodes["LS" + sNewStyleName];
                             CommonEditLinearStyleProps(sNewStyleName);
                             break;
                         case "LinearPatterns":
                             LinearPattern oLP = oDoc.LinearPatterns.Add(sNewStyleName, sCurrentStyleName);
                             oLP.DisconnectBaseStyle();
-                            LSTreeView.SelectedNode = LSTreeView.Nodes["LP" + sNewStyleName];
+                            LSTreeView.SelectedNode = LSTreeView.Nodes["LinearPatterns"].Nodes["LP" + sNewStyleName];
                             CommonEditLinearPatternProps(sNewStyleName);
                             break;
                         case "PointStyles":
@@ -1917,7 +1924,7 @@ namespace Valnovex.RAD2D.Components.LSControl
                             // style's graphic.
                             object oPSGraphic = m_oRADApplication.ActiveDocument.PointStyles[sCurrentStyleName].Graphic;
                             m_oRADApplication.ActiveDocument.PointStyles.Add(sNewStyleName, oPSGraphic);
-                            LSTreeView.SelectedNode = LSTreeView.Nodes["PS" + sNewStyleName];
+                            LSTreeView.SelectedNode = LSTreeView.Nodes["PointStyles"].Nodes["PS" + sNewStyleName];
                             CommonEditPointStyleProps(sNewStyleName);
                             break;
                         case "FillStyles":
@@ -1925,7 +1932,7 @@ namespace Valnovex.RAD2D.Components.LSControl
                             // MStyleEditUtils.CopyFillStyle.
                             FillStyle oNewFS = oDoc.FillStyles.Add(sNewStyleName, "");
                             MStyleEditUtils.CopyFillStyle(oNewFS, m_oRADApplication.ActiveDocument.FillStyles[sCurrentStyleName]);
-                            LSTreeView.SelectedNode = LSTreeView.Nodes["FS" + sNewStyleName];
+                            LSTreeView.SelectedNode = LSTreeView.Nodes["FillStyles"].Nodes["FS" + sNewStyleName];
                             CommonEditFillStyleProps(sNewStyleName);
                             break;
                     }
