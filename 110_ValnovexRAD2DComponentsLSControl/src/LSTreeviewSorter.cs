@@ -1,5 +1,5 @@
 /*
- * Orders style tree nodes for a TreeView sorter: a top-level node always compares as smaller,
+ * Orders style tree nodes for a TreeView sorter: a top-level node compares as equal,
  * siblings compare by Text, and nodes under different parents compare as equal.
  */
 using System.Collections;
@@ -20,7 +20,7 @@ namespace Valnovex.RAD2D.Components.LSControl
 			if (a.Level == 0)
 			{
 				// Base style, don't sort
-				return -1;
+				return 0;
 			}
 			if ((a.Level == b.Level) && (a.Parent == b.Parent))
 			{
