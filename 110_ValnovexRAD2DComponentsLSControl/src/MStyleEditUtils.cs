@@ -308,7 +308,7 @@ namespace Valnovex.RAD2D.Components.LSControl
 		/// <summary>
 		/// Appends the source's hatch lines to the destination: for each index it reads rotation,
 		/// origin, spacing, shift, color, width and dash type and passes them to AddHatch. Indices
-		/// 1 through Count - 1 are read, so a Count of 3 copies entries 1 and 2. Nothing already on
+		/// 0 through Count - 1 are read, so a Count of 3 copies entries 0, 1 and 2. Nothing already on
 		/// the destination is removed.
 		/// </summary>
 		public static void CopyHatchPatternStyle(HatchPatternStyle oDestinationStyle, HatchPatternStyle oSourceStyle)
@@ -323,7 +323,7 @@ namespace Valnovex.RAD2D.Components.LSControl
             double dWidth = 0;
             string sDash = "";
 
-            for(i = 1; i < oSourceStyle.Count; i++)
+            for(i = 0; i < oSourceStyle.Count; i++)
             {
                 dRotn = oSourceStyle.GetRotation(i);
                 // GetOrigin fills dx and dy through ref parameters; the same locals are reused on
