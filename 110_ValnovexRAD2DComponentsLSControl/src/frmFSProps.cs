@@ -173,10 +173,10 @@ namespace Valnovex.RAD2D.Components.LSControl
                     this.Text = MStyleEditUtils.GetResourceString(MStyleEditUtils.IDS_FS_PROPERTIES) +
                                 MStyleEditUtils.GetResourceString(MStyleEditUtils.IDS_READ_ONLY);
                 }
+                DisplayProps();
                 m_bTransparencyValid = true;
                 m_bFillTransparencyValid = true;
                 m_bScaleValid = true;
-                DisplayProps();
             }
             catch (Exception ex)
             {
@@ -199,6 +199,11 @@ namespace Valnovex.RAD2D.Components.LSControl
         /// </summary>
         private void btnOk_Click(object sender, System.EventArgs e)
         {
+            if (!m_bScaleValid || !m_bTransparencyValid || !m_bFillTransparencyValid)
+            {
+                this.DialogResult = DialogResult.None;
+                return;
+            }
             FillStyle objNewFillStyle = null;
             try
             {
@@ -219,6 +224,7 @@ namespace Valnovex.RAD2D.Components.LSControl
             {
                 if (m_bEnabled)
                 {
+                    m_objFillStyle = null;
                     m_oDocument.FillStyles.Remove("RADStyleEditorTempFillStyle");
                 }
             }
@@ -414,7 +420,7 @@ namespace Valnovex.RAD2D.Components.LSControl
             sPatternName = m_objFillStyle.PatternName;
             this.igrClrPckrBtnFillColor.CurrentColor = m_objFillStyle.FillColor;
             // Assigning the text raises TextChanged, which clears m_bFillTransparencyValid even
-            // here, so the first Leave re-parses the displayed value.
+            // here, so the constructor sets the flags again after DisplayProps returns.
             this.textBoxFillTransparency.Text = m_objFillStyle.FillTransparency.ToString();
 
             if (string.IsNullOrEmpty(sPatternName))
@@ -669,6 +675,18 @@ namespace Valnovex.RAD2D.Components.LSControl
         }
 
         /// <summary>
+        /// Removes the temporary style when the dialog closes without OK or Cancel having done so.
+        /// </summary>
+        private void frmFSProps_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (m_bEnabled && m_objFillStyle != null)
+            {
+                m_objFillStyle = null;
+                m_oDocument.FillStyles.Remove("RADStyleEditorTempFillStyle");
+            }
+        }
+
+        /// <summary>
         /// Releases only the designer components container; the style references are not touched
         /// here.
         /// </summary>
@@ -812,7 +830,7 @@ namespace Valnovex.RAD2D.Components.LSControl
             this.comboBoxUnits.Name = "comboBoxUnits";
             this.comboBoxUnits.Size = new System.Drawing.Size(142, 21);
             this.comboBoxUnits.TabIndex = 14;
-            this.comboBoxUnits.Click += new System.EventHandler(this.comboBoxUnits_Click);
+            this.comboBoxUnits.SelectedIndexChanged += new System.EventHandler(this.comboBoxUnits_Click);
             // 
             // igrUnitComboBoxWidth
             // 
@@ -964,6 +982,7 @@ namespace Valnovex.RAD2D.Components.LSControl
             this.Controls.Add(this.btnOk);
             this.Name = "frmFSProps";
             this.Text = "frmFSProps";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmFSProps_FormClosed);
             this.groupBoxPattern.ResumeLayout(false);
             this.groupBoxPattern.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.igrUnitComboBoxWidth)).EndInit();
