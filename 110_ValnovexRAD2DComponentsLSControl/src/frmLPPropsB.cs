@@ -416,7 +416,12 @@ namespace Valnovex.RAD2D.Components.LSControl
             nPixelWidth = this.picPreview.Width;
             nPixelHeight = this.picPreview.Height;
 
+            Image oOldImage = this.picPreview.Image;
             this.picPreview.Image = m_oLinearPattern.GetPreview(nPixelWidth, nPixelHeight);
+            if ((oOldImage != null) && (oOldImage != this.picPreview.Image))
+            {
+                oOldImage.Dispose();
+            }
         }
 
         /// <summary>
@@ -477,9 +482,9 @@ namespace Valnovex.RAD2D.Components.LSControl
                 this.txtPointStylePosition.Text = (oStroke.PointStylePosition * 100.0).ToString();  // in gui, it is 0 to 100
                 this.txtPointStylePosition.Enabled = m_bEnabled;
                 this.ueXOffset.Value = oStroke.XOffset;
-                this.ueXOffset.Enabled = m_bEnabled;
+                this.ueXOffset.CtlEnabled = m_bEnabled;
                 this.ueYOffset.Value = oStroke.YOffset;
-                this.ueYOffset.Enabled = m_bEnabled;
+                this.ueYOffset.CtlEnabled = m_bEnabled;
 
                 // nEnable only mirrors m_bEnabled to choose the background colours below.
                 if (m_bEnabled == true)
@@ -881,10 +886,10 @@ namespace Valnovex.RAD2D.Components.LSControl
         }
 
         /// <summary>
-        /// Returns false as soon as any stroke other than nIndex, from index 1 upward, has a length
+        /// Returns false as soon as any stroke other than nIndex, from index 0 upward, has a length
         /// that is neither 0 nor the zero-length value. Otherwise it resets the type controls for
         /// stroke nIndex, warns, and returns true, which makes rboStrokeTypeZeroLen_Click skip the
-        /// change. With lengths 1, 0 and 0.5 and nIndex 1, stroke 2 gives false at once, so stroke
+        /// change. With lengths 1, 0 and 0.5 and nIndex 1, stroke 0 gives false at once, so stroke
         /// 1 may become zero length.
         /// </summary>
         private bool CheckForZeroLength(int nIndex)
@@ -895,7 +900,7 @@ namespace Valnovex.RAD2D.Components.LSControl
 
             using (Strokes oStrokes = m_oLinearPattern.Strokes)
             {
-                for (i = 1; i < oStrokes.Count; i++)
+                for (i = 0; i < oStrokes.Count; i++)
                 {
                     if (i != nIndex)
                     {
@@ -1081,7 +1086,7 @@ namespace Valnovex.RAD2D.Components.LSControl
                 }
                 using (oStroke = oStrokes[this.cboStrokeIndex.SelectedIndex])
                 {
-                    oStroke.PointStyleAngle = -1.0 * e.newValue;
+                    oStroke.PointStyleAngle = e.newValue;
                 }
                 DisplayPreview();
             }
@@ -1274,7 +1279,7 @@ namespace Valnovex.RAD2D.Components.LSControl
                 }
                 while (nCount < oTempStrokes.Count)
                 {
-                    oTempStrokes.Remove(nCount + 1);
+                    oTempStrokes.Remove(nCount);
                 }
 
                 Stroke oTempStroke = null;
@@ -1291,21 +1296,21 @@ namespace Valnovex.RAD2D.Components.LSControl
                         oTempStroke = oTempStrokes[i1];
                         oTempStroke.Length = oStroke1.Length;
 
-                        if (oStrokes1[i1].PointStyle == null)
+                        if (oStroke1.PointStyle == null)
                         {
-                            if (oTempStrokes[i1].PointStyle != null)
+                            if (oTempStroke.PointStyle != null)
                             {
-                                oTempStrokes[i1].PointStyle = null;
+                                oTempStroke.PointStyle = null;
                             }
                         }
                         else
                         {
-                            oTempStrokes[i1].PointStyle = oStrokes1[i1].PointStyle;
-                            oTempStrokes[i1].PointStyleAngle = oStrokes1[i1].PointStyleAngle;
-                            oTempStrokes[i1].PointStyleOrientation = oStrokes1[i1].PointStyleOrientation;
-                            oTempStrokes[i1].PointStylePosition = oStrokes1[i1].PointStylePosition;
-                            oTempStrokes[i1].XOffset = oStrokes1[i1].XOffset;
-                            oTempStrokes[i1].YOffset = oStrokes1[i1].YOffset;
+                            oTempStroke.PointStyle = oStroke1.PointStyle;
+                            oTempStroke.PointStyleAngle = oStroke1.PointStyleAngle;
+                            oTempStroke.PointStyleOrientation = oStroke1.PointStyleOrientation;
+                            oTempStroke.PointStylePosition = oStroke1.PointStylePosition;
+                            oTempStroke.XOffset = oStroke1.XOffset;
+                            oTempStroke.YOffset = oStroke1.YOffset;
                         }
                     }
                     finally
@@ -1337,8 +1342,21 @@ namespace Valnovex.RAD2D.Components.LSControl
                 oStrokes1.Dispose();
                 if (m_bEnabled == true)
                 {
+                    m_oLinearPattern = null;
                     m_oDocument.LinearPatterns.Remove("RADStyleEditorTempLinearPattern");
                 }
+            }
+        }
+
+        /// <summary>
+        /// Removes the working pattern when the dialog closes without OK or Cancel having done so.
+        /// </summary>
+        private void frmLPProps_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if ((m_bEnabled == true) && (m_oLinearPattern != null))
+            {
+                m_oLinearPattern = null;
+                m_oDocument.LinearPatterns.Remove("RADStyleEditorTempLinearPattern");
             }
         }
 
