@@ -355,7 +355,7 @@ namespace Valnovex.RAD2D.Components.LSControl
 			cboCrossover.SelectedIndex = (int)m_oLinearStyle.CrossoverOrientation;
 
 			//Support deletion
-			btnDelComp.Enabled = (m_oLinearStyle.StyleComponentCount > 1);
+			btnDelComp.Enabled = m_bEnabled && (m_oLinearStyle.StyleComponentCount > 1);
 
 			// Cleared only after every control is set, so the change events raised above are all
 			// ignored.
@@ -374,7 +374,12 @@ namespace Valnovex.RAD2D.Components.LSControl
 
 			// The style renders a bitmap sized to the picture box's Width and Height. The change
 			// handlers call this after writing to m_oLinearStyle.
+			System.Drawing.Image oOldImage = picPreview.Image;
 			picPreview.Image = m_oLinearStyle.GetPreview(lwidth, lheight);
+			if ((oOldImage != null) && (oOldImage != picPreview.Image))
+			{
+				oOldImage.Dispose();
+			}
 
 		}
 		#endregion
@@ -552,6 +557,7 @@ namespace Valnovex.RAD2D.Components.LSControl
 			// true after this line, not before it.
 			txtTransparency.Text = lTranspraency.ToString();
 			m_bTransparencyValid = true;
+			m_oLinearStyle.Transparency = lTranspraency;
 			DisplayPreview();
 		}
 
@@ -749,6 +755,7 @@ namespace Valnovex.RAD2D.Components.LSControl
 				// validation fails or a count loop returns early.
 				if (m_bEnabled)
 				{
+					m_oLinearStyle = null;
 					m_oDocument.LinearStyles.Remove("RADStyleEditorTempLinearStyle");
 				}
 			}
@@ -768,6 +775,18 @@ namespace Valnovex.RAD2D.Components.LSControl
 			}
 			m_oDocument = null;
 			m_oApp = null;
+		}
+
+		/// <summary>
+		/// Removes the temporary copy when the dialog closes without OK or Cancel having done so.
+		/// </summary>
+		private void frmLSProps_FormClosed(object sender, FormClosedEventArgs e)
+		{
+			if (m_bEnabled && m_oLinearStyle != null)
+			{
+				m_oLinearStyle = null;
+				m_oDocument.LinearStyles.Remove("RADStyleEditorTempLinearStyle");
+			}
 		}
 
 		/// <summary>
