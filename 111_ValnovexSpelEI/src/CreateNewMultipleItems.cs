@@ -51,7 +51,7 @@ namespace Valnovex.Spel.EI
       }
       catch (Exception exc)
       {
-        MessageBox.Show(exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         QuickLog.Write(exc);
       }
     }
