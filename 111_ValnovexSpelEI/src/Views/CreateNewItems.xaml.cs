@@ -139,7 +139,7 @@ namespace Valnovex.Spel.EI.Views
     private void OnNumericUpDownLostFocus(object sender, RoutedEventArgs e)
     {
       // Value is a nullable number whose ToString gives an empty string when no value is set, and
-      // that case resets the count to 1. Otherwise the text is parsed back as an integer, so 3
+      // that case resets the count to 1. Otherwise the value is truncated to an integer, so 3
       // stays 3.
       string strValue = ((RadNumericUpDown)sender).Value.ToString().Trim();
       if (string.IsNullOrEmpty(strValue))
@@ -147,7 +147,7 @@ namespace Valnovex.Spel.EI.Views
         ((RadNumericUpDown)sender).Value = 1;
         return;
       }
-      ((RadNumericUpDown)sender).Value = int.Parse(strValue);
+      ((RadNumericUpDown)sender).Value = (int)((RadNumericUpDown)sender).Value.Value;
     }
     #endregion Обработчики
   }
