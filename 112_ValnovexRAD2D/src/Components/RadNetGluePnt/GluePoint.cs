@@ -172,8 +172,8 @@ namespace Valnovex.RAD2D.Components.RadNetGluePnt
             }
             if (m_bIsLogging)
             {
-                m_log.LogFunctionStart("GluePoint.getDependencyObject", this, 1);
                 m_log.LogParameter("Return", m_DependencyObject);
+                m_log.LogFunctionEnd("GluePoint.getDependencyObject");
             }
             // Returns the same wrapper instance this object holds, not a copy, so changes made
             // through it are seen by this GluePoint.
@@ -510,9 +510,9 @@ namespace Valnovex.RAD2D.Components.RadNetGluePnt
 
                 try
                 {
-                    // Unlike SetDepObject, the setter passes value to COM without unwrapping it
-                    // through InteropUtils. It also sets no orientation.
-                    ComRadObject.DepObject = value;
+                    // Like SetDepObject, a RADObject value is unwrapped to its COM object through
+                    // InteropUtils; other values are passed as they are. It also sets no orientation.
+                    ComRadObject.DepObject = (value is RADObject) ? InteropUtils.NetWrapperToCOM((RADObject)value, true) : value;
                 }
                 catch (Exception e)
                 {
