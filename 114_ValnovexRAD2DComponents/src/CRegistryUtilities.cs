@@ -67,8 +67,14 @@ namespace Valnovex.RAD2D.Components
                     // A null or empty sValueName reads the key's unnamed default value, which is
                     // how the path getters read their setting. A value stored as a non-string
                     // kind, such as a DWORD, makes the cast throw, which leaves sRetVal as "".
-                    sRetVal = (string)hKey.GetValue(sValueName);
-                    hKey.Close();
+                    try
+                    {
+                        sRetVal = (string)hKey.GetValue(sValueName);
+                    }
+                    finally
+                    {
+                        hKey.Close();
+                    }
                 }
             }
             catch (Exception ex)
@@ -124,7 +130,7 @@ namespace Valnovex.RAD2D.Components
                 // value.
                 strTmp = GetRegistryValueString(Registry.LocalMachine, strPath, null);
 
-                if (strTmp.IndexOf(".") == 0)
+                if (!string.IsNullOrEmpty(strTmp) && strTmp.IndexOf(".") < 0)
                 {
                     strTmp = strTmp + ".chm";
                 }
@@ -336,9 +342,14 @@ namespace Valnovex.RAD2D.Components
 
                 if (hKeyChild != null)
                 {
-                    hKeyChild.SetValue(strValueName, lValue, RegistryValueKind.DWord);
-
-                    hKeyChild.Close();
+                    try
+                    {
+                        hKeyChild.SetValue(strValueName, lValue, RegistryValueKind.DWord);
+                    }
+                    finally
+                    {
+                        hKeyChild.Close();
+                    }
                 }
             }
             catch (Exception ex)
@@ -376,8 +387,14 @@ namespace Valnovex.RAD2D.Components
                 hKeyChild = hKey.OpenSubKey(strSubKey, RegistryKeyPermissionCheck.ReadSubTree);
                 if (hKeyChild != null)
                 {
-                    lValue = Convert.ToInt64(hKeyChild.GetValue(strValueName));
-                    hKeyChild.Close();
+                    try
+                    {
+                        lValue = Convert.ToInt64(hKeyChild.GetValue(strValueName));
+                    }
+                    finally
+                    {
+                        hKeyChild.Close();
+                    }
                 }
             }
             catch (Exception ex)
