@@ -1326,11 +1326,12 @@ namespace Valnovex.RAD2D.Components.FenceLocateHelper
                    nextPath.iPathLen | iLevel + 1 > MaxLevels)
                 {
                     retval = false;
+                    found = true;
                 }
 
                 // Level 0 is the virtual root, which is never a leaf, so the recursion always goes
                 // down at least one level.
-                if(iLevel == 0)
+                else if(iLevel == 0)
                 {
                     found = false;
                 }
@@ -1385,7 +1386,7 @@ namespace Valnovex.RAD2D.Components.FenceLocateHelper
                         nChildCount = (short)nodes.Count;
                         // Index 1 is the first child, so no earlier sibling exists and the caller
                         // one level up has to step instead.
-                        if(prevIndex <= 1)
+                        if(prevIndex <= 1 | newLevel > prevPath.iPathLen)
                         {
                             next_found = false;
                         }
