@@ -83,6 +83,7 @@ namespace Valnovex.RAD2D.Components.SPResource
                 catch (Exception except)
                 {
                     except.ToString();
+                    throw;
                 }
                 return m_SPResource.ResourceHandle;
             }
