@@ -44,7 +44,7 @@ namespace Valnovex.BELTEVIK.Shared.Collections
             {
                 if (index <= 0)
                 {
-                    new ArgumentOutOfRangeException("The collection defined as one based");
+                    throw new ArgumentOutOfRangeException("The collection defined as one based");
                 }
                 // Position 1 reads base position 0; with three items, position 4 maps to base 3
                 // and reads as default(T).
@@ -54,7 +54,7 @@ namespace Valnovex.BELTEVIK.Shared.Collections
             {
                 if (index <= 0)
                 {
-                    new ArgumentOutOfRangeException("The collection defined as one based");
+                    throw new ArgumentOutOfRangeException("The collection defined as one based");
                 }
                 // Writes shift the same way; positions past Count are ignored by the base setter.
                 base[index = index - 1] = value;
@@ -103,7 +103,7 @@ namespace Valnovex.BELTEVIK.Shared.Collections
         {
             if (index <= 0)
             {
-                new ArgumentOutOfRangeException("The collection defined as one based");
+                throw new ArgumentOutOfRangeException("The collection defined as one based");
             }
 
             // Removal events report the zero-based position, one less than the value given here.
