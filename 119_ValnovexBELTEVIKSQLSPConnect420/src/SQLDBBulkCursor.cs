@@ -194,6 +194,12 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
                     if (this.m_Command.Connection.State != System.Data.ConnectionState.Open)
                         this.m_Command.Connection.Open();
 
+                    if (m_Reader != null)
+                    {
+                        m_Reader.Dispose();
+                        m_Reader = null;
+                    }
+
                     m_Reader = p_command.ExecuteReader();
                     p_ColCount = m_Reader.FieldCount;
                     l_ExecSuccessful = true;
@@ -268,13 +274,15 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
                 else
                 {
                     // At the end of the data the reader is released, the message is cleared and
-                    // the connection is closed, so the next GetResults reopens it.
+                    // the connection is closed unless a transaction is in progress, so the next
+                    // GetResults reopens it when needed.
                     m_Reader.Close();
                     m_Reader.Dispose();
                     m_Reader = null;
                     p_data = null;
                     m_LastErrorMessage = "";
-                    m_Command.Connection.Close();
+                    if (!((SQLDBConnect)m_Connection).TransactionInProgress)
+                        m_Command.Connection.Close();
 
                     functionReturn = FALSE;
                 }
