@@ -256,7 +256,7 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
                             case 3: //MTYPE_DOUBLE
                                 m_DataTable.Columns.Add();
                                 m_DataTable.Columns[i].ColumnName = "Column" + i.ToString();
-                                m_DataTable.Columns[i].DataType = typeof(Single);
+                                m_DataTable.Columns[i].DataType = typeof(Double);
                                 break;
 
                             case 4: //MTYPE_DATE
@@ -292,7 +292,8 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
         }
 
         /// <summary>
-        /// Returns the word that follows the first INTO, matched in any case, up to the next space.
+        /// Returns the word that follows the first INTO, matched in any case, up to the next space
+        /// or opening parenthesis.
         /// For example, "insert into PIPE_RUN (A, B) values (...)" gives "PIPE_RUN". A statement
         /// with no INTO, or with nothing after the table name, gives an empty string, and
         /// Initialize then fails.
@@ -313,7 +314,7 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
                 retStr = retStr.Substring(index).Trim();
 
                 // Get table name
-                index = retStr.IndexOf(" ");
+                index = retStr.IndexOfAny(new char[] { ' ', '(' });
 
                 if (index >= 0)
                 {
