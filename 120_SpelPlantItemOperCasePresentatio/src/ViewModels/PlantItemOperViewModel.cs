@@ -472,11 +472,14 @@ namespace SpelPlantItemOperCase.PresentationLayer.ViewModels
         /// <summary>
         /// Saves every row with IsRowChanged inside one transaction on the pooled connection. It
         /// commits only when CheckRuleLog returns true and rolls back otherwise, even when no row
-        /// changed. Any exception rolls back and is raised through ExceptionOccured. In every case
-        /// both change flags are cleared, so Apply stays disabled until the next edit.
+        /// changed. Any exception rolls back and is raised through ExceptionOccured. After a commit
+        /// both change flags are cleared, so Apply stays disabled until the next edit. After a
+        /// rollback the saved rows are marked changed again, so they can be applied later.
         /// </summary>
         public void Apply(object obj)
         {
+            var savedRows = new List<PlantItemOperModel>();
+            bool committed = false;
             _connect[_connectionId].BeginTrans();
             try
             {
@@ -485,6 +488,7 @@ namespace SpelPlantItemOperCase.PresentationLayer.ViewModels
                     if (e.IsRowChanged)
                     {
                         PlantItemOperModel.BOEquipmentOperCase.SaveItem(e.SpelEquipmentOpCaseItem);
+                        savedRows.Add(e);
                         // Cleared right after the save so a later Apply skips this row.
                         e.IsRowChanged = false;
 
@@ -502,6 +506,7 @@ namespace SpelPlantItemOperCase.PresentationLayer.ViewModels
                 if (CheckRuleLog())
                 {
                     _connect[_connectionId].Commit();
+                    committed = true;
                 }
                 else
                 {
@@ -515,7 +520,15 @@ namespace SpelPlantItemOperCase.PresentationLayer.ViewModels
             }
             finally
             {
-                _enableCanApplyVM = false;
+                if (!committed)
+                {
+                    foreach (var savedRow in savedRows)
+                    {
+                        savedRow.IsRowChanged = true;
+                    }
+                }
+
+                _enableCanApplyVM = !committed && PlantOperationCasesCollection.Any(row => row.IsRowChanged);
                 PlantItemOperModel.IsEnableApplyFromModel = false;
             }
         }
