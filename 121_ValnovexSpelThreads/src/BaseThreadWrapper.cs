@@ -345,7 +345,7 @@ namespace Valnovex.Spel.Threads
             }
             // On the application model thread itself (SaveTasks reports a failed save there) a
             // waiting raise could never run, so the handlers run at once.
-            if (bWaitForEventToReturn && SynchronizationContext.Current == this.ApplicationModelAsyncOp.SynchronizationContext)
+            if (bWaitForEventToReturn && this.ApplicationModelAsyncOp != null && SynchronizationContext.Current == this.ApplicationModelAsyncOp.SynchronizationContext)
             {
                 eh.DynamicInvoke(sender, e);
                 return;
@@ -375,6 +375,7 @@ namespace Valnovex.Spel.Threads
             {
                 // Blocks the calling thread until the dispatcher's finally block sets the signal.
                 Signal.WaitOne();
+                Signal.Close();
                 // An entry holding null marks a handler that threw, and in that case the original
                 // args are kept. Either way the entry is removed, so the collection does not grow
                 // with each call.
@@ -531,12 +532,22 @@ namespace Valnovex.Spel.Threads
         /// <param name="Info">The info.</param>
         protected void RequestMarshalToApplicationModelThread(MarshalingInfo Info)
         {
-            // If the async operation has been set to null, the request is dropped.
-            if (this.m_ApplicationModelAsyncOp != null)
+            // If the async operation has been set to null, the request is dropped, and any waiting
+            // raise is released so its caller keeps the original args.
+            AsyncOperation objAsyncOp = this.m_ApplicationModelAsyncOp;
+            if (objAsyncOp != null)
             {
                 // Post returns at once without waiting; where waiting is needed, the caller does
                 // it with the signal.
-                this.m_ApplicationModelAsyncOp.Post(OnMarshalToApplicationModelThreadDelegate, Info);
+                objAsyncOp.Post(OnMarshalToApplicationModelThreadDelegate, Info);
+            }
+            else if (Info != null && Info.Header.ToString() == "RaiseEvent")
+            {
+                AutoResetEvent objSignal = ((object[])Info.Content)[3] as AutoResetEvent;
+                if (objSignal != null)
+                {
+                    objSignal.Set();
+                }
             }
         }
         #endregion MarshalToApplicationModelThread(...)
