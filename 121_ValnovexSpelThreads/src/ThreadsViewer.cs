@@ -34,6 +34,9 @@ namespace Valnovex.Spel.Threads
 			// finalization.
 			if( disposing )
 			{
+				BaseThreadWrapper.ObjectCreated -=
+					new ObjectCreatedEventHandler<BaseThreadWrapper>(
+						BaseThreadWrapper_ObjectCreated);
 				if(components != null)
 				{
 					components.Dispose();
