@@ -30,7 +30,7 @@ namespace Valnovex.RAD2D.Commands.PopMenus
         /// <summary>
         /// Clears and reassigns the shared application, attaches 2d.drx, loads the menu for the
         /// selection, greys unavailable commands, shows the menu at the cursor and runs the chosen
-        /// command. Exceptions are swallowed and MacroDone still runs.
+        /// command. Exceptions are reported in a message box and MacroDone still runs.
         /// </summary>
         private void igCommand1_Activate(object sender, EventArgs e)
         {
@@ -93,8 +93,9 @@ namespace Valnovex.RAD2D.Commands.PopMenus
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
