@@ -36,7 +36,7 @@ namespace Valnovex.RAD2D.Commands.PopMenus
 
         /// <summary>
         /// Loads the flyout, shows it at the cursor and runs the chosen item after remapping.
-        /// Exceptions are swallowed, and MacroDone runs on every path.
+        /// Exceptions are reported in a message box, and MacroDone runs on every path.
         /// </summary>
         private void igCommand1_Activate(object sender, EventArgs e)
         {
@@ -105,8 +105,9 @@ namespace Valnovex.RAD2D.Commands.PopMenus
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
