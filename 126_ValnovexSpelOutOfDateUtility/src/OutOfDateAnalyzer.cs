@@ -296,8 +296,8 @@ namespace Valnovex.Spel.OutOfDateUtility
                 // A new properties object is made for each row and passed by reference so
                 // GetItemSymbol can fill in SymbolPath.
                 ISPSymbologyProperties symInfo = new SPELSymbologyPropsClass();
-                string DocID = (string.IsNullOrEmpty(Values[0].ToString())) ? string.Empty : Values[5].ToString();
-                string ItemTag = (string.IsNullOrEmpty(Values[1].ToString())) ? string.Empty : Values[6].ToString();
+                string DocID = (string.IsNullOrEmpty(Values[5].ToString())) ? string.Empty : Values[5].ToString();
+                string ItemTag = (string.IsNullOrEmpty(Values[6].ToString())) ? string.Empty : Values[6].ToString();
                 Document doc;
                 _outOfDateOutput.AddDocument(DocID, ItemTag, out doc);
                 string sGraphicID;
