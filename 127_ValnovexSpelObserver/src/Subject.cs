@@ -142,11 +142,19 @@ namespace Valnovex.Spel.Observer
                 throw new ArgumentNullException( "notification", "notification is null." );
             }
             Collection<Com.IObserver> observers = null;
-            if ( ComObservers.TryGetValue( notification.ActionName, out observers ) )
+            List<Com.IObserver> snapshot = null;
+            lock (ComObservers)
+            {
+                if ( ComObservers.TryGetValue( notification.ActionName, out observers ) )
+                {
+                    snapshot = new List<Com.IObserver>( observers );
+                }
+            }
+            if ( null != snapshot )
             {
                 // Each COM observer receives the same Notification object the .NET observers and
                 // delegates already saw, including any OutData entries they filled in.
-                foreach ( Com.IObserver observer in observers )
+                foreach ( Com.IObserver observer in snapshot )
                 {
                     observer.OnNotify( notification );
                 }
@@ -252,9 +260,17 @@ namespace Valnovex.Spel.Observer
             Collection<IObserver> observers;
             // An action with no .NET observers, or one never registered at all, simply skips this
             // group.
-            if (Observers.TryGetValue( notification.ActionName, out observers ))
+            List<IObserver> snapshot = null;
+            lock (Observers)
             {
-                foreach (IObserver observer in observers)
+                if (Observers.TryGetValue( notification.ActionName, out observers ))
+                {
+                    snapshot = new List<IObserver>( observers );
+                }
+            }
+            if (null != snapshot)
+            {
+                foreach (IObserver observer in snapshot)
                 {
                     observer.OnNotify( notification );
                 }
@@ -264,9 +280,17 @@ namespace Valnovex.Spel.Observer
         private void CallFuncs( Notification notification )
         {
             Collection<OnNotifyDelegate> observers = null;
-            if (m_FuncObservers.TryGetValue( notification.ActionName, out observers ))
+            List<OnNotifyDelegate> snapshot = null;
+            lock (m_FuncObservers)
             {
-                foreach (OnNotifyDelegate observer in observers)
+                if (m_FuncObservers.TryGetValue( notification.ActionName, out observers ))
+                {
+                    snapshot = new List<OnNotifyDelegate>( observers );
+                }
+            }
+            if (null != snapshot)
+            {
+                foreach (OnNotifyDelegate observer in snapshot)
                 {
                     observer.Invoke( notification );
                 }
