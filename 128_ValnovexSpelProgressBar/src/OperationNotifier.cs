@@ -105,6 +105,9 @@ namespace Valnovex.Spel.ProgressBar
             if (string.IsNullOrEmpty(operationName))
                 throw new ArgumentException("operationName is null or empty.", "operationName");
 
+            if (this.Started)
+                throw new InvalidOperationException("Operation already started");
+
             this.SetData(operationName, title, min, max, value, options);
             this.SendStart();
         }
