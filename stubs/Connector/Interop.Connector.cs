@@ -21,6 +21,7 @@ namespace Valnovex.RAD2D.Interop.Components.Connector
         object Merge(Connector Connector);
         double MinimumSegmentLength { get; set; }
         void OnCombine(object OldObj1, object OldObj2, object NewObj);
+        void OnReplace(object OldObj, object NewObj1, object NewObj2);
         double RangeClearance { get; set; }
         void ReadAngle(object ConnectObject, int Index, ref double Angle);
         double RightRangeClearance { get; set; }

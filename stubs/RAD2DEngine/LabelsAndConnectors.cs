@@ -247,6 +247,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public object Merge(Valnovex.RAD2D.Interop.Components.Connector.Connector Connector) { throw Unused(); }
         public double MinimumSegmentLength { get { throw Unused(); } set { throw Unused(); } }
         public void OnCombine(object OldObj1, object OldObj2, object NewObj) { throw Unused(); }
+        public void OnReplace(object OldObj, object NewObj1, object NewObj2) { throw Unused(); }
         public double RangeClearance { get { throw Unused(); } set { throw Unused(); } }
         public void ReadAngle(object ConnectObject, int Index, ref double Angle) { throw Unused(); }
         public double RightRangeClearance { get { throw Unused(); } set { throw Unused(); } }

@@ -870,7 +870,7 @@ namespace Valnovex.RAD2D.Components.Connector
 
             if (m_bIsLogging)
             {
-                m_log.LogParameter( "Return", "System.String", retStr.ToString() );
+                m_log.LogParameter( "Return", "System.String", retStr );
                 m_log.LogFunctionEnd("Connector.Key");
             }
 
@@ -1356,7 +1356,7 @@ namespace Valnovex.RAD2D.Components.Connector
                 newO1 = ((Connector)newObj1).ComRadObject;
                 newO2 = ((Connector)newObj2).ComRadObject;
         
-                ComRadObject.OnCombine ( oldO, newO1, newO2 );
+                ComRadObject.OnReplace ( oldO, newO1, newO2 );
             }
             catch ( System.Exception ex )
             {
