@@ -1244,7 +1244,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             int x = -1, int y = -1)
         {
             int result = -1;
-            result = base.ShowPopUpMenuFromRsc(nMenuPos, (int)nFlags);
+            result = base.ShowPopUpMenuFromRsc(nMenuPos, (int)nFlags, x, y);
             return result;
         }
 
