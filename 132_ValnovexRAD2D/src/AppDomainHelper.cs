@@ -246,15 +246,15 @@ namespace Valnovex.RAD2D
                             bool bExeExists = File.Exists(strPath + ".exe");
 
                             // When both files exist the .dll is tried first, and if it throws the
-                            // .exe is tried below; after a successful .dll load, continue moves on
-                            // to the next folder instead of returning.
+                            // .exe is tried below; after a successful .dll load, that assembly is
+                            // returned at once.
                             if (bDllExists && bExeExists)
                             {
                                 try
                                 {
                                     oRetVal = Assembly.LoadFrom(strPath + ".dll");
                                     bTryRetVal = false;
-                                    continue;
+                                    return oRetVal;
 
                                 }
                                 catch
