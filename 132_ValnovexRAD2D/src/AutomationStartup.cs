@@ -86,12 +86,12 @@ namespace Valnovex.RAD2D
                 m_oAppDomainHelper = new AppDomainHelper();
 
                 //this will take care in case application is loaded directly from debug
-                int index = dataPath.ToLower().IndexOf("bin");
+                int index = (dataPath.ToLower() + "\\").IndexOf("\\bin\\");
                                 
                 String strTemp = null;
                 if (index >= 0)
                 {
-                    strTemp = dataPath.Substring(0,index);
+                    strTemp = dataPath.Substring(0,index + 1);
                 
                     strTemp += "bin\\";
 
