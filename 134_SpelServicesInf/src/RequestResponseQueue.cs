@@ -60,6 +60,7 @@ namespace SpelServicesInf
 
         public static void Close()
         {
+            Stop = true;
             if (threadConsume != null)
             {
                 try
@@ -85,8 +86,10 @@ namespace SpelServicesInf
         public static bool TryGetResponse(string responseId, out IServiceResponse response, bool RemoveFromQueue)
         {
             // Returns false until a worker has taken the command. After that the entry stays
-            // present while the command runs and after it fails. A null id throws from the
-            // dictionary.
+            // present, while the command runs and after it fails, until a caller removes it. A null
+            // id throws from the dictionary.
+            if (RemoveFromQueue)
+                return responseDictionary.TryRemove(responseId, out response);
             return responseDictionary.TryGetValue(responseId, out response);
         }
 
