@@ -1075,6 +1075,21 @@ namespace Valnovex.RAD2D.Components
 				this.m_collUserProps = null;
 				bOk = false;
 				Logger.HandleRADError(e, "Error in CSymbolBehaviors.ReadSymbolProperties");
+				try
+				{
+					if (bOpeningLocalDocPropFile == true)
+					{
+						this.m_DocProps.CloseDocument();
+					}
+					else if (this.m_DocProps != null)
+					{
+						this.m_DocProps.Parent = null;
+					}
+				}
+				catch (Exception eRelease)
+				{
+					Logger.HandleRADError(eRelease, "Error in CSymbolBehaviors.ReadSymbolProperties");
+				}
 			}
 			
 			objControlLink = null;
