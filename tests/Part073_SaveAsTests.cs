@@ -24,10 +24,10 @@ namespace Spel.Tests
             public bool DisplayMessageOnSaveFailure() { return false; }
         }
 
-        private static string SaveAs(string plugIn, string newName)
+        private static string SaveAs(string plugIn, string newName, string originalName = "part073.igr")
         {
             Document document = Rad2dEngineApi.Started.RADApplication.Documents.Add();
-            string original = Path.Combine(Path.GetTempPath(), "part073.igr"), target = Path.Combine(Path.GetTempPath(), newName);
+            string original = Path.Combine(Path.GetTempPath(), originalName), target = Path.Combine(Path.GetTempPath(), newName);
             File.Delete(target);
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(BehaviorKey))
             {
@@ -54,6 +54,12 @@ namespace Spel.Tests
         public void SaveAsWritesTheActiveDocumentUnderTheNewName()
         {
             Assert.Equal("sheet Sheet1\nline 0 0 3 4\n", SaveAs(null, "part073copy.igr").Replace("\r", ""));
+        }
+
+        [Fact]
+        public void ASymbolIsSavedUnderALowerCaseSymExtension()
+        {
+            Assert.Equal("sheet Sheet1\nline 0 0 3 4\n", SaveAs(null, "part073copy.sym", "part073.sym").Replace("\r", ""));
         }
 
         [Fact]
