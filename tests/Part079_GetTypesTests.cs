@@ -49,5 +49,17 @@ namespace Spel.Tests
             Assert.False(props.HasCommandInitialize);
             Assert.Null(props.CommandInitializeGUID);
         }
+
+        [Fact]
+        public void ASecondLoadStartsAtItsFirstClass()
+        {
+            var props = new CMASProps();
+            Assert.True(props.Load("Spel.Tests.dll"));
+            while (props.HasClass)
+            {
+            }
+            Assert.True(props.Load("Spel.Tests.dll"));
+            Assert.True(props.HasClass);
+        }
     }
 }
