@@ -385,8 +385,8 @@ namespace Valnovex.RAD2D.Components.SPTools
 		/// <summary>
 		/// Index is zero-based like in get_Item, and there is no negative check. The map entry is
 		/// removed before the COM item. If the COM Remove then fails, the header stays in the
-		/// control but is gone from the map. The removed wrapper is not disposed here, so its COM
-		/// reference is released only when it is finalized.
+		/// control but is gone from the map. Once the COM item is removed, the removed wrapper is
+		/// disposed, as Clear does, which releases its COM header.
 		/// </summary>
 		public void Remove(System.Int16 Index)
 		{
@@ -401,10 +401,14 @@ namespace Valnovex.RAD2D.Components.SPTools
 				InteropCs.IgrColumnHeader412 columnHeader;
 				Index = (Int16)(Index+1);
 				columnHeader = m_ComIgrColumnHeaders[Index] ;
+				IgrColumnHeader col;
+				m_oMapColumnHeader.TryGetValue(columnHeader, out col);
 				// Dictionary.Remove returns false without throwing when the header was never
 				// mapped.
 				m_oMapColumnHeader.Remove(columnHeader);
 				m_ComIgrColumnHeaders.Remove(Index);
+				if (col != null)
+					col.Dispose();
 			}
 			
 			catch(System.Exception e)
