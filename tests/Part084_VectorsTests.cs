@@ -21,6 +21,8 @@ namespace Spel.Tests
             Assert.Equal(1.0, r.Y, 10);
             Assert.Equal(Math.PI + Math.PI / 4, new Vector2D(-1, -1).AngleToHorizontal(), 10);
             Assert.Equal(Math.PI / 2, new Vector2D(1, 0).AngleBetween(new Vector2D(0, 2)), 10);
+            Assert.Equal(0.0, new Vector2D(2, 3).AngleBetween(new Vector2D(4, 6)));
+            Assert.Equal(0.0, new Vector2D().AngleBetween(new Vector2D(1, 0)));
 
             var z = new Vector3D(1, 0, 0).Cross(new Vector3D(0, 1, 0));
             Assert.Equal(new Vector3D(0, 0, 1), z);
