@@ -231,6 +231,10 @@ namespace SpelCgfAdapter
 
             // Loads the item to be updated
             var item = this.DbSelect(label.SPID);
+            if (item == null)
+            {
+                throw new Exception(string.Format("Label with SP_ID={0} not exist", label.SPID));
+            }
 
             // Assigns updated Properties to be saved
             item.Attributes["SP_ID"].Value = label.SPID;
