@@ -318,6 +318,10 @@ namespace SpelCgfAdapter
 
             // Loads the item to be updated and updates its attributes
             var item = this.DbSelect(label.SPID);
+            if (item == null)
+            {
+                throw new Exception(string.Format("SmartText with SP_ID={0} not exist", label.SPID));
+            }
             item.Attributes["SP_ID"].Value = label.SPID;
             item.Attributes["SP_DocumentID"].Value = label.Document.ID;
             item.Attributes["SP_SheetIndex"].Value = label.SheetID;
