@@ -72,7 +72,7 @@ namespace Valnovex.RAD2D.Initialize
                         {
                             // Reads the default (unnamed) value of the RADEXE subkey, which holds
                             // the executable's full path.
-                            String oRADEXEValue = (String)oSubKey.GetValue("");
+                            String oRADEXEValue = (String)oSubKey.GetValue("", "");
                             if (oRADEXEValue.ToLower().EndsWith(".exe"))
                             {
                                 // Keeps everything before the last backslash, so a value such as
