@@ -68,6 +68,52 @@ namespace Spel.Tests
             }
         }
 
+        // A schema of its own namespace, with two attributes on its root, a choice beside the
+        // elements of the root's sequence and a field that repeats at most three times: each
+        // attribute is listed under the root, the walk goes on past the choice, and the bounded
+        // field offers the functions.
+        [Fact]
+        public void AllFieldsOfASchemaAreListedWhateverItsRootHolds()
+        {
+            SpelHost.ComRuntime.Register();
+            string xsd = Path.Combine(Path.GetTempPath(), "Part099_Sheet.xsd");
+            File.WriteAllText(xsd, @"<?xml version='1.0'?>
+<xs:schema xmlns:xs='http://www.w3.org/2001/XMLSchema' targetNamespace='urn:sheet' xmlns='urn:sheet'>
+  <xs:element name='Sheet'>
+    <xs:complexType>
+      <xs:sequence>
+        <xs:choice>
+          <xs:element name='Title' type='xs:string'/>
+          <xs:element name='Caption' type='xs:string'/>
+        </xs:choice>
+        <xs:element name='Notes'>
+          <xs:complexType>
+            <xs:sequence>
+              <xs:element name='Note' type='xs:string' maxOccurs='3'/>
+            </xs:sequence>
+          </xs:complexType>
+        </xs:element>
+      </xs:sequence>
+      <xs:attribute name='Size' type='xs:string'/>
+      <xs:attribute name='Scale' type='xs:string'/>
+    </xs:complexType>
+  </xs:element>
+</xs:schema>");
+            using (var ribbon = new PlaceLabel())
+            {
+                Assert.Equal(0, ribbon.AddSchema(xsd, "Sheet", "SheetStream", true));
+                var labelSets = Field<ComboBox>(ribbon, "cboLabelSet");
+                labelSets.Enabled = true;
+                labelSets.Items.Add("Sheet");
+                labelSets.SelectedIndex = 0;
+
+                var fields = Field<ComboBox>(ribbon, "cboField");
+                Assert.Equal(new[] { "Note", "Sheet\\Scale", "Sheet\\Size" }, fields.Items.Cast<string>().OrderBy(f => f).ToArray());
+                fields.SelectedItem = "Note";
+                Assert.Equal(3, Field<ComboBox>(ribbon, "cboFunction").Items.Count);
+            }
+        }
+
         // The place-label command hands the engine's application to the ribbon: it lists the
         // engine's fonts, the label sets (the default one and each schema added) and the text
         // styles. It runs on to the unit and border buttons (ActiveX controls, which can't be created here).
