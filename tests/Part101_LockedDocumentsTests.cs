@@ -61,6 +61,7 @@ namespace Spel.Tests
 
             Assert.Null(failure);
             Assert.Empty(viewModel.Documents);
+            Assert.False(viewModel.AllSelected);
             using (var command = new SqliteCommand("SELECT COUNT(*) FROM Document WHERE SP_LockedBy IS NOT NULL", Plant.Connection))
                 Assert.Equal(0L, command.ExecuteScalar());
         }
