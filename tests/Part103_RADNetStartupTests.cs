@@ -56,6 +56,33 @@ namespace Spel.Tests
             }
         }
 
+        [Fact]
+        public void StartupFindsTheBinFolderByNameAndRegistersItAfterAFailedStart()
+        {
+            string bin = Path.Combine(Path.GetTempPath(), "part103combined", "bin", "x64");
+            Directory.CreateDirectory(bin);
+            using (var key = Registry.LocalMachine.CreateSubKey(@"Software\Pelrenor\Applications\Part103Combined.Application\RADEXE"))
+                key.SetValue("", bin.Replace('/', '\\') + @"\Engine.exe");
+            AppDomain domain = AppDomain.CreateDomain("Part103Combined", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.DoCallBack(StartupWithoutThenWithTheRegistry);
+                string expectedBin = Path.Combine(Path.GetTempPath(), "part103combined", "bin").Replace('/', '\\').ToUpper() + "\\";
+                Assert.Equal(new[] { expectedBin, bin.Replace('/', '\\').ToUpper() + "\\" }, (string[])domain.GetData("after startup"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        private static void StartupWithoutThenWithTheRegistry()
+        {
+            Assert.Throws<DirectoryNotFoundException>(() => AutomationStartup.Startup("Part103NotInstalled.Application"));
+            AutomationStartup.Startup("Part103Combined.Application");
+            AppDomain.CurrentDomain.SetData("after startup", System.Linq.Enumerable.ToArray(AutomationStartup.GetAssemblySearchPaths));
+        }
+
         private static void StartupAndRemove()
         {
             AutomationStartup.Startup("Part103Test.Application");
