@@ -26,6 +26,11 @@ namespace Spel.Tests
             double x = 0, y = 0;
             gluePoint.GetDepOrigin(ref x, ref y);
             Assert.Equal(new[] { 5.0, 1.0 }, new[] { x, y });
+            // The wrapper read from DepObject can be set back as it is.
+            gluePoint.DepObject = gluePoint.DepObject;
+            x = y = 0;
+            gluePoint.GetDepOrigin(ref x, ref y);
+            Assert.Equal(new[] { 5.0, 1.0 }, new[] { x, y });
 
             gluePoint.ClearWatchObject();
             gluePoint.ClearDepObject();
