@@ -116,7 +116,7 @@ namespace Valnovex.Spel.EI.BO
       }
       catch (Exception exc)
       {
-        MessageBox.Show(exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         QuickLog.Write(exc);
       }
     }
@@ -165,7 +165,7 @@ namespace Valnovex.Spel.EI.BO
       }
       catch(Exception exc)
       {
-        MessageBox.Show(exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         QuickLog.Write(exc);
       }
       // Returns an empty string when there is no Menuitem, no matching action, or a parse error.
