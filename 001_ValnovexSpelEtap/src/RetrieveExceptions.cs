@@ -59,6 +59,13 @@ namespace Valnovex.Spel.Etap
         protected RetrieveResourceNotFoundException(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            FileName = info.GetString("FileName");
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("FileName", FileName);
         }
 
         protected override string ResourceName
@@ -94,6 +101,13 @@ namespace Valnovex.Spel.Etap
         protected AttributeNotImportedException(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            AttributeName = info.GetString("AttributeName");
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("AttributeName", AttributeName);
         }
 
         protected override string ResourceName
@@ -196,6 +210,15 @@ namespace Valnovex.Spel.Etap
         protected ConvertUOMException(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            EtapItemType = info.GetString("EtapItemType");
+            EtapAttributeName = info.GetString("EtapAttributeName");
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("EtapItemType", EtapItemType);
+            info.AddValue("EtapAttributeName", EtapAttributeName);
         }
 
         protected override string ResourceName
@@ -231,6 +254,13 @@ namespace Valnovex.Spel.Etap
         protected UOMFunctionException(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            FunctionName = info.GetString("FunctionName");
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("FunctionName", FunctionName);
         }
 
         protected override string ResourceName
@@ -330,6 +360,13 @@ namespace Valnovex.Spel.Etap
         protected DependOnException(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            DependOnAttribute = info.GetString("DependOnAttribute");
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("DependOnAttribute", DependOnAttribute);
         }
 
         protected override string ResourceName
@@ -365,6 +402,13 @@ namespace Valnovex.Spel.Etap
         protected DependOnValueNotFoundException(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            DependOnValue = info.GetString("DependOnValue");
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("DependOnValue", DependOnValue);
         }
 
         protected override string ResourceName
@@ -400,6 +444,13 @@ namespace Valnovex.Spel.Etap
         protected ItemTypeMappingNotFoundException(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            EtapItemType = info.GetString("EtapItemType");
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("EtapItemType", EtapItemType);
         }
 
         protected override string ResourceName
@@ -441,6 +492,17 @@ namespace Valnovex.Spel.Etap
         protected ItemTypeChangedException(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            EtapID = info.GetString("EtapID");
+            OldItemType = info.GetString("OldItemType");
+            NewItemType = info.GetString("NewItemType");
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("EtapID", EtapID);
+            info.AddValue("OldItemType", OldItemType);
+            info.AddValue("NewItemType", NewItemType);
         }
 
         protected override string ResourceName
@@ -479,6 +541,15 @@ namespace Valnovex.Spel.Etap
         protected ItemTypeAttributesMappingNotFoundException(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            EtapItemType = info.GetString("EtapItemType");
+            ItemType = info.GetString("ItemType");
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("EtapItemType", EtapItemType);
+            info.AddValue("ItemType", ItemType);
         }
 
         protected override string ResourceName
@@ -517,6 +588,15 @@ namespace Valnovex.Spel.Etap
         protected ItemTypeUOMMappingNotFoundException(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            EtapItemType = info.GetString("EtapItemType");
+            ItemType = info.GetString("ItemType");
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("EtapItemType", EtapItemType);
+            info.AddValue("ItemType", ItemType);
         }
 
         protected override string ResourceName
