@@ -93,7 +93,7 @@ namespace Valnovex.RAD2D.Components.LSControl
 			this.cboUnits.Name = "cboUnits";
 			this.cboUnits.Size = new System.Drawing.Size(192, 21);
 			this.cboUnits.TabIndex = 11;
-			this.cboUnits.Click += new System.EventHandler(this.cboUnits_Click);
+			this.cboUnits.SelectedIndexChanged += new System.EventHandler(this.cboUnits_Click);
 			//
 			//labelUnits
 			//
@@ -521,6 +521,7 @@ namespace Valnovex.RAD2D.Components.LSControl
 			this.Controls.Add(this.labelNotes);
 			this.Name = "frmLSProps";
 			this.Text = "frmLSProps";
+			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmLSProps_FormClosed);
 			((System.ComponentModel.ISupportInitialize)(this.picPreview)).EndInit();
 			this.groupBoxComponentDef.ResumeLayout(false);
 			this.groupBoxComponentDef.PerformLayout();
