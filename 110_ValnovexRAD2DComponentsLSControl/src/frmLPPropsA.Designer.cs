@@ -132,7 +132,7 @@ namespace Valnovex.RAD2D.Components.LSControl
             this.cboUnits.Name = "cboUnits";
             this.cboUnits.Size = new System.Drawing.Size(192, 21);
             this.cboUnits.TabIndex = 5;
-            this.cboUnits.Click += new System.EventHandler(this.cboUnits_Click);
+            this.cboUnits.SelectedIndexChanged += new System.EventHandler(this.cboUnits_Click);
             // 
             // labelPhasing
             // 
@@ -546,6 +546,7 @@ namespace Valnovex.RAD2D.Components.LSControl
             this.Controls.Add(this.labelNotes);
             this.Name = "frmLPProps";
             this.Text = "Linear Pattern Properties";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmLPProps_FormClosed);
             this.groupBoxStrokes.ResumeLayout(false);
             this.groupBoxStrokes.PerformLayout();
             this.groupBoxPointStyle.ResumeLayout(false);
