@@ -89,9 +89,9 @@ namespace Valnovex.RAD2D.Components
                     strRegistryKeyValue = "Software\\Pelrenor\\Applications\\" + strprogID + "\\Help\\HelpFile";
                 }
                 strValueString = CRegistryUtilities.GetRegistryValueString(Registry.LocalMachine, strRegistryKeyValue);
-                // An empty result gives IndexOf -1, so it is returned unchanged; only text that
-                // starts with a dot gets the suffix, e.g. ".x" becomes ".x.chm".
-                if (strValueString != null && strValueString.IndexOf(".") == 0)  //first char is a "."
+                // An empty result is returned unchanged; a name without any dot gets the suffix,
+                // e.g. "x" becomes "x.chm".
+                if (!string.IsNullOrEmpty(strValueString) && strValueString.IndexOf(".") < 0)  //no "." in the name
                     strValueString += ".chm";
             }
             catch (System.Exception ex)
