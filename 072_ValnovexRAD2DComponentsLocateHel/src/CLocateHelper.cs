@@ -397,7 +397,7 @@ namespace Valnovex.RAD2D.Components.LocateHelper
                             // instead.
                             graphicIndex = prevPath.zItems[newLevel].iIndex;
                             ownerindex = siblings.Count;
-                            if (graphicIndex <= 1)
+                            if (graphicIndex <= 1 || newLevel > prevPath.iPathLen)
                             {
                                 bNextPathFound = false;
                             }
