@@ -178,6 +178,16 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
                 {
                     l_sqlReader.Close();
                 }
+
+                if (l_writer != null)
+                {
+                    l_writer.Close();
+                }
+
+                if (l_fileStream != null)
+                {
+                    l_fileStream.Close();
+                }
             }
 
             return functionReturn;
@@ -250,11 +260,12 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
             dataAdap.MissingSchemaAction = MissingSchemaAction.AddWithKey;
 
             // Read the file into a stream
-            FileStream fileStream = new FileStream(p_fileName, FileMode.OpenOrCreate, FileAccess.Read);
+            FileStream fileStream = null;
             BinaryWriter writer;
             Int32 bytesRead;
             try
             {
+                fileStream = new FileStream(p_fileName, FileMode.Open, FileAccess.Read);
                 memStream = new MemoryStream();
                 writer = new BinaryWriter(memStream);
                 // Copies the file into memStream in 32768-byte chunks. Only bytesRead bytes of
@@ -279,7 +290,10 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
             }
             finally
             {
-                fileStream.Close();
+                if (fileStream != null)
+                {
+                    fileStream.Close();
+                }
             }
 
             // Create dataset and data table
