@@ -51,6 +51,10 @@ namespace Spel.Tests
 
             CSessionManager.Install(api, null);
             Assert.Equal("Sketch.chm", fit.HelpFileName);
+            // A name without an extension is the .chm of that name.
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\Pelrenor\Applications\" + api.RADApplication.ProgID + @"\Help\HelpFile"))
+                key.SetValue("", "Sketch");
+            Assert.Equal("Sketch.chm", fit.HelpFileName);
             CSessionManager.UnInstall(api, null);
         }
     }
