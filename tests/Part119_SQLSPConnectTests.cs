@@ -63,5 +63,16 @@ namespace Spel.Tests
             if (answers)
                 Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(file + ".copy"));
         }
+
+        /// <summary>A source file that is missing, or in a missing folder, fails the copy to the blob; none is made.</summary>
+        [Fact]
+        public void CopyFromAMissingFileFailsAndMakesNoFile()
+        {
+            var blob = new SQLDBBlob { Connection = new SQLDBConnect() };
+            string missing = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Assert.Equal(1, blob.CopyFileToBlobEx(missing, "SpelBulk", "Data", "ID", "2"));
+            Assert.False(File.Exists(missing));
+            Assert.Equal(1, blob.CopyFileToBlobEx(Path.Combine(missing, "x.bin"), "SpelBulk", "Data", "ID", "2"));
+        }
     }
 }
