@@ -6,7 +6,7 @@
  * host raises Activate on igCommand1. That one handler attaches the resource, loads, greys, shows
  * and dispatches. The application, the loaded menu handle and the HaveRun flag live in
  * PopMenuUtils and are shared with the other popup forms. Every exit, including early returns and
- * swallowed exceptions, ends in MacroDone through the finally block.
+ * exceptions reported in a message box, ends in MacroDone through the finally block.
  */
 using System;
 using System.ComponentModel;
@@ -75,7 +75,8 @@ namespace Valnovex.RAD2D.Commands.PopMenus
         /// Runs the whole sequence once per activation while HaveRun is false: attach 2d.drx, pick
         /// the menu from the first selected object, grey unavailable commands, set the override
         /// item for dimensions, show the menu at the cursor and act on the returned ID. Any
-        /// exception is swallowed and MacroDone still runs, also after the early returns.
+        /// exception is reported in a message box and MacroDone still runs, also after the early
+        /// returns.
         /// </summary>
         private void igCommand1_Activate(object sender, EventArgs e)
         {
@@ -287,12 +288,13 @@ namespace Valnovex.RAD2D.Commands.PopMenus
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
-                // Reached on every path, including the returns and swallowed exceptions, so the
+                // Reached on every path, including the returns and reported exceptions, so the
                 // macro command is always ended.
                 PopMenuUtils.MacroDone(igCommand1);
             }
