@@ -3,8 +3,9 @@
  * the selected frame's own verbs. Verbs get item IDs 1 to n. A returned ID in that range runs the
  * matching verb on the frame through DoVerb, and any higher ID goes to the application as a
  * command. The first selected object is cast to SmartFrame2d; for any other type the cast throws,
- * the exception is swallowed and MacroDone still runs. PopMenuUtils state is shared as in the
- * other popup forms, but HaveRun is set only when an application command runs, not after a verb.
+ * the exception is reported in a message box and MacroDone still runs. PopMenuUtils state is
+ * shared as in the other popup forms, but HaveRun is set only when an application command runs,
+ * not after a verb.
  */
 using System;
 using System.ComponentModel;
@@ -143,8 +144,9 @@ namespace Valnovex.RAD2D.Commands.PopMenus
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
