@@ -98,6 +98,7 @@ namespace Valnovex.RAD2D.Commands.PopMenus
             }
             catch (System.Exception exc)
             {
+                MessageBox.Show(exc.Message);
             }
 
             //  Finished with the Macro.  Tell the Synergy command to unload it.
