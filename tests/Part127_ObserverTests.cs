@@ -58,5 +58,22 @@ namespace Spel.Tests
 
             Assert.Empty(calls);
         }
+
+        [Fact]
+        public void AnObserverThatUnRegistersItselfWhenNotifiedLeavesTheOthersCalled()
+        {
+            SubjectFactory.Initialize();
+            ISubject subject = new SubjectFactory().GetSubject();
+            var calls = new List<string>();
+            OnNotifyDelegate once = null;
+            once = n => { calls.Add("once"); subject.UnRegister("AfterSaveItem", once); };
+            subject.Register("AfterSaveItem", once);
+            subject.Register("AfterSaveItem", n => calls.Add("each"));
+
+            subject.Notify(new Notification("AfterSaveItem"));
+            subject.Notify(new Notification("AfterSaveItem"));
+
+            Assert.Equal(new[] { "once", "each", "each" }, calls);
+        }
     }
 }
