@@ -46,6 +46,10 @@ namespace Spel.Tests
             Assert.True(RequestResponseQueue.TryGetResponse("134-ok", out response, false));
             Assert.Equal("report://134-ok", response.URI);
             Assert.True(RequestResponseQueue.TryGetResponse("134-fail", out response, false));
+            // 069's QueryReportPath reads a response once, asking for it to be removed.
+            Assert.True(RequestResponseQueue.TryGetResponse("134-ok", out response, true));
+            Assert.Equal("report://134-ok", response.URI);
+            Assert.False(RequestResponseQueue.TryGetResponse("134-ok", out response, false));
         }
     }
 }
