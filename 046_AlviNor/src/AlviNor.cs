@@ -112,12 +112,12 @@ namespace AlviNor
         /// </summary>
         private void Init()
         {
-            IConnectionPoint point2 = null;
+            IConnectionPoint connectionPoint = null;
             Guid riid = new Guid(new byte[] { 
             0xdd, 0x77, 220, 0x12, 0xe9, 0x61, 40, 0x4e, 0xa5, 0xe8, 0x80, 0x49, 0x2b, 0x26, 0x21, 0x16
          });
-            ((IConnectionPointContainer) this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out point2);
-            this.m_ConnectionPoint = (IConnectionPoint) point2;
+            ((IConnectionPointContainer) this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -481,12 +481,12 @@ namespace AlviNor
         /// </summary>
         private void Init()
         {
-            IConnectionPoint point2 = null;
+            IConnectionPoint connectionPoint = null;
             Guid riid = new Guid(new byte[] { 
             0xba, 0xb2, 0xc9, 0x87, 0xae, 0x1a, 0xff, 0x41, 0xac, 0x74, 0x42, 0x4d, 0xe3, 0xcf, 0x98, 0x56
          });
-            ((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out point2);
-            this.m_ConnectionPoint = (IConnectionPoint)point2;
+            ((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
