@@ -54,10 +54,10 @@ namespace AlviNor
         {
             // Reading the field once into a local means the null check and the call use the same
             // delegate.
-            __SpWsSync_StatusUpdateEventHandler streamUpdateDelegate = this.m_StatusUpdateDelegate;
-            if (streamUpdateDelegate != null)
+            __SpWsSync_StatusUpdateEventHandler statusUpdateDelegate = this.m_StatusUpdateDelegate;
+            if (statusUpdateDelegate != null)
             {
-                streamUpdateDelegate(ref status);
+                statusUpdateDelegate(ref status);
             }
         }
 
@@ -140,11 +140,11 @@ namespace AlviNor
                     this.Init();
                 }
                 __SpWsSync_SinkHelper helper = new __SpWsSync_SinkHelper();
-                int num = 0;
+                int cookie = 0;
                 // Advise runs before the helper is recorded, so a failing Advise leaves the list
                 // unchanged and no stale cookie is kept.
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_StatusUpdateDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -166,7 +166,7 @@ namespace AlviNor
             bool lockTaken = false;
             try
             {
-                int num;
+                int index;
                 Monitor.Enter(this, ref lockTaken);
                 // A null list means nothing is subscribed, or everything was already removed, so
                 // the call does nothing.
@@ -175,16 +175,16 @@ namespace AlviNor
                     // Count is taken before RemoveAt, so later on a value of 1 means the list has
                     // just become empty.
                     int count = this.m_aEventSinkHelpers.Count;
-                    for (num = 0; num < count; num++)
+                    for (index = 0; index < count; index++)
                     {
-                        __SpWsSync_SinkHelper helper = (__SpWsSync_SinkHelper) this.m_aEventSinkHelpers[num];
+                        __SpWsSync_SinkHelper helper = (__SpWsSync_SinkHelper) this.m_aEventSinkHelpers[index];
                         if (helper.m_StatusUpdateDelegate != null)
                         {
                             // Delegate Equals compares target and method, so a newly built
                             // delegate to the same method on the same object still matches.
                             if (helper.m_StatusUpdateDelegate.Equals(value))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 // The helper is taken out of the list before Unadvise; if Unadvise
                                 // throws, the list no longer tracks that sink.
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -233,9 +233,9 @@ namespace AlviNor
                     this.Init();
                 }
                 __SpWsSync_SinkHelper helper = new __SpWsSync_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_SyncStatusDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -257,19 +257,19 @@ namespace AlviNor
             bool lockTaken = false;
             try
             {
-                int num;
+                int index;
                 Monitor.Enter(this, ref lockTaken);
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    for (num = 0; num < count; num++)
+                    for (index = 0; index < count; index++)
                     {
-                        __SpWsSync_SinkHelper helper = (__SpWsSync_SinkHelper) this.m_aEventSinkHelpers[num];
+                        __SpWsSync_SinkHelper helper = (__SpWsSync_SinkHelper) this.m_aEventSinkHelpers[index];
                         if (helper.m_SyncStatusDelegate != null)
                         {
                             if (helper.m_SyncStatusDelegate.Equals(value))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 // Unadvise uses the cookie saved at add time for this particular
                                 // helper.
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -443,10 +443,10 @@ namespace AlviNor
         public void StatusUpdate(ref object status)
         {
             // Local copy keeps the null test and the invocation on the same delegate.
-            __SpTemplateTblDefs_StatusUpdateEventHandler streamUpdateDelegate = this.m_StatusUpdateDelegate;
-            if (streamUpdateDelegate != null)
+            __SpTemplateTblDefs_StatusUpdateEventHandler statusUpdateDelegate = this.m_StatusUpdateDelegate;
+            if (statusUpdateDelegate != null)
             {
-                streamUpdateDelegate(ref status);
+                statusUpdateDelegate(ref status);
             }
         }
 
@@ -507,9 +507,9 @@ namespace AlviNor
                     this.Init();
                 }
                 __SpTemplateTblDefs_SinkHelper helper = new __SpTemplateTblDefs_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_StatusUpdateDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -531,19 +531,19 @@ namespace AlviNor
             bool lockTaken = false;
             try
             {
-                int num;
+                int index;
                 Monitor.Enter(this, ref lockTaken);
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    for (num = 0; num < count; num++)
+                    for (index = 0; index < count; index++)
                     {
-                        __SpTemplateTblDefs_SinkHelper helper = (__SpTemplateTblDefs_SinkHelper)this.m_aEventSinkHelpers[num];
+                        __SpTemplateTblDefs_SinkHelper helper = (__SpTemplateTblDefs_SinkHelper)this.m_aEventSinkHelpers[index];
                         if (helper.m_StatusUpdateDelegate != null)
                         {
                             if (helper.m_StatusUpdateDelegate.Equals(value))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 // count was read before RemoveAt, so 1 here means no subscribers
                                 // are left.
