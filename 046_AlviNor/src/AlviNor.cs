@@ -11,7 +11,6 @@ namespace AlviNor
 {
     using System;
     using System.Diagnostics.CodeAnalysis;
-    using System.Diagnostics.CodeAnalysis;
     using System.Diagnostics.Contracts;
     using System.Reflection;
     using System.Runtime.CompilerServices;
