@@ -51,7 +51,7 @@ namespace IxviRen {
             Guid tmpGUID = new Guid(new byte[] { 0xFF, 0x3E, 0xA5, 0x2E, 0xA5, 0x84, 0x50, 0x4A,
                     0x87, 0x00, 0xB3, 0xEF, 0xF6, 0xCC, 0x90, 0xD4 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpGUID, out tempConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)tempConnectionPoint;
+            m_ConnectionPoint = tempConnectionPoint;
             // A fresh list replaces whatever was there, which is only null at this point because
             // Init runs only when the connection point is null.
             m_aEventSinkHelpers = new ArrayList();
