@@ -221,46 +221,47 @@ namespace IxviRen
         /// The control can raise an event that has no managed subscriber. The null check turns that
         /// case into a no-op instead of a NullReferenceException.
         /// </summary>
-        public void DropFile(string a)
+        public void DropFile(string FileName)
         {
             if (this.m_DropFileDelegate != null)
             {
-                this.m_DropFileDelegate(a);
+                this.m_DropFileDelegate(FileName);
             }
         }
 
         /// <summary>
-        /// a and b are the mouse coordinates, and c is the item under the pointer, passed through
-        /// unchanged.
+        /// MouseX and MouseY are the mouse coordinates, and Object is the item under the pointer,
+        /// passed through unchanged.
         /// </summary>
-        public void LButtonDblClick(int a, int b, object c)
+        public void LButtonDblClick(int MouseX, int MouseY, object Object)
         {
             if (this.m_LButtonDblClickDelegate != null)
             {
-                this.m_LButtonDblClickDelegate(a, b, c);
+                this.m_LButtonDblClickDelegate(MouseX, MouseY, Object);
             }
         }
 
         /// <summary>
         /// Same arguments as LButtonDblClick: mouse x, mouse y and the item under the pointer.
         /// </summary>
-        public void PopupMenu(int a, int b, object c)
+        public void PopupMenu(int MouseX, int MouseY, object Object)
         {
             if (this.m_PopupMenuDelegate != null)
             {
-                this.m_PopupMenuDelegate(a, b, c);
+                this.m_PopupMenuDelegate(MouseX, MouseY, Object);
             }
         }
 
         /// <summary>
-        /// a is the item that lost the selection and b is the item that gained it. They arrive in
-        /// the order the control sends them and are passed on in that order.
+        /// UnselectedObject is the item that lost the selection and SelectedObject is the item that
+        /// gained it. They arrive in the order the control sends them and are passed on in that
+        /// order.
         /// </summary>
-        public void SelectionChanged(object a, object b)
+        public void SelectionChanged(object UnselectedObject, object SelectedObject)
         {
             if (this.m_SelectionChangedDelegate != null)
             {
-                this.m_SelectionChangedDelegate(a, b);
+                this.m_SelectionChangedDelegate(UnselectedObject, SelectedObject);
             }
         }
     }
