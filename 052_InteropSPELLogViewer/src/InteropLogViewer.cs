@@ -102,9 +102,9 @@ namespace InteropSPELLogViewer
                 3
             });
             System.Runtime.InteropServices.ComTypes.IConnectionPointContainer connectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) this.m_wkConnectionPointContainer.Target;
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
-            connectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) m_ConnectionPoint;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint;
+            connectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         /// <summary>
