@@ -121,14 +121,14 @@ namespace InteropSPELLogViewer
                 {
                     this.Init();
                 }
-                __LogViewer_SinkHelper __LogViewer_SinkHelper = new __LogViewer_SinkHelper();
-                int num = 0;
+                __LogViewer_SinkHelper sinkHelper = new __LogViewer_SinkHelper();
+                int cookie = 0;
                 // Advise runs before the sink is recorded; if it throws, the sink never enters the
                 // list and the finally block still releases the lock.
-                this.m_ConnectionPoint.Advise(__LogViewer_SinkHelper, out num);
-                __LogViewer_SinkHelper.m_dwCookie = num;
-                __LogViewer_SinkHelper.m_CloseButtonPressedDelegate = handler;
-                this.m_aEventSinkHelpers.Add(__LogViewer_SinkHelper);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_CloseButtonPressedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -153,16 +153,16 @@ namespace InteropSPELLogViewer
                 if (!(this.m_aEventSinkHelpers == null))
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            __LogViewer_SinkHelper __LogViewer_SinkHelper = (__LogViewer_SinkHelper) this.m_aEventSinkHelpers[num];
-                            if (__LogViewer_SinkHelper.m_CloseButtonPressedDelegate != null && __LogViewer_SinkHelper.m_CloseButtonPressedDelegate.Equals(handler))
+                            __LogViewer_SinkHelper sinkHelper = (__LogViewer_SinkHelper) this.m_aEventSinkHelpers[index];
+                            if (sinkHelper.m_CloseButtonPressedDelegate != null && sinkHelper.m_CloseButtonPressedDelegate.Equals(handler))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num);
-                                this.m_ConnectionPoint.Unadvise(__LogViewer_SinkHelper.m_dwCookie);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // count is the size before RemoveAt, so a count of 1 means the
                                 // list is now empty; only in that case are the connection point
                                 // and the list dropped, which makes the next add run Init again.
@@ -177,8 +177,8 @@ namespace InteropSPELLogViewer
                             }
                             else
                             {
-                                num++;
-                                if (num >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }
