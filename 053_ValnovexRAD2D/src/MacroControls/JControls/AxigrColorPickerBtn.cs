@@ -537,26 +537,21 @@ namespace Valnovex.RAD2D.MacroControls.JControls
 		{
 			if (ocx == null)
 				throw new InvalidActiveXStateException("GetRedValue", ActiveXInvokeKind.MethodInvoke);
-			// The OCX result is cast to int before it is returned; the green and blue methods
-			// below use the same cast.
-			int ret                = (int)(ocx.GetRedValue());
-			return ret;
+			return ocx.GetRedValue();
 		}
 
 		public virtual int GetGreenValue() 
 		{
 			if (ocx == null)
 				throw new InvalidActiveXStateException("GetGreenValue", ActiveXInvokeKind.MethodInvoke);
-			int ret                = (int)(ocx.GetGreenValue());
-			return ret;
+			return ocx.GetGreenValue();
 		}
 
 		public virtual int GetBlueValue() 
 		{
 			if (ocx == null)
 				throw new InvalidActiveXStateException("GetBlueValue", ActiveXInvokeKind.MethodInvoke);
-			int ret                = (int)(ocx.GetBlueValue());
-			return ret;
+			return ocx.GetBlueValue();
 		}
 
         /// <summary>
@@ -581,10 +576,8 @@ namespace Valnovex.RAD2D.MacroControls.JControls
 		{
 			if (ocx == null)
 				throw new InvalidActiveXStateException("IsColorInPicker", ActiveXInvokeKind.MethodInvoke);
-			// The OCX's answer is cast to int and returned as is; this wrapper gives the number no
-			// further meaning.
-			int ret                = (int)(ocx.IsColorInPicker(color));
-			return ret;
+			// The OCX's answer is returned as is; this wrapper gives the number no further meaning.
+			return ocx.IsColorInPicker(color);
 		}
 
 		public virtual void AboutBox() 
