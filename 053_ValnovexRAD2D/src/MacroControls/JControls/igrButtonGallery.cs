@@ -35,8 +35,7 @@ namespace Valnovex.RAD2D.MacroControls.JControls
         {
             // GetIPictureDispFromPicture turns the managed Image into an OLE picture object, the
             // form in which the base method receives a bitmap.
-            object obj = System.Windows.Forms.AxHost.GetIPictureDispFromPicture(lpBitmap);
-            return base.Add(obj, lpToolTip);
+            return base.Add(System.Windows.Forms.AxHost.GetIPictureDispFromPicture(lpBitmap), lpToolTip);
         }
 
         [DispId(1)]
@@ -197,8 +196,7 @@ namespace Valnovex.RAD2D.MacroControls.JControls
         /// </summary>
         public new bool SetAt(int nIndex, System.Drawing.Image lpBitmap, string lpToolTip)
         {
-            object obj = System.Windows.Forms.AxHost.GetIPictureDispFromPicture(lpBitmap);
-            return base.SetAt(nIndex, obj, lpToolTip);
+            return base.SetAt(nIndex, System.Windows.Forms.AxHost.GetIPictureDispFromPicture(lpBitmap), lpToolTip);
         }
 
         public override void SetEnable(int nIndex, bool bEnabled)
@@ -280,9 +278,7 @@ namespace Valnovex.RAD2D.MacroControls.JControls
         /// </summary>
         public new int Insert(int nIndex, System.Drawing.Image lpBitmap, string lpToolTip)
         {
-            object obj = System.Windows.Forms.AxHost.GetIPictureDispFromPicture(lpBitmap);
-
-            return base.Insert(nIndex, obj, lpToolTip);
+            return base.Insert(nIndex, System.Windows.Forms.AxHost.GetIPictureDispFromPicture(lpBitmap), lpToolTip);
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]

@@ -22,15 +22,14 @@ namespace Valnovex.RAD2D.MacroControls.JControls
         }
 
         /// <summary>
-        /// Hides the base Add(object, string) with an Image overload; ret holds the base's result,
-        /// which is returned unchanged.
+        /// Hides the base Add(object, string) with an Image overload; the base's result is returned
+        /// unchanged.
         /// </summary>
         public new int Add(System.Drawing.Image lpBitmap, string lpToolTip)
         {
             // Converts the Image into the OLE picture object that the base receives as object.
             object bitmapObj = System.Windows.Forms.AxHost.GetIPictureDispFromPicture(lpBitmap);
-            int ret = base.Add(bitmapObj, lpToolTip);
-            return ret;
+            return base.Add(bitmapObj, lpToolTip);
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]

@@ -38,8 +38,7 @@ public class igrStyleBtn : AxigrStyleBtn
             object ImageEv;
             ImageEv = AxHost.GetIPictureDispFromPicture(lpBitmap);
 
-            short ae = base.AddStyle(nStyleID, ImageEv, styleName);
-            return ae;
+            return base.AddStyle(nStyleID, ImageEv, styleName);
         }
 
         /// <summary>
