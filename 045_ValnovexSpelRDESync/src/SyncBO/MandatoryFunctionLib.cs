@@ -300,9 +300,9 @@ namespace Valnovex.Spel.RDESync.SyncBO
                 // and then the collection itself, whether or not the walk threw.
                 foreach (Valnovex.BELTEVIK.ISPItemRelationship myRelationship in myRelationships)
                 {
-                    System.Runtime.InteropServices.Marshal.FinalReleaseComObject((object)myRelationship);
+                    System.Runtime.InteropServices.Marshal.FinalReleaseComObject(myRelationship);
                 }
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject((object)myRelationships);
+                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(myRelationships);
                 myRelationships = null;
             }
             _relationsRetieved = true;
