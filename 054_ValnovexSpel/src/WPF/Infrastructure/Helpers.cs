@@ -63,7 +63,7 @@ namespace Valnovex.Spel.WPF.Utilities
             // Content elements are not Visuals, so their parent comes from ContentOperations, with
             // the logical Parent as a fallback.
             ContentElement contentElement = child as ContentElement;
-            if ((object)contentElement != null)
+            if (contentElement != null)
             {
                 var parentContentElement = ContentOperations.GetParent(contentElement);
                 if (parentContentElement != null)
@@ -76,7 +76,7 @@ namespace Valnovex.Spel.WPF.Utilities
             }
 
             var frameworkElement = child as FrameworkElement;
-            if ((object)frameworkElement != null)
+            if (frameworkElement != null)
             {
                 var parent = frameworkElement.Parent;
                 if (parent != null)
