@@ -1455,8 +1455,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // The three ref arguments are filled in by the control and seen by the caller on
             // return; C# requires them to be assigned before the call. The bool comes straight
             // from the control and is returned unchanged.
-            bool retVal = ocx.get_LastCircleByCenterData(ref centerX, ref centerY, ref radius);
-            return retVal;
+            return ocx.get_LastCircleByCenterData(ref centerX, ref centerY, ref radius);
         }
 
         /// <summary>
@@ -1473,8 +1472,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
 
             // Six values come back by reference: center, major-axis point, ratio and an integer
             // orientation, the same set DynamicsEllipseByCenterCompleted delivers.
-            bool retVal = ocx.get_LastEllipseData(ref centerX, ref centerY, ref majorX, ref majorY, ref ratio, ref orientation);
-            return retVal;
+            return ocx.get_LastEllipseData(ref centerX, ref centerY, ref majorX, ref majorY, ref ratio, ref orientation);
         }
 
         /// <summary>
@@ -1490,8 +1488,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
 
             // Five values come back by reference, in the same order as the
             // DynamicsRectangleBy3PointsCompleted args: x, y, height, width, angle.
-            bool retVal = ocx.get_LastRectangleBy3PointsData(ref x, ref y, ref height, ref width, ref angle);
-            return retVal;
+            return ocx.get_LastRectangleBy3PointsData(ref x, ref y, ref height, ref width, ref angle);
         }
 
         /// <summary>
@@ -1679,8 +1676,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
 
             // Start, end and point-on coordinates come back by reference; the bool result is the
             // control's.
-            bool retVal = ocx.get_LastArcBy3PointsData(ref startX, ref startY, ref endX, ref endY, ref pointOnX, ref pointOnY);
-            return retVal;
+            return ocx.get_LastArcBy3PointsData(ref startX, ref startY, ref endX, ref endY, ref pointOnX, ref pointOnY);
         }
 
         /// <summary>
@@ -1696,8 +1692,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
 
             // Center, start and end coordinates come back by reference, in the same order as the
             // DynamicsArcByCenterCompleted args.
-            bool retVal = ocx.get_LastArcByCenterData(ref centerX, ref centerY, ref startX, ref startY, ref endX, ref endY);
-            return retVal;
+            return ocx.get_LastArcByCenterData(ref centerX, ref centerY, ref startX, ref startY, ref endX, ref endY);
         }
 
         #endregion _DMouse Interface Wrapper
