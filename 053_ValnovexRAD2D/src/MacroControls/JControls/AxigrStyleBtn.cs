@@ -564,8 +564,7 @@ namespace Valnovex.RAD2D.MacroControls.JControls
 
 			if (ocx != null) 
 			{
-				System.Int16 result = ocx.AddStyle(nStyleID, lpBitmap, styleName);
-				return result;
+				return ocx.AddStyle(nStyleID, lpBitmap, styleName);
 			}
 
 			throw new InvalidActiveXStateException("AddStyle", ActiveXInvokeKind.MethodInvoke);
@@ -583,8 +582,7 @@ namespace Valnovex.RAD2D.MacroControls.JControls
 
 			if (ocx != null) 
 			{
-				System.Int16 result = ocx.DeleteStyle(nIndex);
-				return result;
+				return ocx.DeleteStyle(nIndex);
 			}
 
 			throw new InvalidActiveXStateException("DeleteStyle", ActiveXInvokeKind.MethodInvoke);
@@ -602,8 +600,7 @@ namespace Valnovex.RAD2D.MacroControls.JControls
 
 			if (ocx != null) 
 			{
-				System.Boolean result = ocx.ReplaceStyle(nIndex, nStyleID, lpBitmap, styleName);
-				return result;
+				return ocx.ReplaceStyle(nIndex, nStyleID, lpBitmap, styleName);
 			}
 
 			throw new InvalidActiveXStateException("ReplaceStyle", ActiveXInvokeKind.MethodInvoke);
@@ -640,8 +637,7 @@ namespace Valnovex.RAD2D.MacroControls.JControls
 
 			if (ocx != null) 
 			{
-				System.Int16 result = ocx.GetCount();
-				return result;
+				return ocx.GetCount();
 			}
 
 			throw new InvalidActiveXStateException("GetCount", ActiveXInvokeKind.MethodInvoke);
@@ -659,8 +655,7 @@ namespace Valnovex.RAD2D.MacroControls.JControls
 
 			if (ocx != null) 
 			{
-				System.Int32 result = ocx.GetStyleIDFromLB(nIndex);
-				return result;
+				return ocx.GetStyleIDFromLB(nIndex);
 			}
 
 			throw new InvalidActiveXStateException("GetStyleIDFromLB", ActiveXInvokeKind.MethodInvoke);
@@ -677,8 +672,7 @@ namespace Valnovex.RAD2D.MacroControls.JControls
 
 			if (ocx != null) 
 			{
-				System.Boolean result = ocx.AddNoStyle();
-				return result;
+				return ocx.AddNoStyle();
 			}
 
 			throw new InvalidActiveXStateException("AddNoStyle", ActiveXInvokeKind.MethodInvoke);
@@ -696,8 +690,7 @@ namespace Valnovex.RAD2D.MacroControls.JControls
 
 			if (ocx != null) 
 			{
-				System.String result = ocx.GetStyleNamebyID(styleID);
-				return result;
+				return ocx.GetStyleNamebyID(styleID);
 			}
 
 			throw new InvalidActiveXStateException("GetStyleNamebyID", ActiveXInvokeKind.MethodInvoke);
@@ -715,8 +708,7 @@ namespace Valnovex.RAD2D.MacroControls.JControls
 
 			if (ocx != null) 
 			{
-				System.Int32 result = ocx.GetStyleIDbyName(styleName);
-				return result;
+				return ocx.GetStyleIDbyName(styleName);
 			}
 
 			throw new InvalidActiveXStateException("GetStyleIDbyName", ActiveXInvokeKind.MethodInvoke);

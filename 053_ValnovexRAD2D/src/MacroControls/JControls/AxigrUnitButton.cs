@@ -786,8 +786,7 @@ namespace Valnovex.RAD2D.MacroControls.JControls
             }
             // Returns the int the control reports for the addition unchanged; its meaning is
             // defined by the control.
-            int returnValue = ocx.AddValue(dValue);
-            return returnValue;
+            return ocx.AddValue(dValue);
         }
         
         /// <summary>
@@ -801,8 +800,7 @@ namespace Valnovex.RAD2D.MacroControls.JControls
             }
             // The index is passed unchecked, so handling of an out-of-range index and the meaning
             // of the returned int are left to the control.
-            int returnValue = ocx.DeleteValue(nIndex);
-            return returnValue;
+            return ocx.DeleteValue(nIndex);
         }
         
         /// <summary>
@@ -816,8 +814,7 @@ namespace Valnovex.RAD2D.MacroControls.JControls
             }
             // GetCount together with GetValueFromLB lets a caller read the whole list back one
             // value at a time.
-            int returnValue = ocx.GetCount();
-            return returnValue;
+            return ocx.GetCount();
         }
         
         /// <summary>

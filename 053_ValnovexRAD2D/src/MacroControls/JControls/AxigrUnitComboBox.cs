@@ -285,8 +285,7 @@ public abstract class AxigrUnitComboBox : System.Windows.Forms.AxHost
 	public virtual int GetCount()
 	{
 		if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-		System.Int32 returnValue = ocx.GetCount();
-		return returnValue;
+		return ocx.GetCount();
 	}
 	/// <summary>
 	/// nIndex is passed on without any bounds check in this wrapper; an out-of-range index is
@@ -295,8 +294,7 @@ public abstract class AxigrUnitComboBox : System.Windows.Forms.AxHost
 	public virtual int DeleteValue(System.Int32 nIndex)
 	{
 		if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DeleteValue", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-		System.Int32 returnValue = ocx.DeleteValue(nIndex);
-		return returnValue;
+		return ocx.DeleteValue(nIndex);
 	}
 	/// <summary>
 	/// ResetContent and ClearEditField are separate calls to the component; this wrapper does not
@@ -324,8 +322,7 @@ public abstract class AxigrUnitComboBox : System.Windows.Forms.AxHost
 	public virtual int AddValueInDBUnits(System.Double dValue)
 	{
 		if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddValueInDBUnits", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-		System.Int32 returnValue = ocx.AddValueInDBUnits(dValue);
-		return returnValue;
+		return ocx.AddValueInDBUnits(dValue);
 	}
 	/// <summary>
 	/// LoadAngleDefaults, LoadDistanceDefaults and LoadScalarDefaults return the component's
@@ -334,20 +331,17 @@ public abstract class AxigrUnitComboBox : System.Windows.Forms.AxHost
 	public virtual bool LoadAngleDefaults()
 	{
 		if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("LoadAngleDefaults", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-		System.Boolean returnValue = ocx.LoadAngleDefaults();
-		return returnValue;
+		return ocx.LoadAngleDefaults();
 	}
 	public virtual bool LoadDistanceDefaults()
 	{
 		if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("LoadDistanceDefaults", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-		System.Boolean returnValue = ocx.LoadDistanceDefaults();
-		return returnValue;
+		return ocx.LoadDistanceDefaults();
 	}
 	public virtual bool LoadScalarDefaults()
 	{
 		if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("LoadScalarDefaults", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-		System.Boolean returnValue = ocx.LoadScalarDefaults();
-		return returnValue;
+		return ocx.LoadScalarDefaults();
 	}
 	/// <summary>
 	/// Declared virtual rather than override, so it hides Control.Refresh. A call through this type
@@ -371,8 +365,7 @@ public abstract class AxigrUnitComboBox : System.Windows.Forms.AxHost
 	public virtual int AddValue(System.Double dValue)
 	{
 		if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddValue", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-		System.Int32 returnValue = ocx.AddValue(dValue);
-		return returnValue;
+		return ocx.AddValue(dValue);
 	}
 	/// <summary>
 	/// GetValueFromCB returns the component's double for nIndex, with no bounds check in this
@@ -381,8 +374,7 @@ public abstract class AxigrUnitComboBox : System.Windows.Forms.AxHost
 	public virtual double GetValueFromCB(System.Int32 nIndex)
 	{
 		if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetValueFromCB", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-		System.Double returnValue = ocx.GetValueFromCB(nIndex);
-		return returnValue;
+		return ocx.GetValueFromCB(nIndex);
 	}
 
 
