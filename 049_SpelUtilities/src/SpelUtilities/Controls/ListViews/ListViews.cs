@@ -51,8 +51,7 @@ namespace SpelUtilities.Controls.ListViews
         /// </summary>
         private static object RGB(byte iRed, byte iGreen, byte iBlue)
         {
-            int t = Information.RGB(iRed, iGreen, iBlue);
-            return t;
+            return Information.RGB(iRed, iGreen, iBlue);
         }
 
         /// <summary>
