@@ -20,7 +20,7 @@ namespace Valnovex.RAD2D.Components
 		if(objLabel != null)
 		{
 			// get drawing graphics
-			dynamic objDrawingEntities = (dynamic)objLabel.DrawingObjects;
+			dynamic objDrawingEntities = objLabel.DrawingObjects;
 
 			// go through each drawing entity to find Sketch 2D symbol
 			foreach(DrawingObjectBase drawingObject in objDrawingEntities)
@@ -35,8 +35,7 @@ namespace Valnovex.RAD2D.Components
 					// so later symbols are never examined.
 					if (intOutputCounter == 1)
 					{
-						var objSymbol = (Symbol2d) drawingObject;
-						return objSymbol;
+						return (Symbol2d) drawingObject;
 					}	
 				}
 			}
