@@ -1447,7 +1447,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Every wrapper method starts with this guard: before AttachInterfaces has stored the
             // interface, the call fails with InvalidActiveXStateException naming the member and
             // the kind of access instead of a null reference error.
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("get_LastCircleByCenterData", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1465,7 +1465,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         {
             // Same guard as the other methods; the exception names get_LastEllipseData as a method
             // invoke.
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("get_LastEllipseData", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1481,7 +1481,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         public virtual bool get_LastRectangleBy3PointsData(ref double x, ref double y, ref double height, ref double width, ref double angle)
         {
             // Guard for get_LastRectangleBy3PointsData.
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("get_LastRectangleBy3PointsData", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1497,7 +1497,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         public virtual void ClearDynamicsAnchor()
         {
             // Guard for ClearDynamicsAnchor.
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("ClearDynamicsAnchor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1513,7 +1513,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         public virtual void SetDynamicsAnchor(double anchorX, double anchorY)
         {
             // Guard for SetDynamicsAnchor.
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetDynamicsAnchor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1529,7 +1529,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         public virtual void ClearDynamicsFloatPoint()
         {
             // Guard for ClearDynamicsFloatPoint.
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("ClearDynamicsFloatPoint", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1544,7 +1544,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         public virtual void SetDynamicsFloatPoint(double floatX, double floatY)
         {
             // Guard for SetDynamicsFloatPoint.
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetDynamicsFloatPoint", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1559,7 +1559,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         public virtual void SetHandleUndoText(string handleUndoText)
         {
             // Guard for SetHandleUndoText.
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetHandleUndoText", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1575,7 +1575,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         public virtual void SetMouseCursor(ref string resourceFilename, int cursorID)
         {
             // Guard for SetMouseCursor.
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetMouseCursor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1591,7 +1591,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         public virtual void ClearMouseCursor()
         {
             // Guard for ClearMouseCursor.
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("ClearMouseCursor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1606,7 +1606,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         public virtual void WantsWrappers(bool bValue)
         {
             // Guard for WantsWrappers.
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("WantsWrappers", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1623,7 +1623,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         {
             // Registered as the About-box delegate in the constructor, so this guard also applies
             // when AxHost's About verb is used before the control is attached.
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("AboutBox", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1638,7 +1638,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         public virtual void ClearLocateFilter()
         {
             // Guard for ClearLocateFilter.
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("ClearLocateFilter", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1654,7 +1654,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         {
             // Unlike the other wrapper methods this one is protected, so only derived classes can
             // add filters. The guard is the same.
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("AddToLocateFilter", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1669,7 +1669,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         public virtual bool get_LastArcBy3PointsData(ref double startX, ref double startY, ref double endX, ref double endY, ref double pointOnX, ref double pointOnY)
         {
             // Guard for get_LastArcBy3PointsData.
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("get_LastArcBy3PointsData", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1685,7 +1685,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
         public virtual bool get_LastArcByCenterData(ref double centerX, ref double centerY, ref double startX, ref double startY, ref double endX, ref double endY)
         {
             // Guard for get_LastArcByCenterData.
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("get_LastArcByCenterData", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -1712,7 +1712,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // exception, so callers can tell a failed read from a failed write.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("EnabledMove", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -1724,7 +1724,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Each setter checks ocx first and reports PropertySet when it is null.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("EnabledMove", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -1746,7 +1746,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // browser by Browsable(false).
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastEventWindow", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -1758,7 +1758,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastEventWindow writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastEventWindow", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -1779,7 +1779,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastUpEventWindow reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastUpEventWindow", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -1790,7 +1790,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastUpEventWindow writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastUpEventWindow", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -1811,7 +1811,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastDownEventWindow reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastDownEventWindow", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -1822,7 +1822,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastDownEventWindow writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastDownEventWindow", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -1843,7 +1843,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastMoveEventWindow reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastMoveEventWindow", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -1855,7 +1855,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastMoveEventWindow writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastMoveEventWindow", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -1876,7 +1876,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastEventShift reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastEventShift", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -1888,7 +1888,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastEventShift writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastEventShift", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -1909,7 +1909,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastUpEventShift reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastUpEventShift", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -1920,7 +1920,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastUpEventShift writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastUpEventShift", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -1941,7 +1941,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastDownEventShift reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastDownEventShift", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -1952,7 +1952,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastDownEventShift writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastDownEventShift", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -1973,7 +1973,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastMoveEventShift reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastMoveEventShift", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -1984,7 +1984,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastMoveEventShift writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastMoveEventShift", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2005,7 +2005,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastEventButton reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastEventButton", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2017,7 +2017,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastEventButton writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastEventButton", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2038,7 +2038,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastUpEventButton reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastUpEventButton", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2049,7 +2049,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastUpEventButton writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastUpEventButton", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2070,7 +2070,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastDownEventButton reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastDownEventButton", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2081,7 +2081,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastDownEventButton writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastDownEventButton", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2102,7 +2102,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastMoveEventButton reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastMoveEventButton", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2113,7 +2113,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastMoveEventButton writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastMoveEventButton", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2134,7 +2134,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastEventX reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastEventX", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2146,7 +2146,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastEventX writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastEventX", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2167,7 +2167,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastEventY reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastEventY", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2178,7 +2178,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastEventY writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastEventY", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2199,7 +2199,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastEventZ reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastEventZ", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2210,7 +2210,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastEventZ writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastEventZ", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2231,7 +2231,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastUpEventX reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastUpEventX", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2242,7 +2242,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastUpEventX writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastUpEventX", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2263,7 +2263,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastUpEventY reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastUpEventY", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2274,7 +2274,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastUpEventY writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastUpEventY", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2295,7 +2295,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastUpEventZ reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastUpEventZ", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2306,7 +2306,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastUpEventZ writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastUpEventZ", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2327,7 +2327,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastDownEventX reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastDownEventX", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2338,7 +2338,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastDownEventX writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastDownEventX", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2359,7 +2359,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastDownEventY reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastDownEventY", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2370,7 +2370,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastDownEventY writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastDownEventY", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2391,7 +2391,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastDownEventZ reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastDownEventZ", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2402,7 +2402,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastDownEventZ writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastDownEventZ", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2423,7 +2423,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastMoveEventX reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastMoveEventX", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2434,7 +2434,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastMoveEventX writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastMoveEventX", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2455,7 +2455,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastMoveEventY reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastMoveEventY", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2466,7 +2466,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastMoveEventY writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastMoveEventY", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2487,7 +2487,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastMoveEventZ reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastMoveEventZ", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2498,7 +2498,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastMoveEventZ writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastMoveEventZ", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2565,7 +2565,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for ScaleMode reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("ScaleMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2576,7 +2576,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for ScaleMode writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("ScaleMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2597,7 +2597,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for WindowTypes reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("WindowTypes", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2608,7 +2608,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for WindowTypes writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("WindowTypes", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2629,7 +2629,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastEventType reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastEventType", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2640,7 +2640,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastEventType writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastEventType", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2660,7 +2660,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for EnabledDrag reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("EnabledDrag", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2671,7 +2671,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for EnabledDrag writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("EnabledDrag", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2692,7 +2692,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LocateMode reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LocateMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2703,7 +2703,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // The setter exists on the wrapper, and any refusal is left to the control.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LocateMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2723,7 +2723,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for DynamicsMode reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DynamicsMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2734,7 +2734,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // The setter forwards writes, and the control decides whether to accept them.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DynamicsMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2754,7 +2754,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for PauseLocate reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("PauseLocate", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2765,7 +2765,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for PauseLocate writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("PauseLocate", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2785,7 +2785,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LocateMethod reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LocateMethod", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2796,7 +2796,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LocateMethod writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LocateMethod", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2816,7 +2816,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for FenceLocateMode reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("FenceLocateMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2827,7 +2827,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for FenceLocateMode writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("FenceLocateMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2847,7 +2847,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LocateLimit reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LocateLimit", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2858,7 +2858,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LocateLimit writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LocateLimit", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2878,7 +2878,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LocateMembers reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LocateMembers", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2889,7 +2889,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LocateMembers writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LocateMembers", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2909,7 +2909,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for MousePointer reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("MousePointer", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2921,7 +2921,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for MousePointer writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("MousePointer", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2942,7 +2942,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for DynamicsLineStyle reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DynamicsLineStyle", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2953,7 +2953,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for DynamicsLineStyle writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DynamicsLineStyle", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -2974,7 +2974,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for DynamicsLineWeight reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DynamicsLineWeight", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -2985,7 +2985,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for DynamicsLineWeight writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DynamicsLineWeight", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -3008,7 +3008,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // holds this color as a 32-bit unsigned value.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DynamicsLineCustomColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -3021,7 +3021,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for DynamicsLineCustomColor writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DynamicsLineCustomColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -3045,7 +3045,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for DynamicsSecondaryCustomColor reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DynamicsSecondaryCustomColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -3056,7 +3056,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for DynamicsSecondaryCustomColor writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DynamicsSecondaryCustomColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -3077,7 +3077,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for DynamicsLineColorIsCustom reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DynamicsLineColorIsCustom", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -3088,7 +3088,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for DynamicsLineColorIsCustom writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DynamicsLineColorIsCustom", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -3109,7 +3109,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for DynamicsSecondaryColorIsCustom reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DynamicsSecondaryColorIsCustom", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -3120,7 +3120,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for DynamicsSecondaryColorIsCustom writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DynamicsSecondaryColorIsCustom", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -3141,7 +3141,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for DynamicsSecondaryLineStyle reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DynamicsSecondaryLineStyle", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -3152,7 +3152,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for DynamicsSecondaryLineStyle writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DynamicsSecondaryLineStyle", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -3173,7 +3173,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for DynamicsSecondaryLineWeight reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DynamicsSecondaryLineWeight", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -3184,7 +3184,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for DynamicsSecondaryLineWeight writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("DynamicsSecondaryLineWeight", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -3205,7 +3205,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastUnadjustedX reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastUnadjustedX", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -3216,7 +3216,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastUnadjustedX writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastUnadjustedX", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -3237,7 +3237,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastUnadjustedY reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastUnadjustedY", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -3248,7 +3248,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LastUnadjustedY writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LastUnadjustedY", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -3268,7 +3268,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for MoveLocateValidationEvents reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("MoveLocateValidationEvents", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -3279,7 +3279,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for MoveLocateValidationEvents writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("MoveLocateValidationEvents", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -3301,7 +3301,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for PauseLocateValidationEvents reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("PauseLocateValidationEvents", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -3312,7 +3312,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for PauseLocateValidationEvents writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("PauseLocateValidationEvents", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -3333,7 +3333,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for MouseWheelEvents reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("MouseWheelEvents", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -3344,7 +3344,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for MouseWheelEvents writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("MouseWheelEvents", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -3365,7 +3365,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for ModifyCommandEvents reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("ModifyCommandEvents", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -3376,7 +3376,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for ModifyCommandEvents writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("ModifyCommandEvents", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -3396,7 +3396,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LocateGraphicOnMouseMove reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LocateGraphicOnMouseMove", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -3407,7 +3407,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for LocateGraphicOnMouseMove writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("LocateGraphicOnMouseMove", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -3427,7 +3427,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for MousePan reads.
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("MousePan", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -3438,7 +3438,7 @@ namespace Valnovex.RAD2D.MacroControls.MouseCtrl
             // Guard for MousePan writes.
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new AxHost.InvalidActiveXStateException("MousePan", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
