@@ -392,9 +392,9 @@ namespace Valnovex.Spel.Cables.Glands.Synchronize
 
             navigationBuilder.AddOrder(new OrderEntry("SP_RefEquipmentID", OrderType.Ascending, SortType.Numeric));
 
-            var navigBuilder = navigationBuilder.GetXml().OuterXml;
+            var navigationXml = navigationBuilder.GetXml().OuterXml;
 
-            var resultCollection = BO.Retieve(navigBuilder);
+            var resultCollection = BO.Retieve(navigationXml);
             return resultCollection;
         }
 
