@@ -153,11 +153,11 @@ namespace Valnovex.RAD2D.Components
                 Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("object", AttributeSetWatch);
             }
             Valnovex.RAD2D.Components.SmartLabel.SmartLabel label = null;
-            DrawingObjectBase base2 = null;
+            DrawingObjectBase drawingObject = null;
             Valnovex.RAD2D.Components.SmartLabel.SmartLabel _objSmartLabel = null;
             // Set once the scan finds a drawing object whose Type equals the fixed code below;
             // without one, no label is created.
-            bool flag = false;
+            bool bHasTextBox = false;
             if ((objApplication == null) || (objSymbol == null))
             {
                 label = null;
@@ -166,26 +166,26 @@ namespace Valnovex.RAD2D.Components
             {
                 try
                 {
-                    flag = false;
+                    bHasTextBox = false;
                     // The scan stops at the first match, so a symbol with several such objects is
                     // treated the same as one with a single match.
                     foreach (DrawingObjectBase item in objSymbol.DrawingObjects)
                     {
-                        base2 = item;
-                        if ((int) base2.Type == 2004510816)
+                        drawingObject = item;
+                        if ((int) drawingObject.Type == 2004510816)
                         {
-                            flag = true;
+                            bHasTextBox = true;
                             break;
                         }
                     }
-                    base2 = null;
-                    if (!flag)
+                    drawingObject = null;
+                    if (!bHasTextBox)
                     {
                         label = null;
                     }
                     else
                     {
-                        bool flag2;
+                        bool bPartOfAssembly;
                         // Application references are filled only when still null, so they keep
                         // whatever an earlier call set.
                         if (MSymbolLabel.g_Application == null)
@@ -222,16 +222,16 @@ namespace Valnovex.RAD2D.Components
                         // closest-point connect point.
                         _objSmartLabel.SetOrigin(X, Y);
                         AddWatches(ref _objSmartLabel, X, Y, ref GeometryWatch, ref AttributeSetWatch);
-                        flag2 = false;
+                        bPartOfAssembly = false;
                         // The flag starts false and is passed by reference; its value after the
                         // call is not read here.
-                        MSymbolLabel.AddSmartLabelOutputs(objSymbol, _objSmartLabel, ref flag2);
+                        MSymbolLabel.AddSmartLabelOutputs(objSymbol, _objSmartLabel, ref bPartOfAssembly);
                         // Behaviours are written last, onto a label that already carries its
                         // watches and outputs.
                         MSymbolLabel.g_SymbolBehaviors.WriteBehaviors(_objSmartLabel);
                         label = _objSmartLabel;
                         _objSmartLabel = null;
-                        base2 = null;
+                        drawingObject = null;
                     }
                 }
                 catch (Exception exception)
@@ -289,7 +289,7 @@ namespace Valnovex.RAD2D.Components
         private static void AddWatches(ref Valnovex.RAD2D.Components.SmartLabel.SmartLabel objSmartLabel, double X, double Y, ref object GeometryWatch, ref AttributeSet AttributeSetWatch)
         {
             int num = 0;
-            DrawingObjectBase base2 = null;
+            DrawingObjectBase watchedObject = null;
             if (Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.IsLogging())
             {
                 Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogFunctionStart("CInsert.AddWatches", null, 5);
@@ -310,10 +310,10 @@ namespace Valnovex.RAD2D.Components
                         // not yet visited stay the same even if clearing a slot shortens the list.
                         for (num = objSmartLabel.WatchCount - 1; num >= 0; num--)
                         {
-                            base2 = (DrawingObjectBase) objSmartLabel.GetWatch(num);
+                            watchedObject = (DrawingObjectBase) objSmartLabel.GetWatch(num);
                             // A watch with this Type code is kept when no AttributeSetWatch is
                             // supplied and cleared when one is; any other watch is always cleared.
-                            if ((int) base2.Type == -1744936111)
+                            if ((int) watchedObject.Type == -1744936111)
                             {
                                 if (AttributeSetWatch != null)
                                 {
@@ -352,7 +352,7 @@ namespace Valnovex.RAD2D.Components
             {
                 Valnovex.RAD2D.Components.ErrorLogger.Logger.HandleRADError(exception, "Error in CInsert.AddWatches");
             }
-            base2 = null;
+            watchedObject = null;
             if (Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.IsLogging())
             {
                 Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogFunctionEnd("CInsert.AddWatches");
@@ -391,7 +391,7 @@ namespace Valnovex.RAD2D.Components
             {
                 try
                 {
-                    bool flag;
+                    bool bPartOfAssembly;
                     if (MSymbolLabel.g_Application == null)
                     {
                         MSymbolLabel.g_Application = ((dynamic) objApplication).RADApplication;
@@ -413,8 +413,8 @@ namespace Valnovex.RAD2D.Components
                     // A null GeometryWatch casts to null, and gluing is then skipped. A non-null
                     // object that is not a RADObject throws here, and the method returns null.
                     AddSmartSymbolWatches(_objSmartLabel, X, Y, (RADObject) GeometryWatch);
-                    flag = false;
-                    MSymbolLabel.AddSmartLabelOutputs(objSymbol, _objSmartLabel, ref flag);
+                    bPartOfAssembly = false;
+                    MSymbolLabel.AddSmartLabelOutputs(objSymbol, _objSmartLabel, ref bPartOfAssembly);
                     MSymbolLabel.g_SymbolBehaviors.WriteBehaviors(_objSmartLabel);
                     label = _objSmartLabel;
                     _objSmartLabel = null;
