@@ -155,7 +155,7 @@ namespace Valnovex.RAD2D.Components
             Valnovex.RAD2D.Components.SmartLabel.SmartLabel label = null;
             DrawingObjectBase drawingObject = null;
             Valnovex.RAD2D.Components.SmartLabel.SmartLabel _objSmartLabel = null;
-            // Set once the scan finds a drawing object whose Type equals the fixed code below;
+            // Set once the scan finds a drawing object whose Type is a text box;
             // without one, no label is created.
             bool bHasTextBox = false;
             if ((objApplication == null) || (objSymbol == null))
@@ -172,7 +172,7 @@ namespace Valnovex.RAD2D.Components
                     foreach (DrawingObjectBase item in objSymbol.DrawingObjects)
                     {
                         drawingObject = item;
-                        if ((int) drawingObject.Type == 2004510816)
+                        if (drawingObject.Type == ObjectType.igTextBox)
                         {
                             bHasTextBox = true;
                             break;
@@ -313,7 +313,7 @@ namespace Valnovex.RAD2D.Components
                             watchedObject = (DrawingObjectBase) objSmartLabel.GetWatch(num);
                             // A watch with this Type code is kept when no AttributeSetWatch is
                             // supplied and cleared when one is; any other watch is always cleared.
-                            if ((int) watchedObject.Type == -1744936111)
+                            if (watchedObject.Type == ObjectType.igAttributeSet)
                             {
                                 if (AttributeSetWatch != null)
                                 {

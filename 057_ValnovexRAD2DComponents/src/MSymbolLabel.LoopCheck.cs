@@ -75,7 +75,7 @@ namespace Valnovex.RAD2D.Components
                         for (int i = 0; i < objSmartLabel.WatchCount; i++)
                         {
                             DrawingObjectBase objWatch = (DrawingObjectBase)objSmartLabel.GetWatch(i);
-                            if ((int)objWatch.Type == -1744936111)
+                            if (objWatch.Type == ObjectType.igAttributeSet)
                             {
                                 objParent = objWatch.Parent;
                                 bTest = true;

@@ -42,11 +42,11 @@ namespace Valnovex.RAD2D.Components
                 iGraphicType = GetTypeOfDynamic((dynamic)objGraphic);
                 switch (iGraphicType)
                 {
-                    case 1906059870: //symbol
+                    case (int)RAD2D.ObjectType.igSymbol2d: //symbol
                         symbolObj = ((RAD2D.Symbol2d)(dynamic)objGraphic);
                         break;
 
-                    case -694205729: //smart label
+                    case (int)RAD2D.ObjectType.igSmartLabel2d: //smart label
                         symbolObj = FindSymbolOutput((SmartLabel.SmartLabel)(dynamic)objGraphic);
                         break;
 
@@ -127,11 +127,11 @@ namespace Valnovex.RAD2D.Components
                 iGraphicType = GetTypeOfDynamic((dynamic)objGraphic);
                 switch (iGraphicType)
                 {
-                    case 1906059870: //Symbol2d
+                    case (int)RAD2D.ObjectType.igSymbol2d: //Symbol2d
                         symbolObj = ((RAD2D.Symbol2d)(dynamic)objGraphic);
                         break;
 
-                    case -694205729: //SmartLabel
+                    case (int)RAD2D.ObjectType.igSmartLabel2d: //SmartLabel
                         symbolObj = FindSymbolOutput((SmartLabel.SmartLabel)(dynamic)objGraphic);
                         break;
                 }
@@ -157,21 +157,21 @@ namespace Valnovex.RAD2D.Components
                     // refreshed.
                     switch (iGraphicType)
                     {
-                        case 1906059870: //symbol
+                        case (int)RAD2D.ObjectType.igSymbol2d: //symbol
                             foreach (RAD2D.DrawingObjectBase thisDrawObj in symbolObj.DrawingObjects)
                             {
-                                if ((int)thisDrawObj.Type == 2004510816) //text object
+                                if (thisDrawObj.Type == RAD2D.ObjectType.igTextBox) //text object
                                 {
                                     rad2DTextObject = (RAD2D.TextBox)thisDrawObj;
                                 }
                             }
                             break;
 
-                        case -694205729: //smart label
+                        case (int)RAD2D.ObjectType.igSmartLabel2d: //smart label
                             SmartLabel.SmartLabel smartLabelObj = ((SmartLabel.SmartLabel)(dynamic)objGraphic);
                             foreach (RAD2D.DrawingObjectBase thisDrawObj in smartLabelObj.DrawingObjects)
                             {
-                                if ((int)thisDrawObj.Type == 2004510816) //text object
+                                if (thisDrawObj.Type == RAD2D.ObjectType.igTextBox) //text object
                                 {
                                     rad2DTextObject = (RAD2D.TextBox)thisDrawObj;
                                 }
@@ -225,11 +225,11 @@ namespace Valnovex.RAD2D.Components
                     // a smart label regenerates its graphics.
                     switch (iGraphicType)
                     {
-                        case 1906059870: //symbol2d
+                        case (int)RAD2D.ObjectType.igSymbol2d: //symbol2d
                             symbolObj.Update();
                             break;
 
-                        case -694205729: //smart label
+                        case (int)RAD2D.ObjectType.igSmartLabel2d: //smart label
                             SmartLabel.SmartLabel smartLabelObj = ((SmartLabel.SmartLabel)(dynamic)objGraphic);
                             smartLabelObj.UpdateGraphics();
                             break;
