@@ -55,7 +55,7 @@ namespace Valnovex.RAD2D.Components
                             // Leaves with this type code are cast to Point2d. One carrying the
                             // drop-point attribute sets lastIndex, so the next qualifying leaf
                             // that is not one of the three excluded types ends the scan.
-                            if (graphicType == -1728529392)
+                            if (graphicType == (int)ObjectType.igPoint2d)
                             {
                                 Point2d actionPoint;
                                 actionPoint = (Point2d)(dynamic)(m_objLeafGraphicTargets[i]);
@@ -79,9 +79,9 @@ namespace Valnovex.RAD2D.Components
                             // Example: under objGraphic, leaf 0 is plain, leaf 1 is a drop point
                             // and leaf 2 is plain. Index becomes 0, then 1 with lastIndex set,
                             // then 2, where the loop breaks. The call returns true with index 2.
-                            if (graphicType != -1654322688 &&
-                                graphicType != -1876241792 &&
-                                graphicType != -1728529392)
+                            if (graphicType != (int)ObjectType.igArc2d &&
+                                graphicType != (int)ObjectType.igCircle2d &&
+                                graphicType != (int)ObjectType.igPoint2d)
                             {
                                 index = i;
                                 if (lastIndex)

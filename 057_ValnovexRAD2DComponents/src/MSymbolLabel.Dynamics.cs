@@ -102,7 +102,7 @@ namespace Valnovex.RAD2D.Components
                         // Only this type code takes the typed SmartLabel path, whose GetOrigin
                         // uses ref parameters. Any other symbol is called late-bound with out
                         // parameters.
-                        if (IID == -694205729)
+                        if (IID == (int)ObjectType.igSmartLabel2d)
                         {
                             Valnovex.RAD2D.Components.SmartLabel.SmartLabel SMLblSymbol;
                             SMLblSymbol = (Valnovex.RAD2D.Components.SmartLabel.SmartLabel)g_Symbol;

@@ -59,7 +59,7 @@ namespace Valnovex.RAD2D.Components
                 {
                     // Objects with this type code are cast to SmartLabel below, so this branch
                     // handles labels met on the way up.
-                    if (MSymbolLabel.GetTypeOfDynamic(objParent) == -694205729)
+                    if (MSymbolLabel.GetTypeOfDynamic(objParent) == (int)ObjectType.igSmartLabel2d)
                     {
                         if (objParent == smartLabelObj)
                         {
@@ -152,7 +152,7 @@ namespace Valnovex.RAD2D.Components
                 // iAux holds g_Symbol's type code, and wrapper-based filtering applies only when
                 // it equals the code checked here.
                 iAux = MSymbolLabel.GetTypeOfDynamic(g_Symbol);
-                if (m_objDropTargetFilter != null && g_objOuterApplication != null && iAux == 1906059870)
+                if (m_objDropTargetFilter != null && g_objOuterApplication != null && iAux == (int)ObjectType.igSymbol2d)
                 {
                     try
                     {
@@ -175,7 +175,7 @@ namespace Valnovex.RAD2D.Components
                         if (m_objDropTargetFilter != null)
                         {
 
-                            if (iAux == 1906059870 && g_objOuterApplication != null)
+                            if (iAux == (int)ObjectType.igSymbol2d && g_objOuterApplication != null)
                             {
                                 object aTmpTarget = null;
                                 try
@@ -220,7 +220,7 @@ namespace Valnovex.RAD2D.Components
                             iTargetType = MSymbolLabel.GetTypeOfDynamic(m_objLeafGraphicTargets[i]);
                             // When bIgnorePoints is true, targets with this type code are skipped.
                             // Otherwise every type goes on to the geometry check.
-                            if (!bIgnorePoints || iTargetType != -1728529392)
+                            if (!bIgnorePoints || iTargetType != (int)ObjectType.igPoint2d)
                             {
                                 if (MGraphics.HasGeometryType(iTargetType))
                                 {

@@ -78,7 +78,7 @@ namespace Valnovex.RAD2D.Components
                 // the arrays wins.
                 for (i = 0; i < g_iNumTargets; i++)
                 {
-                    if (GetTypeOfDynamic(m_objLeafGraphicTargets[i]) == -1728529392)
+                    if (GetTypeOfDynamic(m_objLeafGraphicTargets[i]) == (int)ObjectType.igPoint2d)
                     {
                         Point2d leafPosition = (Point2d)m_objLeafGraphicTargets[i];
                         // Only entries whose leaf graphic carries the drop-point attribute set can
@@ -86,21 +86,21 @@ namespace Valnovex.RAD2D.Components
                         if (leafPosition.IsAttributeSetPresent(STR__DropPoint))
                         {
                             int topType = GetTypeOfDynamic(m_objTopGraphicTargets[i]);
-                            if (topType == 1906059870)
+                            if (topType == (int)ObjectType.igSymbol2d)
                             {
                                 //****************
                                 // OPC symbol.
                                 //****************
                                 objTarget = m_objTopGraphicTargets[i];
                             }
-                            else if (topType == -637360432)
+                            else if (topType == (int)ObjectType.igGroup)
                             {
                                 //****************
                                 // PIC symbol.
                                 //****************
                                 objTarget = m_objTopGraphicTargets[i];
                             }
-                            else if (topType == -694205729)
+                            else if (topType == (int)ObjectType.igSmartLabel2d)
                             {
                                 //*******************
                                 // 3d body symbol, get the symbol output to snap to.
@@ -127,7 +127,7 @@ namespace Valnovex.RAD2D.Components
                     // of the list.
                     //****************************************************
                     int lastTopType = GetTypeOfDynamic(m_objTopGraphicTargets[g_iNumTargets - 1]);
-                    if (lastTopType == -694205729)
+                    if (lastTopType == (int)ObjectType.igSmartLabel2d)
                     {
                         // 3d body symbol.
                         objTarget = FindSymbolOutput((SmartLabel.SmartLabel)m_objTopGraphicTargets[g_iNumTargets - 1]);
@@ -136,12 +136,12 @@ namespace Valnovex.RAD2D.Components
                             objTarget = m_objTopGraphicTargets[g_iNumTargets - 1];
                         }
                     }
-                    else if (lastTopType == -637360432)
+                    else if (lastTopType == (int)ObjectType.igGroup)
                     {
                         // PIC symbol
                         objTarget = m_objTopGraphicTargets[g_iNumTargets - 1];
                     }
-                    else if (lastTopType == 1906059870)
+                    else if (lastTopType == (int)ObjectType.igSymbol2d)
                     {
                         // OPC symbol
                         objTarget = m_objTopGraphicTargets[g_iNumTargets - 1];
@@ -167,7 +167,7 @@ namespace Valnovex.RAD2D.Components
                         {
                             // The filter is consulted only when the dragged g_Symbol has this type
                             // code; any other symbol is accepted here and checked later.
-                            if (GetTypeOfDynamic(g_Symbol) == 1906059870)
+                            if (GetTypeOfDynamic(g_Symbol) == (int)ObjectType.igSymbol2d)
                             {
                                 // only for Symbol, Landing Connection
                                 try
@@ -283,7 +283,7 @@ namespace Valnovex.RAD2D.Components
                                         // 1.0, a post alignment of 0 and a pre alignment of 0.2
                                         // give g_dAngle 1.7. Targets with other type codes leave
                                         // g_dAngle unchanged.
-                                        if (targetType == 1906059870 || targetType == -694205729)
+                                        if (targetType == (int)ObjectType.igSymbol2d || targetType == (int)ObjectType.igSmartLabel2d)
                                         {
                                             // Add angle of port to drop point angle plus pre and post alignment.
                                             g_dAngle = g_DropPoints[index].dAngle + ((dynamic)objTarget).Angle + g_dPostAlignmentAngle + g_dPreAlignmentAngle;

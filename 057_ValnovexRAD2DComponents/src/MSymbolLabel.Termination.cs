@@ -154,7 +154,7 @@ namespace Valnovex.RAD2D.Components
                 // Snapping is turned off only for curves of this one type and only while the
                 // application shows points on elements; for other curves the saved value is
                 // written back unchanged.
-                if (iCurveType == -1056322319 && g_Application.ConstraintShowPointOnElement)
+                if (iCurveType == (int)ObjectType.igLineStringGeometry2d && g_Application.ConstraintShowPointOnElement)
                 {
                     backdropSess.GridSnapTo = false;
                     bSnapTurnedOff = true;
