@@ -189,7 +189,7 @@ namespace Valnovex.RAD2D.Components
                 // class, for copy commands, and for the IS_LOCKED and NO_LOCK states. Only this
                 // branch turns on the back-end dynamic display and calls InitializeSymbol.
                 int iType = MSymbolLabel.GetTypeOfDynamic(objGraphic);
-                if ((int)iType == (int)ObjectType.igSymbol2d || CommandState == MSymbolLabel.iCommandState.CMD_MODIFYCOPY ||
+                if (iType == (int)ObjectType.igSymbol2d || CommandState == MSymbolLabel.iCommandState.CMD_MODIFYCOPY ||
                     LockState == MSymbolLabel.iLockState.IS_LOCKED || LockState == MSymbolLabel.iLockState.NO_LOCK)
                 {
                     // The inner try lets a failing InitializeSymbol be reported under the same
@@ -330,7 +330,7 @@ namespace Valnovex.RAD2D.Components
                 iHardware = MSymbolLabel.GetTypeOfDynamic(MSymbolLabel.g_Symbol);
                 // For these two type codes and for every other type, Range gives the symbol's
                 // extent box through out arguments.
-                if ((int)iHardware == (int)ObjectType.igSmartLabel2d || (int)iHardware == -773244111)
+                if (iHardware == (int)ObjectType.igSmartLabel2d || iHardware == -773244111)
                 { // {C3738EEB-89FE-4710-9B9C-A3C965465153} = dim type and {798B428E-3C70-4907-8F14-F931D1ECBCBB} = smart label type
                     ((dynamic)MSymbolLabel.g_Symbol).Range(out dSymbolRangeMinX,
                                            out dSymbolRangeMinY,
@@ -1163,7 +1163,7 @@ namespace Valnovex.RAD2D.Components
                 // error.
                 int iType = MSymbolLabel.GetTypeOfDynamic(objGraphic);
 
-                if ((int)iType == (int)ObjectType.igSymbol2d)
+                if (iType == (int)ObjectType.igSymbol2d)
                 { // {71A16043-FA12-11D2-B89B-0030AFD60F5A} = Symbols                    
                     // A symbol is mirrored about the line through the axis's start and end points.
                     // For the final axes built in DrawMirrorAxes these are the two far ends.
@@ -1172,7 +1172,7 @@ namespace Valnovex.RAD2D.Components
                     Symbol2d objGraphicSym = (Symbol2d)objGraphic;
                     objGraphicSym.Mirror(dMirrorMinX, dMirrorMinY, dMirrorMaxX, dMirrorMaxY, false);
                 }
-                else if ((int)iType == (int)ObjectType.igSmartLabel2d)
+                else if (iType == (int)ObjectType.igSmartLabel2d)
                 { // {D65BE1C1-F7DA-4bd3-BAFD-19DF0E31B1E5} = SmartLabels 
                     // Setup our tranform to do the mirror operation             
                     m_transformMirror.DefineByMirror2d(mirrorAxis);
@@ -1708,7 +1708,7 @@ namespace Valnovex.RAD2D.Components
                 // Uses the same condition as SymbolPlace, plus the Leaderline behavior. Matching
                 // items are dragged as symbols, and all others go through DragSmartLabel.
                 type = MSymbolLabel.GetTypeOfDynamic(MSymbolLabel.g_Symbol);
-                if ((int)type == (int)ObjectType.igSymbol2d || CommandState == MSymbolLabel.iCommandState.CMD_MODIFYCOPY ||
+                if (type == (int)ObjectType.igSymbol2d || CommandState == MSymbolLabel.iCommandState.CMD_MODIFYCOPY ||
                     LockState == MSymbolLabel.iLockState.IS_LOCKED || LockState == MSymbolLabel.iLockState.NO_LOCK || MSymbolLabel.g_SymbolBehaviors.Leaderline)
                 {
                     // The unadjusted point is forwarded only when xUnadjusted has a value, and
@@ -1758,7 +1758,7 @@ namespace Valnovex.RAD2D.Components
                 // A symbol is placed only in the same cases that InitializeSmartSymbol prepared
                 // with the back end. The display is redrawn in every case.
                 type = MSymbolLabel.GetTypeOfDynamic(MSymbolLabel.g_Symbol);
-                if ((int)type == (int)ObjectType.igSymbol2d || CommandState == MSymbolLabel.iCommandState.CMD_MODIFYCOPY ||
+                if (type == (int)ObjectType.igSymbol2d || CommandState == MSymbolLabel.iCommandState.CMD_MODIFYCOPY ||
                     LockState == MSymbolLabel.iLockState.IS_LOCKED || LockState == MSymbolLabel.iLockState.NO_LOCK)
                 {
                     placedGraphic = null;
