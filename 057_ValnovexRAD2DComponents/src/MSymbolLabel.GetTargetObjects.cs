@@ -38,11 +38,11 @@ namespace Valnovex.RAD2D.Components
             bool bGeomTypesOnly = true)
         {
             // Type codes compared with GetTypeOfDynamic results to spot a MultiLabel top graphic
-            // and line, circle or arc leaves.
+            // and arc, circle or point leaves.
             const int iMultiLabelType = -694205729;
-            const int iLineType = -1654322688;
+            const int iArcType = -1654322688;
             const int iCircleType = -1876241792;
-            const int iArcType = -1728529392;
+            const int iPointType = -1728529392;
 
             dynamic obj;
 
@@ -190,12 +190,12 @@ namespace Valnovex.RAD2D.Components
                             if (bFoundLeaf)
                             {
                                 j = GetTypeOfDynamic(m_objLeafGraphicTargets[iTargetIndex]);
-                                // A line, circle or arc leaf on a MultiLabel is replaced, where
+                                // An arc, circle or point leaf on a MultiLabel is replaced, where
                                 // possible, by the first child of the owning symbol that has a
                                 // geometry type other than these three.
-                                if (j == iLineType
+                                if (j == iArcType
                                  || j == iCircleType
-                                 || j == iArcType)
+                                 || j == iPointType)
                                 {
                                     bNotFound = true;
 
@@ -212,9 +212,9 @@ namespace Valnovex.RAD2D.Components
                                         {
                                             j = GetTypeOfDynamic(objLeaf);
                                             if (MGraphics.HasGeometryType(j)
-                                            && j != iLineType
+                                            && j != iArcType
                                             && j != iCircleType
-                                            && j != iArcType)
+                                            && j != iPointType)
                                             {
                                                 bNotFound = false;
                                                 break;
@@ -302,12 +302,12 @@ namespace Valnovex.RAD2D.Components
                         else
                         {
                             j = GetTypeOfDynamic(m_objLeafGraphicTargets[iTargetIndex]);
-                            if (j == iLineType ||
+                            if (j == iArcType ||
                                 j == iCircleType ||
-                                j == iArcType)
+                                j == iPointType)
                             {                                       //  there have been bugs isolating arc circle points
-                                // Unless g_bAllowArcCirclePointAsWatch is set, a line, circle or
-                                // arc leaf is replaced by the whole top graphic.
+                                // Unless g_bAllowArcCirclePointAsWatch is set, an arc, circle or
+                                // point leaf is replaced by the whole top graphic.
                                 if (!g_bAllowArcCirclePointAsWatch)
                                 {
                                     objLeaf = objTopGraphic;        //  it would be wise to isolate the curve's hotpoints as well,
