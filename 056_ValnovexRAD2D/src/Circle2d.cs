@@ -382,7 +382,7 @@ namespace Valnovex.RAD2D
                     // The ComPersistKey will be passed to the AttributeSets object on the IFD side to initialize any internal data structure.           
 
                     oAttributeSetsObject = new AttributeSets(this.OIDRoadmap, ComPersistKey, this.Document,
-                                                                                                 (ESRIObjectType)ESRIObjectType.igSymbol2d);
+                                                                                                 ESRIObjectType.igSymbol2d);
                 }
                 catch (Exception e)
                 {
@@ -997,7 +997,7 @@ namespace Valnovex.RAD2D
                 Int32 count = Marshal.ReleaseComObject(oComLinearStyle);
 
                 // Create wrapper object on a COM provided LinearStyle object
-                linearStyle = new LinearStyle(this.OIDRoadmap, ComPersistKey, this.Document, (ESRIObjectType)ESRIObjectType.igSymbol2d,
+                linearStyle = new LinearStyle(this.OIDRoadmap, ComPersistKey, this.Document, ESRIObjectType.igSymbol2d,
                     index);
             }
             catch (Exception e)
@@ -1089,7 +1089,7 @@ namespace Valnovex.RAD2D
                 Int32 count = Marshal.ReleaseComObject(oComLinearStyle);
 
                 // Create wrapper object on a COM provided LinearStyle object
-                linearStyle = new LinearStyle(this.OIDRoadmap, ComPersistKey, this.Document, (ESRIObjectType)ESRIObjectType.igSymbol2d,
+                linearStyle = new LinearStyle(this.OIDRoadmap, ComPersistKey, this.Document, ESRIObjectType.igSymbol2d,
                     index);
 
             }
@@ -1272,7 +1272,7 @@ namespace Valnovex.RAD2D
                     // refers to the circle's own style through OIDRoadmap and ComPersistKey. No
                     // COM LinearStyle is fetched; only ComPersistKey may call the circle, and only
                     // while its key is not yet cached.
-                    rad2dObjectType = (ESRIObjectType)ESRIObjectType.igSymbol2d;
+                    rad2dObjectType = ESRIObjectType.igSymbol2d;
                     if (0 == rad2dObjectType)
                     {
                         throw new RAD2D.Exceptions.Rad2dInvalidComObject("ParentType returned from the RAD2D objecttype is null", m_log);
@@ -1524,7 +1524,7 @@ namespace Valnovex.RAD2D
                     // Built like AttributeSets from the roadmap, the persist key, the document and
                     // the fixed type igSymbol2d. Reading ComPersistKey is the only step here that
                     // may call the COM circle.
-                    rad2dObjectType = (ESRIObjectType)ESRIObjectType.igSymbol2d;
+                    rad2dObjectType = ESRIObjectType.igSymbol2d;
 
                     oRelationshipsObject = new Relationships2d(this.OIDRoadmap, this.ComPersistKey, this.Document, rad2dObjectType);
                 }
