@@ -123,7 +123,7 @@ namespace Valnovex.RAD2D.Components
 				if(m_bIsLogging)
 				{
 					m_log.LogFunctionStart("CAddIn.Hidden",this,0);
-					m_log.LogParameter("System.Boolean",(object)true);
+					m_log.LogParameter("System.Boolean",true);
 					m_log.LogFunctionEnd("CAddIn.Hidden");
 				}
 				// Always true, and there is no setter.
@@ -194,7 +194,7 @@ namespace Valnovex.RAD2D.Components
 				if(m_bIsLogging)
 				{
 					m_log.LogFunctionStart("CAddin.IsInstalled",this,0);
-					m_log.LogParameter("System.Boolean",(object)m_bIsInstalled);
+					m_log.LogParameter("System.Boolean",m_bIsInstalled);
 					m_log.LogFunctionEnd("CAddin.IsInstalled");
 				}
 				return m_bIsInstalled;
@@ -204,7 +204,7 @@ namespace Valnovex.RAD2D.Components
 				if(m_bIsLogging)
 				{
 					m_log.LogFunctionStart("CAddin.IsInstalled",this,1);
-					m_log.LogParameter("System.Boolean",(object)value);
+					m_log.LogParameter("System.Boolean",value);
 				}
 
 				m_bIsInstalled = value;

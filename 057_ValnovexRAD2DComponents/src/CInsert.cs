@@ -147,8 +147,8 @@ namespace Valnovex.RAD2D.Components
                 Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogFunctionStart("CInsert.AddSmartLabelToSketch", null, 6);
                 Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("object", objApplication);
                 Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("object", (object) objSymbol);
-                Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("System.Double", (object) X);
-                Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("System.Double", (object) Y);
+                Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("System.Double", X);
+                Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("System.Double", Y);
                 Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("object", GeometryWatch);
                 Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("object", AttributeSetWatch);
             }
@@ -294,8 +294,8 @@ namespace Valnovex.RAD2D.Components
             {
                 Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogFunctionStart("CInsert.AddWatches", null, 5);
                 Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("object", (object) objSmartLabel);
-                Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("System.Double", (object) X);
-                Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("System.Double", (object) Y);
+                Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("System.Double", X);
+                Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("System.Double", Y);
                 Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("object", GeometryWatch);
                 Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("object", AttributeSetWatch);
             }
@@ -372,8 +372,8 @@ namespace Valnovex.RAD2D.Components
                 Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogFunctionStart("CInsert.AddSmartSymbolToSketch", null, 6);
                 Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("object", objApplication);
                 Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("object", (object) objSymbol);
-                Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("System.Double", (object) X);
-                Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("System.Double", (object) Y);
+                Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("System.Double", X);
+                Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("System.Double", Y);
                 Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("object", GeometryWatch);
                 Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("object", AttributeSetWatch);
             }
@@ -445,8 +445,8 @@ namespace Valnovex.RAD2D.Components
             {
                 Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogFunctionStart("CInsert.AddSmartSymbolWatches", null, 4);
                 Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("object", (object) objSmartLabel);
-                Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("System.Double", (object) X);
-                Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("System.Double", (object) Y);
+                Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("System.Double", X);
+                Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("System.Double", Y);
                 Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.LogParameter("object", (object) GeometryWatch);
             }
             try
