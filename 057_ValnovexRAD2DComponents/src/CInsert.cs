@@ -288,7 +288,7 @@ namespace Valnovex.RAD2D.Components
         /// </summary>
         private static void AddWatches(ref Valnovex.RAD2D.Components.SmartLabel.SmartLabel objSmartLabel, double X, double Y, ref object GeometryWatch, ref AttributeSet AttributeSetWatch)
         {
-            int num = 0;
+            int watchIndex = 0;
             DrawingObjectBase watchedObject = null;
             if (Valnovex.RAD2D.Components.ErrorLogger.Logger.m_log.IsLogging())
             {
@@ -308,21 +308,21 @@ namespace Valnovex.RAD2D.Components
                         objSmartLabel.SetConnectPoint(Valnovex.RAD2D.Components.SmartLabel.LabelConnectPointType.LabelConnectPointClosestPoint, X, Y);
                         // Walks from the last index down, so WatchCount 3 visits 2, 1, 0; indices
                         // not yet visited stay the same even if clearing a slot shortens the list.
-                        for (num = objSmartLabel.WatchCount - 1; num >= 0; num--)
+                        for (watchIndex = objSmartLabel.WatchCount - 1; watchIndex >= 0; watchIndex--)
                         {
-                            watchedObject = (DrawingObjectBase) objSmartLabel.GetWatch(num);
+                            watchedObject = (DrawingObjectBase) objSmartLabel.GetWatch(watchIndex);
                             // A watch with this Type code is kept when no AttributeSetWatch is
                             // supplied and cleared when one is; any other watch is always cleared.
                             if (watchedObject.Type == ObjectType.igAttributeSet)
                             {
                                 if (AttributeSetWatch != null)
                                 {
-                                    objSmartLabel.SetWatch(num, null);
+                                    objSmartLabel.SetWatch(watchIndex, null);
                                 }
                             }
                             else
                             {
-                                objSmartLabel.SetWatch(num, null);
+                                objSmartLabel.SetWatch(watchIndex, null);
                             }
                         }
                         // When LoopDetected reports true, no watch is added, LockedToGeometry
