@@ -332,7 +332,7 @@ namespace Valnovex.RAD2D.Components
             }
 
             SL label = null;
-            DrawingObjectBase object_Renamed = null;
+            DrawingObjectBase watchedObject = null;
             double x = 0.0;
             double y = 0.0;
             try
@@ -349,13 +349,13 @@ namespace Valnovex.RAD2D.Components
                 if (!g_SymbolBehaviors.DoubleClickLabel || g_SymbolBehaviors.AlignParallel)
                 {
                     // Only watch index 0 is considered; a null watch leaves the label unchanged.
-                    object_Renamed = (DrawingObjectBase)label.GetWatch(0);
-                    if (object_Renamed != null)
+                    watchedObject = (DrawingObjectBase)label.GetWatch(0);
+                    if (watchedObject != null)
                     {
                         // Watched points and objects without a geometry type are ignored, so
                         // dragging only snaps to geometry.
-                        if ((int)object_Renamed.Type != POINT_2D_TYPE
-                            && MGraphics.HasGeometryType((int)object_Renamed.Type))
+                        if ((int)watchedObject.Type != POINT_2D_TYPE
+                            && MGraphics.HasGeometryType((int)watchedObject.Type))
                         {
                             // DoLocate runs first because g_iNumTargets, read next, decides
                             // whether the adjusted point is computed against the watched object or
@@ -368,7 +368,7 @@ namespace Valnovex.RAD2D.Components
                             // right
                             if (g_iNumTargets != 0)
                             {
-                                GetSmartMouseAdjustedPoint(object_Renamed, X, Y, out x, out y);
+                                GetSmartMouseAdjustedPoint(watchedObject, X, Y, out x, out y);
                             }
                             else
                             {
@@ -377,7 +377,7 @@ namespace Valnovex.RAD2D.Components
 
                             // A position that lands on a key point of the watched object connects
                             // there; any other position connects as arbitrary at the same x, y.
-                            if (MGraphics.PointIsKeyPoint(object_Renamed, x, y))
+                            if (MGraphics.PointIsKeyPoint(watchedObject, x, y))
                             {
                                 label.SetConnectPoint(LabelConnectPointType.igConnectByKeyPoint, x, y);
                             }
@@ -397,7 +397,7 @@ namespace Valnovex.RAD2D.Components
             }
 
             label = null;
-            object_Renamed = null;
+            watchedObject = null;
 
             if (Logger.m_log.IsLogging())
             {
