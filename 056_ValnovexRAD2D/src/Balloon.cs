@@ -1695,7 +1695,7 @@ namespace Valnovex.RAD2D
                     // Constant object type passed to the DimStyle constructor together with a
                     // final argument of 0.
                     const Valnovex.RAD2D.Interop.RAD2D.ObjectType rad2dRADObjectType = 
-                        (Interop_RAD2D.ObjectType)384307874;
+                        Interop_RAD2D.ObjectType.igBalloon;
 
                     // ComPersistKey may throw Rad2dExpectedObjectIsNullException here; it is
                     // caught below and passed to HandleRADError, leaving style null if that

@@ -31,7 +31,7 @@ namespace Valnovex.RAD2D
         /// Relationships2d and LinearStyle wrapper built in this class; the Type property reads the
         /// live type from the engine instead of using it.
         /// </summary>
-        private const Interop.RAD2D.ObjectType EllipticalArcObjectType = (Interop.RAD2D.ObjectType)(-566911424);
+        private const Interop.RAD2D.ObjectType EllipticalArcObjectType = Interop.RAD2D.ObjectType.igEllipticalArc2d;
 
         /// <summary>
         /// Set only after the first Dispose(bool) pass completes, so later calls from Dispose() or

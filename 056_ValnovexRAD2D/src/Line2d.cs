@@ -31,7 +31,7 @@ namespace Valnovex.RAD2D
         /// <summary>
         /// COM object type used for the attribute sets, linear styles and relationships of the line
         /// </summary>
-        private const RADInterop.ObjectType LineObjectType = (RADInterop.ObjectType)760091584;
+        private const RADInterop.ObjectType LineObjectType = RADInterop.ObjectType.igLine2d;
         #endregion
 
 

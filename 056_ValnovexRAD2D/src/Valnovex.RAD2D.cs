@@ -34,7 +34,7 @@ namespace Valnovex.RAD2D
         /// <summary>
         /// Object type used when line string objects are looked up by their persist key
         /// </summary>
-        private const ObjectType LineString2dObjectType = (ObjectType)(-126503776);
+        private const ObjectType LineString2dObjectType = ObjectType.igLineString2d;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="LineString2d"/> class.

@@ -27,8 +27,8 @@ namespace Valnovex.RAD2D.Internal
 		/// whenever a Sheet or Document argument is wrapped. The other object-typed callbacks use
 		/// the one-argument overload instead.
 		/// </summary>
-		private const RadInterop.ObjectType c_eSheetObjectType = (RadInterop.ObjectType)1028092896;
-		private const RadInterop.ObjectType c_eDocumentObjectType = (RadInterop.ObjectType)2130689632;
+		private const RadInterop.ObjectType c_eSheetObjectType = RadInterop.ObjectType.igSheet;
+		private const RadInterop.ObjectType c_eDocumentObjectType = RadInterop.ObjectType.igDocument;
 
 		/// <summary>
 		/// A value of 0 means there is no live connection. Advise sets the cookie, Unadvise
