@@ -78,51 +78,51 @@ namespace Valnovex.RAD2D.Components
         /// The six curve codes are accepted together by HasGeometryType, HasRelationships and
         /// HasLayer.
         /// </summary>
-        private const int TYPE_CURVE_1 = -1876241792;
-        private const int TYPE_CURVE_2 = -1803336960;
-        private const int TYPE_CURVE_3 = -1654322688;
-        private const int TYPE_CURVE_4 = -1555480560;
-        private const int TYPE_CURVE_5 = -566911424;
-        private const int TYPE_CURVE_6 = 760091584;
+        private const int TYPE_CURVE_CIRCLE = -1876241792;
+        private const int TYPE_CURVE_BSPLINE = -1803336960;
+        private const int TYPE_CURVE_ARC = -1654322688;
+        private const int TYPE_CURVE_ELLIPSE = -1555480560;
+        private const int TYPE_CURVE_ELLIPTICALARC = -566911424;
+        private const int TYPE_CURVE_LINE = 760091584;
 
         /// <summary>
         /// The eighteen relation codes make IsRelationType true and make IsValidObject return
         /// false.
         /// </summary>
-        private const int TYPE_RELATION_01 = -1337543808;
-        private const int TYPE_RELATION_02 = -1337543803;
-        private const int TYPE_RELATION_03 = -1337543801;
-        private const int TYPE_RELATION_04 = -1179755088;
-        private const int TYPE_RELATION_05 = -902087584;
-        private const int TYPE_RELATION_06 = -401894992;
-        private const int TYPE_RELATION_07 = -367594016;
-        private const int TYPE_RELATION_08 = -280074960;
-        private const int TYPE_RELATION_09 = -83892864;
-        private const int TYPE_RELATION_10 = 273497200;
-        private const int TYPE_RELATION_11 = 463670656;
-        private const int TYPE_RELATION_12 = 640124384;
-        private const int TYPE_RELATION_13 = 709097856;
-        private const int TYPE_RELATION_14 = 768508992;
-        private const int TYPE_RELATION_15 = 769466240;
-        private const int TYPE_RELATION_16 = 1166881824;
-        private const int TYPE_RELATION_17 = 1650559520;
-        private const int TYPE_RELATION_18 = 1679388272;
+        private const int TYPE_RELATION_SYMMETRIC = -1337543808;
+        private const int TYPE_RELATION_EQUAL = -1337543803;
+        private const int TYPE_RELATION_COLINEAR = -1337543801;
+        private const int TYPE_RELATION_VERTICALALIGN = -1179755088;
+        private const int TYPE_RELATION_FIX = -902087584;
+        private const int TYPE_RELATION_HORIZONTALALIGN = -401894992;
+        private const int TYPE_RELATION_FILLET = -367594016;
+        private const int TYPE_RELATION_HORIZONTAL = -280074960;
+        private const int TYPE_RELATION_VERTICAL = -83892864;
+        private const int TYPE_RELATION_POINTON = 273497200;
+        private const int TYPE_RELATION_PARALLEL = 463670656;
+        private const int TYPE_RELATION_PERPENDICULAR = 640124384;
+        private const int TYPE_RELATION_TANGENT = 709097856;
+        private const int TYPE_RELATION_KEYPOINT = 768508992;
+        private const int TYPE_RELATION_SET = 769466240;
+        private const int TYPE_RELATION_INTERSECT = 1166881824;
+        private const int TYPE_RELATION_CHAMFER = 1650559520;
+        private const int TYPE_RELATION_CONCENTRIC = 1679388272;
 
         /// <summary>
         /// IsValidObject rejects these three codes, while HasLayer still accepts them.
         /// </summary>
-        private const int TYPE_NONSELECTABLE_1 = 384307874;
-        private const int TYPE_NONSELECTABLE_2 = 515045920;
-        private const int TYPE_NONSELECTABLE_3 = 1421415312;
+        private const int TYPE_NONSELECTABLE_BALLOON = 384307874;
+        private const int TYPE_NONSELECTABLE_BOUNDARY = 515045920;
+        private const int TYPE_NONSELECTABLE_LEADER = 1421415312;
 
         /// <summary>
         /// These codes are accepted only by HasLayer.
         /// </summary>
-        private const int TYPE_LAYERED_1 = -1253130051;
-        private const int TYPE_LAYERED_2 = -822504112;
-        private const int TYPE_LAYERED_3 = 928044128;
-        private const int TYPE_LAYERED_4 = 1412436700;
-        private const int TYPE_LAYERED_5 = 1532309040;
+        private const int TYPE_LAYERED_SIMPLEDEPENDENCYOBJECT = -1253130051;
+        private const int TYPE_LAYERED_FITTEDCURVE = -822504112;
+        private const int TYPE_LAYERED_COMPLEXSTRING = 928044128;
+        private const int TYPE_LAYERED_SIMPLEGRAPHICSBAG = 1412436700;
+        private const int TYPE_LAYERED_SMARTFRAME = 1532309040;
 
         #endregion
 
@@ -792,15 +792,15 @@ namespace Valnovex.RAD2D.Components
 
             switch (objType)
             {
-                case TYPE_CURVE_1:
-                case TYPE_CURVE_2:
+                case TYPE_CURVE_CIRCLE:
+                case TYPE_CURVE_BSPLINE:
                 case TYPE_POINT:
-                case TYPE_CURVE_3:
-                case TYPE_CURVE_4:
+                case TYPE_CURVE_ARC:
+                case TYPE_CURVE_ELLIPSE:
                 case TYPE_CONNECTOR:
-                case TYPE_CURVE_5:
+                case TYPE_CURVE_ELLIPTICALARC:
                 case TYPE_LINESTRING:
-                case TYPE_CURVE_6:
+                case TYPE_CURVE_LINE:
                 case TYPE_RECTANGLE:
                     Final = true;
                     break;
@@ -831,14 +831,14 @@ namespace Valnovex.RAD2D.Components
 
             switch (objType)
             {
-                case TYPE_CURVE_1:
-                case TYPE_CURVE_2:
+                case TYPE_CURVE_CIRCLE:
+                case TYPE_CURVE_BSPLINE:
                 case TYPE_POINT:
-                case TYPE_CURVE_3:
-                case TYPE_CURVE_4:
-                case TYPE_CURVE_5:
+                case TYPE_CURVE_ARC:
+                case TYPE_CURVE_ELLIPSE:
+                case TYPE_CURVE_ELLIPTICALARC:
                 case TYPE_LINESTRING:
-                case TYPE_CURVE_6:
+                case TYPE_CURVE_LINE:
                 case TYPE_SYMBOL2D:
                     Final = true;
                     break;
@@ -868,24 +868,24 @@ namespace Valnovex.RAD2D.Components
 
             switch (objType)
             {
-                case TYPE_RELATION_01:
-                case TYPE_RELATION_02:
-                case TYPE_RELATION_03:
-                case TYPE_RELATION_04:
-                case TYPE_RELATION_05:
-                case TYPE_RELATION_06:
-                case TYPE_RELATION_07:
-                case TYPE_RELATION_08:
-                case TYPE_RELATION_09:
-                case TYPE_RELATION_10:
-                case TYPE_RELATION_11:
-                case TYPE_RELATION_12:
-                case TYPE_RELATION_13:
-                case TYPE_RELATION_14:
-                case TYPE_RELATION_15:
-                case TYPE_RELATION_16:
-                case TYPE_RELATION_17:
-                case TYPE_RELATION_18:
+                case TYPE_RELATION_SYMMETRIC:
+                case TYPE_RELATION_EQUAL:
+                case TYPE_RELATION_COLINEAR:
+                case TYPE_RELATION_VERTICALALIGN:
+                case TYPE_RELATION_FIX:
+                case TYPE_RELATION_HORIZONTALALIGN:
+                case TYPE_RELATION_FILLET:
+                case TYPE_RELATION_HORIZONTAL:
+                case TYPE_RELATION_VERTICAL:
+                case TYPE_RELATION_POINTON:
+                case TYPE_RELATION_PARALLEL:
+                case TYPE_RELATION_PERPENDICULAR:
+                case TYPE_RELATION_TANGENT:
+                case TYPE_RELATION_KEYPOINT:
+                case TYPE_RELATION_SET:
+                case TYPE_RELATION_INTERSECT:
+                case TYPE_RELATION_CHAMFER:
+                case TYPE_RELATION_CONCENTRIC:
                     Final = true;
                     break;
             }
@@ -1072,28 +1072,28 @@ namespace Valnovex.RAD2D.Components
 
                 switch (MSymbolLabel.GetTypeOfDynamic(graphic))
                 {
-                    case TYPE_RELATION_17:
-                    case TYPE_RELATION_03:
-                    case TYPE_RELATION_18:
-                    case TYPE_RELATION_02:
-                    case TYPE_RELATION_07:
-                    case TYPE_RELATION_05:
-                    case TYPE_RELATION_06:
-                    case TYPE_RELATION_08:
-                    case TYPE_RELATION_16:
-                    case TYPE_RELATION_14:
-                    case TYPE_RELATION_11:
-                    case TYPE_RELATION_12:
-                    case TYPE_RELATION_10:
-                    case TYPE_RELATION_15:
-                    case TYPE_RELATION_01:
-                    case TYPE_RELATION_13:
-                    case TYPE_RELATION_04:
-                    case TYPE_RELATION_09:
-                    case TYPE_NONSELECTABLE_1:
+                    case TYPE_RELATION_CHAMFER:
+                    case TYPE_RELATION_COLINEAR:
+                    case TYPE_RELATION_CONCENTRIC:
+                    case TYPE_RELATION_EQUAL:
+                    case TYPE_RELATION_FILLET:
+                    case TYPE_RELATION_FIX:
+                    case TYPE_RELATION_HORIZONTALALIGN:
+                    case TYPE_RELATION_HORIZONTAL:
+                    case TYPE_RELATION_INTERSECT:
+                    case TYPE_RELATION_KEYPOINT:
+                    case TYPE_RELATION_PARALLEL:
+                    case TYPE_RELATION_PERPENDICULAR:
+                    case TYPE_RELATION_POINTON:
+                    case TYPE_RELATION_SET:
+                    case TYPE_RELATION_SYMMETRIC:
+                    case TYPE_RELATION_TANGENT:
+                    case TYPE_RELATION_VERTICALALIGN:
+                    case TYPE_RELATION_VERTICAL:
+                    case TYPE_NONSELECTABLE_BALLOON:
                     case TYPE_RELRENDERTOGEOMETRY:
-                    case TYPE_NONSELECTABLE_3:
-                    case TYPE_NONSELECTABLE_2:
+                    case TYPE_NONSELECTABLE_LEADER:
+                    case TYPE_NONSELECTABLE_BOUNDARY:
                         Final = false;
                         break;
                     case TYPE_POINT:
@@ -1508,27 +1508,27 @@ namespace Valnovex.RAD2D.Components
 
             switch (objType)
             {
-                case TYPE_CURVE_1:
-                case TYPE_CURVE_2:
+                case TYPE_CURVE_CIRCLE:
+                case TYPE_CURVE_BSPLINE:
                 case TYPE_POINT:
-                case TYPE_CURVE_3:
-                case TYPE_CURVE_4:
-                case TYPE_LAYERED_1:
-                case TYPE_LAYERED_2:
+                case TYPE_CURVE_ARC:
+                case TYPE_CURVE_ELLIPSE:
+                case TYPE_LAYERED_SIMPLEDEPENDENCYOBJECT:
+                case TYPE_LAYERED_FITTEDCURVE:
                 case TYPE_CONNECTOR:
                 case TYPE_SMARTLABEL:
                 case TYPE_GROUP:
-                case TYPE_CURVE_5:
+                case TYPE_CURVE_ELLIPTICALARC:
                 case TYPE_LINESTRING:
-                case TYPE_NONSELECTABLE_1:
+                case TYPE_NONSELECTABLE_BALLOON:
                 case TYPE_RELRENDERTOGEOMETRY:
-                case TYPE_NONSELECTABLE_2:
-                case TYPE_CURVE_6:
+                case TYPE_NONSELECTABLE_BOUNDARY:
+                case TYPE_CURVE_LINE:
                 case TYPE_RECTANGLE:
-                case TYPE_LAYERED_3:
-                case TYPE_LAYERED_4:
-                case TYPE_NONSELECTABLE_3:
-                case TYPE_LAYERED_5:
+                case TYPE_LAYERED_COMPLEXSTRING:
+                case TYPE_LAYERED_SIMPLEGRAPHICSBAG:
+                case TYPE_NONSELECTABLE_LEADER:
+                case TYPE_LAYERED_SMARTFRAME:
                 case TYPE_SYMBOL2D:
                 case TYPE_TEXTBOX:
                     Final = true;
