@@ -293,7 +293,7 @@ namespace Valnovex.RAD2D
                 {
                     m_log.LogFunctionStart("Boundaries2d.Count", this, 1);
                 }
-                int returnValue = (int)0;
+                int returnValue = 0;
                 try
                 {
                     returnValue = ComRadObject.Count;
