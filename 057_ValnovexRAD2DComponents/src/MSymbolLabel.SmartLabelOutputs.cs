@@ -138,7 +138,7 @@ namespace Valnovex.RAD2D.Components
                         Point tmpPoint2d = (Point)geom;
 
                         // If the point isn't deemed objSmartPoint, add it to the saved colleciton.
-                        if (MGraphics.IsSmartPoint(tmpPoint2d, (bool)false))
+                        if (MGraphics.IsSmartPoint(tmpPoint2d, false))
                         {
                             // Smart points are held as drag points and kept out of
                             // m_collSymbolOutput; numDragPoints always equals the count in
