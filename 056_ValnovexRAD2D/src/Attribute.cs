@@ -522,7 +522,7 @@ namespace Valnovex.RAD2D
                     switch (eType)
                     {
                         case AttributeTypeConstants.igAttrTypeInteger:
-                            object oAr = (object)arInt;
+                            object oAr = arInt;
                             oComAttr.GetArrayValue(ref oAr);
                             arInt = (int[])oAr;
 
@@ -530,42 +530,42 @@ namespace Valnovex.RAD2D
                             Array.Copy((Array)oAr, outArray, arInt.Length);
                             break;
                         case AttributeTypeConstants.igAttrTypeBoolean:
-                            object oBo = (object)arBool;
+                            object oBo = arBool;
                             oComAttr.GetArrayValue(ref oBo);
                             arBool = (bool[])oBo;
                             outArray = Array.CreateInstance(typeof(bool), arBool.Length);
                             Array.Copy((Array)oBo, outArray, arBool.Length);
                             break;
                         case AttributeTypeConstants.igAttrTypeDouble:
-                            object oDb = (object)arDouble;
+                            object oDb = arDouble;
                             oComAttr.GetArrayValue(ref oDb);
                             arDouble = (double[])oDb;
                             outArray = Array.CreateInstance(typeof(double), arDouble.Length);
                             Array.Copy((Array)oDb, outArray, arDouble.Length);
                             break;
                         case AttributeTypeConstants.igAttrTypeShort:
-                            object oSh = (object)arShort;
+                            object oSh = arShort;
                             oComAttr.GetArrayValue(ref oSh);
                             arShort = (System.Int16[])oSh;
                             outArray = Array.CreateInstance(typeof(System.Int16), arShort.Length);
                             Array.Copy((Array)oSh, outArray, arShort.Length);
                             break;
                         case AttributeTypeConstants.igAttrTypeDate:
-                            object oDT = (object)arDateTime;
+                            object oDT = arDateTime;
                             oComAttr.GetArrayValue(ref oDT);
                             arDateTime = (System.DateTime[])oDT;
                             outArray = Array.CreateInstance(typeof(System.DateTime), arDateTime.Length);
                             Array.Copy((Array)oDT, outArray, arDateTime.Length);
                             break;
                         case AttributeTypeConstants.igAttrTypeSingle:
-                            object oSi = (object)arSng;
+                            object oSi = arSng;
                             oComAttr.GetArrayValue(ref oSi);
                             arSng = (System.Single[])oSi;
                             outArray = Array.CreateInstance(typeof(System.Single), arSng.Length);
                             Array.Copy((Array)oSi, outArray, arSng.Length);
                             break;
                         case AttributeTypeConstants.igAttrTypeByte:
-                            object oBy = (object)arByte;
+                            object oBy = arByte;
                             oComAttr.GetArrayValue(ref oBy);
                             arByte = (System.Byte[])oBy;
                             outArray = Array.CreateInstance(typeof(System.Byte), arByte.Length);

@@ -82,68 +82,68 @@ namespace Valnovex.RAD2D
                     {
                         LineGeometry2d oLineGeometry2d;
                         oLineGeometry2d = (LineGeometry2d)GeometryObj;
-                        oComRADObjGeometryObj = (object)oLineGeometry2d.GetInternalComRadLineGeometry2d();
+                        oComRADObjGeometryObj = oLineGeometry2d.GetInternalComRadLineGeometry2d();
                     }
                     else if (GeometryObj.GetType() == typeof(CircleGeometry2d))
                     {
                         CircleGeometry2d oCircleGeometry2d;
                         oCircleGeometry2d = (CircleGeometry2d)GeometryObj;
-                        oComRADObjGeometryObj = (object)oCircleGeometry2d.GetInternalComRadCircleGeometry2d();
+                        oComRADObjGeometryObj = oCircleGeometry2d.GetInternalComRadCircleGeometry2d();
                     }
                     else if (GeometryObj.GetType() == typeof(ArcGeometry2d))
                     {
                         ArcGeometry2d oArcGeometry2d;
                         oArcGeometry2d = (ArcGeometry2d)GeometryObj;
-                        oComRADObjGeometryObj = (object)oArcGeometry2d.GetInternalComRadArcGeometry2d();
+                        oComRADObjGeometryObj = oArcGeometry2d.GetInternalComRadArcGeometry2d();
                     }
                     else if (GeometryObj.GetType() == typeof(ChamferGeometry2d))
                     {
                         ChamferGeometry2d oChamferGeometry2d;
                         oChamferGeometry2d = (ChamferGeometry2d)GeometryObj;
-                        oComRADObjGeometryObj = (object)oChamferGeometry2d.GetInternalComRadChamferGeometry2d();
+                        oComRADObjGeometryObj = oChamferGeometry2d.GetInternalComRadChamferGeometry2d();
                     }
                     else if (GeometryObj.GetType() == typeof(EllipseGeometry2d))
                     {
                         EllipseGeometry2d oEllipseGeometry2d;
                         oEllipseGeometry2d = (EllipseGeometry2d)GeometryObj;
-                        oComRADObjGeometryObj = (object)oEllipseGeometry2d.GetInternalComRadEllipseGeometry2d();
+                        oComRADObjGeometryObj = oEllipseGeometry2d.GetInternalComRadEllipseGeometry2d();
                     }
                     else if (GeometryObj.GetType() == typeof(EllipticalArcGeometry2d))
                     {
                         EllipticalArcGeometry2d oEllipticalArcGeometry2d;
                         oEllipticalArcGeometry2d = (EllipticalArcGeometry2d)GeometryObj;
-                        oComRADObjGeometryObj = (object)oEllipticalArcGeometry2d.GetInternalComRadEllipticalArcGeometry2d();
+                        oComRADObjGeometryObj = oEllipticalArcGeometry2d.GetInternalComRadEllipticalArcGeometry2d();
                     }
                     else if (GeometryObj.GetType() == typeof(FilletGeometry2d))
                     {
                         FilletGeometry2d oFilletGeometry2d;
                         oFilletGeometry2d = (FilletGeometry2d)GeometryObj;
-                        oComRADObjGeometryObj = (object)oFilletGeometry2d.GetInternalComRadFilletGeometry2d();
+                        oComRADObjGeometryObj = oFilletGeometry2d.GetInternalComRadFilletGeometry2d();
                     }
                     else if (GeometryObj.GetType() == typeof(LineStringGeometry2d))
                     {
                         LineStringGeometry2d oLineStringGeometry2d;
                         oLineStringGeometry2d = (LineStringGeometry2d)GeometryObj;
-                        oComRADObjGeometryObj = (object)oLineStringGeometry2d.GetInternalComRadLineStringGeometry2d();
+                        oComRADObjGeometryObj = oLineStringGeometry2d.GetInternalComRadLineStringGeometry2d();
                     }
                     else if (GeometryObj.GetType() == typeof(PointGeometry2d))
                     {
                         PointGeometry2d oPointGeometry2d;
                         oPointGeometry2d = (PointGeometry2d)GeometryObj;
-                        oComRADObjGeometryObj = (object)oPointGeometry2d.GetInternalComRadPointGeometry2d();
+                        oComRADObjGeometryObj = oPointGeometry2d.GetInternalComRadPointGeometry2d();
 
                     }
                     else if (GeometryObj.GetType() == typeof(BSplineCurveGeometry2d))
                     {
                         BSplineCurveGeometry2d oBSplineCurveGeometry2d;
                         oBSplineCurveGeometry2d = (BSplineCurveGeometry2d)GeometryObj;
-                        oComRADObjGeometryObj = (object)oBSplineCurveGeometry2d.GetInternalComRadBSplineCurveGeometry2d();
+                        oComRADObjGeometryObj = oBSplineCurveGeometry2d.GetInternalComRadBSplineCurveGeometry2d();
                     }
                     else if (GeometryObj.GetType() == typeof(RectangleGeometry2d))
                     {
                         RectangleGeometry2d oRectangleGeometry2d;
                         oRectangleGeometry2d = (RectangleGeometry2d)GeometryObj;
-                        oComRADObjGeometryObj = (object)oRectangleGeometry2d.GetInternalComRadRectangleGeometry2d();
+                        oComRADObjGeometryObj = oRectangleGeometry2d.GetInternalComRadRectangleGeometry2d();
                     }
                     else
                     {

@@ -115,7 +115,7 @@ namespace Valnovex.RAD2D
             bool bIsLogging = m_log.IsLogging();
             if (bIsLogging)
             {
-                m_log.LogFunctionStart("Ellipses2d.AddByCenter", (object)this, 6);
+                m_log.LogFunctionStart("Ellipses2d.AddByCenter", this, 6);
 
                 m_log.LogParameter("In", "System.Double", xCenter.ToString());
                 m_log.LogParameter("In", "System.Double", yCenter.ToString());
@@ -173,7 +173,7 @@ namespace Valnovex.RAD2D
             // Unlike AddByCenter, this reads the logging flag separately at start and end.
             if (m_bIsLogging)
             {
-                m_log.LogFunctionStart("Ellipses2d.AddByGeometry", (object)this, 1);
+                m_log.LogFunctionStart("Ellipses2d.AddByGeometry", this, 1);
                 m_log.LogParameter("In", geomObj);
             }
 
@@ -235,7 +235,7 @@ namespace Valnovex.RAD2D
                 WrapperApplication wrapperRetVal = null;
                 if (m_bIsLogging)
                 {
-                    m_log.LogFunctionStart("Ellipses2d.Application", (object)this, 1);
+                    m_log.LogFunctionStart("Ellipses2d.Application", this, 1);
                 }
                 try
                 {
@@ -279,7 +279,7 @@ namespace Valnovex.RAD2D
                 int retVal = 0;
                 if (m_bIsLogging)
                 {
-                    m_log.LogFunctionStart("Ellipses2d.Count", (object)this, 1);
+                    m_log.LogFunctionStart("Ellipses2d.Count", this, 1);
                 }
                 try
                 {
@@ -324,7 +324,7 @@ namespace Valnovex.RAD2D
                 bool bIsLogging = m_log.IsLogging();
                 if (bIsLogging)
                 {
-                    m_log.LogFunctionStart("Ellipses2d.this", (object)this, 2);
+                    m_log.LogFunctionStart("Ellipses2d.this", this, 2);
                     m_log.LogParameter("In", "System.Int32", index.ToString());
                 }
 
@@ -390,7 +390,7 @@ namespace Valnovex.RAD2D
                 bool bIsLogging = m_log.IsLogging();
                 if (bIsLogging)
                 {
-                    m_log.LogFunctionStart("Ellipses2d.this", (object)this, 2);
+                    m_log.LogFunctionStart("Ellipses2d.this", this, 2);
                     // Convert.ToString turns a null key into an empty string, so logging does not
                     // throw before the null check below.
                     m_log.LogParameter("In", "System.String", Convert.ToString(index));
@@ -450,7 +450,7 @@ namespace Valnovex.RAD2D
                 Sheet wrapperRetVal = null;
                 if (m_bIsLogging)
                 {
-                    m_log.LogFunctionStart("Ellipses2d.Parent", (object)this, 1);
+                    m_log.LogFunctionStart("Ellipses2d.Parent", this, 1);
                 }
                 try
                 {
