@@ -57,11 +57,11 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         }
         
         /// <summary>
-        /// Subscribes A_1 to AfterLabelEdit by giving it a sink helper of its own with its own
+        /// Subscribes handler to AfterLabelEdit by giving it a sink helper of its own with its own
         /// Advise cookie. The helper's fields for the other events stay null. Adding the same
         /// delegate twice creates two helpers and two separate advises.
         /// </summary>
-        public void add_AfterLabelEdit(_IgrListViewEvents_AfterLabelEditEventHandler A_1) 
+        public void add_AfterLabelEdit(_IgrListViewEvents_AfterLabelEditEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
             int tmp;
@@ -85,8 +85,8 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                 this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
                 SinkHelper.m_dwCookie = tmp;
                 // The AfterLabelEdit field is the one that remove_AfterLabelEdit later compares
-                // against A_1.
-                SinkHelper.m_AfterLabelEditDelegate = A_1;
+                // against handler.
+                SinkHelper.m_AfterLabelEditDelegate = handler;
                 // The helper is listed only after Advise has returned. If Advise throws, nothing
                 // is added and only a possible Init has changed the provider.
                 this.m_aEventSinkHelpers.Add(SinkHelper);
@@ -98,10 +98,10 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         }
         
         /// <summary>
-        /// Unsubscribes the first helper whose AfterLabelEdit delegate equals A_1. Nothing happens
+        /// Unsubscribes the first helper whose AfterLabelEdit delegate equals handler. Nothing happens
         /// if no handler was ever added, so the list is null, or if no helper matches.
         /// </summary>
-        public void remove_AfterLabelEdit(_IgrListViewEvents_AfterLabelEditEventHandler A_1) 
+        public void remove_AfterLabelEdit(_IgrListViewEvents_AfterLabelEditEventHandler handler) 
         {
             bool __lockTaken = false;
             try 
@@ -123,7 +123,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                         // the invocation list. A new delegate built from the same method and
                         // object therefore matches too.
                         if (((helper.m_AfterLabelEditDelegate != null) 
-                                    && helper.m_AfterLabelEditDelegate.Equals(A_1))) 
+                                    && helper.m_AfterLabelEditDelegate.Equals(handler))) 
                         {
                             // The helper leaves the list before Unadvise is called, so it is
                             // already out of the list if Unadvise throws.
@@ -156,11 +156,11 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         }
         
         /// <summary>
-        /// Follows the same steps as add_AfterLabelEdit, but stores A_1 in the BeforeLabelEdit
+        /// Follows the same steps as add_AfterLabelEdit, but stores handler in the BeforeLabelEdit
         /// field. Helpers of all events share one list and one connection point, so this handler
         /// also keeps the connection open for handlers of other events.
         /// </summary>
-        public void add_BeforeLabelEdit(_IgrListViewEvents_BeforeLabelEditEventHandler A_1) 
+        public void add_BeforeLabelEdit(_IgrListViewEvents_BeforeLabelEditEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
             int tmp;
@@ -176,7 +176,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                 tmp = 0;
                 this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
                 SinkHelper.m_dwCookie = tmp;
-                SinkHelper.m_BeforeLabelEditDelegate = A_1;
+                SinkHelper.m_BeforeLabelEditDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
             finally 
@@ -190,7 +190,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         /// connection point is released only when no handler of any event remains. For example, one
         /// BeforeLabelEdit and one KeyDown handler give count 2 here, and the connection stays.
         /// </summary>
-        public void remove_BeforeLabelEdit(_IgrListViewEvents_BeforeLabelEditEventHandler A_1) 
+        public void remove_BeforeLabelEdit(_IgrListViewEvents_BeforeLabelEditEventHandler handler) 
         {
             bool __lockTaken = false;
             try 
@@ -205,7 +205,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                         _IgrListViewEvents_SinkHelper helper;
                         helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((helper.m_BeforeLabelEditDelegate != null) 
-                                    && helper.m_BeforeLabelEditDelegate.Equals(A_1))) 
+                                    && helper.m_BeforeLabelEditDelegate.Equals(handler))) 
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -227,10 +227,10 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         }
         
         /// <summary>
-        /// Subscribes A_1 to DblClick. A null A_1 is still advised and listed. No remove_DblClick
+        /// Subscribes handler to DblClick. A null handler is still advised and listed. No remove_DblClick
         /// call can find it afterwards, because a match requires a non-null field.
         /// </summary>
-        public void add_DblClick(_IgrListViewEvents_DblClickEventHandler A_1) 
+        public void add_DblClick(_IgrListViewEvents_DblClickEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
             int tmp;
@@ -246,7 +246,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                 tmp = 0;
                 this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
                 SinkHelper.m_dwCookie = tmp;
-                SinkHelper.m_DblClickDelegate = A_1;
+                SinkHelper.m_DblClickDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
             finally 
@@ -259,7 +259,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         /// Helpers are scanned from index 0 in the order they were added. When the same DblClick
         /// delegate has been added twice, the earlier registration is the one unadvised.
         /// </summary>
-        public void remove_DblClick(_IgrListViewEvents_DblClickEventHandler A_1) 
+        public void remove_DblClick(_IgrListViewEvents_DblClickEventHandler handler) 
         {
             bool __lockTaken = false;
             try 
@@ -274,7 +274,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                         _IgrListViewEvents_SinkHelper helper;
                         helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((helper.m_DblClickDelegate != null) 
-                                    && helper.m_DblClickDelegate.Equals(A_1))) 
+                                    && helper.m_DblClickDelegate.Equals(handler))) 
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -296,11 +296,11 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         }
         
         /// <summary>
-        /// Registers A_1 for HeaderResize under the shared instance lock. Because every remove_
+        /// Registers handler for HeaderResize under the shared instance lock. Because every remove_
         /// takes the same lock, an add and a remove on different threads never interleave their
         /// list and connection-point updates.
         /// </summary>
-        public void add_HeaderResize(_IgrListViewEvents_HeaderResizeEventHandler A_1) 
+        public void add_HeaderResize(_IgrListViewEvents_HeaderResizeEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
             int tmp;
@@ -316,7 +316,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                 tmp = 0;
                 this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
                 SinkHelper.m_dwCookie = tmp;
-                SinkHelper.m_HeaderResizeDelegate = A_1;
+                SinkHelper.m_HeaderResizeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
             finally 
@@ -330,7 +330,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         /// add_ method has null in this field and is skipped by the null test before Equals is
         /// called.
         /// </summary>
-        public void remove_HeaderResize(_IgrListViewEvents_HeaderResizeEventHandler A_1) 
+        public void remove_HeaderResize(_IgrListViewEvents_HeaderResizeEventHandler handler) 
         {
             bool __lockTaken = false;
             try 
@@ -345,7 +345,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                         _IgrListViewEvents_SinkHelper helper;
                         helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((helper.m_HeaderResizeDelegate != null) 
-                                    && helper.m_HeaderResizeDelegate.Equals(A_1))) 
+                                    && helper.m_HeaderResizeDelegate.Equals(handler))) 
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -367,10 +367,10 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         }
         
         /// <summary>
-        /// Registers A_1 for KeyDown. When m_ConnectionPoint is already set it is reused, so the
+        /// Registers handler for KeyDown. When m_ConnectionPoint is already set it is reused, so the
         /// handlers of all events share one connection point and differ only in their cookies.
         /// </summary>
-        public void add_KeyDown(_IgrListViewEvents_KeyDownEventHandler A_1) 
+        public void add_KeyDown(_IgrListViewEvents_KeyDownEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
             int tmp;
@@ -386,7 +386,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                 tmp = 0;
                 this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
                 SinkHelper.m_dwCookie = tmp;
-                SinkHelper.m_KeyDownDelegate = A_1;
+                SinkHelper.m_KeyDownDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
             finally 
@@ -399,7 +399,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         /// Unadvises exactly the cookie recorded when this KeyDown handler was added, leaving the
         /// other sinks on the connection point registered.
         /// </summary>
-        public void remove_KeyDown(_IgrListViewEvents_KeyDownEventHandler A_1) 
+        public void remove_KeyDown(_IgrListViewEvents_KeyDownEventHandler handler) 
         {
             bool __lockTaken = false;
             try 
@@ -414,7 +414,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                         _IgrListViewEvents_SinkHelper helper;
                         helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((helper.m_KeyDownDelegate != null) 
-                                    && helper.m_KeyDownDelegate.Equals(A_1))) 
+                                    && helper.m_KeyDownDelegate.Equals(handler))) 
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -436,10 +436,10 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         }
         
         /// <summary>
-        /// Registers A_1 for MouseUp. Each call makes one Advise call on the COM object, and the
+        /// Registers handler for MouseUp. Each call makes one Advise call on the COM object, and the
         /// returned cookie stays on the helper for the whole life of the subscription.
         /// </summary>
-        public void add_MouseUp(_IgrListViewEvents_MouseUpEventHandler A_1) 
+        public void add_MouseUp(_IgrListViewEvents_MouseUpEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
             int tmp;
@@ -455,7 +455,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                 tmp = 0;
                 this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
                 SinkHelper.m_dwCookie = tmp;
-                SinkHelper.m_MouseUpDelegate = A_1;
+                SinkHelper.m_MouseUpDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
             finally 
@@ -468,7 +468,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         /// A delegate that was never added, or was already removed, makes the loop scan the whole
         /// list and return without touching the connection point.
         /// </summary>
-        public void remove_MouseUp(_IgrListViewEvents_MouseUpEventHandler A_1) 
+        public void remove_MouseUp(_IgrListViewEvents_MouseUpEventHandler handler) 
         {
             bool __lockTaken = false;
             try 
@@ -483,7 +483,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                         _IgrListViewEvents_SinkHelper helper;
                         helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((helper.m_MouseUpDelegate != null) 
-                                    && helper.m_MouseUpDelegate.Equals(A_1))) 
+                                    && helper.m_MouseUpDelegate.Equals(handler))) 
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -505,10 +505,10 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         }
         
         /// <summary>
-        /// Registers A_1 for OLEStartDrag. An exception from Init or Advise propagates to the
+        /// Registers handler for OLEStartDrag. An exception from Init or Advise propagates to the
         /// caller after the finally block has released the lock, and no helper is recorded.
         /// </summary>
-        public void add_OLEStartDrag(_IgrListViewEvents_OLEStartDragEventHandler A_1) 
+        public void add_OLEStartDrag(_IgrListViewEvents_OLEStartDragEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
             int tmp;
@@ -524,7 +524,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                 tmp = 0;
                 this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
                 SinkHelper.m_dwCookie = tmp;
-                SinkHelper.m_OLEStartDragDelegate = A_1;
+                SinkHelper.m_OLEStartDragDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
             finally 
@@ -537,7 +537,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         /// When the list is null, as before the first add_ and after the last handler is removed,
         /// the method returns at once without using the connection point.
         /// </summary>
-        public void remove_OLEStartDrag(_IgrListViewEvents_OLEStartDragEventHandler A_1) 
+        public void remove_OLEStartDrag(_IgrListViewEvents_OLEStartDragEventHandler handler) 
         {
             bool __lockTaken = false;
             try 
@@ -552,7 +552,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                         _IgrListViewEvents_SinkHelper helper;
                         helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((helper.m_OLEStartDragDelegate != null) 
-                                    && helper.m_OLEStartDragDelegate.Equals(A_1))) 
+                                    && helper.m_OLEStartDragDelegate.Equals(handler))) 
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -574,11 +574,11 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         }
         
         /// <summary>
-        /// Registers A_1 for OLEGiveFeedback. The helper list is an untyped ArrayList, and every
+        /// Registers handler for OLEGiveFeedback. The helper list is an untyped ArrayList, and every
         /// element is an _IgrListViewEvents_SinkHelper; the remove_ methods rely on that when they
         /// cast each entry.
         /// </summary>
-        public void add_OLEGiveFeedback(_IgrListViewEvents_OLEGiveFeedbackEventHandler A_1) 
+        public void add_OLEGiveFeedback(_IgrListViewEvents_OLEGiveFeedbackEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
             int tmp;
@@ -594,7 +594,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                 tmp = 0;
                 this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
                 SinkHelper.m_dwCookie = tmp;
-                SinkHelper.m_OLEGiveFeedbackDelegate = A_1;
+                SinkHelper.m_OLEGiveFeedbackDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
             finally 
@@ -608,7 +608,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         /// found at index 1, then removed and unadvised. The list becomes [A, C], and the
         /// connection point stays because 3 &gt; 1.
         /// </summary>
-        public void remove_OLEGiveFeedback(_IgrListViewEvents_OLEGiveFeedbackEventHandler A_1) 
+        public void remove_OLEGiveFeedback(_IgrListViewEvents_OLEGiveFeedbackEventHandler handler) 
         {
             bool __lockTaken = false;
             try 
@@ -623,7 +623,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                         _IgrListViewEvents_SinkHelper helper;
                         helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((helper.m_OLEGiveFeedbackDelegate != null) 
-                                    && helper.m_OLEGiveFeedbackDelegate.Equals(A_1))) 
+                                    && helper.m_OLEGiveFeedbackDelegate.Equals(handler))) 
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -645,11 +645,11 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         }
         
         /// <summary>
-        /// Registers A_1 for OLEDragDrop. After a full teardown by the last remove_, this call
+        /// Registers handler for OLEDragDrop. After a full teardown by the last remove_, this call
         /// finds m_ConnectionPoint null and asks the container again, which needs the weakly held
         /// container to still be alive.
         /// </summary>
-        public void add_OLEDragDrop(_IgrListViewEvents_OLEDragDropEventHandler A_1) 
+        public void add_OLEDragDrop(_IgrListViewEvents_OLEDragDropEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
             int tmp;
@@ -665,7 +665,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                 tmp = 0;
                 this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
                 SinkHelper.m_dwCookie = tmp;
-                SinkHelper.m_OLEDragDropDelegate = A_1;
+                SinkHelper.m_OLEDragDropDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
             finally 
@@ -678,7 +678,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         /// When the last handler goes, the release and both null assignments happen inside the
         /// lock. An add_ waiting on the lock then sees the null fields and runs Init.
         /// </summary>
-        public void remove_OLEDragDrop(_IgrListViewEvents_OLEDragDropEventHandler A_1) 
+        public void remove_OLEDragDrop(_IgrListViewEvents_OLEDragDropEventHandler handler) 
         {
             bool __lockTaken = false;
             try 
@@ -693,7 +693,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                         _IgrListViewEvents_SinkHelper helper;
                         helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((helper.m_OLEDragDropDelegate != null) 
-                                    && helper.m_OLEDragDropDelegate.Equals(A_1))) 
+                                    && helper.m_OLEDragDropDelegate.Equals(handler))) 
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -715,10 +715,10 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         }
         
         /// <summary>
-        /// Registers A_1 for OLEDragOver. The cookie is written into the helper before the helper
+        /// Registers handler for OLEDragOver. The cookie is written into the helper before the helper
         /// is listed, so every listed helper carries the cookie needed to unadvise it.
         /// </summary>
-        public void add_OLEDragOver(_IgrListViewEvents_OLEDragOverEventHandler A_1) 
+        public void add_OLEDragOver(_IgrListViewEvents_OLEDragOverEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
             int tmp;
@@ -734,7 +734,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                 tmp = 0;
                 this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
                 SinkHelper.m_dwCookie = tmp;
-                SinkHelper.m_OLEDragOverDelegate = A_1;
+                SinkHelper.m_OLEDragOverDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
             finally 
@@ -744,10 +744,10 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         }
         
         /// <summary>
-        /// Matching calls Equals on the stored delegate with A_1 as the argument. A null A_1
+        /// Matching calls Equals on the stored delegate with handler as the argument. A null handler
         /// therefore never matches a stored delegate, and the call removes nothing.
         /// </summary>
-        public void remove_OLEDragOver(_IgrListViewEvents_OLEDragOverEventHandler A_1) 
+        public void remove_OLEDragOver(_IgrListViewEvents_OLEDragOverEventHandler handler) 
         {
             bool __lockTaken = false;
             try 
@@ -762,7 +762,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                         _IgrListViewEvents_SinkHelper helper;
                         helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((helper.m_OLEDragOverDelegate != null) 
-                                    && helper.m_OLEDragOverDelegate.Equals(A_1))) 
+                                    && helper.m_OLEDragOverDelegate.Equals(handler))) 
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -784,10 +784,10 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         }
         
         /// <summary>
-        /// Registers A_1 for OLECompleteDrag. The 0 given to tmp is overwritten, because Advise
+        /// Registers handler for OLECompleteDrag. The 0 given to tmp is overwritten, because Advise
         /// writes the cookie through its out parameter.
         /// </summary>
-        public void add_OLECompleteDrag(_IgrListViewEvents_OLECompleteDragEventHandler A_1) 
+        public void add_OLECompleteDrag(_IgrListViewEvents_OLECompleteDragEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
             int tmp;
@@ -803,7 +803,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                 tmp = 0;
                 this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
                 SinkHelper.m_dwCookie = tmp;
-                SinkHelper.m_OLECompleteDragDelegate = A_1;
+                SinkHelper.m_OLECompleteDragDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
             finally 
@@ -816,7 +816,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         /// At most one Unadvise happens per call. The break after the first match leaves any other
         /// helper holding the same OLECompleteDrag delegate registered.
         /// </summary>
-        public void remove_OLECompleteDrag(_IgrListViewEvents_OLECompleteDragEventHandler A_1) 
+        public void remove_OLECompleteDrag(_IgrListViewEvents_OLECompleteDragEventHandler handler) 
         {
             bool __lockTaken = false;
             try 
@@ -831,7 +831,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                         _IgrListViewEvents_SinkHelper helper;
                         helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((helper.m_OLECompleteDragDelegate != null) 
-                                    && helper.m_OLECompleteDragDelegate.Equals(A_1))) 
+                                    && helper.m_OLECompleteDragDelegate.Equals(handler))) 
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -853,11 +853,11 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         }
         
         /// <summary>
-        /// Registers A_1 for MouseDown. The lock object is the provider instance itself, so any
+        /// Registers handler for MouseDown. The lock object is the provider instance itself, so any
         /// other code that locks this same object also blocks these subscriptions while it holds
         /// the lock.
         /// </summary>
-        public void add_MouseDown(_IgrListViewEvents_MouseDownEventHandler A_1) 
+        public void add_MouseDown(_IgrListViewEvents_MouseDownEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
             int tmp;
@@ -873,7 +873,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                 tmp = 0;
                 this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
                 SinkHelper.m_dwCookie = tmp;
-                SinkHelper.m_MouseDownDelegate = A_1;
+                SinkHelper.m_MouseDownDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
             finally 
@@ -886,7 +886,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         /// Unadvises a MouseDown handler. The lock is held from the scan to the release decision,
         /// so no add_ can insert a new helper between the RemoveAt and the count check.
         /// </summary>
-        public void remove_MouseDown(_IgrListViewEvents_MouseDownEventHandler A_1) 
+        public void remove_MouseDown(_IgrListViewEvents_MouseDownEventHandler handler) 
         {
             bool __lockTaken = false;
             try 
@@ -901,7 +901,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                         _IgrListViewEvents_SinkHelper helper;
                         helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((helper.m_MouseDownDelegate != null) 
-                                    && helper.m_MouseDownDelegate.Equals(A_1))) 
+                                    && helper.m_MouseDownDelegate.Equals(handler))) 
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -923,10 +923,10 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         }
         
         /// <summary>
-        /// Registers A_1 for ContentsChanged. Like every add_, it never checks for an existing
+        /// Registers handler for ContentsChanged. Like every add_, it never checks for an existing
         /// equal handler, so registrations accumulate one helper per call.
         /// </summary>
-        public void add_ContentsChanged(_IgrListViewEvents_ContentsChangedEventHandler A_1) 
+        public void add_ContentsChanged(_IgrListViewEvents_ContentsChangedEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
             int tmp;
@@ -944,7 +944,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                 tmp = 0;
                 this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
                 SinkHelper.m_dwCookie = tmp;
-                SinkHelper.m_ContentsChangedDelegate = A_1;
+                SinkHelper.m_ContentsChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
             finally 
@@ -954,10 +954,10 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         }
         
         /// <summary>
-        /// Unsubscribes the first ContentsChanged helper equal to A_1. Once no helpers remain, the
+        /// Unsubscribes the first ContentsChanged helper equal to handler. Once no helpers remain, the
         /// released connection point is set to null so that no later call uses it.
         /// </summary>
-        public void remove_ContentsChanged(_IgrListViewEvents_ContentsChangedEventHandler A_1) 
+        public void remove_ContentsChanged(_IgrListViewEvents_ContentsChangedEventHandler handler) 
         {
             bool __lockTaken = false;
             try 
@@ -972,7 +972,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                         _IgrListViewEvents_SinkHelper helper;
                         helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((helper.m_ContentsChangedDelegate != null) 
-                                    && helper.m_ContentsChangedDelegate.Equals(A_1))) 
+                                    && helper.m_ContentsChangedDelegate.Equals(handler))) 
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -994,10 +994,10 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         }
         
         /// <summary>
-        /// Registers A_1 for MouseWheelEvent. The first handler of any kind triggers Init; later
+        /// Registers handler for MouseWheelEvent. The first handler of any kind triggers Init; later
         /// ones, for this or any other event, only add an Advise.
         /// </summary>
-        public void add_MouseWheelEvent(_IgrListViewEvents_MouseWheelEventEventHandler A_1) 
+        public void add_MouseWheelEvent(_IgrListViewEvents_MouseWheelEventEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
             int tmp;
@@ -1013,7 +1013,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                 tmp = 0;
                 this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
                 SinkHelper.m_dwCookie = tmp;
-                SinkHelper.m_MouseWheelEventDelegate = A_1;
+                SinkHelper.m_MouseWheelEventDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
             finally 
@@ -1026,7 +1026,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         /// Removes one MouseWheelEvent registration. The count captured before RemoveAt decides the
         /// teardown, so a list holding only this helper reads 1 and releases the connection point.
         /// </summary>
-        public void remove_MouseWheelEvent(_IgrListViewEvents_MouseWheelEventEventHandler A_1) 
+        public void remove_MouseWheelEvent(_IgrListViewEvents_MouseWheelEventEventHandler handler) 
         {
             bool __lockTaken = false;
             try 
@@ -1041,7 +1041,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                         _IgrListViewEvents_SinkHelper helper;
                         helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((helper.m_MouseWheelEventDelegate != null) 
-                                    && helper.m_MouseWheelEventDelegate.Equals(A_1))) 
+                                    && helper.m_MouseWheelEventDelegate.Equals(handler))) 
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -1063,10 +1063,10 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         }
         
         /// <summary>
-        /// Registers A_1 for KeyUp and keeps its helper in the shared list until a matching
+        /// Registers handler for KeyUp and keeps its helper in the shared list until a matching
         /// remove_KeyUp call unadvises it.
         /// </summary>
-        public void add_KeyUp(_IgrListViewEvents_KeyUpEventHandler A_1) 
+        public void add_KeyUp(_IgrListViewEvents_KeyUpEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
             int tmp;
@@ -1082,7 +1082,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                 tmp = 0;
                 this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
                 SinkHelper.m_dwCookie = tmp;
-                SinkHelper.m_KeyUpDelegate = A_1;
+                SinkHelper.m_KeyUpDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
             finally 
@@ -1092,11 +1092,11 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         }
         
         /// <summary>
-        /// Unsubscribes the first KeyUp helper equal to A_1. As in every remove_, the helper is
+        /// Unsubscribes the first KeyUp helper equal to handler. As in every remove_, the helper is
         /// taken out of the list first, then its cookie is unadvised, then the connection is
         /// released if the list is now empty.
         /// </summary>
-        public void remove_KeyUp(_IgrListViewEvents_KeyUpEventHandler A_1) 
+        public void remove_KeyUp(_IgrListViewEvents_KeyUpEventHandler handler) 
         {
             bool __lockTaken = false;
             try 
@@ -1111,7 +1111,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                         _IgrListViewEvents_SinkHelper helper;
                         helper = ((_IgrListViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((helper.m_KeyUpDelegate != null) 
-                                    && helper.m_KeyUpDelegate.Equals(A_1))) 
+                                    && helper.m_KeyUpDelegate.Equals(handler))) 
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -1137,11 +1137,11 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         /// object does not implement IConnectionPointContainer. Nothing is subscribed here, because
         /// the connection point is looked up by the first add_ call.
         /// </summary>
-        public _IgrListViewEvents_EventProvider(object A_1) 
+        public _IgrListViewEvents_EventProvider(object container) 
         {
             // false asks for a short weak reference, which does not track the object after
             // finalization.
-            this.m_wkConnectionPointContainer = new global::System.WeakReference(((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(A_1)), false);
+            this.m_wkConnectionPointContainer = new global::System.WeakReference(((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container)), false);
         }
         
         /// <summary>

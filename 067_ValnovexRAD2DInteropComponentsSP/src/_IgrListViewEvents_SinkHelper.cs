@@ -59,8 +59,8 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
       m_KeyUpDelegate = null;
     }
     public void AfterLabelEdit(
-      ref short A_1,
-      ref string A_2)
+      ref short cancel,
+      ref string newstring)
     {
       // With no handler the method returns at once, and the by-ref arguments stay as the caller
       // passed them.
@@ -68,15 +68,15 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
       {
         // Both arguments are passed by reference, so any value the handler writes is what the
         // caller sees afterwards.
-        m_AfterLabelEditDelegate(ref A_1, ref A_2);
+        m_AfterLabelEditDelegate(ref cancel, ref newstring);
       }
     }
     public void BeforeLabelEdit(
-      ref short A_1)
+      ref short cancel)
     {
       if(m_BeforeLabelEditDelegate != null)
       {
-        m_BeforeLabelEditDelegate(ref A_1);
+        m_BeforeLabelEditDelegate(ref cancel);
       }
     }
     public void DblClick()
@@ -94,80 +94,80 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
       }
     }
     public void KeyDown(
-      short A_1,
-      short A_2)
+      short KeyCode,
+      short Shift)
     {
       if(m_KeyDownDelegate != null)
       {
-        m_KeyDownDelegate(A_1, A_2);
+        m_KeyDownDelegate(KeyCode, Shift);
       }
     }
     public void MouseUp(
-      short A_1,
-      short A_2)
+      short Button,
+      short Shift)
     {
       if(m_MouseUpDelegate != null)
       {
-        m_MouseUpDelegate(A_1, A_2);
+        m_MouseUpDelegate(Button, Shift);
       }
     }
     public void OLEStartDrag(
-      ref IgrDataObject412 A_1,
-      ref int A_2)
+      ref IgrDataObject412 Data,
+      ref int AllowedEffects)
     {
       // The data object is passed by reference, so a handler may replace the object itself and not
       // just change its contents.
       if(m_OLEStartDragDelegate != null)
       {
-        m_OLEStartDragDelegate(ref A_1, ref A_2);
+        m_OLEStartDragDelegate(ref Data, ref AllowedEffects);
       }
     }
     public void OLEGiveFeedback(
-      int A_1,
-      ref bool A_2)
+      int Effect,
+      ref bool DefaultCursors)
     {
-      // Only A_2 goes back to the caller; A_1 is a copy.
+      // Only DefaultCursors goes back to the caller; Effect is a copy.
       if(m_OLEGiveFeedbackDelegate != null)
       {
-        m_OLEGiveFeedbackDelegate(A_1, ref A_2);
+        m_OLEGiveFeedbackDelegate(Effect, ref DefaultCursors);
       }
     }
     public void OLEDragDrop(
-      ref IgrDataObject412 A_1,
-      ref int A_2,
-      short A_3)
+      ref IgrDataObject412 Data,
+      ref int Effect,
+      short Shift)
     {
       if(m_OLEDragDropDelegate != null)
       {
-        // A_3 is by value, so only the first two arguments can be changed for the caller.
-        m_OLEDragDropDelegate(ref A_1, ref A_2, A_3);
+        // Shift is by value, so only the first two arguments can be changed for the caller.
+        m_OLEDragDropDelegate(ref Data, ref Effect, Shift);
       }
     }
     public void OLEDragOver(
-      ref IgrDataObject412 A_1,
-      ref int A_2,
-      short A_3)
+      ref IgrDataObject412 Data,
+      ref int Effect,
+      short Shift)
     {
       if(m_OLEDragOverDelegate != null)
       {
-        m_OLEDragOverDelegate(ref A_1, ref A_2, A_3);
+        m_OLEDragOverDelegate(ref Data, ref Effect, Shift);
       }
     }
     public void OLECompleteDrag(
-      ref int A_1)
+      ref int Effect)
     {
       if(m_OLECompleteDragDelegate != null)
       {
-        m_OLECompleteDragDelegate(ref A_1);
+        m_OLECompleteDragDelegate(ref Effect);
       }
     }
     public void MouseDown(
-      short A_1,
-      short A_2)
+      short Button,
+      short Shift)
     {
       if(m_MouseDownDelegate != null)
       {
-        m_MouseDownDelegate(A_1, A_2);
+        m_MouseDownDelegate(Button, Shift);
       }
     }
     public void ContentsChanged()
@@ -178,22 +178,22 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
       }
     }
     public void MouseWheelEvent(
-      bool A_1)
+      bool Up)
     {
       // A single bool goes in by value, so no result flows back from this event.
       if(m_MouseWheelEventDelegate != null)
       {
-        m_MouseWheelEventDelegate(A_1);
+        m_MouseWheelEventDelegate(Up);
       }
     }
     public void KeyUp(
-      short A_1,
-      short A_2)
+      short KeyCode,
+      short Shift)
     {
       // Matches KeyDown: two shorts by value, none returned.
       if(m_KeyUpDelegate != null)
       {
-        m_KeyUpDelegate(A_1, A_2);
+        m_KeyUpDelegate(KeyCode, Shift);
       }
     }
   }

@@ -50,7 +50,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
-		public void add_TabClick(_IgrMultiBarEvents_TabClickEventHandler A_1)
+		public void add_TabClick(_IgrMultiBarEvents_TabClickEventHandler handler)
 		{
 			bool flag = false;
 			try
@@ -68,7 +68,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 				// twice creates two sinks and needs two removes.
 				m_ConnectionPoint.Advise(igrMultiBarEvents_SinkHelper, out cookie);
 				igrMultiBarEvents_SinkHelper.m_dwCookie = cookie;
-				igrMultiBarEvents_SinkHelper.m_TabClickDelegate = A_1;
+				igrMultiBarEvents_SinkHelper.m_TabClickDelegate = handler;
 				m_aEventSinkHelpers.Add(igrMultiBarEvents_SinkHelper);
 			}
 			finally
@@ -80,7 +80,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 			}
 		}
 
-		public void remove_TabClick(_IgrMultiBarEvents_TabClickEventHandler A_1)
+		public void remove_TabClick(_IgrMultiBarEvents_TabClickEventHandler handler)
 		{
 			bool flag = false;
 			try
@@ -99,7 +99,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 							_IgrMultiBarEvents_SinkHelper igrMultiBarEvents_SinkHelper = (_IgrMultiBarEvents_SinkHelper)m_aEventSinkHelpers[num];
 							// Only the first sink with an equal delegate is removed, using
 							// delegate equality, which compares the same target and method.
-							if (igrMultiBarEvents_SinkHelper.m_TabClickDelegate != null && igrMultiBarEvents_SinkHelper.m_TabClickDelegate.Equals(A_1))
+							if (igrMultiBarEvents_SinkHelper.m_TabClickDelegate != null && igrMultiBarEvents_SinkHelper.m_TabClickDelegate.Equals(handler))
 							{
 								m_aEventSinkHelpers.RemoveAt(num);
 								m_ConnectionPoint.Unadvise(igrMultiBarEvents_SinkHelper.m_dwCookie);
@@ -133,7 +133,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 			}
 		}
 
-		public void add_ScrollEvent(_IgrMultiBarEvents_ScrollEventEventHandler A_1)
+		public void add_ScrollEvent(_IgrMultiBarEvents_ScrollEventEventHandler handler)
 		{
 			bool flag = false;
 			try
@@ -147,7 +147,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 				int cookie = 0;
 				m_ConnectionPoint.Advise(igrMultiBarEvents_SinkHelper, out cookie);
 				igrMultiBarEvents_SinkHelper.m_dwCookie = cookie;
-				igrMultiBarEvents_SinkHelper.m_ScrollEventDelegate = A_1;
+				igrMultiBarEvents_SinkHelper.m_ScrollEventDelegate = handler;
 				m_aEventSinkHelpers.Add(igrMultiBarEvents_SinkHelper);
 			}
 			finally
@@ -159,7 +159,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 			}
 		}
 
-		public void remove_ScrollEvent(_IgrMultiBarEvents_ScrollEventEventHandler A_1)
+		public void remove_ScrollEvent(_IgrMultiBarEvents_ScrollEventEventHandler handler)
 		{
 			bool flag = false;
 			try
@@ -174,7 +174,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 						for (;;)
 						{
 							_IgrMultiBarEvents_SinkHelper igrMultiBarEvents_SinkHelper = (_IgrMultiBarEvents_SinkHelper)m_aEventSinkHelpers[num];
-							if (igrMultiBarEvents_SinkHelper.m_ScrollEventDelegate != null && igrMultiBarEvents_SinkHelper.m_ScrollEventDelegate.Equals(A_1))
+							if (igrMultiBarEvents_SinkHelper.m_ScrollEventDelegate != null && igrMultiBarEvents_SinkHelper.m_ScrollEventDelegate.Equals(handler))
 							{
 								m_aEventSinkHelpers.RemoveAt(num);
 								m_ConnectionPoint.Unadvise(igrMultiBarEvents_SinkHelper.m_dwCookie);
@@ -204,7 +204,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 			}
 		}
 
-		public void add_RightButtonDown(_IgrMultiBarEvents_RightButtonDownEventHandler A_1)
+		public void add_RightButtonDown(_IgrMultiBarEvents_RightButtonDownEventHandler handler)
 		{
 			bool flag = false;
 			try
@@ -218,7 +218,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 				int cookie = 0;
 				m_ConnectionPoint.Advise(igrMultiBarEvents_SinkHelper, out cookie);
 				igrMultiBarEvents_SinkHelper.m_dwCookie = cookie;
-				igrMultiBarEvents_SinkHelper.m_RightButtonDownDelegate = A_1;
+				igrMultiBarEvents_SinkHelper.m_RightButtonDownDelegate = handler;
 				m_aEventSinkHelpers.Add(igrMultiBarEvents_SinkHelper);
 			}
 			finally
@@ -230,7 +230,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 			}
 		}
 
-		public void remove_RightButtonDown(_IgrMultiBarEvents_RightButtonDownEventHandler A_1)
+		public void remove_RightButtonDown(_IgrMultiBarEvents_RightButtonDownEventHandler handler)
 		{
 			bool flag = false;
 			try
@@ -245,7 +245,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 						for (;;)
 						{
 							_IgrMultiBarEvents_SinkHelper igrMultiBarEvents_SinkHelper = (_IgrMultiBarEvents_SinkHelper)m_aEventSinkHelpers[num];
-							if (igrMultiBarEvents_SinkHelper.m_RightButtonDownDelegate != null && igrMultiBarEvents_SinkHelper.m_RightButtonDownDelegate.Equals(A_1))
+							if (igrMultiBarEvents_SinkHelper.m_RightButtonDownDelegate != null && igrMultiBarEvents_SinkHelper.m_RightButtonDownDelegate.Equals(handler))
 							{
 								m_aEventSinkHelpers.RemoveAt(num);
 								m_ConnectionPoint.Unadvise(igrMultiBarEvents_SinkHelper.m_dwCookie);
@@ -279,9 +279,9 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 		/// Holds the source only through a weak reference, so this provider does not keep the
 		/// native object alive; the cast requires it to be an IConnectionPointContainer.
 		/// </summary>
-		public _IgrMultiBarEvents_EventProvider(object A_1)
+		public _IgrMultiBarEvents_EventProvider(object container)
 		{
-			m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)A_1, false);
+			m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)container, false);
 		}
 
 		/// <summary>

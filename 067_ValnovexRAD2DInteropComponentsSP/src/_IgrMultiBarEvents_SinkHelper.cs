@@ -13,27 +13,27 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public sealed class _IgrMultiBarEvents_SinkHelper : _IgrMultiBarEvents
 	{
-		public void TabClick(short A_1, bool A_2)
+		public void TabClick(short TabIndex, bool Selected)
 		{
 			if (m_TabClickDelegate != null)
 			{
-				m_TabClickDelegate(A_1, A_2);
+				m_TabClickDelegate(TabIndex, Selected);
 			}
 		}
 
-		public void ScrollEvent(short A_1)
+		public void ScrollEvent(short ScrollPos)
 		{
 			if (m_ScrollEventDelegate != null)
 			{
-				m_ScrollEventDelegate(A_1);
+				m_ScrollEventDelegate(ScrollPos);
 			}
 		}
 
-		public void RightButtonDown(short A_1)
+		public void RightButtonDown(short TabIndex)
 		{
 			if (m_RightButtonDownDelegate != null)
 			{
-				m_RightButtonDownDelegate(A_1);
+				m_RightButtonDownDelegate(TabIndex);
 			}
 		}
 
