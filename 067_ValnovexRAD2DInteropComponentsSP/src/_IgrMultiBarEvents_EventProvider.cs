@@ -52,12 +52,12 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 
 		public void add_TabClick(_IgrMultiBarEvents_TabClickEventHandler handler)
 		{
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
 				// The flag form of Monitor.Enter lets the finally block release the lock only if
 				// it was actually taken.
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_ConnectionPoint == null)
 				{
 					Init();
@@ -73,7 +73,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -82,26 +82,26 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 
 		public void remove_TabClick(_IgrMultiBarEvents_TabClickEventHandler handler)
 		{
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
+					int index = 0;
 					// An empty list falls straight through, and if the loop ends without a match
 					// nothing changes.
-					if (num < count)
+					if (index < count)
 					{
 						for (;;)
 						{
-							_IgrMultiBarEvents_SinkHelper igrMultiBarEvents_SinkHelper = (_IgrMultiBarEvents_SinkHelper)m_aEventSinkHelpers[num];
+							_IgrMultiBarEvents_SinkHelper igrMultiBarEvents_SinkHelper = (_IgrMultiBarEvents_SinkHelper)m_aEventSinkHelpers[index];
 							// Only the first sink with an equal delegate is removed, using
 							// delegate equality, which compares the same target and method.
 							if (igrMultiBarEvents_SinkHelper.m_TabClickDelegate != null && igrMultiBarEvents_SinkHelper.m_TabClickDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(igrMultiBarEvents_SinkHelper.m_dwCookie);
 								// count was read before RemoveAt, so count == 1 means the sink
 								// just removed was the last one. In that case the connection point
@@ -116,7 +116,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 								m_aEventSinkHelpers = null;
 								break;
 							}
-							else if (++num >= count)
+							else if (++index >= count)
 							{
 								return;
 							}
@@ -126,7 +126,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -135,10 +135,10 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 
 		public void add_ScrollEvent(_IgrMultiBarEvents_ScrollEventEventHandler handler)
 		{
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_ConnectionPoint == null)
 				{
 					Init();
@@ -152,7 +152,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -161,22 +161,22 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 
 		public void remove_ScrollEvent(_IgrMultiBarEvents_ScrollEventEventHandler handler)
 		{
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
-					if (num < count)
+					int index = 0;
+					if (index < count)
 					{
 						for (;;)
 						{
-							_IgrMultiBarEvents_SinkHelper igrMultiBarEvents_SinkHelper = (_IgrMultiBarEvents_SinkHelper)m_aEventSinkHelpers[num];
+							_IgrMultiBarEvents_SinkHelper igrMultiBarEvents_SinkHelper = (_IgrMultiBarEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (igrMultiBarEvents_SinkHelper.m_ScrollEventDelegate != null && igrMultiBarEvents_SinkHelper.m_ScrollEventDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(igrMultiBarEvents_SinkHelper.m_dwCookie);
 								if (count > 1)
 								{
@@ -187,7 +187,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 								m_aEventSinkHelpers = null;
 								break;
 							}
-							else if (++num >= count)
+							else if (++index >= count)
 							{
 								return;
 							}
@@ -197,7 +197,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -206,10 +206,10 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 
 		public void add_RightButtonDown(_IgrMultiBarEvents_RightButtonDownEventHandler handler)
 		{
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_ConnectionPoint == null)
 				{
 					Init();
@@ -223,7 +223,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -232,22 +232,22 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 
 		public void remove_RightButtonDown(_IgrMultiBarEvents_RightButtonDownEventHandler handler)
 		{
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
-					if (num < count)
+					int index = 0;
+					if (index < count)
 					{
 						for (;;)
 						{
-							_IgrMultiBarEvents_SinkHelper igrMultiBarEvents_SinkHelper = (_IgrMultiBarEvents_SinkHelper)m_aEventSinkHelpers[num];
+							_IgrMultiBarEvents_SinkHelper igrMultiBarEvents_SinkHelper = (_IgrMultiBarEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (igrMultiBarEvents_SinkHelper.m_RightButtonDownDelegate != null && igrMultiBarEvents_SinkHelper.m_RightButtonDownDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(igrMultiBarEvents_SinkHelper.m_dwCookie);
 								if (count > 1)
 								{
@@ -258,7 +258,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 								m_aEventSinkHelpers = null;
 								break;
 							}
-							else if (++num >= count)
+							else if (++index >= count)
 							{
 								return;
 							}
@@ -268,7 +268,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
