@@ -144,7 +144,7 @@ namespace GetTypes
         /// </summary>
         public bool Load(string sAssemblyName)
         {
-            bool flag = false;
+            bool loaded = false;
             try
             {
                 this.strAssemblyName = sAssemblyName;
@@ -170,7 +170,7 @@ namespace GetTypes
                 int index = 0;
                 // One slot larger than needed. Classes fill it from index 0, and only the first
                 // index entries are kept below.
-                Type[] objArray2 = new Type[exportedTypes.Length + 1];
+                Type[] classes = new Type[exportedTypes.Length + 1];
                 IEnumerator enumerator = exportedTypes.GetEnumerator();
                 while (enumerator.MoveNext())
                 {
@@ -180,16 +180,16 @@ namespace GetTypes
                     // so they are listed.
                     if (this.currentType.IsClass)
                     {
-                        objArray2.SetValue(this.currentType, index);
+                        classes.SetValue(this.currentType, index);
                         index++;
                     }
                 }
                 // CopyArray copies the filled prefix into a new array of length index, which is
                 // what (index - 1) + 1 works out to. With no classes the result is an empty array,
                 // and HasClass then returns false at once.
-                this.classList = (Type[])Utils.CopyArray(objArray2, new Type[(index - 1) + 1]);
+                this.classList = (Type[])Utils.CopyArray(classes, new Type[(index - 1) + 1]);
                 this.currentIndex = 0;
-                flag = true;
+                loaded = true;
             }
             catch (Exception exception1)
             {
@@ -201,7 +201,7 @@ namespace GetTypes
                 this.theAssembly = null;
                 ProjectData.ClearProjectError();
             }
-            return flag;
+            return loaded;
         }
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace GetTypes
         {
             get
             {
-                bool flag = false;
+                bool found = false;
                 try
                 {
                     // Past the end, the cursor stays where it is, so every later read keeps
@@ -225,7 +225,7 @@ namespace GetTypes
                     }
                     this.currentType = (Type)this.classList.GetValue(this.currentIndex);
                     this.currentIndex++;
-                    flag = true;
+                    found = true;
                 }
                 catch (Exception exception1)
                 {
@@ -235,7 +235,7 @@ namespace GetTypes
                     Exception exception = exception1;
                     ProjectData.ClearProjectError();
                 }
-                return flag;
+                return found;
             }
         }
 
@@ -441,7 +441,7 @@ namespace GetTypes
         {
             get
             {
-                bool flag;
+                bool result;
                 try
                 {
                     this.bIsControl = false;
@@ -456,8 +456,8 @@ namespace GetTypes
                     Type[] types = this.theAssembly.GetTypes();
                     for (int index = 0; index < types.Length; index++)
                     {
-                        Type objA = types[index];
-                        Type baseType = objA.BaseType;
+                        Type type = types[index];
+                        Type baseType = type.BaseType;
                         if ((baseType != null) && (Operators.CompareString(Strings.UCase(baseType.Name), "USERCONTROL", false) == 0))
                         {
                             // The field was cleared above, so it reflects only this assembly.
@@ -483,10 +483,10 @@ namespace GetTypes
                 {
                     ProjectData.SetProjectError(exception1);
                     Exception exception = exception1;
-                    flag = false;
+                    result = false;
                     ProjectData.ClearProjectError();
                 }
-                return flag;
+                return result;
             }
         }
 
@@ -499,7 +499,7 @@ namespace GetTypes
         {
             get
             {
-                bool flag;
+                bool result;
                 try
                 {
                     if (this.theAssembly == null)
@@ -521,10 +521,10 @@ namespace GetTypes
                 {
                     ProjectData.SetProjectError(exception1);
                     Exception exception = exception1;
-                    flag = false;
+                    result = false;
                     ProjectData.ClearProjectError();
                 }
-                return flag;
+                return result;
             }
         }
 
@@ -532,7 +532,7 @@ namespace GetTypes
         {
             get
             {
-                bool flag;
+                bool result;
                 try
                 {
                     if (this.theAssembly == null)
@@ -554,10 +554,10 @@ namespace GetTypes
                 {
                     ProjectData.SetProjectError(exception1);
                     Exception exception = exception1;
-                    flag = false;
+                    result = false;
                     ProjectData.ClearProjectError();
                 }
-                return flag;
+                return result;
             }
         }
 
@@ -569,7 +569,7 @@ namespace GetTypes
         {
             get
             {
-                bool flag;
+                bool result;
                 try
                 {
                     if (this.theAssembly == null)
@@ -591,10 +591,10 @@ namespace GetTypes
                 {
                     ProjectData.SetProjectError(exception1);
                     Exception exception = exception1;
-                    flag = false;
+                    result = false;
                     ProjectData.ClearProjectError();
                 }
-                return flag;
+                return result;
             }
         }
 
@@ -606,7 +606,7 @@ namespace GetTypes
         {
             get
             {
-                bool flag;
+                bool result;
                 try
                 {
                     if (this.theAssembly == null)
@@ -628,10 +628,10 @@ namespace GetTypes
                 {
                     ProjectData.SetProjectError(exception1);
                     Exception exception = exception1;
-                    flag = false;
+                    result = false;
                     ProjectData.ClearProjectError();
                 }
-                return flag;
+                return result;
             }
         }
 
@@ -643,7 +643,7 @@ namespace GetTypes
         {
             get
             {
-                bool flag;
+                bool result;
                 try
                 {
                     if (this.theAssembly == null)
@@ -665,10 +665,10 @@ namespace GetTypes
                 {
                     ProjectData.SetProjectError(exception1);
                     Exception exception = exception1;
-                    flag = false;
+                    result = false;
                     ProjectData.ClearProjectError();
                 }
-                return flag;
+                return result;
             }
         }
 
@@ -680,7 +680,7 @@ namespace GetTypes
         {
             get
             {
-                bool flag;
+                bool result;
                 try
                 {
                     if (this.theAssembly == null)
@@ -702,10 +702,10 @@ namespace GetTypes
                 {
                     ProjectData.SetProjectError(exception1);
                     Exception exception = exception1;
-                    flag = false;
+                    result = false;
                     ProjectData.ClearProjectError();
                 }
-                return flag;
+                return result;
             }
         }
 
@@ -717,7 +717,7 @@ namespace GetTypes
         {
             get
             {
-                bool flag;
+                bool result;
                 try
                 {
                     if (this.theAssembly == null)
@@ -739,10 +739,10 @@ namespace GetTypes
                 {
                     ProjectData.SetProjectError(exception1);
                     Exception exception = exception1;
-                    flag = false;
+                    result = false;
                     ProjectData.ClearProjectError();
                 }
-                return flag;
+                return result;
             }
         }
 
@@ -750,7 +750,7 @@ namespace GetTypes
         {
             get
             {
-                bool flag;
+                bool result;
                 try
                 {
                     if (this.theAssembly == null)
@@ -772,10 +772,10 @@ namespace GetTypes
                 {
                     ProjectData.SetProjectError(exception1);
                     Exception exception = exception1;
-                    flag = false;
+                    result = false;
                     ProjectData.ClearProjectError();
                 }
-                return flag;
+                return result;
             }
         }
 
@@ -788,7 +788,7 @@ namespace GetTypes
         {
             get
             {
-                bool flag;
+                bool result;
                 try
                 {
                     if (this.theAssembly == null)
@@ -810,10 +810,10 @@ namespace GetTypes
                 {
                     ProjectData.SetProjectError(exception1);
                     Exception exception = exception1;
-                    flag = false;
+                    result = false;
                     ProjectData.ClearProjectError();
                 }
-                return flag;
+                return result;
             }
         }
 
@@ -821,7 +821,7 @@ namespace GetTypes
         {
             get
             {
-                bool flag;
+                bool result;
                 try
                 {
                     if (this.theAssembly == null)
@@ -843,10 +843,10 @@ namespace GetTypes
                 {
                     ProjectData.SetProjectError(exception1);
                     Exception exception = exception1;
-                    flag = false;
+                    result = false;
                     ProjectData.ClearProjectError();
                 }
-                return flag;
+                return result;
             }
         }
 
@@ -858,7 +858,7 @@ namespace GetTypes
         {
             get
             {
-                bool flag;
+                bool result;
                 try
                 {
                     if (this.theAssembly == null)
@@ -880,10 +880,10 @@ namespace GetTypes
                 {
                     ProjectData.SetProjectError(exception1);
                     Exception exception = exception1;
-                    flag = false;
+                    result = false;
                     ProjectData.ClearProjectError();
                 }
-                return flag;
+                return result;
             }
         }
 
@@ -895,7 +895,7 @@ namespace GetTypes
         {
             get
             {
-                bool flag;
+                bool result;
                 try
                 {
                     if (this.theAssembly == null)
@@ -917,10 +917,10 @@ namespace GetTypes
                 {
                     ProjectData.SetProjectError(exception1);
                     Exception exception = exception1;
-                    flag = false;
+                    result = false;
                     ProjectData.ClearProjectError();
                 }
-                return flag;
+                return result;
             }
         }
 
@@ -933,7 +933,7 @@ namespace GetTypes
         {
             get
             {
-                bool flag;
+                bool result;
                 try
                 {
                     if (this.theAssembly == null)
@@ -962,10 +962,10 @@ namespace GetTypes
                 {
                     ProjectData.SetProjectError(exception1);
                     Exception exception = exception1;
-                    flag = false;
+                    result = false;
                     ProjectData.ClearProjectError();
                 }
-                return flag;
+                return result;
             }
         }
 
@@ -977,7 +977,7 @@ namespace GetTypes
         {
             get
             {
-                bool flag;
+                bool result;
                 try
                 {
                     if (this.theAssembly == null)
@@ -999,10 +999,10 @@ namespace GetTypes
                 {
                     ProjectData.SetProjectError(exception1);
                     Exception exception = exception1;
-                    flag = false;
+                    result = false;
                     ProjectData.ClearProjectError();
                 }
-                return flag;
+                return result;
             }
         }
 
@@ -1014,7 +1014,7 @@ namespace GetTypes
         {
             get
             {
-                bool flag;
+                bool result;
                 try
                 {
                     if (this.theAssembly == null)
@@ -1036,10 +1036,10 @@ namespace GetTypes
                 {
                     ProjectData.SetProjectError(exception1);
                     Exception exception = exception1;
-                    flag = false;
+                    result = false;
                     ProjectData.ClearProjectError();
                 }
-                return flag;
+                return result;
             }
         }
 
@@ -1051,7 +1051,7 @@ namespace GetTypes
         {
             get
             {
-                bool flag;
+                bool result;
                 try
                 {
                     if (this.theAssembly == null)
@@ -1078,10 +1078,10 @@ namespace GetTypes
                 {
                     ProjectData.SetProjectError(exception1);
                     Exception exception = exception1;
-                    flag = false;
+                    result = false;
                     ProjectData.ClearProjectError();
                 }
-                return flag;
+                return result;
             }
         }
 
@@ -1121,19 +1121,19 @@ namespace GetTypes
         {
             get
             {
-                bool flag;
+                bool result;
                 try
                 {
-                    flag = this.bIsControl;
+                    result = this.bIsControl;
                 }
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
                     Exception exception = exception1;
-                    flag = false;
+                    result = false;
                     ProjectData.ClearProjectError();
                 }
-                return flag;
+                return result;
             }
         }
 
