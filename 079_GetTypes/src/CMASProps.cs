@@ -197,7 +197,6 @@ namespace GetTypes
                 // dropped, so callers learn only the false result. Every catch block below follows
                 // this same pattern.
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 this.theAssembly = null;
                 ProjectData.ClearProjectError();
             }
@@ -232,7 +231,6 @@ namespace GetTypes
                     // classList is null when no Load has succeeded. The Length access then throws,
                     // and the result is false.
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     ProjectData.ClearProjectError();
                 }
                 return found;
@@ -329,7 +327,6 @@ namespace GetTypes
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 ProjectData.ClearProjectError();
             }
         }
@@ -378,7 +375,6 @@ namespace GetTypes
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 ProjectData.ClearProjectError();
             }
         }
@@ -427,7 +423,6 @@ namespace GetTypes
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 ProjectData.ClearProjectError();
             }
         }
@@ -482,7 +477,6 @@ namespace GetTypes
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -520,7 +514,6 @@ namespace GetTypes
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -553,7 +546,6 @@ namespace GetTypes
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -590,7 +582,6 @@ namespace GetTypes
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -627,7 +618,6 @@ namespace GetTypes
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -664,7 +654,6 @@ namespace GetTypes
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -701,7 +690,6 @@ namespace GetTypes
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -738,7 +726,6 @@ namespace GetTypes
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -771,7 +758,6 @@ namespace GetTypes
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -809,7 +795,6 @@ namespace GetTypes
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -842,7 +827,6 @@ namespace GetTypes
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -879,7 +863,6 @@ namespace GetTypes
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -916,7 +899,6 @@ namespace GetTypes
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -961,7 +943,6 @@ namespace GetTypes
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -998,7 +979,6 @@ namespace GetTypes
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -1035,7 +1015,6 @@ namespace GetTypes
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -1077,7 +1056,6 @@ namespace GetTypes
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -1105,7 +1083,6 @@ namespace GetTypes
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     strMacroGUID = null;
                     ProjectData.ClearProjectError();
                 }
@@ -1129,7 +1106,6 @@ namespace GetTypes
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -1156,7 +1132,6 @@ namespace GetTypes
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     strAddInGUID = null;
                     ProjectData.ClearProjectError();
                 }
@@ -1183,7 +1158,6 @@ namespace GetTypes
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     strStartUpGUID = null;
                     ProjectData.ClearProjectError();
                 }
