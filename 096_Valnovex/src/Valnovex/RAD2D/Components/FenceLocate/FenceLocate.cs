@@ -781,7 +781,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 		/// </summary>
 		private void igMouse1_MouseDownEvent(Object eventSender, MacroControls.MouseCtrl.MouseDownEventArgs eventArgs)
 		{
-			int tempFor1 = 0;
+			int index = 0;
 			//
 			//assuming gallery is on mode
 			//
@@ -847,9 +847,9 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 					{
 						// Items are removed from the end backwards, so the indices still to be
 						// visited stay valid.
-						for (tempFor1 = (m_colSelectSet.Count - 1); tempFor1 >= 0; tempFor1 += -1)
+						for (index = (m_colSelectSet.Count - 1); index >= 0; index += -1)
 						{
-							m_colSelectSet.Remove(m_colSelectSet[tempFor1]);
+							m_colSelectSet.Remove(m_colSelectSet[index]);
 						}
 					}
 					ClearHighlight();
@@ -866,7 +866,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 		public void igMouse1_MouseClickEvent(Object eventSender, MacroControls.MouseCtrl.MouseClickEventArgs eventArgs)
 		{
 			DrawingObjectBase oElement = null;
-			int tempForVar = 0;
+			int index = 0;
 			if (!(m_bChain))
 			{
 				return;
@@ -903,7 +903,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 					//Shift key or Ctrl key is pressed down
 					colNewElementsToSelect = new Collection<DrawingObjectBase>();
 					colElementsAlreadyPresent = new Collection<DrawingObjectBase>();
-					tempForVar = 1;
+					index = 1;
 					if (m_colSelectSet != null && m_colSelectSet.Count > 0)
 					{
 						foreach (DrawingObjectBase obj in m_colSelectSet)
@@ -922,7 +922,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 							{
 								colElementsAlreadyPresent.Add(obj);
 							}
-							tempForVar++;
+							index++;
 						}
 					}
 					// Example: selection {P1, E1} and Shift-click on chain {E1, P2}. E1 is removed
@@ -936,9 +936,9 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 						//
 						if (m_colSelectSet != null)
 						{
-							for (tempForVar = (m_colSelectSet.Count - 1); tempForVar >= 0; tempForVar += -1)
+							for (index = (m_colSelectSet.Count - 1); index >= 0; index += -1)
 							{
-								m_colSelectSet.Remove(m_colSelectSet[tempForVar]);
+								m_colSelectSet.Remove(m_colSelectSet[index]);
 							}
 						}
 						//
@@ -991,9 +991,9 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 							//
 							//Empty the collection
 							//
-							for (tempForVar = (m_colSelectSet.Count - 1); tempForVar >= 0; tempForVar += -1)
+							for (index = (m_colSelectSet.Count - 1); index >= 0; index += -1)
 							{
-								m_colSelectSet.Remove(m_colSelectSet[tempForVar]);
+								m_colSelectSet.Remove(m_colSelectSet[index]);
 							}
 						}
 					}
