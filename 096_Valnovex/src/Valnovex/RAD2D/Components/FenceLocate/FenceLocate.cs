@@ -2593,8 +2593,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 								blnItemFound = false;
 								if (colSmartFrameOrLabelToAdd != null && colSmartFrameOrLabelToAdd.Count > 0)
 								{
-									bool tempRefParam3 = colSmartFrameOrLabelToAdd.Contains(oElement);
-									blnItemFound = tempRefParam3;
+									blnItemFound = colSmartFrameOrLabelToAdd.Contains(oElement);
 								}
 								if (!blnItemFound)
 								{
@@ -3071,8 +3070,7 @@ namespace Valnovex.RAD2D.Components.FenceLocate
 									blnItemFound = false;
 									if (colSmartFrameOrLabelToAdd != null && colSmartFrameOrLabelToAdd.Count > 0)
 									{
-										bool tempRefParam7 = colSmartFrameOrLabelToAdd.Contains(oElement);
-										blnItemFound = tempRefParam7;
+										blnItemFound = colSmartFrameOrLabelToAdd.Contains(oElement);
 									}
 									if (!blnItemFound)
 									{
