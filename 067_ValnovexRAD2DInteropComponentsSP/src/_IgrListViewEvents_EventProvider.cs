@@ -50,7 +50,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
             ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref riid, out pConnectionPoint);
             // Stored only after FindConnectionPoint has returned, so a failed lookup leaves
             // m_ConnectionPoint null and the next add_ call tries Init again.
-            this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            this.m_ConnectionPoint = pConnectionPoint;
             // A new list is created on every Init, because the remove_ that takes out the last
             // handler discards the old list.
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();

@@ -46,7 +46,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools
 			});
 			IConnectionPointContainer connectionPointContainer = (IConnectionPointContainer)m_wkConnectionPointContainer.Target;
 			connectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
-			m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+			m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
