@@ -23,7 +23,7 @@ namespace ReferenceDataConverter {
             // FindConnectionPoint finds no connection point.
             Guid riid = new Guid(new byte[] { 186, 15, 104, 171, 233, 203, 30, 78, 187, 8, 210, 90, 218, 196, 252, 8 });
             m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pConnectionPoint;
+            m_ConnectionPoint = pConnectionPoint;
             // Init runs only while m_ConnectionPoint is null, so a fresh list replaces the one
             // nulled out when the last sink was removed.
             m_aEventSinkHelpers = new ArrayList();
