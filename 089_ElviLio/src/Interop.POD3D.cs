@@ -298,7 +298,7 @@ namespace ElviLio
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             System.Guid eventsIid;
             // These 16 bytes are the events interface IID, fed to Guid(byte[]). That constructor
             // reads the first three fields little-endian, so the byte order differs from the IID's
@@ -323,8 +323,8 @@ namespace ElviLio
             eventsIid = new System.Guid(iidBytes);
             // A failing HRESULT surfaces here as an exception. In that case m_ConnectionPoint
             // stays null, and the next add retries Init.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out tmp);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out connectionPoint);
+            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
             // A fresh list is made each time Init runs, because the last removal sets the list to
             // null.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -372,7 +372,7 @@ namespace ElviLio
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             System.Guid eventsIid;
             byte[] iidBytes = new byte[16];
             iidBytes[0] = 0x33;
@@ -392,8 +392,8 @@ namespace ElviLio
             iidBytes[14] = 0x4e;
             iidBytes[15] = 0x1f;
             eventsIid = new System.Guid(iidBytes);
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out tmp);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out connectionPoint);
+            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -435,7 +435,7 @@ namespace ElviLio
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             System.Guid eventsIid;
             byte[] iidBytes = new byte[16];
             iidBytes[0] = 0xbd;
@@ -455,8 +455,8 @@ namespace ElviLio
             iidBytes[14] = 0x2b;
             iidBytes[15] = 0xb9;
             eventsIid = new System.Guid(iidBytes);
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out tmp);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out connectionPoint);
+            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -556,7 +556,7 @@ namespace ElviLio
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             System.Guid eventsIid;
             byte[] iidBytes = new byte[16];
             iidBytes[0] = 0xaf;
@@ -576,8 +576,8 @@ namespace ElviLio
             iidBytes[14] = 0xc5;
             iidBytes[15] = 0x37;
             eventsIid = new System.Guid(iidBytes);
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out tmp);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out connectionPoint);
+            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -838,7 +838,7 @@ namespace ElviLio
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             System.Guid eventsIid;
             byte[] iidBytes = new byte[16];
             // These bytes are this provider's events IID in Guid(byte[]) order. They must match
@@ -860,8 +860,8 @@ namespace ElviLio
             iidBytes[14] = 0xab;
             iidBytes[15] = 0xc4;
             eventsIid = new System.Guid(iidBytes);
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out tmp);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out connectionPoint);
+            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
