@@ -324,7 +324,7 @@ namespace ElviLio
             // A failing HRESULT surfaces here as an exception. In that case m_ConnectionPoint
             // stays null, and the next add retries Init.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out connectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
+            m_ConnectionPoint = connectionPoint;
             // A fresh list is made each time Init runs, because the last removal sets the list to
             // null.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -393,7 +393,7 @@ namespace ElviLio
             iidBytes[15] = 0x1f;
             eventsIid = new System.Guid(iidBytes);
             this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out connectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
+            m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -456,7 +456,7 @@ namespace ElviLio
             iidBytes[15] = 0xb9;
             eventsIid = new System.Guid(iidBytes);
             this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out connectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
+            m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -577,7 +577,7 @@ namespace ElviLio
             iidBytes[15] = 0x37;
             eventsIid = new System.Guid(iidBytes);
             this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out connectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
+            m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -861,7 +861,7 @@ namespace ElviLio
             iidBytes[15] = 0xc4;
             eventsIid = new System.Guid(iidBytes);
             this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out connectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
+            m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
