@@ -51,7 +51,7 @@ namespace InteropSPELAppMgrInf
 			// as 16 raw bytes.
 			global::System.Guid eventGuid = new global::System.Guid(new byte[] { 232, 163, 85, 156, 36, 124, 249, 67, 184, 87, 25, 105, 236, 52, 94, 232 });
 			((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref eventGuid, out connectionPoint);
-			m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+			m_ConnectionPoint = connectionPoint;
 			// A new empty list replaces any earlier one; remove_ methods null the list together
 			// with the connection point, so no live sinks are lost here.
 			m_aEventSinkHelpers = new global::System.Collections.ArrayList();
