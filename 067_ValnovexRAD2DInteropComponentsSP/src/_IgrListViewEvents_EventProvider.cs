@@ -64,7 +64,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         public void add_AfterLabelEdit(_IgrListViewEvents_AfterLabelEditEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
-            int tmp;
+            int cookie;
             // Monitor.Enter sets this only once the lock is actually held, so the finally block
             // releases only a lock that was really taken, even if Enter itself is interrupted.
             bool __lockTaken = false;
@@ -78,12 +78,12 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                     this.Init();
                 }
                 SinkHelper = new _IgrListViewEvents_SinkHelper();
-                tmp = 0;
+                cookie = 0;
                 // Advise registers the helper as a sink with the COM object and returns a cookie
                 // identifying this one registration. Unadvise in remove_AfterLabelEdit needs
                 // exactly that cookie.
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 // The AfterLabelEdit field is the one that remove_AfterLabelEdit later compares
                 // against handler.
                 SinkHelper.m_AfterLabelEditDelegate = handler;
@@ -163,7 +163,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         public void add_BeforeLabelEdit(_IgrListViewEvents_BeforeLabelEditEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
-            int tmp;
+            int cookie;
             bool __lockTaken = false;
             try 
             {
@@ -173,9 +173,9 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                     this.Init();
                 }
                 SinkHelper = new _IgrListViewEvents_SinkHelper();
-                tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_BeforeLabelEditDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -233,7 +233,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         public void add_DblClick(_IgrListViewEvents_DblClickEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
-            int tmp;
+            int cookie;
             bool __lockTaken = false;
             try 
             {
@@ -243,9 +243,9 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                     this.Init();
                 }
                 SinkHelper = new _IgrListViewEvents_SinkHelper();
-                tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_DblClickDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -303,7 +303,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         public void add_HeaderResize(_IgrListViewEvents_HeaderResizeEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
-            int tmp;
+            int cookie;
             bool __lockTaken = false;
             try 
             {
@@ -313,9 +313,9 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                     this.Init();
                 }
                 SinkHelper = new _IgrListViewEvents_SinkHelper();
-                tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_HeaderResizeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -373,7 +373,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         public void add_KeyDown(_IgrListViewEvents_KeyDownEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
-            int tmp;
+            int cookie;
             bool __lockTaken = false;
             try 
             {
@@ -383,9 +383,9 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                     this.Init();
                 }
                 SinkHelper = new _IgrListViewEvents_SinkHelper();
-                tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_KeyDownDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -442,7 +442,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         public void add_MouseUp(_IgrListViewEvents_MouseUpEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
-            int tmp;
+            int cookie;
             bool __lockTaken = false;
             try 
             {
@@ -452,9 +452,9 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                     this.Init();
                 }
                 SinkHelper = new _IgrListViewEvents_SinkHelper();
-                tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_MouseUpDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -511,7 +511,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         public void add_OLEStartDrag(_IgrListViewEvents_OLEStartDragEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
-            int tmp;
+            int cookie;
             bool __lockTaken = false;
             try 
             {
@@ -521,9 +521,9 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                     this.Init();
                 }
                 SinkHelper = new _IgrListViewEvents_SinkHelper();
-                tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_OLEStartDragDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -581,7 +581,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         public void add_OLEGiveFeedback(_IgrListViewEvents_OLEGiveFeedbackEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
-            int tmp;
+            int cookie;
             bool __lockTaken = false;
             try 
             {
@@ -591,9 +591,9 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                     this.Init();
                 }
                 SinkHelper = new _IgrListViewEvents_SinkHelper();
-                tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_OLEGiveFeedbackDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -652,7 +652,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         public void add_OLEDragDrop(_IgrListViewEvents_OLEDragDropEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
-            int tmp;
+            int cookie;
             bool __lockTaken = false;
             try 
             {
@@ -662,9 +662,9 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                     this.Init();
                 }
                 SinkHelper = new _IgrListViewEvents_SinkHelper();
-                tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_OLEDragDropDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -721,7 +721,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         public void add_OLEDragOver(_IgrListViewEvents_OLEDragOverEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
-            int tmp;
+            int cookie;
             bool __lockTaken = false;
             try 
             {
@@ -731,9 +731,9 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                     this.Init();
                 }
                 SinkHelper = new _IgrListViewEvents_SinkHelper();
-                tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_OLEDragOverDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -784,13 +784,13 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         }
         
         /// <summary>
-        /// Registers handler for OLECompleteDrag. The 0 given to tmp is overwritten, because Advise
+        /// Registers handler for OLECompleteDrag. The 0 given to cookie is overwritten, because Advise
         /// writes the cookie through its out parameter.
         /// </summary>
         public void add_OLECompleteDrag(_IgrListViewEvents_OLECompleteDragEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
-            int tmp;
+            int cookie;
             bool __lockTaken = false;
             try 
             {
@@ -800,9 +800,9 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                     this.Init();
                 }
                 SinkHelper = new _IgrListViewEvents_SinkHelper();
-                tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_OLECompleteDragDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -860,7 +860,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         public void add_MouseDown(_IgrListViewEvents_MouseDownEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
-            int tmp;
+            int cookie;
             bool __lockTaken = false;
             try 
             {
@@ -870,9 +870,9 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                     this.Init();
                 }
                 SinkHelper = new _IgrListViewEvents_SinkHelper();
-                tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_MouseDownDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -929,7 +929,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         public void add_ContentsChanged(_IgrListViewEvents_ContentsChangedEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
-            int tmp;
+            int cookie;
             bool __lockTaken = false;
             try 
             {
@@ -941,9 +941,9 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                 // Each subscription gets a new helper instead of sharing one. That way one
                 // delegate can be unadvised by its own cookie without affecting any other handler.
                 SinkHelper = new _IgrListViewEvents_SinkHelper();
-                tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_ContentsChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -1000,7 +1000,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         public void add_MouseWheelEvent(_IgrListViewEvents_MouseWheelEventEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
-            int tmp;
+            int cookie;
             bool __lockTaken = false;
             try 
             {
@@ -1010,9 +1010,9 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                     this.Init();
                 }
                 SinkHelper = new _IgrListViewEvents_SinkHelper();
-                tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_MouseWheelEventDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -1069,7 +1069,7 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
         public void add_KeyUp(_IgrListViewEvents_KeyUpEventHandler handler) 
         {
             _IgrListViewEvents_SinkHelper SinkHelper;
-            int tmp;
+            int cookie;
             bool __lockTaken = false;
             try 
             {
@@ -1079,9 +1079,9 @@ namespace Valnovex.RAD2D.Interop.Components.SPTools {
                     this.Init();
                 }
                 SinkHelper = new _IgrListViewEvents_SinkHelper();
-                tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_KeyUpDelegate = handler;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
