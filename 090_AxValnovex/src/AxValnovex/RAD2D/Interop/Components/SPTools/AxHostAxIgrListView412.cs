@@ -593,8 +593,8 @@ namespace AxValnovex.RAD2D.Interop.Components.SPTools
                 null, RefParameters, null);
             // Copies the control's possibly updated values back to the caller's variables. Without
             // this step the ref parameters would come back unchanged.
-            infocus = (object)RefParameters[0];
-            outFocus = (object)RefParameters[1];
+            infocus = RefParameters[0];
+            outFocus = RefParameters[1];
 
         }
 
@@ -628,8 +628,8 @@ namespace AxValnovex.RAD2D.Interop.Components.SPTools
                 null, RefParameters, null);
             // Writes back both slots, as SetFocusIcons does, so the caller sees what the control
             // left in them.
-            hInIcon = (object)RefParameters[0];
-            hOutIcon = (object)RefParameters[1];
+            hInIcon = RefParameters[0];
+            hOutIcon = RefParameters[1];
 
         }
 
