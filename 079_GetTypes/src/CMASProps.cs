@@ -191,12 +191,12 @@ namespace GetTypes
                 this.currentIndex = 0;
                 loaded = true;
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
                 // The exception is recorded in the Visual Basic Err state, then cleared and
                 // dropped, so callers learn only the false result. Every catch block below follows
                 // this same pattern.
-                ProjectData.SetProjectError(exception1);
+                ProjectData.SetProjectError(exception);
                 this.theAssembly = null;
                 ProjectData.ClearProjectError();
             }
@@ -226,11 +226,11 @@ namespace GetTypes
                     this.currentIndex++;
                     found = true;
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
                     // classList is null when no Load has succeeded. The Length access then throws,
                     // and the result is false.
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     ProjectData.ClearProjectError();
                 }
                 return found;
@@ -324,9 +324,9 @@ namespace GetTypes
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                ProjectData.SetProjectError(exception1);
+                ProjectData.SetProjectError(exception);
                 ProjectData.ClearProjectError();
             }
         }
@@ -372,9 +372,9 @@ namespace GetTypes
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                ProjectData.SetProjectError(exception1);
+                ProjectData.SetProjectError(exception);
                 ProjectData.ClearProjectError();
             }
         }
@@ -420,9 +420,9 @@ namespace GetTypes
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                ProjectData.SetProjectError(exception1);
+                ProjectData.SetProjectError(exception);
                 ProjectData.ClearProjectError();
             }
         }
@@ -474,9 +474,9 @@ namespace GetTypes
                     }
                     return false;
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -511,9 +511,9 @@ namespace GetTypes
                     }
                     return false;
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -543,9 +543,9 @@ namespace GetTypes
                     }
                     return false;
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -579,9 +579,9 @@ namespace GetTypes
                     }
                     return false;
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -615,9 +615,9 @@ namespace GetTypes
                     }
                     return false;
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -651,9 +651,9 @@ namespace GetTypes
                     }
                     return false;
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -687,9 +687,9 @@ namespace GetTypes
                     }
                     return false;
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -723,9 +723,9 @@ namespace GetTypes
                     }
                     return false;
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -755,9 +755,9 @@ namespace GetTypes
                     }
                     return false;
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -792,9 +792,9 @@ namespace GetTypes
                     }
                     return false;
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -824,9 +824,9 @@ namespace GetTypes
                     }
                     return false;
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -860,9 +860,9 @@ namespace GetTypes
                     }
                     return false;
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -896,9 +896,9 @@ namespace GetTypes
                     }
                     return false;
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -940,9 +940,9 @@ namespace GetTypes
                     }
                     return false;
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -976,9 +976,9 @@ namespace GetTypes
                     }
                     return false;
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -1012,9 +1012,9 @@ namespace GetTypes
                     }
                     return false;
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -1053,9 +1053,9 @@ namespace GetTypes
                     }
                     return false;
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -1080,9 +1080,9 @@ namespace GetTypes
                         strMacroGUID = this.strMacroGUID;
                     }
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     strMacroGUID = null;
                     ProjectData.ClearProjectError();
                 }
@@ -1103,9 +1103,9 @@ namespace GetTypes
                 {
                     result = this.bIsControl;
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     result = false;
                     ProjectData.ClearProjectError();
                 }
@@ -1129,9 +1129,9 @@ namespace GetTypes
                         strAddInGUID = this.strAddInGUID;
                     }
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     strAddInGUID = null;
                     ProjectData.ClearProjectError();
                 }
@@ -1155,9 +1155,9 @@ namespace GetTypes
                         strStartUpGUID = this.strStartUpGUID;
                     }
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    ProjectData.SetProjectError(exception1);
+                    ProjectData.SetProjectError(exception);
                     strStartUpGUID = null;
                     ProjectData.ClearProjectError();
                 }
