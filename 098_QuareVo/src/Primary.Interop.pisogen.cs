@@ -33,33 +33,33 @@ namespace QuareVo
         public int m_dwCookie;
 
         /// <summary>
-        /// The handler's delegate declares b as out, so the handler must assign it. The value it
-        /// writes goes back to the engine through the ref parameter. With no handler attached, b is
+        /// The handler's delegate declares pVal as out, so the handler must assign it. The value it
+        /// writes goes back to the engine through the ref parameter. With no handler attached, pVal is
         /// returned unchanged.
         /// </summary>
-        public void Header(ref int a, ref int b)
+        public void Header(ref int ppprops, ref int pVal)
         {
             if (this.m_HeaderDelegate != null)
             {
-                this.m_HeaderDelegate(ref a, out b);
+                this.m_HeaderDelegate(ref ppprops, out pVal);
                 return;
             }
         }
 
-        public void Component(ref int a, ref int b, ref int c)
+        public void Component(ref int pcprops, ref int pnprops, ref int pVal)
         {
             if (this.m_ComponentDelegate != null)
             {
-                this.m_ComponentDelegate(ref a, ref b, out c);
+                this.m_ComponentDelegate(ref pcprops, ref pnprops, out pVal);
                 return;
             }
         }
 
-        public void Trailer(ref int a, ref int b, ref int c)
+        public void Trailer(ref int pcprops, ref int pnprops, ref int pVal)
         {
             if (this.m_TrailerDelegate != null)
             {
-                this.m_TrailerDelegate(ref a, ref b, out c);
+                this.m_TrailerDelegate(ref pcprops, ref pnprops, out pVal);
                 return;
             }
         }
@@ -287,23 +287,23 @@ namespace QuareVo
         public int m_dwCookie;
 
         /// <summary>
-        /// The handler must assign a through its out parameter; that value is returned to the
-        /// engine. With no handler attached, a passes back unchanged.
+        /// The handler must assign pVal through its out parameter; that value is returned to the
+        /// engine. With no handler attached, pVal passes back unchanged.
         /// </summary>
-        public void PostIDFGEN(ref int a)
+        public void PostIDFGEN(ref int pVal)
         {
             if (this.m_PostIDFGENDelegate != null)
             {
-                this.m_PostIDFGENDelegate(out a);
+                this.m_PostIDFGENDelegate(out pVal);
                 return;
             }
         }
 
-        public void PostISOGEN(ref int a)
+        public void PostISOGEN(ref int pVal)
         {
             if (this.m_PostISOGENDelegate != null)
             {
-                this.m_PostISOGENDelegate(out a);
+                this.m_PostISOGENDelegate(out pVal);
                 return;
             }
         }
