@@ -178,8 +178,7 @@ namespace AxInteropSpelOpenSiteRcw
             // GetMethod with only a name needs the interface to declare a single ShowOpenPlant;
             // with more than one it throws AmbiguousMatchException.
             System.Reflection.MethodInfo methodInvoker = swappedOutType.GetMethod("ShowOpenPlant");
-            bool ret = (bool) methodInvoker.Invoke(ocx, paramted);
-            return ret;
+            return (bool) methodInvoker.Invoke(ocx, paramted);
         }
 
         /// <summary>
@@ -192,8 +191,7 @@ namespace AxInteropSpelOpenSiteRcw
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ShowOpenPlant", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool ret = ocx.ShowOpenPlant(ref iniPath);
-            return ret;
+            return ocx.ShowOpenPlant(ref iniPath);
         }
 
         /// <summary>
@@ -206,8 +204,7 @@ namespace AxInteropSpelOpenSiteRcw
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ShowOpenSiteINI", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool ret = ocx.ShowOpenSiteINI(ref iniPath);
-            return ret;
+            return ocx.ShowOpenSiteINI(ref iniPath);
         }
 
         /// <summary>
@@ -220,8 +217,7 @@ namespace AxInteropSpelOpenSiteRcw
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("WriteActiveIniPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool ret = ocx.WriteActiveIniPath(ref iniPathName, ref strError);
-            return ret;
+            return ocx.WriteActiveIniPath(ref iniPathName, ref strError);
         }
         #endregion
 
@@ -345,8 +341,7 @@ namespace AxInteropSpelOpenSiteRcw
             object[] paramted = new object[]{(short)0, "", false};
             Type swappedOutType = typeof(_ucOpenPlant);
             System.Reflection.MethodInfo methodInvoker = swappedOutType.GetMethod("ShowOpenPlant");
-            Valnovex.BELTEVIK.ConnectionInfos ret = (Valnovex.BELTEVIK.ConnectionInfos) methodInvoker.Invoke(ocx, paramted);
-            return ret;
+            return (Valnovex.BELTEVIK.ConnectionInfos) methodInvoker.Invoke(ocx, paramted);
         }
 
         /// <summary>
@@ -359,8 +354,7 @@ namespace AxInteropSpelOpenSiteRcw
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ShowOpenPlant", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            Valnovex.BELTEVIK.ConnectionInfos ret = ocx.ShowOpenPlant(ref appType, ref helpFile, ref showProjects);
-            return ret;
+            return ocx.ShowOpenPlant(ref appType, ref helpFile, ref showProjects);
         }
         #endregion
 
