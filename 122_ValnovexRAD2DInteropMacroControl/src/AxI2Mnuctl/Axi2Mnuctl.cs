@@ -187,8 +187,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetMenuItemCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int GetMenuItemCountResult = this.ocx.GetMenuItemCount();
-            return GetMenuItemCountResult;
+            return this.ocx.GetMenuItemCount();
         }
         
         /// <summary>
@@ -210,8 +209,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetMenuCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int GetMenuCountResult = this.ocx.GetMenuCount();
-            return GetMenuCountResult;
+            return this.ocx.GetMenuCount();
         }
         
         /// <summary>
@@ -221,8 +219,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("DeleteMenu", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool DeleteMenuResult = this.ocx.DeleteMenu(nPosition, nFlags);
-            return DeleteMenuResult;
+            return this.ocx.DeleteMenu(nPosition, nFlags);
         }
         
         /// <summary>
@@ -232,8 +229,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("DeletePopUpMenu", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int DeletePopUpMenuResult = this.ocx.DeletePopUpMenu(menu);
-            return DeletePopUpMenuResult;
+            return this.ocx.DeletePopUpMenu(menu);
         }
         
         /// <summary>
@@ -243,8 +239,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("EnableMenuItem", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int EnableMenuItemResult = this.ocx.EnableMenuItem(nIDEnableItem, nEnable);
-            return EnableMenuItemResult;
+            return this.ocx.EnableMenuItem(nIDEnableItem, nEnable);
         }
         
         /// <summary>
@@ -269,8 +264,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             // it against the current ocx instance.
             System.Reflection.MethodInfo ctl_InsertMenu_invoker = ctl_InsertMenu_type.GetMethod("InsertMenu");
             // Invoke returns a boxed value, which is unboxed to the return type here.
-            bool InsertMenuResult = ((bool)(ctl_InsertMenu_invoker.Invoke(this.ocx, InsertMenuParams)));
-            return InsertMenuResult;
+            return ((bool)(ctl_InsertMenu_invoker.Invoke(this.ocx, InsertMenuParams)));
         }
         
         /// <summary>
@@ -281,8 +275,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("InsertMenu", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool InsertMenuResult = this.ocx.InsertMenu(nPosition, nFlags, nIDNewItem, stringID, newItem);
-            return InsertMenuResult;
+            return this.ocx.InsertMenu(nPosition, nFlags, nIDNewItem, stringID, newItem);
         }
         
         /// <summary>
@@ -300,8 +293,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
                     System.Reflection.Missing.Value};
             System.Type ctl_AppendMenu_type = typeof(Valnovex.RAD2D.Interop.MacroControls.I2Mnuctl._DJPopUpMenu);
             System.Reflection.MethodInfo ctl_AppendMenu_invoker = ctl_AppendMenu_type.GetMethod("AppendMenu");
-            bool AppendMenuResult = ((bool)(ctl_AppendMenu_invoker.Invoke(this.ocx, AppendMenuParams)));
-            return AppendMenuResult;
+            return ((bool)(ctl_AppendMenu_invoker.Invoke(this.ocx, AppendMenuParams)));
         }
         
         /// <summary>
@@ -312,8 +304,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("AppendMenu", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool AppendMenuResult = this.ocx.AppendMenu(nFlags, nIDNewItem, stringID, newItem);
-            return AppendMenuResult;
+            return this.ocx.AppendMenu(nFlags, nIDNewItem, stringID, newItem);
         }
         
         /// <summary>
@@ -331,8 +322,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
                     System.Reflection.Missing.Value};
             System.Type ctl_ShowPopUpMenuFromRsc_type = typeof(Valnovex.RAD2D.Interop.MacroControls.I2Mnuctl._DJPopUpMenu);
             System.Reflection.MethodInfo ctl_ShowPopUpMenuFromRsc_invoker = ctl_ShowPopUpMenuFromRsc_type.GetMethod("ShowPopUpMenuFromRsc");
-            int ShowPopUpMenuFromRscResult = ((int)(ctl_ShowPopUpMenuFromRsc_invoker.Invoke(this.ocx, ShowPopUpMenuFromRscParams)));
-            return ShowPopUpMenuFromRscResult;
+            return ((int)(ctl_ShowPopUpMenuFromRsc_invoker.Invoke(this.ocx, ShowPopUpMenuFromRscParams)));
         }
         
         /// <summary>
@@ -343,8 +333,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("ShowPopUpMenuFromRsc", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int ShowPopUpMenuFromRscResult = this.ocx.ShowPopUpMenuFromRsc(nMenuPos, nFlags, x, y);
-            return ShowPopUpMenuFromRscResult;
+            return this.ocx.ShowPopUpMenuFromRsc(nMenuPos, nFlags, x, y);
         }
         
         /// <summary>
@@ -361,8 +350,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
                     System.Reflection.Missing.Value};
             System.Type ctl_ShowPopUpMenu_type = typeof(Valnovex.RAD2D.Interop.MacroControls.I2Mnuctl._DJPopUpMenu);
             System.Reflection.MethodInfo ctl_ShowPopUpMenu_invoker = ctl_ShowPopUpMenu_type.GetMethod("ShowPopUpMenu");
-            int ShowPopUpMenuResult = ((int)(ctl_ShowPopUpMenu_invoker.Invoke(this.ocx, ShowPopUpMenuParams)));
-            return ShowPopUpMenuResult;
+            return ((int)(ctl_ShowPopUpMenu_invoker.Invoke(this.ocx, ShowPopUpMenuParams)));
         }
         
         /// <summary>
@@ -373,8 +361,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("ShowPopUpMenu", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int ShowPopUpMenuResult = this.ocx.ShowPopUpMenu(nFlags, x, y);
-            return ShowPopUpMenuResult;
+            return this.ocx.ShowPopUpMenu(nFlags, x, y);
         }
         
         /// <summary>
@@ -393,8 +380,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
                     System.Reflection.Missing.Value};
             System.Type ctl_ShowPopUpMenuByNameFromRsc_type = typeof(Valnovex.RAD2D.Interop.MacroControls.I2Mnuctl._DJPopUpMenu);
             System.Reflection.MethodInfo ctl_ShowPopUpMenuByNameFromRsc_invoker = ctl_ShowPopUpMenuByNameFromRsc_type.GetMethod("ShowPopUpMenuByNameFromRsc");
-            int ShowPopUpMenuByNameFromRscResult = ((int)(ctl_ShowPopUpMenuByNameFromRsc_invoker.Invoke(this.ocx, ShowPopUpMenuByNameFromRscParams)));
-            return ShowPopUpMenuByNameFromRscResult;
+            return ((int)(ctl_ShowPopUpMenuByNameFromRsc_invoker.Invoke(this.ocx, ShowPopUpMenuByNameFromRscParams)));
         }
         
         /// <summary>
@@ -405,8 +391,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("ShowPopUpMenuByNameFromRsc", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int ShowPopUpMenuByNameFromRscResult = this.ocx.ShowPopUpMenuByNameFromRsc(stringID, nFlags, menuName, x, y);
-            return ShowPopUpMenuByNameFromRscResult;
+            return this.ocx.ShowPopUpMenuByNameFromRsc(stringID, nFlags, menuName, x, y);
         }
         
         /// <summary>
@@ -422,8 +407,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
                     System.Reflection.Missing.Value};
             System.Type ctl_CreatePopUpMenu_type = typeof(Valnovex.RAD2D.Interop.MacroControls.I2Mnuctl._DJPopUpMenu);
             System.Reflection.MethodInfo ctl_CreatePopUpMenu_invoker = ctl_CreatePopUpMenu_type.GetMethod("CreatePopUpMenu");
-            int CreatePopUpMenuResult = ((int)(ctl_CreatePopUpMenu_invoker.Invoke(this.ocx, CreatePopUpMenuParams)));
-            return CreatePopUpMenuResult;
+            return ((int)(ctl_CreatePopUpMenu_invoker.Invoke(this.ocx, CreatePopUpMenuParams)));
         }
         
         /// <summary>
@@ -433,8 +417,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("CreatePopUpMenu", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int CreatePopUpMenuResult = this.ocx.CreatePopUpMenu(nMenuID, menuCaption);
-            return CreatePopUpMenuResult;
+            return this.ocx.CreatePopUpMenu(nMenuID, menuCaption);
         }
         
         /// <summary>
@@ -444,8 +427,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetMenuByMenuId", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int GetMenuByMenuIdResult = this.ocx.GetMenuByMenuId(menuID);
-            return GetMenuByMenuIdResult;
+            return this.ocx.GetMenuByMenuId(menuID);
         }
         
         /// <summary>
@@ -462,8 +444,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
                     System.Reflection.Missing.Value};
             System.Type ctl_GetMenuFromRsc_type = typeof(Valnovex.RAD2D.Interop.MacroControls.I2Mnuctl._DJPopUpMenu);
             System.Reflection.MethodInfo ctl_GetMenuFromRsc_invoker = ctl_GetMenuFromRsc_type.GetMethod("GetMenuFromRsc");
-            int GetMenuFromRscResult = ((int)(ctl_GetMenuFromRsc_invoker.Invoke(this.ocx, GetMenuFromRscParams)));
-            return GetMenuFromRscResult;
+            return ((int)(ctl_GetMenuFromRsc_invoker.Invoke(this.ocx, GetMenuFromRscParams)));
         }
         
         /// <summary>
@@ -473,8 +454,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetMenuFromRsc", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int GetMenuFromRscResult = this.ocx.GetMenuFromRsc(nMenuPos, nFlags, stringID, menuCaption);
-            return GetMenuFromRscResult;
+            return this.ocx.GetMenuFromRsc(nMenuPos, nFlags, stringID, menuCaption);
         }
         
         /// <summary>
@@ -492,8 +472,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
                     System.Reflection.Missing.Value};
             System.Type ctl_GetMenu_type = typeof(Valnovex.RAD2D.Interop.MacroControls.I2Mnuctl._DJPopUpMenu);
             System.Reflection.MethodInfo ctl_GetMenu_invoker = ctl_GetMenu_type.GetMethod("GetMenu");
-            int GetMenuResult = ((int)(ctl_GetMenu_invoker.Invoke(this.ocx, GetMenuParams)));
-            return GetMenuResult;
+            return ((int)(ctl_GetMenu_invoker.Invoke(this.ocx, GetMenuParams)));
         }
         
         /// <summary>
@@ -503,8 +482,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetMenu", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int GetMenuResult = this.ocx.GetMenu(nMenuPos, nFlags, stringID, menuCaption);
-            return GetMenuResult;
+            return this.ocx.GetMenu(nMenuPos, nFlags, stringID, menuCaption);
         }
         
         /// <summary>
@@ -515,8 +493,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("DeleteAllPopUpMenus", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int DeleteAllPopUpMenusResult = this.ocx.DeleteAllPopUpMenus();
-            return DeleteAllPopUpMenusResult;
+            return this.ocx.DeleteAllPopUpMenus();
         }
         
         /// <summary>
@@ -526,8 +503,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("RemoveMenu", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool RemoveMenuResult = this.ocx.RemoveMenu(nPosition, nFlags);
-            return RemoveMenuResult;
+            return this.ocx.RemoveMenu(nPosition, nFlags);
         }
         
         /// <summary>
@@ -537,8 +513,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetMenuItemID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int GetMenuItemIDResult = this.ocx.GetMenuItemID(nPos);
-            return GetMenuItemIDResult;
+            return this.ocx.GetMenuItemID(nPos);
         }
         
         /// <summary>
@@ -548,8 +523,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetMenuString", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string GetMenuStringResult = this.ocx.GetMenuString(nIDItem, nFlags);
-            return GetMenuStringResult;
+            return this.ocx.GetMenuString(nIDItem, nFlags);
         }
         
         /// <summary>
@@ -566,8 +540,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
                     System.Reflection.Missing.Value};
             System.Type ctl_GetMenuItemPosition_type = typeof(Valnovex.RAD2D.Interop.MacroControls.I2Mnuctl._DJPopUpMenu);
             System.Reflection.MethodInfo ctl_GetMenuItemPosition_invoker = ctl_GetMenuItemPosition_type.GetMethod("GetMenuItemPosition");
-            int GetMenuItemPositionResult = ((int)(ctl_GetMenuItemPosition_invoker.Invoke(this.ocx, GetMenuItemPositionParams)));
-            return GetMenuItemPositionResult;
+            return ((int)(ctl_GetMenuItemPosition_invoker.Invoke(this.ocx, GetMenuItemPositionParams)));
         }
         
         /// <summary>
@@ -577,8 +550,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetMenuItemPosition", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int GetMenuItemPositionResult = this.ocx.GetMenuItemPosition(nIDItem, nFlags, stringID, menuCaption);
-            return GetMenuItemPositionResult;
+            return this.ocx.GetMenuItemPosition(nIDItem, nFlags, stringID, menuCaption);
         }
         
         /// <summary>
@@ -588,8 +560,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("LoadStringResource", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string LoadStringResourceResult = this.ocx.LoadStringResource(stringID);
-            return LoadStringResourceResult;
+            return this.ocx.LoadStringResource(stringID);
         }
         
         /// <summary>
@@ -608,8 +579,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
                     System.Reflection.Missing.Value};
             System.Type ctl_LoadMenu_type = typeof(Valnovex.RAD2D.Interop.MacroControls.I2Mnuctl._DJPopUpMenu);
             System.Reflection.MethodInfo ctl_LoadMenu_invoker = ctl_LoadMenu_type.GetMethod("LoadMenu");
-            int LoadMenuResult = ((int)(ctl_LoadMenu_invoker.Invoke(this.ocx, LoadMenuParams)));
-            return LoadMenuResult;
+            return ((int)(ctl_LoadMenu_invoker.Invoke(this.ocx, LoadMenuParams)));
         }
         
         /// <summary>
@@ -619,8 +589,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("LoadMenu", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int LoadMenuResult = this.ocx.LoadMenu(nMenuResourceID, nFlags, nPosOrStringId, menuCaption);
-            return LoadMenuResult;
+            return this.ocx.LoadMenu(nMenuResourceID, nFlags, nPosOrStringId, menuCaption);
         }
         
         /// <summary>
@@ -631,8 +600,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("OpenResourceFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int OpenResourceFileResult = this.ocx.OpenResourceFile(pFilePath);
-            return OpenResourceFileResult;
+            return this.ocx.OpenResourceFile(pFilePath);
         }
         
         /// <summary>
@@ -643,8 +611,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetFirstMenu", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int GetFirstMenuResult = this.ocx.GetFirstMenu();
-            return GetFirstMenuResult;
+            return this.ocx.GetFirstMenu();
         }
         
         /// <summary>
@@ -655,8 +622,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetNextMenu", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int GetNextMenuResult = this.ocx.GetNextMenu(menu);
-            return GetNextMenuResult;
+            return this.ocx.GetNextMenu(menu);
         }
         
         /// <summary>
@@ -666,8 +632,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetPopUpMenuCaption", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string GetPopUpMenuCaptionResult = this.ocx.GetPopUpMenuCaption(menu);
-            return GetPopUpMenuCaptionResult;
+            return this.ocx.GetPopUpMenuCaption(menu);
         }
         
         /// <summary>
@@ -677,8 +642,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetPrevMenu", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int GetPrevMenuResult = this.ocx.GetPrevMenu(menu);
-            return GetPrevMenuResult;
+            return this.ocx.GetPrevMenu(menu);
         }
         
         /// <summary>
@@ -689,8 +653,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetMenuAtIndex", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int GetMenuAtIndexResult = this.ocx.GetMenuAtIndex(index);
-            return GetMenuAtIndexResult;
+            return this.ocx.GetMenuAtIndex(index);
         }
         
         /// <summary>
@@ -701,8 +664,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetLastMenu", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int GetLastMenuResult = this.ocx.GetLastMenu();
-            return GetLastMenuResult;
+            return this.ocx.GetLastMenu();
         }
         
         /// <summary>
@@ -712,8 +674,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("CheckMenuItem", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int CheckMenuItemResult = this.ocx.CheckMenuItem(nIDCheckItem, nCheck);
-            return CheckMenuItemResult;
+            return this.ocx.CheckMenuItem(nIDCheckItem, nCheck);
         }
         
         /// <summary>
@@ -723,8 +684,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.AxI2Mnuctl {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetMenuState", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int GetMenuStateResult = this.ocx.GetMenuState(nID, nFlags);
-            return GetMenuStateResult;
+            return this.ocx.GetMenuState(nID, nFlags);
         }
         
         /// <summary>
