@@ -175,8 +175,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             // COM call, so a detached wrapper never reaches the control.
             if (ocx == null)
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("LoadStringResource",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            string ret = ocx.LoadStringResource(stringID);
-            return ret;
+            return ocx.LoadStringResource(stringID);
         }
 
         /// <summary>
@@ -203,8 +202,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             // Invoke returns the int boxed as object and the cast unboxes it. An exception raised
             // by the control reaches the caller wrapped in TargetInvocationException, unlike the
             // direct overload, where it surfaces unwrapped.
-            int ret = (int)_m.Invoke(ocx,_p);
-            return ret;
+            return (int)_m.Invoke(ocx,_p);
         }
 
         /// <summary>
@@ -216,8 +214,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("LoadMenu",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // The direct call hands menuCaption through as object. Callers can pass a string, or
             // Missing.Value to get the same effect as the shorter overload.
-            int ret = ocx.LoadMenu(nMenuResourceID, nFlags, nPosOrStringId, menuCaption);
-            return ret;
+            return ocx.LoadMenu(nMenuResourceID, nFlags, nPosOrStringId, menuCaption);
         }
 
         /// <summary>
@@ -229,8 +226,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("OpenResourceFile",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // The path travels as object and is not checked or converted here. The int result
             // comes straight from the control.
-            int ret = ocx.OpenResourceFile(pFilePath);
-            return ret;
+            return ocx.OpenResourceFile(pFilePath);
         }
 
         /// <summary>
@@ -242,8 +238,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetFirstMenu",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // Returns whatever menu value the control considers first. The result is not
             // interpreted or validated by the wrapper.
-            int ret = ocx.GetFirstMenu();
-            return ret;
+            return ocx.GetFirstMenu();
         }
 
         /// <summary>
@@ -255,8 +250,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetNextMenu",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // The menu argument is passed through untouched. What the control returns past the
             // last menu is decided inside the control.
-            int ret = ocx.GetNextMenu(menu);
-            return ret;
+            return ocx.GetNextMenu(menu);
         }
 
         /// <summary>
@@ -267,8 +261,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             if (ocx == null)
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetPopUpMenuCaption",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // The caption string is returned as the control produced it for the given menu value.
-            string ret = ocx.GetPopUpMenuCaption(menu);
-            return ret;
+            return ocx.GetPopUpMenuCaption(menu);
         }
 
         /// <summary>
@@ -280,8 +273,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetPrevMenu",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // Mirror of GetNextMenu, stepping backwards. The menu value is forwarded without any
             // range check.
-            int ret = ocx.GetPrevMenu(menu);
-            return ret;
+            return ocx.GetPrevMenu(menu);
         }
 
         /// <summary>
@@ -292,8 +284,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             if (ocx == null)
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMenuAtIndex",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // No bounds check on index here. Out-of-range handling belongs to the control.
-            int ret = ocx.GetMenuAtIndex(index);
-            return ret;
+            return ocx.GetMenuAtIndex(index);
         }
 
         /// <summary>
@@ -304,8 +295,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             if (ocx == null)
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetLastMenu",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // Counterpart of GetFirstMenu, forwarded with no arguments.
-            int ret = ocx.GetLastMenu();
-            return ret;
+            return ocx.GetLastMenu();
         }
 
         /// <summary>
@@ -317,8 +307,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CheckMenuItem",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // Protected, like the other flag-taking calls, so subclasses decide which nCheck
             // values to expose. The int result is the control's own.
-            int ret = ocx.CheckMenuItem(nIDCheckItem, nCheck);
-            return ret;
+            return ocx.CheckMenuItem(nIDCheckItem, nCheck);
         }
 
         /// <summary>
@@ -330,8 +319,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMenuState",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // nID and nFlags are forwarded together. How nFlags selects the meaning of nID is left
             // to the control.
-            int ret = ocx.GetMenuState(nID, nFlags);
-            return ret;
+            return ocx.GetMenuState(nID, nFlags);
         }
 
         /// <summary>
@@ -355,8 +343,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMenuItemCount",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // Forwarded count, recomputed by the control on each call rather than cached by the
             // wrapper.
-            int ret = ocx.GetMenuItemCount();
-            return ret;
+            return ocx.GetMenuItemCount();
         }
 
         /// <summary>
@@ -379,8 +366,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             if (ocx == null)
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMenuCount",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // Count of menus as the control reports it.
-            int ret = ocx.GetMenuCount();
-            return ret;
+            return ocx.GetMenuCount();
         }
 
         /// <summary>
@@ -392,8 +378,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DeleteMenu",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // The bool result is forwarded unchanged. The wrapper does not throw when the control
             // returns false.
-            bool ret = ocx.DeleteMenu(nPosition, nFlags);
-            return ret;
+            return ocx.DeleteMenu(nPosition, nFlags);
         }
 
         /// <summary>
@@ -404,8 +389,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             if (ocx == null)
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DeletePopUpMenu",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // Returns the control's int result for deleting the given menu.
-            int ret = ocx.DeletePopUpMenu(menu);
-            return ret;
+            return ocx.DeletePopUpMenu(menu);
         }
 
         /// <summary>
@@ -417,8 +401,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("EnableMenuItem",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // Protected. nEnable is forwarded as given and the previous or result state comes back
             // as the control's int.
-            int ret = ocx.EnableMenuItem(nIDEnableItem, nEnable);
-            return ret;
+            return ocx.EnableMenuItem(nIDEnableItem, nEnable);
         }
 
         /// <summary>
@@ -442,8 +425,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             System.Reflection.MethodInfo _m = _t.GetMethod("InsertMenu");
             // Unboxes the bool result. The control's exceptions arrive wrapped in
             // TargetInvocationException.
-            bool ret = (bool)_m.Invoke(ocx,_p);
-            return ret;
+            return (bool)_m.Invoke(ocx,_p);
         }
 
         /// <summary>
@@ -454,8 +436,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             if (ocx == null)
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("InsertMenu",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // Direct call used when a newItem object is supplied, for example a caption string.
-            bool ret = ocx.InsertMenu(nPosition, nFlags, nIDNewItem, stringID, newItem);
-            return ret;
+            return ocx.InsertMenu(nPosition, nFlags, nIDNewItem, stringID, newItem);
         }
 
         /// <summary>
@@ -474,8 +455,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             _p[3] = Missing.Value;
             System.Type _t = typeof(_DJPopUpMenu);
             System.Reflection.MethodInfo _m = _t.GetMethod("AppendMenu");
-            bool ret = (bool)_m.Invoke(ocx,_p);
-            return ret;
+            return (bool)_m.Invoke(ocx,_p);
         }
 
         /// <summary>
@@ -486,8 +466,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             if (ocx == null)
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AppendMenu",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // Passes newItem through as object, so the caller decides its type.
-            bool ret = ocx.AppendMenu(nFlags, nIDNewItem, stringID, newItem);
-            return ret;
+            return ocx.AppendMenu(nFlags, nIDNewItem, stringID, newItem);
         }
 
         /// <summary>
@@ -506,8 +485,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             _p[3] = Missing.Value;
             System.Type _t = typeof(_DJPopUpMenu);
             System.Reflection.MethodInfo _m = _t.GetMethod("ShowPopUpMenuFromRsc");
-            int ret = (int)_m.Invoke(ocx,_p);
-            return ret;
+            return (int)_m.Invoke(ocx,_p);
         }
 
         /// <summary>
@@ -519,8 +497,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ShowPopUpMenuFromRsc",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // x and y are typed object and forwarded as given. A caller may also pass
             // Missing.Value for either to omit just that one.
-            int ret = ocx.ShowPopUpMenuFromRsc(nMenuPos, nFlags, x, y);
-            return ret;
+            return ocx.ShowPopUpMenuFromRsc(nMenuPos, nFlags, x, y);
         }
 
         /// <summary>
@@ -537,8 +514,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             _p[2] = Missing.Value;
             System.Type _t = typeof(_DJPopUpMenu);
             System.Reflection.MethodInfo _m = _t.GetMethod("ShowPopUpMenu");
-            int ret = (int)_m.Invoke(ocx,_p);
-            return ret;
+            return (int)_m.Invoke(ocx,_p);
         }
 
         /// <summary>
@@ -549,8 +525,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             if (ocx == null)
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ShowPopUpMenu",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // Direct call with caller-chosen coordinates, passed as object.
-            int ret = ocx.ShowPopUpMenu(nFlags, x, y);
-            return ret;
+            return ocx.ShowPopUpMenu(nFlags, x, y);
         }
 
         /// <summary>
@@ -571,8 +546,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             _p[4] = Missing.Value;
             System.Type _t = typeof(_DJPopUpMenu);
             System.Reflection.MethodInfo _m = _t.GetMethod("ShowPopUpMenuByNameFromRsc");
-            int ret = (int)_m.Invoke(ocx,_p);
-            return ret;
+            return (int)_m.Invoke(ocx,_p);
         }
 
         /// <summary>
@@ -583,8 +557,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             if (ocx == null)
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ShowPopUpMenuByNameFromRsc",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // Forwards every argument, including the menuName object, unchanged.
-            int ret = ocx.ShowPopUpMenuByNameFromRsc(stringID, nFlags, menuName, x, y);
-            return ret;
+            return ocx.ShowPopUpMenuByNameFromRsc(stringID, nFlags, menuName, x, y);
         }
 
         /// <summary>
@@ -600,8 +573,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             _p[1] = Missing.Value;
             System.Type _t = typeof(_DJPopUpMenu);
             System.Reflection.MethodInfo _m = _t.GetMethod("CreatePopUpMenu");
-            int ret = (int)_m.Invoke(ocx,_p);
-            return ret;
+            return (int)_m.Invoke(ocx,_p);
         }
 
         /// <summary>
@@ -612,8 +584,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             if (ocx == null)
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CreatePopUpMenu",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // Direct call with an explicit caption object.
-            int ret = ocx.CreatePopUpMenu(nMenuID, menuCaption);
-            return ret;
+            return ocx.CreatePopUpMenu(nMenuID, menuCaption);
         }
 
         /// <summary>
@@ -624,8 +595,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             if (ocx == null)
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMenuByMenuId",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // Looks up a menu by id inside the control. The result is returned unchecked.
-            int ret = ocx.GetMenuByMenuId(menuID);
-            return ret;
+            return ocx.GetMenuByMenuId(menuID);
         }
 
         /// <summary>
@@ -643,8 +613,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             _p[3] = Missing.Value;
             System.Type _t = typeof(_DJPopUpMenu);
             System.Reflection.MethodInfo _m = _t.GetMethod("GetMenuFromRsc");
-            int ret = (int)_m.Invoke(ocx,_p);
-            return ret;
+            return (int)_m.Invoke(ocx,_p);
         }
 
         /// <summary>
@@ -655,8 +624,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             if (ocx == null)
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMenuFromRsc",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // Forwards the caption object along with position, flags and string id.
-            int ret = ocx.GetMenuFromRsc(nMenuPos, nFlags, stringID, menuCaption);
-            return ret;
+            return ocx.GetMenuFromRsc(nMenuPos, nFlags, stringID, menuCaption);
         }
 
         /// <summary>
@@ -674,8 +642,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             _p[3] = Missing.Value;
             System.Type _t = typeof(_DJPopUpMenu);
             System.Reflection.MethodInfo _m = _t.GetMethod("GetMenu");
-            int ret = (int)_m.Invoke(ocx,_p);
-            return ret;
+            return (int)_m.Invoke(ocx,_p);
         }
 
         /// <summary>
@@ -686,8 +653,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             if (ocx == null)
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMenu",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // Direct call carrying an explicit caption.
-            int ret = ocx.GetMenu(nMenuPos, nFlags, stringID, menuCaption);
-            return ret;
+            return ocx.GetMenu(nMenuPos, nFlags, stringID, menuCaption);
         }
 
         /// <summary>
@@ -698,8 +664,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             if (ocx == null)
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DeleteAllPopUpMenus",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // Clears menus in one call. The int result is the control's own.
-            int ret = ocx.DeleteAllPopUpMenus();
-            return ret;
+            return ocx.DeleteAllPopUpMenus();
         }
 
         /// <summary>
@@ -711,8 +676,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("RemoveMenu",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // Forwarded separately from DeleteMenu with the same arguments. Any difference in
             // effect between the two lies inside the control.
-            bool ret = ocx.RemoveMenu(nPosition, nFlags);
-            return ret;
+            return ocx.RemoveMenu(nPosition, nFlags);
         }
 
         /// <summary>
@@ -723,8 +687,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             if (ocx == null)
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMenuItemID",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // The position is forwarded without a range check.
-            int ret = ocx.GetMenuItemID(nPos);
-            return ret;
+            return ocx.GetMenuItemID(nPos);
         }
 
         /// <summary>
@@ -736,8 +699,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMenuString",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // Protected. Whether nIDItem is read as an id or a position depends on the nFlags the
             // control receives.
-            string ret = ocx.GetMenuString(nIDItem, nFlags);
-            return ret;
+            return ocx.GetMenuString(nIDItem, nFlags);
         }
 
         /// <summary>
@@ -755,8 +717,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             _p[3] = Missing.Value;
             System.Type _t = typeof(_DJPopUpMenu);
             System.Reflection.MethodInfo _m = _t.GetMethod("GetMenuItemPosition");
-            int ret = (int)_m.Invoke(ocx,_p);
-            return ret;
+            return (int)_m.Invoke(ocx,_p);
         }
 
         /// <summary>
@@ -767,8 +728,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             if (ocx == null)
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMenuItemPosition",System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             // Direct call with all four arguments supplied.
-            int ret = ocx.GetMenuItemPosition(nIDItem, nFlags, stringID, menuCaption);
-            return ret;
+            return ocx.GetMenuItemPosition(nIDItem, nFlags, stringID, menuCaption);
         }
 
         /// <summary>
