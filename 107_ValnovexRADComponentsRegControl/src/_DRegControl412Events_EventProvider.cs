@@ -30,7 +30,7 @@ namespace Valnovex.RADComponents.RegControl
             Guid clsid = new Guid(new Byte[] { 175, 72, 230, 33, 58, 206, 33, 66, 129, 205, 186, 175, 66, 66, 143, 217});
             IConnectionPoint ConnectionPoint;
             m_ConnectionPointContainer.FindConnectionPoint(ref clsid, out ConnectionPoint);
-            m_ConnectionPoint = ConnectionPoint as IConnectionPoint;
+            m_ConnectionPoint = ConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -86,7 +86,7 @@ namespace Valnovex.RADComponents.RegControl
                             _DRegControl412Events_SinkHelper helper = (_DRegControl412Events_SinkHelper)m_aEventSinkHelpers[index];
                             // Delegate equality compares target and method, so only the first
                             // matching sink is removed; a handler added twice needs two removes.
-                            if ((helper.m_ReadyStateChangeDelegate != null) && ((Delegate)helper.m_ReadyStateChangeDelegate).Equals(h))
+                            if ((helper.m_ReadyStateChangeDelegate != null) && helper.m_ReadyStateChangeDelegate.Equals(h))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
