@@ -353,7 +353,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             string menuCaption)
         {
             bool result = false;
-            result = base.AppendMenu((int)nFlags, nIDNewItem, -1, menuCaption);
+            result = base.AppendMenu((int)nFlags, nIDNewItem, (int)IgMenuConstants.igNOSTRINGID, menuCaption);
             return result;
         }
 
@@ -614,7 +614,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
         public int GetMenu(int nMenuPos, IgMenuConstants nFlags, string menuCaption)
         {
             int result = 0;
-            result = base.GetMenu(nMenuPos, (int)nFlags, -1, menuCaption);
+            result = base.GetMenu(nMenuPos, (int)nFlags, (int)IgMenuConstants.igNOSTRINGID, menuCaption);
             return result;
         }
 
@@ -717,7 +717,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             string menuCaption)
         {
             int result = 0;
-            result = base.GetMenuFromRsc(nMenuPos, (int)nFlags, -1, menuCaption);
+            result = base.GetMenuFromRsc(nMenuPos, (int)nFlags, (int)IgMenuConstants.igNOSTRINGID, menuCaption);
             return result;
         }
 
@@ -771,7 +771,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             string menuCaption)
         {
             int result = -1;
-            result = base.GetMenuItemPosition(nIDItem, (int)nFlags, -1, menuCaption);
+            result = base.GetMenuItemPosition(nIDItem, (int)nFlags, (int)IgMenuConstants.igNOSTRINGID, menuCaption);
             return result;
         }
 
@@ -985,7 +985,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
             string newItem)
         {
             bool result = false;
-            result = base.InsertMenu(nPosition, (int)nFlags, nIDNewItem, -1, 
+            result = base.InsertMenu(nPosition, (int)nFlags, nIDNewItem, (int)IgMenuConstants.igNOSTRINGID, 
                 newItem);
             return result;
         }
