@@ -11,7 +11,7 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
     public enum IgMenuConstants
     {
         igNOSTRINGID = -1,
-        igBYSTRING = (int)igSTRING,
+        igBYSTRING = igSTRING,
         igSTRING = 0,
         igUNCHECKED = 0,
         igBYCOMMAND = 0,
@@ -47,18 +47,18 @@ namespace Valnovex.RAD2D.MacroControls.MenuCtrl
     public enum IgTrackMenuConstants
     {
         igUSEDEFAULT = unchecked((int)0xF0000000),
-        igTOPALIGN = (int)0x0,
-        igHORIZONTAL = (int)0x0,
-        igLEFTALIGN = (int)0x0,
-        igLEFTBUTTON = (int)0x0,
-        igRIGHTBUTTON = (int)0x2,
-        igCENTERALIGN = (int)0x4,
-        igRIGHTALIGN = (int)0x8,
-        igVCENTERALIGN = (int)0x10,
-        igBOTTOMALIGN = (int)0x20,
-        igVERTICAL = (int)0x40,
-        igNONOTIFY = (int)0x80,
-        igRETURNCMD = (int)0x100,
+        igTOPALIGN = 0x0,
+        igHORIZONTAL = 0x0,
+        igLEFTALIGN = 0x0,
+        igLEFTBUTTON = 0x0,
+        igRIGHTBUTTON = 0x2,
+        igCENTERALIGN = 0x4,
+        igRIGHTALIGN = 0x8,
+        igVCENTERALIGN = 0x10,
+        igBOTTOMALIGN = 0x20,
+        igVERTICAL = 0x40,
+        igNONOTIFY = 0x80,
+        igRETURNCMD = 0x100,
         // The same flags under the names the pop-up menu commands use.
         igTPM_RETURNCMD = igRETURNCMD,
         gscRightButton = igRIGHTBUTTON
