@@ -1182,7 +1182,7 @@ namespace Valnovex.RAD2D.Components.StyleBarCtrl
                          Logger.m_log.LogFunctionStart("StyleRibbonBar.PreferredHeight");
                     // Returns the stored preference. InitLayout and the Load handler set it to
                     // m_def_PreferredHeight (450) without resizing the control.
-                    returnvalue = (int)(m_PreferredHeight);
+                    returnvalue = m_PreferredHeight;
                      if (Logger.m_log.IsLogging())
                      {
                          Logger.m_log.LogParameter("Out", returnvalue);
@@ -1754,7 +1754,7 @@ namespace Valnovex.RAD2D.Components.StyleBarCtrl
                          Logger.m_log.LogFunctionStart("StyleRibbonBar.PreferredDockState");
                     // Returns the stored value. InitLayout leaves it alone, and the Load handler
                     // sets it to m_def_PreferredDockState (0).
-                    returnvalue = (int)(m_PreferredDockState);
+                    returnvalue = m_PreferredDockState;
                      if (Logger.m_log.IsLogging())
                      {
                          Logger.m_log.LogParameter("Out", returnvalue);
