@@ -1246,7 +1246,7 @@ namespace Valnovex.RAD2D.Components.RadNetGluePnt
                 // The orientation is passed on as it is, as in
                 // the Orientation setter. The connection is made in one COM call, together with
                 // the converted dependent object.
-                ComRadObject.SetDepObject(temptobjDependentObject, (OrientationConstants)cntRelative);
+                ComRadObject.SetDepObject(temptobjDependentObject, cntRelative);
             }
             catch (Exception e)
             {
