@@ -66,7 +66,7 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
         /// </summary>
         public Int32 CopyBlobToFile(string p_fileName, string p_tableName, string p_blobColumnName, string p_SPID)
         {
-            Int32 functionReturn = 0;
+            Int32 functionReturn = TRUE;
 
             functionReturn = CopyBlobToFileEx(p_fileName, p_tableName, p_blobColumnName, "SP_ID", p_SPID);
 
@@ -79,7 +79,7 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
         /// </summary>
         public Int32 CopyBlobToFileEx(string p_fileName, string p_tableName, string p_blobColumnName, string p_conditionColumnName, string p_conditionValue)
         {
-            Int32 functionReturn = 0;
+            Int32 functionReturn = TRUE;
 
             StringBuilder l_sqlString = new StringBuilder();
 
@@ -198,7 +198,7 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
         /// </summary>
         public Int32 CopyFileToBlob(string p_fileName, string p_tableName, string p_blobColumnName, string p_SPID)
         {
-            Int32 functionReturn = 0;
+            Int32 functionReturn = TRUE;
 
             functionReturn = CopyFileToBlobEx(p_fileName, p_tableName, p_blobColumnName, "SP_ID", p_SPID);
 
@@ -212,7 +212,7 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
         /// </summary>
         public Int32 CopyFileToBlobEx(string p_fileName, string p_tableName, string p_blobColumnName, string p_conditionColumnName, string p_conditionValue)
         {
-            Int32 functionReturn = 0;
+            Int32 functionReturn = TRUE;
 
             // Create StringBuilder instance
             SqlDataAdapter dataAdap = null;
@@ -297,7 +297,7 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
             }
 
             // Create dataset and data table
-            if (functionReturn == 0)
+            if (functionReturn == TRUE)
             {
 
                 // Skipped when reading the file failed, so a partial file is never stored.

@@ -80,14 +80,14 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
         /// </summary>
         public Int32 GetNextRow(out Object p_data)
         {
-            Int32 returnValue = 0;
+            Int32 returnValue = TRUE;
             Object[][] dataArr = new Object[m_RowBufferSize][];
 
             for (Int32 i = 0; i < m_RowBufferSize; i++)
             {
                 Object l_dataItem = dataArr[i];
                 returnValue = GetNextSingleRow(out l_dataItem);
-                if (returnValue == 0)
+                if (returnValue == TRUE)
                 {
                     dataArr[i] = (Object[])l_dataItem;
                 }
@@ -112,7 +112,7 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
         /// </summary>
         public Int32 GetResults(ref Object p_bindValues, out Int32 p_numReturnColumns)
         {
-            Int32 returnValue = 0;
+            Int32 returnValue = TRUE;
 
             if (ExecuteGetResults(m_Command, out p_numReturnColumns) == FALSE)
             {
@@ -130,7 +130,7 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
         /// </summary>
         public Int32 Initialize(string p_statement, ref Int32 p_numOfBindColumns, ref Int32 p_dataLength, ref Int32 p_rowBufferSizeIn)
         {
-            Int32 returnValue = 0;
+            Int32 returnValue = TRUE;
 
             m_NumberOfBindColumns = p_numOfBindColumns;
             m_RowBufferSize = p_rowBufferSizeIn;
@@ -237,7 +237,7 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
         /// </summary>
         private Int32 GetNextSingleRow(out Object p_data)
         {
-            Int32 functionReturn = 0;
+            Int32 functionReturn = TRUE;
             p_data = null;
 
             ArrayList dataArr = new ArrayList();
@@ -248,7 +248,7 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
                 functionReturn = FALSE;
             }
 
-            if (functionReturn == 0)
+            if (functionReturn == TRUE)
             {
                 Boolean outmsg = m_Reader.Read();
 
@@ -288,7 +288,7 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
                 }
             }
 
-            if (functionReturn == 0)
+            if (functionReturn == TRUE)
             {
                 p_data = dataArr.ToArray();
             }

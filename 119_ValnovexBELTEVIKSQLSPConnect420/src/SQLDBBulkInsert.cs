@@ -82,7 +82,7 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
         /// </summary>
         public Int32 AddRow(ref Object p_data)
         {
-            Int32 returnValue = 0;
+            Int32 returnValue = TRUE;
             Object[] dataArray = null;
 
             if (p_data != null)
@@ -133,7 +133,7 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
         /// <returns>Returns TRUE(0) if succeeded, else Returns FALSE(1)</returns>
         public Int32 Flush()
         {
-            Int32 returnValue = 0;
+            Int32 returnValue = TRUE;
             SqlBulkCopy bulkCopy = null;
 
             try
@@ -182,7 +182,7 @@ namespace Valnovex.BELTEVIK.SQLSPConnect420
         /// </summary>
         public Int32 Initialize(string p_statement, ref Int32 p_columnPosition, ref Object p_inputDataType, ref Int32 p_dataLength)
         {
-            Int32 returnValue = 0;
+            Int32 returnValue = TRUE;
 
             m_ColumnCount = p_columnPosition;
             Int32[] inputDataType = new Int32[p_columnPosition];
