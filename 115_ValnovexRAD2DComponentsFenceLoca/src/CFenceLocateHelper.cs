@@ -96,7 +96,7 @@ namespace Valnovex.RAD2D.Components.FenceLocateHelper
             {
                 // Each path gets its own array here, which is why CopyPath copies items rather
                 // than assigning whole structs: a struct copy would share this array.
-                zItems = new LocatePathItem[20 + 1];
+                zItems = new LocatePathItem[MaxLevels + 1];
             }
         }
         /// <summary>
