@@ -47,9 +47,9 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
         /// Called by the control through the connection point. The double is passed unchanged to
         /// the handler, and the call does nothing when this sink was made for another event.
         /// </summary>
-        public void ValueChanged(double A_1) {
+        public void ValueChanged(double newValue) {
             if ((this.m_ValueChangedDelegate != null)) {
-                this.m_ValueChangedDelegate(A_1);
+                this.m_ValueChangedDelegate(newValue);
                 return;
             }
         }
@@ -67,11 +67,11 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
         
         /// <summary>
         /// The string from the control goes to the handler as it is, because no check is made on
-        /// A_1.
+        /// newValue.
         /// </summary>
-        public void Command(string A_1) {
+        public void Command(string newValue) {
             if ((this.m_CommandDelegate != null)) {
-                this.m_CommandDelegate(A_1);
+                this.m_CommandDelegate(newValue);
                 return;
             }
         }
@@ -379,10 +379,10 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
         /// To construct an instance of _Dsp3dUnitComboBoxEvents_EventProvider this constructor
         ///             provided
         /// </summary>
-        public _Dsp3dUnitComboBoxEvents_EventProvider(object A_1) {
+        public _Dsp3dUnitComboBoxEvents_EventProvider(object connectionPointContainer) {
             // The argument must implement IConnectionPointContainer, or the cast throws here. Only
             // a weak reference is kept, and nothing connects until the first add.
-            this.m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(A_1)), false);
+            this.m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(connectionPointContainer)), false);
         }
         
         /// <summary>
@@ -425,9 +425,9 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
         /// The int from the control is forwarded unchanged. Nothing happens when no ButtonClicked
         /// handler was stored on this sink.
         /// </summary>
-        public void ButtonClicked(int A_1) {
+        public void ButtonClicked(int nIndex) {
             if ((this.m_ButtonClickedDelegate != null)) {
-                this.m_ButtonClickedDelegate(A_1);
+                this.m_ButtonClickedDelegate(nIndex);
                 return;
             }
         }
@@ -435,16 +435,16 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
         /// <summary>
         /// Both ints go to the handler in the order the control sent them.
         /// </summary>
-        public void FocusChanged(int A_1, int A_2) {
+        public void FocusChanged(int prevIndex, int newIndex) {
             if ((this.m_FocusChangedDelegate != null)) {
-                this.m_FocusChangedDelegate(A_1, A_2);
+                this.m_FocusChangedDelegate(prevIndex, newIndex);
                 return;
             }
         }
         
-        public void MouseEnter(int A_1) {
+        public void MouseEnter(int nIndex) {
             if ((this.m_MouseEnterDelegate != null)) {
-                this.m_MouseEnterDelegate(A_1);
+                this.m_MouseEnterDelegate(nIndex);
                 return;
             }
         }
@@ -453,9 +453,9 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
         /// MouseEnter and MouseLeave each forward a single int. A sink made for MouseEnter ignores
         /// MouseLeave calls, and the other way round.
         /// </summary>
-        public void MouseLeave(int A_1) {
+        public void MouseLeave(int nIndex) {
             if ((this.m_MouseLeaveDelegate != null)) {
-                this.m_MouseLeaveDelegate(A_1);
+                this.m_MouseLeaveDelegate(nIndex);
                 return;
             }
         }
@@ -780,10 +780,10 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
         /// To construct an instance of _Dsp3dButtonGalleryEvents_EventProvider this constructor
         ///             provided
         /// </summary>
-        public _Dsp3dButtonGalleryEvents_EventProvider(object A_1) {
+        public _Dsp3dButtonGalleryEvents_EventProvider(object connectionPointContainer) {
             // Stores the gallery control weakly. The cast checks that the argument implements
             // IConnectionPointContainer.
-            this.m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(A_1)), false);
+            this.m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(connectionPointContainer)), false);
         }
         
         /// <summary>
@@ -819,9 +819,9 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
         /// Forwards the double from the control. A sink made for ValueCleared has this field null
         /// and drops the call.
         /// </summary>
-        public void ValueChanged(double A_1) {
+        public void ValueChanged(double newValue) {
             if ((this.m_ValueChangedDelegate != null)) {
-                this.m_ValueChangedDelegate(A_1);
+                this.m_ValueChangedDelegate(newValue);
                 return;
             }
         }
@@ -1025,10 +1025,10 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
         /// <summary>
         /// To construct an instance of _Dsp3dUnitEditEvents_EventProvider this constructor provided
         /// </summary>
-        public _Dsp3dUnitEditEvents_EventProvider(object A_1) {
+        public _Dsp3dUnitEditEvents_EventProvider(object connectionPointContainer) {
             // Stores the container weakly. No connection point is looked up until an event handler
             // is added.
-            this.m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(A_1)), false);
+            this.m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(connectionPointContainer)), false);
         }
         
         /// <summary>
@@ -1063,9 +1063,9 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
         /// The int from the control reaches the handler unchanged. With no handler stored, the call
         /// returns without doing anything.
         /// </summary>
-        public void StyleChanged(int A_1) {
+        public void StyleChanged(int newValue) {
             if ((this.m_StyleChangedDelegate != null)) {
-                this.m_StyleChangedDelegate(A_1);
+                this.m_StyleChangedDelegate(newValue);
                 return;
             }
         }

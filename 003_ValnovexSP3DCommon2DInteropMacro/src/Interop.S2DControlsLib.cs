@@ -82,7 +82,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
         /// delegate and records it for remove_Click. Adding the same delegate twice advises two
         /// helpers, so it runs twice per event and needs two removals.
         /// </summary>
-        public void add_Click(_Dsp3dUnitButtonEvents_ClickEventHandler A_1)
+        public void add_Click(_Dsp3dUnitButtonEvents_ClickEventHandler handler)
         {
             // Locking on the provider keeps Init, Advise and the list update of one call from
             // interleaving with another add or remove on this provider.
@@ -103,7 +103,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                 // helper never reaches the list.
                 m_ConnectionPoint.Advise(EventSinkHelper, out mCookie);
                 EventSinkHelper.m_dwCookie = mCookie;
-                EventSinkHelper.m_ClickDelegate = A_1;
+                EventSinkHelper.m_ClickDelegate = handler;
                 // Added last, so the list holds only helpers that were advised and carry their
                 // cookie.
                 m_aEventSinkHelpers.Add(EventSinkHelper);
@@ -111,10 +111,10 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
         }
 
         //Warning!!! Take care of order if using this sink as source for more than one events!
-        public void remove_Click(_Dsp3dUnitButtonEvents_ClickEventHandler A_1)
+        public void remove_Click(_Dsp3dUnitButtonEvents_ClickEventHandler handler)
         {
             // Walks the helpers in add order and removes the first whose Click delegate equals
-            // A_1. Delegate equality means the same target object and method. A delegate that was
+            // handler. Delegate equality means the same target object and method. A delegate that was
             // never added, or a call after the list was dropped, changes nothing.
             lock (this)
             {
@@ -134,7 +134,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                             _Dsp3dUnitButtonEvents_SinkHelper EvSh = (_Dsp3dUnitButtonEvents_SinkHelper)m_aEventSinkHelpers[Index];
                             // Helpers added for CClick or ValueChanged have this field unset and
                             // are passed over, since all three events share one list.
-                            if (EvSh.m_ClickDelegate != null && EvSh.m_ClickDelegate.Equals(A_1))
+                            if (EvSh.m_ClickDelegate != null && EvSh.m_ClickDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(Index);
                                 // The helper leaves the list before Unadvise runs, so an exception
@@ -164,10 +164,10 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
         }
 
         /// <summary>
-        /// Same steps as add_Click, but A_1 goes into the helper's CClick field. The helper still
+        /// Same steps as add_Click, but handler goes into the helper's CClick field. The helper still
         /// joins the one shared list and connection point.
         /// </summary>
-        public void add_CClick(_Dsp3dUnitButtonEvents_CClickEventHandler A_1)
+        public void add_CClick(_Dsp3dUnitButtonEvents_CClickEventHandler handler)
         {
             lock (this)
             {
@@ -185,15 +185,15 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                 // that helper and leaves the others subscribed.
                 m_ConnectionPoint.Advise(EventSinkHelper, out mCookie);
                 EventSinkHelper.m_dwCookie = mCookie;
-                EventSinkHelper.m_CClickDelegate = A_1;
+                EventSinkHelper.m_CClickDelegate = handler;
                 m_aEventSinkHelpers.Add(EventSinkHelper);
             }
         }
 
         //Warning!!! Take care of order if using this sink as source for more than one events!
-        public void remove_CClick(_Dsp3dUnitButtonEvents_CClickEventHandler A_1)
+        public void remove_CClick(_Dsp3dUnitButtonEvents_CClickEventHandler handler)
         {
-            // Removes the first helper whose CClick delegate equals A_1, unadvising it by its
+            // Removes the first helper whose CClick delegate equals handler, unadvising it by its
             // cookie. When the list is already null, the method returns without touching the
             // connection point.
             lock (this)
@@ -209,7 +209,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                         do
                         {
                             _Dsp3dUnitButtonEvents_SinkHelper EvSh = (_Dsp3dUnitButtonEvents_SinkHelper)m_aEventSinkHelpers[Index];
-                            if (EvSh.m_CClickDelegate != null && EvSh.m_CClickDelegate.Equals(A_1))
+                            if (EvSh.m_CClickDelegate != null && EvSh.m_CClickDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(Index);
                                 m_ConnectionPoint.Unadvise(EvSh.m_dwCookie);
@@ -240,7 +240,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
         /// Attaches a ValueChanged handler through its own helper and cookie. The first add on a
         /// fresh provider, or after the last removal, runs Init before Advise.
         /// </summary>
-        public void add_ValueChanged(_Dsp3dUnitButtonEvents_ValueChangedEventHandler A_1)
+        public void add_ValueChanged(_Dsp3dUnitButtonEvents_ValueChangedEventHandler handler)
         {
             lock (this)
             {
@@ -258,13 +258,13 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                 // found by a remove_ method always carries the value Advise returned.
                 m_ConnectionPoint.Advise(EventSinkHelper, out mCookie);
                 EventSinkHelper.m_dwCookie = mCookie;
-                EventSinkHelper.m_ValueChangedDelegate = A_1;
+                EventSinkHelper.m_ValueChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(EventSinkHelper);
             }
         }
 
         //Warning!!! Take care of order if using this sink as source for more than one events!
-        public void remove_ValueChanged(_Dsp3dUnitButtonEvents_ValueChangedEventHandler A_1)
+        public void remove_ValueChanged(_Dsp3dUnitButtonEvents_ValueChangedEventHandler handler)
         {
             // Same search as the other remove_ methods, compared on the ValueChanged field only.
             // Only one matching helper is removed per call, even if the delegate was added more
@@ -282,7 +282,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                         do
                         {
                             _Dsp3dUnitButtonEvents_SinkHelper EvSh = (_Dsp3dUnitButtonEvents_SinkHelper)m_aEventSinkHelpers[Index];
-                            if (EvSh.m_ValueChangedDelegate != null && EvSh.m_ValueChangedDelegate.Equals(A_1))
+                            if (EvSh.m_ValueChangedDelegate != null && EvSh.m_ValueChangedDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(Index);
                                 m_ConnectionPoint.Unadvise(EvSh.m_dwCookie);
@@ -347,13 +347,13 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
         }
 
         /// <summary>
-        /// A_1 is passed on by reference, so a value the handler assigns reaches the caller of
+        /// bCancel is passed on by reference, so a value the handler assigns reaches the caller of
         /// CClick.
         /// </summary>
-        public void CClick(ref bool A_1)
+        public void CClick(ref bool bCancel)
         {
             if (m_CClickDelegate != null)
-                m_CClickDelegate(ref A_1);
+                m_CClickDelegate(ref bCancel);
 
         }
 
@@ -361,10 +361,10 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
         /// The int goes to the handler unchanged, with no range check. Helpers without a
         /// StyleChanged delegate ignore it.
         /// </summary>
-        public void StyleChanged(int A_1)
+        public void StyleChanged(int styleID)
         {
             if (m_StyleChangedDelegate != null)
-                m_StyleChangedDelegate(A_1);
+                m_StyleChangedDelegate(styleID);
 
         }
 
@@ -439,10 +439,10 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
         #region _Dsp3dStyleBtnEvents_Event Members
 
         /// <summary>
-        /// Advises a fresh style-button helper whose Click field holds A_1, and lists it for later
+        /// Advises a fresh style-button helper whose Click field holds handler, and lists it for later
         /// removal. Each call yields a separate subscription, even for an equal delegate.
         /// </summary>
-        public void add_Click(_Dsp3dStyleBtnEvents_ClickEventHandler A_1)
+        public void add_Click(_Dsp3dStyleBtnEvents_ClickEventHandler handler)
         {
             // Serializes this add with every other add and remove on the same provider, so Init
             // runs at most once per empty state.
@@ -462,15 +462,15 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                 // remove_Click finds that helper again.
                 m_ConnectionPoint.Advise(EventSinkHelper, out mCookie);
                 EventSinkHelper.m_dwCookie = mCookie;
-                EventSinkHelper.m_ClickDelegate = A_1;
+                EventSinkHelper.m_ClickDelegate = handler;
                 m_aEventSinkHelpers.Add(EventSinkHelper);
             }
         }
 
         //Warning!!! Take care of order if using this sink as source for more than one events!
-        public void remove_Click(_Dsp3dStyleBtnEvents_ClickEventHandler A_1)
+        public void remove_Click(_Dsp3dStyleBtnEvents_ClickEventHandler handler)
         {
-            // Removes the first helper whose Click delegate equals A_1, unadvising it by cookie.
+            // Removes the first helper whose Click delegate equals handler, unadvising it by cookie.
             // Helpers set for CClick or StyleChanged never match here.
             lock (this)
             {
@@ -485,7 +485,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                         do
                         {
                             _Dsp3dStyleBtnEvents_SinkHelper EvSh = (_Dsp3dStyleBtnEvents_SinkHelper)m_aEventSinkHelpers[Index];
-                            if (EvSh.m_ClickDelegate != null && EvSh.m_ClickDelegate.Equals(A_1))
+                            if (EvSh.m_ClickDelegate != null && EvSh.m_ClickDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(Index);
                                 m_ConnectionPoint.Unadvise(EvSh.m_dwCookie);
@@ -514,7 +514,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
         /// Identical flow to add_Click, filling the CClick field. That field's ref bool flows back
         /// to the caller through the helper.
         /// </summary>
-        public void add_CClick(_Dsp3dStyleBtnEvents_CClickEventHandler A_1)
+        public void add_CClick(_Dsp3dStyleBtnEvents_CClickEventHandler handler)
         {
             lock (this)
             {
@@ -532,13 +532,13 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                 // their own subscriptions.
                 m_ConnectionPoint.Advise(EventSinkHelper, out mCookie);
                 EventSinkHelper.m_dwCookie = mCookie;
-                EventSinkHelper.m_CClickDelegate = A_1;
+                EventSinkHelper.m_CClickDelegate = handler;
                 m_aEventSinkHelpers.Add(EventSinkHelper);
             }
         }
 
         //Warning!!! Take care of order if using this sink as source for more than one events!
-        public void remove_CClick(_Dsp3dStyleBtnEvents_CClickEventHandler A_1)
+        public void remove_CClick(_Dsp3dStyleBtnEvents_CClickEventHandler handler)
         {
             // Compares only the CClick field, stopping at the first equal delegate. A null list
             // means nothing is advised, so the method does nothing.
@@ -555,7 +555,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                         do
                         {
                             _Dsp3dStyleBtnEvents_SinkHelper EvSh = (_Dsp3dStyleBtnEvents_SinkHelper)m_aEventSinkHelpers[Index];
-                            if (EvSh.m_CClickDelegate != null && EvSh.m_CClickDelegate.Equals(A_1))
+                            if (EvSh.m_CClickDelegate != null && EvSh.m_CClickDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(Index);
                                 m_ConnectionPoint.Unadvise(EvSh.m_dwCookie);
@@ -579,9 +579,9 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 
         /// <summary>
         /// Attaches a StyleChanged handler. The helper's StyleChanged method forwards the source's
-        /// int to A_1.
+        /// int to handler.
         /// </summary>
-        public void add_StyleChanged(_Dsp3dStyleBtnEvents_StyleChangedEventHandler A_1)
+        public void add_StyleChanged(_Dsp3dStyleBtnEvents_StyleChangedEventHandler handler)
         {
             lock (this)
             {
@@ -599,13 +599,13 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                 // after both succeed.
                 m_ConnectionPoint.Advise(EventSinkHelper, out mCookie);
                 EventSinkHelper.m_dwCookie = mCookie;
-                EventSinkHelper.m_StyleChangedDelegate = A_1;
+                EventSinkHelper.m_StyleChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(EventSinkHelper);
             }
         }
 
         //Warning!!! Take care of order if using this sink as source for more than one events!
-        public void remove_StyleChanged(_Dsp3dStyleBtnEvents_StyleChangedEventHandler A_1)
+        public void remove_StyleChanged(_Dsp3dStyleBtnEvents_StyleChangedEventHandler handler)
         {
             // Finds the first helper with an equal StyleChanged delegate and unadvises it.
             // Duplicates need one call each.
@@ -622,7 +622,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                         do
                         {
                             _Dsp3dStyleBtnEvents_SinkHelper EvSh = (_Dsp3dStyleBtnEvents_SinkHelper)m_aEventSinkHelpers[Index];
-                            if (EvSh.m_StyleChangedDelegate != null && EvSh.m_StyleChangedDelegate.Equals(A_1))
+                            if (EvSh.m_StyleChangedDelegate != null && EvSh.m_StyleChangedDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(Index);
                                 m_ConnectionPoint.Unadvise(EvSh.m_dwCookie);
@@ -684,20 +684,20 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
         /// Both ints pass to the handler as received. Helpers advised for another gallery event
         /// skip the call.
         /// </summary>
-        public void ButtonChanged(int A_1, int A_2)
+        public void ButtonChanged(int prevIndex, int newIndex)
         {
             if (m_ButtonChangedDelegate != null)
-                m_ButtonChangedDelegate(A_1, A_2);
+                m_ButtonChangedDelegate(prevIndex, newIndex);
 
         }
 
         /// <summary>
         /// Two ints forwarded unchanged, with the same null guard as the other gallery events.
         /// </summary>
-        public void FocusChanged(int A_1, int A_2)
+        public void FocusChanged(int prevIndex, int newIndex)
         {
             if (m_FocusChangedDelegate != null)
-                m_FocusChangedDelegate(A_1, A_2);
+                m_FocusChangedDelegate(prevIndex, newIndex);
 
         }
 
@@ -705,17 +705,17 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
         /// The single int reaches the MouseEnter handler unchanged. Without a handler the call is
         /// ignored.
         /// </summary>
-        public void MouseEnter(int A_1)
+        public void MouseEnter(int nIndex)
         {
             if (m_MouseEnterDelegate != null)
-                m_MouseEnterDelegate(A_1);
+                m_MouseEnterDelegate(nIndex);
 
         }
 
-        public void MouseLeave(int A_1)
+        public void MouseLeave(int nIndex)
         {
             if (m_MouseLeaveDelegate != null)
-                m_MouseLeaveDelegate(A_1);
+                m_MouseLeaveDelegate(nIndex);
 
         }
 
@@ -800,10 +800,10 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
         #region _Dsp3dButtonGalleryBtnEvents_Event Members
 
         /// <summary>
-        /// Advises a gallery helper whose ButtonChanged field holds A_1. Adding an equal delegate
+        /// Advises a gallery helper whose ButtonChanged field holds handler. Adding an equal delegate
         /// again creates a second, independent subscription.
         /// </summary>
-        public void add_ButtonChanged(_Dsp3dButtonGalleryBtnEvents_ButtonChangedEventHandler A_1)
+        public void add_ButtonChanged(_Dsp3dButtonGalleryBtnEvents_ButtonChangedEventHandler handler)
         {
             lock (this)
             {
@@ -821,15 +821,15 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                 // stored in the helper before the helper is listed.
                 m_ConnectionPoint.Advise(EventSinkHelper, out mCookie);
                 EventSinkHelper.m_dwCookie = mCookie;
-                EventSinkHelper.m_ButtonChangedDelegate = A_1;
+                EventSinkHelper.m_ButtonChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(EventSinkHelper);
             }
         }
 
         //Warning!!! Take care of order if using this sink as source for more than one events!
-        public void remove_ButtonChanged(_Dsp3dButtonGalleryBtnEvents_ButtonChangedEventHandler A_1)
+        public void remove_ButtonChanged(_Dsp3dButtonGalleryBtnEvents_ButtonChangedEventHandler handler)
         {
-            // Removes the first helper whose ButtonChanged delegate equals A_1. The other four
+            // Removes the first helper whose ButtonChanged delegate equals handler. The other four
             // gallery events' helpers never match this field.
             lock (this)
             {
@@ -844,7 +844,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                         do
                         {
                             _Dsp3dButtonGalleryBtnEvents_SinkHelper EvSh = (_Dsp3dButtonGalleryBtnEvents_SinkHelper)m_aEventSinkHelpers[Index];
-                            if (EvSh.m_ButtonChangedDelegate != null && EvSh.m_ButtonChangedDelegate.Equals(A_1))
+                            if (EvSh.m_ButtonChangedDelegate != null && EvSh.m_ButtonChangedDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(Index);
                                 m_ConnectionPoint.Unadvise(EvSh.m_dwCookie);
@@ -871,7 +871,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
         /// Attaches a FocusChanged handler through a new helper on the shared gallery connection
         /// point.
         /// </summary>
-        public void add_FocusChanged(_Dsp3dButtonGalleryBtnEvents_FocusChangedEventHandler A_1)
+        public void add_FocusChanged(_Dsp3dButtonGalleryBtnEvents_FocusChangedEventHandler handler)
         {
             lock (this)
             {
@@ -887,13 +887,13 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                 int mCookie = 0;
                 m_ConnectionPoint.Advise(EventSinkHelper, out mCookie);
                 EventSinkHelper.m_dwCookie = mCookie;
-                EventSinkHelper.m_FocusChangedDelegate = A_1;
+                EventSinkHelper.m_FocusChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(EventSinkHelper);
             }
         }
 
         //Warning!!! Take care of order if using this sink as source for more than one events!
-        public void remove_FocusChanged(_Dsp3dButtonGalleryBtnEvents_FocusChangedEventHandler A_1)
+        public void remove_FocusChanged(_Dsp3dButtonGalleryBtnEvents_FocusChangedEventHandler handler)
         {
             // Searches on the FocusChanged field only, removing at most one helper per call.
             lock (this)
@@ -909,7 +909,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                         do
                         {
                             _Dsp3dButtonGalleryBtnEvents_SinkHelper EvSh = (_Dsp3dButtonGalleryBtnEvents_SinkHelper)m_aEventSinkHelpers[Index];
-                            if (EvSh.m_FocusChangedDelegate != null && EvSh.m_FocusChangedDelegate.Equals(A_1))
+                            if (EvSh.m_FocusChangedDelegate != null && EvSh.m_FocusChangedDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(Index);
                                 m_ConnectionPoint.Unadvise(EvSh.m_dwCookie);
@@ -932,9 +932,9 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
         }
 
         /// <summary>
-        /// Same flow for MouseEnter. The helper's MouseEnter method forwards the int to A_1.
+        /// Same flow for MouseEnter. The helper's MouseEnter method forwards the int to handler.
         /// </summary>
-        public void add_MouseEnter(_Dsp3dButtonGalleryBtnEvents_MouseEnterEventHandler A_1)
+        public void add_MouseEnter(_Dsp3dButtonGalleryBtnEvents_MouseEnterEventHandler handler)
         {
             lock (this)
             {
@@ -950,13 +950,13 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                 int mCookie = 0;
                 m_ConnectionPoint.Advise(EventSinkHelper, out mCookie);
                 EventSinkHelper.m_dwCookie = mCookie;
-                EventSinkHelper.m_MouseEnterDelegate = A_1;
+                EventSinkHelper.m_MouseEnterDelegate = handler;
                 m_aEventSinkHelpers.Add(EventSinkHelper);
             }
         }
 
         //Warning!!! Take care of order if using this sink as source for more than one events!
-        public void remove_MouseEnter(_Dsp3dButtonGalleryBtnEvents_MouseEnterEventHandler A_1)
+        public void remove_MouseEnter(_Dsp3dButtonGalleryBtnEvents_MouseEnterEventHandler handler)
         {
             // Compares only the MouseEnter field. A null list or no equal delegate leaves
             // everything unchanged.
@@ -973,7 +973,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                         do
                         {
                             _Dsp3dButtonGalleryBtnEvents_SinkHelper EvSh = (_Dsp3dButtonGalleryBtnEvents_SinkHelper)m_aEventSinkHelpers[Index];
-                            if (EvSh.m_MouseEnterDelegate != null && EvSh.m_MouseEnterDelegate.Equals(A_1))
+                            if (EvSh.m_MouseEnterDelegate != null && EvSh.m_MouseEnterDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(Index);
                                 m_ConnectionPoint.Unadvise(EvSh.m_dwCookie);
@@ -996,7 +996,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
         /// <summary>
         /// Advises a helper for MouseLeave and lists it after the cookie and delegate are set.
         /// </summary>
-        public void add_MouseLeave(_Dsp3dButtonGalleryBtnEvents_MouseLeaveEventHandler A_1)
+        public void add_MouseLeave(_Dsp3dButtonGalleryBtnEvents_MouseLeaveEventHandler handler)
         {
             lock (this)
             {
@@ -1012,13 +1012,13 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                 int mCookie = 0;
                 m_ConnectionPoint.Advise(EventSinkHelper, out mCookie);
                 EventSinkHelper.m_dwCookie = mCookie;
-                EventSinkHelper.m_MouseLeaveDelegate = A_1;
+                EventSinkHelper.m_MouseLeaveDelegate = handler;
                 m_aEventSinkHelpers.Add(EventSinkHelper);
             }
         }
 
         //Warning!!! Take care of order if using this sink as source for more than one events!
-        public void remove_MouseLeave(_Dsp3dButtonGalleryBtnEvents_MouseLeaveEventHandler A_1)
+        public void remove_MouseLeave(_Dsp3dButtonGalleryBtnEvents_MouseLeaveEventHandler handler)
         {
             // Removes the first equal MouseLeave handler and unadvises its cookie, releasing the
             // connection point if it was the last helper.
@@ -1035,7 +1035,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                         do
                         {
                             _Dsp3dButtonGalleryBtnEvents_SinkHelper EvSh = (_Dsp3dButtonGalleryBtnEvents_SinkHelper)m_aEventSinkHelpers[Index];
-                            if (EvSh.m_MouseLeaveDelegate != null && EvSh.m_MouseLeaveDelegate.Equals(A_1))
+                            if (EvSh.m_MouseLeaveDelegate != null && EvSh.m_MouseLeaveDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(Index);
                                 m_ConnectionPoint.Unadvise(EvSh.m_dwCookie);
@@ -1059,7 +1059,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
         /// Gallery Click handlers get their own helper. Click and the other gallery events still
         /// share one list and connection point.
         /// </summary>
-        public void add_Click(_Dsp3dButtonGalleryBtnEvents_ClickEventHandler A_1)
+        public void add_Click(_Dsp3dButtonGalleryBtnEvents_ClickEventHandler handler)
         {
             lock (this)
             {
@@ -1075,13 +1075,13 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                 int mCookie = 0;
                 m_ConnectionPoint.Advise(EventSinkHelper, out mCookie);
                 EventSinkHelper.m_dwCookie = mCookie;
-                EventSinkHelper.m_ClickDelegate = A_1;
+                EventSinkHelper.m_ClickDelegate = handler;
                 m_aEventSinkHelpers.Add(EventSinkHelper);
             }
         }
 
         //Warning!!! Take care of order if using this sink as source for more than one events!
-        public void remove_Click(_Dsp3dButtonGalleryBtnEvents_ClickEventHandler A_1)
+        public void remove_Click(_Dsp3dButtonGalleryBtnEvents_ClickEventHandler handler)
         {
             // Walks the shared list for the first equal Click delegate. After a removal the loop
             // ends, and a miss just moves Index forward.
@@ -1098,7 +1098,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
                         do
                         {
                             _Dsp3dButtonGalleryBtnEvents_SinkHelper EvSh = (_Dsp3dButtonGalleryBtnEvents_SinkHelper)m_aEventSinkHelpers[Index];
-                            if (EvSh.m_ClickDelegate != null && EvSh.m_ClickDelegate.Equals(A_1))
+                            if (EvSh.m_ClickDelegate != null && EvSh.m_ClickDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(Index);
                                 m_ConnectionPoint.Unadvise(EvSh.m_dwCookie);

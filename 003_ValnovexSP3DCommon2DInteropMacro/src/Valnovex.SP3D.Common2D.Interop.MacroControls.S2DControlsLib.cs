@@ -126,7 +126,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// sinks with two cookies, and the native control calls each sink, so both handlers run.
 		/// Adding the same handler twice also gives two sinks, and it then runs twice per event.
 		/// </summary>
-		public void add_DropdownPressed(_Dsp3dButtonEvents_DropdownPressedEventHandler A_1)
+		public void add_DropdownPressed(_Dsp3dButtonEvents_DropdownPressedEventHandler handler)
 		{
 			bool gotLock = false;
 			try
@@ -145,7 +145,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 				// throws, the sink is never added to the list and the lock is still released.
 				m_ConnectionPoint.Advise(NewSink_, out dwCookie_);
 				NewSink_.m_dwCookie = dwCookie_;
-				NewSink_.m_DropdownPressedDelegate = A_1;
+				NewSink_.m_DropdownPressedDelegate = handler;
 				m_aEventSinkHelpers.Add(NewSink_);
 			}
 			finally
@@ -163,7 +163,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// removes. A handler that was never added, or a call made while not connected, changes
 		/// nothing.
 		/// </summary>
-		public void remove_DropdownPressed(_Dsp3dButtonEvents_DropdownPressedEventHandler A_1)
+		public void remove_DropdownPressed(_Dsp3dButtonEvents_DropdownPressedEventHandler handler)
 		{
 			bool gotLock = false;
 			try
@@ -180,7 +180,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 						// Delegate equality compares target and method, so a freshly built
 						// delegate for the same method on the same object matches. Sinks made for
 						// Click have a null field here and are skipped.
-						if (null != sink.m_DropdownPressedDelegate && true == sink.m_DropdownPressedDelegate.Equals(A_1))
+						if (null != sink.m_DropdownPressedDelegate && true == sink.m_DropdownPressedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -212,7 +212,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// connection point and one sink list, so a Click subscription alone is enough to establish
 		/// the connection.
 		/// </summary>
-		public void add_Click(_Dsp3dButtonEvents_ClickEventHandler A_1)
+		public void add_Click(_Dsp3dButtonEvents_ClickEventHandler handler)
 		{
 			bool gotLock = false;
 			try
@@ -226,7 +226,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 				_Dsp3dButtonEvents_SinkHelper NewSink_ = new _Dsp3dButtonEvents_SinkHelper();
 				m_ConnectionPoint.Advise(NewSink_, out dwCookie_);
 				NewSink_.m_dwCookie = dwCookie_;
-				NewSink_.m_ClickDelegate = A_1;
+				NewSink_.m_ClickDelegate = handler;
 				m_aEventSinkHelpers.Add(NewSink_);
 			}
 			finally
@@ -243,7 +243,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// removed sink was the last one of either event, so a remaining DropdownPressed sink keeps
 		/// the connection open.
 		/// </summary>
-		public void remove_Click(_Dsp3dButtonEvents_ClickEventHandler A_1)
+		public void remove_Click(_Dsp3dButtonEvents_ClickEventHandler handler)
 		{
 			bool gotLock = false;
 			try
@@ -255,7 +255,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 					for (int i = 0; i < count; i++)
 					{
 						_Dsp3dButtonEvents_SinkHelper sink = (_Dsp3dButtonEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (null != sink.m_ClickDelegate && true == sink.m_ClickDelegate.Equals(A_1))
+						if (null != sink.m_ClickDelegate && true == sink.m_ClickDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -283,9 +283,9 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// Only stores a weak reference and does not connect yet. An argument that is not an
 		/// IConnectionPointContainer fails the cast here and throws InvalidCastException.
 		/// </summary>
-		public _Dsp3dButtonEvents_EventProvider(object A_1)
+		public _Dsp3dButtonEvents_EventProvider(object connectionPointContainer)
 		{
-			m_wkConnectionPointContainer = new System.WeakReference((IConnectionPointContainer)A_1, false);
+			m_wkConnectionPointContainer = new System.WeakReference((IConnectionPointContainer)connectionPointContainer, false);
 		}
 
 		/// <summary>
@@ -338,11 +338,11 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// The flag is passed by reference to the handler, so a value the handler writes is what
 		/// comes back through this method's ref parameter to the native caller.
 		/// </summary>
-		public void CClick(ref bool A_1)
+		public void CClick(ref bool bCancel)
 		{
 			if (null != m_CClickDelegate)
 			{
-				m_CClickDelegate(ref A_1);
+				m_CClickDelegate(ref bCancel);
 			}
 		}
 
@@ -350,19 +350,19 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// The colour value is passed to the handler unchanged; a sink with no ColorChanged
 		/// delegate ignores the call.
 		/// </summary>
-		public void ColorChanged(uint A_1)
+		public void ColorChanged(uint newColor)
 		{
 			if (null != m_ColorChangedDelegate)
 			{
-				m_ColorChangedDelegate(A_1);
+				m_ColorChangedDelegate(newColor);
 			}
 		}
 
-		public void ColorNotFound(uint A_1)
+		public void ColorNotFound(uint newColor)
 		{
 			if (null != m_ColorNotFoundDelegate)
 			{
-				m_ColorNotFoundDelegate(A_1);
+				m_ColorNotFoundDelegate(newColor);
 			}
 		}
 
@@ -414,7 +414,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// Creates and advises a sink that carries only the Click delegate; the first add of any of
 		/// the four events performs Init.
 		/// </summary>
-		public void add_Click(_Dsp3dColorPickerBtnEvents_ClickEventHandler A_1)
+		public void add_Click(_Dsp3dColorPickerBtnEvents_ClickEventHandler handler)
 		{
 			bool gotLock = false;
 			try
@@ -428,7 +428,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 				_Dsp3dColorPickerBtnEvents_SinkHelper NewSink_ = new _Dsp3dColorPickerBtnEvents_SinkHelper();
 				m_ConnectionPoint.Advise(NewSink_, out dwCookie_);
 				NewSink_.m_dwCookie = dwCookie_;
-				NewSink_.m_ClickDelegate = A_1;
+				NewSink_.m_ClickDelegate = handler;
 				m_aEventSinkHelpers.Add(NewSink_);
 			}
 			finally
@@ -444,7 +444,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// Removes at most one sink, the first whose Click delegate matches. When it was the only
 		/// sink of any kind, the connection point is released.
 		/// </summary>
-		public void remove_Click(_Dsp3dColorPickerBtnEvents_ClickEventHandler A_1)
+		public void remove_Click(_Dsp3dColorPickerBtnEvents_ClickEventHandler handler)
 		{
 			bool gotLock = false;
 			try
@@ -456,7 +456,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 					for (int i = 0; i < count; i++)
 					{
 						_Dsp3dColorPickerBtnEvents_SinkHelper sink = (_Dsp3dColorPickerBtnEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (null != sink.m_ClickDelegate && true == sink.m_ClickDelegate.Equals(A_1))
+						if (null != sink.m_ClickDelegate && true == sink.m_ClickDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -484,7 +484,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// Adds a sink for CClick; its handler receives a flag it can change through the ref
 		/// parameter.
 		/// </summary>
-		public void add_CClick(_Dsp3dColorPickerBtnEvents_CClickEventHandler A_1)
+		public void add_CClick(_Dsp3dColorPickerBtnEvents_CClickEventHandler handler)
 		{
 			bool gotLock = false;
 			try
@@ -498,7 +498,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 				_Dsp3dColorPickerBtnEvents_SinkHelper NewSink_ = new _Dsp3dColorPickerBtnEvents_SinkHelper();
 				m_ConnectionPoint.Advise(NewSink_, out dwCookie_);
 				NewSink_.m_dwCookie = dwCookie_;
-				NewSink_.m_CClickDelegate = A_1;
+				NewSink_.m_CClickDelegate = handler;
 				m_aEventSinkHelpers.Add(NewSink_);
 			}
 			finally
@@ -514,7 +514,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// Looks only at CClick slots; sinks for the other three events are passed over because
 		/// their CClick field is null.
 		/// </summary>
-		public void remove_CClick(_Dsp3dColorPickerBtnEvents_CClickEventHandler A_1)
+		public void remove_CClick(_Dsp3dColorPickerBtnEvents_CClickEventHandler handler)
 		{
 			bool gotLock = false;
 			try
@@ -526,7 +526,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 					for (int i = 0; i < count; i++)
 					{
 						_Dsp3dColorPickerBtnEvents_SinkHelper sink = (_Dsp3dColorPickerBtnEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (null != sink.m_CClickDelegate && true == sink.m_CClickDelegate.Equals(A_1))
+						if (null != sink.m_CClickDelegate && true == sink.m_CClickDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -554,7 +554,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// Each ColorChanged subscription gets its own cookie, so removing one handler leaves the
 		/// other subscriptions advised.
 		/// </summary>
-		public void add_ColorChanged(_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler A_1)
+		public void add_ColorChanged(_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler handler)
 		{
 			bool gotLock = false;
 			try
@@ -568,7 +568,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 				_Dsp3dColorPickerBtnEvents_SinkHelper NewSink_ = new _Dsp3dColorPickerBtnEvents_SinkHelper();
 				m_ConnectionPoint.Advise(NewSink_, out dwCookie_);
 				NewSink_.m_dwCookie = dwCookie_;
-				NewSink_.m_ColorChangedDelegate = A_1;
+				NewSink_.m_ColorChangedDelegate = handler;
 				m_aEventSinkHelpers.Add(NewSink_);
 			}
 			finally
@@ -583,7 +583,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// <summary>
 		/// Same first-match removal as remove_Click, applied to ColorChanged delegates.
 		/// </summary>
-		public void remove_ColorChanged(_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler A_1)
+		public void remove_ColorChanged(_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler handler)
 		{
 			bool gotLock = false;
 			try
@@ -595,7 +595,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 					for (int i = 0; i < count; i++)
 					{
 						_Dsp3dColorPickerBtnEvents_SinkHelper sink = (_Dsp3dColorPickerBtnEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (null != sink.m_ColorChangedDelegate && true == sink.m_ColorChangedDelegate.Equals(A_1))
+						if (null != sink.m_ColorChangedDelegate && true == sink.m_ColorChangedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -622,7 +622,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// <summary>
 		/// Same advise sequence; the sink stores only the ColorNotFound delegate.
 		/// </summary>
-		public void add_ColorNotFound(_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler A_1)
+		public void add_ColorNotFound(_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler handler)
 		{
 			bool gotLock = false;
 			try
@@ -636,7 +636,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 				_Dsp3dColorPickerBtnEvents_SinkHelper NewSink_ = new _Dsp3dColorPickerBtnEvents_SinkHelper();
 				m_ConnectionPoint.Advise(NewSink_, out dwCookie_);
 				NewSink_.m_dwCookie = dwCookie_;
-				NewSink_.m_ColorNotFoundDelegate = A_1;
+				NewSink_.m_ColorNotFoundDelegate = handler;
 				m_aEventSinkHelpers.Add(NewSink_);
 			}
 			finally
@@ -651,7 +651,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// <summary>
 		/// Last-sink teardown applies here too, even when earlier sinks served other events.
 		/// </summary>
-		public void remove_ColorNotFound(_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler A_1)
+		public void remove_ColorNotFound(_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler handler)
 		{
 			bool gotLock = false;
 			try
@@ -663,7 +663,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 					for (int i = 0; i < count; i++)
 					{
 						_Dsp3dColorPickerBtnEvents_SinkHelper sink = (_Dsp3dColorPickerBtnEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (null != sink.m_ColorNotFoundDelegate && true == sink.m_ColorNotFoundDelegate.Equals(A_1))
+						if (null != sink.m_ColorNotFoundDelegate && true == sink.m_ColorNotFoundDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -691,9 +691,9 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// Stores a weak reference to the colour-picker button's container; the connection is made
 		/// on the first add.
 		/// </summary>
-		public _Dsp3dColorPickerBtnEvents_EventProvider(object A_1)
+		public _Dsp3dColorPickerBtnEvents_EventProvider(object connectionPointContainer)
 		{
-			m_wkConnectionPointContainer = new System.WeakReference((IConnectionPointContainer)A_1, false);
+			m_wkConnectionPointContainer = new System.WeakReference((IConnectionPointContainer)connectionPointContainer, false);
 		}
 
 		/// <summary>
@@ -734,19 +734,19 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// Forwards the colour value; a sink made for ColorNotFound has this field null and ignores
 		/// the call.
 		/// </summary>
-		public void ColorChanged(uint A_1)
+		public void ColorChanged(uint newColor)
 		{
 			if (null != m_ColorChangedDelegate)
 			{
-				m_ColorChangedDelegate(A_1);
+				m_ColorChangedDelegate(newColor);
 			}
 		}
 
-		public void ColorNotFound(uint A_1)
+		public void ColorNotFound(uint newColor)
 		{
 			if (null != m_ColorNotFoundDelegate)
 			{
-				m_ColorNotFoundDelegate(A_1);
+				m_ColorNotFoundDelegate(newColor);
 			}
 		}
 
@@ -795,7 +795,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// Lock, lazy Init, Advise, then record the cookie and delegate, in the same order as the
 		/// other providers.
 		/// </summary>
-		public void add_ColorChanged(_Dsp3dColorPickerComboBoxEvents_ColorChangedEventHandler A_1)
+		public void add_ColorChanged(_Dsp3dColorPickerComboBoxEvents_ColorChangedEventHandler handler)
 		{
 			bool gotLock = false;
 			try
@@ -809,7 +809,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 				_Dsp3dColorPickerComboBoxEvents_SinkHelper NewSink_ = new _Dsp3dColorPickerComboBoxEvents_SinkHelper();
 				m_ConnectionPoint.Advise(NewSink_, out dwCookie_);
 				NewSink_.m_dwCookie = dwCookie_;
-				NewSink_.m_ColorChangedDelegate = A_1;
+				NewSink_.m_ColorChangedDelegate = handler;
 				m_aEventSinkHelpers.Add(NewSink_);
 			}
 			finally
@@ -825,7 +825,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// Removes the first matching ColorChanged sink; with one sink left before removal, the
 		/// connection point and list are dropped.
 		/// </summary>
-		public void remove_ColorChanged(_Dsp3dColorPickerComboBoxEvents_ColorChangedEventHandler A_1)
+		public void remove_ColorChanged(_Dsp3dColorPickerComboBoxEvents_ColorChangedEventHandler handler)
 		{
 			bool gotLock = false;
 			try
@@ -837,7 +837,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 					for (int i = 0; i < count; i++)
 					{
 						_Dsp3dColorPickerComboBoxEvents_SinkHelper sink = (_Dsp3dColorPickerComboBoxEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (null != sink.m_ColorChangedDelegate && true == sink.m_ColorChangedDelegate.Equals(A_1))
+						if (null != sink.m_ColorChangedDelegate && true == sink.m_ColorChangedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -864,7 +864,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// <summary>
 		/// Adds an independent ColorNotFound subscription with its own cookie.
 		/// </summary>
-		public void add_ColorNotFound(_Dsp3dColorPickerComboBoxEvents_ColorNotFoundEventHandler A_1)
+		public void add_ColorNotFound(_Dsp3dColorPickerComboBoxEvents_ColorNotFoundEventHandler handler)
 		{
 			bool gotLock = false;
 			try
@@ -878,7 +878,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 				_Dsp3dColorPickerComboBoxEvents_SinkHelper NewSink_ = new _Dsp3dColorPickerComboBoxEvents_SinkHelper();
 				m_ConnectionPoint.Advise(NewSink_, out dwCookie_);
 				NewSink_.m_dwCookie = dwCookie_;
-				NewSink_.m_ColorNotFoundDelegate = A_1;
+				NewSink_.m_ColorNotFoundDelegate = handler;
 				m_aEventSinkHelpers.Add(NewSink_);
 			}
 			finally
@@ -894,7 +894,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// A mismatch or an absent list leaves everything untouched; a match detaches exactly one
 		/// sink.
 		/// </summary>
-		public void remove_ColorNotFound(_Dsp3dColorPickerComboBoxEvents_ColorNotFoundEventHandler A_1)
+		public void remove_ColorNotFound(_Dsp3dColorPickerComboBoxEvents_ColorNotFoundEventHandler handler)
 		{
 			bool gotLock = false;
 			try
@@ -906,7 +906,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 					for (int i = 0; i < count; i++)
 					{
 						_Dsp3dColorPickerComboBoxEvents_SinkHelper sink = (_Dsp3dColorPickerComboBoxEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (null != sink.m_ColorNotFoundDelegate && true == sink.m_ColorNotFoundDelegate.Equals(A_1))
+						if (null != sink.m_ColorNotFoundDelegate && true == sink.m_ColorNotFoundDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -934,9 +934,9 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// No connection is made here; the cast requires the combo box to expose
 		/// IConnectionPointContainer.
 		/// </summary>
-		public _Dsp3dColorPickerComboBoxEvents_EventProvider(object A_1)
+		public _Dsp3dColorPickerComboBoxEvents_EventProvider(object connectionPointContainer)
 		{
-			m_wkConnectionPointContainer = new System.WeakReference((IConnectionPointContainer)A_1, false);
+			m_wkConnectionPointContainer = new System.WeakReference((IConnectionPointContainer)connectionPointContainer, false);
 		}
 
 		/// <summary>
@@ -989,22 +989,22 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// Passes the flag by reference, so the handler's assignment comes back through this
 		/// parameter to the native caller.
 		/// </summary>
-		public void CClick(ref bool A_1)
+		public void CClick(ref bool bCancel)
 		{
 			if (null != m_CClickDelegate)
 			{
-				m_CClickDelegate(ref A_1);
+				m_CClickDelegate(ref bCancel);
 			}
 		}
 
 		/// <summary>
 		/// Forwards the double value unchanged to the handler, if this sink carries one.
 		/// </summary>
-		public void ValueChanged(double A_1)
+		public void ValueChanged(double newValue)
 		{
 			if (null != m_ValueChangedDelegate)
 			{
-				m_ValueChangedDelegate(A_1);
+				m_ValueChangedDelegate(newValue);
 			}
 		}
 
