@@ -1279,14 +1279,14 @@ namespace Valnovex.RAD2D.Interop.MacroControls.I2DMsCtl
         }
         /// <summary>
         /// Only records the container, and no call is made on it until the first handler is added.
-        /// The explicit cast throws InvalidCastException when A_1 does not provide
+        /// The explicit cast throws InvalidCastException when connectionPointContainer does not provide
         /// IConnectionPointContainer, so an unsuitable object fails here rather than at the first
         /// subscription.
         /// </summary>
-        public _DMouseEvents_EventProvider(object A_1) {
+        public _DMouseEvents_EventProvider(object connectionPointContainer) {
             // With trackResurrection false, the reference stops tracking the container once it is
             // finalized.
-            this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)A_1, false);
+            this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)connectionPointContainer, false);
         }
         /// <summary>
         /// Dispose unadvises every remaining sink, releases m_ConnectionPoint and clears both

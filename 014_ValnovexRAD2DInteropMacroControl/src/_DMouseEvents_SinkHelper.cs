@@ -91,43 +91,43 @@ namespace Valnovex.RAD2D.Interop.MacroControls.I2DMsCtl
 		/// the same arguments in the same order. An exception thrown by a handler is not caught
 		/// here and goes back to the caller.
 		/// </summary>
-		public void MouseDown(short A_1, short A_2, double A_3, double A_4, double A_5, object A_6, int A_7, object A_8)
+		public void MouseDown(short Button, short Shift, double X, double Y, double z, object Window, int KeyPointType, object Graphic)
 		{
 			if (this.m_MouseDownDelegate != null)
 			{
-				this.m_MouseDownDelegate(A_1, A_2, A_3, A_4, A_5, A_6, A_7, A_8);
+				this.m_MouseDownDelegate(Button, Shift, X, Y, z, Window, KeyPointType, Graphic);
 			}
 		}
 
-		public void MouseUp(short A_1, short A_2, double A_3, double A_4, double A_5, object A_6, int A_7, object A_8)
+		public void MouseUp(short Button, short Shift, double X, double Y, double z, object Window, int KeyPointType, object Graphic)
 		{
 			if (this.m_MouseUpDelegate != null)
 			{
-				this.m_MouseUpDelegate(A_1, A_2, A_3, A_4, A_5, A_6, A_7, A_8);
+				this.m_MouseUpDelegate(Button, Shift, X, Y, z, Window, KeyPointType, Graphic);
 			}
 		}
 
-		public void MouseMove(short A_1, short A_2, double A_3, double A_4, double A_5, object A_6, int A_7, object A_8)
+		public void MouseMove(short Button, short Shift, double X, double Y, double z, object Window, int KeyPointType, object Graphic)
 		{
 			if (this.m_MouseMoveDelegate != null)
 			{
-				this.m_MouseMoveDelegate(A_1, A_2, A_3, A_4, A_5, A_6, A_7, A_8);
+				this.m_MouseMoveDelegate(Button, Shift, X, Y, z, Window, KeyPointType, Graphic);
 			}
 		}
 
-		public void MouseClick(short A_1, short A_2, double A_3, double A_4, double A_5, object A_6, int A_7, object A_8)
+		public void MouseClick(short Button, short Shift, double X, double Y, double z, object Window, int KeyPointType, object Graphic)
 		{
 			if (this.m_MouseClickDelegate != null)
 			{
-				this.m_MouseClickDelegate(A_1, A_2, A_3, A_4, A_5, A_6, A_7, A_8);
+				this.m_MouseClickDelegate(Button, Shift, X, Y, z, Window, KeyPointType, Graphic);
 			}
 		}
 
-		public void MouseDblClick(short A_1, short A_2, double A_3, double A_4, double A_5, object A_6, int A_7, object A_8)
+		public void MouseDblClick(short Button, short Shift, double X, double Y, double z, object Window, int KeyPointType, object Graphic)
 		{
 			if (this.m_MouseDblClickDelegate != null)
 			{
-				this.m_MouseDblClickDelegate(A_1, A_2, A_3, A_4, A_5, A_6, A_7, A_8);
+				this.m_MouseDblClickDelegate(Button, Shift, X, Y, z, Window, KeyPointType, Graphic);
 			}
 		}
 
@@ -135,95 +135,95 @@ namespace Valnovex.RAD2D.Interop.MacroControls.I2DMsCtl
 		/// MouseDrag takes one more argument than the other mouse events, a short in seventh
 		/// position, and passes all nine through in order.
 		/// </summary>
-		public void MouseDrag(short A_1, short A_2, double A_3, double A_4, double A_5, object A_6, short A_7, int A_8, object A_9)
+		public void MouseDrag(short Button, short Shift, double X, double Y, double z, object Window, short State, int KeyPointType, object Graphic)
 		{
 			if (this.m_MouseDragDelegate != null)
 			{
-				this.m_MouseDragDelegate(A_1, A_2, A_3, A_4, A_5, A_6, A_7, A_8, A_9);
+				this.m_MouseDragDelegate(Button, Shift, X, Y, z, Window, State, KeyPointType, Graphic);
 			}
 		}
 
-		public void DynamicsLineCompleted(double A_1, double A_2, double A_3, double A_4)
+		public void DynamicsLineCompleted(double StartX, double StartY, double EndX, double EndY)
 		{
 			if (this.m_DynamicsLineCompletedDelegate != null)
 			{
-				this.m_DynamicsLineCompletedDelegate(A_1, A_2, A_3, A_4);
+				this.m_DynamicsLineCompletedDelegate(StartX, StartY, EndX, EndY);
 			}
 		}
 
-		public void DynamicsCircleByCenterCompleted(double A_1, double A_2, double A_3)
+		public void DynamicsCircleByCenterCompleted(double CenterX, double CenterY, double Radius)
 		{
 			if (this.m_DynamicsCircleByCenterCompletedDelegate != null)
 			{
-				this.m_DynamicsCircleByCenterCompletedDelegate(A_1, A_2, A_3);
+				this.m_DynamicsCircleByCenterCompletedDelegate(CenterX, CenterY, Radius);
 			}
 		}
 
-		public void DynamicsCircleBy3PointsCompleted(double A_1, double A_2, double A_3, double A_4, double A_5, double A_6)
+		public void DynamicsCircleBy3PointsCompleted(double FirstX, double FirstY, double SecondX, double SecondY, double ThirdX, double ThirdY)
 		{
 			if (this.m_DynamicsCircleBy3PointsCompletedDelegate != null)
 			{
-				this.m_DynamicsCircleBy3PointsCompletedDelegate(A_1, A_2, A_3, A_4, A_5, A_6);
+				this.m_DynamicsCircleBy3PointsCompletedDelegate(FirstX, FirstY, SecondX, SecondY, ThirdX, ThirdY);
 			}
 		}
 
-		public void DynamicsRectangleCompleted(double A_1, double A_2, double A_3, double A_4)
+		public void DynamicsRectangleCompleted(double FirstX, double FirstY, double SecondX, double SecondY)
 		{
 			if (this.m_DynamicsRectangleCompletedDelegate != null)
 			{
-				this.m_DynamicsRectangleCompletedDelegate(A_1, A_2, A_3, A_4);
+				this.m_DynamicsRectangleCompletedDelegate(FirstX, FirstY, SecondX, SecondY);
 			}
 		}
 
-		public void DynamicsRectangleBy3PointsCompleted(double A_1, double A_2, double A_3, double A_4, double A_5)
+		public void DynamicsRectangleBy3PointsCompleted(double RootX, double RootY, double Height, double Width, double Angle)
 		{
 			if (this.m_DynamicsRectangleBy3PointsCompletedDelegate != null)
 			{
-				this.m_DynamicsRectangleBy3PointsCompletedDelegate(A_1, A_2, A_3, A_4, A_5);
+				this.m_DynamicsRectangleBy3PointsCompletedDelegate(RootX, RootY, Height, Width, Angle);
 			}
 		}
 
-		public void DynamicsArcByCenterCompleted(double A_1, double A_2, double A_3, double A_4, double A_5, double A_6)
+		public void DynamicsArcByCenterCompleted(double CenterX, double CenterY, double StartX, double StartY, double EndX, double EndY)
 		{
 			if (this.m_DynamicsArcByCenterCompletedDelegate != null)
 			{
-				this.m_DynamicsArcByCenterCompletedDelegate(A_1, A_2, A_3, A_4, A_5, A_6);
+				this.m_DynamicsArcByCenterCompletedDelegate(CenterX, CenterY, StartX, StartY, EndX, EndY);
 			}
 		}
 
-		public void DynamicsArcBy3PointsCompleted(double A_1, double A_2, double A_3, double A_4, double A_5, double A_6)
+		public void DynamicsArcBy3PointsCompleted(double StartX, double StartY, double EndX, double EndY, double PointOnX, double PointOnY)
 		{
 			if (this.m_DynamicsArcBy3PointsCompletedDelegate != null)
 			{
-				this.m_DynamicsArcBy3PointsCompletedDelegate(A_1, A_2, A_3, A_4, A_5, A_6);
+				this.m_DynamicsArcBy3PointsCompletedDelegate(StartX, StartY, EndX, EndY, PointOnX, PointOnY);
 			}
 		}
 
-		public void DynamicsEllipseByCenterCompleted(double A_1, double A_2, double A_3, double A_4, double A_5, int A_6)
+		public void DynamicsEllipseByCenterCompleted(double CenterX, double CenterY, double MajorX, double MajorY, double Ratio, int Orientation)
 		{
 			if (this.m_DynamicsEllipseByCenterCompletedDelegate != null)
 			{
-				this.m_DynamicsEllipseByCenterCompletedDelegate(A_1, A_2, A_3, A_4, A_5, A_6);
+				this.m_DynamicsEllipseByCenterCompletedDelegate(CenterX, CenterY, MajorX, MajorY, Ratio, Orientation);
 			}
 		}
 
 		/// <summary>
-		/// A_2 is passed by reference, so an object the handler assigns replaces the caller's
+		/// PointsArray is passed by reference, so an object the handler assigns replaces the caller's
 		/// value. With no handler, the caller gets back exactly what it sent.
 		/// </summary>
-		public void DynamicsOpenCurveCompleted(int A_1, ref object A_2)
+		public void DynamicsOpenCurveCompleted(int PointCount, ref object PointsArray)
 		{
 			if (this.m_DynamicsOpenCurveCompletedDelegate != null)
 			{
-				this.m_DynamicsOpenCurveCompletedDelegate(A_1, ref A_2);
+				this.m_DynamicsOpenCurveCompletedDelegate(PointCount, ref PointsArray);
 			}
 		}
 
-		public void DynamicsClosedCurveCompleted(int A_1, ref object A_2)
+		public void DynamicsClosedCurveCompleted(int PointCount, ref object PointsArray)
 		{
 			if (this.m_DynamicsClosedCurveCompletedDelegate != null)
 			{
-				this.m_DynamicsClosedCurveCompletedDelegate(A_1, ref A_2);
+				this.m_DynamicsClosedCurveCompletedDelegate(PointCount, ref PointsArray);
 			}
 		}
 
@@ -233,19 +233,19 @@ namespace Valnovex.RAD2D.Interop.MacroControls.I2DMsCtl
 		/// combined delegate, each target sees the value written by the one before it, so the last
 		/// writer wins.
 		/// </summary>
-		public void MoveLocateValidation(object A_1, ref bool A_2)
+		public void MoveLocateValidation(object Graphic, ref bool bValid)
 		{
 			if (this.m_MoveLocateValidationDelegate != null)
 			{
-				this.m_MoveLocateValidationDelegate(A_1, ref A_2);
+				this.m_MoveLocateValidationDelegate(Graphic, ref bValid);
 			}
 		}
 
-		public void PauseLocateValidation(object A_1, ref bool A_2)
+		public void PauseLocateValidation(object Graphic, ref bool bValid)
 		{
 			if (this.m_PauseLocateValidationDelegate != null)
 			{
-				this.m_PauseLocateValidationDelegate(A_1, ref A_2);
+				this.m_PauseLocateValidationDelegate(Graphic, ref bValid);
 			}
 		}
 
@@ -253,11 +253,11 @@ namespace Valnovex.RAD2D.Interop.MacroControls.I2DMsCtl
 		/// The wheel event has its own shape: a short first, three doubles, an object, and another
 		/// short last.
 		/// </summary>
-		public void MouseWheel(short A_1, double A_2, double A_3, double A_4, object A_5, short A_6)
+		public void MouseWheel(short Shift, double X, double Y, double z, object Window, short zDelta)
 		{
 			if (this.m_MouseWheelDelegate != null)
 			{
-				this.m_MouseWheelDelegate(A_1, A_2, A_3, A_4, A_5, A_6);
+				this.m_MouseWheelDelegate(Shift, X, Y, z, Window, zDelta);
 			}
 		}
 
@@ -272,36 +272,36 @@ namespace Valnovex.RAD2D.Interop.MacroControls.I2DMsCtl
 			}
 		}
 
-		public void ObjectSelected(object A_1, double A_2, double A_3)
+		public void ObjectSelected(object Graphic, double LocatePointX, double LocatePointY)
 		{
 			if (this.m_ObjectSelectedDelegate != null)
 			{
-				this.m_ObjectSelectedDelegate(A_1, A_2, A_3);
+				this.m_ObjectSelectedDelegate(Graphic, LocatePointX, LocatePointY);
 			}
 		}
 
 		/// <summary>
-		/// Same ref rule as the validation events: a handler may change A_3 before returning, and
-		/// with no handler A_3 comes back unchanged.
+		/// Same ref rule as the validation events: a handler may change IsValid before returning, and
+		/// with no handler IsValid comes back unchanged.
 		/// </summary>
-		public void BeforeHandleModified(object A_1, int A_2, ref bool A_3)
+		public void BeforeHandleModified(object Graphic, int HandleId, ref bool IsValid)
 		{
 			if (this.m_BeforeHandleModifiedDelegate != null)
 			{
-				this.m_BeforeHandleModifiedDelegate(A_1, A_2, ref A_3);
+				this.m_BeforeHandleModifiedDelegate(Graphic, HandleId, ref IsValid);
 			}
 		}
 
 		/// <summary>
-		/// A_3 and A_4 are both ref, so a handler can return an object and an int together. For
+		/// Graphic and HandleId are both ref, so a handler can return an object and an int together. For
 		/// example, if the caller sends null and 0 and no handler is set, it receives null and 0
 		/// back.
 		/// </summary>
-		public void LocateHandleOnInitialSelection(double A_1, double A_2, ref object A_3, ref int A_4)
+		public void LocateHandleOnInitialSelection(double CursorPointX, double CursorPointY, ref object Graphic, ref int HandleId)
 		{
 			if (this.m_LocateHandleOnInitialSelectionDelegate != null)
 			{
-				this.m_LocateHandleOnInitialSelectionDelegate(A_1, A_2, ref A_3, ref A_4);
+				this.m_LocateHandleOnInitialSelectionDelegate(CursorPointX, CursorPointY, ref Graphic, ref HandleId);
 			}
 		}
 
@@ -309,22 +309,22 @@ namespace Valnovex.RAD2D.Interop.MacroControls.I2DMsCtl
 		/// Same signature and forwarding as LocateHandleOnInitialSelection, but with its own field,
 		/// so the two events can have different handlers.
 		/// </summary>
-		public void LocateHandle(double A_1, double A_2, ref object A_3, ref int A_4)
+		public void LocateHandle(double CursorPointX, double CursorPointY, ref object Graphic, ref int HandleId)
 		{
 			if (this.m_LocateHandleDelegate != null)
 			{
-				this.m_LocateHandleDelegate(A_1, A_2, ref A_3, ref A_4);
+				this.m_LocateHandleDelegate(CursorPointX, CursorPointY, ref Graphic, ref HandleId);
 			}
 		}
 
 		/// <summary>
-		/// A_3 follows the same ref bool rule: it is changed only if a handler writes to it.
+		/// UseDefault follows the same ref bool rule: it is changed only if a handler writes to it.
 		/// </summary>
-		public void UpdateHandleCursor(object A_1, int A_2, ref bool A_3)
+		public void UpdateHandleCursor(object Graphic, int HandleId, ref bool UseDefault)
 		{
 			if (this.m_UpdateHandleCursorDelegate != null)
 			{
-				this.m_UpdateHandleCursorDelegate(A_1, A_2, ref A_3);
+				this.m_UpdateHandleCursorDelegate(Graphic, HandleId, ref UseDefault);
 			}
 		}
 
