@@ -322,12 +322,12 @@ namespace Valnovex.Spel.Etap
         }
 
         /// <summary>
-        /// Returns each name of list1 in order, each followed by the name of its dependent
+        /// Returns each name of attributeNames in order, each followed by the name of its dependent
         /// attribution when the navigation's view defines one. For example, A with dependent C and
         /// B without one gives A, C, B. A lookup that throws is ignored, so the name itself is
         /// still kept. An empty list comes back when no navigation is obtained.
         /// </summary>
-        internal static List<string> GetDependentAttribution(IBOCommon bo, string xml, List<string> list1)
+        internal static List<string> GetDependentAttribution(IBOCommon bo, string xml, List<string> attributeNames)
         {
             List<string> list = new List<string>();
 
@@ -343,7 +343,7 @@ namespace Valnovex.Spel.Etap
 
                 if (outNav!=null)
                 {
-                    foreach (var att in list1)
+                    foreach (var att in attributeNames)
                     {
                         sDependent = string.Empty;
 

@@ -305,11 +305,11 @@ namespace Valnovex.Spel.Etap
             /// Returns a new list in which "uid" (any case) becomes SP_ID and names found as keys
             /// in the "all" table are removed; all other names pass through unchanged.
             /// </summary>
-            public static List<string> ConvertSpecialPropertyName(List<string> list1)
+            public static List<string> ConvertSpecialPropertyName(List<string> propertyNames)
             {
                 List<String> result = new List<String>();
                 Dictionary<string, string> generalSpecialAttributes = m_colItemTypes["all"];
-                foreach (string item in list1)
+                foreach (string item in propertyNames)
                 {
                     // Checked before the "all" table, so "uid" is always converted, never dropped.
                     if (item.ToLower() == "uid")
