@@ -107,7 +107,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
             // Cast requires every child to be a RadEnterpriseSmartText; any other child throws
             // during this search.
-            var text = Childs.Cast<RadEnterpriseSmartText>().FirstOrDefault(text1 => text1.StreamName == streamName);
+            var text = Childs.Cast<RadEnterpriseSmartText>().FirstOrDefault(smartText => smartText.StreamName == streamName);
             if (text == null)
             {
                 text = new RadEnterpriseSmartText(xml, streamName);
