@@ -37,7 +37,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         {
             if (ApplicationItem == null && string.IsNullOrEmpty(ApplicationItemId))
             {
-                ReportError(GraphicsCoreResourceManager.GetString(1002));
+                ReportError(GraphicsCoreResourceManager.GetString(ResourceConstants.AssociationNotAllowed));
             }
 
             try
@@ -60,11 +60,11 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (AssociationNotAllowedException)
             {
-                ReportError(GraphicsCoreResourceManager.GetString(1002));
+                ReportError(GraphicsCoreResourceManager.GetString(ResourceConstants.AssociationNotAllowed));
             }
             catch (AssociationOfNonAssociableGraphicsNotAllowedException)
             {
-                ReportError(GraphicsCoreResourceManager.GetString(1042));
+                ReportError(GraphicsCoreResourceManager.GetString(ResourceConstants.AssociationOfNonAssociableGraphicsNotAllowedException));
             }
             catch (Exception e)
             {

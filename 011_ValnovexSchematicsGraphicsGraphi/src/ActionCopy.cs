@@ -54,11 +54,11 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (CopyingLabelLeavingOutParentNotAllowedException)
             {
-                ReportError(GraphicsCoreResourceManager.GetString(1011));
+                ReportError(GraphicsCoreResourceManager.GetString(ResourceConstants.CopyingLabelLeavingOutParentNotAllowed));
             }
             catch (CopyingInternalsNotAllowedException)
             {
-                ReportError(GraphicsCoreResourceManager.GetString(1010));
+                ReportError(GraphicsCoreResourceManager.GetString(ResourceConstants.CopyingInternalSymbolsNotAllowed));
             }
             catch (Exception e)
             {

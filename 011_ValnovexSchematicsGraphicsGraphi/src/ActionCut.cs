@@ -39,8 +39,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 IApplication application = GraphicsSingleton.GetInstance().Application;
                 // The progress labels are set before the cut is attempted, so they change even
                 // when the cut is rejected.
-                ProgressInfoModel.ActionName = GraphicsCoreResourceManager.GetString(1225);
-                ProgressInfoModel.PrimaryOperationDescription = GraphicsCoreResourceManager.GetString(1226);
+                ProgressInfoModel.ActionName = GraphicsCoreResourceManager.GetString(ResourceConstants.CutActionName);
+                ProgressInfoModel.PrimaryOperationDescription = GraphicsCoreResourceManager.GetString(ResourceConstants.CutOperationDescription);
                 application.ActiveDocument.SelectSet.Cut();
                 // Auto-save is switched on only after Cut returns, so a rejected cut leaves the
                 // flag as it was.
@@ -52,11 +52,11 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (CutOfLabelLeavingOutParentNotAllowedException)
             {
-                ReportError(GraphicsCoreResourceManager.GetString(1238));
+                ReportError(GraphicsCoreResourceManager.GetString(ResourceConstants.CutOfLabelLeavingOutParentNotAllowed));
             }
             catch (CutOfInternalsNotAllowedException)
             {
-                ReportError(GraphicsCoreResourceManager.GetString(1237));
+                ReportError(GraphicsCoreResourceManager.GetString(ResourceConstants.CutOfInternalsOfSymbolsNotAllowed));
             }
             catch (Exception e)
             {

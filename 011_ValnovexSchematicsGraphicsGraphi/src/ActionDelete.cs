@@ -67,8 +67,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 {
                     throw new InvalidOperationException("application is null");
                 }
-                ProgressInfoModel.ActionName = GraphicsCoreResourceManager.GetString(1231);
-                ProgressInfoModel.PrimaryOperationDescription = GraphicsCoreResourceManager.GetString(1232);
+                ProgressInfoModel.ActionName = GraphicsCoreResourceManager.GetString(ResourceConstants.DeleteActionName);
+                ProgressInfoModel.PrimaryOperationDescription = GraphicsCoreResourceManager.GetString(ResourceConstants.DeleteOperationDescription);
 
                 // Display updates are turned off for the delete and the base step, and are turned
                 // back on once both have finished, whether or not they succeed.

@@ -61,8 +61,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 IApplication application = GraphicsSingleton.GetInstance().Application;
                 // The progress text is set before the deletion so it is in place while
                 // DeleteSelectedSheets runs.
-                ProgressInfoModel.ActionName = GraphicsCoreResourceManager.GetString(1233);
-                ProgressInfoModel.PrimaryOperationDescription = GraphicsCoreResourceManager.GetString(1234);
+                ProgressInfoModel.ActionName = GraphicsCoreResourceManager.GetString(ResourceConstants.DeleteSheetActionName);
+                ProgressInfoModel.PrimaryOperationDescription = GraphicsCoreResourceManager.GetString(ResourceConstants.DeleteSheetOperationDescription);
 
                 application.ActiveDocument.DeleteSelectedSheets();
 

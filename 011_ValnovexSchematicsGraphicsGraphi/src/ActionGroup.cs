@@ -38,23 +38,23 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             catch (EmptySelectionException)
             {
-                ReportError(GraphicsCoreResourceManager.GetString(1021));
+                ReportError(GraphicsCoreResourceManager.GetString(ResourceConstants.EmptySelectionNotAllowed));
             }
             catch (GroupingOnlyAGroupNotAllowedException)
             {
-                ReportError(GraphicsCoreResourceManager.GetString(1027));
+                ReportError(GraphicsCoreResourceManager.GetString(ResourceConstants.GroupingOnlyAGroupNotAllowed));
             }
             catch (GroupingLabelLeavingOutParentNotAllowedException)
             {
-                ReportError(GraphicsCoreResourceManager.GetString(1025));
+                ReportError(GraphicsCoreResourceManager.GetString(ResourceConstants.GroupingLabelLeavingOutParentNotAllowed));
             }
             catch (GroupingNestedGraphicNotAllowedException)
             {
-                ReportError(GraphicsCoreResourceManager.GetString(1026));
+                ReportError(GraphicsCoreResourceManager.GetString(ResourceConstants.GroupingOfAlreadyGroupedGraphicNotAllowed));
             }
             catch (GroupingInternalsNotAllowedException)
             {
-                ReportError(GraphicsCoreResourceManager.GetString(1012));
+                ReportError(GraphicsCoreResourceManager.GetString(ResourceConstants.GroupingInternalSymbolsNotAllowed));
             }
             catch (Exception e)
             {

@@ -80,8 +80,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 // block.
                 if (graphic != null && !graphic.IsAssociationAllowed(applicationItemType))
                 {
-                    DialogResult = MessageBox.Show(GraphicsCoreResourceManager.GetString(1002),
-                      GraphicsCoreResourceManager.GetString(1031), MessageBoxButtons.OK,
+                    DialogResult = MessageBox.Show(GraphicsCoreResourceManager.GetString(ResourceConstants.AssociationNotAllowed),
+                      GraphicsCoreResourceManager.GetString(ResourceConstants.MessageBoxTitle), MessageBoxButtons.OK,
                       MessageBoxIcon.Information);
 
                     return;
@@ -95,7 +95,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 if (graphic2D.IsAssociated && !associated)
                 {
                     DialogResult = MessageBox.Show(
-                        GraphicsCoreResourceManager.GetString(1023), GraphicsCoreResourceManager.GetString(1031),
+                        GraphicsCoreResourceManager.GetString(ResourceConstants.GraphicAlreadyAssociated), GraphicsCoreResourceManager.GetString(ResourceConstants.MessageBoxTitle),
                         MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 }
 
@@ -103,16 +103,16 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 {
                     if (associated)
                     {
-                        DialogResult = MessageBox.Show(GraphicsCoreResourceManager.GetString(1029),
-                            GraphicsCoreResourceManager.GetString(1031), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                        DialogResult = MessageBox.Show(GraphicsCoreResourceManager.GetString(ResourceConstants.ItemAlreadyAssociated),
+                            GraphicsCoreResourceManager.GetString(ResourceConstants.MessageBoxTitle), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                     }
                 }
                 else if (graphic2D.IsAssociated)
                 {
                     if (associated)
                     {
-                        DialogResult = MessageBox.Show(GraphicsCoreResourceManager.GetString(1024),
-                            GraphicsCoreResourceManager.GetString(1031), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                        DialogResult = MessageBox.Show(GraphicsCoreResourceManager.GetString(ResourceConstants.GraphicAndItemAlreadyAssociated),
+                            GraphicsCoreResourceManager.GetString(ResourceConstants.MessageBoxTitle), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                     }
                 }
             }

@@ -37,8 +37,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 				throw new ActionParamMissingException("SelectedDocuments");
 			}
 
-			Message = GraphicsCoreResourceManager.GetString(1003);
-			Title = GraphicsCoreResourceManager.GetString(1031);
+			Message = GraphicsCoreResourceManager.GetString(ResourceConstants.BatchPrintMessage);
+			Title = GraphicsCoreResourceManager.GetString(ResourceConstants.MessageBoxTitle);
 			// Yes is the default, so a single document prints without a prompt.
 			DialogResult = DialogResult.Yes;
 		}

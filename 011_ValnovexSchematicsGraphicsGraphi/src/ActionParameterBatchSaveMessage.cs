@@ -39,7 +39,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 throw new ActionParamMissingException("SelectedDocuments");
             }
 
-            Message = GraphicsCoreResourceManager.GetString(1005);
+            Message = GraphicsCoreResourceManager.GetString(ResourceConstants.BatchSaveMessage);
             Title = GraphicsCoreResourceManager.GetString(StringResourceIDConstants.Message);
             DialogResult = DialogResult.Yes;
         }

@@ -204,8 +204,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             {
                 Logger.Log(exception);
                 System.Windows.Forms.MessageBox.Show(
-                        GraphicsCoreResourceManager.GetString(1028),
-                        GraphicsCoreResourceManager.GetString(1031),
+                        GraphicsCoreResourceManager.GetString(ResourceConstants.InvalidSymbol),
+                        GraphicsCoreResourceManager.GetString(ResourceConstants.MessageBoxTitle),
                         System.Windows.Forms.MessageBoxButtons.OK,
                         System.Windows.Forms.MessageBoxIcon.Asterisk);
             }
@@ -417,7 +417,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                         // Adds a black text line made of resource string 3 followed by the item's
                         // name in double quotes.
                         this._dynamicDisplayHelper.Add(x, y,
-                           GraphicsCoreResourceManager.GetString(3) + "\"" + this.actionParameterDDApplicationItem.ApplicationItem.Name + "\"",
+                           GraphicsCoreResourceManager.GetString(ResourceConstants.DragAndDropTooltipText) + "\"" + this.actionParameterDDApplicationItem.ApplicationItem.Name + "\"",
                            System.Drawing.Color.Black);
                     }
                     this.AllowDrop = true;
@@ -488,7 +488,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 && !string.IsNullOrEmpty(this.actionParameterDDApplicationItem.ApplicationItem.Name))
             {
                 this._dynamicDisplayHelper.Add(x, y,
-                    GraphicsCoreResourceManager.GetString(3) + "\"" + this.actionParameterDDApplicationItem.ApplicationItem.Name + "\"",
+                    GraphicsCoreResourceManager.GetString(ResourceConstants.DragAndDropTooltipText) + "\"" + this.actionParameterDDApplicationItem.ApplicationItem.Name + "\"",
                     System.Drawing.Color.Black);
             }
             this.AllowDrop = true;

@@ -61,10 +61,10 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         }
         public override void Initialize()
         {
-            Message = GraphicsCoreResourceManager.GetString(1014);
-            MessageBatch = GraphicsCoreResourceManager.GetString(1013);
-            MessageNotAssociated = GraphicsCoreResourceManager.GetString(1015);
-            Title = GraphicsCoreResourceManager.GetString(1031);
+            Message = GraphicsCoreResourceManager.GetString(ResourceConstants.DeleteGraphicQuestion);
+            MessageBatch = GraphicsCoreResourceManager.GetString(ResourceConstants.DeleteBatchGraphicQuestion);
+            MessageNotAssociated = GraphicsCoreResourceManager.GetString(ResourceConstants.DeleteNotAssocGraphicQuestion);
+            Title = GraphicsCoreResourceManager.GetString(ResourceConstants.MessageBoxTitle);
             MessageBoxButtons = MessageBoxButtons.YesNo;
             MessageBoxIcon = MessageBoxIcon.Exclamation;
         }
@@ -132,7 +132,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 {
                     ActualAction.Stop();
                 }
-                ShowError(GraphicsCoreResourceManager.GetString(1016));
+                ShowError(GraphicsCoreResourceManager.GetString(ResourceConstants.DeletionOfInternalSymbolsNotAllowed));
             }
             catch (Exception e)
             {

@@ -25,7 +25,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
         public override void Initialize()
         {
-            Title = GraphicsCoreResourceManager.GetString(1031);
+            Title = GraphicsCoreResourceManager.GetString(ResourceConstants.MessageBoxTitle);
             MessageBoxButtons = MessageBoxButtons.YesNo;
             MessageBoxIcon = MessageBoxIcon.Exclamation;
         }
@@ -44,13 +44,13 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 var graphic1 = doc.SelectSet.AssociatedGraphics().Cast<IGraphic>().FirstOrDefault();
                 if (graphic1 != null)
                 {
-                    var message = UpdateMessageWithPlantItemName(GraphicsCoreResourceManager.GetString(1020), graphic1.ApplicationItem.Name);
+                    var message = UpdateMessageWithPlantItemName(GraphicsCoreResourceManager.GetString(ResourceConstants.DissociateSingleGraphic), graphic1.ApplicationItem.Name);
                     DialogResult = MessageBox.Show(message, Title, MessageBoxButtons, MessageBoxIcon);
                 }
             }
             else if (count > 1)
             {
-                DialogResult = MessageBox.Show(GraphicsCoreResourceManager.GetString(1019), Title, MessageBoxButtons, MessageBoxIcon);
+                DialogResult = MessageBox.Show(GraphicsCoreResourceManager.GetString(ResourceConstants.DissociateMultipleGraphics), Title, MessageBoxButtons, MessageBoxIcon);
             }
             Done();
         }

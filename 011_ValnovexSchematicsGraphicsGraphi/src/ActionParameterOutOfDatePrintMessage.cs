@@ -38,7 +38,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 				throw new ActionParamMissingException("SelectedDocuments");
 			}
 
-			Title = GraphicsCoreResourceManager.GetString(1031);
+			Title = GraphicsCoreResourceManager.GetString(ResourceConstants.MessageBoxTitle);
 			// Yes is the default, so printing goes ahead without a prompt when no checker is set
 			// or nothing is dirty.
 			DialogResult = DialogResult.Yes;
@@ -49,9 +49,9 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 			if (DirtyState != null && DirtyState.IsDirty())
 			{
 				if(DocumentsId.Count > 1)
-					Message = GraphicsCoreResourceManager.GetString(1004);
+					Message = GraphicsCoreResourceManager.GetString(ResourceConstants.BatchPrintOutOfDateMessage);
 				else
-					Message = GraphicsCoreResourceManager.GetString(1033);
+					Message = GraphicsCoreResourceManager.GetString(ResourceConstants.SinglePrintOutOfDateMessage);
 				// Warns the user that a printed drawing is out of date
 				DialogResult = MessageBox.Show(Message, Title, 
 											MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);

@@ -58,7 +58,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             {
                 if (DocumentsId.Count > 1)
                 {
-                    Message = GraphicsCoreResourceManager.GetString(1006);
+                    Message = GraphicsCoreResourceManager.GetString(ResourceConstants.BatchSaveOutOfDateMessage);
                 }
                 else
                 {

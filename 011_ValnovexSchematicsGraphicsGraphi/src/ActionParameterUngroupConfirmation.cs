@@ -26,7 +26,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
         public override void Initialize()
         {
-            Title = GraphicsCoreResourceManager.GetString(1031);
+            Title = GraphicsCoreResourceManager.GetString(ResourceConstants.MessageBoxTitle);
             MessageBoxButtons = MessageBoxButtons.YesNo;
             MessageBoxIcon = MessageBoxIcon.Exclamation;
         }
@@ -52,17 +52,17 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     var firstSelectedGraphics = doc.SelectSet.AssociatedGraphics().Cast<IGraphic>().FirstOrDefault();
                     if (firstSelectedGraphics != null)
                     {
-                        message = UpdateMessageWithPlantItemName(GraphicsCoreResourceManager.GetString(1009), firstSelectedGraphics.ApplicationItem.Name);
+                        message = UpdateMessageWithPlantItemName(GraphicsCoreResourceManager.GetString(ResourceConstants.ConfirmUngroupingLabelledAssociated), firstSelectedGraphics.ApplicationItem.Name);
                     }
                 }
                 else
                 {
-                    message = GraphicsCoreResourceManager.GetString(1007);
+                    message = GraphicsCoreResourceManager.GetString(ResourceConstants.ConfirmUngroupingAssociated);
                 }
             }
             else if (isAnySelectedGroupLabelled)
             {
-                message = GraphicsCoreResourceManager.GetString(1008);
+                message = GraphicsCoreResourceManager.GetString(ResourceConstants.ConfirmUngroupingLabelled);
             }
             // An empty message means there is nothing to warn about, so the answer is Yes without
             // showing a box; Done runs in either case.

@@ -36,8 +36,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
 
             //Get the resource manager strings to display the progress bar information
-            ProgressInfoModel.ActionName = GraphicsCoreResourceManager.GetString(1227);
-            ProgressInfoModel.PrimaryOperationDescription = GraphicsCoreResourceManager.GetString(1228);
+            ProgressInfoModel.ActionName = GraphicsCoreResourceManager.GetString(ResourceConstants.PasteActionName);
+            ProgressInfoModel.PrimaryOperationDescription = GraphicsCoreResourceManager.GetString(ResourceConstants.PasteOperationDescription);
 
             // Starts as an empty collection and is replaced by the paste result.
             IGraphics pastedObjects = new Graphics();

@@ -155,8 +155,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     return;
                 }
                 IApplication application = GraphicsSingleton.GetInstance().Application;
-                ProgressInfoModel.ActionName = GraphicsCoreResourceManager.GetString(1219);
-                ProgressInfoModel.PrimaryOperationDescription = GraphicsCoreResourceManager.GetString(1220);
+                ProgressInfoModel.ActionName = GraphicsCoreResourceManager.GetString(ResourceConstants.PrintActionName);
+                ProgressInfoModel.PrimaryOperationDescription = GraphicsCoreResourceManager.GetString(ResourceConstants.PrintOperationDescription);
                 ProgressInfoModel.PrimaryOperationDescriptionCount = DocumentsId.Count;
                 bool wasOpen;
                 foreach (var docId in DocumentsId)

@@ -176,8 +176,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     return;
                 }
 
-                ProgressInfoModel.ActionName = GraphicsCoreResourceManager.GetString(1223);
-                ProgressInfoModel.PrimaryOperationDescription = GraphicsCoreResourceManager.GetString(1224);
+                ProgressInfoModel.ActionName = GraphicsCoreResourceManager.GetString(ResourceConstants.DifferentiateActionName);
+                ProgressInfoModel.PrimaryOperationDescription = GraphicsCoreResourceManager.GetString(ResourceConstants.DifferentiateOperationDescription);
 
                 // The style goes into the shared application configuration before Differentiate
                 // runs, so it remains set after this action ends.

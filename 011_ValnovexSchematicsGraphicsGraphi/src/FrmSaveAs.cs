@@ -106,7 +106,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             }
             else
             {
-                MessageBox.Show(GraphicsCoreResourceManager.GetString(1022), GraphicsCoreResourceManager.GetString(1031), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(GraphicsCoreResourceManager.GetString(ResourceConstants.FolderPathDoesNotExist), GraphicsCoreResourceManager.GetString(ResourceConstants.MessageBoxTitle), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.FilePathTextBox.Focus();
                 this.FilePathTextBox.Select(0, FilePathTextBox.Text.Length);
                 return;

@@ -40,11 +40,11 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 {
                     if (this.Graphic2D is IGroup)
                     {
-                        name = GraphicsCoreResourceManager.GetString(1301);
+                        name = GraphicsCoreResourceManager.GetString(ResourceConstants.SmartSelectionNodeNameForGroup);
                     }
                     else if (this.Graphic2D is IShape)
                     {
-                        name = GraphicsCoreResourceManager.GetString(1302);
+                        name = GraphicsCoreResourceManager.GetString(ResourceConstants.SmartSelectionNodeNameForDumbGraphic);
                     }
                 }
                 return name;
