@@ -124,8 +124,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
             // exception.
             System.Guid eventsGuid = new System.Guid(new byte[] { 173, 60, 15, 43, 231, 201, 104, 71, 160, 238, 164, 93, 48, 83, 240, 16 });
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref eventsGuid, out pCP);
-            // The out value is already an IConnectionPoint; the cast just stores it in the field.
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             // Creating a new list here drops no sinks, because Init runs only while the connection
             // point is null, which in this class is exactly when the list is null.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -503,7 +502,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
             // sinks implementing that interface.
             System.Guid eventsGuid = new System.Guid(new byte[] { 142, 89, 68, 118, 144, 156, 229, 77, 145, 63, 108, 6, 19, 159, 70, 39 });
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref eventsGuid, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -876,7 +875,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
             // box one, even though the event names match.
             System.Guid eventsGuid = new System.Guid(new byte[] { 74, 215, 137, 217, 238, 129, 33, 79, 159, 178, 228, 244, 126, 102, 245, 179 });
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref eventsGuid, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

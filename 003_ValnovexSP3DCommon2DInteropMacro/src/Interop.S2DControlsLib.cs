@@ -50,7 +50,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
             });
             //GUID of default events interface.
             ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref mGuid, out Point);
-            m_ConnectionPoint = (IConnectionPoint)Point;
+            m_ConnectionPoint = Point;
             // A new list is made every time Init runs. After the last helper was removed and the
             // list dropped, re-adding starts with no stale helpers.
             m_aEventSinkHelpers = new ArrayList();
@@ -413,7 +413,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
             });
             //GUID of default events interface.
             ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref mGuid, out Point);
-            m_ConnectionPoint = (IConnectionPoint)Point;
+            m_ConnectionPoint = Point;
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -774,7 +774,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
             });
             //GUID of default events interface.
             ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref mGuid, out Point);
-            m_ConnectionPoint = (IConnectionPoint)Point;
+            m_ConnectionPoint = Point;
             m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -117,7 +117,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 			// understands.
 			Guid g = new Guid(new byte[16] { 40, 81, 133, 212, 170, 255, 12, 72, 131, 26, 67, 127, 205, 133, 85, 175 });
 			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref g, out RefObj);
-			m_ConnectionPoint = (IConnectionPoint)RefObj;
+			m_ConnectionPoint = RefObj;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -406,7 +406,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 			IConnectionPoint RefObj = null;
 			Guid g = new Guid(new byte[16] { 177, 136, 228, 199, 196, 197, 231, 65, 147, 164, 246, 177, 121, 164, 108, 142 });
 			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref g, out RefObj);
-			m_ConnectionPoint = (IConnectionPoint)RefObj;
+			m_ConnectionPoint = RefObj;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -787,7 +787,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 			IConnectionPoint RefObj = null;
 			Guid g = new Guid(new byte[16] { 48, 36, 128, 3, 214, 133, 91, 69, 172, 210, 243, 114, 16, 255, 73, 91 });
 			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref g, out RefObj);
-			m_ConnectionPoint = (IConnectionPoint)RefObj;
+			m_ConnectionPoint = RefObj;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
