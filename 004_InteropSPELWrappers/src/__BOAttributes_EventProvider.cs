@@ -50,7 +50,7 @@ namespace InteropSPELWrappers {
             IConnectionPoint tmp = null;
             Guid g = new Guid(new Byte[] {40, 3, 48, 207, 84, 225, 142, 78, 136, 176, 26, 194, 230, 247, 0, 124});
             ((IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref g, out tmp);
-            m_ConnectionPoint = (IConnectionPoint)tmp;
+            m_ConnectionPoint = tmp;
             m_aEventSinkHelpers = new ArrayList();
         }
 

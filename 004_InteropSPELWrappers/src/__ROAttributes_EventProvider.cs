@@ -37,7 +37,7 @@ namespace InteropSPELWrappers {
             IConnectionPoint tmp = null;
             Guid g = new Guid(new Byte[] {200, 138, 75, 149, 99, 212, 1, 76, 177, 27, 15, 75, 203, 151, 110, 171});
             ((IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref g, out tmp);
-            m_ConnectionPoint = (IConnectionPoint)tmp;
+            m_ConnectionPoint = tmp;
             m_aEventSinkHelpers = new ArrayList();
         }
 
