@@ -126,7 +126,7 @@ namespace Valnovex.RAD2D.Interop.Components.RegControl
                 217
             });
             ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref eventsGuid, out connectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
         public _DRegControl412Events_EventProvider(object container)
