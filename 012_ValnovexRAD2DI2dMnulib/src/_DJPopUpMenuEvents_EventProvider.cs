@@ -22,7 +22,7 @@ namespace Valnovex.RAD2D.I2dMnulib
 				0x36, 0x43, 0xa4, 2
 			 });
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out iConnectionPoint);
-			this.m_ConnectionPoint = (IConnectionPoint)iConnectionPoint;
+			this.m_ConnectionPoint = iConnectionPoint;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 
