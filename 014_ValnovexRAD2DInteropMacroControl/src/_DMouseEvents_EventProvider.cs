@@ -57,7 +57,7 @@ namespace Valnovex.RAD2D.Interop.MacroControls.I2DMsCtl
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tmp_guid, out tmp_point);
             // The point is stored only after FindConnectionPoint has returned, so a thrown lookup
             // leaves m_ConnectionPoint null and the next add tries again.
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) tmp_point;
+            this.m_ConnectionPoint = tmp_point;
             // A new list is needed because after a full release the field was set to null.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
