@@ -64,7 +64,7 @@ namespace InteropSpelOpenSiteRcw
 				164
 			});
 			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref g, out pCPOut);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCPOut;
+			this.m_ConnectionPoint = pCPOut;
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		/// <summary>
@@ -129,7 +129,7 @@ namespace InteropSpelOpenSiteRcw
 				202
 			});
 			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref g, out pCPOut);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCPOut;
+			this.m_ConnectionPoint = pCPOut;
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		public __ucOpenPlant_EventProvider(object ConnectionPointContainer)
