@@ -184,7 +184,7 @@ namespace Valnovex.Spel.Etap
                             // divided by 100 gives 12.34, which rounding to two places keeps.
                             if (double.TryParse(sNewValue, out dblVal))
                             {
-                                double res = (double)dblVal / 100;
+                                double res = dblVal / 100;
 								res = Math.Round(res, 2);
 								sNewValue = res.ToString();
                             }
