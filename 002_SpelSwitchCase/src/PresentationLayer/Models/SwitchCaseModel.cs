@@ -91,7 +91,7 @@ namespace SpelSwitchCase.PresentationLayer.Models
 
             set
             {
-                if ((string)(object)_operatingCaseitem.Attributes[IS_ACTIVE].Value != value.ToString())
+                if ((string)_operatingCaseitem.Attributes[IS_ACTIVE].Value != value.ToString())
                 {
                     if (!_operatingCaseitem.IsAttributeExist(IS_ACTIVE))
                         return;
