@@ -179,7 +179,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 {
                     // Runs even when the GridSnapTo assignment throws, so the backdrop obtained
                     // from the window is always handed to RadServices.Dispose.
-                    RadServices.Dispose((object)backdrop);
+                    RadServices.Dispose(backdrop);
                 }
             }
         }
@@ -285,7 +285,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 }
                 finally
                 {
-                    RadServices.Dispose((object)backdrop);
+                    RadServices.Dispose(backdrop);
                 }
             }
             return value;

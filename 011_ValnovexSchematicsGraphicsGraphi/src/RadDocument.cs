@@ -2269,7 +2269,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                     break;
                 // The sheet is activated before it is printed.
                 ActivateSheet(sheetName);
-                docPrinter.PrintSheet((object)sheetName);
+                docPrinter.PrintSheet(sheetName);
                 AfterSheetPrint(sheetName);
             }
 
