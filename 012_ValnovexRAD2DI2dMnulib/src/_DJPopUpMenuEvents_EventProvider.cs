@@ -45,7 +45,7 @@ namespace Valnovex.RAD2D.I2dMnulib
 				this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
 				sinkHelper.m_dwCookie = cookie;
 				sinkHelper.m_MenuSelectedDelegate = handler;
-				this.m_aEventSinkHelpers.Add((object)sinkHelper);
+				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -67,7 +67,7 @@ namespace Valnovex.RAD2D.I2dMnulib
 					{
 						_DJPopUpMenuEvents_SinkHelper sinkHelper = (_DJPopUpMenuEvents_SinkHelper)this.m_aEventSinkHelpers[num];
 						// Only the first matching sink is removed per call.
-						if (sinkHelper.m_MenuSelectedDelegate != null && ((Delegate)sinkHelper.m_MenuSelectedDelegate).Equals(handler))
+						if (sinkHelper.m_MenuSelectedDelegate != null && sinkHelper.m_MenuSelectedDelegate.Equals(handler))
 						{
 							this.m_aEventSinkHelpers.RemoveAt(num);
 							this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -75,7 +75,7 @@ namespace Valnovex.RAD2D.I2dMnulib
 							// the last one; releasing here lets the next add call Init again.
 							if (count <= 1)
 							{
-								Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+								Marshal.ReleaseComObject(this.m_ConnectionPoint);
 								this.m_ConnectionPoint = null;
 								this.m_aEventSinkHelpers = null;
 							}
