@@ -174,7 +174,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
             // matches, or nothing was ever added, the call does nothing.
             remove {
                 int iEventCounter = 0;
-                int iCookie = 0;
+                int iIndex = 0;
                 _Dsp3dUnitComboBoxEvents_SinkHelper pSink = null;
                 bool bLocked = false;
                 try {
@@ -185,12 +185,12 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
                         // The count is taken before any removal and decides below whether other
                         // sinks still need the connection.
                         iEventCounter = this.m_aEventSinkHelpers.Count;
-                        iCookie = 0;
-                        if ((iCookie < iEventCounter)) {
+                        iIndex = 0;
+                        if ((iIndex < iEventCounter)) {
                             // Scans in insertion order, so with duplicate handlers the
                             // earliest-added matching sink is the one removed.
-                            for (; (iCookie < iEventCounter); iCookie = (iCookie + 1)) {
-                                pSink = ((_Dsp3dUnitComboBoxEvents_SinkHelper)(this.m_aEventSinkHelpers[iCookie]));
+                            for (; (iIndex < iEventCounter); iIndex = (iIndex + 1)) {
+                                pSink = ((_Dsp3dUnitComboBoxEvents_SinkHelper)(this.m_aEventSinkHelpers[iIndex]));
                                 // Delegate Equals compares target and method, so a new delegate
                                 // built from the same instance method matches the one added. Sinks
                                 // for ValueCleared or Command have a null field here and are
@@ -199,7 +199,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
                                             && pSink.m_ValueChangedDelegate.Equals(value))) {
                                     // Removing during the loop is harmless because every path
                                     // after it leaves the loop at once.
-                                    this.m_aEventSinkHelpers.RemoveAt(iCookie);
+                                    this.m_aEventSinkHelpers.RemoveAt(iIndex);
                                     // Stops the control from calling this sink, using the cookie
                                     // stored at add time.
                                     this.m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
@@ -263,7 +263,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
             }
             remove {
                 int iEventCounter = 0;
-                int iCookie = 0;
+                int iIndex = 0;
                 _Dsp3dUnitComboBoxEvents_SinkHelper pSink = null;
                 bool bLocked = false;
                 try {
@@ -273,15 +273,15 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
                         // handler therefore keeps the connection while a ValueChanged or Command
                         // handler remains.
                         iEventCounter = this.m_aEventSinkHelpers.Count;
-                        iCookie = 0;
-                        if ((iCookie < iEventCounter)) {
-                            for (; (iCookie < iEventCounter); iCookie = (iCookie + 1)) {
-                                pSink = ((_Dsp3dUnitComboBoxEvents_SinkHelper)(this.m_aEventSinkHelpers[iCookie]));
+                        iIndex = 0;
+                        if ((iIndex < iEventCounter)) {
+                            for (; (iIndex < iEventCounter); iIndex = (iIndex + 1)) {
+                                pSink = ((_Dsp3dUnitComboBoxEvents_SinkHelper)(this.m_aEventSinkHelpers[iIndex]));
                                 // Only sinks holding a ValueCleared delegate can match, and the
                                 // first equal one is detached.
                                 if (((pSink.m_ValueClearedDelegate != null) 
                                             && pSink.m_ValueClearedDelegate.Equals(value))) {
-                                    this.m_aEventSinkHelpers.RemoveAt(iCookie);
+                                    this.m_aEventSinkHelpers.RemoveAt(iIndex);
                                     this.m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
                                     if ((iEventCounter > 1)) {
                                         break;
@@ -336,20 +336,20 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
             }
             remove {
                 int iEventCounter = 0;
-                int iCookie = 0;
+                int iIndex = 0;
                 _Dsp3dUnitComboBoxEvents_SinkHelper pSink = null;
                 bool bLocked = false;
                 try {
                     System.Threading.Monitor.Enter(this, ref bLocked);
                     if ((this.m_aEventSinkHelpers != null)) {
                         iEventCounter = this.m_aEventSinkHelpers.Count;
-                        iCookie = 0;
-                        if ((iCookie < iEventCounter)) {
-                            for (; (iCookie < iEventCounter); iCookie = (iCookie + 1)) {
-                                pSink = ((_Dsp3dUnitComboBoxEvents_SinkHelper)(this.m_aEventSinkHelpers[iCookie]));
+                        iIndex = 0;
+                        if ((iIndex < iEventCounter)) {
+                            for (; (iIndex < iEventCounter); iIndex = (iIndex + 1)) {
+                                pSink = ((_Dsp3dUnitComboBoxEvents_SinkHelper)(this.m_aEventSinkHelpers[iIndex]));
                                 if (((pSink.m_CommandDelegate != null) 
                                             && pSink.m_CommandDelegate.Equals(value))) {
-                                    this.m_aEventSinkHelpers.RemoveAt(iCookie);
+                                    this.m_aEventSinkHelpers.RemoveAt(iIndex);
                                     this.m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
                                     // Example: three Command handlers are added and the second is
                                     // removed. The count of 3 is above 1, so the loop stops after
@@ -539,20 +539,20 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
             // it. Unmatched handlers leave everything as it was.
             remove {
                 int iEventCounter = 0;
-                int iCookie = 0;
+                int iIndex = 0;
                 _Dsp3dButtonGalleryEvents_SinkHelper pSink = null;
                 bool bLocked = false;
                 try {
                     System.Threading.Monitor.Enter(this, ref bLocked);
                     if ((this.m_aEventSinkHelpers != null)) {
                         iEventCounter = this.m_aEventSinkHelpers.Count;
-                        iCookie = 0;
-                        if ((iCookie < iEventCounter)) {
-                            for (; (iCookie < iEventCounter); iCookie = (iCookie + 1)) {
-                                pSink = ((_Dsp3dButtonGalleryEvents_SinkHelper)(this.m_aEventSinkHelpers[iCookie]));
+                        iIndex = 0;
+                        if ((iIndex < iEventCounter)) {
+                            for (; (iIndex < iEventCounter); iIndex = (iIndex + 1)) {
+                                pSink = ((_Dsp3dButtonGalleryEvents_SinkHelper)(this.m_aEventSinkHelpers[iIndex]));
                                 if (((pSink.m_ButtonClickedDelegate != null) 
                                             && pSink.m_ButtonClickedDelegate.Equals(value))) {
-                                    this.m_aEventSinkHelpers.RemoveAt(iCookie);
+                                    this.m_aEventSinkHelpers.RemoveAt(iIndex);
                                     this.m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
                                     // Example: ButtonClicked, FocusChanged and MouseEnter handlers
                                     // are attached, so the count is 3. Removing the ButtonClicked
@@ -608,22 +608,22 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
             }
             remove {
                 int iEventCounter = 0;
-                int iCookie = 0;
+                int iIndex = 0;
                 _Dsp3dButtonGalleryEvents_SinkHelper pSink = null;
                 bool bLocked = false;
                 try {
                     System.Threading.Monitor.Enter(this, ref bLocked);
                     if ((this.m_aEventSinkHelpers != null)) {
                         iEventCounter = this.m_aEventSinkHelpers.Count;
-                        iCookie = 0;
-                        if ((iCookie < iEventCounter)) {
-                            for (; (iCookie < iEventCounter); iCookie = (iCookie + 1)) {
-                                pSink = ((_Dsp3dButtonGalleryEvents_SinkHelper)(this.m_aEventSinkHelpers[iCookie]));
+                        iIndex = 0;
+                        if ((iIndex < iEventCounter)) {
+                            for (; (iIndex < iEventCounter); iIndex = (iIndex + 1)) {
+                                pSink = ((_Dsp3dButtonGalleryEvents_SinkHelper)(this.m_aEventSinkHelpers[iIndex]));
                                 // Skips sinks whose FocusChanged field is null, that is, sinks
                                 // made for the other three events.
                                 if (((pSink.m_FocusChangedDelegate != null) 
                                             && pSink.m_FocusChangedDelegate.Equals(value))) {
-                                    this.m_aEventSinkHelpers.RemoveAt(iCookie);
+                                    this.m_aEventSinkHelpers.RemoveAt(iIndex);
                                     this.m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
                                     if ((iEventCounter > 1)) {
                                         break;
@@ -674,20 +674,20 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
             }
             remove {
                 int iEventCounter = 0;
-                int iCookie = 0;
+                int iIndex = 0;
                 _Dsp3dButtonGalleryEvents_SinkHelper pSink = null;
                 bool bLocked = false;
                 try {
                     System.Threading.Monitor.Enter(this, ref bLocked);
                     if ((this.m_aEventSinkHelpers != null)) {
                         iEventCounter = this.m_aEventSinkHelpers.Count;
-                        iCookie = 0;
-                        if ((iCookie < iEventCounter)) {
-                            for (; (iCookie < iEventCounter); iCookie = (iCookie + 1)) {
-                                pSink = ((_Dsp3dButtonGalleryEvents_SinkHelper)(this.m_aEventSinkHelpers[iCookie]));
+                        iIndex = 0;
+                        if ((iIndex < iEventCounter)) {
+                            for (; (iIndex < iEventCounter); iIndex = (iIndex + 1)) {
+                                pSink = ((_Dsp3dButtonGalleryEvents_SinkHelper)(this.m_aEventSinkHelpers[iIndex]));
                                 if (((pSink.m_MouseEnterDelegate != null) 
                                             && pSink.m_MouseEnterDelegate.Equals(value))) {
-                                    this.m_aEventSinkHelpers.RemoveAt(iCookie);
+                                    this.m_aEventSinkHelpers.RemoveAt(iIndex);
                                     this.m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
                                     if ((iEventCounter > 1)) {
                                         break;
@@ -740,20 +740,20 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
             // no match and makes no COM call.
             remove {
                 int iEventCounter = 0;
-                int iCookie = 0;
+                int iIndex = 0;
                 _Dsp3dButtonGalleryEvents_SinkHelper pSink = null;
                 bool bLocked = false;
                 try {
                     System.Threading.Monitor.Enter(this, ref bLocked);
                     if ((this.m_aEventSinkHelpers != null)) {
                         iEventCounter = this.m_aEventSinkHelpers.Count;
-                        iCookie = 0;
-                        if ((iCookie < iEventCounter)) {
-                            for (; (iCookie < iEventCounter); iCookie = (iCookie + 1)) {
-                                pSink = ((_Dsp3dButtonGalleryEvents_SinkHelper)(this.m_aEventSinkHelpers[iCookie]));
+                        iIndex = 0;
+                        if ((iIndex < iEventCounter)) {
+                            for (; (iIndex < iEventCounter); iIndex = (iIndex + 1)) {
+                                pSink = ((_Dsp3dButtonGalleryEvents_SinkHelper)(this.m_aEventSinkHelpers[iIndex]));
                                 if (((pSink.m_MouseLeaveDelegate != null) 
                                             && pSink.m_MouseLeaveDelegate.Equals(value))) {
-                                    this.m_aEventSinkHelpers.RemoveAt(iCookie);
+                                    this.m_aEventSinkHelpers.RemoveAt(iIndex);
                                     this.m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
                                     if ((iEventCounter > 1)) {
                                         break;
@@ -912,20 +912,20 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
             // Detaches one ValueChanged sink whose delegate equals the handler.
             remove {
                 int iEventCounter = 0;
-                int iCookie = 0;
+                int iIndex = 0;
                 _Dsp3dUnitEditEvents_SinkHelper pSink = null;
                 bool bLocked = false;
                 try {
                     System.Threading.Monitor.Enter(this, ref bLocked);
                     if ((this.m_aEventSinkHelpers != null)) {
                         iEventCounter = this.m_aEventSinkHelpers.Count;
-                        iCookie = 0;
-                        if ((iCookie < iEventCounter)) {
-                            for (; (iCookie < iEventCounter); iCookie = (iCookie + 1)) {
-                                pSink = ((_Dsp3dUnitEditEvents_SinkHelper)(this.m_aEventSinkHelpers[iCookie]));
+                        iIndex = 0;
+                        if ((iIndex < iEventCounter)) {
+                            for (; (iIndex < iEventCounter); iIndex = (iIndex + 1)) {
+                                pSink = ((_Dsp3dUnitEditEvents_SinkHelper)(this.m_aEventSinkHelpers[iIndex]));
                                 if (((pSink.m_ValueChangedDelegate != null) 
                                             && pSink.m_ValueChangedDelegate.Equals(value))) {
-                                    this.m_aEventSinkHelpers.RemoveAt(iCookie);
+                                    this.m_aEventSinkHelpers.RemoveAt(iIndex);
                                     this.m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
                                     // A count above 1 means other sinks remain after this one, so
                                     // the connection point stays.
@@ -982,20 +982,20 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib {
             // here finds nothing.
             remove {
                 int iEventCounter = 0;
-                int iCookie = 0;
+                int iIndex = 0;
                 _Dsp3dUnitEditEvents_SinkHelper pSink = null;
                 bool bLocked = false;
                 try {
                     System.Threading.Monitor.Enter(this, ref bLocked);
                     if ((this.m_aEventSinkHelpers != null)) {
                         iEventCounter = this.m_aEventSinkHelpers.Count;
-                        iCookie = 0;
-                        if ((iCookie < iEventCounter)) {
-                            for (; (iCookie < iEventCounter); iCookie = (iCookie + 1)) {
-                                pSink = ((_Dsp3dUnitEditEvents_SinkHelper)(this.m_aEventSinkHelpers[iCookie]));
+                        iIndex = 0;
+                        if ((iIndex < iEventCounter)) {
+                            for (; (iIndex < iEventCounter); iIndex = (iIndex + 1)) {
+                                pSink = ((_Dsp3dUnitEditEvents_SinkHelper)(this.m_aEventSinkHelpers[iIndex]));
                                 if (((pSink.m_ValueClearedDelegate != null) 
                                             && pSink.m_ValueClearedDelegate.Equals(value))) {
-                                    this.m_aEventSinkHelpers.RemoveAt(iCookie);
+                                    this.m_aEventSinkHelpers.RemoveAt(iIndex);
                                     this.m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
                                     // Example: one ValueChanged and one ValueCleared handler are
                                     // attached. Removing ValueCleared first sees a count of 2 and
