@@ -63,13 +63,13 @@ namespace Valnovex.RAD2D.I2dMnulib
 				if (this.m_aEventSinkHelpers != null)
 				{
 					int count = this.m_aEventSinkHelpers.Count;
-					for (int num = 0; num < count; num++)
+					for (int index = 0; index < count; index++)
 					{
-						_DJPopUpMenuEvents_SinkHelper sinkHelper = (_DJPopUpMenuEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+						_DJPopUpMenuEvents_SinkHelper sinkHelper = (_DJPopUpMenuEvents_SinkHelper)this.m_aEventSinkHelpers[index];
 						// Only the first matching sink is removed per call.
 						if (sinkHelper.m_MenuSelectedDelegate != null && sinkHelper.m_MenuSelectedDelegate.Equals(handler))
 						{
-							this.m_aEventSinkHelpers.RemoveAt(num);
+							this.m_aEventSinkHelpers.RemoveAt(index);
 							this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							// count was read before RemoveAt, so this means the removed sink was
 							// the last one; releasing here lets the next add call Init again.
