@@ -47,10 +47,10 @@ namespace InteropSPELWrappers {
         /// </summary>
         private void Init()
         {
-            IConnectionPoint tmp = null;
+            IConnectionPoint connectionPoint = null;
             Guid g = new Guid(new Byte[] {40, 3, 48, 207, 84, 225, 142, 78, 136, 176, 26, 194, 230, 247, 0, 124});
-            ((IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref g, out tmp);
-            m_ConnectionPoint = tmp;
+            ((IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref g, out connectionPoint);
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 

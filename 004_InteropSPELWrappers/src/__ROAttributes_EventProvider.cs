@@ -34,10 +34,10 @@ namespace InteropSPELWrappers {
         /// </summary>
         private void Init()
         {
-            IConnectionPoint tmp = null;
+            IConnectionPoint connectionPoint = null;
             Guid g = new Guid(new Byte[] {200, 138, 75, 149, 99, 212, 1, 76, 177, 27, 15, 75, 203, 151, 110, 171});
-            ((IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref g, out tmp);
-            m_ConnectionPoint = tmp;
+            ((IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref g, out connectionPoint);
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
