@@ -111,13 +111,13 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// </summary>
 		private void Init()
 		{
-			IConnectionPoint RefObj = null;
+			IConnectionPoint connectionPoint = null;
 			// Interface identifier passed to FindConnectionPoint; it must name the event interface
 			// that the sink class implements, or Advise will not deliver calls the sink
 			// understands.
 			Guid g = new Guid(new byte[16] { 40, 81, 133, 212, 170, 255, 12, 72, 131, 26, 67, 127, 205, 133, 85, 175 });
-			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref g, out RefObj);
-			m_ConnectionPoint = RefObj;
+			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref g, out connectionPoint);
+			m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -403,10 +403,10 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// </summary>
 		private void Init()
 		{
-			IConnectionPoint RefObj = null;
+			IConnectionPoint connectionPoint = null;
 			Guid g = new Guid(new byte[16] { 177, 136, 228, 199, 196, 197, 231, 65, 147, 164, 246, 177, 121, 164, 108, 142 });
-			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref g, out RefObj);
-			m_ConnectionPoint = RefObj;
+			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref g, out connectionPoint);
+			m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -784,10 +784,10 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.S2DControlsLib
 		/// </summary>
 		private void Init()
 		{
-			IConnectionPoint RefObj = null;
+			IConnectionPoint connectionPoint = null;
 			Guid g = new Guid(new byte[16] { 48, 36, 128, 3, 214, 133, 91, 69, 172, 210, 243, 114, 16, 255, 73, 91 });
-			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref g, out RefObj);
-			m_ConnectionPoint = RefObj;
+			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref g, out connectionPoint);
+			m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
