@@ -65,11 +65,11 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
         /// Passes the 64-bit value from the source straight through. A helper with no DocumentClose
         /// delegate silently drops the call.
         /// </summary>
-        public void DocumentClose([In()] long A_1)
+        public void DocumentClose([In()] long lDocumentName)
         {
             if ((this.m_DocumentCloseDelegate != null))
             {
-                this.m_DocumentCloseDelegate(A_1);
+                this.m_DocumentCloseDelegate(lDocumentName);
             }
         }
         
@@ -77,24 +77,24 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
         /// Forwards both 64-bit values in their original order. A helper registered for any other
         /// event does nothing here.
         /// </summary>
-        public void DocumentSaveAs([In()] long A_1, [In()] long A_2)
+        public void DocumentSaveAs([In()] long lOldDocument, [In()] long lNewDocument)
         {
             if ((this.m_DocumentSaveAsDelegate != null))
             {
-                this.m_DocumentSaveAsDelegate(A_1, A_2);
+                this.m_DocumentSaveAsDelegate(lOldDocument, lNewDocument);
             }
         }
         
         /// <summary>
-        /// The VARIANT arrives marshalled as a struct by reference, and A_1 is handed to the
-        /// delegate by ref. Any value the handler assigns is therefore visible in A_1 when this
+        /// The VARIANT arrives marshalled as a struct by reference, and pDeletedItemsKeys is handed to the
+        /// delegate by ref. Any value the handler assigns is therefore visible in pDeletedItemsKeys when this
         /// method returns.
         /// </summary>
-        public void RADNotifyDelete([In()] [MarshalAs(UnmanagedType.Struct)] ref object A_1, [In()] int A_2, [In()] long A_3)
+        public void RADNotifyDelete([In()] [MarshalAs(UnmanagedType.Struct)] ref object pDeletedItemsKeys, [In()] int lKeyCount, [In()] long lDocumentPtr)
         {
             if ((this.m_RADNotifyDeleteDelegate != null))
             {
-                this.m_RADNotifyDeleteDelegate(ref A_1, A_2, A_3);
+                this.m_RADNotifyDeleteDelegate(ref pDeletedItemsKeys, lKeyCount, lDocumentPtr);
             }
         }
         
@@ -102,11 +102,11 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
         /// The string arrives as a BSTR that interop has already converted to a managed string. It
         /// is forwarded unchanged with the 64-bit value.
         /// </summary>
-        public void SheetDelete([In()] [MarshalAs(UnmanagedType.BStr)] string A_1, [In()] long A_2)
+        public void SheetDelete([In()] [MarshalAs(UnmanagedType.BStr)] string sheetKey, [In()] long lDocumentPtr)
         {
             if ((this.m_SheetDeleteDelegate != null))
             {
-                this.m_SheetDeleteDelegate(A_1, A_2);
+                this.m_SheetDeleteDelegate(sheetKey, lDocumentPtr);
             }
         }
         
@@ -632,9 +632,9 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
         /// The argument must implement IConnectionPointContainer, or the cast throws
         /// InvalidCastException here. The weak reference is created without resurrection tracking.
         /// </summary>
-        public _IBridgeNetPrivateEvents_EventProvider(object A_1)
+        public _IBridgeNetPrivateEvents_EventProvider(object connectionPointContainer)
         {
-            this.m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(A_1)), false);
+            this.m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(connectionPointContainer)), false);
         }
         
         /// <summary>
