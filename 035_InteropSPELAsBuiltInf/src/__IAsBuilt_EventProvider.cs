@@ -42,12 +42,12 @@ namespace InteropSPELAsBuiltInf
         public void add_TestMergeWarning(__IAsBuilt_TestMergeWarningEventHandler value)
         {
             int dwCookie;
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                // The ref flag records whether the lock was actually taken, so the finally block
+                // The ref lockTaken records whether the lock was actually taken, so the finally block
                 // releases it only in that case.
-                Monitor.Enter(this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 __IAsBuilt_SinkHelper sink = new __IAsBuilt_SinkHelper();
@@ -61,7 +61,7 @@ namespace InteropSPELAsBuiltInf
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                     Monitor.Exit(this);
             }
         }
@@ -69,21 +69,21 @@ namespace InteropSPELAsBuiltInf
         public void remove_TestMergeWarning(__IAsBuilt_TestMergeWarningEventHandler value)
         {
             ArrayList aSinkHelpers;
-            int num;
-            bool flag = false;
+            int lastIndex;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter(this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_aEventSinkHelpers != null)
                 {
                     aSinkHelpers = this.m_aEventSinkHelpers;
-                    // num is fixed from the count before any removal, so after a match it still
+                    // lastIndex is fixed from the count before any removal, so after a match it still
                     // shows whether other sinks existed: with two sinks it is 1, with one it is 0.
-                    num = aSinkHelpers.Count - 1;
+                    lastIndex = aSinkHelpers.Count - 1;
                     int i = 0;
                     while (true)
                     {
-                        if (i > num)
+                        if (i > lastIndex)
                         {
                             break;
                         }
@@ -101,7 +101,7 @@ namespace InteropSPELAsBuiltInf
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(i);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (num > 0)
+                                if (lastIndex > 0)
                                     break;
                                 // The removed sink was the last one, so the connection point is
                                 // released and the list dropped; a later add_TestMergeWarning
@@ -117,7 +117,7 @@ namespace InteropSPELAsBuiltInf
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                     Monitor.Exit(this);
             }
         }
@@ -140,10 +140,10 @@ namespace InteropSPELAsBuiltInf
         /// </summary>
         void Finalize()
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter(this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint == null)
                     return;
                 if (this.m_aEventSinkHelpers != null)
@@ -157,7 +157,7 @@ namespace InteropSPELAsBuiltInf
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                     Monitor.Exit(this);
             }
         }
