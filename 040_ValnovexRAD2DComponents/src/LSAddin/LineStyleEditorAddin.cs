@@ -163,8 +163,8 @@ namespace Valnovex.RAD2D.Components.LSAddin
 				int iDevY = 0;
 				if (swActWin != null)
 				{
-					swActWin.WindowToModel((int)0, (int)swActWin.UsableHeight, out dModPoint, out dModPoint7);
-					swActWin.ModelToDevice((double)dModPoint, (double)dModPoint7, out iDevX, out iDevY);
+					swActWin.WindowToModel(0, swActWin.UsableHeight, out dModPoint, out dModPoint7);
+					swActWin.ModelToDevice(dModPoint, dModPoint7, out iDevX, out iDevY);
 					lheight= (long)(.75 * (double)iDevY);
 					lwidth = 266;
 				}

@@ -265,7 +265,7 @@ namespace Valnovex.RAD2D.Components.LSAddin
                             oApp.ActiveWindow.WindowToModel(0, oApp.UsableHeight, out xwp, out ywp);
                             oApp.ActiveWindow.ModelToDevice(xwp, ywp, out xdp, out ydp);
 
-                            yHeight = (long)((double)0.75 * (double)ydp);
+                            yHeight = (long)(0.75 * (double)ydp);
                         }
                     }
 
