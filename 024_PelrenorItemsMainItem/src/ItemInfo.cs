@@ -86,7 +86,7 @@ namespace Pelrenor.Items.MainItem
             {
                 // For drawings, SP_DocStorage holds the exported file's name, or an empty string
                 // when the export does not succeed.
-                string sDocumentFile = (string)ExportBLOBtoFile(ispItem);
+                string sDocumentFile = ExportBLOBtoFile(ispItem);
                 Attributes.Add(new IRAttribute() { Name = "SP_DocStorage", Value = sDocumentFile });
             }
         }
