@@ -663,8 +663,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddValue",AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int locReturn = (int)ocx.AddValue(dValue);
-            return locReturn;
+            return (int)ocx.AddValue(dValue);
         }
 
         /// <summary>
@@ -677,8 +676,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("DeleteValue",AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int locReturn = (int)ocx.DeleteValue(nIndex);
-            return locReturn;
+            return (int)ocx.DeleteValue(nIndex);
         }
 
         public virtual int GetCount()
@@ -687,8 +685,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetCount",AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int locReturn = (int)ocx.GetCount();
-            return locReturn;
+            return (int)ocx.GetCount();
         }
 
         /// <summary>
@@ -701,8 +698,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetValueFromLB",AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            double locReturn = (double)ocx.GetValueFromLB(nIndex);
-            return locReturn;
+            return (double)ocx.GetValueFromLB(nIndex);
         }
 
         /// <summary>

@@ -464,8 +464,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Add", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.Add(lpBitmap, lpToolTip);
-            return pRetVal;
+            return this.ocx.Add(lpBitmap, lpToolTip);
         }
         
         /// <summary>
@@ -476,8 +475,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Insert", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.Insert(nIndex, lpBitmap, lpToolTip);
-            return pRetVal;
+            return this.ocx.Insert(nIndex, lpBitmap, lpToolTip);
         }
         
         /// <summary>
@@ -488,8 +486,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Remove", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetVal = this.ocx.Remove(nIndex);
-            return pRetVal;
+            return this.ocx.Remove(nIndex);
         }
         
         /// <summary>
@@ -500,8 +497,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetAt", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool pRetVal = this.ocx.SetAt(nIndex, lpBitmap, lpToolTip);
-            return pRetVal;
+            return this.ocx.SetAt(nIndex, lpBitmap, lpToolTip);
         }
         
         /// <summary>
@@ -523,8 +519,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsEnabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool pRetVal = this.ocx.IsEnabled(nIndex);
-            return pRetVal;
+            return this.ocx.IsEnabled(nIndex);
         }
         
         /// <summary>
@@ -535,8 +530,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsVisible", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool pRetVal = this.ocx.IsVisible(nIndex);
-            return pRetVal;
+            return this.ocx.IsVisible(nIndex);
         }
         
         /// <summary>
@@ -557,8 +551,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsSelected", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool pRetVal = this.ocx.IsSelected(nIndex);
-            return pRetVal;
+            return this.ocx.IsSelected(nIndex);
         }
         
         /// <summary>
@@ -601,8 +594,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetToolTip", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string pRetVal = this.ocx.GetToolTip(nIndex);
-            return pRetVal;
+            return this.ocx.GetToolTip(nIndex);
         }
         
         /// <summary>

@@ -250,8 +250,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetValue = this.ocx.AddColor(newColor, lpName);
-            return pRetValue;
+            return this.ocx.AddColor(newColor, lpName);
         }
         
         /// <summary>
@@ -264,8 +263,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("DeleteColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetValue = this.ocx.DeleteColor(nIndex);
-            return pRetValue;
+            return this.ocx.DeleteColor(nIndex);
         }
         
         public virtual int GetCount()
@@ -274,8 +272,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetValue = this.ocx.GetCount();
-            return pRetValue;
+            return this.ocx.GetCount();
         }
         
         /// <summary>
@@ -311,8 +308,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetRedValue", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetValue = this.ocx.GetRedValue();
-            return pRetValue;
+            return this.ocx.GetRedValue();
         }
         
         public virtual int GetGreenValue()
@@ -321,8 +317,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetGreenValue", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetValue = this.ocx.GetGreenValue();
-            return pRetValue;
+            return this.ocx.GetGreenValue();
         }
         
         public virtual int GetBlueValue()
@@ -331,8 +326,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetBlueValue", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int pRetValue = this.ocx.GetBlueValue();
-            return pRetValue;
+            return this.ocx.GetBlueValue();
         }
         
         /// <summary>

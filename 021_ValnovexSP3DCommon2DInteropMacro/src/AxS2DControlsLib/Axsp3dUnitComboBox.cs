@@ -809,8 +809,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddValue", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.AddValue(dValue);
-            return result;
+            return ocx.AddValue(dValue);
         }
 
         /// <summary>
@@ -823,8 +822,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetValueFromCB", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            double result = ((double)(ocx.GetValueFromCB(nIndex)));
-            return result;
+            return ((double)(ocx.GetValueFromCB(nIndex)));
         }
 
         /// <summary>
@@ -836,8 +834,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.GetCount();
-            return result;
+            return ocx.GetCount();
         }
 
         /// <summary>
@@ -850,8 +847,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("DeleteValue", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.DeleteValue(nIndex);
-            return result;
+            return ocx.DeleteValue(nIndex);
         }
 
         /// <summary>
@@ -901,8 +897,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddValueInDBUnits", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.AddValueInDBUnits(dValue);
-            return result;
+            return ocx.AddValueInDBUnits(dValue);
         }
 
         /// <summary>
@@ -915,8 +910,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("LoadAngleDefaults", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool result = ocx.LoadAngleDefaults();
-            return result;
+            return ocx.LoadAngleDefaults();
         }
 
         /// <summary>
@@ -928,8 +922,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("LoadDistanceDefaults", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool result = ocx.LoadDistanceDefaults();
-            return result;
+            return ocx.LoadDistanceDefaults();
         }
 
         /// <summary>
@@ -941,8 +934,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("LoadScalarDefaults", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool result = ocx.LoadScalarDefaults();
-            return result;
+            return ocx.LoadScalarDefaults();
         }
 
         /// <summary>

@@ -740,8 +740,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
 			{
 				throw new global::System.Windows.Forms.AxHost.InvalidActiveXStateException("AddColor", global::System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short ret = this.ocx.AddColor(newColor, lpName);
-			return ret;
+			return this.ocx.AddColor(newColor, lpName);
 		}
 		
 		/// <summary>
@@ -754,8 +753,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
 			{
 				throw new global::System.Windows.Forms.AxHost.InvalidActiveXStateException("GetRedValue", global::System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int ret = this.ocx.GetRedValue();
-			return ret;
+			return this.ocx.GetRedValue();
 		}
 		
 		public virtual int GetGreenValue()
@@ -764,8 +762,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
 			{
 				throw new global::System.Windows.Forms.AxHost.InvalidActiveXStateException("GetGreenValue", global::System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int ret = this.ocx.GetGreenValue();
-			return ret;
+			return this.ocx.GetGreenValue();
 		}
 		
 		public virtual int GetBlueValue()
@@ -774,8 +771,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
 			{
 				throw new global::System.Windows.Forms.AxHost.InvalidActiveXStateException("GetBlueValue", global::System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int ret = this.ocx.GetBlueValue();
-			return ret;
+			return this.ocx.GetBlueValue();
 		}
 		
 		/// <summary>
