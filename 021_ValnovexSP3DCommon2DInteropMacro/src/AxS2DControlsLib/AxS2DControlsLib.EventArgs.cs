@@ -1,6 +1,6 @@
 /*
  * Argument objects of the gallery's, the style combo box's and the unit edit's events, one public
- * field a value the control passes, for the delegates in noop.cs.
+ * field a value the control passes, for the delegates in AxS2DControlsLib.Delegates.cs.
  */
 namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
 {
