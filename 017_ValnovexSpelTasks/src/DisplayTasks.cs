@@ -475,15 +475,15 @@ namespace Valnovex.Spel.Tasks
         /// </summary>
         private void AddChild(Task objTask)
         {
-            ListViewItem temp = AddTaskToList(objTask, lvDependencies);
-            temp.SubItems.Add("Child");
-            temp.Group = lvDependencies.Groups[1];
+            ListViewItem row = AddTaskToList(objTask, lvDependencies);
+            row.SubItems.Add("Child");
+            row.Group = lvDependencies.Groups[1];
         }
         private void AddParent(Task objTask)
         {
-            ListViewItem temp = AddTaskToList(objTask, lvDependencies);
-            temp.SubItems.Add("Parent");
-            temp.Group = lvDependencies.Groups[0];
+            ListViewItem row = AddTaskToList(objTask, lvDependencies);
+            row.SubItems.Add("Parent");
+            row.Group = lvDependencies.Groups[0];
         }
         /// <summary>
         /// The row key is PropertyName, which TaskAttribute_ValueChanged uses to find the row.
@@ -493,9 +493,9 @@ namespace Valnovex.Spel.Tasks
         private void AddTaskAttribute(TaskAttribute objAtt)
         {
 
-            ListViewItem temp = lvAttributes.Items.Add(objAtt.PropertyName, objAtt.PropertyName, string.Empty);
-            temp.SubItems.AddRange(new string[] { objAtt.OldValue, objAtt.NewValue, objAtt.IsActive.ToString(), objAtt.RelateTaskID, objAtt.SourcePropertyName, objAtt.SourcePropertyValue, (ReferenceEquals(objAtt.BOValidationException, null) ? string.Empty : objAtt.BOValidationException.Message), objAtt.Ignored.ToString() });
-            temp.Tag = objAtt;
+            ListViewItem row = lvAttributes.Items.Add(objAtt.PropertyName, objAtt.PropertyName, string.Empty);
+            row.SubItems.AddRange(new string[] { objAtt.OldValue, objAtt.NewValue, objAtt.IsActive.ToString(), objAtt.RelateTaskID, objAtt.SourcePropertyName, objAtt.SourcePropertyValue, (ReferenceEquals(objAtt.BOValidationException, null) ? string.Empty : objAtt.BOValidationException.Message), objAtt.Ignored.ToString() });
+            row.Tag = objAtt;
         }
 
         /// <summary>
@@ -582,9 +582,9 @@ namespace Valnovex.Spel.Tasks
             lv.Columns.Add("CreatedDate", "Created Date").Tag = "D";
             lv.Columns.Add("CreatedBy", "Created By");
 
-            foreach (ColumnHeader temp in lv.Columns)
+            foreach (ColumnHeader column in lv.Columns)
             {
-                temp.Width = COL_WIDTH;
+                column.Width = COL_WIDTH;
             }
 
             // Sorting is handed to an ItemComparer built for this particular list.
@@ -612,9 +612,9 @@ namespace Valnovex.Spel.Tasks
             lvAttributes.Columns.Add("Ignored", "Ignored");
 
 
-            foreach (ColumnHeader temp in lvAttributes.Columns)
+            foreach (ColumnHeader column in lvAttributes.Columns)
             {
-                temp.Width = COL_WIDTH;
+                column.Width = COL_WIDTH;
             }
 
         }
@@ -764,12 +764,12 @@ namespace Valnovex.Spel.Tasks
 
             // The separator is not a ToolStripMenuItem, so the as-cast gives null and it is
             // skipped; every other item is checked only if it is the clicked one.
-            foreach (ToolStripItem temp in this.mnuGroupBy.DropDownItems)
+            foreach (ToolStripItem item in this.mnuGroupBy.DropDownItems)
             {
-                ToolStripMenuItem mnu = temp as ToolStripMenuItem;
+                ToolStripMenuItem mnu = item as ToolStripMenuItem;
                 if (mnu != null)
                 {
-                    mnu.Checked = ReferenceEquals(temp, o);
+                    mnu.Checked = ReferenceEquals(item, o);
                 }
             }
         }
@@ -782,12 +782,12 @@ namespace Valnovex.Spel.Tasks
         {
             lvTasks.Groups.Clear();
             mnuGroupByNone.Checked = true;
-            foreach (ToolStripItem temp in this.mnuGroupBy.DropDownItems)
+            foreach (ToolStripItem item in this.mnuGroupBy.DropDownItems)
             {
-                ToolStripMenuItem mnu = temp as ToolStripMenuItem;
+                ToolStripMenuItem mnu = item as ToolStripMenuItem;
                 if (mnu != null)
                 {
-                    mnu.Checked = ReferenceEquals(temp, mnuGroupByNone);
+                    mnu.Checked = ReferenceEquals(item, mnuGroupByNone);
                 }
             }
         }
