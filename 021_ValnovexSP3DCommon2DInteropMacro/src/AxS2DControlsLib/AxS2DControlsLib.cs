@@ -100,7 +100,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
                 {
                     throw new AxHost.InvalidActiveXStateException("IsEnabled",AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return (bool)ocx.IsEnabled;
+                return ocx.IsEnabled;
             }
             set
             {
@@ -122,7 +122,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
                 {
                     throw new AxHost.InvalidActiveXStateException("DisplayString",AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return (string)ocx.DisplayString;
+                return ocx.DisplayString;
             }
             set
             {
@@ -144,7 +144,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
                 {
                     throw new AxHost.InvalidActiveXStateException("CustomAllowed",AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return (bool)ocx.CustomAllowed;
+                return ocx.CustomAllowed;
             }
             set
             {
@@ -170,7 +170,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
                 {
                     throw new AxHost.InvalidActiveXStateException("UnitType",AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return (int)ocx.UnitType;
+                return ocx.UnitType;
             }
             set
             {
@@ -196,7 +196,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
                 {
                     throw new AxHost.InvalidActiveXStateException("CurrentValue",AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return (double)ocx.CurrentValue;
+                return ocx.CurrentValue;
             }
             set
             {
@@ -218,7 +218,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
                 {
                     throw new AxHost.InvalidActiveXStateException("ButtonType",AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return (short)ocx.ButtonType;
+                return ocx.ButtonType;
             }
             set
             {
@@ -244,7 +244,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
                 {
                     throw new AxHost.InvalidActiveXStateException("Denominator",AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return (short)ocx.Denominator;
+                return ocx.Denominator;
             }
             set
             {
@@ -266,7 +266,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
                 {
                     throw new AxHost.InvalidActiveXStateException("DisplayUnits",AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return (bool)ocx.DisplayUnits;
+                return ocx.DisplayUnits;
             }
             set
             {
@@ -288,7 +288,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
                 {
                     throw new AxHost.InvalidActiveXStateException("LeadingZero",AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return (bool)ocx.LeadingZero;
+                return ocx.LeadingZero;
             }
             set
             {
@@ -340,7 +340,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
                 {
                     throw new AxHost.InvalidActiveXStateException("Precision",AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return (short)ocx.Precision;
+                return ocx.Precision;
             }
             set
             {
@@ -362,7 +362,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
                 {
                     throw new AxHost.InvalidActiveXStateException("Reduce",AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return (bool)ocx.Reduce;
+                return ocx.Reduce;
             }
             set
             {
@@ -455,7 +455,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
                 {
                     throw new AxHost.InvalidActiveXStateException("TrailingZeros",AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return (bool)ocx.TrailingZeros;
+                return ocx.TrailingZeros;
             }
             set
             {
@@ -480,7 +480,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
                 {
                     throw new AxHost.InvalidActiveXStateException("NumberOfRows",AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return (short)ocx.NumberOfRows;
+                return ocx.NumberOfRows;
             }
             set
             {
@@ -502,7 +502,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
                 {
                     throw new AxHost.InvalidActiveXStateException("Automatic",AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return (bool)ocx.Automatic;
+                return ocx.Automatic;
             }
             set
             {
@@ -529,7 +529,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
                 {
                     throw new AxHost.InvalidActiveXStateException("CtlSize",AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return (short)ocx.Size;
+                return ocx.Size;
             }
             set
             {
@@ -555,7 +555,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
                 {
                     throw new AxHost.InvalidActiveXStateException("Type",AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return (short)ocx.Type;
+                return ocx.Type;
             }
             set
             {
@@ -577,7 +577,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
                 {
                     throw new AxHost.InvalidActiveXStateException("IsMouseActive",AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return (bool)ocx.IsMouseActive;
+                return ocx.IsMouseActive;
             }
             set
             {
@@ -663,7 +663,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddValue",AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return (int)ocx.AddValue(dValue);
+            return ocx.AddValue(dValue);
         }
 
         /// <summary>
@@ -676,7 +676,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("DeleteValue",AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return (int)ocx.DeleteValue(nIndex);
+            return ocx.DeleteValue(nIndex);
         }
 
         public virtual int GetCount()
@@ -685,7 +685,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetCount",AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return (int)ocx.GetCount();
+            return ocx.GetCount();
         }
 
         /// <summary>
@@ -698,7 +698,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetValueFromLB",AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return (double)ocx.GetValueFromLB(nIndex);
+            return ocx.GetValueFromLB(nIndex);
         }
 
         /// <summary>

@@ -266,7 +266,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib {
                 }
                 // Converts back to an OLE colour, which keeps red in the low byte. For example,
                 // Color.Red becomes 0x000000FF before it reaches the control.
-                this.ocx.BackColor = ((uint)(System.Windows.Forms.AxHost.GetOleColorFromColor(value)));
+                this.ocx.BackColor = System.Windows.Forms.AxHost.GetOleColorFromColor(value);
             }
         }
         
@@ -287,7 +287,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib {
                 if ((this.ocx == null)) {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TranColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                this.ocx.TranColor = ((uint)(System.Windows.Forms.AxHost.GetOleColorFromColor(value)));
+                this.ocx.TranColor = System.Windows.Forms.AxHost.GetOleColorFromColor(value);
             }
         }
         

@@ -822,7 +822,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetValueFromCB", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((double)(ocx.GetValueFromCB(nIndex)));
+            return ocx.GetValueFromCB(nIndex);
         }
 
         /// <summary>
