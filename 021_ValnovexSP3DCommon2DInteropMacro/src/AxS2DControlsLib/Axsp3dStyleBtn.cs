@@ -156,8 +156,8 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
         {
             add
             {
-                EventHandler handler;
-                EventHandler handler2 = this.clickEventHandler;
+                EventHandler snapshot;
+                EventHandler current = this.clickEventHandler;
                 // Lock-free add: build a combined delegate from the snapshot, and store it only if
                 // the field still holds that snapshot. If another thread changed the field first,
                 // CompareExchange returns the newer value and the loop retries with it, so no
@@ -166,25 +166,25 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
                 // A+B+C.
                 do
                 {
-                    handler = handler2;
-                    EventHandler handler3 = (EventHandler) Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.clickEventHandler, handler3, handler);
+                    snapshot = current;
+                    EventHandler updated = (EventHandler) Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.clickEventHandler, updated, snapshot);
                 }
-                while (handler2 != handler);
+                while (current != snapshot);
             }
             remove
             {
-                EventHandler handler;
-                EventHandler handler2 = this.clickEventHandler;
+                EventHandler snapshot;
+                EventHandler current = this.clickEventHandler;
                 // The same loop using Delegate.Remove. Removing a handler that is not subscribed
                 // leaves the list unchanged, and removing the last one sets the field to null.
                 do
                 {
-                    handler = handler2;
-                    EventHandler handler3 = (EventHandler) Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.clickEventHandler, handler3, handler);
+                    snapshot = current;
+                    EventHandler updated = (EventHandler) Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.clickEventHandler, updated, snapshot);
                 }
-                while (handler2 != handler);
+                while (current != snapshot);
             }
         }
 
@@ -196,27 +196,27 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
         {
             add
             {
-                _Dsp3dStyleBtnEvents_CClickEventHandler handler;
-                _Dsp3dStyleBtnEvents_CClickEventHandler handler2 = this.cClickHandler;
+                _Dsp3dStyleBtnEvents_CClickEventHandler snapshot;
+                _Dsp3dStyleBtnEvents_CClickEventHandler current = this.cClickHandler;
                 do
                 {
-                    handler = handler2;
-                    _Dsp3dStyleBtnEvents_CClickEventHandler handler3 = (_Dsp3dStyleBtnEvents_CClickEventHandler) Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_Dsp3dStyleBtnEvents_CClickEventHandler>(ref this.cClickHandler, handler3, handler);
+                    snapshot = current;
+                    _Dsp3dStyleBtnEvents_CClickEventHandler updated = (_Dsp3dStyleBtnEvents_CClickEventHandler) Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<_Dsp3dStyleBtnEvents_CClickEventHandler>(ref this.cClickHandler, updated, snapshot);
                 }
-                while (handler2 != handler);
+                while (current != snapshot);
             }
             remove
             {
-                _Dsp3dStyleBtnEvents_CClickEventHandler handler;
-                _Dsp3dStyleBtnEvents_CClickEventHandler handler2 = this.cClickHandler;
+                _Dsp3dStyleBtnEvents_CClickEventHandler snapshot;
+                _Dsp3dStyleBtnEvents_CClickEventHandler current = this.cClickHandler;
                 do
                 {
-                    handler = handler2;
-                    _Dsp3dStyleBtnEvents_CClickEventHandler handler3 = (_Dsp3dStyleBtnEvents_CClickEventHandler) Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_Dsp3dStyleBtnEvents_CClickEventHandler>(ref this.cClickHandler, handler3, handler);
+                    snapshot = current;
+                    _Dsp3dStyleBtnEvents_CClickEventHandler updated = (_Dsp3dStyleBtnEvents_CClickEventHandler) Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<_Dsp3dStyleBtnEvents_CClickEventHandler>(ref this.cClickHandler, updated, snapshot);
                 }
-                while (handler2 != handler);
+                while (current != snapshot);
             }
         }
 
@@ -432,27 +432,27 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
         {
             add
             {
-                _Dsp3dStyleBtnEvents_StyleChangedEventHandler handler;
-                _Dsp3dStyleBtnEvents_StyleChangedEventHandler handler2 = this.styleChangedEventHandler;
+                _Dsp3dStyleBtnEvents_StyleChangedEventHandler snapshot;
+                _Dsp3dStyleBtnEvents_StyleChangedEventHandler current = this.styleChangedEventHandler;
                 do
                 {
-                    handler = handler2;
-                    _Dsp3dStyleBtnEvents_StyleChangedEventHandler handler3 = (_Dsp3dStyleBtnEvents_StyleChangedEventHandler) Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_Dsp3dStyleBtnEvents_StyleChangedEventHandler>(ref this.styleChangedEventHandler, handler3, handler);
+                    snapshot = current;
+                    _Dsp3dStyleBtnEvents_StyleChangedEventHandler updated = (_Dsp3dStyleBtnEvents_StyleChangedEventHandler) Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<_Dsp3dStyleBtnEvents_StyleChangedEventHandler>(ref this.styleChangedEventHandler, updated, snapshot);
                 }
-                while (handler2 != handler);
+                while (current != snapshot);
             }
             remove
             {
-                _Dsp3dStyleBtnEvents_StyleChangedEventHandler handler;
-                _Dsp3dStyleBtnEvents_StyleChangedEventHandler handler2 = this.styleChangedEventHandler;
+                _Dsp3dStyleBtnEvents_StyleChangedEventHandler snapshot;
+                _Dsp3dStyleBtnEvents_StyleChangedEventHandler current = this.styleChangedEventHandler;
                 do
                 {
-                    handler = handler2;
-                    _Dsp3dStyleBtnEvents_StyleChangedEventHandler handler3 = (_Dsp3dStyleBtnEvents_StyleChangedEventHandler) Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_Dsp3dStyleBtnEvents_StyleChangedEventHandler>(ref this.styleChangedEventHandler, handler3, handler);
+                    snapshot = current;
+                    _Dsp3dStyleBtnEvents_StyleChangedEventHandler updated = (_Dsp3dStyleBtnEvents_StyleChangedEventHandler) Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<_Dsp3dStyleBtnEvents_StyleChangedEventHandler>(ref this.styleChangedEventHandler, updated, snapshot);
                 }
-                while (handler2 != handler);
+                while (current != snapshot);
             }
         }
 

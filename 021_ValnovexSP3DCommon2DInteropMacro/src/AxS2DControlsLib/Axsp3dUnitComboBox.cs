@@ -710,32 +710,32 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
             {
                 // Snapshot of the current list. Delegates are immutable, so Combine below builds a
                 // new list and never changes this one.
-                _Dsp3dUnitComboBoxEvents_ValueChangedEventHandler eventHandler = this.valueChangedHandler;
-                _Dsp3dUnitComboBoxEvents_ValueChangedEventHandler eventHandler2;
+                _Dsp3dUnitComboBoxEvents_ValueChangedEventHandler current = this.valueChangedHandler;
+                _Dsp3dUnitComboBoxEvents_ValueChangedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _Dsp3dUnitComboBoxEvents_ValueChangedEventHandler value2 = ((_Dsp3dUnitComboBoxEvents_ValueChangedEventHandler)(System.Delegate.Combine(eventHandler2, value)));
+                    snapshot = current;
+                    _Dsp3dUnitComboBoxEvents_ValueChangedEventHandler updated = ((_Dsp3dUnitComboBoxEvents_ValueChangedEventHandler)(System.Delegate.Combine(snapshot, value)));
                     // Swaps in the new list only if the field still holds the snapshot.
                     // CompareExchange returns what the field held, so if another thread changed it
                     // in between, the loop retries with that newer list instead of overwriting it.
                     // Example: two threads both read A; one stores A+B, the other's exchange
                     // returns A+B, and it retries and stores A+B+C.
-                    eventHandler = Interlocked.CompareExchange(ref this.valueChangedHandler, value2, eventHandler2);
-                } while ((eventHandler != eventHandler2));
+                    current = Interlocked.CompareExchange(ref this.valueChangedHandler, updated, snapshot);
+                } while ((current != snapshot));
             }
             remove
             {
-                _Dsp3dUnitComboBoxEvents_ValueChangedEventHandler eventHandler = this.valueChangedHandler;
-                _Dsp3dUnitComboBoxEvents_ValueChangedEventHandler eventHandler2;
+                _Dsp3dUnitComboBoxEvents_ValueChangedEventHandler current = this.valueChangedHandler;
+                _Dsp3dUnitComboBoxEvents_ValueChangedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
+                    snapshot = current;
                     // Remove drops the last matching occurrence. Removing a handler that was never
                     // added leaves the list as it was, and removing the only one leaves null.
-                    _Dsp3dUnitComboBoxEvents_ValueChangedEventHandler value2 = (_Dsp3dUnitComboBoxEvents_ValueChangedEventHandler)(System.Delegate.Remove(eventHandler2, value));
-                    eventHandler = Interlocked.CompareExchange(ref this.valueChangedHandler, value2, eventHandler2);
-                } while ((eventHandler != eventHandler2));
+                    _Dsp3dUnitComboBoxEvents_ValueChangedEventHandler updated = (_Dsp3dUnitComboBoxEvents_ValueChangedEventHandler)(System.Delegate.Remove(snapshot, value));
+                    current = Interlocked.CompareExchange(ref this.valueChangedHandler, updated, snapshot);
+                } while ((current != snapshot));
             }
         }
 
@@ -747,26 +747,26 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
         {
             add
             {
-                EventHandler eventHandler = this.valueClearedHandler;
-                EventHandler eventHandler2;
+                EventHandler current = this.valueClearedHandler;
+                EventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
+                    snapshot = current;
                     // Combine with a null current list simply yields the new handler.
-                    EventHandler value2 = ((EventHandler)(System.Delegate.Combine(eventHandler2, value)));
-                    eventHandler = Interlocked.CompareExchange(ref this.valueClearedHandler, value2, eventHandler2);
-                } while ((eventHandler != eventHandler2));
+                    EventHandler updated = ((EventHandler)(System.Delegate.Combine(snapshot, value)));
+                    current = Interlocked.CompareExchange(ref this.valueClearedHandler, updated, snapshot);
+                } while ((current != snapshot));
             }
             remove
             {
-                EventHandler eventHandler = this.valueClearedHandler;
-                EventHandler eventHandler2;
+                EventHandler current = this.valueClearedHandler;
+                EventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    EventHandler value2 = (EventHandler)(System.Delegate.Remove(eventHandler2, value));
-                    eventHandler = Interlocked.CompareExchange(ref this.valueClearedHandler, value2, eventHandler2);
-                } while ((eventHandler != eventHandler2));
+                    snapshot = current;
+                    EventHandler updated = (EventHandler)(System.Delegate.Remove(snapshot, value));
+                    current = Interlocked.CompareExchange(ref this.valueClearedHandler, updated, snapshot);
+                } while ((current != snapshot));
             }
         }
 
@@ -777,25 +777,25 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
         {
             add
             {
-                _Dsp3dUnitComboBoxEvents_CommandEventHandler eventHandler = this.commandHandler;
-                _Dsp3dUnitComboBoxEvents_CommandEventHandler eventHandler2;
+                _Dsp3dUnitComboBoxEvents_CommandEventHandler current = this.commandHandler;
+                _Dsp3dUnitComboBoxEvents_CommandEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _Dsp3dUnitComboBoxEvents_CommandEventHandler value2 = ((_Dsp3dUnitComboBoxEvents_CommandEventHandler)(System.Delegate.Combine(eventHandler2, value)));
-                    eventHandler = Interlocked.CompareExchange(ref this.commandHandler, value2, eventHandler2);
-                } while ((eventHandler != eventHandler2));
+                    snapshot = current;
+                    _Dsp3dUnitComboBoxEvents_CommandEventHandler updated = ((_Dsp3dUnitComboBoxEvents_CommandEventHandler)(System.Delegate.Combine(snapshot, value)));
+                    current = Interlocked.CompareExchange(ref this.commandHandler, updated, snapshot);
+                } while ((current != snapshot));
             }
             remove
             {
-                _Dsp3dUnitComboBoxEvents_CommandEventHandler eventHandler = this.commandHandler;
-                _Dsp3dUnitComboBoxEvents_CommandEventHandler eventHandler2;
+                _Dsp3dUnitComboBoxEvents_CommandEventHandler current = this.commandHandler;
+                _Dsp3dUnitComboBoxEvents_CommandEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _Dsp3dUnitComboBoxEvents_CommandEventHandler value2 = (_Dsp3dUnitComboBoxEvents_CommandEventHandler)(System.Delegate.Remove(eventHandler2, value));
-                    eventHandler = Interlocked.CompareExchange(ref this.commandHandler, value2, eventHandler2);
-                } while ((eventHandler != eventHandler2));
+                    snapshot = current;
+                    _Dsp3dUnitComboBoxEvents_CommandEventHandler updated = (_Dsp3dUnitComboBoxEvents_CommandEventHandler)(System.Delegate.Remove(snapshot, value));
+                    current = Interlocked.CompareExchange(ref this.commandHandler, updated, snapshot);
+                } while ((current != snapshot));
             }
         }
 

@@ -43,22 +43,22 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
 		/// Delegate list behind ClickEvent, read by RaiseOnClickEvent; null while there are no
 		/// subscribers.
 		/// </summary>
-		private global::System.EventHandler c;
+		private global::System.EventHandler clickEventHandler;
 		
 		/// <summary>
 		/// Delegate list behind CClick, read by RaiseOnCClick.
 		/// </summary>
-		private _Dsp3dColorPickerBtnEvents_CClickEventHandler d;
+		private _Dsp3dColorPickerBtnEvents_CClickEventHandler cClickHandler;
 		
 		/// <summary>
 		/// Delegate list behind ColorChanged, read by RaiseOnColorChanged.
 		/// </summary>
-		private _Dsp3dColorPickerBtnEvents_ColorChangedEventHandler f;
+		private _Dsp3dColorPickerBtnEvents_ColorChangedEventHandler colorChangedHandler;
 
 		/// <summary>
 		/// Delegate list behind ColorNotFound, read by RaiseOnColorNotFound.
 		/// </summary>
-		private _Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler g;
+		private _Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler colorNotFoundHandler;
 		
 		/// <summary>
 		/// Passes the class id to AxHost, which creates the native control from it. Also registers
@@ -587,9 +587,9 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
 		}
 
 		/// <summary>
-		/// Named ClickEvent because Control already declares Click. The accessors update field c
-		/// without a lock. Each pass reads the current list into i, builds a new list j from it,
-		/// and CompareExchange stores j only if c still equals i. If another thread changed c in
+		/// Named ClickEvent because Control already declares Click. The accessors update field clickEventHandler
+		/// without a lock. Each pass reads the current list into snapshot, builds a new list updated from it,
+		/// and CompareExchange stores updated only if clickEventHandler still equals snapshot. If another thread changed clickEventHandler in
 		/// between, CompareExchange returns that newer list, the loop retries with it, and no
 		/// subscription is lost.
 		/// </summary>
@@ -597,122 +597,122 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
 		{
 			add
 			{
-				global::System.EventHandler h = this.c;
-				global::System.EventHandler i;
+				global::System.EventHandler current = this.clickEventHandler;
+				global::System.EventHandler snapshot;
 				do
 				{
-					i = h;
-					global::System.EventHandler j = ((global::System.EventHandler)(global::System.Delegate.Combine(i, value)));
-					h = global::System.Threading.Interlocked.CompareExchange(ref this.c, j, i);
+					snapshot = current;
+					global::System.EventHandler updated = ((global::System.EventHandler)(global::System.Delegate.Combine(snapshot, value)));
+					current = global::System.Threading.Interlocked.CompareExchange(ref this.clickEventHandler, updated, snapshot);
 				}
-				while ((h != i));
+				while ((current != snapshot));
 			}
 			// Same retry loop, using Delegate.Remove. Removing a handler that was never added
-			// leaves the list as it was, and removing the last one sets c back to null.
+			// leaves the list as it was, and removing the last one sets clickEventHandler back to null.
 			remove
 			{
-				global::System.EventHandler h = this.c;
-				global::System.EventHandler i;
+				global::System.EventHandler current = this.clickEventHandler;
+				global::System.EventHandler snapshot;
 				do
 				{
-					i = h;
-					global::System.EventHandler j = ((global::System.EventHandler)(global::System.Delegate.Remove(i, value)));
-					h = global::System.Threading.Interlocked.CompareExchange(ref this.c, j, i);
+					snapshot = current;
+					global::System.EventHandler updated = ((global::System.EventHandler)(global::System.Delegate.Remove(snapshot, value)));
+					current = global::System.Threading.Interlocked.CompareExchange(ref this.clickEventHandler, updated, snapshot);
 				}
-				while ((h != i));
+				while ((current != snapshot));
 			}
 		}
 		
 		/// <summary>
-		/// Same lock-free add and remove as ClickEvent, applied to field d.
+		/// Same lock-free add and remove as ClickEvent, applied to field cClickHandler.
 		/// </summary>
 		public event _Dsp3dColorPickerBtnEvents_CClickEventHandler CClick
 		{
 			add
 			{
-				_Dsp3dColorPickerBtnEvents_CClickEventHandler h = this.d;
-				_Dsp3dColorPickerBtnEvents_CClickEventHandler i;
+				_Dsp3dColorPickerBtnEvents_CClickEventHandler current = this.cClickHandler;
+				_Dsp3dColorPickerBtnEvents_CClickEventHandler snapshot;
 				do
 				{
-					i = h;
-					_Dsp3dColorPickerBtnEvents_CClickEventHandler j = ((_Dsp3dColorPickerBtnEvents_CClickEventHandler)(global::System.Delegate.Combine(i, value)));
-					h = global::System.Threading.Interlocked.CompareExchange(ref this.d, j, i);
+					snapshot = current;
+					_Dsp3dColorPickerBtnEvents_CClickEventHandler updated = ((_Dsp3dColorPickerBtnEvents_CClickEventHandler)(global::System.Delegate.Combine(snapshot, value)));
+					current = global::System.Threading.Interlocked.CompareExchange(ref this.cClickHandler, updated, snapshot);
 				}
-				while ((h != i));
+				while ((current != snapshot));
 			}
 			remove
 			{
-				_Dsp3dColorPickerBtnEvents_CClickEventHandler h = this.d;
-				_Dsp3dColorPickerBtnEvents_CClickEventHandler i;
+				_Dsp3dColorPickerBtnEvents_CClickEventHandler current = this.cClickHandler;
+				_Dsp3dColorPickerBtnEvents_CClickEventHandler snapshot;
 				do
 				{
-					i = h;
-					_Dsp3dColorPickerBtnEvents_CClickEventHandler j = ((_Dsp3dColorPickerBtnEvents_CClickEventHandler)(global::System.Delegate.Remove(i, value)));
-					h = global::System.Threading.Interlocked.CompareExchange(ref this.d, j, i);
+					snapshot = current;
+					_Dsp3dColorPickerBtnEvents_CClickEventHandler updated = ((_Dsp3dColorPickerBtnEvents_CClickEventHandler)(global::System.Delegate.Remove(snapshot, value)));
+					current = global::System.Threading.Interlocked.CompareExchange(ref this.cClickHandler, updated, snapshot);
 				}
-				while ((h != i));
+				while ((current != snapshot));
 			}
 		}
 		
 		/// <summary>
-		/// Same lock-free add and remove as ClickEvent, applied to field f.
+		/// Same lock-free add and remove as ClickEvent, applied to field colorChangedHandler.
 		/// </summary>
 		public event _Dsp3dColorPickerBtnEvents_ColorChangedEventHandler ColorChanged
 		{
 			add
 			{
-				_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler h = this.f;
-				_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler i;
+				_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler current = this.colorChangedHandler;
+				_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler snapshot;
 				do
 				{
-					i = h;
-					_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler j = ((_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler)(global::System.Delegate.Combine(i, value)));
-					h = global::System.Threading.Interlocked.CompareExchange(ref this.f, j, i);
+					snapshot = current;
+					_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler updated = ((_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler)(global::System.Delegate.Combine(snapshot, value)));
+					current = global::System.Threading.Interlocked.CompareExchange(ref this.colorChangedHandler, updated, snapshot);
 				}
-				while ((h != i));
+				while ((current != snapshot));
 			}
 			remove
 			{
-				_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler h = this.f;
-				_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler i;
+				_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler current = this.colorChangedHandler;
+				_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler snapshot;
 				do
 				{
-					i = h;
-					_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler j = ((_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler)(global::System.Delegate.Remove(i, value)));
-					h = global::System.Threading.Interlocked.CompareExchange(ref this.f, j, i);
+					snapshot = current;
+					_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler updated = ((_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler)(global::System.Delegate.Remove(snapshot, value)));
+					current = global::System.Threading.Interlocked.CompareExchange(ref this.colorChangedHandler, updated, snapshot);
 				}
-				while ((h != i));
+				while ((current != snapshot));
 			}
 		}
 		
 		/// <summary>
-		/// Same lock-free add and remove as ClickEvent, applied to field g.
+		/// Same lock-free add and remove as ClickEvent, applied to field colorNotFoundHandler.
 		/// </summary>
 		public event _Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler ColorNotFound
 		{
 			add
 			{
-				_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler h = this.g;
-				_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler i;
+				_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler current = this.colorNotFoundHandler;
+				_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler snapshot;
 				do
 				{
-					i = h;
-					_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler j = ((_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler)(global::System.Delegate.Combine(i, value)));
-					h = global::System.Threading.Interlocked.CompareExchange(ref this.g, j, i);
+					snapshot = current;
+					_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler updated = ((_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler)(global::System.Delegate.Combine(snapshot, value)));
+					current = global::System.Threading.Interlocked.CompareExchange(ref this.colorNotFoundHandler, updated, snapshot);
 				}
-				while ((h != i));
+				while ((current != snapshot));
 			}
 			remove
 			{
-				_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler h = this.g;
-				_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler i;
+				_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler current = this.colorNotFoundHandler;
+				_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler snapshot;
 				do
 				{
-					i = h;
-					_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler j = ((_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler)(global::System.Delegate.Remove(i, value)));
-					h = global::System.Threading.Interlocked.CompareExchange(ref this.g, j, i);
+					snapshot = current;
+					_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler updated = ((_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler)(global::System.Delegate.Remove(snapshot, value)));
+					current = global::System.Threading.Interlocked.CompareExchange(ref this.colorNotFoundHandler, updated, snapshot);
 				}
-				while ((h != i));
+				while ((current != snapshot));
 			}
 		}
 		
@@ -860,13 +860,13 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
 		}
 		
 		/// <summary>
-		/// Copies c into a local before the null check. A handler removed on another thread between
+		/// Copies clickEventHandler into a local before the null check. A handler removed on another thread between
 		/// the check and the call therefore cannot leave a null delegate to invoke. With no
 		/// subscribers the event is simply dropped.
 		/// </summary>
 		internal void RaiseOnClickEvent(object sender, global::System.EventArgs  e)
 		{
-			global::System.EventHandler handler = this.c;
+			global::System.EventHandler handler = this.clickEventHandler;
 			if ((handler != null))
 			{
 				handler(sender, e);
@@ -879,7 +879,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
 		/// </summary>
 		internal void RaiseOnCClick(object sender, _Dsp3dColorPickerBtnEvents_CClickEvent  e)
 		{
-			_Dsp3dColorPickerBtnEvents_CClickEventHandler handler = this.d;
+			_Dsp3dColorPickerBtnEvents_CClickEventHandler handler = this.cClickHandler;
 			if ((handler != null))
 			{
 				handler(sender, e);
@@ -887,12 +887,12 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
 		}
 		
 		/// <summary>
-		/// Same copy-then-invoke pattern as RaiseOnClickEvent, over f; RaiseOnColorNotFound below
-		/// does the same over g.
+		/// Same copy-then-invoke pattern as RaiseOnClickEvent, over colorChangedHandler; RaiseOnColorNotFound below
+		/// does the same over colorNotFoundHandler.
 		/// </summary>
 		internal void RaiseOnColorChanged(object sender, _Dsp3dColorPickerBtnEvents_ColorChangedEvent  e)
 		{
-			_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler handler = this.f;
+			_Dsp3dColorPickerBtnEvents_ColorChangedEventHandler handler = this.colorChangedHandler;
 			if ((handler != null))
 			{
 				handler(sender, e);
@@ -901,7 +901,7 @@ namespace Valnovex.SP3D.Common2D.Interop.MacroControls.AxS2DControlsLib
 		
 		internal void RaiseOnColorNotFound(object sender, _Dsp3dColorPickerBtnEvents_ColorNotFoundEvent  e)
 		{
-			_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler handler = this.g;
+			_Dsp3dColorPickerBtnEvents_ColorNotFoundEventHandler handler = this.colorNotFoundHandler;
 			if ((handler != null))
 			{
 				handler(sender, e);
