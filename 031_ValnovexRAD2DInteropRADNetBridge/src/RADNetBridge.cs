@@ -159,7 +159,7 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
             
             interfaceId = new System.Guid(0x8B0FDAD3, 0x2BE1, 0x4754, 0x8C, 0x3A, 0x11, 0x26, 0x07, 0x35, 0x07, 0x4A);
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref interfaceId, out connectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -189,10 +189,10 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
                 cookie = 0;
                 // Advise runs before the helper is stored. If Advise throws, the helper is never
                 // added to the list and the list is unchanged.
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_ExitInstanceDelegate = value;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -244,7 +244,7 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
                                 // both fields, so the next add calls Init again.
                                 if ((count <= 1))
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
                                     this.m_aEventSinkHelpers = null;
                                 }
@@ -291,10 +291,10 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
                 cookie = 0;
                 // Each subscription gets its own cookie, so Unadvise can later remove exactly one
                 // helper.
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_DocumentCloseDelegate = value;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -338,7 +338,7 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
                                 // handler.
                                 if ((count <= 1))
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
                                     this.m_aEventSinkHelpers = null;
                                 }
@@ -382,10 +382,10 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
                 sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
                 cookie = 0;
                 // If Init has just run, this is the first Advise on the new connection point.
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_DocumentSaveAsDelegate = value;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -428,7 +428,7 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
                                 // the connection open for the sheet handler.
                                 if ((count <= 1))
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
                                     this.m_aEventSinkHelpers = null;
                                 }
@@ -473,10 +473,10 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
                 cookie = 0;
                 // Advise can throw if the source refuses the sink. The lock is still released by
                 // the finally block.
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_RADNotifyDeleteDelegate = value;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -518,7 +518,7 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
                                     // ReleaseComObject drops this wrapper's reference to the
                                     // connection point. The field is then nulled so it is never
                                     // used after release.
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
                                     this.m_aEventSinkHelpers = null;
                                 }
@@ -561,11 +561,11 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
                 }
                 sinkHelper = new _IBridgeNetPrivateEvents_SinkHelper();
                 cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_SheetDeleteDelegate = value;
                 // The helper is recorded so that a later remove can find its cookie.
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -606,7 +606,7 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if ((count <= 1))
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
                                     this.m_aEventSinkHelpers = null;
                                 }

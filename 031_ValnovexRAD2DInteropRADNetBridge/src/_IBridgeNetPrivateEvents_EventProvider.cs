@@ -23,7 +23,7 @@ namespace Valnovex.RAD2D.Interop.RADNetBridge
                     {
                         this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     }
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     this.m_ConnectionPoint = null;
                     this.m_aEventSinkHelpers = null;
                 }
