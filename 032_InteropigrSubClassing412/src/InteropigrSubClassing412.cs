@@ -97,7 +97,7 @@ namespace InteropigrSubClassing412
             {
                 // The ref lockTaken overload lets the finally block release the lock only if it
                 // was really acquired, even when an exception is thrown during Enter.
-                global::System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                global::System.Threading.Monitor.Enter(this, ref lockTaken);
                 // Lazy set-up: this happens on the first add, and again after the last remove has
                 // released the connection point.
                 if (m_ConnectionPoint == null) this.Init();
@@ -110,7 +110,7 @@ namespace InteropigrSubClassing412
             }
             finally
             {
-                if (lockTaken) global::System.Threading.Monitor.Exit((object)this);
+                if (lockTaken) global::System.Threading.Monitor.Exit(this);
             }
         }
         /// <summary>
@@ -124,7 +124,7 @@ namespace InteropigrSubClassing412
             bool lockTaken = false;
             try
             {
-                global::System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                global::System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (m_aEventSinkHelpers != null)
                 {
                     // Count is read before any removal, so a value of 1 below means the matched
@@ -145,7 +145,7 @@ namespace InteropigrSubClassing412
                             {
                                 // Releases the runtime wrapper's reference to the connection point
                                 // once no sink needs it.
-                                global::System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                global::System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -157,7 +157,7 @@ namespace InteropigrSubClassing412
             }
             finally
             {
-                if (lockTaken) global::System.Threading.Monitor.Exit((object)this);
+                if (lockTaken) global::System.Threading.Monitor.Exit(this);
             }
         }
         /// <summary>
@@ -192,7 +192,7 @@ namespace InteropigrSubClassing412
                 }
             }
             // No finalizer here: SuppressFinalize only keeps the runtime from looking for one.
-            global::System.GC.SuppressFinalize((object)this);
+            global::System.GC.SuppressFinalize(this);
         }
     }
     /// <summary>
