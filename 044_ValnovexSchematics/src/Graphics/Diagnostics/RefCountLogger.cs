@@ -134,8 +134,7 @@ namespace Valnovex.Schematics.Graphics.Diagnostics
             // Both traces are taken inside this method, so their frame indexes line up and
             // skipping startFrameIndex frames starts the output at the frame FrameIndex chose;
             // true adds file and line numbers where symbols allow.
-            StackTrace stackTrace1 = new StackTrace(startFrameIndex, true);
-            return stackTrace1.ToString();
+            return new StackTrace(startFrameIndex, true).ToString();
         }
 
         /// <summary>
