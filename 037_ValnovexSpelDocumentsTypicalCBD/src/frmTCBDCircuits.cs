@@ -199,8 +199,8 @@ namespace Valnovex.Spel.Documents.TypicalCBD
                         }
                         // Rows are sorted by circuit name once, and the header glyph is then
                         // cleared so the column does not look user-sorted.
-                        gvTypicalCBD.Sort(gvTypicalCBD.Columns[0], System.ComponentModel.ListSortDirection.Ascending);
-                        gvTypicalCBD.Columns[0].HeaderCell.SortGlyphDirection = SortOrder.None;
+                        gvTypicalCBD.Sort(gvTypicalCBD.Columns[(int)ColumnNames.CircuitName], System.ComponentModel.ListSortDirection.Ascending);
+                        gvTypicalCBD.Columns[(int)ColumnNames.CircuitName].HeaderCell.SortGlyphDirection = SortOrder.None;
                         if (gvTypicalCBD.Rows.Count > 0)
                         {
                             // Selecting the first cell gives CurrentCell a value for the Find and
