@@ -8,14 +8,14 @@ namespace LanviLia
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             // These sixteen bytes are the interface ID of the event interface whose connection
             // point this provider asks the container for.
-            System.Guid g = new System.Guid(new byte[16] { 98, 48, 238, 163, 209, 245, 118, 69, 174, 53, 108, 156, 246, 43, 22, 232 }); ;
+            System.Guid interfaceId = new System.Guid(new byte[16] { 98, 48, 238, 163, 209, 245, 118, 69, 174, 53, 108, 156, 246, 43, 22, 232 }); ;
             // If the container has no such connection point, the failing HRESULT surfaces as an
             // exception, and neither field below gets set.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref interfaceId, out pCP);
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -43,11 +43,11 @@ namespace LanviLia
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             // Same steps as the file index provider, but with the node event interface's ID.
-            System.Guid g = new System.Guid(new byte[16] { 183, 178, 116, 28, 108, 137, 41, 65, 139, 173, 182, 130, 220, 218, 169, 3 }); ;
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            System.Guid interfaceId = new System.Guid(new byte[16] { 183, 178, 116, 28, 108, 137, 41, 65, 139, 173, 182, 130, 220, 218, 169, 3 }); ;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref interfaceId, out pCP);
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
