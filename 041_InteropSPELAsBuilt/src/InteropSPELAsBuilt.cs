@@ -274,7 +274,7 @@ namespace InteropSPELAsBuilt
             // Guid(byte[]) needs exactly sixteen bytes, which the array holds.
             interfaceId = new Guid(guidBytes);
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref interfaceId, out connectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
