@@ -80,7 +80,7 @@ namespace InteropigrSubClassing412
             global::System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             global::System.Guid eventsGuid = new global::System.Guid((new global::System.Byte[16] { 205, 190, 187, 216, 5, 251, 99, 73, 153, 247, 195, 169, 162, 208, 77, 76 }));
             ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref eventsGuid, out connectionPoint);
-            m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
         /// <summary>
