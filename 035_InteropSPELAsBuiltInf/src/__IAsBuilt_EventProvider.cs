@@ -35,7 +35,7 @@ namespace InteropSPELAsBuiltInf
             IConnectionPoint pointCPoint = null;
             Guid interface_guid = new Guid(new byte[] { 0x97, 0x67, 0xce, 0x3f, 0xb4, 0x36, 0x2e, 0x41, 0xa9, 0x3e, 0x9a, 0x3f, 0xd9, 0xbd, 0x93, 0x6c });
             ((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref interface_guid, out pointCPoint);
-            this.m_ConnectionPoint = (IConnectionPoint)pointCPoint;
+            this.m_ConnectionPoint = pointCPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -93,7 +93,7 @@ namespace InteropSPELAsBuiltInf
                             // Matches by delegate equality, so passing the handler that was added
                             // finds its sink. Only the first match is removed, and an unknown
                             // handler changes nothing.
-                            if ((!((helper.m_TestMergeWarningDelegate != null) && System.Delegate.Equals(helper.m_TestMergeWarningDelegate, (__IAsBuilt_TestMergeWarningEventHandler)value))))
+                            if ((!((helper.m_TestMergeWarningDelegate != null) && System.Delegate.Equals(helper.m_TestMergeWarningDelegate, value))))
                             {
                                 i++;
                             }
