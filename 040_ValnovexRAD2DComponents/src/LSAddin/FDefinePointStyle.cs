@@ -326,16 +326,16 @@ namespace Valnovex.RAD2D.Components.LSAddin
             {
                 // These types are duplicated in place with offsets of zero and added to the
                 // scratch list.
-                case (ObjectType)(-1876241792):
-                case (ObjectType)(-1803336960):
-                case (ObjectType)(-1654322688):
-                case (ObjectType)(-1555480560):
-                case (ObjectType)(-566911424):
-                case (ObjectType)(-126503776):
-                case (ObjectType)515045920:
-                case (ObjectType)760091584:
-                case (ObjectType)910407728:
-                case (ObjectType)2004510816:
+                case ObjectType.igCircle2d:
+                case ObjectType.igBsplineCurve2d:
+                case ObjectType.igArc2d:
+                case ObjectType.igEllipse2d:
+                case ObjectType.igEllipticalArc2d:
+                case ObjectType.igLineString2d:
+                case ObjectType.igBoundary2d:
+                case ObjectType.igLine2d:
+                case ObjectType.igRectangle2d:
+                case ObjectType.igTextBox:
                     try
                     {
                         oNewGraphic = oGraphicObject.Duplicate(0, 0);
@@ -350,7 +350,7 @@ namespace Valnovex.RAD2D.Components.LSAddin
                     }
                 // This container type is enumerated directly, and each child is handled
                 // recursively.
-                case (ObjectType)(-637360432):
+                case ObjectType.igGroup:
                     {
                         bool bOk;
 
@@ -368,7 +368,7 @@ namespace Valnovex.RAD2D.Components.LSAddin
                     }
                 // This type exposes its members through DrawingObjects, which is walked
                 // recursively in the same way.
-                case (ObjectType)928044128:
+                case ObjectType.igComplexString2d:
                     {
                         bool bOk;
 
@@ -385,31 +385,31 @@ namespace Valnovex.RAD2D.Components.LSAddin
                         break;
                     }
                 // These types are ignored silently: nothing is added and processing continues.
-                case (ObjectType)(-1337543808):
-                case (ObjectType)(-1337543803):
-                case (ObjectType)(-1337543801):
-                case (ObjectType)(-1179755088):
-                case (ObjectType)(-1164898928):
-                case (ObjectType)(-902087584):
-                case (ObjectType)(-401894992):
-                case (ObjectType)(-367594016):
-                case (ObjectType)(-328272172):
-                case (ObjectType)(-280074960):
-                case (ObjectType)(-83892864):
-                case (ObjectType)273497200:
-                case (ObjectType)279928288:
-                case (ObjectType)463670656:
-                case (ObjectType)640124384:
-                case (ObjectType)709097856:
-                case (ObjectType)768508992:
-                case (ObjectType)769466240:
-                case (ObjectType)1166881824:
-                case (ObjectType)1650559520:
-                case (ObjectType)1679388272:
+                case ObjectType.igSymmetricRelation2d:
+                case ObjectType.igEqualRelation2d:
+                case ObjectType.igColinearRelation2d:
+                case ObjectType.igVerticalAlignRelation2d:
+                case ObjectType.igOffsetRelation2d:
+                case ObjectType.igFixRelation2d:
+                case ObjectType.igHorizontalAlignRelation2d:
+                case ObjectType.igFilletRelation2d:
+                case ObjectType.igOffsetWithHintRelation2d:
+                case ObjectType.igHorizontalRelation2d:
+                case ObjectType.igVerticalRelation2d:
+                case ObjectType.igPointOnRelation2d:
+                case ObjectType.igFlexSetRelation2d:
+                case ObjectType.igParallelRelation2d:
+                case ObjectType.igPerpendicularRelation2d:
+                case ObjectType.igTangentRelation2d:
+                case ObjectType.igKeyPointRelation2d:
+                case ObjectType.igSetRelation2d:
+                case ObjectType.igIntersectRelation2d:
+                case ObjectType.igChamferRelation2d:
+                case ObjectType.igConcentricRelation2d:
                     break;
                 // This type is rejected with a request to convert it first. The selection is
                 // narrowed to the offending object so the user can find it.
-                case (ObjectType)1906059870:
+                case ObjectType.igSymbol2d:
                     MessageBox.Show(this,
                         MStyleEditorAddin.GetResourceString(FDefinePointStyle.IDS_SYMBOLS_MUST_BE_CONVERTED),
                         MStyleEditorAddin.GetResourceString(FDefinePointStyle.IDS_STYLE_EDITOR),

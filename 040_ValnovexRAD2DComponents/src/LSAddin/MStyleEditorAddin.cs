@@ -33,7 +33,7 @@ namespace Valnovex.RAD2D.Components.LSAddin
         /// GetDefaultPositionValues, so changing one changes every new bar.
         /// </summary>
         private const DockingFlagsConstants LS_DB_DOCKING_FLAGS = (DockingFlagsConstants)12;
-        private const DockingLocationConstants LS_DB_DOCKING_LOCATION = (DockingLocationConstants)4;
+        private const DockingLocationConstants LS_DB_DOCKING_LOCATION = DockingLocationConstants.igDockOnRight;
         private const DialogBarStyleConstants LS_DB_DIALOGBAR_STYLE = (DialogBarStyleConstants)39;
 
         #endregion Variables
