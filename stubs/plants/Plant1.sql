@@ -78,7 +78,7 @@ INSERT INTO Representation VALUES ('P0011', 'D0004', 'T0004', 329, 0);
 CREATE TABLE PlantSettings (Code INTEGER PRIMARY KEY, Value TEXT);
 INSERT INTO PlantSettings VALUES (1573, '/tmp/Plant1Etap');
 INSERT INTO PlantSettings VALUES (1574, 'Plant1');
-INSERT INTO PlantSettings VALUES (1575, '001_ValnovexSpelEtap/src/ETAP_AttributesMapping.xml');
+INSERT INTO PlantSettings VALUES (1575, 'src/Valnovex/Spel/Etap/ETAP_AttributesMapping.xml');
 INSERT INTO PlantSettings VALUES (1584, './stubs/plants/templates');
 -- Typical CBD drawings (view RefCBDDrawing), each file in its SP_DocStorage BLOB.
 CREATE TABLE RefCBDDrawing (SP_ID TEXT PRIMARY KEY, Name TEXT, ItemTypeName TEXT DEFAULT 'RefCBDDrawing', SP_DocStorage BLOB);
