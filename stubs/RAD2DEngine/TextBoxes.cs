@@ -25,7 +25,7 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         public bool Shadow { get; set; }
         public TextEdit Edit { get { return new EngineTextEdit(this); } }
         public Document Document { get { return Doc; } }
-        /// <summary>The first and last character selected for the next edit, or null.</summary>
+        /// <summary>The selection for the next edit, as the index of its first character (from 0) and the index after its last, or null.</summary>
         internal int[] Selection { get; set; }
         internal bool Underlined { get; set; }
     }
@@ -48,8 +48,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
             set
             {
                 string text = m_oTextBox.Text ?? "";
-                int[] selection = m_oTextBox.Selection ?? new[] { 1, text.Length };
-                m_oTextBox.Text = text.Substring(0, Math.Max(selection[0] - 1, 0)) + value + text.Substring(Math.Min(selection[1], text.Length));
+                int[] selection = m_oTextBox.Selection ?? new[] { 0, text.Length };
+                m_oTextBox.Text = text.Substring(0, Math.Max(selection[0], 0)) + value + text.Substring(Math.Min(selection[1], text.Length));
                 m_oTextBox.Selection = null;
             }
         }
