@@ -334,6 +334,11 @@ namespace Valnovex.RAD2D
         /// </summary>
         public void DeleteNode(int index)
         {
+            if (ReadOnly)
+            {
+                return;
+            }
+
             if (m_bIsLogging)
             {
                 m_log.LogFunctionStart("BSplineCurve2d.DeleteNode", this, 1);
@@ -799,6 +804,11 @@ namespace Valnovex.RAD2D
         /// </summary>
         public int InsertNodeAlong(double x, double y)
         {
+            if (ReadOnly)
+            {
+                return 0;
+            }
+
             if (m_bIsLogging)
             {
                 m_log.LogFunctionStart("BSplineCurve2d.InsertNodeAlong", this, 2);
@@ -1593,6 +1603,11 @@ namespace Valnovex.RAD2D
         /// </summary>
         public void SetOrderPolesKnotsWeights(int Order, int NumPoles, ref double[] PoleArray, bool Periodic, double[] KnotArray, double[] WeightArray)
         {
+            if (ReadOnly)
+            {
+                return;
+            }
+
             if (m_bIsLogging)
             {
                 m_log.LogFunctionStart("BSplineCurve2d.SetOrderPolesKnotsWeights", this, 6);
