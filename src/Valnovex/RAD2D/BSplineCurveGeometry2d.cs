@@ -896,14 +896,18 @@ namespace Valnovex.RAD2D
           Interop.RAD2D.ObjectType retType = 0;
           retType = ApplicationStarter.GetRADObjectType(retNewObject);
 
-          // newObject is assigned only when this test passes; in every other case the method can
-          // return true while newObject stays null.
-          if (((Valnovex.RAD2D.Interop.RAD2D.LineGeometry2d)retNewObject).GetType() == typeof(Valnovex.RAD2D.LineGeometry2d))
+          // The engine type of the result picks the wrapper: a line or a B-spline curve. Any
+          // other type leaves newObject null while the method still returns true.
+          if (retType == Interop.RAD2D.ObjectType.igLineGeometry2d)
           {
             newObject = new LineGeometry2d((Interop.RAD2D.LineGeometry2d)retNewObject);
 
             if (newObject == null)
               throw new RAD2dNullReturned("BSplineCurveGeometry2d.GetTangent", m_log);
+          }
+          else if (retType == Interop.RAD2D.ObjectType.igBSplineCurveGeometry2d)
+          {
+            newObject = new BSplineCurveGeometry2d((Interop.RAD2D.BSplineCurveGeometry2d)retNewObject);
           }
         }
 
