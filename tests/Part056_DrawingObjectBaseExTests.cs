@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using Xunit;
 using RadInterop = Valnovex.RAD2D.Interop.RAD2D;
 
@@ -77,6 +80,53 @@ namespace Spel.Tests
             line.GetStartPoint(out x, out y);
             Assert.Equal(new[] { 0.0, 0.0 }, new[] { x, y });
             document.Close(false);
+        }
+
+        /// <summary>An engine object that records each call and hands back its given result, also through a ref argument.</summary>
+        private class EngineCalls : RealProxy
+        {
+            public readonly List<string> Calls = new List<string>();
+            private readonly object m_oResult;
+            public EngineCalls(Type iface, object result) : base(iface) { m_oResult = result; }
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                Calls.Add(call.MethodName);
+                object[] args = (object[])call.Args.Clone();
+                if (args.Length > 1) args[1] = m_oResult;
+                return new ReturnMessage(call.MethodName == "Transform" ? (object)true : null, args, args.Length, call.LogicalCallContext, call);
+            }
+        }
+
+        private static T Wrap<T>(EngineCalls engine, params object[] rest)
+        {
+            var args = new List<object> { engine.GetTransparentProxy() };
+            args.AddRange(rest);
+            var wrapper = (T)Activator.CreateInstance(typeof(T), BindingFlags.Instance | BindingFlags.NonPublic, null, args.ToArray(), null);
+            GC.SuppressFinalize(wrapper);
+            return wrapper;
+        }
+
+        [Fact]
+        public void AReadOnlyBSplineCurveWrapperDeletesNoNode()
+        {
+            var engine = new EngineCalls(typeof(RadInterop.BSplineCurve2d), null);
+            var curve = Wrap<Valnovex.RAD2D.BSplineCurve2d>(engine, RadInterop.ObjectType.igBsplineCurve2d, "oid", true);
+
+            curve.DeleteNode(1);
+            Assert.Empty(engine.Calls);
+        }
+
+        [Fact]
+        public void ABSplineGeometryTransformedIntoALineHandsBackTheLine()
+        {
+            Valnovex.RAD2D.Transform transform = Rad2dEngineApi.Started.RADApplication.GeometryServices.CreateTransform();
+            var engine = new EngineCalls(typeof(RadInterop.BSplineCurveGeometry2d), new RadInterop.StandIns.EngineLineGeometry2d());
+            var geometry = Wrap<Valnovex.RAD2D.BSplineCurveGeometry2d>(engine);
+
+            object transformed;
+            Assert.True(geometry.Transform(transform, out transformed));
+            Assert.IsType<Valnovex.RAD2D.LineGeometry2d>(transformed);
         }
     }
 
