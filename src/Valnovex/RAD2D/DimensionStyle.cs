@@ -29,14 +29,13 @@ namespace Valnovex.RAD2D
     private Boolean m_bDisposed = false;
     /// <summary>
     /// Holds the COM style only between a ComRadObject call and the matching
-    /// ReleaseComDimensionStyle call, and is null at all other times. ComRadObject,
-    /// ReleaseComDimensionStyle and Dispose each check that state and throw if it is not what they
-    /// expect.
+    /// ReleaseComDimensionStyle call, and is null at all other times. ComRadObject and Dispose
+    /// each check that state and throw if it is not what they expect.
     /// </summary>
     private Rad2d.DimensionStyle m_oComDimensionStyle = null;
     /// <summary>
     /// The key passed to DimensionStyles.get_Item on every acquisition. Only the name constructor
-    /// sets it; with the other constructors it stays null.
+    /// sets it; with the other constructors it stays null and m_iIndex is passed instead.
     /// </summary>
     private string m_sStyleName = null;
     /// <summary>
@@ -149,8 +148,8 @@ namespace Valnovex.RAD2D
         }
 
         // Only a style-collection parent is handled: the parent wrapper is cast to Document, and
-        // the style is found by name in that document's DimensionStyles. For any other ParentType
-        // the field stays null and the check below throws Rad2dInvalidComStyle.
+        // the style is found by name or index in that document's DimensionStyles. For any other
+        // ParentType the field stays null and the check below throws Rad2dInvalidComStyle.
         if (this.ParentType == Rad2d.ObjectType.igDocument)
         {
           Document comParentDocument = (Document)oParentObject;
@@ -160,10 +159,11 @@ namespace Valnovex.RAD2D
           Rad2d.DimensionStyles comDimensionStyles = ((Rad2d.Document)oComParentDocument).DimensionStyles;
           try
           {
-            // get_Item takes its index as an object, hence the cast of the name. Any exception
-            // from the lookup is caught and logged here so that the collection reference below is
-            // still released; the missing result is reported after that.
-            m_oComDimensionStyle = comDimensionStyles[(object)m_sStyleName];
+            // get_Item takes its index as an object, hence the cast of the name, or of the stored
+            // index when no name is set. Any exception from the lookup is caught and logged here so
+            // that the collection reference below is still released; the missing result is
+            // reported after that.
+            m_oComDimensionStyle = comDimensionStyles[m_sStyleName != null ? (object)m_sStyleName : (object)m_iIndex];
           }
           catch
           {
@@ -187,12 +187,15 @@ namespace Valnovex.RAD2D
     /// <summary>
     /// Ends the acquisition begun by ComRadObject: it drops the runtime wrapper's reference and
     /// clears the field so that the next ComRadObject call may proceed. Calling it with nothing
-    /// held throws RAD2dComObjNotReleased, so it must follow a successful acquisition.
+    /// held, as the finally blocks do when ComRadObject threw, only logs and returns.
     /// </summary>
     internal void ReleaseComDimensionStyle()
     {
       if (m_oComDimensionStyle == null)
-        throw new Exceptions.RAD2dComObjNotReleased("Calling ReleaseComDimensionStyle with null COM object.  m_oComDimensionStyle should not be null.", m_log);
+      {
+        m_log.LogException("Calling ReleaseComDimensionStyle with null COM object.  m_oComDimensionStyle should not be null.");
+        return;
+      }
 
       // ReleaseComObject decrements the runtime callable wrapper's reference count and returns the
       // new count. The field is cleared afterwards whatever that count is.
