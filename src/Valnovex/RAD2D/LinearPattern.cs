@@ -119,10 +119,10 @@ namespace Valnovex.RAD2D
 
                         try
                         {
-                            // Indexed by the cached style name. If the indexer throws, the failure
-                            // is logged and the field stays null, which the check below turns into
-                            // an exception.
-                            m_oComLinearPattern = comLinearPatterns[m_sStyleName];
+                            // Indexed by the cached style name, or by the stored index when no
+                            // name is set. If the indexer throws, the failure is logged and the
+                            // field stays null, which the check below turns into an exception.
+                            m_oComLinearPattern = comLinearPatterns[m_sStyleName != null ? (object)m_sStyleName : (object)m_iIndex];
                         }
                         catch
                         {
