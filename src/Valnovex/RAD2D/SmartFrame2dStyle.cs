@@ -63,7 +63,7 @@ namespace Valnovex.RAD2D
         /// <param name="iParentKey">Parent Document Key</param>
         /// <param name="oDocument">Parent Document</param>
         /// <param name="parentType">ObjectType of Parent</param>
-        /// <param name="index">Key of transient object in wrapper cache</param>
+        /// <param name="index">Index of the style in the document's SmartFrame2dStyles collection</param>
         internal SmartFrame2dStyle(string sParentCacheKey, int iParentKey, Document oDocument, ValnovexPDS.ObjectType parentType, int index )
             : base(sParentCacheKey, iParentKey, oDocument, parentType)
         {
@@ -180,10 +180,11 @@ namespace Valnovex.RAD2D
                         ValnovexPDS.SmartFrame2dStyles oSmartFrame2dStyles = oRADDocument.SmartFrame2dStyles;
                         try
                         {
-                            // Looks the style up by name, not by position. After a rename through
-                            // the Name setter the stored name already holds the new value, so this
-                            // lookup still matches the renamed style.
-                            m_oComSmartFrame2dStyle = oSmartFrame2dStyles.get__Item( m_sStyleName );
+                            // Looks the style up by name, or by the stored index when no name is
+                            // set. After a rename through the Name setter the stored name already
+                            // holds the new value, so this lookup still matches the renamed style.
+                            m_oComSmartFrame2dStyle = (m_sStyleName != null) ? oSmartFrame2dStyles.get__Item( m_sStyleName )
+                                : (ValnovexPDS.SmartFrame2dStyle)oSmartFrame2dStyles.get_Item( m_iIndex );
                         }
                         catch
                         {
