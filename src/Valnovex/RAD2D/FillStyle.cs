@@ -153,10 +153,12 @@ namespace Valnovex.RAD2D
 
                     try
                     {
-                        // Looks the style up by name; the reference returned here is the one
-                        // ReleaseComFillStyle later frees.
-                        this.m_oComFillStyle = oFillStyles.get__Item(
-                            this.m_sStyleName);
+                        // Looks the style up by name, or by the stored index when no name is
+                        // set; the reference returned here is the one ReleaseComFillStyle later
+                        // frees.
+                        this.m_oComFillStyle = (this.m_sStyleName != null)
+                            ? oFillStyles.get__Item(this.m_sStyleName)
+                            : oFillStyles[this.m_iIndex];
                     }
                     catch 
                     {
