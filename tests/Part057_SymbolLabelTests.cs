@@ -283,8 +283,10 @@ namespace Spel.Tests
             double x = 0, y = 0;
             atEnd.GetConnectPoint(ref type, ref x, ref y);
             Assert.Equal(Valnovex.RAD2D.Components.SmartLabel.LabelConnectPointType.igConnectByKeyPoint, type);
+            Assert.Equal(10, x);
             onLine.GetConnectPoint(ref type, ref x, ref y);
             Assert.Equal(Valnovex.RAD2D.Components.SmartLabel.LabelConnectPointType.igConnectOnElement, type);
+            Assert.Equal(4, x);
         }
 
         /// <summary>Mirroring: a cursor taken across the axis through the drag point (the origin)

@@ -461,16 +461,13 @@ namespace Valnovex.RAD2D.Components
                         objSmartLabel.AddWatch((DrawingObjectBase) GeometryWatch);
                         objSmartLabel.LockedToGeometry = true;
                         MSymbolLabel.SetLockState(MSymbolLabel.iLockState.IS_LOCKED);
-                        // Both branches pass the shared g_dDragToX and g_dDragToY, not X and Y.
-                        // This path does not write them, so they hold whatever an earlier call
-                        // left there.
                         if (MGraphics.PointIsKeyPoint(GeometryWatch, X, Y))
                         {
-                            objSmartLabel.SetConnectPoint(Valnovex.RAD2D.Components.SmartLabel.LabelConnectPointType.igConnectByKeyPoint, MSymbolLabel.g_dDragToX, MSymbolLabel.g_dDragToY);
+                            objSmartLabel.SetConnectPoint(Valnovex.RAD2D.Components.SmartLabel.LabelConnectPointType.igConnectByKeyPoint, X, Y);
                         }
                         else
                         {
-                            objSmartLabel.SetConnectPoint(Valnovex.RAD2D.Components.SmartLabel.LabelConnectPointType.igConnectOnElement, MSymbolLabel.g_dDragToX, MSymbolLabel.g_dDragToY);
+                            objSmartLabel.SetConnectPoint(Valnovex.RAD2D.Components.SmartLabel.LabelConnectPointType.igConnectOnElement, X, Y);
                         }
                     }
                     else
