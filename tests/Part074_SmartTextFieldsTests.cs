@@ -39,15 +39,14 @@ namespace Spel.Tests
             Assert.Equal("P-101", box.Text);
 
             field.ItemValue = "P-102";
-            // The code selects (0, 0) before writing, so the value goes in before the first character.
-            Assert.Equal("P-102P-101", box.Text);
+            Assert.Equal("P-102", box.Text);
             Assert.Equal("<F ItemTag=P-102</F>", box.AttributeSets["_SmartText"]["FormatString"].GetValue<string>());
             Assert.Equal("P-102", box.AttributeSets["Tag"]["ItemValue"].GetValue<string>());
             Assert.Equal("P-102", field.ItemValue);
 
             // The same value again writes nothing.
             field.ItemValue = "P-102";
-            Assert.Equal("P-102P-101", box.Text);
+            Assert.Equal("P-102", box.Text);
             document.Close(false);
         }
 

@@ -42,8 +42,8 @@ namespace Valnovex.RAD2D.Components.SmartTextFields
         #endregion Constructure/Destructure
 
         /// <summary>
-        /// Writes updateValue into the shared text box in three steps: the characters, then the
-        /// _SmartText format string, then the ItemValue attribute of attributeSetName. It reads
+        /// Writes updateValue into the shared text box in three steps: over oldValue's characters,
+        /// then the _SmartText format string, then the ItemValue attribute of attributeSetName. It reads
         /// GlobalVariable.g_TextBox directly, so it acts on whichever box AddByTextBox saw last. It
         /// has no catch of its own, so any exception reaches the ItemValue setter's handler before
         /// m_ItemValue is stored.
@@ -63,8 +63,9 @@ namespace Valnovex.RAD2D.Components.SmartTextFields
             strCurFormatValueParts[1] = strCurFormatValueParts[1].Replace(strCurFormatValueParts[1], updateValue + "</F>");
             string strUpdatedFormatValue = string.Join("=", strCurFormatValueParts);
 
-            //Sample to drive properties
-            txtEdit.SetSelect(0, 0, TextSelectConstants.igTextSelectRange);
+            // The old value's characters in the box are selected, so the write replaces them.
+            int intStartPos = GlobalVariable.g_TextBox.Text.IndexOf(oldValue, StringComparison.Ordinal);
+            txtEdit.SetSelect(intStartPos, intStartPos + oldValue.Length, TextSelectConstants.igTextSelectRange);
             txtEdit.Characters = updateValue;
             // The format attribute changes only after the text write has succeeded; if that write
             // throws, neither attribute is touched.
