@@ -47,6 +47,9 @@ namespace Spel.Tests
                 types.SetItemChecked(0, false);
                 types.SetItemChecked(1, true);
                 types.SetItemChecked(14, true);
+                // A box ticked and unticked again leaves its type out.
+                types.SetItemChecked(3, true);
+                types.SetItemChecked(3, false);
                 Control<Button>(form, "cmdOK").PerformClick();
             }
 

@@ -586,8 +586,8 @@ namespace Valnovex.RAD2D.Components.FenceLocate
                 // type is added back at most once.
                 MFenceLocate.g_colValidObjectTypes.Clear();
 
-                // Index 0 fills the dictionary with all 21 types.
-                if (lstObjectType.GetItemChecked(0) == true)
+                // Index 0, when ticked after this click, fills the dictionary with all 21 types.
+                if (eventArgs.Index == 0 ? eventArgs.NewValue == CheckState.Checked : lstObjectType.GetItemChecked(0) == true)
                 {
                     // Keys are the enum names, except for the sketch 3D view, REF_DATA and
                     // SKETCH_GRAPHIC, which are keyed by their integer as text; the values are the
@@ -620,12 +620,11 @@ namespace Valnovex.RAD2D.Components.FenceLocate
                     // Index 0 is skipped; the loop covers the 21 type boxes up to the last item.
                     for (lNoOfItem = 1; lNoOfItem <= lstObjectType.Items.Count - 1; lNoOfItem++)
                     {
-                        // A box counts as ticked if it was ticked before this click or if it is
-                        // the item now being ticked. Example: ticking box 3 while box 1 is ticked
-                        // adds PLANT through the first test and Architecture_BUILDING_PART through
-                        // the second.
-                        if (lstObjectType.GetItemChecked(lNoOfItem) == true ||
-                            (lNoOfItem == eventArgs.Index && eventArgs.NewValue == CheckState.Checked))
+                        // The box being clicked counts by its new state, every other box by its
+                        // current one. Example: ticking box 3 while box 1 is ticked adds PLANT
+                        // and Architecture_BUILDING_PART; unticking box 3 again drops the latter.
+                        if (lNoOfItem == eventArgs.Index ? eventArgs.NewValue == CheckState.Checked :
+                            lstObjectType.GetItemChecked(lNoOfItem) == true)
                         {
                             // Each index maps to the same type as in InitializeObjectType and
                             // WriteObjectTypesToRegistry; changing one order without the others
