@@ -67,6 +67,34 @@ namespace Spel.Tests
             }
         }
 
+        [Fact]
+        public void TypingAListedNameAndLeavingTheBoxMakesItTheActiveStyle()
+        {
+            Valnovex.RAD2D.Application app = Rad2dEngineApi.Started.RADApplication;
+            Document document = app.Documents.Add();
+            try
+            {
+                document.LinearStyles.Add("Dashed", "Normal");
+                using (StyleRibbonBar bar = AttachedBar(app))
+                {
+                    var combo = Field<ComboBox>(bar, "cntrlStyleComboBox");
+                    string changed = null;
+                    bar.LineStyleChanged += (s, e) => changed = e.strLineStyle;
+
+                    combo.Text = "Dashed";
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(combo, new object[] { new KeyPressEventArgs('d') });
+                    typeof(Control).GetMethod("OnLostFocus", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(combo, new object[] { EventArgs.Empty });
+
+                    Assert.Equal("Dashed", document.LinearStyles.ActiveStyle.InferredName);
+                    Assert.Equal("Dashed", changed);
+                }
+            }
+            finally
+            {
+                document.Close(false);
+            }
+        }
+
         // A name typed that no style has makes a new style and lists it. Here it stops there, at
         // reading the colour button (Mono's AxHost can't convert an OLE colour; the bar shows
         // that in a message box), before the buttons' colour and width go into the style and

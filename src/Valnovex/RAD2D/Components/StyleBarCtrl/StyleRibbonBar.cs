@@ -2743,42 +2743,42 @@ namespace Valnovex.RAD2D.Components.StyleBarCtrl
                     if (m_blnDebugBoxes)
                     {
                         MessageBox.Show(strStyleName + " is in ComboBox");
+                    }
 
-                        if (this.m_objLinearStyle != null)
+                    if (this.m_objLinearStyle != null)
+                    {
+                        this.m_objPLinearStyle = this.m_objLinearStyle;
+                    }
+
+                    this.m_objLinearStyle = FindStyleObject(strStyleName);
+                    this.m_blnSetPropertyInternally = true;
+
+                    if (this.m_objLinearStyle == null)
+                    {
+                        this.CurrentLineStyle = strStyleName;
+                    }
+                    else
+                    {
+                        this.CurrentLineStyle = this.m_objLinearStyle.InferredName;
+                        if (this.m_strPreviousStyleName != strStyleName)
                         {
-                            this.m_objPLinearStyle = this.m_objLinearStyle;
+                            this.CurrentColor = this.m_objLinearStyle.Color;
+                            this.CurrentWidth = this.m_objLinearStyle.Width;
+                            if (m_objLinearStyle.Pattern != null)
+                            {
+                                this.CurrentPatternStyleName = m_objLinearStyle.Pattern.InferredName;
+                            }
+                            else
+                            {
+                                this.CurrentPatternStyleName = strResNormal;
+                            }
                         }
 
-                        this.m_objLinearStyle = FindStyleObject(strStyleName);
-                        this.m_blnSetPropertyInternally = true;
-
-                        if (this.m_objLinearStyle == null)
+                        if (m_blnAttachingApplication == false)
                         {
-                            this.CurrentLineStyle = strStyleName;
-                        }
-                        else
-                        {
-                            this.CurrentLineStyle = this.m_objLinearStyle.InferredName;
-                            if (this.m_strPreviousStyleName != strStyleName)
-                            {
-                                this.CurrentColor = this.m_objLinearStyle.Color;
-                                this.CurrentWidth = this.m_objLinearStyle.Width;
-                                if (m_objLinearStyle.Pattern != null)
-                                {
-                                    this.CurrentPatternStyleName = m_objLinearStyle.Pattern.InferredName;
-                                }
-                                else
-                                {
-                                    this.CurrentPatternStyleName = strResNormal;
-                                }
-                            }
-
-                            if (m_blnAttachingApplication == false)
-                            {
-                                this.g_objLinearStyles.ActiveStyle = this.m_objLinearStyle;
-                                LineStyleChangedEventArgs lsa = new LineStyleChangedEventArgs(m_objLinearStyle.InferredName);
-                                this.RaiseOnLineStyleChanged(sender, lsa);
-                            }
+                            this.g_objLinearStyles.ActiveStyle = this.m_objLinearStyle;
+                            LineStyleChangedEventArgs lsa = new LineStyleChangedEventArgs(m_objLinearStyle.InferredName);
+                            this.RaiseOnLineStyleChanged(sender, lsa);
                         }
                     }
                 }
