@@ -74,6 +74,15 @@ namespace Spel.Tests
         }
 
         [Fact]
+        public void FillTasksShowsEachTaskOnce()
+        {
+            var view = new DisplayTasks { Tasks = new TasksCollection { NewTask("Bus update", "UID-BUS"), NewTask("Motor update", "UID-M1") } };
+            view.FillTasks();
+            Assert.Equal(2, FindList(view).Items.Count);
+            Assert.Equal(2, view.Tasks.Count);
+        }
+
+        [Fact]
         public void AFailingTaskIsRolledBackAndReported()
         {
             Task broken = NewTask(null, "UID-X");

@@ -146,7 +146,6 @@ namespace Valnovex.Spel.Tasks
             foreach (Task objTask in m_objTasks)
             {
                 AddTaskToList(objTask, lvTasks);
-                m_objTasks.Add(objTask);
             }
         }
         /// <summary>
