@@ -2,7 +2,7 @@
  * Hosts an IgCommand control on a Form so that derived classes can do their work through the
  * application's command framework. The constructor wires the control's Initialize, Terminate and
  * Activate events between BeginInit and EndInit. Initialize and Terminate both set Done.
- * Command_Initialize calls the derived Run before it attaches the command object passed to it.
+ * Command_Initialize attaches the command object passed to it, then calls the derived Run.
  */
 using Valnovex.RAD2D.MacroControls.CmdCtrl;
 using System;
@@ -47,14 +47,12 @@ namespace Valnovex.Spel.Commands
         public abstract void Run();
         public virtual void Command_Initialize(object BasicCmd)
         {
-            // Run executes before the command object is assigned, so Run cannot rely on this call
-            // having set RadCommand.Command.
-            Run();
             // A null argument leaves RadCommand.Command unchanged.
             if (!object.ReferenceEquals(BasicCmd, null))
             {
                 RadCommand.Command = BasicCmd;
             }
+            Run();
         }
         public String GetTooltip
         {
