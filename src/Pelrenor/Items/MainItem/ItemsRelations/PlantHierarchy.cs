@@ -1,9 +1,9 @@
 /*
  * Answers parent and child questions over the entity class hierarchy using only SUBCLASS
  * relations. On first use it asks the plant's relationships for all SUBCLASS relations and wraps
- * them in a separate PlantRelationships, so later lookups index only that subset. GetChildren and
- * GetParent both read relations where the given entity is the source and return their destination
- * entity numbers; GetParent takes just the first one.
+ * them in a separate PlantRelationships, so later lookups index only that subset. GetChildren reads
+ * relations where the given entity is the source and returns their destination entity numbers;
+ * GetParent reads those where it is the destination and returns the first one's source.
  */
 using System.Collections.Generic;
 using WelleLia;
@@ -68,13 +68,13 @@ namespace Pelrenor.Items.MainItem.ItemsRelations
             }
 
             List<RDBRelation> children = _SubClassRelationships.GetRelations(
-                entityNumber, RelationDirection.SourceToDest);
+                entityNumber, RelationDirection.DestToSource);
 
             // With several such relations only the first in list order is used; with none the
             // result is null.
             if (children.Count > 0)
             {
-                return children[0].DestEntity;
+                return children[0].SourceEntity;
             }
 
             return null;

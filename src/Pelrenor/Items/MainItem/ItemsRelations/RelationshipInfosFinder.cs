@@ -152,8 +152,8 @@ namespace Pelrenor.Items.MainItem.ItemsRelations
 
                 if (CrawlParents)
                 {
-                    // GetParent returns null for an entity that is not the source of any SUBCLASS
-                    // relation, which ends the crawl.
+                    // GetParent returns null for an entity that is not the destination of any
+                    // SUBCLASS relation, which ends the crawl.
                     int? parent = Dictionaries.Hierarchy.GetParent(currEntity.EntityNumber);
 
                     // ReferenceEquals on a boxed nullable int is true only when it has no value.
