@@ -44,5 +44,15 @@ namespace Spel.Tests
             builder.Dispose();
             Assert.Null(plant.DataPile);
         }
+
+        // As the exporter and importer ask for an item: by its ID from a view of several types,
+        // the item comes back from its own type's view, with that type's attributes.
+        [Fact]
+        public void AnItemAskedForFromAViewComesBackAsItsConcreteType()
+        {
+            var item = Pelrenor.Items.MainItem.PlantNavigation.Navigation.GetItemByID("M0001", "PlantItem", (Valnovex.BELTEVIK.ISPDataPile)Plant.DataPile, true);
+            Assert.Equal("Motor", item.WrappedISPItem.ItemType.Name);
+            Assert.True(item.ContainsAttribute("RatedPower"));
+        }
     }
 }

@@ -449,10 +449,10 @@ namespace Pelrenor.Items.MainItem.PlantNavigation
             // Get Prototype id
             // ===================================================================
             string sPrototypeId = objItem.ItemTypeName;
-            // A differing type name makes the item be fetched again by its ID from that type's
-            // view. getConcreteItem is false there, so GetItemByID does not call back into this
-            // method.
-            if (!sPrototypeId.Equals(objItem.ItemTypeName))
+            // A type name differing from the queried view's makes the item be fetched again by its
+            // ID from that type's view. getConcreteItem is false there, so GetItemByID does not
+            // call back into this method.
+            if (!sPrototypeId.Equals(objItem.WrappedISPItem.ItemType.Name))
             {
                 // ===================================================================
                 // Concrete type not equal current
