@@ -70,7 +70,7 @@ namespace Spel.Tests
             {
                 IConnection connection = Create(impl, type, server);
                 Assert.NotNull(connection);
-                connection.openedConnection(out string error);
+                Assert.Null(connection.openedConnection(out string error));
                 Assert.NotEqual("", error);
             }
             Assert.Null(Create(Factory.CF_DBCONNECT_IMPL.dbConnImpl_BELTEVIK, Factory.CF_DATABASE_TYPE.dbType_SQLAnywhere));

@@ -119,10 +119,10 @@ namespace BELTEVIK.SPConnectAdapter
                     p_errMsg = m_dbConn.LastErrorMessage;
                     m_dbConn = null;
 
-                    // The wrapper releases its COM DBConnect, but m_connImpl stays set, so no new
-                    // attempt is made until Close. m_dbConn is cleared, so getDBConnect returns
-                    // null after a failure.
-                    m_connImpl.Dispose();
+                    // Dispose(false) disposes and clears m_connImpl, so this call returns null and
+                    // the next call retries with a fresh wrapper. m_dbConn is cleared, so
+                    // getDBConnect returns null after a failure.
+                    this.Dispose(false);
                 }
             }
 
@@ -170,9 +170,9 @@ namespace BELTEVIK.SPConnectAdapter
         {
             this.openedConnection(out p_errMsg);
 
-            // m_connImpl is never null once openedConnection returns, and connId holds the id
-            // stored on a successful connect.
-            return this.m_connImpl.connId;
+            // m_connImpl is null after a failed connect, which gives 0; otherwise connId holds
+            // the id stored on a successful connect.
+            return null != this.m_connImpl ? this.m_connImpl.connId : 0;
         }
         #endregion
 
