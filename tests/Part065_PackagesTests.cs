@@ -69,6 +69,19 @@ namespace Spel.Tests
             Assert.NotNull(doc.SelectSingleNode("Export/Root/PBS[@Name='Plant1']"));
         }
 
+        // The exporter given only a builder queries the builder's data pile for the reference cable Cable-2.
+        [Fact]
+        public void ReferenceCablesExportThroughTheBuildersDataPile()
+        {
+            SpelHost.ComRuntime.Register();
+            Plant.Open(Path.Combine(Plants, "Plant1.sql"));
+            Scalar("INSERT INTO RefCable (SP_ID, ItemTag) VALUES ('RC009', 'Cable-2')");
+
+            XmlDocument doc = new ExportRefCables(new Pelrenor.Items.MainItem.MainItemBuilder(Plant.DataPile)).ExportAll();
+
+            Assert.NotNull(doc.SelectSingleNode("Export/Items/Item[@SP_ID='RC009']"));
+        }
+
         // As 045's windows call them: the cable chosen in Plant1 goes into a package, and the package,
         // imported into Plant2, brings the cable and the glands it names.
         [Fact]

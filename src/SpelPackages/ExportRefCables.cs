@@ -38,6 +38,7 @@ namespace SpelPackages
 
 		public ExportRefCables(MainItemBuilder mainItemBuilder)
 		{
+			_DataPile = mainItemBuilder.DataPile;
 			MainItemBuilder = mainItemBuilder;
 		}
 		
