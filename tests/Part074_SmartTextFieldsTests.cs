@@ -28,6 +28,7 @@ namespace Spel.Tests
         {
             Document document = Rad2dEngineApi.Started.RADApplication.Documents.Add();
             TextBox box = SmartTextBox(document, "<F ItemTag=P-101</F>");
+            box.Text = "Tag: P-101";
 
             var fields = new CSmartTextFields();
             Assert.Equal(1, fields.AddByTextBox(box));
@@ -36,17 +37,17 @@ namespace Spel.Tests
             Assert.Equal("ItemTag", field.ItemFilter);
             Assert.Equal("Name", field.ItemProperty);
             Assert.Equal("P-101", field.ItemValue);
-            Assert.Equal("P-101", box.Text);
+            Assert.Equal("Tag: P-101", box.Text);
 
             field.ItemValue = "P-102";
-            Assert.Equal("P-102", box.Text);
+            Assert.Equal("Tag: P-102", box.Text);
             Assert.Equal("<F ItemTag=P-102</F>", box.AttributeSets["_SmartText"]["FormatString"].GetValue<string>());
             Assert.Equal("P-102", box.AttributeSets["Tag"]["ItemValue"].GetValue<string>());
             Assert.Equal("P-102", field.ItemValue);
 
             // The same value again writes nothing.
             field.ItemValue = "P-102";
-            Assert.Equal("P-102", box.Text);
+            Assert.Equal("Tag: P-102", box.Text);
             document.Close(false);
         }
 
