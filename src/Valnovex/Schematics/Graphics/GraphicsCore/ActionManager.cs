@@ -443,8 +443,9 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
         /// <summary>
         /// Marks the tooltip as shown, starts or restarts the ToolTip action and passes the hovered
         /// graphic to its current parameter. It then advances finished parameters and repeats with
-        /// the next one. The loop ends when no parameter remains or when the parameter is
-        /// unchanged, meaning it is still waiting. Null graphics are ignored.
+        /// the next one. The loop ends when no parameter remains, when the parameter is
+        /// unchanged, meaning it is still waiting, or when the action is suspended or aborted.
+        /// Null graphics are ignored.
         /// </summary>
         protected void DisplayToolTip(Valnovex.Schematics.Graphics.IGraphicsCore.IGraphic graphic)
         {
@@ -472,6 +473,8 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                                 else if (param == toolTipAction.ActualParameter) //if ActualParameter ref is  same
                                     break;                        
                             }
+                            else
+                                break;
                         }
                     }
                     // Purges the ToolTip action if it aborted while handling the hover.
