@@ -2440,11 +2440,10 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 bool retVal = true;
                 int DlgOptions = 0;
 
-                Valnovex.RAD2D.Document doc = VisualGraphic as Valnovex.RAD2D.Document;
-
                 if (!IsOpen)
                     Open(false);
 
+                Valnovex.RAD2D.Document doc = VisualGraphic as Valnovex.RAD2D.Document;
 
                 docPrinter = doc.Printer;
                 docPrinter.LoadSettings();
