@@ -150,16 +150,16 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
             {
                 return;
             }
-            GraphicDocument activeDocument = (GraphicDocument)Application.ActiveDocument;
-            ApplicationEventsStatus.BeforeDrawingObjectsDeselected = true;
-
-            if (activeDocument == null)
-            {
-                return;
-            }
             SelectSet selectSet = null;
             try
             {
+                GraphicDocument activeDocument = (GraphicDocument)Application.ActiveDocument;
+                ApplicationEventsStatus.BeforeDrawingObjectsDeselected = true;
+
+                if (activeDocument == null)
+                {
+                    return;
+                }
                 selectSet = activeDocument.SelectSet as SelectSet;
                 if (selectSet == null)
                 {
