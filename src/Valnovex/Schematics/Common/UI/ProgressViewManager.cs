@@ -112,21 +112,21 @@ namespace Valnovex.Schematics.Common.UI
             }
             catch (System.Exception ex)
             {
-                // Invoke waits until the error is logged on the caller's thread; setting
-                // _viewShown afterwards stops CloseView from waiting forever on a view that never
-                // appeared.
+                // _viewShown is set first, so a CloseView already waiting on the caller's thread
+                // returns and that thread can run the Invoke, which waits until the error is
+                // logged there.
                 Dispatcher mainThreadDispatcher = mainThreadDispatcherObject as Dispatcher;
                 try
                 {
+                    if (this._viewShown != null)
+                    {
+                        _viewShown.Set();
+                    }
                     mainThreadDispatcher.Invoke(new System.Action(() =>
                     {
                         ErrLog.logError(ex, true, true);
                     }));
 
-                    if (this._viewShown != null)
-                    {
-                        _viewShown.Set();
-                    }
                     if (View != null)
                     {
                         View.Close();
