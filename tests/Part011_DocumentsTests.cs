@@ -296,5 +296,56 @@ namespace Spel.Tests
 
             Assert.Equal(1, m_oManager.CgfApplication.ActiveDocument.SelectSet.GraphicsCount);
         }
+
+        /// <summary>The print dialog's printer properties on a closed drawing open it first.</summary>
+        [Fact]
+        public void PrinterPropertiesOfAClosedDrawingOpenItFirst()
+        {
+            m_oManager.Close(true);
+
+            m_oDrawing.DisplayPrintPropertiesDialog();
+
+            Assert.True(m_oDrawing.IsOpen);
+        }
+
+        // A tooltip action of the host's own, registered under ToolTip, that is suspended as it
+        // starts, with its hovered-graphic parameter current.
+        public class SuspendedToolTipAction : Valnovex.Schematics.Graphics.GraphicsCore.BaseAction
+        {
+            public SuspendedToolTipAction()
+            {
+                ID = ActionNames.ToolTip;
+            }
+
+            public override void Initialize()
+            {
+                var hovered = new Valnovex.Schematics.Graphics.GraphicsCore.ActionParameterHoveredGraphic();
+                ActionParameters.Add(hovered);
+                ActualParameter = hovered;
+                Suspend();
+            }
+        }
+
+        /// <summary>Hovering a symbol while the tooltip action is suspended shows nothing and returns.</summary>
+        [Fact]
+        public void HoverWithTheToolTipActionSuspendedReturns()
+        {
+            IGraphic placed = m_oManager.PlaceSymbol("SLD-003", Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer"), 10, 20);
+            IActionManager actions = m_oManager.CgfApplication.ActionManager;
+            actions.RegisterAction(ActionNames.ToolTip, typeof(SuspendedToolTipAction).FullName, typeof(SuspendedToolTipAction).Assembly.GetName().Name);
+            MethodInfo displayToolTip = typeof(Valnovex.Schematics.Graphics.GraphicsCore.ActionManager).GetMethod("DisplayToolTip", BindingFlags.NonPublic | BindingFlags.Instance);
+            var hover = new Thread(() => displayToolTip.Invoke(actions, new object[] { placed }));
+            hover.IsBackground = true;
+            try
+            {
+                hover.Start();
+                Assert.True(hover.Join(10000));
+            }
+            finally
+            {
+                actions.StopAction(ActionNames.ToolTip);
+                actions.UnRegisterAction(ActionNames.ToolTip);
+            }
+        }
     }
 }
