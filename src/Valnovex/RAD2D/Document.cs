@@ -2942,10 +2942,8 @@ namespace Valnovex.RAD2D
                 // Make call on internal object and handle any internal errors
                 try
                 {
-                    // The cast through object compiles for any value but succeeds at run time only
-                    // if the object passed is itself of the COM Printer interface type. Otherwise
-                    // InvalidCastException goes to HandleRADError.
-                    ComRadObject.Printer = (Valnovex.RAD2D.Interop.RAD2D.Printer)(object)value;
+                    // The engine takes the COM printer that the wrapper holds.
+                    ComRadObject.Printer = (Valnovex.RAD2D.Interop.RAD2D.Printer)value.ComfromNet();
                 }
                 catch (Exception e)
                 {
