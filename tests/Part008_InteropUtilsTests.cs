@@ -46,5 +46,19 @@ namespace Spel.Tests
             Assert.Equal("Dashed", styles.Add("Dashed", "Normal").StyleName);
             document.Close(false);
         }
+
+        [Fact]
+        public void APrinterAssignedToADocumentGivesItThatPrintersSettings()
+        {
+            Valnovex.RAD2D.Document document = Rad2dEngineApi.Started.RADApplication.Documents.Add();
+            Valnovex.RAD2D.Document other = Rad2dEngineApi.Started.RADApplication.Documents.Add();
+            other.Printer.PrintToFileName = "other.prn";
+
+            document.Printer = other.Printer;
+
+            Assert.Equal("other.prn", document.Printer.PrintToFileName);
+            other.Close(false);
+            document.Close(false);
+        }
     }
 }

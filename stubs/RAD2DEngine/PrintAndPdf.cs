@@ -29,7 +29,8 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
     {
         private EnginePrinter m_oPrinter;
 
-        public Printer Printer { get { return m_oPrinter ?? (m_oPrinter = new EnginePrinter(this)); } set { throw Unused(); } }
+        /// <summary>The document's printer; one assigned to it gives it a printer of its own with the same settings.</summary>
+        public Printer Printer { get { return m_oPrinter ?? (m_oPrinter = new EnginePrinter(this)); } set { m_oPrinter = new EnginePrinter(this, (EnginePrinter)value); } }
 
         /// <summary>Makes the document the application's active one.</summary>
         public void Activate()
@@ -86,6 +87,11 @@ namespace Valnovex.RAD2D.Interop.RAD2D.StandIns
         {
             App = document.App;
             Doc = document;
+        }
+
+        internal EnginePrinter(EngineDocument document, EnginePrinter settingsOf) : this(document)
+        {
+            m_oSettings = new Dictionary<string, object>(((EnginePrinter)settingsOf.Self).m_oSettings);
         }
 
         private T Get<T>(string name, T otherwise)
