@@ -95,15 +95,13 @@ namespace Valnovex.RAD2D
         /// </summary>
         /// <param name="objComSmartFrame2dStyle">COM SmartFrame2dStyle object</param>
         internal SmartFrame2dStyle(ValnovexPDS.SmartFrame2dStyle objComSmartFrame2dStyle)
+            : base((objComSmartFrame2dStyle ?? throw new System.ArgumentNullException("objComSmartFrame2dStyle")).Parent, ValnovexPDS.ObjectType.igDocument)
         {
             // This constructor takes an already fetched COM style, so null is rejected at once
-            // with ArgumentNullException instead of failing later inside a property.
-            if (objComSmartFrame2dStyle == null)
-                throw new System.ArgumentNullException("objComSmartFrame2dStyle");
-            
-            // Stores the supplied reference in the same field that ComRadObject fills and
-            // ReleaseComSmartFrame2dStyle clears.
-            m_oComSmartFrame2dStyle = objComSmartFrame2dStyle;
+            // with ArgumentNullException instead of failing later inside a property. The style's
+            // document becomes the parent, and only its name is kept, so that ComRadObject finds
+            // the style again with the field still null.
+            m_sStyleName = objComSmartFrame2dStyle.Name;
         }
 
          /// <summary>
