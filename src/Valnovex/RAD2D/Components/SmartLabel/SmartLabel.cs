@@ -258,7 +258,7 @@ namespace Valnovex.RAD2D.Components.SmartLabel
                 {
                     // Only symbol geometry is marked for release after the call. For every other
                     // type, the converted COM reference stays alive once AddWatch returns.
-                    if (dynDrawingObject.Type == ObjectType.igSymbol2d)
+                    if ((int)dynDrawingObject.Type == (int)ObjectType.igSymbol2d)
                     {
                         blnRelease = true;
                     }
