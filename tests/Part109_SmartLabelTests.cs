@@ -1,3 +1,4 @@
+using System.Linq;
 using Valnovex.RAD2D;
 using Valnovex.RAD2D.Components.SmartLabel;
 using Xunit;
@@ -36,6 +37,21 @@ namespace Spel.Tests
             label.GetConnectPoint(ref type, ref x, ref y);
             Assert.Equal(LabelConnectPointType.igConnectOnElement, type);
             Assert.Equal(new[] { 5.0, 0.0 }, new[] { x, y });
+        }
+
+        /// <summary>A smart label made to watch a connector as the sheet's drawing objects hand it
+        /// out (a dependency object, whose type reads as a plain number) watches it.</summary>
+        [Fact]
+        public void ASmartLabelWatchesAConnectorOfTheSheet()
+        {
+            Sheet sheet = Rad2dEngineApi.Started.RADApplication.Documents.Add().Sheets[0];
+            sheet.TagDependencyObjects(Valnovex.RAD2D.Components.Connector.ConnectorClassConstants.ConnectorClass).Add();
+            DependencyObject connector = sheet.DrawingObjects.Cast<DrawingObjectBase>().OfType<DependencyObject>().Single();
+            SmartLabel label = (SmartLabel)sheet.TagDependencyObjects(SmartLabelClassConstants.SmartLabelClass).Add();
+
+            label.AddWatch(connector);
+
+            Assert.Equal(1, label.WatchCount);
         }
 
         /// <summary>A drawing with a smart label watching a line, saved and reopened, has the label
