@@ -55,8 +55,8 @@ namespace Valnovex.RAD2D.Components.LSAddin
         /// </summary>
         private dynamic m_oNewGraphic = null;
         /// <summary>
-        /// Holds m_nNewGraphics slots that DeleteNewGraphic walks, deleting or clearing the first
-        /// m_nNewGraphics - 1 of them.
+        /// Holds m_nNewGraphics slots that DeleteNewGraphic walks, deleting or clearing each of
+        /// them.
         /// </summary>
         private DrawingObjectBase[] m_aNewGraphics = null;
         private int m_nNewGraphics = 0;
@@ -190,9 +190,9 @@ namespace Valnovex.RAD2D.Components.LSAddin
                     if (m_nNewGraphics > 0)
                     {
                         m_aNewGraphics = new DrawingObjectBase[m_nNewGraphics];
-                        for (i = 0; i < (m_nNewGraphics - 1); i++)
+                        for (i = 0; i < m_nNewGraphics; i++)
                         {
-                            m_aNewGraphics[i] = m_oColGraphics[i + 1];
+                            m_aNewGraphics[i] = m_oColGraphics[i];
                         }
                         // All collected duplicates become one group on the active sheet, and that
                         // group is the candidate symbol.
@@ -492,7 +492,7 @@ namespace Valnovex.RAD2D.Components.LSAddin
         /// <summary>
         /// With bCommitted false, the group is deleted and m_oNewGraphic is nulled, so the loop
         /// only clears array slots. With bCommitted true, m_oNewGraphic stays set, so each slot's
-        /// object is also deleted. For example, 3 graphics run the loop for i = 0 and 1. State is
+        /// object is also deleted. For example, 3 graphics run the loop for i = 0, 1 and 2. State is
         /// always reset at the end, even after an exception.
         /// </summary>
         private void DeleteNewGraphic(bool bCommitted = false)
@@ -515,7 +515,7 @@ namespace Valnovex.RAD2D.Components.LSAddin
                     }
                 }
 
-                for (i = 0; i < (m_nNewGraphics - 1); i++)
+                for (i = 0; i < m_nNewGraphics; i++)
                 {
                     if (!System.Object.ReferenceEquals(m_oNewGraphic, null))
                     {
