@@ -129,6 +129,9 @@ namespace Spel.Tests
                 Assert.Equal(new[] { "igLine2d", "igCircle2d" }, group.Select(member => member.Type.ToString()));
                 Assert.Equal(new[] { "igGroup", "igLine2d", "igCircle2d", "igGroup" }, sheet.DrawingObjects.Cast<DrawingObjectBase>().Select(o => o.Type.ToString()));
                 Assert.Equal(dot.Name(false), ((Group)style.Graphic).Name(false));
+                // The copies are also kept, in order, for the command to delete when it ends.
+                var copies = (DrawingObjectBase[])typeof(FDefinePointStyle).GetField("m_aNewGraphics", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                Assert.Equal(new[] { "igLine2d", "igCircle2d" }, copies.Select(copy => copy?.Type.ToString()));
             }
             finally
             {
