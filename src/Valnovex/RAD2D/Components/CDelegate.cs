@@ -728,7 +728,7 @@ namespace Valnovex.RAD2D.Components
         /// Sets up the leaderline Symbol's corresponding Leader object.
         /// Can be null if no corresponding leaderline Symbol is found.
         /// </summary>
-        public static bool CallSetupLeaderline(object leaderlineObj = null)
+        public static bool CallSetupLeaderline(ref object leaderlineObj)
         {
             if (Logger.m_log.IsLogging())
             {
@@ -740,9 +740,10 @@ namespace Valnovex.RAD2D.Components
             bool bReturnValue = false;
             try //Outer Try
             {
-                // The argument acts only as a switch. Null selects the overload without an out
-                // parameter, and any non-null value selects the overload that produces a Leader.
-                // The object's contents are never passed to MSymbolLabel.
+                // The argument acts as a switch. Null selects the overload without an out
+                // parameter, and any non-null value selects the overload that produces a Leader,
+                // which is handed back to the caller in its place. The object's contents are never
+                // passed to MSymbolLabel.
                 if (leaderlineObj == null)
                 {
                     bReturnValue = MSymbolLabel.SetupLeaderline();
