@@ -1,11 +1,11 @@
 /*
  * Converts bitmaps to 1-bit black-and-white images and swaps one background colour for another
  * using GDI calls. Both methods work the same way: they get a GDI handle for the managed bitmap,
- * build 1-bit DIB sections that share one two-entry black/white palette, select each into a memory
- * DC, and combine them with BitBlt raster operations. ConvertToMonochrome does a single copy into
- * such a DIB. ChangeBitmapColor builds a mask and combines it with a filled rectangle in a fixed
- * order. Every step is wrapped in logger start/end calls, and any exception goes to
- * Logger.HandleRADError instead of reaching the caller.
+ * build DIB sections (the 1-bit ones share one two-entry black/white palette), select each into a
+ * memory DC, and combine them with BitBlt raster operations. ConvertToMonochrome does a single copy
+ * into a 1-bit DIB. ChangeBitmapColor builds a mask and combines it with a rectangle filled in a
+ * 32-bit DIB, in a fixed order. Every step is wrapped in logger start/end calls, and any exception
+ * goes to Logger.HandleRADError instead of reaching the caller.
  */
 using System;
 using System.Drawing;
@@ -152,9 +152,10 @@ namespace Valnovex.RAD2D.Components
         }
 
         /// <summary>
-        /// Replaces lOldBkColor with lNewBkColor through three 1-bit DIBs: hBufDC holds where the
-        /// source matches the old background, hMaskDC holds that mask inverted, and hNewObj holds
-        /// the fill colour. The three are combined into the DC holding the bitmap's GDI copy.
+        /// Replaces lOldBkColor with lNewBkColor through three DIBs: 1-bit hBufDC holds where the
+        /// source matches the old background, 1-bit hMaskDC holds that mask inverted, and 32-bit
+        /// hNewObj holds the fill colour. The three are combined into the DC holding the bitmap's
+        /// GDI copy.
         /// </summary>
         internal static void ChangeBitmapColor(ref System.Drawing.Bitmap objBitmap, ref int lOldBkColor, ref int lNewBkColor)
         {
@@ -186,8 +187,8 @@ namespace Valnovex.RAD2D.Components
                 bmi.cols = new uint[256];
                 bmi.cols[0] = MAKERGB(0, 0, 0);
                 bmi.cols[1] = MAKERGB(255, 255, 255);
-                // Every DIB here uses the same 1-bit size and black/white palette, so the later
-                // blits combine them bit for bit.
+                // Both mask DIBs use the same 1-bit size and black/white palette, so the later
+                // blits combine them bit for bit; the fill's DIB is 32-bit, so it keeps colour.
                 m_hBmp = CreateDIBSection((IntPtr)0, ref bmi, DIB_RGB_COLORS, out phdc, (IntPtr)0, 0);
                 SelectObject(hMaskDC, m_hBmp);
                 hBufDC = CreateCompatibleDC(hdc);
@@ -204,7 +205,7 @@ namespace Valnovex.RAD2D.Components
                 hNewObj = CreateCompatibleDC(hSrcDC);
                 BITMAPINFO bmi3 = new BITMAPINFO();
                 bmi3.biSize = 40; bmi3.biWidth = iWidth; bmi3.biHeight = iHeight; bmi3.biPlanes = 1;
-                bmi3.biBitCount = 1; bmi3.biCompression = BI_RGB; bmi3.biSizeImage = (uint)(((iWidth + 7L & 0xFFFFFFF8) * iHeight) / 8);
+                bmi3.biBitCount = 32; bmi3.biCompression = BI_RGB; bmi3.biSizeImage = (uint)(iWidth * iHeight * 4);
                 bmi3.biXPelsPerMeter = 1000000; bmi3.biYPelsPerMeter = 1000000;
                 bmi3.biClrUsed = 2; bmi3.biClrImportant = 2;
                 bmi3.cols = new uint[256];
