@@ -52,6 +52,27 @@ namespace Spel.Tests
         }
 
         [Fact]
+        public void ASecondFieldRewritesItsOwnEntryInTheSharedFormatString()
+        {
+            Document document = Rad2dEngineApi.Started.RADApplication.Documents.Add();
+            TextBox box = SmartTextBox(document, "<F ItemTag=P-101</F> <F RatedVoltage=400</F>");
+            box.Text = "P-101 400";
+            AttributeSet rating = box.AttributeSets.Add("Rating");
+            foreach (string name in new[] { "ItemFilter", "ItemProperty", "PropertyFormat", "ItemValue" })
+                rating.Add(name, AttributeTypeConstants.igAttrTypeString);
+            rating["ItemFilter"].SetValue("RatedVoltage");
+            rating["ItemValue"].SetValue("400");
+            var fields = new CSmartTextFields();
+            fields.AddByTextBox(box);
+
+            fields[1].ItemValue = "690";
+
+            Assert.Equal("P-101 690", box.Text);
+            Assert.Equal("<F ItemTag=P-101</F> <F RatedVoltage=690</F>", box.AttributeSets["_SmartText"]["FormatString"].GetValue<string>());
+            document.Close(false);
+        }
+
+        [Fact]
         public void AFormatStringWithoutAnEqualsSignLeavesTheBoxAndTheFieldAsTheyWere()
         {
             Document document = Rad2dEngineApi.Started.RADApplication.Documents.Add();

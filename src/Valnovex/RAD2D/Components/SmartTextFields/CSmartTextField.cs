@@ -53,14 +53,14 @@ namespace Valnovex.RAD2D.Components.SmartTextFields
             string strFormatstring = GlobalVariable.g_TextBox.AttributeSets[CSmartTextField.STR__SmartText][CSmartTextField.STR_FormatString].GetValue<string>();
             TextEdit txtEdit = GlobalVariable.g_TextBox.Edit;
 
-            // Only the second piece is rebuilt, and pieces after a second '=' stay as they were.
-            // Example: "A=B=C" with updateValue "7" splits into A, B and C, the middle becomes
-            // "7</F>", and the join gives "A=7</F>=C". With no '=' at all the array has one
-            // element and the index on the next line throws.
+            // This field's entry is the first piece after an '=' that starts with oldValue and
+            // "</F>"; only that value is replaced, and every other piece stays as it was.
+            // Example: "<F A=1</F> <F B=2</F>" with oldValue "2" and updateValue "7" gives
+            // "<F A=1</F> <F B=7</F>". With no such piece, as with no '=' at all, the index on the
+            // next line throws.
             string[] strCurFormatValueParts = strFormatstring.Split('=');
-            // Replacing the whole piece with itself as the search text makes the piece just
-            // updateValue followed by "</F>", whatever it held before.
-            strCurFormatValueParts[1] = strCurFormatValueParts[1].Replace(strCurFormatValueParts[1], updateValue + "</F>");
+            int intPart = Array.FindIndex(strCurFormatValueParts, 1, strPart => strPart.StartsWith(oldValue + "</F>", StringComparison.Ordinal));
+            strCurFormatValueParts[intPart] = updateValue + strCurFormatValueParts[intPart].Substring(oldValue.Length);
             string strUpdatedFormatValue = string.Join("=", strCurFormatValueParts);
 
             // The old value's characters in the box are selected, so the write replaces them.
