@@ -215,21 +215,22 @@ namespace Valnovex.RAD2D.Commands.PopMenus
                                         {
                                             case DimAngularUnitConstants.igDimStyleAngularRadians:
                                                 // Every branch formats with 17 fixed decimals and
-                                                // then trims trailing zeros and the point; for
-                                                // example, 12.5 becomes "12.50000000000000000" and
-                                                // then "12.5".
+                                                // then trims trailing zeros and, after them, the
+                                                // point; for example, 12.5 becomes
+                                                // "12.50000000000000000" and then "12.5", and 10
+                                                // becomes "10".
                                                 string convertString1 = ((OVal * 57.2957795d)).ToString("0.00000000000000000");
-                                                devlString = convertString1.TrimEnd('0','.');
+                                                devlString = convertString1.TrimEnd('0').TrimEnd('.');
                                                 break;
 
                                             case DimAngularUnitConstants.igDimStyleAngularGradians:
-                                                string convertString2 = ((OVal * 57.2957795d)).ToString("0.00000000000000000");
-                                                devlString = convertString2.TrimEnd('0','.');
+                                                string convertString2 = ((OVal * 63.6619772d)).ToString("0.00000000000000000");
+                                                devlString = convertString2.TrimEnd('0').TrimEnd('.');
                                                 break;
                                             default:
                                                 //	Decimal Degree
                                                 string convertString3 = OVal.ToString("0.00000000000000000");
-                                                devlString = convertString3.TrimEnd('0','.');
+                                                devlString = convertString3.TrimEnd('0').TrimEnd('.');
                                                 break;
                                         }
                                     }
@@ -240,33 +241,33 @@ namespace Valnovex.RAD2D.Commands.PopMenus
                                             case DimLinearUnitConstants.igDimStyleLinearCM://0.01m
                                                 OVal = OVal * 100;
                                                 string convertString4 = OVal.ToString("0.00000000000000000");
-                                                devlString = convertString4.TrimEnd('0', '.');
+                                                devlString = convertString4.TrimEnd('0').TrimEnd('.');
                                                 break;
                                             case DimLinearUnitConstants.igDimStyleLinearFeet:
                                                 OVal = OVal * 3.28083990;
                                                 string convertString5 = OVal.ToString("0.00000000000000000");
-                                                devlString = convertString5.TrimEnd('0', '.');
+                                                devlString = convertString5.TrimEnd('0').TrimEnd('.');
                                                 devlString = System.Convert.ToString(OVal);
                                                 break;
                                             case DimLinearUnitConstants.igDimStyleLinearInches:
                                                 OVal = OVal * 3.28083990;
                                                 string convertString6 = OVal.ToString("0.00000000000000000");
-                                                devlString = convertString6.TrimEnd('0', '.');
+                                                devlString = convertString6.TrimEnd('0').TrimEnd('.');
                                                 break;
                                             case DimLinearUnitConstants.igDimStyleLinearMM:
                                                 OVal = OVal * 39.3700787;
                                                 string convertString7 = OVal.ToString("0.00000000000000000");
-                                                devlString = convertString7.TrimEnd('0', '.');
+                                                devlString = convertString7.TrimEnd('0').TrimEnd('.');
                                                 break;
                                             case DimLinearUnitConstants.igDimStyleLinearMeters:
                                                 OVal = OVal * 1000;
                                                 string convertString8 = OVal.ToString("0.00000000000000000");
-                                                devlString = convertString8.TrimEnd('0', '.');
+                                                devlString = convertString8.TrimEnd('0').TrimEnd('.');
                                                 break;
                                             default:
                                                 //	MMeters
                                                 string convertString9 = OVal.ToString("0.00000000000000000");
-                                                devlString = convertString9.TrimEnd('0', '.');
+                                                devlString = convertString9.TrimEnd('0').TrimEnd('.');
                                                 break;
                                         }
                                     }
