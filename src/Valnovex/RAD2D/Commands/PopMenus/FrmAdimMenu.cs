@@ -206,8 +206,9 @@ namespace Valnovex.RAD2D.Commands.PopMenus
                                     //	Create override value based on current value of dimension + Units
                                     string devlString = null;
                                     OVal = RADObj.Value;
-                                    // Angular and round-angular dimensions pick a scale by the
-                                    // style's angular units; all other types pick one by its
+                                    // The value is in the engine's database units, radians or
+                                    // meters. Angular and round-angular dimensions pick a scale by
+                                    // the style's angular units; all other types pick one by its
                                     // primary linear units.
                                     if (RADObj.DimensionType == DimTypeConstants.igDimTypeAngular | RADObj.DimensionType == DimTypeConstants.igDimTypeAngularRound)
                                     {
@@ -219,7 +220,7 @@ namespace Valnovex.RAD2D.Commands.PopMenus
                                                 // point; for example, 12.5 becomes
                                                 // "12.50000000000000000" and then "12.5", and 10
                                                 // becomes "10".
-                                                string convertString1 = ((OVal * 57.2957795d)).ToString("0.00000000000000000");
+                                                string convertString1 = OVal.ToString("0.00000000000000000");
                                                 devlString = convertString1.TrimEnd('0').TrimEnd('.');
                                                 break;
 
@@ -229,7 +230,7 @@ namespace Valnovex.RAD2D.Commands.PopMenus
                                                 break;
                                             default:
                                                 //	Decimal Degree
-                                                string convertString3 = OVal.ToString("0.00000000000000000");
+                                                string convertString3 = ((OVal * 57.2957795d)).ToString("0.00000000000000000");
                                                 devlString = convertString3.TrimEnd('0').TrimEnd('.');
                                                 break;
                                         }
@@ -250,17 +251,17 @@ namespace Valnovex.RAD2D.Commands.PopMenus
                                                 devlString = System.Convert.ToString(OVal);
                                                 break;
                                             case DimLinearUnitConstants.igDimStyleLinearInches:
-                                                OVal = OVal * 3.28083990;
+                                                OVal = OVal * 39.3700787;
                                                 string convertString6 = OVal.ToString("0.00000000000000000");
                                                 devlString = convertString6.TrimEnd('0').TrimEnd('.');
                                                 break;
                                             case DimLinearUnitConstants.igDimStyleLinearMM:
-                                                OVal = OVal * 39.3700787;
+                                                OVal = OVal * 1000;
                                                 string convertString7 = OVal.ToString("0.00000000000000000");
                                                 devlString = convertString7.TrimEnd('0').TrimEnd('.');
                                                 break;
                                             case DimLinearUnitConstants.igDimStyleLinearMeters:
-                                                OVal = OVal * 1000;
+                                                OVal = OVal * 1;
                                                 string convertString8 = OVal.ToString("0.00000000000000000");
                                                 devlString = convertString8.TrimEnd('0').TrimEnd('.');
                                                 break;
