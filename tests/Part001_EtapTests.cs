@@ -50,6 +50,26 @@ namespace Spel.Tests
             return new RetrieveEtap();
         }
 
+        // Each task's save is posted to the creating thread's context, the host's application thread,
+        // which runs them one at a time: here this thread's message loop, pumped while waiting.
+        private static void SaveAll(RetrieveEtap retrieve, long tasks)
+        {
+            SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            SaveTasks save = retrieve.BeginSaveTasks(null);
+            var failures = new System.Collections.Generic.List<string>();
+            save.ExceptionOccured += (s, e) => { lock (failures) failures.Add(e.ThreadException.Message + " " + e.ThreadException.InnerException?.Message); };
+            save.WrappedThread.Join();
+            for (int i = 0; i < 300 && (long)Scalar("SELECT COUNT(*) FROM Task WHERE SP_SourceApplication = 'ETAP'") < tasks; i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            System.Windows.Forms.Application.DoEvents();
+            SynchronizationContext.SetSynchronizationContext(null);
+            Assert.Empty(failures);
+            Assert.Equal(Valnovex.Spel.Threads.enmThreadCompletionStatus.eCompletedNormally, save.CompletionStatus);
+        }
+
         private const string M101 = "<IndMotor ID=\"M-101\" IID=\"101\" GUID_SPEL=\"M0001\" Description=\"Feed pump motor\" KW=\"90\" />";
         private const string M102 = "<IndMotor ID=\"M-102\" IID=\"102\" GUID_SPEL=\"M0002\" Description=\"Cooling fan motor\" KW=\"15\" />";
         private const string M301 = "<IndMotor ID=\"M-301\" IID=\"301\" Description=\"Conveyor motor\" KW=\"30\" />";
@@ -83,27 +103,30 @@ namespace Spel.Tests
             Assert.Equal("IndMotor", created.TaskAttributes["SP_3PDBID"].NewValue);
 
             // Saved to the plant's tasks, each with its attributes.
-            // Each task's save is posted to the creating thread's context, the host's application thread,
-            // which runs them one at a time: here this thread's message loop, pumped while waiting.
-            SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
-            SaveTasks save = retrieve.BeginSaveTasks(null);
-            var failures = new System.Collections.Generic.List<string>();
-            save.ExceptionOccured += (s, e) => { lock (failures) failures.Add(e.ThreadException.Message + " " + e.ThreadException.InnerException?.Message); };
-            save.WrappedThread.Join();
-            for (int i = 0; i < 300 && (long)Scalar("SELECT COUNT(*) FROM Task WHERE SP_SourceApplication = 'ETAP'") < 3; i++)
-            {
-                System.Windows.Forms.Application.DoEvents();
-                Thread.Sleep(100);
-            }
-            System.Windows.Forms.Application.DoEvents();
-            SynchronizationContext.SetSynchronizationContext(null);
-            Assert.Empty(failures);
-            Assert.Equal(Valnovex.Spel.Threads.enmThreadCompletionStatus.eCompletedNormally, save.CompletionStatus);
+            SaveAll(retrieve, 3);
             Assert.Equal(3L, Scalar("SELECT COUNT(*) FROM Task WHERE SP_SourceApplication = 'ETAP' AND SP_TaskName IN ('M-101', 'M-102', 'M-301')"));
+            Assert.Equal("M-301", Scalar("SELECT SP_DestinationItemTag FROM Task WHERE SP_TaskName = 'M-301'"));
             Assert.Equal("90 kW", Scalar("SELECT p.SP_NewValue FROM TaskItemProperty p JOIN Task t ON p.SP_TaskID = t.SP_ID WHERE t.SP_TaskName = 'M-101' AND p.SP_PropertyName = 'RatedPower'"));
 
             retrieve.SaveXml();
             Assert.True(File.Exists(Path.Combine(m_folder, "Etap", "EtapRetrieve_2.xml")));
+        }
+
+        [Fact]
+        public void AnItemNoLongerHangingFromItsParentGetsAnUnrelateTask()
+        {
+            // M-102 hangs from M-101 on the single line diagram, and the export gives it no parent.
+            Scalar("INSERT INTO ItemRelationship (RelationName, LeftID, RightID) VALUES ('SLD', 'M0001', 'M0002')");
+            var retrieve = NewRetrieve();
+            retrieve.ExportedFileName = Export("export.xml", "MappingVersion=\"1\"", M101 + M102.Replace("15", "20"));
+            retrieve.BuildCreateAndUpdateTasks(1);
+
+            Assert.Equal("Unrelate M-102", retrieve.CreatedTasks.Cast<Task>().Single(t => t.TaskType == TaskType.Relate).TaskName);
+
+            // The item's connection row names the unrelate task once both are saved.
+            SaveAll(retrieve, 3);
+            Assert.Equal(Scalar("SELECT SP_ID FROM Task WHERE SP_TaskName = 'Unrelate M-102'"),
+                Scalar("SELECT p.SP_RelateTaskID FROM TaskItemProperty p JOIN Task t ON p.SP_TaskID = t.SP_ID WHERE t.SP_TaskName = 'M-102' AND p.SP_PropertyName = '[Connect To]'"));
         }
 
         [Fact]

@@ -22,7 +22,7 @@ namespace Valnovex.Spel.Etap
                             string sItemType, string sTaskName, string sSourceItemTag,
                             string sDestinationItemTag, string sSourceUID) :
             base(eTaskType, sDestinationApplication, sSourceApplication,
-            sItemType, sTaskName, sSourceItemTag, sDestinationApplication, sSourceUID)
+            sItemType, sTaskName, sSourceItemTag, sDestinationItemTag, sSourceUID)
         {
         }
         public EtapTask(ISPELItem objTaskItem, bool bReadTaskAttributes)
@@ -318,7 +318,7 @@ namespace Valnovex.Spel.Etap
             relate.AddRelateTasksAttributes("0",thisTask.SourceUID, "PlantItem",thisTask.TaskName);
             TaskAttribute connectToAtt = new TaskAttribute(thisTask, "", true, "", "0", "[Connect To]");
             connectToAtt.RelateTaskID = relate.SourceUID;
-            connectToAtt.RelateTask = thisTask;
+            connectToAtt.RelateTask = relate;
 
             thisTask.TaskAttributes.Add("[Connect To]" + "0", connectToAtt);
 
