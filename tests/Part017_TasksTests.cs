@@ -70,6 +70,14 @@ namespace Spel.Tests
                 Application.DoEvents();
                 ListView list = FindList(view);
                 Assert.Equal(2, list.Items.Count);
+
+                // The parent's error bolds its own row, not its row among the selected child's dependencies.
+                list.Items[0].Selected = true;
+                Application.DoEvents();
+                parent.MappingExceptions.Add(new SaveTaskException(parent.TaskName));
+                // The collection tells its handlers from the thread pool; the viewer moves them to this thread.
+                for (int i = 0; i < 100 && !list.Items[1].Font.Bold; i++) { Thread.Sleep(20); Application.DoEvents(); }
+                Assert.True(list.Items[1].Font.Bold);
             }
         }
 

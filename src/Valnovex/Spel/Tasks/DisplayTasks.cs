@@ -160,7 +160,7 @@ namespace Valnovex.Spel.Tasks
         /// Builds one row whose subitem order matches the columns from InitTasksList: name at 0,
         /// then type, status, item type, source tag, source type, destination tag, source UID,
         /// Ignored at 8, the two applications, created date at 11 and created by at 12. The task is
-        /// stored in Tag and the row in task.ListItem, so each side can find the other.
+        /// stored in Tag and a main-list row in task.ListItem, so each side can find the other.
         /// </summary>
         private ListViewItem AddTaskToList(Task objTask, ListView lv)
         {
@@ -196,7 +196,8 @@ namespace Valnovex.Spel.Tasks
             // or not the task is selected.
             objTask.MappingExceptions.CollectionChanged += new CollectionChangedEventHandler<SPELBaseException>(Exceptions_TasksCollectionChanged);
 
-            objTask.ListItem = newItem;
+            if (lv == lvTasks)
+                objTask.ListItem = newItem;
             return newItem;
         }
 
