@@ -93,6 +93,13 @@ namespace Spel.Tests
             var parallel = m_pbo.CreateNewParallelItem("T0001", "T0002", ElectricalFlowDirection.In);
             Assert.Throws<ParallelJoinDoNotIncludeCable>(() => m_pbo.CreateNewParallelJoin(parallel.ID, "T0003", "T0001"));
             Assert.Throws<ParallelJoinDoNotIncludeCable>(() => m_pbo.CreateNewParallelJoin(parallel.ID, "C0003", "C0004"));
+            // A motor may not be in a join; its refusal names it, also once serialized.
+            var refused = Assert.Throws<ItemCannotBeInParallelJoin>(() => m_pbo.CreateNewParallelJoin(parallel.ID, "C0003", "M0001"));
+            var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            var stream = new MemoryStream();
+            formatter.Serialize(stream, refused);
+            stream.Position = 0;
+            Assert.Equal(refused.Message, ((Exception)formatter.Deserialize(stream)).Message);
         }
     }
 }

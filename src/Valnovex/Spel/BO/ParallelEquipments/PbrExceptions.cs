@@ -156,6 +156,11 @@ namespace Valnovex.Spel.BO.ParallelEquipments
     public class ItemNotAllowedException : ParallelEquipmentValidationException
     {
         public ISPELItem Item { get; private set; }
+        /// <summary>
+        /// The item's tag as serialized, read in place of the item that deserialization cannot
+        /// restore.
+        /// </summary>
+        private string m_sItemTag;
 
         public ItemNotAllowedException(ISPELItem item)
         {
@@ -171,7 +176,13 @@ namespace Valnovex.Spel.BO.ParallelEquipments
         protected ItemNotAllowedException(System.Runtime.Serialization.SerializationInfo info,
             System.Runtime.Serialization.StreamingContext context) : base(info, context)
         {
-            
+            m_sItemTag = info.GetString("ItemTag");
+        }
+
+        public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("ItemTag", this.ResourceParams[0]);
         }
 
         protected override int ResourceNumber
@@ -181,9 +192,10 @@ namespace Valnovex.Spel.BO.ParallelEquipments
 
         protected override string[] ResourceParams
         {
-            // Read lazily each time the property is used. The item must still be set and must have
-            // an ItemTag attribute, otherwise this getter throws.
-            get { return new string[] { this.Item.Attributes["ItemTag"].ValueAsString }; }
+            // Read lazily from the item each time the property is used; the item must have an
+            // ItemTag attribute, otherwise this getter throws. A deserialized exception has no
+            // item and gives the tag it was serialized with.
+            get { return new string[] { ReferenceEquals(this.Item, null) ? m_sItemTag : this.Item.Attributes["ItemTag"].ValueAsString }; }
         }
     }
 
@@ -565,6 +577,7 @@ namespace Valnovex.Spel.BO.ParallelEquipments
     public class ItemCannotBeInParallelJoin : ParallelJoinValidationException
     {
         public ISPELItem Item { get; private set; }
+        private string m_sItemTag;
 
         public ItemCannotBeInParallelJoin(ISPELItem item)
         {
@@ -581,7 +594,13 @@ namespace Valnovex.Spel.BO.ParallelEquipments
             System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {
+            m_sItemTag = info.GetString("ItemTag");
+        }
 
+        public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("ItemTag", this.ResourceParams[0]);
         }
 
         protected override int ResourceNumber
@@ -592,8 +611,8 @@ namespace Valnovex.Spel.BO.ParallelEquipments
         protected override string[] ResourceParams
         {
             // Like ItemNotAllowedException, it reads the tag from the stored item on each access,
-            // so the item and its ItemTag attribute must be present.
-            get { return new string[] { this.Item.Attributes["ItemTag"].ValueAsString }; }
+            // or the serialized tag when deserialization left no item.
+            get { return new string[] { ReferenceEquals(this.Item, null) ? m_sItemTag : this.Item.Attributes["ItemTag"].ValueAsString }; }
         }
     }
 
@@ -605,6 +624,7 @@ namespace Valnovex.Spel.BO.ParallelEquipments
     public class ItemAlreadyConnectedToDifferntParallelItems : ParallelJoinValidationException
     {
         public ISPELItem Item { get; private set; }
+        private string m_sItemTag;
 
         public ItemAlreadyConnectedToDifferntParallelItems(ISPELItem item)
         {
@@ -621,7 +641,13 @@ namespace Valnovex.Spel.BO.ParallelEquipments
             System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {
+            m_sItemTag = info.GetString("ItemTag");
+        }
 
+        public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("ItemTag", this.ResourceParams[0]);
         }
 
         protected override int ResourceNumber
@@ -631,7 +657,7 @@ namespace Valnovex.Spel.BO.ParallelEquipments
 
         protected override string[] ResourceParams
         {
-            get { return new string[] { this.Item.Attributes["ItemTag"].ValueAsString }; }
+            get { return new string[] { ReferenceEquals(this.Item, null) ? m_sItemTag : this.Item.Attributes["ItemTag"].ValueAsString }; }
         }
     }
     #endregion
