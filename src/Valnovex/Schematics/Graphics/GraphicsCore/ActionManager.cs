@@ -456,7 +456,7 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
                 StartInternalAction(ActionNames.ToolTip);
                     if (ActualActions != null && ActualActions.Count > 0)
                     {
-                        var toolTipAction = ActualActions.First(action => action.ID == ActionNames.ToolTip);
+                        var toolTipAction = ActualActions.FirstOrDefault(action => action.ID == ActionNames.ToolTip);
 
                         while (toolTipAction!=null)
                         {
