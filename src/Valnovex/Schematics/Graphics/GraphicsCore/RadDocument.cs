@@ -2222,9 +2222,9 @@ namespace Valnovex.Schematics.Graphics.GraphicsCore
 
             if (printParams.PrintSelection == PrintSelection.ActiveSheet)
             {
-                // For the active-sheet choice the sheet list is replaced with all working sheets,
+                // For the active-sheet choice the sheet list is replaced with the active sheet,
                 // and the replacement is written into the shared print parameters.
-                printParams.Sheets = GetWorkingSheets();
+                printParams.Sheets = new string[] { ActiveSheetName };
             }
 
             // Collated printing sends the whole sheet list once per copy with the printer's copy
