@@ -264,8 +264,15 @@ namespace Valnovex.BELTEVIK.Shared.Collections
                     return default(T);
                 }
             }
-            // Writes only through the dictionary indexer; m_KeyIndex is not updated here.
-            set { m_Col[p_key] = value; }
+            // A key not yet stored is added to m_KeyIndex too, so it takes the next position.
+            set
+            {
+                if (!m_Col.ContainsKey(p_key))
+                {
+                    m_KeyIndex.Add(p_key);
+                }
+                m_Col[p_key] = value;
+            }
         }
 
         /// <summary>
