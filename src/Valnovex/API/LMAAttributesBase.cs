@@ -73,7 +73,7 @@ namespace Valnovex.API
                 {
                     try
                     {
-                        m_ILMAAttributes.Add(attName, new LMAAttributeBase(m_ISPItem.Attributes[attName], m_ISPItem));
+                        m_ILMAAttributes.Add(attName, getConcreteAtt(m_ISPItem.Attributes[attName], m_ISPItem));
                         attr = m_ILMAAttributes[attName];
                     }
                     catch
@@ -98,7 +98,7 @@ namespace Valnovex.API
                         }
                         else if (null != m_ISPItem.Attributes[attName])
                         {
-                            m_ILMAAttributes.Add(attName, new LMAAttributeBase(m_ISPItem.Attributes[attName], m_ISPItem));
+                            m_ILMAAttributes.Add(attName, getConcreteAtt(m_ISPItem.Attributes[attName], m_ISPItem));
                             attr = m_ILMAAttributes[attName];
                         }
                     }
@@ -119,7 +119,7 @@ namespace Valnovex.API
                     {
                         if (null != m_ISPItem.Attributes[attName])
                         {
-                            m_ILMAAttributes.Add(attName, new LMAAttributeBase(m_ISPItem.Attributes[attName], m_ISPItem));
+                            m_ILMAAttributes.Add(attName, getConcreteAtt(m_ISPItem.Attributes[attName], m_ISPItem));
                             attr = m_ILMAAttributes[attName];
                         }
                     }
