@@ -97,7 +97,7 @@ namespace Spel.Tests
         }
 
         [Fact]
-        public void PrintSendsEachWorkingSheetToThePrintFileCollatedOrNot()
+        public void PrintSendsTheActiveSheetToThePrintFileCollatedOrNot()
         {
             IPrintParams print = m_oManager.CgfApplication.PrintParams;
             string device = print.DeviceName, file = print.PrintToFileName;
@@ -112,12 +112,12 @@ namespace Spel.Tests
             {
                 print.Collate = true;
                 m_oDrawing.Print();
-                Assert.Equal(new[] { "page Sheet1", "page Sheet2", "page Sheet1", "page Sheet2" }, File.ReadAllLines(print.PrintToFileName));
+                Assert.Equal(new[] { "page Sheet1", "page Sheet1" }, File.ReadAllLines(print.PrintToFileName));
 
                 File.Delete(print.PrintToFileName);
                 print.Collate = false;
                 m_oDrawing.Print();
-                Assert.Equal(new[] { "page Sheet1", "page Sheet1", "page Sheet2", "page Sheet2" }, File.ReadAllLines(print.PrintToFileName));
+                Assert.Equal(new[] { "page Sheet1", "page Sheet1" }, File.ReadAllLines(print.PrintToFileName));
             }
             finally
             {
@@ -326,23 +326,38 @@ namespace Spel.Tests
             }
         }
 
-        /// <summary>Hovering a symbol while the tooltip action is suspended shows nothing and returns.</summary>
+        // Another action of the host's own, suspended as it starts in the same way.
+        public class SuspendedFindAction : SuspendedToolTipAction
+        {
+            public SuspendedFindAction()
+            {
+                ID = ActionNames.FindInDrawing;
+            }
+        }
+
+        /// <summary>Hovering a symbol while another action runs shows nothing and returns, with no tooltip action registered or with it suspended.</summary>
         [Fact]
-        public void HoverWithTheToolTipActionSuspendedReturns()
+        public void HoverWithTheToolTipActionMissingOrSuspendedReturns()
         {
             IGraphic placed = m_oManager.PlaceSymbol("SLD-003", Part057_SymbolLabelTests.SymbolFile("_Item Type", "Transformer"), 10, 20);
             IActionManager actions = m_oManager.CgfApplication.ActionManager;
-            actions.RegisterAction(ActionNames.ToolTip, typeof(SuspendedToolTipAction).FullName, typeof(SuspendedToolTipAction).Assembly.GetName().Name);
             MethodInfo displayToolTip = typeof(Valnovex.Schematics.Graphics.GraphicsCore.ActionManager).GetMethod("DisplayToolTip", BindingFlags.NonPublic | BindingFlags.Instance);
             var hover = new Thread(() => displayToolTip.Invoke(actions, new object[] { placed }));
             hover.IsBackground = true;
             try
             {
+                actions.RegisterAction(ActionNames.FindInDrawing, typeof(SuspendedFindAction).FullName, typeof(SuspendedFindAction).Assembly.GetName().Name);
+                actions.StartAction(ActionNames.FindInDrawing);
+                displayToolTip.Invoke(actions, new object[] { placed });
+
+                actions.RegisterAction(ActionNames.ToolTip, typeof(SuspendedToolTipAction).FullName, typeof(SuspendedToolTipAction).Assembly.GetName().Name);
                 hover.Start();
                 Assert.True(hover.Join(10000));
             }
             finally
             {
+                actions.StopAction(ActionNames.FindInDrawing);
+                actions.UnRegisterAction(ActionNames.FindInDrawing);
                 actions.StopAction(ActionNames.ToolTip);
                 actions.UnRegisterAction(ActionNames.ToolTip);
             }

@@ -74,6 +74,18 @@ namespace Spel.Tests
         }
 
         [Fact]
+        public void SettingANewKeyAddsTheItemAtTheNextPosition()
+        {
+            var col = new BaseCollection<string>();
+            col.Add("a", "A");
+            col["b"] = "B";
+            col["A"] = "A2";
+
+            Assert.Equal("B", col[1]);
+            Assert.Equal(new[] { "A2", "B" }, System.Linq.Enumerable.Cast<string>(col));
+        }
+
+        [Fact]
         public void CloneCopiesItemsDeeply()
         {
             var col = new BaseCollection<int[]>();
