@@ -17,7 +17,8 @@ namespace Spel.Tests
         }
 
         /// <summary>Custom properties added to a file are there with their types and values after it
-        /// is closed and opened again, one removed is gone, and a read-only document refuses changes.</summary>
+        /// is closed and opened again, those removed by name or by zero-based index are gone, and a
+        /// read-only document refuses changes.</summary>
         [Fact]
         public void CustomPropertiesAreKeptInTheFileAndRemoved()
         {
@@ -43,13 +44,14 @@ namespace Spel.Tests
                 Assert.Equal(false, props["_CanMirror"].Value);
                 Assert.Equal(new DateTime(2026, 12, 18, 10, 30, 0), props["Installed"].Value);
                 props.Remove("_Output");
+                props.Remove(3);
                 props.CloseDocument();
 
                 props.OpenDocument(file, AccessConstant.igReadOnly);
                 var names = new System.Collections.Generic.List<string>();
                 foreach (CustomDocProp prop in props)
                     names.Add(prop.Name);
-                Assert.Equal(new[] { "_Description", "_RotateStep", "_CanMirror", "Installed" }, names);
+                Assert.Equal(new[] { "_Description", "_RotateStep", "_CanMirror" }, names);
                 Assert.Null(props.Add("Rating", 3));
                 Assert.Null(props["Rating"]);
                 props.CloseDocument();

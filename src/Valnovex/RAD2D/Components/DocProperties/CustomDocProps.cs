@@ -324,9 +324,9 @@ namespace Valnovex.RAD2D.Components.DocProperties
 
             try
             {
-                // objIndex goes to COM unchanged, so an integer passed here is not shifted by one
-                // the way this[int] shifts it.
-                m_ObjCustomDocProps.Remove(objIndex);
+                // An integer index is shifted up by one for COM, as this[int] shifts it; a name
+                // goes to COM unchanged.
+                m_ObjCustomDocProps.Remove(objIndex is int ? (object)((int)objIndex + 1) : objIndex);
             }
             catch (Exception e)
             {
