@@ -156,6 +156,9 @@ namespace Spel.Tests
             var byVoltage = cables.GetOneToMany(c => c.Item2, "Voltage");
             Assert.Equal(new[] { 3, 2 }, byVoltage["LV"].Select(c => c.Item1));
             Assert.Equal(1, byVoltage.FirstOrDefault("HV").Item1);
+            // A value whose property is unset is left out of the grouping.
+            var byGrade = cables.GetOneToMany(c => c.Item1 == 1 ? null : c.Item2, "Grade");
+            Assert.Equal(new[] { 3, 2 }, byGrade.Values.Single().Select(c => c.Item1));
 
             cables.Clear();
             Assert.Equal(new[] { 3, 1, 2 }, cables.Keys);

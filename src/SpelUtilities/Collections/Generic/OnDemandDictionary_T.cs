@@ -208,11 +208,12 @@ namespace SpelUtilities.Collections.Generic
                 TProperty key;
                 // Each value is filed under the property value the delegate returns: values with
                 // colours red, blue, red give {red: [v1, v3], blue: [v2]}, each list in Values
-                // order.
+                // order. A value whose property is null is left out.
                 foreach (TValue value in Values)
                 {
                     key = delGetPropertyValue(value);
-                    oto.Add(key, value);
+                    if (key != null)
+                        oto.Add(key, value);
                 }
                 _OneToManyDics[propertyName] = oto;
             }
