@@ -985,8 +985,9 @@ namespace SpelDrawingConverter
         }
 
         /// <summary>
-        /// Tries the tags "{name}-1", "{name}-2" and so on, moving to the next number whenever
-        /// PropertyChange throws. For example, "Main" goes to "Main-2" when "Main-1" is rejected.
+        /// Tries the tags "{name}-1", "{name}-2" and so on, moving to the next number whenever the
+        /// business server refuses the tag; any other failure goes to the caller. For example,
+        /// "Main" goes to "Main-2" when "Main-1" is rejected.
         /// When DocInfo or DocumentName is missing or the name is empty, the item tag is left
         /// untouched and an empty string is returned.
         /// </summary>
@@ -1022,7 +1023,7 @@ namespace SpelDrawingConverter
                             BoCommon.PropertyChange(item, "ItemTag", tempname);
                             drawingName = tempname;
                         }
-                        catch
+                        catch (SPELBOException)
                         {
                             cntr++;
                         }
