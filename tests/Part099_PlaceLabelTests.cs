@@ -69,9 +69,9 @@ namespace Spel.Tests
         }
 
         // A schema of its own namespace, with two attributes on its root, a choice beside the
-        // elements of the root's sequence and a field that repeats at most three times: each
-        // attribute is listed under the root, the walk goes on past the choice, and the bounded
-        // field offers the functions.
+        // elements of the root's sequence, a field named as one of those attributes and a field
+        // that repeats at most three times: each attribute is listed under the root, the walk goes
+        // on past the choice and the name used twice, and the bounded field offers the functions.
         [Fact]
         public void AllFieldsOfASchemaAreListedWhateverItsRootHolds()
         {
@@ -89,6 +89,7 @@ namespace Spel.Tests
         <xs:element name='Notes'>
           <xs:complexType>
             <xs:sequence>
+              <xs:element name='Scale' type='xs:string'/>
               <xs:element name='Note' type='xs:string' maxOccurs='3'/>
             </xs:sequence>
           </xs:complexType>
@@ -108,7 +109,7 @@ namespace Spel.Tests
                 labelSets.SelectedIndex = 0;
 
                 var fields = Field<ComboBox>(ribbon, "cboField");
-                Assert.Equal(new[] { "Note", "Sheet\\Scale", "Sheet\\Size" }, fields.Items.Cast<string>().OrderBy(f => f).ToArray());
+                Assert.Equal(new[] { "Note", "Scale", "Sheet\\Scale", "Sheet\\Size" }, fields.Items.Cast<string>().OrderBy(f => f).ToArray());
                 fields.SelectedItem = "Note";
                 Assert.Equal(3, Field<ComboBox>(ribbon, "cboFunction").Items.Count);
             }

@@ -78,9 +78,8 @@ namespace Valnovex.RAD2D.Components.PlaceLabel
             m_bIsLogging = ErrorLogger.Logger.m_log.IsLogging();
             m_oAllPaths = new Collection<string>();
             m_FullPaths = new Collection<string>();
-            // The two dictionaries are created only here and are filled by GetMySchemas without
-            // being cleared, so their keys must stay unique across every schema this instance
-            // reads; m_oAllPaths, by contrast, is replaced on each InitWithSchemaEx.
+            // The two dictionaries are created only here, and cleared on each InitWithSchemaEx
+            // before GetMySchemas fills them, as m_oAllPaths is replaced there.
             m_DicMaxOccurs = new Dictionary<string, decimal>();
             m_DicFullPaths = new Dictionary<string, string>();
         }
@@ -149,6 +148,8 @@ namespace Valnovex.RAD2D.Components.PlaceLabel
                 // writes it, so GetDefXMLData returns an empty string after init and null before
                 // it.
                 this.m_strDefXMLData = "";
+                this.m_DicMaxOccurs.Clear();
+                this.m_DicFullPaths.Clear();
 
                 // GetMySchemas handles its own errors and returns whatever paths it gathered, so
                 // an unreadable or partly usable schema still reaches iRetVal = 0 here.
@@ -485,10 +486,10 @@ namespace Valnovex.RAD2D.Components.PlaceLabel
                                     // and /Label/b.
                                     strTempPath = element.Name + "\\" + LevelOneAttribute.Name;
                                     _oPathCollection.Add(strTempPath);
-                                    // Dictionary keys are bare attribute or element names, so a
-                                    // name used twice anywhere in the walked tree throws from Add
-                                    // and ends the walk with the paths gathered so far.
-                                    m_DicFullPaths.Add(LevelOneAttribute.Name, strCurrentPath + "/" + LevelOneAttribute.Name);
+                                    // Dictionary keys are bare attribute or element names, so for
+                                    // a name used twice in the walked tree the last path read is
+                                    // kept.
+                                    m_DicFullPaths[LevelOneAttribute.Name] = strCurrentPath + "/" + LevelOneAttribute.Name;
                                 }
                             }
 
@@ -532,7 +533,7 @@ namespace Valnovex.RAD2D.Components.PlaceLabel
                                                 // Every third-level element records its maxOccurs,
                                                 // leaf or not, and GetUnboundedPath later reads it
                                                 // keyed by the bare name.
-                                                m_DicMaxOccurs.Add(LevelThreeElements.Name, LevelThreeElements.MaxOccurs);
+                                                m_DicMaxOccurs[LevelThreeElements.Name] = LevelThreeElements.MaxOccurs;
                                                 strCurrentPathSC = strCurrentPathFNI + "/" + LevelThreeElements.Name;
 
 
@@ -564,7 +565,7 @@ namespace Valnovex.RAD2D.Components.PlaceLabel
                                                          strtmpPath2 = null;
                                                          strtmpPath2 = strtmpPath1 + "\\" + tmpattr.Name;
                                                          _oPathCollection.Add(strtmpPath2 );
-                                                         m_DicFullPaths.Add(tmpattr.Name, strAttrParentPath + "/" + tmpattr.Name);
+                                                         m_DicFullPaths[tmpattr.Name] = strAttrParentPath + "/" + tmpattr.Name;
                                                      }
                                                     
                                                 }// If LevelThreeType = XmlSchemaComplexType
@@ -575,7 +576,7 @@ namespace Valnovex.RAD2D.Components.PlaceLabel
                                                     // bare name in both the collection and the full-path
                                                     // map.
                                                     _oPathCollection.Add(LevelThreeElements.Name);
-                                                    m_DicFullPaths.Add(LevelThreeElements.Name, strCurrentPathSC);
+                                                    m_DicFullPaths[LevelThreeElements.Name] = strCurrentPathSC;
                                                 }
                                                 }  // foreach (object obj3 in LevelTwoSequence.Items)
                                             
@@ -589,7 +590,7 @@ namespace Valnovex.RAD2D.Components.PlaceLabel
                                         // no inline complex type, including one typed by a named
                                         // complex type.
                                         _oPathCollection.Add(LevelTwoElements.Name);
-                                        m_DicFullPaths.Add(LevelTwoElements.Name, strCurrentPathFNI);
+                                        m_DicFullPaths[LevelTwoElements.Name] = strCurrentPathFNI;
                                         
                                      } // end of else : LevelTwoComplexType is null
 
@@ -621,9 +622,8 @@ namespace Valnovex.RAD2D.Components.PlaceLabel
             }
             catch (Exception e)
             {
-                 // Any failure in the walk, including a duplicate name or an unexpected particle
-                 // type, stops it here; entries added before the failure stay in the collection
-                 // and the dictionaries.
+                 // Any failure in the walk, such as an unexpected particle type, stops it here;
+                 // entries added before the failure stay in the collection and the dictionaries.
                  ErrorLogger.Logger.HandleRADError(e, "Error in clsGetSchemaPaths.GetMySchemas" );
             }
 
