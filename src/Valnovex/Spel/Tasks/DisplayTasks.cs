@@ -709,8 +709,8 @@ namespace Valnovex.Spel.Tasks
 
         /// <summary>
         /// Finds the row in lvAttributes by its PropertyName key and, for "NewValue", writes the
-        /// attribute's current NewValue into subitem 2. An attribute whose name is not listed
-        /// changes nothing, and failures are swallowed.
+        /// attribute's current NewValue into subitem 2. An attribute that is not the row's own
+        /// (another task's, or a name not listed) changes nothing, and failures are swallowed.
         /// </summary>
         private void TaskAttribute_ValueChanged(object sender, PropertyChangedEventArgs<TaskAttribute> e)
         {
@@ -727,7 +727,7 @@ namespace Valnovex.Spel.Tasks
                     if (lvAttributes.Items.ContainsKey(e.ChangedObject.PropertyName))
                     {
                         ListViewItem lvItem = lvAttributes.Items[e.ChangedObject.PropertyName];
-                        if (lvItem != null)
+                        if (lvItem != null && ReferenceEquals(lvItem.Tag, e.ChangedObject))
                         {
                             switch (e.PropertyName)
                             {
