@@ -535,9 +535,8 @@ namespace Valnovex.BELTEVIK.Shared.Collections
         /// <summary>
         /// Hides object.MemberwiseClone with a deep copy: the shallow copy gets its own dictionary
         /// and its own copy of m_KeyIndex, then every value is cloned through ICloneable under the
-        /// same key. If a value is null or not ICloneable, the exception is swallowed and the clone
-        /// keeps only the values copied up to that point, while its m_KeyIndex still lists every
-        /// key.
+        /// same key. A value that is null or not ICloneable is kept as it is, so every key in
+        /// m_KeyIndex has its value in the clone.
         /// </summary>
         public object MemberwiseClone()
         {
@@ -567,9 +566,9 @@ namespace Valnovex.BELTEVIK.Shared.Collections
                 foreach (KeyValuePair<string, T> tempLoopVar_item in m_Col)
                 {
                     //Cast the value of the item as ICloneable and assign it to the tempclone
-                    tempLoopVar_Object = (ICloneable)tempLoopVar_item.Value;
-                    //Assigns the clone to the new collection
-                    newClone.m_Col[tempLoopVar_item.Key] = (T)tempLoopVar_Object.Clone();
+                    tempLoopVar_Object = tempLoopVar_item.Value as ICloneable;
+                    //Assigns the clone, or the value itself when it can't be cloned, to the new collection
+                    newClone.m_Col[tempLoopVar_item.Key] = tempLoopVar_Object == null ? tempLoopVar_item.Value : (T)tempLoopVar_Object.Clone();
                 }
             }
             catch
