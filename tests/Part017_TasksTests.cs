@@ -68,7 +68,7 @@ namespace Spel.Tests
                 // As 001's debug window does: one row a task.
                 foreach (Task task in tasks) view.AddTaskToList(task);
                 Application.DoEvents();
-                ListView list = FindList(view);
+                ListView list = FindList(view, "lvTasks");
                 Assert.Equal(2, list.Items.Count);
 
                 // The parent's error bolds its own row, not its row among the selected child's dependencies.
@@ -78,6 +78,15 @@ namespace Spel.Tests
                 // The collection tells its handlers from the thread pool; the viewer moves them to this thread.
                 for (int i = 0; i < 100 && !list.Items[1].Font.Bold; i++) { Thread.Sleep(20); Application.DoEvents(); }
                 Assert.True(list.Items[1].Font.Bold);
+
+                // The other task's attribute of the same name changes; the selected task's row keeps its own value.
+                ListViewItem shown = FindList(view, "lvAttributes").Items["RatedPower"];
+                parent.TaskAttributes[0].NewValue = "120";
+                for (int i = 0; i < 25; i++) { Thread.Sleep(20); Application.DoEvents(); }
+                Assert.Equal("90", shown.SubItems[2].Text);
+                child.TaskAttributes[0].NewValue = "95";
+                for (int i = 0; i < 100 && shown.SubItems[2].Text != "95"; i++) { Thread.Sleep(20); Application.DoEvents(); }
+                Assert.Equal("95", shown.SubItems[2].Text);
             }
         }
 
@@ -86,7 +95,7 @@ namespace Spel.Tests
         {
             var view = new DisplayTasks { Tasks = new TasksCollection { NewTask("Bus update", "UID-BUS"), NewTask("Motor update", "UID-M1") } };
             view.FillTasks();
-            Assert.Equal(2, FindList(view).Items.Count);
+            Assert.Equal(2, FindList(view, "lvTasks").Items.Count);
             Assert.Equal(2, view.Tasks.Count);
         }
 
@@ -123,12 +132,12 @@ namespace Spel.Tests
             Assert.True(done);
         }
 
-        private static ListView FindList(Control parent)
+        private static ListView FindList(Control parent, string name)
         {
             foreach (Control control in parent.Controls)
             {
-                if (control is ListView list && list.Name == "lvTasks") return list;
-                ListView found = FindList(control);
+                if (control is ListView list && list.Name == name) return list;
+                ListView found = FindList(control, name);
                 if (found != null) return found;
             }
             return null;

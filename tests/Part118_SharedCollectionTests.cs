@@ -88,11 +88,19 @@ namespace Spel.Tests
         [Fact]
         public void CloneCopiesItemsDeeply()
         {
-            var col = new BaseCollection<int[]>();
+            var col = new BaseCollection<object>();
+            var plain = new object();
             col.Add("k", new[] { 1 });
-            var copy = (BaseCollection<int[]>)col.Clone();
+            col.Add("n", null);
+            col.Add("o", plain);
+            col.Add("m", new[] { 2 });
+            var copy = (BaseCollection<object>)col.Clone();
             Assert.Equal(new[] { 1 }, copy["k"]);
             Assert.NotSame(col["k"], copy["k"]);
+            // A value that can't be cloned is kept as it is, and the values after it are copied too.
+            Assert.Null(copy[1]);
+            Assert.Same(plain, copy["o"]);
+            Assert.Equal(new[] { 2 }, copy[3]);
         }
     }
 }
