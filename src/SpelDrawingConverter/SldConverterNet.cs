@@ -967,7 +967,7 @@ namespace SpelDrawingConverter
         /// <summary>
         /// First builds an unsaved template item that carries DocumentSubType index 3 and the
         /// template name. A persisted SLDDrawing is then created from it, named and saved, all
-        /// inside one transaction.
+        /// inside one transaction, which a failure of any of these steps rolls back.
         /// </summary>
         private ISPELItem CreateDocument()
         {
@@ -976,10 +976,19 @@ namespace SpelDrawingConverter
             templateItem.Attributes["Template"].Value = GetTemplateName();
 
             ((IAppMgr)BoCommon).BeginTransaction();
-            ISPELItem item = BoCommon.NewItem(true, "SLDDrawing", templateItem);
-            GenerateDrawingName(ref item);
-            BoCommon.SaveItem(item);
-            ((IAppMgr)BoCommon).CommitTransaction();
+            ISPELItem item;
+            try
+            {
+                item = BoCommon.NewItem(true, "SLDDrawing", templateItem);
+                GenerateDrawingName(ref item);
+                BoCommon.SaveItem(item);
+                ((IAppMgr)BoCommon).CommitTransaction();
+            }
+            catch
+            {
+                ((IAppMgr)BoCommon).RollBackTransaction();
+                throw;
+            }
 
             return item;
         }
