@@ -148,5 +148,19 @@ namespace Spel.Tests
             Assert.Equal("Feeders-1", drawing.Attributes["ItemTag"].Value);
             Assert.Equal(new[] { "sheet Sheet1", "line 0 0 5 5" }, Converted().Where(l => l.Length > 0));
         }
+
+        /// <summary>A drawing whose name is unset fails while its new item is named: the item's transaction is rolled back, no item is left.</summary>
+        [Fact]
+        public void AFailedItemCreationIsRolledBack()
+        {
+            AttributeSet info = RadApplicationHolder.RadNetApplication.ActiveDocument.AttributeSets.Add("DocInfo");
+            info.Add("DocumentName", AttributeTypeConstants.igAttrTypeString);
+            info.Add("Template", AttributeTypeConstants.igAttrTypeString).SetValue(@"C:\Templates\Single line.spe");
+            ISPELItem drawing;
+
+            Assert.False(new SpelDrawingConverter.SldConverterNet().ConvertActiveDrawing(out drawing));
+
+            Assert.Equal(1L, Query("SELECT COUNT(*) FROM Document WHERE ItemTypeName = 'SLDDrawing'"));
+        }
     }
 }
