@@ -130,8 +130,8 @@ namespace Valnovex.RAD2D
         /// </summary>
         ~LinearStyle()
         {
-            // The finalizer passes false, so Dispose(bool) runs without the managed-disposal flag;
-            // it still throws if a COM style is held at that moment.
+            // The finalizer passes false, so Dispose(bool) runs without the managed-disposal flag
+            // and does not throw if a COM style is held at that moment.
             Dispose(false);
         }
 
@@ -2721,8 +2721,9 @@ namespace Valnovex.RAD2D
         protected override void Dispose(bool bDisposing)
         {
             // Disposing while a COM style is elevated throws RAD2dComObjNotReleased, so every
-            // member must release before the wrapper is disposed.
-            if (m_oComLinearStyle != null)
+            // member must release before the wrapper is disposed. The finalizer path skips this
+            // check.
+            if (bDisposing && m_oComLinearStyle != null)
             {
                 throw new Exceptions.RAD2dComObjNotReleased("LinearStyle being disposed COM object elevated.  objComLinearStyle should be null.", m_log);
 
