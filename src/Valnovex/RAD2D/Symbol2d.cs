@@ -884,8 +884,7 @@ namespace Valnovex.RAD2D
         try{
            
           // The engine is asked only when no wrapper was ever built or the collector has reclaimed
-          // the last one. Otherwise the existing wrapper is returned without any engine call,
-          // including one left by DrawingObjectsByType.
+          // the last one. Otherwise the existing wrapper is returned without any engine call.
           if (m_oDrawingObjects != null)
           {
             oDrawingObjectsWrapper = (DrawingObjects)m_oDrawingObjects.Target;
@@ -924,9 +923,8 @@ namespace Valnovex.RAD2D
 
 
     /// <summary>
-    /// Fetches only the drawing objects of one type. The result replaces the shared weak reference,
-    /// so a following DrawingObjects read returns this filtered collection for as long as it stays
-    /// alive.
+    /// Fetches only the drawing objects of one type. The result is not kept in the shared weak
+    /// reference, so a following DrawingObjects read still returns all the drawing objects.
     /// </summary>
     public DrawingObjects DrawingObjectsByType(ObjectType Type)
     {
@@ -947,9 +945,7 @@ namespace Valnovex.RAD2D
         oDrawingObjects = this.ComRadSymbol2d.DrawingObjectsByType((int)Type);
         if (oDrawingObjects != null)
         {
-          // The shared field is replaced only when the engine returns a collection.
           oDrawingObjectsWrapper = new DrawingObjects(oDrawingObjects);
-          m_oDrawingObjects = new System.WeakReference(oDrawingObjectsWrapper);
         }
         else if (m_oDrawingObjects != null)
         {
