@@ -42,9 +42,9 @@ namespace Valnovex.RAD2D
 
 {
     /// <summary>
-    /// Keeps no live COM reference between calls. Only the style name and the parent link held by
-    /// the base class persist, so the wrapper works as long as the name still resolves in the
-    /// document's PointStyles collection.
+    /// Keeps no live COM reference between calls. Only the style name (or index) and the parent
+    /// link held by the base class persist, so the wrapper works as long as they still resolve in
+    /// the document's PointStyles collection.
     /// </summary>
     public class PointStyle : TransientObjectBase
 
@@ -77,6 +77,12 @@ namespace Valnovex.RAD2D
         /// document after a successful rename.
         /// </summary>
         private string m_sStyleName = null;
+
+        /// <summary>
+        /// The position in the document's PointStyles collection given to the parent-key
+        /// constructor; fetches use it when no style name is set.
+        /// </summary>
+        private int m_iIndex = 0;
 
         /// <summary>
         /// True only for instances built by the name-based constructor. Derived classes read it
@@ -117,8 +123,8 @@ namespace Valnovex.RAD2D
 
 
         /// <summary>
-        /// Forwards the parent cache key, parent key, document and parent type to the base. It sets
-        /// neither the style name nor the read-only flag.
+        /// Forwards the parent cache key, parent key, document and parent type to the base and keeps
+        /// the index. It sets neither the style name nor the read-only flag.
         /// </summary>
         internal PointStyle(string sParentCacheKey, int iParentKey, Document oDocument, Interop.RAD2D.ObjectType parentType, int index) : 
 
@@ -128,7 +134,7 @@ namespace Valnovex.RAD2D
 
         {
 
-
+            m_iIndex = index;
 
         }
 
@@ -174,9 +180,9 @@ namespace Valnovex.RAD2D
 
         /// <summary>
         /// Each get resolves the style anew. It requires no outstanding fetch, takes the parent,
-        /// and when the parent is a document looks up m_sStyleName in that document's PointStyles
-        /// collection. For any other parent type no lookup happens, the field stays null and the
-        /// final check throws Rad2dInvalidComStyle. The caller owns the result and must call
+        /// and when the parent is a document looks up m_sStyleName, or m_iIndex when no name is set,
+        /// in that document's PointStyles collection. For any other parent type no lookup happens,
+        /// the field stays null and the final check throws Rad2dInvalidComStyle. The caller owns the result and must call
         /// ReleaseComPointStyle exactly once before the next get.
         /// </summary>
         internal Valnovex.RAD2D.Interop.RAD2D.PointStyle ComRadObject
@@ -232,7 +238,7 @@ namespace Valnovex.RAD2D
 
                     {
 
-                        m_oComPointStyle = oPointStyles.get_Item(m_sStyleName) as Valnovex.RAD2D.Interop.RAD2D.PointStyle;
+                        m_oComPointStyle = (m_sStyleName != null ? oPointStyles.get_Item(m_sStyleName) : oPointStyles[m_iIndex]) as Valnovex.RAD2D.Interop.RAD2D.PointStyle;
 
                     }
 
