@@ -203,4 +203,39 @@ namespace Spel.Tests
             Assert.Equal(0, styles.Count);
         }
     }
+
+    public class Part056_Symbol2dTests
+    {
+        // A symbol's members of one type, still held, leave the symbol's full member list as it is.
+        [Fact]
+        public void ASymbolGivesAllItsMembersWhileItsMembersOfOneTypeAreHeld()
+        {
+            Valnovex.RAD2D.Symbol2d symbol = Part057_SymbolLabelTests.PlacedSymbol(Part057_SymbolLabelTests.SymbolFile(), 0, 0);
+            Valnovex.RAD2D.DrawingObjects circles = symbol.DrawingObjectsByType(Valnovex.RAD2D.ObjectType.igCircle2d);
+
+            Assert.Equal(2, symbol.DrawingObjects.Count);
+            Assert.Equal(1, circles.Count);
+        }
+    }
+
+    public class Part056_LinearStylesTests
+    {
+        // A style whose engine object was handed out and is still held is finalized without an error.
+        [Fact]
+        public void AStyleHandedToTheEngineIsFinalizedWithoutAnError()
+        {
+            Valnovex.RAD2D.Document document = Rad2dEngineApi.Started.RADApplication.Documents.Add();
+            Valnovex.RAD2D.LinearStyle style = document.LinearStyles["Normal"];
+            Assert.NotNull(Valnovex.RAD2D.InteropUtils.NetWrapperToCOM(style));
+            try
+            {
+                typeof(Valnovex.RAD2D.LinearStyle).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(style, null);
+            }
+            finally
+            {
+                GC.SuppressFinalize(style);
+                document.Close(false);
+            }
+        }
+    }
 }
