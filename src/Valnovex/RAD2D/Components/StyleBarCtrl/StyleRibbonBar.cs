@@ -3091,7 +3091,7 @@ namespace Valnovex.RAD2D.Components.StyleBarCtrl
                 //from scratch.
                 for (int i = 0; i < intStyleTableCount; i++)
                 {
-                    this.igrStyleBtn.DeleteStyle((short)(intStyleTableCount));
+                    this.igrStyleBtn.DeleteStyle((short)(intStyleTableCount - 1 - i));
                 }
 
                 // Clearing the flag makes the next pattern request or style button click rebuild
@@ -3333,11 +3333,11 @@ namespace Valnovex.RAD2D.Components.StyleBarCtrl
         /// Looks up the sub units of an area unit
         /// </summary>
         /// <param name="UnitType">Unit of Measure to Look up</param>
-        /// <param name="PrimaryUnit">Primary UOM</param>
-        /// <param name="SecondaryUnit">Seconday UOM</param>
-        /// <param name="TertiaryUnit">Tertiary UOM</param>
+        /// <param name="PrimaryUnit">Receives the primary UOM</param>
+        /// <param name="SecondaryUnit">Receives the secondary UOM</param>
+        /// <param name="TertiaryUnit">Receives the tertiary UOM</param>
         /// <returns>Success or Failure.</returns>
-        public bool GetDocumentAreaSubUnits(JControls_ReadoutUnitConstants UnitType, JControls_ReadoutUnitConstants PrimaryUnit, JControls_ReadoutUnitConstants SecondaryUnit, JControls_ReadoutUnitConstants TertiaryUnit)
+        public bool GetDocumentAreaSubUnits(JControls_ReadoutUnitConstants UnitType, ref JControls_ReadoutUnitConstants PrimaryUnit, ref JControls_ReadoutUnitConstants SecondaryUnit, ref JControls_ReadoutUnitConstants TertiaryUnit)
         {
             // Returns true for the listed area units and false for any other. Inside the switch,
             // each listed unit is its own primary unit, with no secondary or tertiary part.
@@ -3387,11 +3387,11 @@ namespace Valnovex.RAD2D.Components.StyleBarCtrl
         /// Looks up the sub units of a distance unit
         /// </summary>
         /// <param name="UnitType">Unit of Measure to Look up</param>
-        /// <param name="PrimaryUnit">Primary UOM</param>
-        /// <param name="SecondaryUnit">Seconday UOM</param>
-        /// <param name="TertiaryUnit">Tertiary UOM</param>
+        /// <param name="PrimaryUnit">Receives the primary UOM</param>
+        /// <param name="SecondaryUnit">Receives the secondary UOM</param>
+        /// <param name="TertiaryUnit">Receives the tertiary UOM</param>
         /// <returns>Success or Failure.</returns>
-        public bool GetDocumentDistanceSubUnits(JControls_ReadoutUnitConstants UnitType, JControls_ReadoutUnitConstants PrimaryUnit, JControls_ReadoutUnitConstants SecondaryUnit, JControls_ReadoutUnitConstants TertiaryUnit)
+        public bool GetDocumentDistanceSubUnits(JControls_ReadoutUnitConstants UnitType, ref JControls_ReadoutUnitConstants PrimaryUnit, ref JControls_ReadoutUnitConstants SecondaryUnit, ref JControls_ReadoutUnitConstants TertiaryUnit)
         {
             // Returns true for the listed distance units and false otherwise. Inside the switch,
             // the two US foot units are split into a foot part and an inch part, and every other
@@ -3477,11 +3477,11 @@ namespace Valnovex.RAD2D.Components.StyleBarCtrl
         /// Looks up the sub units of an angle unit
         /// </summary>
         /// <param name="UnitType">Unit of Measure to Look up</param>
-        /// <param name="PrimaryUnit">Primary UOM</param>
-        /// <param name="SecondaryUnit">Seconday UOM</param>
-        /// <param name="TertiaryUnit">Tertiary UOM</param>
+        /// <param name="PrimaryUnit">Receives the primary UOM</param>
+        /// <param name="SecondaryUnit">Receives the secondary UOM</param>
+        /// <param name="TertiaryUnit">Receives the tertiary UOM</param>
         /// <returns>Success or Failure.</returns>
-        public bool GetDocumentAngleSubUnits(JControls_ReadoutUnitConstants UnitType, JControls_ReadoutUnitConstants PrimaryUnit, JControls_ReadoutUnitConstants SecondaryUnit, JControls_ReadoutUnitConstants TertiaryUnit)
+        public bool GetDocumentAngleSubUnits(JControls_ReadoutUnitConstants UnitType, ref JControls_ReadoutUnitConstants PrimaryUnit, ref JControls_ReadoutUnitConstants SecondaryUnit, ref JControls_ReadoutUnitConstants TertiaryUnit)
         {
             // Returns true for the listed angle units and false otherwise. Inside the switch, the
             // DMS units are split into degree, minute and second parts of matching precision. For
@@ -4070,12 +4070,14 @@ namespace Valnovex.RAD2D.Components.StyleBarCtrl
                         }
                         objLinearPattern = null;
 
+                        // The kept patterns are put in name order: each pass swaps the first name
+                        // among the rest into slot j.
                         for (j = 0; j < blnItemsInCollection; j++)
                         {
-                            l = 0;
-                            for (k = 0; k < blnItemsInCollection; k++)
+                            l = j;
+                            for (k = j + 1; k < blnItemsInCollection; k++)
                             {
-                                if (objLinearPatternCollection[k].InferredName.Equals(objLinearPatternCollection[l].InferredName) == true)
+                                if (string.CompareOrdinal(objLinearPatternCollection[k].InferredName, objLinearPatternCollection[l].InferredName) < 0)
                                 {
                                     l = k;
                                 }
@@ -4084,6 +4086,7 @@ namespace Valnovex.RAD2D.Components.StyleBarCtrl
                             if (l != j)
                             {
                                 objLinearPattern = objLinearPatternCollection[j];
+                                objLinearPatternCollection[j] = objLinearPatternCollection[l];
                                 objLinearPatternCollection[l] = objLinearPattern;
                                 objLinearPattern = null;
                             }
