@@ -1,9 +1,11 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
 using Valnovex.RAD2D;
 using Valnovex.RAD2D.Components.StyleBarCtrl;
+using Valnovex.RAD2D.MacroControls.JControls;
 using Xunit;
 
 namespace Spel.Tests
@@ -132,6 +134,64 @@ namespace Spel.Tests
             finally
             {
                 document.Close(false);
+            }
+        }
+
+        // A style button that already holds three pattern previews from an earlier attach.
+        private class FilledStyleButton : Part053_JControlsTests.ControlProxy
+        {
+            public FilledStyleButton(Type iface) : base(iface) { }
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                if (call.MethodName == "GetCount")
+                    return new ReturnMessage((short)3, null, 0, call.LogicalCallContext, call);
+                return base.Invoke(msg);
+            }
+        }
+
+        [Fact]
+        public void AttachingAgainDeletesEveryPreviewTheStyleButtonHolds()
+        {
+            Valnovex.RAD2D.Application app = Rad2dEngineApi.Started.RADApplication;
+            Document document = app.Documents.Add();
+            try
+            {
+                using (StyleRibbonBar bar = AttachedBar(app))
+                {
+                    object button = Field<object>(bar, "igrStyleBtn");
+                    FieldInfo ocx = typeof(AxigrStyleBtn).GetField("ocx", BindingFlags.Instance | BindingFlags.NonPublic);
+                    var control = new FilledStyleButton(ocx.FieldType);
+                    ocx.SetValue(button, control.GetTransparentProxy());
+
+                    bar.AttachApplication(app);
+
+                    Assert.Equal(new[] { "DeleteStyle(2)", "DeleteStyle(1)", "DeleteStyle(0)" }, control.Calls.Where(c => c.StartsWith("DeleteStyle")));
+                }
+            }
+            finally
+            {
+                document.Close(false);
+            }
+        }
+
+        [Fact]
+        public void SubUnitsCallsHandBackTheUnitsTheySplitInto()
+        {
+            using (var bar = new StyleRibbonBar())
+            {
+                var primary = JControls_ReadoutUnitConstants.jControls_ReadoutUnitNull;
+                var secondary = primary;
+                var tertiary = primary;
+
+                Assert.True(bar.GetDocumentAreaSubUnits(JControls_ReadoutUnitConstants.jControls_ReadoutUnitArea1DecSquareInch, ref primary, ref secondary, ref tertiary));
+                Assert.Equal(JControls_ReadoutUnitConstants.jControls_ReadoutUnitArea1DecSquareInch, primary);
+
+                Assert.True(bar.GetDocumentDistanceSubUnits(JControls_ReadoutUnitConstants.jControls_ReadoutUnitDist1DecFootUSArchitectural, ref primary, ref secondary, ref tertiary));
+                Assert.Equal(new[] { JControls_ReadoutUnitConstants.jControls_ReadoutUnitDist1DecFootX1, JControls_ReadoutUnitConstants.jControls_ReadoutUnitDist1DecInchX1, JControls_ReadoutUnitConstants.jControls_ReadoutUnitNull }, new[] { primary, secondary, tertiary });
+
+                Assert.True(bar.GetDocumentAngleSubUnits(JControls_ReadoutUnitConstants.jControls_ReadoutUnitAngle2DecDMS, ref primary, ref secondary, ref tertiary));
+                Assert.Equal(new[] { JControls_ReadoutUnitConstants.jControls_ReadoutUnitAngle2DecDegree, JControls_ReadoutUnitConstants.jControls_ReadoutUnitAngle2DecMinute, JControls_ReadoutUnitConstants.jControls_ReadoutUnitAngle2DecSecond }, new[] { primary, secondary, tertiary });
             }
         }
     }
